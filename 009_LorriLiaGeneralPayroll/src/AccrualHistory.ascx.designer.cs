@@ -1,0 +1,7 @@
+namespace LorriLia.General.Payroll
+{
+    public partial class AccrualHistory
+    {
+        protected global::LorriLia.Component.Web.UI.OCGrid grdAccrualHistory;
+    }
+}

@@ -1,0 +1,7 @@
+namespace LorriLia.UserControl
+{
+    public partial class FloMenu
+    {
+        protected global::System.Web.UI.WebControls.Literal lit;
+    }
+}

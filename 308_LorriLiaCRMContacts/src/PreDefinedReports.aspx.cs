@@ -1,0 +1,13 @@
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+namespace LorriLia.CRM.Contacts
+{
+    public partial class PreDefinedReports : CSPage
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace LorriLia.Invoice.Admin
+{
+    public partial class Terms : LorriLia.General.OCPage
+    {
+    }
+}

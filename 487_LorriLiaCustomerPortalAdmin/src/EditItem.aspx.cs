@@ -1,0 +1,5 @@
+namespace LorriLia.CustomerPortal.Admin{
+	public partial class EditItem : LorriLia.CustomerPortal.BasePage
+	{
+	}
+}

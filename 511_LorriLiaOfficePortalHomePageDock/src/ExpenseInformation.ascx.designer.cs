@@ -1,0 +1,11 @@
+namespace LorriLia.OfficePortal.HomePage.DockChild
+{
+    public partial class ExpenseInformation
+    {
+        protected global::System.Web.UI.WebControls.Literal litEmptyData;
+
+        protected global::Telerik.Web.UI.RadHtmlChart columnChart;
+
+        protected global::Telerik.Web.UI.RadAjaxLoadingPanel RadAjaxLoadingPanel1;
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Text;
+
+using System.IO;
+using LorriLia.DBLayer.Desktop;
+using LorriLia.Utils;
+using LorriLia.BusinessLayer.Desktop;
+
+namespace ASP
+{
+    public class general_document_viewer_viewtext_aspx : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
+    {
+        protected void Page_Init(object o, EventArgs e)
+        {
+            DocumentDB clsDocument = new DocumentDB();
+
+            string sRefId = BaseConversion.ByteArrayToString(BaseConversion.FromBase32String(Request.QueryString["id"]));
+
+            DocumentInfo objAdminDocumentInfo = clsDocument.GetDocumentInfo(Convert.ToInt32(sRefId));
+
+            string sTmpNm = OCFile.GetFileNameWithRevision(objAdminDocumentInfo.DocumentName, objAdminDocumentInfo.Rev);
+
+            string sFile = Path.GetDirectoryName(objAdminDocumentInfo.DocumentPath) + "\\" + sTmpNm;
+
+            string sTempFile = sFile;
+
+            string strTxt = System.IO.File.ReadAllText(sTempFile);
+            strTxt = "<pre>" + OCString.ConvertHtml(strTxt) + "</pre>";
+
+            MemoryStream msDocFile = new MemoryStream(UTF8Encoding.UTF8.GetBytes(strTxt));
+
+            Response.BinaryWrite(msDocFile.ToArray());
+            msDocFile.Close();
+            msDocFile.Dispose();
+
+            Response.End();
+        }
+    }
+}

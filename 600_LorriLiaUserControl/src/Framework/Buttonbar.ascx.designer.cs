@@ -1,0 +1,7 @@
+namespace LorriLia.UserControl.Framework
+{
+    public partial class Buttonbar
+    {
+        protected global::Telerik.Web.UI.RadToolBar radToolBar1;
+    }
+}

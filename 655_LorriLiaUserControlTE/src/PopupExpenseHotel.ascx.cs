@@ -1,0 +1,18 @@
+using System;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using LorriLia.Classes.TimeEntryDetail;
+using LorriLia;
+using LorriLia.Classes;
+
+namespace LorriLia.UserControl.TE
+{
+    public partial class PopupExpenseHotel : System.Web.UI.UserControl
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            // Hides the date-format hints shown beside the From and To date boxes.
+            Label1.Visible = Label2.Visible = false;            
+        }      
+    }
+}

@@ -1,0 +1,12 @@
+namespace LorriLia.CustomerPortal.Admin.Component {
+    
+    
+    /// <summary>
+    /// Report class.
+    /// </summary>
+    /// <remarks>
+    /// Auto-generated class.
+    /// </remarks>
+    public partial class Report {
+    }
+}

@@ -1,0 +1,24 @@
+using System.Web.UI;
+
+using LorriLia.Component.Web.HtmlControls;
+using LorriLia.Desktop;
+using LorriLia.Desktop.Calendar;
+using LorriLia.Component.Web.Security;
+
+namespace LorriLia.Desktop.Calendar
+{
+	/// <summary>
+    ///		Upcoming events
+    /// </summary>
+    public partial class UpcomingEvents : MyUCtrl
+    {
+        #region Custom Members
+		/// <summary>
+		/// Opts this control out of the base class's automatic events, matching
+		/// AutoEventWireup="false" in the markup.
+		/// </summary>
+		protected override bool SupportAutoEvents { get { return false; } }
+		
+        #endregion
+    }
+}

@@ -1,0 +1,16 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="AmazonSns.aspx.cs" Inherits="LorriLia.Desktop.Email.Amazon.AmazonSns" ValidateRequestMode="Disabled" %>
+
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title></title>
+</head>
+<body>
+    <form id="form1" runat="server">
+    <div>
+    <asp:Button ID="btnSendEmails" runat="server" Text="Click To send Emails" OnClick="btnSendEmails_Click" />
+    </div>
+    </form>
+</body>
+</html>

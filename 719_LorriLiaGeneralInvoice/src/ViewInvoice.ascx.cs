@@ -1,0 +1,8 @@
+using LorriLia.Component.Web.UI;
+
+namespace LorriLia.General.Invoice
+{
+    public partial class ViewInvoice : BaseUserControl
+    {
+    }
+}

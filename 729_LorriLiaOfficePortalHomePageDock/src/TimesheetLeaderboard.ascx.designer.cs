@@ -1,0 +1,13 @@
+namespace LorriLia.OfficePortal.HomePage.DockChild
+{
+    public partial class TimesheetLeaderboard
+    {
+        protected global::System.Web.UI.WebControls.Literal litEmptyData;
+
+        protected global::Telerik.Web.UI.RadAjaxPanel RadAjaxPanel1;
+
+        protected global::Telerik.Web.UI.RadHtmlChart myChart;
+
+        protected global::Telerik.Web.UI.RadAjaxLoadingPanel RadAjaxLoadingPanel1;
+    }
+}

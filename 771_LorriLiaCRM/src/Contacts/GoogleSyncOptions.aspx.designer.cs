@@ -1,0 +1,30 @@
+namespace LorriLia.CRM.Contacts {
+    
+    
+    /// <summary>
+    /// GoogleSyncOptions class.
+    /// </summary>
+    /// <remarks>
+    /// Auto-generated class.
+    /// </remarks>
+    public partial class GoogleSyncOptions {
+        
+        /// <summary>
+        /// ocform control.
+        /// </summary>
+        /// <remarks>
+        /// Auto-generated field.
+        /// To modify move field declaration from designer file to code-behind file.
+        /// </remarks>
+        protected global::System.Web.UI.HtmlControls.HtmlForm ocform;
+        
+        /// <summary>
+        /// googleSyncOptCtrl control.
+        /// </summary>
+        /// <remarks>
+        /// Auto-generated field.
+        /// To modify move field declaration from designer file to code-behind file.
+        /// </remarks>
+        protected global::System.Web.UI.UserControl googleSyncOptCtrl;
+    }
+}

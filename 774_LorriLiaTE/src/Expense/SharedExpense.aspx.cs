@@ -1,0 +1,46 @@
+using System;
+using LorriLia.Utils;
+using LorriLia.BusinessLayer.Framework;
+using LorriLia.General;
+using LorriLia.BusinessLayer.Framework.Version;
+using LorriLia.BusinessLayer.TE.Timesheet.OutBox;
+using LorriLia.BusinessLayer.Security;
+using LorriLia.BusinessLayer;
+using LorriLia.BusinessLayer.Framework.Workflow;
+using LorriLia.BusinessLayer.Account;
+using LorriLia.BusinessLayer.Security.Object;
+
+namespace LorriLia.TE.Expense
+{
+    public partial class SharedExpense : OCPage
+    {
+        #region Web form Events
+
+        protected void Page_Load(object sender, System.EventArgs e)
+        {
+            ocr = new OCResources();
+
+            menuup.Select(4);
+
+            string helpurl = Constants.GetHelpUrl("expenses.generating_expense_reports.html#expenses.generating_expense_reports.shared_reports");
+            this.SetFramework(false, (int)Constants.AppId.Expense, menuup.GetMenuItem(9).Text, helpurl, "");
+            eItemCtrl.AppId = (int)Constants.AppId.ReportExpense;
+            eItemCtrl.SecondaryId = ((int)Constants.ObjectType.SharedExpense).ToString();
+            eItemCtrl.CancelUrl = ocr.AppPath(@"TE/Expense/reports/rdlreports.aspx");
+        }
+        #endregion Web form Events
+
+        #region Web Form Designer generated code
+        protected override void OnInit(EventArgs e)
+        {
+            InitializeComponent();
+            base.OnInit(e);
+        }
+
+        private void InitializeComponent()
+        {
+            this.Load += new EventHandler(Page_Load);
+        }
+        #endregion
+    }
+}

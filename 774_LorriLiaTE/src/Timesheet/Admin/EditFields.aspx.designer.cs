@@ -1,0 +1,12 @@
+namespace LorriLia.TE.Timesheet.Admin
+{
+    public partial class EditFields
+    {
+        protected global::LorriLia.TE.Timesheet.Admin.Menus menuup;
+        protected global::System.Web.UI.HtmlControls.HtmlHead head;
+        protected global::System.Web.UI.HtmlControls.HtmlForm ocform;
+        protected global::LorriLia.CustomControl.ZenreNoResource ZenreNoResource1;
+        protected global::LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
+        protected global::System.Web.UI.UserControl aliases;
+    }
+}

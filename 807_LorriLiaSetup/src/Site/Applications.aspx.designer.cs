@@ -1,0 +1,8 @@
+namespace LorriLia.Setup.Site
+{
+    public partial class Applications
+    {
+        protected global::LorriLia.Component.Web.UI.OcButton butSave;
+        protected global::System.Web.UI.WebControls.HyperLink hypCancel;
+    }
+}

@@ -1,0 +1,78 @@
+using LorriLia.Component.DataModels;
+using LorriLia.OfficePortal.DataModel;
+using LorriLia.OfficePortal.Utility;
+using System;
+using System.Collections.Generic;
+
+namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
+{
+    public partial class IssuesByBinder : ControlUserBase
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            // With no binders at all, both combos keep whatever they already held.
+            if (bInfoController.BinderList.Count == 0)
+                return;
+            // Both lists are rebuilt on every request, including postbacks, so they only ever hold
+            // binders from the user's own group.
+            ddlBinder.Items.Clear();
+            ddlField.Items.Clear();
+            foreach (BinderInfo binder in bInfoController.BinderList)
+                if (binder.BinderGroupID == Profile.GroupID)
+                    ddlBinder.Items.Add(new Telerik.Web.UI.RadComboBoxItem(binder.Name, binder.ID));
+            BindField();
+            if (!IsPostBack)
+            {
+                if (WidgetKey != null)
+                {
+                    var widget = this.ucWidgetEditor.WidgetInfoController.GetOfficePortalWidget(WidgetKey.WidgetId);
+                    if (widget != null)
+                    {
+                        var caption = widget.WidgetInfo.Caption;
+                        // The caption is stored as "binder:field", so "Orders (12):Status"
+                        // restores field "Status" and binder "Orders (12)".
+                        ddlField.Text = caption.Split(':')[1];
+                        ddlBinder.Text = caption.Split(':')[0];
+                        // The binder ID is read back from the parentheses in the binder text, so
+                        // "Orders (12)" gives value 12.
+                        ddlBinder.SelectedItem.Value = ddlBinder.SelectedItem.Text.Split('(')[1].Replace(")", "");
+                    }
+                }
+            }
+        }
+
+        protected void Page_Init(object sender, EventArgs e)
+        {
+            // PreLoad runs before Load, so ucWidgetEditor exists by the time Page_Load reads its
+            // controller.
+            Page.PreLoad += Page_PreLoad;
+        }
+
+        void Page_PreLoad(object sender, EventArgs e)
+        {
+            this.ucWidgetEditor = (WidgetEditor)((new BasePage().LoadControl("~/OfficePortal/CommonSolution/WidgetEditor/WidgetEditor.ascx")));
+            this.ucWidgetEditor.WidgetInfoControllerQuery = WidgetInfoControllerQuery;
+        }
+
+        protected new void ddlBinder_SelectedIndexChanged(object sender, Telerik.Web.UI.RadComboBoxSelectedIndexChangedEventArgs e)
+        {
+            // Page_Load has already cleared ddlField earlier in this request, so appending here
+            // does not duplicate fields.
+            BindField();
+        }
+
+        private void BindField()
+        {
+            int binderId = Conversion.ToInt32(ddlBinder.SelectedItem.Value);
+            BinderInfo binder = bInfoController._GetBinderInfo(binderId);
+            if (binder != null)
+            {
+                List<DynamicFieldInfo> fieldList = bInfoController._GetDynamicFieldList(binder.TableName);
+                foreach (DynamicFieldInfo field in fieldList)
+                {
+                    ddlField.Items.Add(new Telerik.Web.UI.RadComboBoxItem(field.Name, field.Name));
+                }
+            }
+        }
+    }
+}

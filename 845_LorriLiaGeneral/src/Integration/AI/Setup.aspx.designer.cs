@@ -1,0 +1,7 @@
+namespace LorriLia.General.Integration.Ai
+{
+    public partial class Setup
+    {
+        protected global::LorriLia.General.Integration.AI.AiSetup AiSetupCtrl;
+    }
+}

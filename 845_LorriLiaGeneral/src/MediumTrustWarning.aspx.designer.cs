@@ -1,0 +1,4 @@
+namespace LorriLia.General {
+    public partial class MediumTrustWarning {
+    }
+}

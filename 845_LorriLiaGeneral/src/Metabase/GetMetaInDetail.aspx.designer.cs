@@ -1,0 +1,7 @@
+namespace LorriLia.General.Metabase
+{
+    public partial class WidgetsAjax
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

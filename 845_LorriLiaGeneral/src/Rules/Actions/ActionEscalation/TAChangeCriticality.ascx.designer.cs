@@ -1,0 +1,8 @@
+namespace LorriLia.General.Rules.Actions.ActionEscalation
+{
+    public partial class TAChangeCriticality
+    {
+        protected global::System.Web.UI.WebControls.Localize loc22;
+        protected global::System.Web.UI.WebControls.DropDownList ddlValue;
+    }
+}

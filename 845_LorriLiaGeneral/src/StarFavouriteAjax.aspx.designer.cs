@@ -1,0 +1,7 @@
+namespace LorriLia.General
+{
+    public partial class StarFavouriteAjax
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

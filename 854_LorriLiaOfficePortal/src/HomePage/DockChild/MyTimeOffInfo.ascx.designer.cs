@@ -1,0 +1,13 @@
+namespace LorriLia.OfficePortal.HomePage.DockChild
+{
+    public partial class MyTimeOffInfo
+    {
+        protected global::System.Web.UI.WebControls.Literal litEmptyData;
+
+        protected global::Telerik.Web.UI.RadAjaxPanel RadAjaxPanel1;
+
+        protected global::Telerik.Web.UI.RadHtmlChart barChart;
+
+        protected global::Telerik.Web.UI.RadAjaxLoadingPanel RadAjaxLoadingPanel1;
+    }
+}

@@ -1,0 +1,44 @@
+using System.Threading;
+using System.Threading.Tasks;
+using LlmTornado;
+using LlmTornado.Code;
+using LorriLia.Tools.Ai.Abstractions;
+using System.Collections.Generic;
+
+namespace LorriLia.Tools.Ai.Engines.Tornado
+{
+    /// <summary>
+    /// Chat engine for the xAI provider through LlmTornado.
+    /// </summary>
+    public sealed class GrokTornadoEngine : IAiEngine
+    {
+        private readonly TornadoApi _api;
+        private readonly string _modelId;
+
+        public GrokTornadoEngine(string apiKey, string modelId)
+        {
+            _api = new TornadoApi(apiKey, LLmProviders.XAi);
+            _modelId = modelId;
+        }
+        public async Task<string> CompleteAsync(
+    string systemPrompt,
+    string userPrompt,
+    CancellationToken ct)
+        {
+            var messages = new List<LlmTornado.Chat.ChatMessage>
+    {
+        new LlmTornado.Chat.ChatMessage(ChatMessageRoles.System, systemPrompt),
+        new LlmTornado.Chat.ChatMessage(ChatMessageRoles.User, userPrompt)
+    };
+
+            // The cancellation token is not passed on to the request.
+            var response = await _api.Chat.CreateChatCompletion(
+                messages,
+                (LlmTornado.Chat.Models.ChatModel)_modelId);
+
+            // Returns null when any link is missing; an empty Choices list would still throw on
+            // the index.
+            return response?.Choices?[0]?.Message?.Content;
+        }
+    }
+}

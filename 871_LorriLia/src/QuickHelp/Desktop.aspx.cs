@@ -1,0 +1,92 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+using LorriLia.Utils;
+using LorriLia.General;
+using LorriLia.BusinessLayer;
+using LorriLia.BusinessLayer.Files;
+using LorriLia.DBLayer.Framework;
+using LorriLia.Component.Web.UI;
+
+namespace LorriLia.QuickHelp
+{
+	public class Desktop : OCPage
+	{
+		protected string helpurl = String.Empty;
+		protected OCResources ocr;
+		protected HtmlHead head;
+		protected HtmlForm ocform;
+		protected OCScriptManager ScriptManager1;
+		protected Localize loc21;
+		protected Localize loc22;
+		protected Localize loc41;
+		protected Localize loc55;
+		protected Localize loc42;
+		protected Localize loc44;
+		protected Localize loc46;
+		protected Localize loc47;
+		protected Localize loc48;
+		protected Localize loc62;
+		protected HyperLink HyperLink1;
+		protected OcMediumButton lnk;
+		protected Literal lit31;
+
+		protected void Page_Load(object sender, EventArgs e)
+		{
+			ocr = new OCResources();
+
+			// Any non-empty hideBut value hides the dismiss button.
+			if (!String.IsNullOrEmpty(Request.QueryString["hideBut"]))
+				lnk.Visible = false;
+
+			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("General_Information.About_LorriLia.html#General_Information.About_LorriLia.The_LorriLia_Components.Desktop");
+			SetFramework(false, 0, ocr["Desktop Quick Help"], helpurl);
+		}
+
+		/// <summary>
+		/// Saving comes first because Response.Redirect stops the request.
+		/// </summary>
+		protected void lnk_Click(object sender, EventArgs e)
+		{
+			// Save setting	 
+			new GeneralDB().SaveQuickHelpProfile(this.Page, LorriLia.BusinessLayer.Framework.Constants.ToolbarType.QuickHelpDesktop);
+
+			string url = Request.QueryString["url"];
+			// A missing or non-local return URL sends the user to the application root.
+			Response.Redirect(IsLocalUrl(url) ? url : "~/");
+		}
+
+		private static bool IsLocalUrl(string url)
+		{
+			if (String.IsNullOrEmpty(url))
+				return false;
+			if (url[0] == '/')
+				return url.Length == 1 || (url[1] != '/' && url[1] != '\\');
+			if (url[0] == '~')
+				return url.StartsWith("~/") && (url.Length == 2 || (url[2] != '/' && url[2] != '\\'));
+			int end = url.IndexOfAny(new[] { '/', '?', '#' });
+			int colon = url.IndexOf(':');
+			// A colon placed before the first '/', '?' or '#' marks a scheme and fails;
+			// "x.aspx?y=a:b" passes.
+			return (Char.IsLetterOrDigit(url[0]) || url[0] == '.') && (colon < 0 || (end >= 0 && colon > end));
+		}
+
+		protected override void OnInit(EventArgs e)
+		{
+			InitializeComponent();
+			base.OnInit(e);
+		}
+
+		private void InitializeComponent()
+		{
+			this.Load += new EventHandler(Page_Load);
+			lnk.Click += new EventHandler(lnk_Click);
+		}
+
+	}
+}

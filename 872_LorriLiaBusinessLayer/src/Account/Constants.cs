@@ -1,0 +1,53 @@
+namespace LorriLia.BusinessLayer.Account
+{
+    /// <summary>
+    /// Turns package and edition codes into display labels.
+    /// </summary>
+    public class Constants
+    {
+        public static string GetPackageString(int package)
+        {
+            switch (package)
+            {
+                // Issue Tracker
+                case (int)LorriLia.Utils.Constants.Apps.Issues:
+                    return "Issue Tracker";
+
+                // Time and Expenses
+                case (int)LorriLia.Utils.Constants.Apps.TimeAndExpenses:
+                    return "Time and Expenses";
+
+                // Contact Manager
+                case (int)LorriLia.Utils.Constants.Apps.ContactManager:
+                    return "Contact Manager";
+
+                // Premium Suite(All Apps)
+                case (int)LorriLia.Utils.Constants.Apps.All:
+                // Apps.All and any code not listed above get the Premium Suite label.
+                default:
+                    return "Premium Suite(All Apps)";
+            }
+        }
+
+        public static string GetEditionString(int edition)
+        {
+            switch (edition)
+            {
+                // Standard edition
+                case 0:
+                    return "Standard edition";
+
+                // Enterprise edition
+                case 1:
+                // Codes 1 to 3 all map to Enterprise.
+                case 2:
+                case 3:
+                    return "Enterprise edition";
+
+                // Professional edition
+                default:
+                    return "Professional edition";
+            }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using LorriLia.BusinessLayer.Framework;
+using LorriLia.BusinessLayer.Framework.Util;
+using LorriLia.Tools.Database;
+using LorriLia.Tools.Utility;
+
+namespace LorriLia.BusinessLayer.Account
+{
+	/// <summary>
+	/// Numbers are explicit, so VERIFIED is 0 and is what a default-initialised value holds.
+	/// </summary>
+	public enum SmsInfoVerifiedState
+	{
+		VERIFIED = 0,
+		NOTSENT = 1,
+		SENT = 2,
+	}
+
+}

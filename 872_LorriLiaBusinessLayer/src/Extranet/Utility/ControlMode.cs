@@ -1,0 +1,19 @@
+using LorriLia.BusinessLayer.Account;
+using LorriLia.BusinessLayer.Framework;
+using LorriLia.BusinessLayer.FrameWork.Profile;
+using LorriLia.BusinessLayer.Issues;
+using LorriLia.Tools.Database;
+using System.Web;
+
+namespace LorriLia.BusinessLayer.Extranet.Utility
+{
+    /// <summary>
+    /// None is -1, so default(ControlMode) is Add (0), not None.
+    /// </summary>
+    public enum ControlMode
+    {
+        None = -1,
+		Add = 0,		
+		Edit = 1,
+    }
+}

@@ -1,0 +1,82 @@
+using LorriLia.BusinessLayer.Account;
+using LorriLia.BusinessLayer.Collaboration;
+using LorriLia.BusinessLayer.Framework;
+using LorriLia.BusinessLayer.Framework.Profile;
+using LorriLia.BusinessLayer.FrameWork.Profile;
+using LorriLia.BusinessLayer.Framework.Util;
+using LorriLia.BusinessLayer.Issues;
+using LorriLia.BusinessLayer.ProjectManagement;
+using LorriLia.BusinessLayer.Relation;
+using LorriLia.Tools.Database;
+using LorriLia.Tools.HTML.WebControls;
+using LorriLia.Tools.LicenseManagement;
+using LorriLia.Tools.NOC;
+using LorriLia.Tools.Utility;
+using System.Web;
+using System.Web.Script.Serialization;
+using System.Web.UI;
+
+
+namespace LorriLia.BusinessLayer.Extranet.Utility
+{
+    public enum ItemPermission
+    {
+        Public = 0,
+        AllExtranetUsers = 1,
+        SelectedExtranetUsers = 2
+    }
+
+    /// <summary>
+    /// Members after One number up from 1, so Two is 2 and Four is 4.
+    /// </summary>
+    public enum WzPanel
+    {
+        One = 1,
+        Two,
+        Three,
+        Four
+    }
+
+    /// <summary>
+    /// Success is 0 and every failure is negative, so a result below zero means the login failed.
+    /// </summary>
+    public enum ExtranetLoginStatus
+    {
+        Success = 0,
+        InvalidLoginPassword = -1,
+        SiteLicenseExpired = -2,
+        AccountLicenseExpired = -3,
+        DatabaseLorriLiaVersionMismatch = -4,
+        LorriLiaUndergoneMajorUpgrade = -5,
+        CurrentUpgradeIncompatibleWithLorriLiaLicense = -6
+    }
+
+    /// <summary>
+    /// None is 0 and is also the value a field holds before it is set.
+    /// </summary>
+    public enum Restrictions
+    {
+        None = 0,
+        PublicOnly = 1,
+        SecureOnly = 2
+    }
+
+    /// <summary>
+    /// Values are explicit, so inserting a mode does not shift the existing ones.
+    /// </summary>
+    public enum InvoiceInputMode
+    {
+        InvoiceList = 0,
+        ArchiveList = 1,
+        InvoicePreview = 2,
+        PayInvoice = 3
+    }
+
+    public enum IssueTrackerInputMode
+    {
+        ListCases = 0,
+        EnterCase = 1,
+        CaseDetails = 2,
+        ShowPublicMessage = 3
+    }
+}

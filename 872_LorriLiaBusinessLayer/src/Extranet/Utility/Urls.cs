@@ -1,0 +1,72 @@
+using LorriLia.Utils;
+
+namespace LorriLia.BusinessLayer.Extranet.Utility
+{
+	public class Urls
+	{
+		public static string CreatePublicTrackerUrl(int groupId, int issueId, int projectId )
+		{
+			string bf32Text = OCSecurity.EncryptString(string.Format("{0},{1},{2}", Utils.SessionSettings.GroupId, issueId, projectId));
+			string encryptedId = Utils.BaseConversion.ToBase32String(bf32Text);
+			string url = string.Format("{0}CustomerPortal/users/control/publicTracker.aspx?id={1}", Utils.AppSettings.ExternalSiteRoot, encryptedId);
+			return url;
+		}
+
+		public static string CreatePublicTrackerUrl(int groupId, int itemId, string email, int projectId)
+		{
+
+			string agrument = string.Format("{0},{1}", projectId, email);
+			ExSecurity eSecure = new ExSecurity(groupId, itemId, agrument);
+
+			return string.Format("{0}{1}?id={2}", OCString.GetWebAppRoot(), new Utils.OCResources().AppPath("CustomerPortal/users/Control/PublicTracker.aspx"), eSecure.EncryptedId);
+		}
+
+		public static string MapExtranetFeatureItemUrl(int itemId, int groupId, int metaId)
+		{
+			string vPath = ExAppSettings.MapInvoiceExtranetUsersPath("Feature.aspx");
+
+			return string.Format("{0}?id={1}", vPath, new ExSecurity(groupId, itemId, metaId).EncryptedId);
+		}
+
+		public static string MapExtranetFeatureItemUrl(int itemId, int groupId, int metaId, bool isShowHeader)
+		{
+			string url = MapExtranetFeatureItemUrl(itemId, groupId, metaId);
+			return isShowHeader ? url : url + "&hideHeader=1";
+		}
+
+		public static string MapExtranetFeatureItemUrl(int itemId, int groupId, string argument)
+		{
+			string vPath = ExAppSettings.MapExtranetUsersPath("Feature.aspx");
+
+			return string.Format("{0}?id={1}", vPath, new ExSecurity(groupId, itemId, argument).EncryptedId);
+		}
+
+		public static string MapExtranetFeatureInvoiceItemUrl(int itemId, int groupId, int metaId, string slNo)
+		{
+			string vPath = ExAppSettings.MapInvoiceExtranetUsersPath("Feature.aspx");
+
+			return string.Format("{0}?id={1}", vPath, new ExSecurity(groupId, itemId, metaId, slNo).EncryptedId);
+		}
+
+		public static string GetExtranetHomePageUrl(int groupId)
+		{
+			string encrypt = ExAppSettings.GetExtranetHomePageId(groupId);
+			string vPath = ExAppSettings.MapExtranetUsersPath("Home.aspx");
+			string url = string.Format("{0}?id={1}", vPath, encrypt);
+			return url;
+		}
+
+		public static string GetExtranetLoginPageUrl(int groupId)
+		{
+			string encrypt = ExAppSettings.GetExtranetHomePageId(groupId);
+			string vpath = ExAppSettings.MapExtranetUsersPath("Login.aspx");
+			string url = string.Format("{0}?id={1}", vpath, encrypt);
+			return url;
+		}
+
+		public static string GetExtranetLoginUrl()
+		{
+			return OCString.GetWebAppRoot() + Utils.AppSettings.VDirPath + "CustomerPortal";
+		}
+	}
+}

@@ -1,0 +1,16 @@
+namespace LorriLia.BusinessLayer.Framework.Custom
+{
+    public static class Constants
+    {
+        /// <summary>
+        /// Values are explicit, with None as 0 for a record that has no category.
+        /// </summary>
+        public enum CategoryId
+        {
+            None = 0,
+            TimesheetRow = 1,
+            TimesheetDetail = 2,
+            Timesheet = 3
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+
+namespace LorriLia.BusinessLayer.Framework.Version
+{
+    /// <summary>
+    /// Every value is explicit. New capabilities take the next free number, 40, so that 1-39 keep
+    /// their meaning.
+    /// </summary>
+    public enum CapabilityName
+    {
+        None = 0,
+        AdminRule = 1,
+        ContactLimit = 2,
+        ProjectLimit = 3,
+        AllowCampaignTemplate = 4,
+        Customfields = 5,
+        ReportDesigner = 6,
+        ScheduledReports = 7,
+        ActivityStream = 8,
+        RemoveDuplicatesWizard = 9,
+        RestSoapApi = 10,
+        RelationtypesEdit = 11,
+        DymolabelPrinter = 12,
+
+        SmsMessaging = 13,
+        GoogleSynchronization = 14,
+        MileageCalculation = 15,
+        RolesPrivileges = 16,
+        AttachDocuments = 17,
+        CaptureIssuesViaEmail = 18,
+        ManagingTimeoffAccruals = 19,
+        TimeoffCalendar = 20,
+        ManagingVacationLeave = 21,
+        Approvals = 22,
+        TimesheetPrimeFeatures = 23,
+        TrackingProjectTime = 24,
+        /// <summary>
+        /// The name covers biweekly, semimonthly and monthly timesheets in one capability.
+        /// </summary>
+        BiWeekly_Semimonthly_MonthlyTimesheets = 25,
+        TrackingMissingTimesheets = 26,
+        TrackingReimbursements = 27,
+        CustomfieldsInTimesheet = 28,
+        ProjectTemplates = 29,
+
+        ChangingLogoBranding = 30,
+        ManageEmailTemplate = 31,
+        DocumentVersion = 32,
+        RelationEmailRelatedData = 33,
+        AcceptingOnlinePayments = 34,
+        TimeoffLabels = 35,
+        TimesheetAllowDcaa = 36,
+        MsoutlookSynchronization = 37,
+        IssuesTemplates = 38,
+        /// <summary>
+        /// The expense counterpart of BiWeekly_Semimonthly_MonthlyTimesheets (25).
+        /// </summary>
+        BiWeekly_Semimonthly_MonthlyExpenses = 39
+    }
+}

@@ -1,0 +1,58 @@
+using LorriLia.BusinessLayer.Tools;
+namespace LorriLia.BusinessLayer.Integration
+{
+	public enum IntegrationType
+	{
+		none=0,
+		rest=1,
+		webhook=2
+	}
+	public enum IntegrationApps
+	{
+		/// <summary>
+		/// Explicit numbers keep each app's value fixed even if members are reordered.
+		/// </summary>
+		AmazonSes=0,
+		Wufoo=1,
+		GoogleForms=2,
+		Sendinblue=3,
+		SendGrid=4,
+		SocketLabs=5,
+		TwilioSms=6,
+		Stripe=7,
+		Paypal=8,
+		Mailjet=9,
+		Slack=10,
+		CustomSmtp=11,
+		GoogleSync=12,
+		AI=13
+	}
+
+	/// <summary>
+	/// Values after None take implicit consecutive numbers, so inserting a member renumbers every
+	/// later one.
+	/// </summary>
+	public enum SmtpStatus
+	{
+		None = 0,
+		Failed,
+		Bounced,
+		Complaint,
+		Delivered,
+		Queued,
+		Sent,
+		Opened,
+		Clicked,
+		Unsubscribed,
+		Resubscribed,
+		Deferred
+	}
+
+	public enum SmtpSubStatus
+	{
+		None = 0,
+		Permanent,
+		Temporary,
+		Supressed
+	}
+}

@@ -1,0 +1,23 @@
+namespace LorriLia.BusinessLayer.TE
+{
+    public class Constants
+    {
+        /// <summary>
+        /// The numeric values identify the timesheet kinds.
+        /// </summary>
+        public enum KindOfTimesheet
+        {
+            Periodic = 1,
+            InOutEntry = 2
+        }
+
+
+        public enum TimeAndExpenseAlias
+        {
+            Customer = 1,
+            Project = 2,
+            Task = 3
+        }
+
+    }
+}

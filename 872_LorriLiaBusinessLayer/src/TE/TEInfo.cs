@@ -1,0 +1,33 @@
+namespace LorriLia.BusinessLayer.TE
+{
+    /// <summary>
+    /// TEInfo
+    /// </summary>
+    public class TEInfo
+    {
+        /// <summary>
+        /// TEInfo
+        /// </summary>
+        public TEInfo()
+        {
+            int Val;
+            StageId = WorkflowTypeId = Val = -1;
+            Id = Val;
+        }
+
+        /// <summary>
+        /// Id
+        /// </summary>
+        public int Id { get; set; }
+
+        /// <summary>
+        /// StageId
+        /// </summary>
+        public int StageId { get; set; }
+
+        /// <summary>
+        /// WorkflowTypeId
+        /// </summary>
+        public int WorkflowTypeId { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+namespace LorriLia.BusinessLayer. TE.TimeOff{
+	
+	/// <summary>
+	/// Numbers are explicit, so stored statuses keep their meaning; the newest,
+	/// CancelRequestRejected, takes 7.
+	/// </summary>
+	public enum TimeOffRequestStatus
+	{
+		Pending=0,
+		Approved=1,
+		Reject=2,
+		CancelRequest=3,
+		Cancelled=4,
+		Submitted=5,
+		Saved=6,
+		CancelRequestRejected=7
+	}
+}

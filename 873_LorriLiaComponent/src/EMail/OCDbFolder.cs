@@ -1,0 +1,30 @@
+using MailKit;
+
+namespace LorriLia.Component.EMail {
+
+    /// <summary>
+    /// A folder record as stored locally; the constructor sets every field except AccountId and
+    /// ParentId, which keep their default of 0.
+    /// </summary>
+    public class OCDbFolder : OCFolder, IOCFolder {
+
+        public int AccountId { get; set; }
+
+        public int ParentId { get; set; }
+
+        public int FolderType { get; set; }
+
+        public OCDbFolder(string name, string fullName, int folderType,
+            uint uidNext, uint uidLastSeen, int folderId, uint uidValidity) {
+            this.Name = name;
+            this.FullName = fullName;
+            this.UidNext = uidNext;
+            this.LastUidSeen = uidLastSeen;
+            this.FolderId = folderId;
+            this.UidValidity = uidValidity;
+            this.FolderType = folderType;
+        }
+
+    }
+
+}

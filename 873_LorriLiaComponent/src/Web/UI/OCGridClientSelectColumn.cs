@@ -1,0 +1,17 @@
+using Telerik.Web.UI;
+
+namespace LorriLia.Component.Web.UI
+{
+	/// <summary>
+	/// Grid select column kept under the house type name.
+	/// </summary>
+	public class OCGridClientSelectColumn : GridClientSelectColumn
+	{
+		public override GridColumn Clone()
+		{
+			// The copy is a new column of this type.
+			OCGridClientSelectColumn column = new OCGridClientSelectColumn();
+			return column;
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace LorriLia.Extranet.Users.Control
+{
+    public partial class SecuredLinks
+    {
+        protected global::System.Web.UI.WebControls.Repeater rptCategories;
+    }
+}

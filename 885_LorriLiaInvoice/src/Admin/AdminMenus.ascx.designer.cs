@@ -1,0 +1,7 @@
+namespace LorriLia.Invoice.Admin
+{
+    public partial class AdminMenus
+    {
+        protected global::LorriLia.UserControl.Framework.Buttonbar buttonBar;
+    }
+}

@@ -1,0 +1,27 @@
+using LorriLia.Utils;
+using LorriLia.BusinessLayer;
+
+namespace LorriLia.Service.Web
+{
+    internal class Util
+    {
+        public static string GetUrlsForAttachments(int itemid, int applicationId, int applicationSecondaryId)
+        {
+            var result = string.Empty;
+            return result;
+        }
+
+        private static string UrlhyperlinkOutPut(string urlInString, string docName)
+        {
+            var output = "";
+            var lineBreak = " <br />";
+            output = output + "<a href=" + urlInString + ">" + docName + "</a> |" + lineBreak;
+            return output;
+        }
+
+        public static bool IsEncrypt(MetaEntityOptionEnum option)
+        {
+            return option == MetaEntityOptionEnum.FromRestApi;
+        }
+    }
+}

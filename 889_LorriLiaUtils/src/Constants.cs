@@ -1,0 +1,398 @@
+using System;
+using System.Data.SqlTypes;
+using System.IO;
+using System.Collections.Generic;
+using EmailValidation;
+using LorriLia.Tools.Utility;
+
+namespace LorriLia.Utils
+{	
+	/// <summary>
+	/// This class defines the constant used widely in the LorriLia application.  
+	/// </summary>
+	public sealed class Constants
+	{
+        /// <summary>
+        /// Reminders on Entities
+        /// </summary>
+        /// <remarks>
+        /// This is an enumeration which should tells which type of reminder is it
+        /// </remarks>
+        public enum ReminderType : int
+        {
+            SubscriptionReminder = 1
+        }
+
+        #region Extranet Referral Link
+        public static readonly string ExtranetReferralUrl = "http://www.product-site.example/?utm_source=oc-extranet&utm_medium=link&utm_campaign=oc-site-link";
+        #endregion
+
+        #region Account Trial Period
+
+        public static readonly int AccountingTrialPeriodUsersMin = 2;
+
+        #endregion
+
+        #region Microsoft Application names
+
+        /// <summary>
+        /// ApplicationNameExpenses
+        /// </summary>
+        public static readonly string ApplicationNameExpenses = "Expense Reports";
+
+        /// <summary>
+        /// ApplicationNameTimesheets
+        /// </summary>
+        public static readonly string ApplicationNameTimesheets = "Timesheets";
+
+        #endregion
+
+        #region File Handling
+        /// <summary>
+        /// DefaultDevelopmentFolder
+        /// </summary>
+        public static readonly string DefaultDevelopmentFolder = AppDomain.CurrentDomain.BaseDirectory;
+
+        /// <summary>
+        /// Gifs
+        /// </summary>
+        static public readonly string[] docGifTypes = new string[] { 
+		    "ai","audio","bmp","cdr","csv",
+		    "doc","docx","eml","eps","gif","hlp","htm",
+		    "html","java","jpg","jpeg","lotus","lwp",
+		    "mdb","mov","mpp","pdf","png","pot","ppt", 
+            "pptx","psd","rm","text","tif",
+		    "tiff","txt","video","vsd","web","wma",
+		    "word","wri","xls", "xlsx", "xml", "zip"};
+        #endregion
+
+        /// <summary>
+        /// IsCodeProtected
+        /// </summary>
+        public static bool IsCodeProtected = true;
+
+        public static readonly int MetaDeleteLimit = 200;
+
+        public static readonly string RdlReportXML = "RDLReports/ReportBase.xml";
+        public static readonly string LoginMessageXML = "LoginMessages.xml";
+        public static readonly int emailLimit = 100;
+
+        /// <summary>
+        /// EmailEmptyFolderDeleteLimit
+        /// </summary>
+        public static readonly int EmailEmptyFolderDeleteLimit = 100;
+
+        #region Account Reports
+
+        public static readonly double ReportDefaultWidth = 8.27; //Width of A4 size paper in inches
+        public static readonly double ReportDefaultHeight = 11.69; //Height of A4 size paper in inches
+
+        #endregion
+
+        /// <summary>
+        /// WorkingHoursPerDay
+        /// </summary>
+        public static readonly int WorkingHoursPerDay = 8;
+
+        /// <summary>
+        /// MetaChildrenGridPageSize
+        /// </summary>
+        public static readonly int MetaChildrenGridPageSize = 10;
+
+        #region Skin-Safe Colors
+
+        public static readonly System.Drawing.Color SkinSafeRedColor = System.Drawing.Color.FromArgb(0xFF4000);
+        public static readonly System.Drawing.Color SkinSafeGreenColor = System.Drawing.Color.FromArgb(0x00C000);
+        #endregion
+
+        #region DataStore FileName Constants
+
+        /// <summary>
+        /// SystemMailsSenderName
+        /// </summary>
+        public static readonly string SystemMailsSenderName = "LorriLia_DO_NOT_REPLY";
+
+        /// <summary>
+        /// SystemMailsSenderEmail
+        /// </summary>
+        public static readonly string SystemMailsSenderEmail = "no-reply@product-site.example";
+
+        #endregion
+
+        public static readonly string productSignature = "LorriLia";
+        public static readonly string productVersion = "12.5.2";
+        public static readonly string productBuildNumber = "1";
+        public static readonly string compatibleOutlookAddInVersion = "1.7.20";
+        public static readonly string compatibleQuickbooksAddInVersion = "1.3.0";
+        public static readonly string compatibleMicrosoftAccountingAddInVersion = "1.1.0";
+        public static readonly string compatibleOfflineTimeExpenseVersion = "1.6.2";
+        public static readonly string patchLevel = "1";
+        public static readonly string ApplicationStartupProgram = "default.aspx";
+        public static readonly string PercentageReqularValidationExpression = @"(100.00)|(100.0)|(100)|(([0-9]{2}|[0-9]{1}|)([.]([0-9]{2}|[0-9]))*)";
+        public static readonly string EmailAddressValidationRegularExpression = @"^(([^<> ()[\]\\.,;:\s@\""]+(\.[^<>()[\]\\.,;:\s@\""]+)*)|(\"".+\""))@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\])|(([a-zA-Z\-0-9]+\.)+[a-zA-Z]{2,}))$";
+        public static readonly string EmailAddressMultipleValidationRegularExpression = @"(([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)(\s*;|,\s*|\s*$))*";
+        public static readonly int NumberOfPeriodForwards = 5;
+		
+        #region Time and Expense Constants
+
+        /// <summary>
+        /// defaultTEWeekStartDay
+        /// </summary>
+        public static readonly DayOfWeek defaultTEWeekStartDay = DayOfWeek.Sunday;
+
+        /// <summary>
+        /// defaultTENumberOfRows
+        /// </summary>
+        public static readonly int defaultTENumberOfRows = 10;
+
+        /// <summary>
+        /// maxRowsToShowTopButtons
+        /// </summary>
+        public static readonly int maxRowsToShowTopButtons = 20;
+
+        /// <summary>
+        /// defaultTEAllowSelfApprove
+        /// </summary>
+        public static readonly string defaultTEAllowSelfApprove = "N";
+        #endregion
+
+        #region Custom Fields Name Constants
+
+        /// <summary>
+        /// List
+        /// </summary>
+        public static readonly string UdfListName = "List";
+
+        /// <summary>
+        /// Date
+        /// </summary>
+        public static readonly string UdfDateName = "Date";
+
+        /// <summary>
+        /// Text
+        /// </summary>
+        public static readonly string UdfTextName = "Text";
+
+        /// <summary>
+        /// EMail
+        /// </summary>
+        public static readonly string UdfEMailName = "EMail";
+
+        /// <summary>
+        /// User
+        /// </summary>
+        public static readonly string UdfUserName = "User";
+
+        /// <summary>
+        /// Number
+        /// </summary>
+        public static readonly string UdfNumberName = "Number";
+
+        /// <summary>
+        /// Decimal
+        /// </summary>
+        public static readonly string UdfDecimalName = "Decimal";
+
+        /// <summary>
+        /// LongText
+        /// </summary>
+        public static readonly string FixedLongTextName = "LongText";
+
+        /// <summary>
+        /// HugeText
+        /// </summary>
+        public static readonly string FixedHugeTextName = "HugeText";
+
+        /// <summary>
+        /// Boolean
+        /// </summary>
+        public static readonly string UdfBooleanName = "Boolean";
+        #endregion
+
+        /// <summary>
+        /// ResTraceFlag
+        /// </summary>
+        public static readonly string ResTraceFlag = "TRACE";
+
+        /// <summary>
+        /// BooleanYes
+        /// </summary>
+        public static readonly string BooleanYes = "1";
+
+        /// <summary>
+        /// BooleanNo
+        /// </summary>
+        public static readonly string BooleanNo = "0";
+
+        public static readonly string BooleanUnspecified = string.Empty;
+
+        public static readonly string OutlookContactsName = "Outlook Contacts";
+
+        #region Datetime related constants
+        public static readonly DateTime DBDateMinValue = (DateTime)SqlDateTime.MinValue;
+        public static readonly DateTime DBDateMaxValue = (DateTime)SqlDateTime.MaxValue;
+        public static readonly string WorkflowStatusSaved = "Saved";
+        #endregion
+		
+        #region Generic constants
+
+        /// <summary>
+        /// OneMB
+        /// </summary>
+        public static readonly double OneMB = 1048576;
+
+        /// <summary>
+        /// OneKB
+        /// </summary>
+        public static readonly double OneKB = 1024;
+
+        /// <summary>
+        /// NotAvailable
+        /// </summary>
+        public static readonly int NotAvailable = -1;
+
+        /// <summary>
+        /// SelectAll
+        /// </summary>
+        public static readonly int SelectAll = 0;
+
+        public static readonly int LicenseValidErrFlag = -9999;
+
+        public static string LorriLiaSessionName = "ConfigureInfo";
+        public static string ExtranetSessionName = "ExtranetSesssionInfo";
+
+        /// <summary>
+        /// Unspecified
+        /// </summary>
+        public static string Unspecified
+        {
+            get
+            {
+                OCResources oc = new OCResources();
+                return oc["-- Select --"];
+            }
+        }
+
+        /// <summary>
+        /// Select
+        /// </summary>
+        public static string Select
+        {
+            get
+            {
+                OCResources oc = new OCResources();
+                return oc["-- Select --"];
+            }
+        }
+
+        /// <summary>
+        /// Blank
+        /// </summary>
+        public static string Blank
+        {
+            get
+            {
+                OCResources oc = new OCResources();
+                return oc["-- Blank --"];
+            }
+        }
+
+        /// <summary>
+        /// Unlimited
+        /// </summary>
+        public static int Unlimited = Int32.MaxValue;
+
+        /// <summary>
+        /// UtcTimezoneId
+        /// </summary>
+        public static int UtcTimezoneId = 22;
+
+        #endregion
+
+        #region Blank text
+        /// <summary>
+        /// PrivateFolderName
+        /// </summary>
+        public static string PrivateFolderName
+        {
+            get { return "My Private Folder"; }
+        }
+
+        #endregion
+
+        public const string LastWeek = "Last Week";
+        public const string LastMonth = "Last Month";
+        public const string ThisWeek = "This Week";
+        public const string ThisMonth = "This Month (This year)";
+        public const string ThisQuarter = "This Quarter";
+        public const string ThisYear = "This Year";
+        public const string ThisMonthAnyYear = "This Month (Any year)";
+        public const string NextMonthAnyYear = "Next Month (Any year)";
+        public const string RangeOperator = "In";
+
+        public static string NumericValidationRegularExpression(int numberOfDigits)
+        {
+            return @"([0-9]{1," + numberOfDigits.ToString() + "})";
+        }
+
+        public static string NumericValidationRegularExpression()
+        {
+            return @"^(\d{1,12}" + System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator + "?)+$";
+        }
+
+        public static string DecimalValidationRegularExpression()
+        {
+            return @"^[-+]?[0-9]*\.[0-9]+$";
+        }
+
+        public static string DecimalValidationRegularExpression(int beforeDecimal, int afterDecimal)
+        {
+            var separator = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            return string.Format("^([-+] ?)?[0-9]{{0,{0}}}([{1}][0-9]{{0,{2}}})?$", beforeDecimal, separator, afterDecimal);
+        }
+
+        public const string PhotoAlbumDirectoryName = "Photo Albums";
+
+
+        public static string GetUploadApplicationPath(int userIdORgroupId, int applicationId, int objectId)
+        {
+
+            var strPath = string.Format("{0}\\APP\\{1}", userIdORgroupId,
+                applicationId == Constants.NotAvailable ? string.Empty : Convert.ToString(applicationId));
+
+            switch (objectId)
+            {
+                case -2:    //Neglect the ObjectId
+                    return strPath;
+
+                case -1:
+                case 0:
+                    return string.Format("{0}\\temp\\", strPath);
+
+                default:
+                    return string.Format("{0}\\{1}\\", strPath, objectId);
+            }
+        }
+
+        public static string GetGroupTemplatePath(int groupId)
+        {
+            return OCConvert.ToUploadGroupPath(groupId.ToString() + @"\Org Templates\");
+        }
+
+        public static string GetGroupNoteTemplatesPath(int groupId)
+        {
+            return OCConvert.ToUploadGroupPath(groupId.ToString() + @"\Notes\Org Templates\");
+        }
+
+        public static string GetSystemTemplatePath()
+        {
+            var resource = new OCResources();
+            return resource.ResourceDiskPath(@"Templates\System Templates\");
+        }
+
+        public static bool IsValidEmailAddress(string emailAddress)
+        {
+            return EmailValidator.Validate(emailAddress, false, false);
+        }
+    }
+}

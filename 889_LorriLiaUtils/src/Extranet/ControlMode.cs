@@ -1,0 +1,9 @@
+namespace LorriLia.Utils.Extranet
+{
+	public enum ControlMode
+	{
+		Add = 0,
+		Edit = 1
+	}
+
+}

@@ -1,0 +1,6 @@
+namespace LorriLia.General.Timesheet
+{
+    public partial class InOutCtrl : System.Web.UI.UserControl
+    {
+    }
+}
