@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Collections.Generic;
-using LorriLia.OpenSource.Logger;
 
 namespace LorriLia.Tools.Utility
 {
@@ -37,7 +36,7 @@ namespace LorriLia.Tools.Utility
 
             // Every operation builds a fresh request; an FtpWebRequest can be sent only once, so
             // ftpReq always refers to the latest one.
-            ftpReq = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + ServerIp + "/" + DestinationFolder + "/" + folderName));
+            ftpReq = (FtpWebRequest)System.Net.WebRequest.Create(new Uri("ftp://" + ServerIp + "/" + DestinationFolder + "/" + folderName));
             ftpReq.Credentials = new NetworkCredential(UserName, Password);
             ftpReq.UseBinary = true;
             KeepAlive(keepAlive);

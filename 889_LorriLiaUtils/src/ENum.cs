@@ -34,7 +34,35 @@ namespace LorriLia.Utils
 		SecurityError = 6,
 		ConfigurationError = 7,
 		FileSystemError = 8,
-		ThirdPartyComponentError = 9
+		ThirdPartyComponentError = 9,
+		DBConnectivityError = 3, NonCritical = 1,
+		// the other kinds that callers raise
+		ACCOUNTING = 100, ADD_ERROR, APPLICATION, APPLICATION_ERROR, App, AppError, Application,
+		ApplicationError, Applicational, Authentication, Binder_Incorrect_Schema_or_Template_File, Bug,
+		Business_Error, CommanFatal, Common_NotImplemented, ComponentException, CookiesDisable,
+		Customized, DALStreamThrough, DATA, DATABASE_EXP, DATA_FORMAT, DATA_OP_ERR, DBDelete, DBError,
+		DBErrorExecution, DBException, DBInsert, DBLayer, DBMove, DBQuery, DEBUG, DataBaseError,
+		DataBaseException, DataError, DataNotConfigured, DataOperationFailed, Database, DatabaseException,
+		DatabaseInteractionError, DatabaseOperationFailed, DatabaseUpdateFailed, DbException,
+		DocumentDeletionFailure, DocumentRenaming, E003, EMAIL, EXCEP_PARAMETER,
+		EntityIsNotCorrectlyFormed, Error, ExceptionDisplay, ExistedEntity, FALDRequestDataInvalid,
+		FailedToSaveRecord, FileAccess, FileAccessAndUpload, FileAvailability, FileCopying,
+		FileDeleteOrDirectoryDeleteError, FileDeletion, FileInfoReadError, FileOrDirectoryNotFound,
+		FileSystem, FileSystemDelete, FileUpload, FolderDeletionFailure, FolderNotFound, Format,
+		Framework, General, GeneralOCException, GetAccountInfoDBException, GlobalException, HackAttempt,
+		INTERNAL_ERROR, INVALID_XML_DATA, ImportExportFailed, InputException, InternalError, InvalidData,
+		InvalidOperationException, InvalidParameters, InvalidQuery, InvalidQueryString, IsDeleted,
+		ItemDoesNotExists, LicenseAccess, Loading, Logic, LorriLiaException, MailSyncFailedFolder,
+		MalformedUrl, MissingInformation, Module, NoPermission, NoPermissionException, NotFound,
+		NotImplemented, OCAccountDbRead, OCGeneric, OCObjectDeletion, OCSystem, OfficeError, Other,
+		OtherException, ParseError, Programming, QueryString, SQLEXCEPTION, SQLException,
+		SYSTEM_EXCEPTION, SYS_UNIMPLEMENT, SchemaValidationFailed, SendEmail, ServiceCannotUpdateToOC,
+		ServiceDB, SettingsReadDBException, Singleton, SmtpException, SofwareLimitation,
+		SomeFieldsMissing, SqlDB, SqlDBUnexpectedNoData, SqlException, SubscriptionDB, System,
+		SystemException, ThrowException, TranslatableMessageException, UNAUTHORIZED_ACCESS, UPDATE_ERROR,
+		Undefined, Unexpected, Unhandled_Error, Unknown, Update, UserPurgeFailed, UserValidationFailed,
+		VALIDATEXML_ERROR, ValidateXML, ValidationError, ValidationFail, WarningLogOnly, WebException,
+		WebService, XMLLicenseParse, XmlFileError, XmlValidation
 	}
 
 	public enum CalendarView

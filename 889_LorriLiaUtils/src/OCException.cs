@@ -11,7 +11,6 @@ namespace LorriLia.Utils
     /// For example, if the DB is not running, we want to prevent further DB requests
     /// and also limit the number of pages viewable to the user.
     /// </summary>
-    public enum ExceptionType : int { DBConnectivityError = 3, NonCritical = 1 };
 
     /// <summary>
     /// The serialization constructor supports the Serializable attribute, but _priority is not
