@@ -118,6 +118,12 @@ namespace LorriLia.Tools.Utility
             string hash = Convert.ToBase64String(md5.ComputeHash(enc.GetBytes(str)));
             return hash;
         }
+
+        /// <summary>Licence files are issued by LorriLia; this library makes none.</summary>
+        public static string GetLicenseCode(int productType, string email, bool isFreeUser)
+        {
+            throw new NotSupportedException("Licence files are issued by LorriLia, not made by this program.");
+        }
     }
    
 }

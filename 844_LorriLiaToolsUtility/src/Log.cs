@@ -15,7 +15,8 @@ namespace LorriLia.Tools.Utility
     {
         None, Pass, Fail, Warning, Debug, Title,
         SubTitle, Error, FatalError, Info, Event, Property,
-        Function, Method
+        Function, Method,
+        Assembly, InfoHeader, Generic, Shrink
     }
 }
 
@@ -63,6 +64,8 @@ namespace LorriLia.Tools.Utility
             FolderPath = folder.Replace('\\', Path.DirectorySeparatorChar).TrimEnd(Path.DirectorySeparatorChar);
             Directory.CreateDirectory(FolderPath);
             FilePath = Path.Combine(FolderPath, string.Format("{0}_{1:yyyyMMdd}.log", name, DateTime.Now));
+            // Entries still held when the program ends are written then.
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => Flush();
             if (removeDays > 0)
             {
                 foreach (string file in Directory.GetFiles(FolderPath, "*.log"))

@@ -5,6 +5,10 @@ namespace LorriLia.Tools.Utility
     {
         private readonly Log log;
 
+        public Process()
+        {
+        }
+
         public Process(Log log)
         {
             this.log = log;
@@ -26,6 +30,27 @@ namespace LorriLia.Tools.Utility
                 if (log != null)
                     log.WriteInfo("Process: " + fileName + " " + arguments, output);
                 return process.ExitCode;
+            }
+        }
+    
+        /// <summary>Opens the newest log file of the setup folder; false when there is none or it cannot be opened.</summary>
+        public bool ShowLogFile()
+        {
+            string folder = System.IO.Path.Combine(Constants.GetSetupDir(), "log");
+            if (!System.IO.Directory.Exists(folder))
+                return false;
+            string[] files = System.IO.Directory.GetFiles(folder, "*.log");
+            if (files.Length == 0)
+                return false;
+            System.Array.Sort(files, (a, b) => System.IO.File.GetLastWriteTime(b).CompareTo(System.IO.File.GetLastWriteTime(a)));
+            try
+            {
+                System.Diagnostics.Process.Start(files[0]);
+                return true;
+            }
+            catch (System.Exception)
+            {
+                return false;
             }
         }
     }

@@ -30,5 +30,13 @@ namespace LorriLia.Tools.Utility
             var shown = new SqlConnectionStringBuilder(builder.ConnectionString) { Password = "****" };
             return shown.ConnectionString;
         }
+    
+        /// <summary>The connection string, pointed at master when isMaster is set.</summary>
+        public string ToString(bool hidePassword, bool isMaster)
+        {
+            if (!isMaster)
+                return ToString(hidePassword);
+            return new SqlConnectionString(new SqlConnectionStringBuilder(builder.ConnectionString) { InitialCatalog = "master" }.ConnectionString).ToString(hidePassword);
+        }
     }
 }

@@ -361,7 +361,7 @@ namespace LorriLia.Utils
                     case "Forms":
                         // With Forms mode, the presence of an LDAP string switches the result to
                         // LDAP.
-                        result = LdapAuthenticationString == string.Empty ? LoginAuthenticationMode.FormsAuthenticated : LoginAuthenticationMode.LdapAuthenticated;
+                        result = LdapAuthenticationString == string.Empty ? LoginAuthenticationMode.FormsAnonymous : LoginAuthenticationMode.LDAPAnonymous;
                         break;
                     default:
                         result = LoginAuthenticationMode.WindowsAuthenticated;
@@ -822,28 +822,28 @@ namespace LorriLia.Utils
         private static LogLevel GetConfigurationLogLevel()
         {
             LogLevel level;
-            // For example, "level2" gives Warning; any unrecognised value, including "on", gives
-            // the most detailed level, Trace.
+            // For example, "level2" gives WARNING; any unrecognised value, including "on", gives
+            // the most detailed level, ALL.
             switch (MessageLogging.ToLower())
             {
                 case "off":
-                    level = LogLevel.Off;
+                    level = LogLevel.OFF;
                     break;
 
                 case "level1":
-                    level = LogLevel.Error;
+                    level = LogLevel.ERROR;
                     break;
 
                 case "level2":
-                    level = LogLevel.Warning;
+                    level = LogLevel.WARNING;
                     break;
 
                 case "level3":
-                    level = LogLevel.Information;
+                    level = LogLevel.INFO;
                     break;
 
                 default:
-                    level = LogLevel.Trace;
+                    level = LogLevel.ALL;
                     break;
             }
             return level;

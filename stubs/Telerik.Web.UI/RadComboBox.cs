@@ -1,28 +1,137 @@
 // Stand-in for Telerik.Web.UI (a UI suite, not served): plain controls with the members the program calls.
+using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
 namespace Telerik.Web.UI
 {
+    public enum RadComboBoxFilter { None, Contains, StartsWith }
+    public enum RadComboBoxDropDownAutoWidth { Disabled, Enabled }
+    public enum RadComboBoxSort { None, Ascending, Descending }
+    public enum RadComboBoxCheckedItemsTexts { FitInInput, DisplayAllInInput }
+    public enum RadComboBoxExpandDirection { Down, Up }
+
     /// <summary>A drop-down list: renders as a plain select.</summary>
-    public class RadComboBox : WebControl
+    public class RadComboBox : RadDataBoundControl, IPostBackDataHandler
     {
         private readonly RadComboBoxItemCollection items = new RadComboBoxItemCollection();
-        private int selectedIndex = -1;
-
-        public RadComboBox() : base(HtmlTextWriterTag.Select) { }
+        private string text;
 
         public RadComboBoxItemCollection Items { get { return items; } }
-
         public int SelectedIndex
         {
-            get { return selectedIndex; }
-            set
+            get { return items.FindIndex(i => i.Selected); }
+            set { for (int i = 0; i < items.Count; i++) items[i].Selected = i == value; }
+        }
+        public RadComboBoxItem SelectedItem => items.FirstOrDefault(i => i.Selected);
+        public string SelectedValue
+        {
+            get { var s = SelectedItem; return s != null ? s.Value : string.Empty; }
+            set { for (int i = 0; i < items.Count; i++) items[i].Selected = items[i].Value == value; }
+        }
+        public string Text { get { return text ?? SelectedItem?.Text ?? string.Empty; } set { text = value; } }
+        public string Value { get { return SelectedValue; } set { SelectedValue = value; } }
+        public IList<RadComboBoxItem> CheckedItems => items.Where(i => i.Checked).ToList();
+        public string EmptyMessage { get; set; }
+        public bool AllowCustomText { get; set; }
+        public RadComboBoxFilter Filter { get; set; }
+        public bool MarkFirstMatch { get; set; }
+        public bool HighlightTemplatedItems { get; set; }
+        public bool CheckBoxes { get; set; }
+        public bool EnableCheckAllItemsCheckBox { get; set; }
+        public RadComboBoxCheckedItemsTexts CheckedItemsTexts { get; set; }
+        public bool EnableLoadOnDemand { get; set; }
+        public bool EnableAutomaticLoadOnDemand { get; set; }
+        public bool EnableVirtualScrolling { get; set; }
+        public bool ShowMoreResultsBox { get; set; }
+        public int ItemsPerRequest { get; set; }
+        public bool AutoPostBack { get; set; }
+        public bool CausesValidation { get; set; }
+        public string ValidationGroup { get; set; }
+        public Unit DropDownWidth { get; set; }
+        public Unit DropDownHeight { get; set; }
+        public Unit MaxHeight { get; set; }
+        public RadComboBoxDropDownAutoWidth DropDownAutoWidth { get; set; }
+        public RadComboBoxSort Sort { get; set; }
+        public bool SortCaseSensitive { get; set; }
+        public bool EnableTextSelection { get; set; }
+        public bool ShowToggleImage { get; set; } = true;
+        public bool ShowDropDownOnTextboxClick { get; set; } = true;
+        public bool AppendDataBoundItems { get; set; }
+        public bool IsCaseSensitive { get; set; }
+        public bool OpenDropDownOnLoad { get; set; }
+        public bool MarkFirstMatchAllowCustom { get; set; }
+        public int ZIndex { get; set; }
+        public int MinFilterLength { get; set; }
+        public int ItemRequestTimeout { get; set; }
+        public string Label { get; set; }
+        public string InputCssClass { get; set; }
+        public string DropDownCssClass { get; set; }
+        public string DataTextFormatString { get; set; }
+        public string WebServiceSettingsPath { get; set; }
+        public RadComboBoxExpandDirection ExpandDirection { get; set; }
+        public ITemplate ItemTemplate { get; set; }
+        public ITemplate HeaderTemplate { get; set; }
+        public ITemplate FooterTemplate { get; set; }
+        public Style FooterStyle { get; } = new Style();
+        public WebServiceSettings WebServiceSettings { get; } = new WebServiceSettings();
+        public ComboBoxLocalization Localization { get; } = new ComboBoxLocalization();
+        public string OnClientSelectedIndexChanged { get; set; }
+        public string OnClientSelectedIndexChanging { get; set; }
+        public string OnClientDropDownOpening { get; set; }
+        public string OnClientDropDownOpened { get; set; }
+        public string OnClientDropDownClosed { get; set; }
+        public string OnClientDropDownClosing { get; set; }
+        public string OnClientItemsRequesting { get; set; }
+        public string OnClientItemsRequested { get; set; }
+        public string OnClientItemChecked { get; set; }
+        public string OnClientKeyPressing { get; set; }
+        public string OnClientTextChange { get; set; }
+        public string OnClientBlur { get; set; }
+        public string OnClientFocus { get; set; }
+        public string OnClientItemDataBound { get; set; }
+        public string OnClientCheckAllChecked { get; set; }
+        public event RadComboBoxSelectedIndexChangedEventHandler SelectedIndexChanged;
+        public event RadComboBoxItemsRequestedEventHandler ItemsRequested;
+        public event RadComboBoxItemEventHandler ItemDataBound;
+        public event RadComboBoxItemEventHandler ItemCreated;
+        public event EventHandler TextChanged;
+        public event EventHandler ItemChecked;
+        public event EventHandler CheckAllCheck;
+
+        public RadComboBoxItem FindItemByValue(string value) => items.FindItemByValue(value);
+        public RadComboBoxItem FindItemByValue(string value, bool ignoreCase) => items.FindItemByValue(value, ignoreCase);
+        public RadComboBoxItem FindItemByText(string text) => items.FindItemByText(text);
+        public RadComboBoxItem FindItemByText(string text, bool ignoreCase) => items.FindItemByText(text, ignoreCase);
+        public int FindItemIndexByValue(string value) => items.FindItemIndexByValue(value);
+        public int FindItemIndexByText(string text) => items.FindItemIndexByText(text);
+        public void ClearSelection() { foreach (var i in items) i.Selected = false; text = null; }
+        public void ClearCheckedItems() { foreach (var i in items) i.Checked = false; }
+        public IList<RadComboBoxItem> GetCheckedItems() => CheckedItems;
+        public void SortItems() { items.SortItems(); }
+        public void SortItems(IComparer<RadComboBoxItem> comparer) { items.Sort(comparer); }
+
+        protected override void BindItems(IEnumerable data)
+        {
+            if (!AppendDataBoundItems) items.Clear();
+            if (data == null) return;
+            foreach (object d in data)
             {
-                selectedIndex = value;
-                for (int i = 0; i < items.Count; i++) items[i].Selected = i == value;
+                var item = new RadComboBoxItem(Field(d, DataTextField), Field(d, DataValueField)) { DataItem = d };
+                items.Add(item);
+                ItemDataBound?.Invoke(this, new RadComboBoxItemEventArgs(item));
             }
+        }
+
+        protected override HtmlTextWriterTag TagKey => HtmlTextWriterTag.Select;
+
+        protected override void AddAttributesToRender(HtmlTextWriter writer)
+        {
+            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+            base.AddAttributesToRender(writer);
         }
 
         protected override void RenderContents(HtmlTextWriter writer)
@@ -32,34 +141,121 @@ namespace Telerik.Web.UI
                 writer.AddAttribute(HtmlTextWriterAttribute.Value, item.Value);
                 if (item.Selected) writer.AddAttribute(HtmlTextWriterAttribute.Selected, "selected");
                 writer.RenderBeginTag(HtmlTextWriterTag.Option);
-                writer.WriteEncodedText(item.Text);
+                writer.WriteEncodedText(item.Text ?? string.Empty);
                 writer.RenderEndTag();
             }
         }
-    }
 
-    public class RadComboBoxItem
-    {
-        public RadComboBoxItem() { }
-
-        public RadComboBoxItem(string text, string value)
+        public bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
         {
-            Text = text;
-            Value = value;
+            string posted = postCollection[postDataKey];
+            if (posted == null || posted == SelectedValue) return false;
+            SelectedValue = posted;
+            return true;
         }
 
-        public string Text { get; set; }
-        public string Value { get; set; }
-        public bool Selected { get; set; }
+        public void RaisePostDataChangedEvent()
+        {
+            var s = SelectedItem;
+            SelectedIndexChanged?.Invoke(this, new RadComboBoxSelectedIndexChangedEventArgs(s?.Text, null, s?.Value, null));
+        }
     }
 
-    public class RadComboBoxItemCollection : List<RadComboBoxItem>
+    public class RadComboBoxItem : ControlItem
     {
+        public RadComboBoxItem() { }
+        public RadComboBoxItem(string text) { Text = text; Value = text; }
+        public RadComboBoxItem(string text, string value) { Text = text; Value = value; }
+        public bool Selected { get; set; }
+        public bool Checked { get; set; }
+        public bool Checkable { get; set; } = true;
+        public bool IsSeparator { get; set; }
+        public string DisabledImageUrl { get; set; }
+        public RadComboBox ComboBoxParent => Parent as RadComboBox;
     }
+
+    public class RadComboBoxItemCollection : ItemList<RadComboBoxItem>
+    {
+        public void SortItems() { Sort((a, b) => string.Compare(a.Text, b.Text, StringComparison.CurrentCulture)); }
+    }
+
+    public class WebServiceSettings { public string Path { get; set; } public string Method { get; set; } public bool UseHttpGet { get; set; } }
+    public class ComboBoxLocalization { public string AllItemsCheckedString { get; set; } public string CheckAllString { get; set; } public string ItemsCheckedString { get; set; } public string NoMatches { get; set; } public string ShowMoreFormatString { get; set; } }
+
+    public class RadComboBoxSelectedIndexChangedEventArgs : EventArgs
+    {
+        public RadComboBoxSelectedIndexChangedEventArgs(string text, string oldText, string value, string oldValue) { Text = text; OldText = oldText; Value = value; OldValue = oldValue; }
+        public string Text { get; }
+        public string OldText { get; }
+        public string Value { get; }
+        public string OldValue { get; }
+    }
+    public delegate void RadComboBoxSelectedIndexChangedEventHandler(object sender, RadComboBoxSelectedIndexChangedEventArgs e);
+
+    public class RadComboBoxItemsRequestedEventArgs : EventArgs
+    {
+        public string Text { get; set; }
+        public int NumberOfItems { get; set; }
+        public bool EndOfItems { get; set; }
+        public string Message { get; set; }
+        public IDictionary<string, object> Context { get; } = new Dictionary<string, object>();
+    }
+    public delegate void RadComboBoxItemsRequestedEventHandler(object sender, RadComboBoxItemsRequestedEventArgs e);
+
+    public class RadComboBoxItemEventArgs : EventArgs
+    {
+        public RadComboBoxItemEventArgs(RadComboBoxItem item) { Item = item; }
+        public RadComboBoxItem Item { get; }
+    }
+    public delegate void RadComboBoxItemEventHandler(object sender, RadComboBoxItemEventArgs e);
 
     /// <summary>A text box that suggests entries: renders as a plain text input.</summary>
-    public class RadAutoCompleteBox : WebControl
+    public class RadAutoCompleteBox : RadDataBoundControl
     {
-        public RadAutoCompleteBox() : base(HtmlTextWriterTag.Input) { }
+        public AutoCompleteBoxEntryCollection Entries { get; } = new AutoCompleteBoxEntryCollection();
+        public string Text { get; set; }
+        public string EmptyMessage { get; set; }
+        public string Delimiter { get; set; } = ";";
+        public RadAutoCompleteInputType InputType { get; set; }
+        public RadAutoCompleteFilter Filter { get; set; }
+        public bool AllowCustomEntry { get; set; }
+        public bool AutoPostBack { get; set; }
+        public bool HighlightFirstMatch { get; set; }
+        public int MinFilterLength { get; set; }
+        public int MaxResultCount { get; set; }
+        public Unit DropDownWidth { get; set; }
+        public Unit DropDownHeight { get; set; }
+        public bool EnableClientFiltering { get; set; }
+        public ITemplate DropDownItemTemplate { get; set; }
+        public WebServiceSettings WebServiceSettings { get; } = new WebServiceSettings();
+        public string OnClientEntryAdded { get; set; }
+        public string OnClientEntryAdding { get; set; }
+        public string OnClientEntryRemoved { get; set; }
+        public string OnClientRequesting { get; set; }
+        public string OnClientDropDownItemDataBound { get; set; }
+        public event AutoCompleteEntryEventHandler EntryAdded;
+        public event AutoCompleteEntryEventHandler EntryRemoved;
+        public event AutoCompleteBoxDataSourceSelectEventHandler DataSourceSelect;
+        public event EventHandler TextChanged;
+        protected override HtmlTextWriterTag TagKey => HtmlTextWriterTag.Input;
     }
+    public enum RadAutoCompleteInputType { Token, Text }
+    public enum RadAutoCompleteFilter { Contains, StartsWith }
+    public class AutoCompleteBoxEntry
+    {
+        public AutoCompleteBoxEntry() { }
+        public AutoCompleteBoxEntry(string text) { Text = text; }
+        public AutoCompleteBoxEntry(string text, string value) { Text = text; Value = value; }
+        public string Text { get; set; }
+        public string Value { get; set; }
+        public string ToolTip { get; set; }
+        public string CssClass { get; set; }
+    }
+    public class AutoCompleteBoxEntryCollection : List<AutoCompleteBoxEntry> { }
+    public class AutoCompleteEntryEventArgs : EventArgs { public AutoCompleteEntryEventArgs(AutoCompleteBoxEntry entry) { Entry = entry; } public AutoCompleteBoxEntry Entry { get; } }
+    public delegate void AutoCompleteEntryEventHandler(object sender, AutoCompleteEntryEventArgs e);
+    public class AutoCompleteBoxDataSourceSelectEventArgs : EventArgs { public string FilterString { get; set; } public object DataSource { get; set; } }
+    public delegate void AutoCompleteBoxDataSourceSelectEventHandler(object sender, AutoCompleteBoxDataSourceSelectEventArgs e);
+    public class AutoCompleteBoxData { public string Text { get; set; } public IDictionary<string, object> Context { get; set; } }
+    public class AutoCompleteBoxItemData { public string Text { get; set; } public string Value { get; set; } public bool Enabled { get; set; } = true; public IDictionary<string, object> Attributes { get; set; } = new Dictionary<string, object>(); }
 }

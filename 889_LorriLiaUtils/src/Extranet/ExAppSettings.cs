@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Xml.XPath;
 using LorriLia.Tools;
-using LorriLia.Tools.Security;
 
 namespace LorriLia.Utils.Extranet
 {

@@ -1,0 +1,140 @@
+// Stand-in for Telerik.Web.UI (a UI suite, not served): buttons and check boxes, with the members the program calls.
+using System;
+using System.Collections.Generic;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace Telerik.Web.UI
+{
+    public enum RadButtonType { StandardButton, LinkButton, SkinnedButton, ToggleButton }
+    public enum ButtonToggleType { None, CheckBox, Radio, CustomToggle, RadioButton }
+    public enum ButtonType { None, StandardButton, LinkButton, ImageButton, SkinnedButton, ToggleButton, PushButton, CustomControl }
+    public enum ButtonRenderMode { Auto, Classic, Lightweight }
+
+    public class RadButtonIcon
+    {
+        public string PrimaryIconCssClass { get; set; }
+        public string PrimaryIconUrl { get; set; }
+        public string PrimaryHoveredIconUrl { get; set; }
+        public string PrimaryIconHeight { get; set; }
+        public string PrimaryIconWidth { get; set; }
+        public int PrimaryIconTop { get; set; }
+        public int PrimaryIconLeft { get; set; }
+        public string SecondaryIconCssClass { get; set; }
+        public string SecondaryIconUrl { get; set; }
+        public bool ShowPrimaryIcon { get; set; }
+    }
+    public class RadButtonImage { public string ImageUrl { get; set; } public string HoveredImageUrl { get; set; } public string PressedImageUrl { get; set; } public string DisabledImageUrl { get; set; } public bool IsBackgroundImage { get; set; } public bool EnableImageButton { get; set; } }
+    public class RadButtonToggleState
+    {
+        public RadButtonToggleState() { }
+        public RadButtonToggleState(string text) { Text = text; }
+        public string Text { get; set; }
+        public string Value { get; set; }
+        public string CssClass { get; set; }
+        public string PrimaryIconCssClass { get; set; }
+        public string PrimaryIconUrl { get; set; }
+        public string ImageUrl { get; set; }
+        public bool Selected { get; set; }
+    }
+    public class RadButtonToggleStateCollection : List<RadButtonToggleState> { }
+
+    /// <summary>A push, link or toggle button: renders as a plain input button.</summary>
+    public class RadButton : RadWebControl, IPostBackEventHandler, IButtonControl
+    {
+        public RadButton() : base(HtmlTextWriterTag.Input) { }
+        public string Text { get; set; }
+        public string Value { get; set; }
+        public string CommandName { get; set; }
+        public string CommandArgument { get; set; }
+        public string PostBackUrl { get; set; }
+        public string NavigateUrl { get; set; }
+        public string Target { get; set; }
+        public bool AutoPostBack { get; set; } = true;
+        public bool CausesValidation { get; set; } = true;
+        public string ValidationGroup { get; set; }
+        public bool UseSubmitBehavior { get; set; } = true;
+        public bool SingleClick { get; set; }
+        public string SingleClickText { get; set; }
+        public bool Checked { get; set; }
+        public string GroupName { get; set; }
+        public bool EnableBrowserButtonStyle { get; set; }
+        public bool ReadOnly { get; set; }
+        public bool Primary { get; set; }
+        public string ButtonCssClass { get; set; }
+        public string HoveredCssClass { get; set; }
+        public string PressedCssClass { get; set; }
+        public RadButtonType ButtonType { get; set; }
+        public ButtonToggleType ToggleType { get; set; }
+        public RadButtonToggleStateCollection ToggleStates { get; } = new RadButtonToggleStateCollection();
+        public int SelectedToggleStateIndex { get; set; }
+        public RadButtonToggleState SelectedToggleState => SelectedToggleStateIndex >= 0 && SelectedToggleStateIndex < ToggleStates.Count ? ToggleStates[SelectedToggleStateIndex] : null;
+        public RadButtonIcon Icon { get; } = new RadButtonIcon();
+        public RadButtonImage Image { get; } = new RadButtonImage();
+        public ButtonContentTemplate ContentTemplate { get; set; }
+        public string OnClientClicking { get; set; }
+        public string OnClientClicked { get; set; }
+        public string OnClientCheckedChanged { get; set; }
+        public string OnClientCheckedChanging { get; set; }
+        public string OnClientToggleStateChanged { get; set; }
+        public string OnClientMouseOver { get; set; }
+        public string OnClientMouseOut { get; set; }
+        public event EventHandler Click;
+        public event CommandEventHandler Command;
+        public event EventHandler CheckedChanged;
+        public event EventHandler ToggleStateChanged;
+
+        protected override void AddAttributesToRender(HtmlTextWriter writer)
+        {
+            writer.AddAttribute(HtmlTextWriterAttribute.Type, "submit");
+            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+            writer.AddAttribute(HtmlTextWriterAttribute.Value, Text ?? string.Empty);
+            base.AddAttributesToRender(writer);
+        }
+
+        public void RaisePostBackEvent(string eventArgument)
+        {
+            if (CausesValidation) Page?.Validate(ValidationGroup);
+            Click?.Invoke(this, EventArgs.Empty);
+            Command?.Invoke(this, new CommandEventArgs(CommandName, CommandArgument));
+        }
+    }
+    public class ButtonContentTemplate : ITemplate { public void InstantiateIn(Control container) { } }
+
+    public class RadPushButton : RadButton { }
+    public class RadLinkButton : RadButton { }
+    public class RadImageButton : RadButton { }
+    public class RadToggleButton : RadButton { }
+
+    public class RadCheckBox : RadWebControl
+    {
+        public RadCheckBox() : base(HtmlTextWriterTag.Input) { }
+        public bool? Checked { get; set; }
+        public string Text { get; set; }
+        public string Value { get; set; }
+        public bool AutoPostBack { get; set; }
+        public bool CausesValidation { get; set; }
+        public string ValidationGroup { get; set; }
+        public string CommandName { get; set; }
+        public string CommandArgument { get; set; }
+        public string OnClientCheckedChanged { get; set; }
+        public string OnClientCheckedChanging { get; set; }
+        public string OnClientClicking { get; set; }
+        public string OnClientClicked { get; set; }
+        public event EventHandler CheckedChanged;
+        public event EventHandler Click;
+        public event CommandEventHandler Command;
+    }
+    public class RadRadioButton : RadCheckBox { public string GroupName { get; set; } }
+    public class ButtonListItem : ControlItem { public bool Selected { get; set; } }
+    public class RadRadioButtonList : RadWebControl
+    {
+        public List<ButtonListItem> Items { get; } = new List<ButtonListItem>();
+        public int SelectedIndex { get { return Items.FindIndex(i => i.Selected); } set { for (int i = 0; i < Items.Count; i++) Items[i].Selected = i == value; } }
+        public string SelectedValue { get { var i = SelectedIndex; return i >= 0 ? Items[i].Value : null; } set { foreach (var i in Items) i.Selected = i.Value == value; } }
+        public bool AutoPostBack { get; set; }
+        public RepeatDirection Direction { get; set; }
+        public event EventHandler SelectedIndexChanged;
+    }
+    public class RadCheckBoxList : RadRadioButtonList { }
+}
