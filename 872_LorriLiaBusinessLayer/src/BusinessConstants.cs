@@ -173,7 +173,12 @@ namespace LorriLia.BusinessLayer
             /// GetObjectTypes loops from 0 up to but not including this value, so it must stay
             /// after every real member. With TrackTime at 43, this is 44.
             /// </summary>
-            ObjectTypeSize // must be last one.
+            ObjectTypeSize, // must be last one.
+            /// <summary>
+            /// The parent type of contacts filed under a subscriber type (contact group); it stands
+            /// after ObjectTypeSize, so GetObjectTypes does not list it.
+            /// </summary>
+            SubscriberType
         }
 
         /// <summary>
@@ -883,27 +888,27 @@ namespace LorriLia.BusinessLayer
             ObjectType objectType;
             switch (ocServiceType)
             {
-                case OCServiceType.Calendar:
-                case OCServiceType.Appointment:
-                case OCServiceType.Task:
+                case OCServiceType.OCServiceGroupEvents:
+                case OCServiceType.OCServiceEvent:
+                case OCServiceType.OCServiceTask:
                     objectType = ObjectType.Event;
                     break;
                 case OCServiceType.None:
                     objectType = ObjectType.None;
                     break;
-                case OCServiceType.Contact:
+                case OCServiceType.OCServiceContact:
                     objectType = ObjectType.Contact;
                     break;
-                case OCServiceType.Account:
+                case OCServiceType.OCServiceAccount:
                     objectType = ObjectType.Account;
                     break;
-                case OCServiceType.Opportunity:
+                case OCServiceType.OCServiceOpportunity:
                     objectType = ObjectType.Opportunity;
                     break;
-                case OCServiceType.Campaign:
+                case OCServiceType.OCServiceCampaign:
                     objectType = ObjectType.Campaign;
                     break;
-                case OCServiceType.Project:
+                case OCServiceType.OCServiceProject:
                     objectType = ObjectType.Projects;
                     break;
                 default:
@@ -923,25 +928,25 @@ namespace LorriLia.BusinessLayer
             switch (ocServiceType)
             {
                 case ObjectType.Event:
-                    serviceType = OCServiceType.Appointment;
+                    serviceType = OCServiceType.OCServiceEvent;
                     break;
                 case ObjectType.None:
                     serviceType = OCServiceType.None;
                     break;
                 case ObjectType.Contact:
-                    serviceType = OCServiceType.Contact;
+                    serviceType = OCServiceType.OCServiceContact;
                     break;
                 case ObjectType.Account:
-                    serviceType = OCServiceType.Account;
+                    serviceType = OCServiceType.OCServiceAccount;
                     break;
                 case ObjectType.Opportunity:
-                    serviceType = OCServiceType.Opportunity;
+                    serviceType = OCServiceType.OCServiceOpportunity;
                     break;
                 case ObjectType.Campaign:
-                    serviceType = OCServiceType.Campaign;
+                    serviceType = OCServiceType.OCServiceCampaign;
                     break;
                 case ObjectType.Projects:
-                    serviceType = OCServiceType.Project;
+                    serviceType = OCServiceType.OCServiceProject;
                     break;
                 default:
                     throw new OCException(ExceptionType.InvalidParameters, ocServiceType + @": Not yet Implemented");

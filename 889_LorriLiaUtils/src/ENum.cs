@@ -114,7 +114,8 @@ namespace LorriLia.Utils
 		PurchaseOrder,
 		PayPal,
 		PayPalSandBox,
-		ExternalPurchase
+		ExternalPurchase,
+		NormalCcPostal, SslCcPostal, EFT, Staff
 	}
 
 	public enum DeleteGroupAppType

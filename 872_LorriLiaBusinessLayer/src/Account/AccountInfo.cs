@@ -7,27 +7,27 @@ namespace LorriLia.BusinessLayer.Account {
         private int _numUsers;
         private int _numUsersUsed;
         private DateTime _lastModifiedTimestamp;
-        private int _partnerId = Constants.NotAvailable;
-        private int _edition = Constants.NotAvailable;
+        private int _partnerId = Utils.Constants.NotAvailable;
+        private int _edition = Utils.Constants.NotAvailable;
         
         /// <summary>
         /// Defaults mark an unloaded account: ids NotAvailable, dates MinValue, quota from app
         /// settings.
         /// </summary>
         public AccountInfo() {
-            this.AccountId = Constants.NotAvailable;
+            this.AccountId = Utils.Constants.NotAvailable;
             this.CreatedTimestamp = DateTime.MinValue;
             this._validUptoTimestamp = DateTime.MinValue;
-            this._numUsers = Constants.NotAvailable;
-            this._numUsersUsed = Constants.NotAvailable;
+            this._numUsers = Utils.Constants.NotAvailable;
+            this._numUsersUsed = Utils.Constants.NotAvailable;
             this._lastModifiedTimestamp = DateTime.MinValue;
-            this.Package = Constants.NotAvailable;
+            this.Package = Utils.Constants.NotAvailable;
             this.DiskSpaceQuota = AppSettings.DiskSpaceQuota;
             this.SiteHeader = string.Empty;
             this.IsEvaluation = false;
             this.IsFree = false;
-            this._partnerId = Constants.NotAvailable;
-            this._edition = Constants.NotAvailable;
+            this._partnerId = Utils.Constants.NotAvailable;
+            this._edition = Utils.Constants.NotAvailable;
             this.EvaluationEndDate = DateTime.MinValue;
             this.IsEvaluation = false;
             this.Is2FaAllowedForAllUsers = false;

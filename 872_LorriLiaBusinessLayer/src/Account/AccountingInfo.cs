@@ -20,15 +20,15 @@ namespace LorriLia.BusinessLayer.Account
             OCResources curRes = new OCResources();
 
             AccountingKey = string.Empty;
-            TrialPeriodUsersCount = Constants.NotAvailable;
-            AccountingCycleDuration = Constants.NotAvailable;
+            TrialPeriodUsersCount = Utils.Constants.NotAvailable;
+            AccountingCycleDuration = Utils.Constants.NotAvailable;
             PerUserRatePerDuration = 0.0;
-            NumUsersIncrement = Constants.NotAvailable;
-            MaxUsersCount = Constants.NotAvailable;
-            MaxDuration = Constants.NotAvailable;
-            MaxUserDocumentSpace = Constants.NotAvailable;
-            MaxGroupDocumentSpace = Constants.NotAvailable;
-            MaxAccountDocumentSpace = Constants.NotAvailable;
+            NumUsersIncrement = Utils.Constants.NotAvailable;
+            MaxUsersCount = Utils.Constants.NotAvailable;
+            MaxDuration = Utils.Constants.NotAvailable;
+            MaxUserDocumentSpace = Utils.Constants.NotAvailable;
+            MaxGroupDocumentSpace = Utils.Constants.NotAvailable;
+            MaxAccountDocumentSpace = Utils.Constants.NotAvailable;
             Coupons = null;
             DiscountInfos = null;
             MinimumUsers = 2;

@@ -10,19 +10,19 @@ namespace LorriLia.BusinessLayer.Account
             switch (package)
             {
                 // Issue Tracker
-                case (int)LorriLia.Utils.Constants.Apps.Issues:
+                case (int)Apps.Issues:
                     return "Issue Tracker";
 
                 // Time and Expenses
-                case (int)LorriLia.Utils.Constants.Apps.TimeAndExpenses:
+                case (int)Apps.TimeAndExpenses:
                     return "Time and Expenses";
 
                 // Contact Manager
-                case (int)LorriLia.Utils.Constants.Apps.ContactManager:
+                case (int)Apps.ContactManager:
                     return "Contact Manager";
 
                 // Premium Suite(All Apps)
-                case (int)LorriLia.Utils.Constants.Apps.All:
+                case (int)Apps.All:
                 // Apps.All and any code not listed above get the Premium Suite label.
                 default:
                     return "Premium Suite(All Apps)";

@@ -39,11 +39,11 @@ namespace LorriLia.BusinessLayer.Account
 		public OCSysInfo()
 		{
 			_nu = 0;
-			_nd = Constants.NotAvailable;
-			_mn = Constants.NotAvailable;
-			_dy = Constants.NotAvailable;
-			_yr = Constants.NotAvailable;
-			_np = Constants.NotAvailable;
+			_nd = Utils.Constants.NotAvailable;
+			_mn = Utils.Constants.NotAvailable;
+			_dy = Utils.Constants.NotAvailable;
+			_yr = Utils.Constants.NotAvailable;
+			_np = Utils.Constants.NotAvailable;
 			_ne = 0;
 			_isEval = true; // applicable for all products
 			_alStr = null;

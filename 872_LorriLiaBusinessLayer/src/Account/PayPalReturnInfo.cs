@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.Data;
 using LorriLia.Utils;
-using LorriLia.Utils.Accounts;
 
 
 namespace LorriLia.BusinessLayer.Account
@@ -69,7 +67,7 @@ namespace LorriLia.BusinessLayer.Account
 			// the list empty.
 			if (storageSpace != -1)
 			{
-				_docStorageList.Add(new DocumentStorageInfo(_accountId,DocumentStorageType.Additional,storageSpace,string.Empty));
+				_docStorageList.Add(new DocumentStorageInfo(_accountId,DocumentStorageType.Account,storageSpace,string.Empty));
 			}
 
 			_selectedPackage=Convert.ToInt32(tmp[6]);

@@ -31,10 +31,10 @@ namespace LorriLia.BusinessLayer.Account
 		{
 			_firstName = string.Empty;
 			_lastName = string.Empty;
-			_groupId = Constants.NotAvailable;
+			_groupId = Utils.Constants.NotAvailable;
 			_groupType = string.Empty;
 			_groupName = string.Empty;
-			_invitedByUserId = Constants.NotAvailable;
+			_invitedByUserId = Utils.Constants.NotAvailable;
 		}
 
 		public string FirstName

@@ -1,6 +1,4 @@
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Framework.Util;
-using LorriLia.Tools.Database;
 using LorriLia.Tools.Utility;
 
 namespace LorriLia.BusinessLayer.Account

@@ -13,8 +13,8 @@ namespace LorriLia.BusinessLayer.Account
 
 		public UserAvailability()
 		{
-			_eventId = Constants.NotAvailable;
-			_userId = Constants.NotAvailable;
+			_eventId = Utils.Constants.NotAvailable;
+			_userId = Utils.Constants.NotAvailable;
 			_showAs = EventShowAs.Busy;
 		}
 

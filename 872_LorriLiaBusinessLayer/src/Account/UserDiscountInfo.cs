@@ -1,7 +1,5 @@
 using System.Data.SqlClient;
-using LorriLia.Data;
 using LorriLia.Utils;
-using LorriLia.Utils.Accounts;
 
 namespace LorriLia.BusinessLayer.Account
 {

@@ -73,30 +73,30 @@ namespace LorriLia.BusinessLayer.Account
         /// </summary>
         public UserInfo()
         {
-            _UserId = Constants.NotAvailable;
+            _UserId = Utils.Constants.NotAvailable;
             _Active = true;
             _FirstName = "";
             _LastName = "";
             _resetPassword = "";
             _emailAddress = "";
             _readTermsCond = "";
-            _LastUpdatedByUserId = Constants.NotAvailable;
+            _LastUpdatedByUserId = Utils.Constants.NotAvailable;
             _LastUpdatedTimestamp = DateTime.MinValue;
             _Password = "";
             _UserCreatedTimestamp = DateTime.MinValue;
             _ActivationCode = "";
             _isCodeActivated = "";
             _LdapAccountName = "";
-            _WorkAddressId = Constants.NotAvailable;
-            _AccessRightsId = Constants.NotAvailable;
-            _HomeAddressId = Constants.NotAvailable;
+            _WorkAddressId = Utils.Constants.NotAvailable;
+            _AccessRightsId = Utils.Constants.NotAvailable;
+            _HomeAddressId = Utils.Constants.NotAvailable;
             _WorkPhonePrimary = "";
             _WorkPhoneSecondary = "";
             _FaxNumber = "";
             _HomePhone = "";
             _OtherPhone = "";
             _CellPhone = "";
-            _PreferredPhoneNumber = Constants.NotAvailable;
+            _PreferredPhoneNumber = Utils.Constants.NotAvailable;
             _WorkTitle = "";
             _BirthDate = DateTime.MinValue;
             _CustomField1 = "";
@@ -119,9 +119,9 @@ namespace LorriLia.BusinessLayer.Account
             _MobileEmailAddress = String.Empty;
             _IsExtranetUser = false;
             _SmsDetails = null;
-            _DepartmentId = Constants.NotAvailable;
+            _DepartmentId = Utils.Constants.NotAvailable;
             _DepartmentName = "";
-            _LocationId = Constants.NotAvailable;
+            _LocationId = Utils.Constants.NotAvailable;
             _LocationName = "";
             ReportToUserId = -1;
             Is2FaEnabled = false;
@@ -200,7 +200,7 @@ namespace LorriLia.BusinessLayer.Account
             // row or the indexer throws. Fields not set here keep their type defaults. So
             // HomePhone, Notes, the custom fields and the Y/N flags are null rather than the empty
             // strings the parameterless constructor uses, and the flags read as false.
-            _UserId = OCConvert.ReplaceDBNull(drow["userId"], Constants.NotAvailable);
+            _UserId = OCConvert.ReplaceDBNull(drow["userId"], Utils.Constants.NotAvailable);
             // Equals compares the boxed column value with the string "Y", so DBNull or any other
             // value gives an inactive account.
             _Active = drow["active"].Equals("Y");
@@ -212,7 +212,7 @@ namespace LorriLia.BusinessLayer.Account
             _Location = OCConvert.ReplaceDBNull(drow["location"], string.Empty);
             _WorkTitle = OCConvert.ReplaceDBNull(drow["workTitle"], string.Empty);
             _MobileEmailAddress = OCConvert.ReplaceDBNull(drow["mobileEmailAddress"], string.Empty);
-            _PreferredPhoneNumber = OCConvert.ReplaceDBNull(drow["preferredPhoneNumber"], Constants.NotAvailable);
+            _PreferredPhoneNumber = OCConvert.ReplaceDBNull(drow["preferredPhoneNumber"], Utils.Constants.NotAvailable);
             _WorkPhonePrimary = OCConvert.ReplaceDBNull(drow["workPhonePrimary"], string.Empty);
             _WorkPhoneSecondary = OCConvert.ReplaceDBNull(drow["workPhoneSecondary"], string.Empty);
             _OtherPhone = OCConvert.ReplaceDBNull(drow["otherPhone"], string.Empty);

@@ -41,20 +41,20 @@ namespace LorriLia.BusinessLayer.Account
 		/// </summary>
 		public UserLoginInfo()
 		{
-			_userId = Constants.NotAvailable;
+			_userId = Utils.Constants.NotAvailable;
 			_active = string.Empty;
 			_firstName = string.Empty;
 			_lastName = string.Empty;
 			_resetPassword = string.Empty;
 			_emailAddress = string.Empty;
 			_readTermsCond = string.Empty;
-			_lastUpdatedByUserId = Constants.NotAvailable;
+			_lastUpdatedByUserId = Utils.Constants.NotAvailable;
 			_lastUpdatedTimestamp = DateTime.MinValue; 
 			_password = string.Empty;
 			_userCreatedTimestamp = DateTime.MinValue;
 			_activationCode = string.Empty;
 			_isCodeActivated = string.Empty;
-			_numberOfUserGroups = Constants.NotAvailable;
+			_numberOfUserGroups = Utils.Constants.NotAvailable;
 			// Is2FaEnabled, isAdminMandated2Fa and IsAdminAllowed2Fa are assigned false here even
 			// though bool already defaults to false.
 			this.Is2FaEnabled = false; // default value should be false as we cannot force topup users to enable 2fa.

@@ -20,13 +20,13 @@ namespace LorriLia.BusinessLayer.Desktop
         private string _name;
 
         /// <summary>
-        /// These defaults mark an unset storage: id NotAvailable, type Unknown, zero space and an
+        /// These defaults mark an unset storage: id NotAvailable, type NotAvailable, zero space and an
         /// empty name.
         /// </summary>
         public DocumentStorageInfo()
         {
             this._id = Constants.NotAvailable;
-            this._docStorageType = DocumentStorageType.Unknown;
+            this._docStorageType = (DocumentStorageType)Constants.NotAvailable;
             this._documentSpace = 0;
             this._name = string.Empty;
         }

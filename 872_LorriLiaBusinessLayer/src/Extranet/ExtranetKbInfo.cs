@@ -2,8 +2,6 @@ using System;
 using System.Text;
 using System.Collections;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.App.Helper;
-using LorriLia.BusinessLayer.File;
 
 namespace LorriLia.BusinessLayer.Extranet
 {

@@ -1,5 +1,4 @@
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.DAO;
 using System;
 using System.Data;
 using LorriLia.BusinessLayer.Integration;
@@ -57,7 +56,7 @@ namespace LorriLia.BusinessLayer.Integration
     {
         public static IntegrationType GetIntegrationType(this string integrationType)
         {
-            IntegrationType x = IntegrationType.None;
+            IntegrationType x = IntegrationType.none;
             // If parsing fails, TryParse sets x to its default value, so a failed parse gives the
             // first enum member, not the None set above.
             Enum.TryParse(integrationType, out x);

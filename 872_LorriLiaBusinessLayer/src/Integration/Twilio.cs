@@ -1,5 +1,6 @@
 using System;
 using Newtonsoft.Json;
+using LorriLia.BusinessLayer.Framework.Profile.Utils;
 
 namespace LorriLia.BusinessLayer.Integration
 {

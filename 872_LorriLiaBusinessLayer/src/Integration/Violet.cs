@@ -1,4 +1,3 @@
-using LorriLia.BusinessLayer.Tools;
 namespace LorriLia.BusinessLayer.Integration
 {
 	public enum IntegrationType

@@ -949,7 +949,7 @@ namespace LorriLia.BusinessLayer.Metabase
             {
                 case MetaEntity.Account:
                 {
-                    return !SessionSettings.IsAllowed(AccessFunction.Access_AccountDetails);
+                    return !SessionSettings.IsAllowed(AccessFunction.AccountsViewDetail);
                 }
             }
 
@@ -1234,19 +1234,19 @@ namespace LorriLia.BusinessLayer.Metabase
                 case (MetaEntity.Contact):
                     // The AccessFunction value is narrowed to a byte to index roleAccess, so the
                     // array must be long enough to hold that index or this throws.
-                    isEdit = roleAccess[(byte)(AccessFunction.Contacts_ContactsMetaEdit)];
+                    isEdit = roleAccess[(byte)(AccessFunction.EditContact)];
                     break;
                 case (MetaEntity.Account):
-                    isEdit = roleAccess[(byte)(AccessFunction.AccountManager_MetaEdit)];
+                    isEdit = roleAccess[(byte)(AccessFunction.EditAccount)];
                     break;
                 case (MetaEntity.Opportunity):
-                    isEdit = roleAccess[(byte)(AccessFunction.Opportunities_MetaEdit)];
+                    isEdit = roleAccess[(byte)(AccessFunction.EditOpportunity)];
                     break;
                 case (MetaEntity.Competitor):
-                    isEdit = roleAccess[(byte)(AccessFunction.Competitors_CompetitorMetaEdit)];
+                    isEdit = roleAccess[(byte)(AccessFunction.EditCompetitor)];
                     break;
                 case (MetaEntity.CampaignInfo):
-                    isEdit = roleAccess[(byte)(AccessFunction.Campaign_MetaEdit)];
+                    isEdit = roleAccess[(byte)(AccessFunction.EditCampaign)];
                     break;
                 case (MetaEntity.Projects):
                     break;

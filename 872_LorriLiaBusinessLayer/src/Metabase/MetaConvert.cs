@@ -6,6 +6,7 @@ using System.Collections;
 using System.Data;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 using System.Net;
 
 namespace LorriLia.BusinessLayer.Metabase

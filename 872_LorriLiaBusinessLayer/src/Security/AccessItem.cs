@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using LorriLia.BusinessLayer.Framework;
 using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.Utils;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.BusinessLayer.Security
 {
@@ -116,63 +117,63 @@ namespace LorriLia.BusinessLayer.Security
             // A new resource lookup object is created per method; the label comes from this
             // instance's indexer.
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.CustomerPortal))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.CustomerPortal))
             {
                 // Every entry in a block uses the same ApplicationType and the same GetName
                 // result, so CompareTo groups them together.
-                accessItems.Add(new AccessItem(ApplicationType.CustomerPortal, AccessFunction.Extranet_ManageCustomerPortalFeatures, Constants.GetName(ApplicationType.CustomerPortal), resources["Manage Customer Portal Features"]));
-                accessItems.Add(new AccessItem(ApplicationType.CustomerPortal, AccessFunction.Extranet_ManageCustomerPortalUsers, Constants.GetName(ApplicationType.CustomerPortal), resources["Manage Customer Portal Users"]));
+                accessItems.Add(new AccessItem(ApplicationType.CustomerPortal, AccessFunction.ExtranetItemEdit, Constants.GetName(ApplicationType.CustomerPortal), resources["Manage Customer Portal Features"]));
+                accessItems.Add(new AccessItem(ApplicationType.CustomerPortal, AccessFunction.ExtranetUserEdit, Constants.GetName(ApplicationType.CustomerPortal), resources["Manage Customer Portal Users"]));
             }
         }
 
         private static void AddProjectAccessFunctions(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.Projects))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.Projects))
             {
-                accessItems.Add(new AccessItem(ApplicationType.Projects, AccessFunction.Projects_CreateEditProjects, Constants.GetName(ApplicationType.Projects), resources["Create/Edit Projects"]));
-                accessItems.Add(new AccessItem(ApplicationType.Projects, AccessFunction.Projects_ViewProjectDetails, Constants.GetName(ApplicationType.Projects), resources["View Project Details"]));
+                accessItems.Add(new AccessItem(ApplicationType.Projects, AccessFunction.ProjectsCreateEdit, Constants.GetName(ApplicationType.Projects), resources["Create/Edit Projects"]));
+                accessItems.Add(new AccessItem(ApplicationType.Projects, AccessFunction.ProjectsViewDetail, Constants.GetName(ApplicationType.Projects), resources["View Project Details"]));
             }
         }
 
         private static void AddTrackerAccessFunctions(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.Tracker))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.Tracker))
             {
                 // Five Tracker functions are listed, so the flag array needs a position for each
                 // of their enum values.
-                accessItems.Add(new AccessItem(ApplicationType.Tracker, AccessFunction.Tracker_DeleteIssues, Constants.GetName(ApplicationType.Tracker), resources["Delete Tracker Issues"]));
-                accessItems.Add(new AccessItem(ApplicationType.Tracker, AccessFunction.Tracker_NewIssues, Constants.GetName(ApplicationType.Tracker), resources["Create New Issues"]));
-                accessItems.Add(new AccessItem(ApplicationType.Tracker, AccessFunction.Tracker_EditOtherIssues, Constants.GetName(ApplicationType.Tracker), resources["Edit Other's Issues"]));
-                accessItems.Add(new AccessItem(ApplicationType.Tracker, AccessFunction.Tracker_Synchronize, Constants.GetName(ApplicationType.Tracker), resources["Synchronize Issues"]));
+                accessItems.Add(new AccessItem(ApplicationType.Tracker, AccessFunction.TrackerDelete, Constants.GetName(ApplicationType.Tracker), resources["Delete Tracker Issues"]));
+                accessItems.Add(new AccessItem(ApplicationType.Tracker, AccessFunction.TrackerCreateNewCase, Constants.GetName(ApplicationType.Tracker), resources["Create New Issues"]));
+                accessItems.Add(new AccessItem(ApplicationType.Tracker, AccessFunction.TrackerEditCase, Constants.GetName(ApplicationType.Tracker), resources["Edit Other's Issues"]));
+                accessItems.Add(new AccessItem(ApplicationType.Tracker, AccessFunction.TrackerSync, Constants.GetName(ApplicationType.Tracker), resources["Synchronize Issues"]));
                 // Several modules use the same "Hide Reports" key and get the same label. The
                 // module name alongside the label tells them apart in the grouped list.
-                accessItems.Add(new AccessItem(ApplicationType.Tracker, AccessFunction.Tracker_HideReports, Constants.GetName(ApplicationType.Tracker), resources["Hide Reports"]));
+                accessItems.Add(new AccessItem(ApplicationType.Tracker, AccessFunction.TrackerShowReports, Constants.GetName(ApplicationType.Tracker), resources["Hide Reports"]));
             }
         }
 
         private static void AddExpenseReportAccessFunctions(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.ExpenseReport))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.ExpenseReport))
             {
                 // ExpenseReport_HideReports is labelled with the "Hide Expenses" key, not "Hide
                 // Reports".
-                accessItems.Add(new AccessItem(ApplicationType.ExpenseReport, AccessFunction.ExpenseReport_AccessExpenses, Constants.GetName(ApplicationType.ExpenseReport), resources["Access Expenses"]));
-                accessItems.Add(new AccessItem(ApplicationType.ExpenseReport, AccessFunction.ExpenseReport_HideReports, Constants.GetName(ApplicationType.ExpenseReport), resources["Hide Expenses"]));
-                accessItems.Add(new AccessItem(ApplicationType.ExpenseReport, AccessFunction.ExpenseReport_AutoApprove, Constants.GetName(ApplicationType.ExpenseReport), resources["Auto Approve"]));
+                accessItems.Add(new AccessItem(ApplicationType.ExpenseReport, AccessFunction.TimeExpensesAccessExpenseReport, Constants.GetName(ApplicationType.ExpenseReport), resources["Access Expenses"]));
+                accessItems.Add(new AccessItem(ApplicationType.ExpenseReport, AccessFunction.ExpenseShowReports, Constants.GetName(ApplicationType.ExpenseReport), resources["Hide Expenses"]));
+                accessItems.Add(new AccessItem(ApplicationType.ExpenseReport, AccessFunction.ExpenseAutoApprove, Constants.GetName(ApplicationType.ExpenseReport), resources["Auto Approve"]));
             }
         }
 
         private static void AddTimesheetAccessFunction(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.Timesheet))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.Timesheet))
             {
-                accessItems.Add(new AccessItem(ApplicationType.Timesheet, AccessFunction.Timesheet_AccessTimeSheets, Constants.GetName(ApplicationType.Timesheet), resources["Access Time Sheets"]));
-                accessItems.Add(new AccessItem(ApplicationType.Timesheet, AccessFunction.Timesheet_HideReports, Constants.GetName(ApplicationType.Timesheet), resources["Hide Reports"]));
-                accessItems.Add(new AccessItem(ApplicationType.Timesheet, AccessFunction.Timesheet_AutoApprove, Constants.GetName(ApplicationType.Timesheet), resources["Auto Approve"]));
+                accessItems.Add(new AccessItem(ApplicationType.Timesheet, AccessFunction.TimeExpensesCreateTimeSheet, Constants.GetName(ApplicationType.Timesheet), resources["Access Time Sheets"]));
+                accessItems.Add(new AccessItem(ApplicationType.Timesheet, AccessFunction.TimesheetShowReports, Constants.GetName(ApplicationType.Timesheet), resources["Hide Reports"]));
+                accessItems.Add(new AccessItem(ApplicationType.Timesheet, AccessFunction.TimesheetAutoApprove, Constants.GetName(ApplicationType.Timesheet), resources["Auto Approve"]));
             }
         }
 
@@ -181,173 +182,173 @@ namespace LorriLia.BusinessLayer.Security
             OCResources resources = new OCResources();
             // Entries added here carry ApplicationType.Tasks and the Tasks module name, whatever
             // their function value.
-            if (ApplicationAccess.IsAllowed(ApplicationType.Tasks))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.Tasks))
             {
-                // This entry uses the function value AccessFunction.Timesheet_AccessTimeSheets, so
+                // This entry uses the function value AccessFunction.TimeExpensesCreateTimeSheet, so
                 // SetAccess applies that function's flag here too, if no earlier entry with that
                 // value exists.
-                accessItems.Add(new AccessItem(ApplicationType.Tasks, AccessFunction.Timesheet_AccessTimeSheets, Constants.GetName(ApplicationType.Tasks), resources["Create and Edit Tasks"]));
-                accessItems.Add(new AccessItem(ApplicationType.Tasks, AccessFunction.Tasks_AssignTask, Constants.GetName(ApplicationType.Tasks), resources["Assign Tasks"]));
-                accessItems.Add(new AccessItem(ApplicationType.Tasks, AccessFunction.Tasks_HideReports, Constants.GetName(ApplicationType.Tasks), resources["Hide Reports"]));
+                accessItems.Add(new AccessItem(ApplicationType.Tasks, AccessFunction.TimeExpensesCreateTimeSheet, Constants.GetName(ApplicationType.Tasks), resources["Create and Edit Tasks"]));
+                accessItems.Add(new AccessItem(ApplicationType.Tasks, AccessFunction.AssignTasks, Constants.GetName(ApplicationType.Tasks), resources["Assign Tasks"]));
+                accessItems.Add(new AccessItem(ApplicationType.Tasks, AccessFunction.TasksShowReports, Constants.GetName(ApplicationType.Tasks), resources["Hide Reports"]));
             }
         }
 
         private static void AddPollAccessFunction(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.Polls))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.Polls))
             {
                 // Polls has a single permission, so enabling the module adds exactly one entry.
-                accessItems.Add(new AccessItem(ApplicationType.Polls, AccessFunction.Polls_NewPoll, Constants.GetName(ApplicationType.Polls), resources["Create New Polls"]));
+                accessItems.Add(new AccessItem(ApplicationType.Polls, AccessFunction.PollsCreateNew, Constants.GetName(ApplicationType.Polls), resources["Create New Polls"]));
             }
         }
 
         private static void AddMemberAccessFunction(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.Member))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.Member))
             {
-                accessItems.Add(new AccessItem(ApplicationType.Member, AccessFunction.Member_Synchronize, Constants.GetName(ApplicationType.Member), resources["Synchronize Organization List"]));
-                accessItems.Add(new AccessItem(ApplicationType.Member, AccessFunction.Member_CreateNewOrganization, Constants.GetName(ApplicationType.Member), resources["Create new Organization"]));
+                accessItems.Add(new AccessItem(ApplicationType.Member, AccessFunction.UsersNotice, Constants.GetName(ApplicationType.Member), resources["Synchronize Organization List"]));
+                accessItems.Add(new AccessItem(ApplicationType.Member, AccessFunction.OfficeAgentCreateNewGroup, Constants.GetName(ApplicationType.Member), resources["Create new Organization"]));
             }
         }
 
         private static void AddHomePageAccessFunctions(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.HomePage))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.HomePage))
             {
                 // HomePage entries appear only when the HomePage module is enabled, although they
                 // cover adding users and organization bookmarks.
-                accessItems.Add(new AccessItem(ApplicationType.HomePage, AccessFunction.HomePage_AddUser, Constants.GetName(ApplicationType.HomePage), resources["Add Users"]));
-                accessItems.Add(new AccessItem(ApplicationType.HomePage, AccessFunction.HomePage_CreateNewBookmark, Constants.GetName(ApplicationType.HomePage), resources["Create new Organization Bookmarks"]));
+                accessItems.Add(new AccessItem(ApplicationType.HomePage, AccessFunction.UsersAddMembers, Constants.GetName(ApplicationType.HomePage), resources["Add Users"]));
+                accessItems.Add(new AccessItem(ApplicationType.HomePage, AccessFunction.HomePageCreateNewBookmarks, Constants.GetName(ApplicationType.HomePage), resources["Create new Organization Bookmarks"]));
             }
         }
 
         private static void AddDocumentAccessFunctions(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.DocumentManagement))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.DocumentManagement))
             {
                 // Document functions are added in upload, folder, copy, share, rename, delete
                 // order; that order holds only until the list is sorted.
-                accessItems.Add(new AccessItem(ApplicationType.DocumentManagement, AccessFunction.Document_UploadDocument, Constants.GetName(ApplicationType.DocumentManagement), resources["Upload Document"]));
-                accessItems.Add(new AccessItem(ApplicationType.DocumentManagement, AccessFunction.Document_AddFolder, Constants.GetName(ApplicationType.DocumentManagement), resources["Add Folder"]));
-                accessItems.Add(new AccessItem(ApplicationType.DocumentManagement, AccessFunction.Document_CopyDocument, Constants.GetName(ApplicationType.DocumentManagement), resources["Copy Document"]));
-                accessItems.Add(new AccessItem(ApplicationType.DocumentManagement, AccessFunction.Document_ShareDocument, Constants.GetName(ApplicationType.DocumentManagement), resources["Share Document"]));
-                accessItems.Add(new AccessItem(ApplicationType.DocumentManagement, AccessFunction.Document_RenameDocument, Constants.GetName(ApplicationType.DocumentManagement), resources["Rename Document"]));
-                accessItems.Add(new AccessItem(ApplicationType.DocumentManagement, AccessFunction.Document_DeleteDocument, Constants.GetName(ApplicationType.DocumentManagement), resources["Delete Document"]));
+                accessItems.Add(new AccessItem(ApplicationType.DocumentManagement, AccessFunction.DocumentsUpload, Constants.GetName(ApplicationType.DocumentManagement), resources["Upload Document"]));
+                accessItems.Add(new AccessItem(ApplicationType.DocumentManagement, AccessFunction.DocumentsAddFolder, Constants.GetName(ApplicationType.DocumentManagement), resources["Add Folder"]));
+                accessItems.Add(new AccessItem(ApplicationType.DocumentManagement, AccessFunction.DocumentsCopy, Constants.GetName(ApplicationType.DocumentManagement), resources["Copy Document"]));
+                accessItems.Add(new AccessItem(ApplicationType.DocumentManagement, AccessFunction.DocumentsShare, Constants.GetName(ApplicationType.DocumentManagement), resources["Share Document"]));
+                accessItems.Add(new AccessItem(ApplicationType.DocumentManagement, AccessFunction.DocumentsRename, Constants.GetName(ApplicationType.DocumentManagement), resources["Rename Document"]));
+                accessItems.Add(new AccessItem(ApplicationType.DocumentManagement, AccessFunction.DocumentsDelete, Constants.GetName(ApplicationType.DocumentManagement), resources["Delete Document"]));
             }
         }
 
         private static void AddOpportunityAccessFunctions(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.Opportunities))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.Opportunities))
             {
-                accessItems.Add(new AccessItem(ApplicationType.Opportunities, AccessFunction.Opportunity_AssignOpportunity, Constants.GetName(ApplicationType.Opportunities), resources["Assign Opportunity"]));
-                accessItems.Add(new AccessItem(ApplicationType.Opportunities, AccessFunction.Opportunity_CreateOpportunity, Constants.GetName(ApplicationType.Opportunities), resources["Create Opportunity"]));
-                accessItems.Add(new AccessItem(ApplicationType.Opportunities, AccessFunction.Opportunity_EditOpportunity, Constants.GetName(ApplicationType.Opportunities), resources["Edit Opportunity"]));
-                accessItems.Add(new AccessItem(ApplicationType.Opportunities, AccessFunction.Opportunity_OpportunityReport, Constants.GetName(ApplicationType.Opportunities), resources["Opportunity Report"]));
-                accessItems.Add(new AccessItem(ApplicationType.Opportunities, AccessFunction.Opportunity_HideReports, Constants.GetName(ApplicationType.Opportunities), resources["Hide Reports"]));
+                accessItems.Add(new AccessItem(ApplicationType.Opportunities, AccessFunction.AssignOpportunity, Constants.GetName(ApplicationType.Opportunities), resources["Assign Opportunity"]));
+                accessItems.Add(new AccessItem(ApplicationType.Opportunities, AccessFunction.CreateOpportunity, Constants.GetName(ApplicationType.Opportunities), resources["Create Opportunity"]));
+                accessItems.Add(new AccessItem(ApplicationType.Opportunities, AccessFunction.EditOpportunity, Constants.GetName(ApplicationType.Opportunities), resources["Edit Opportunity"]));
+                accessItems.Add(new AccessItem(ApplicationType.Opportunities, AccessFunction.OpportunityReport, Constants.GetName(ApplicationType.Opportunities), resources["Opportunity Report"]));
+                accessItems.Add(new AccessItem(ApplicationType.Opportunities, AccessFunction.OpportunityShowReports, Constants.GetName(ApplicationType.Opportunities), resources["Hide Reports"]));
             }
         }
 
         private static void AddAccountManagerAccessFunctions(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.AccountManager))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.AccountManager))
             {
                 // AccountManager contributes six entries, the most of any module alongside
                 // DocumentManagement.
-                accessItems.Add(new AccessItem(ApplicationType.AccountManager, AccessFunction.Account_CreateAccount, Constants.GetName(ApplicationType.AccountManager), resources["Create New Account"]));
-                accessItems.Add(new AccessItem(ApplicationType.AccountManager, AccessFunction.Account_AssignAccount, Constants.GetName(ApplicationType.AccountManager), resources["Assign Account"]));
-                accessItems.Add(new AccessItem(ApplicationType.AccountManager, AccessFunction.Account_ViewAccountReport, Constants.GetName(ApplicationType.AccountManager), resources["View Account Report"]));
-                accessItems.Add(new AccessItem(ApplicationType.AccountManager, AccessFunction.Account_ViewAccountDetails, Constants.GetName(ApplicationType.AccountManager), resources["View Account Details"]));
-                accessItems.Add(new AccessItem(ApplicationType.AccountManager, AccessFunction.Account_EditAccount, Constants.GetName(ApplicationType.AccountManager), resources["Edit Account"]));
-                accessItems.Add(new AccessItem(ApplicationType.AccountManager, AccessFunction.Account_AccountHideReports, Constants.GetName(ApplicationType.AccountManager), resources["Hide Reports"]));
+                accessItems.Add(new AccessItem(ApplicationType.AccountManager, AccessFunction.CreateAccount, Constants.GetName(ApplicationType.AccountManager), resources["Create New Account"]));
+                accessItems.Add(new AccessItem(ApplicationType.AccountManager, AccessFunction.AssignAccount, Constants.GetName(ApplicationType.AccountManager), resources["Assign Account"]));
+                accessItems.Add(new AccessItem(ApplicationType.AccountManager, AccessFunction.AccountViewReport, Constants.GetName(ApplicationType.AccountManager), resources["View Account Report"]));
+                accessItems.Add(new AccessItem(ApplicationType.AccountManager, AccessFunction.AccountsViewDetail, Constants.GetName(ApplicationType.AccountManager), resources["View Account Details"]));
+                accessItems.Add(new AccessItem(ApplicationType.AccountManager, AccessFunction.EditAccount, Constants.GetName(ApplicationType.AccountManager), resources["Edit Account"]));
+                accessItems.Add(new AccessItem(ApplicationType.AccountManager, AccessFunction.AccountShowReports, Constants.GetName(ApplicationType.AccountManager), resources["Hide Reports"]));
             }
         }
 
         private static void AddInvoiceAccessFunctions(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.Invoices))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.Invoices))
             {
                 // Invoice functions use short names (Create, Edit, Delete, Manage) unlike the
                 // verb-object names of other modules.
-                accessItems.Add(new AccessItem(ApplicationType.Invoices, AccessFunction.Invoice_Create, Constants.GetName(ApplicationType.Invoices), resources["Create New Invoice"]));
-                accessItems.Add(new AccessItem(ApplicationType.Invoices, AccessFunction.Invoice_Edit, Constants.GetName(ApplicationType.Invoices), resources["Edit Invoice"]));
-                accessItems.Add(new AccessItem(ApplicationType.Invoices, AccessFunction.Invoice_Delete, Constants.GetName(ApplicationType.Invoices), resources["Delete Invoice"]));
-                accessItems.Add(new AccessItem(ApplicationType.Invoices, AccessFunction.Invoice_Manage, Constants.GetName(ApplicationType.Invoices), resources["Manage Invoices"]));
+                accessItems.Add(new AccessItem(ApplicationType.Invoices, AccessFunction.CreateInvoice, Constants.GetName(ApplicationType.Invoices), resources["Create New Invoice"]));
+                accessItems.Add(new AccessItem(ApplicationType.Invoices, AccessFunction.EditInvoice, Constants.GetName(ApplicationType.Invoices), resources["Edit Invoice"]));
+                accessItems.Add(new AccessItem(ApplicationType.Invoices, AccessFunction.InvoiceDelete, Constants.GetName(ApplicationType.Invoices), resources["Delete Invoice"]));
+                accessItems.Add(new AccessItem(ApplicationType.Invoices, AccessFunction.InvoiceEmails, Constants.GetName(ApplicationType.Invoices), resources["Manage Invoices"]));
             }
         }
 
         private static void AddCompetitorAccessFunctions(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.Competitor))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.Competitor))
             {
-                accessItems.Add(new AccessItem(ApplicationType.Competitor, AccessFunction.Competitor_NewCompetitor, Constants.GetName(ApplicationType.Competitor), resources["Create New Competitor"]));
-                accessItems.Add(new AccessItem(ApplicationType.Competitor, AccessFunction.Competitor_EditCompetitor, Constants.GetName(ApplicationType.Competitor), resources["Edit Competitor"]));
-                accessItems.Add(new AccessItem(ApplicationType.Competitor, AccessFunction.Competitor_HideReports, Constants.GetName(ApplicationType.Competitor), resources["Hide Reports"]));
+                accessItems.Add(new AccessItem(ApplicationType.Competitor, AccessFunction.CreateCompetitor, Constants.GetName(ApplicationType.Competitor), resources["Create New Competitor"]));
+                accessItems.Add(new AccessItem(ApplicationType.Competitor, AccessFunction.EditCompetitor, Constants.GetName(ApplicationType.Competitor), resources["Edit Competitor"]));
+                accessItems.Add(new AccessItem(ApplicationType.Competitor, AccessFunction.CompetitorShowReport, Constants.GetName(ApplicationType.Competitor), resources["Hide Reports"]));
             }
         }
 
         private static void AddCampaignAccessFunctions(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.Campaigns))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.Campaigns))
             {
-                accessItems.Add(new AccessItem(ApplicationType.Campaigns, AccessFunction.Campaign_NewCampaign, Constants.GetName(ApplicationType.Campaigns), resources["Create New Campaign"]));
-                accessItems.Add(new AccessItem(ApplicationType.Campaigns, AccessFunction.Campaign_EditCampaign, Constants.GetName(ApplicationType.Campaigns), resources["Edit Campaign"]));
+                accessItems.Add(new AccessItem(ApplicationType.Campaigns, AccessFunction.CreateCampaign, Constants.GetName(ApplicationType.Campaigns), resources["Create New Campaign"]));
+                accessItems.Add(new AccessItem(ApplicationType.Campaigns, AccessFunction.EditCampaign, Constants.GetName(ApplicationType.Campaigns), resources["Edit Campaign"]));
             }
         }
 
         private static void AddContactManagerAccessFunctions(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.ContactManager))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.ContactManager))
             {
                 // "Manage Campaigns" is listed under ContactManager, separately from the Campaigns
                 // module block.
-                accessItems.Add(new AccessItem(ApplicationType.ContactManager, AccessFunction.Contact_CreateNewContact, Constants.GetName(ApplicationType.ContactManager), resources["Create new contact"]));
-                accessItems.Add(new AccessItem(ApplicationType.ContactManager, AccessFunction.Contact_AssignContact, Constants.GetName(ApplicationType.ContactManager), resources["Assign Contacts"]));
-                accessItems.Add(new AccessItem(ApplicationType.ContactManager, AccessFunction.Contact_ManageCampaigns, Constants.GetName(ApplicationType.ContactManager), resources["Manage Campaigns"]));
-                accessItems.Add(new AccessItem(ApplicationType.ContactManager, AccessFunction.Contact_HideReports, Constants.GetName(ApplicationType.ContactManager), resources["Hide Reports"]));
+                accessItems.Add(new AccessItem(ApplicationType.ContactManager, AccessFunction.CreateContact, Constants.GetName(ApplicationType.ContactManager), resources["Create new contact"]));
+                accessItems.Add(new AccessItem(ApplicationType.ContactManager, AccessFunction.AssignContacts, Constants.GetName(ApplicationType.ContactManager), resources["Assign Contacts"]));
+                accessItems.Add(new AccessItem(ApplicationType.ContactManager, AccessFunction.CampaignEmails, Constants.GetName(ApplicationType.ContactManager), resources["Manage Campaigns"]));
+                accessItems.Add(new AccessItem(ApplicationType.ContactManager, AccessFunction.ContactShowReports, Constants.GetName(ApplicationType.ContactManager), resources["Hide Reports"]));
             }
         }
 
         private static void AddCalendarAccessFunctions(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.Calendar))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.Calendar))
             {
                 // Calendar entries include the planner view, which is a display permission rather
                 // than an edit right.
-                accessItems.Add(new AccessItem(ApplicationType.Calendar, AccessFunction.Calendar_CreateEvent, Constants.GetName(ApplicationType.Calendar), resources["Create new Organization Event"]));
-                accessItems.Add(new AccessItem(ApplicationType.Calendar, AccessFunction.Calendar_Synchronize, Constants.GetName(ApplicationType.Calendar), resources["Synchronize Events"]));
-                accessItems.Add(new AccessItem(ApplicationType.Calendar, AccessFunction.Calendar_PlannerView, Constants.GetName(ApplicationType.Calendar), resources["Show Calendar Planner"]));
+                accessItems.Add(new AccessItem(ApplicationType.Calendar, AccessFunction.CalendarCreateNewGroupEvent, Constants.GetName(ApplicationType.Calendar), resources["Create new Organization Event"]));
+                accessItems.Add(new AccessItem(ApplicationType.Calendar, AccessFunction.CalendarSyncEvent, Constants.GetName(ApplicationType.Calendar), resources["Synchronize Events"]));
+                accessItems.Add(new AccessItem(ApplicationType.Calendar, AccessFunction.AllowCalendarMeetingAttendees, Constants.GetName(ApplicationType.Calendar), resources["Show Calendar Planner"]));
             }
         }
 
         private static void AddAnnouncementsAccessFunctions(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.Announcements))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.Announcements))
             {
                 // Announcements adds one entry, and only when the module is enabled.
-                accessItems.Add(new AccessItem(ApplicationType.Announcements, AccessFunction.Announcement_New, Constants.GetName(ApplicationType.Announcements), resources["Create New Announcements"]));
+                accessItems.Add(new AccessItem(ApplicationType.Announcements, AccessFunction.AnnouncementsCreateNew, Constants.GetName(ApplicationType.Announcements), resources["Create New Announcements"]));
             }
         }
 
         private static void AddAlertAccessFunctions(List<AccessItem> accessItems)
         {
             OCResources resources = new OCResources();
-            if (ApplicationAccess.IsAllowed(ApplicationType.Alerts))
+            if (Constants.ApplicationAccess.IsAllowed(ApplicationType.Alerts))
             {
                 // Alerts adds one entry, and only when the module is enabled.
-                accessItems.Add(new AccessItem(ApplicationType.Alerts, AccessFunction.Alert_CreateNewAlert, Constants.GetName(ApplicationType.Alerts), resources["Create New Alerts"]));
+                accessItems.Add(new AccessItem(ApplicationType.Alerts, AccessFunction.AlertsCreateNew, Constants.GetName(ApplicationType.Alerts), resources["Create New Alerts"]));
             }
         }
 
@@ -361,9 +362,9 @@ namespace LorriLia.BusinessLayer.Security
             OCResources resources = new OCResources();
              // ShowPermissionsLink lacks the General_ prefix the other two functions use; it still
              // depends only on its enum value for SetAccess.
-             accessItems.Add(new AccessItem(ApplicationType.None, AccessFunction.ShowPermissionsLink, "General", resources["Show Permission Link"]));
-             accessItems.Add(new AccessItem(ApplicationType.None, AccessFunction.General_AddEditTags, "General", resources["Allow Add/Edit Tags"]));
-             accessItems.Add(new AccessItem(ApplicationType.None, AccessFunction.General_TagAssociation, "General", resources["Allow Tag Association with objects"]));
+             accessItems.Add(new AccessItem(ApplicationType.None, AccessFunction.ShowPermissionLinks, "General", resources["Show Permission Link"]));
+             accessItems.Add(new AccessItem(ApplicationType.None, AccessFunction.TagsAllowAddEdit, "General", resources["Allow Add/Edit Tags"]));
+             accessItems.Add(new AccessItem(ApplicationType.None, AccessFunction.TagsAllowAssociations, "General", resources["Allow Tag Association with objects"]));
         }
     }
 }

@@ -1,7 +1,5 @@
 namespace LorriLia.BusinessLayer.Security
 {
-    using LorriLia.BusinessLayer.Core;
-    using LorriLia.DataLibrary.Core;
     using LorriLia.Utils;
     using System;
     using System.Data;
@@ -18,9 +16,9 @@ namespace LorriLia.BusinessLayer.Security
 
         public RoleAccess()
         {
-            // The parameterless constructor uses ALLOW_DOWNLOAD_FOLDER as its placeholder function
+            // The parameterless constructor uses NoOperation as its placeholder function
             // and denies it.
-            _id = AccessFunction.ALLOW_DOWNLOAD_FOLDER;
+            _id = AccessFunction.NoOperation;
             _value = false;
         }
 

@@ -1,7 +1,5 @@
 namespace LorriLia.BusinessLayer.Security
 {
-    using LorriLia.BusinessLayer.Core;
-    using LorriLia.DataLibrary;
     using LorriLia.Utils;
     using System.Text;
 

@@ -25,7 +25,7 @@ namespace LorriLia.BusinessLayer.Service
         /// on an instance built this way until they are filled.
         /// </summary>
         public OCContact(int contactId)
-            : base(OCServiceType.Contact, contactId)
+            : base(OCServiceType.OCServiceContact, contactId)
         {
         }
 
@@ -35,7 +35,7 @@ namespace LorriLia.BusinessLayer.Service
         /// </summary>
         public OCContact(int contactId, MetaValue[] metaValues, OCTask[] tasks,
             OCEvent[] events, OCNote[] notes, HistoryInfo[] history, string[] attachments)
-            : base(OCServiceType.Contact, contactId)
+            : base(OCServiceType.OCServiceContact, contactId)
         {
             this._metaValues = metaValues;
             this._tasks = tasks;

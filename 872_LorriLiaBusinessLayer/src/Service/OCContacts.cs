@@ -1,16 +1,11 @@
 using System.Text;
 using System.Xml.Serialization;
-using LorriLia.Controls;
-using LorriLia.DataLayer;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Utility;
+using static LorriLia.BusinessLayer.Utility;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.BusinessLayer.Tracker;
-using LorriLia.BusinessLayer.Report;
-using LorriLia.BusinessLayer.Forms;
 using LorriLia.BusinessLayer.Service;
-using LorriLia.Integration.StaticNCache;
 
 namespace LorriLia.BusinessLayer.Service
 {
@@ -27,7 +22,7 @@ namespace LorriLia.BusinessLayer.Service
         }
 
         public OCContacts(int groupId)
-            : base(OCServiceType.GROUP_CONTACTS, groupId)
+            : base(OCServiceType.OCServiceContacts, groupId)
         {
         }
 
@@ -36,7 +31,7 @@ namespace LorriLia.BusinessLayer.Service
         /// group-only constructor uses GROUP_CONTACTS instead.
         /// </summary>
         public OCContacts(int groupId, OCContact[] contacts, OCMetaInfo[] metaInfos)
-            : base(OCServiceType.GROUP_CONTACTS_META, groupId)
+            : base(OCServiceType.OCServiceContacts, groupId)
         {
             _contacts = contacts;
             _metaInfos = metaInfos;

@@ -19,7 +19,7 @@ namespace LorriLia.BusinessLayer.Service
         }
 
         public OCEvent(int eventId)
-            : base(OCServiceType.Event, eventId)
+            : base(OCServiceType.OCServiceEvent, eventId)
         {
             this._eventInfo = null;
         }
@@ -28,7 +28,7 @@ namespace LorriLia.BusinessLayer.Service
         /// Takes its id from eventInfo.EventId, so a null eventInfo throws before the body runs.
         /// </summary>
         public OCEvent(EventInfo eventInfo)
-            : base(OCServiceType.Event, eventInfo.EventId)
+            : base(OCServiceType.OCServiceEvent, eventInfo.EventId)
         {
             this._eventInfo = eventInfo;
         }

@@ -21,13 +21,13 @@ namespace LorriLia.BusinessLayer.Service
         }
 
         public OCGroupEvents(int groupId)
-            : base(OCServiceType.GROUP_EVENTS, groupId)
+            : base(OCServiceType.OCServiceGroupEvents, groupId)
         {
             _events = null;
         }
 
         public OCGroupEvents(int groupId, OCEvent[] events)
-            : base(OCServiceType.GROUP_EVENTS, groupId)
+            : base(OCServiceType.OCServiceGroupEvents, groupId)
         {
             _events = events;
         }
@@ -37,7 +37,7 @@ namespace LorriLia.BusinessLayer.Service
         /// one OCEvent at the same index, so 3 infos give a 3-element array.
         /// </summary>
         public OCGroupEvents(int groupId, EventInfo[] eventInfos)
-            : base(OCServiceType.GROUP_EVENTS, groupId)
+            : base(OCServiceType.OCServiceGroupEvents, groupId)
         {
             if (eventInfos != null)
             {

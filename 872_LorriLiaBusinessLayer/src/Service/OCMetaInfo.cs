@@ -22,7 +22,7 @@ namespace LorriLia.BusinessLayer.Service
         /// Builds a lookup key only; MetaInfo and MetaLists stay null.
         /// </summary>
         public OCMetaInfo(MetaConstants.MetaEntity entity, int attrId)
-            : base(OCServiceType.MetaInfo, (int)entity, attrId)
+            : base(OCServiceType.OCServiceMetaInformation, (int)entity, attrId)
         {
         }
 
@@ -31,7 +31,7 @@ namespace LorriLia.BusinessLayer.Service
         /// stored by reference.
         /// </summary>
         public OCMetaInfo(MetaConstants.MetaEntity entity, MetaInfo metaInfo, MetaListInfo[] metaLists)
-            : base(OCServiceType.Task, (int)entity, metaInfo.Id)
+            : base(OCServiceType.OCServiceTask, (int)entity, metaInfo.Id)
         {
             this._metaInfo = metaInfo;
             this._metaLists = metaLists;

@@ -19,7 +19,7 @@ namespace LorriLia.BusinessLayer.Service
         }
 
         public OCNote(int noteId)
-            : base(OCServiceType.Note, noteId)
+            : base(OCServiceType.OCServiceNote, noteId)
         {
             this._noteInfo = null;
         }
@@ -28,7 +28,7 @@ namespace LorriLia.BusinessLayer.Service
         /// Takes its id from noteInfo.NoteId, so a null noteInfo throws here.
         /// </summary>
         public OCNote(NoteInfo noteInfo)
-            : base(OCServiceType.Note, noteInfo.NoteId)
+            : base(OCServiceType.OCServiceNote, noteInfo.NoteId)
         {
             this._noteInfo = noteInfo;
         }

@@ -21,13 +21,13 @@ namespace LorriLia.BusinessLayer.Service
         }
 
         public OCPrivateEvents(int userId)
-            : base(OCServiceType.PRIVATE_EVENTS, userId)
+            : base(OCServiceType.OCServicePersonalEvents, userId)
         {
             _events = null;
         }
 
         public OCPrivateEvents(int userId, OCEvent[] events)
-            : base(OCServiceType.PRIVATE_EVENTS, userId)
+            : base(OCServiceType.OCServicePersonalEvents, userId)
         {
             _events = events;
         }
@@ -37,7 +37,7 @@ namespace LorriLia.BusinessLayer.Service
         /// one OCEvent at the same index, so 3 infos give a 3-element array.
         /// </summary>
         public OCPrivateEvents(int userId, EventInfo[] eventInfos)
-            : base(OCServiceType.PRIVATE_EVENTS, userId)
+            : base(OCServiceType.OCServicePersonalEvents, userId)
         {
             if (eventInfos != null)
             {

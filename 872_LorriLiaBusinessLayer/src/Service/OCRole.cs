@@ -19,7 +19,7 @@ namespace LorriLia.BusinessLayer.Service
         }
 
         public OCRole(int groupId, int roleId)
-            : base(OCServiceType.Role, groupId, roleId)
+            : base(OCServiceType.OCServiceRole, groupId, roleId)
         {
             this._roleInfo = null;
         }

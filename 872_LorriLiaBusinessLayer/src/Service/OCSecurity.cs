@@ -20,7 +20,7 @@ namespace LorriLia.BusinessLayer.Service
         }
 
         public OCSecurity(int groupId)
-            : base(OCServiceType.GROUP_SECURITY, groupId)
+            : base(OCServiceType.OCServiceSecurity, groupId)
         {
             _ocRoles = null;
             _ocsecurityObject = null;

@@ -19,7 +19,7 @@ namespace LorriLia.BusinessLayer.Service
         }
 
         public OCSecurityObject(int groupId)
-            : base(OCServiceType.GROUP_SECURITY_OBJECTS, groupId)
+            : base(OCServiceType.OCServiceSecurityObject, groupId)
         {
             _sobs = null;
         }

@@ -67,9 +67,9 @@ namespace LorriLia.BusinessLayer.Service
         }
 
         /// <summary>
-        /// Decides the command to apply to an imported record. Example: OVERRIDE with an empty sid
+        /// Decides the command to apply to an imported record. Example: UseInternal with an empty sid
         /// gives None whatever command was passed, since no later branch changes None under
-        /// OVERRIDE; APPEND with an empty sid gives DBInsert whether or not the record is present.
+        /// UseInternal; ExternalOverride with an empty sid gives DBInsert whether or not the record is present.
         /// </summary>
         public static BusinessConstants.OCServiceCommand ResolveCommand(OCServiceImportPolicy policy, BusinessConstants.OCServiceCommand command, bool isPresent, string sid)
         {
@@ -77,23 +77,23 @@ namespace LorriLia.BusinessLayer.Service
             // is empty, the passed command is discarded.
             if (sid == String.Empty)
             {
-                command = ((policy == OCServiceImportPolicy.OVERRIDE) ? (BusinessConstants.OCServiceCommand.None) : (BusinessConstants.OCServiceCommand.DBInsert));
+                command = ((policy == OCServiceImportPolicy.UseInternal) ? (BusinessConstants.OCServiceCommand.None) : (BusinessConstants.OCServiceCommand.DBInsert));
             }
 
             //DB look up in cache could locate the instance
             if (isPresent)
             {
-                // OVERRIDE has no case, so a present record keeps the command as it stands.
+                // UseInternal has no case, so a present record keeps the command as it stands.
                 switch (policy)
                 {
-                    case OCServiceImportPolicy.KEEP:
+                    case OCServiceImportPolicy.LorriLiaOverride:
                         if (command == BusinessConstants.OCServiceCommand.DBUpdate)
                         {
                             command = BusinessConstants.OCServiceCommand.None;
                         }
                         break;
 
-                    case OCServiceImportPolicy.APPEND:
+                    case OCServiceImportPolicy.ExternalOverride:
                         if (command == BusinessConstants.OCServiceCommand.None)
                         {
                             command = BusinessConstants.OCServiceCommand.DBUpdate;
@@ -115,8 +115,8 @@ namespace LorriLia.BusinessLayer.Service
                 {
                     switch (policy)
                     {
-                        case OCServiceImportPolicy.KEEP:
-                        case OCServiceImportPolicy.APPEND:
+                        case OCServiceImportPolicy.LorriLiaOverride:
+                        case OCServiceImportPolicy.ExternalOverride:
                             if (command == BusinessConstants.OCServiceCommand.None)
                             {
                                 //insert the entry despite being a keep or append policy

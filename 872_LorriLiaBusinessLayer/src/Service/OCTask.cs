@@ -19,7 +19,7 @@ namespace LorriLia.BusinessLayer.Service
         }
 
         public OCTask(int taskId)
-            : base(OCServiceType.Task, taskId)
+            : base(OCServiceType.OCServiceTask, taskId)
         {
             this._taskInfo = null;
         }
@@ -28,7 +28,7 @@ namespace LorriLia.BusinessLayer.Service
         /// Takes its id from taskInfo.TaskId, so a null taskInfo throws before the body runs.
         /// </summary>
         public OCTask(TaskInfo taskInfo)
-            : base(OCServiceType.Task, taskInfo.TaskId)
+            : base(OCServiceType.OCServiceTask, taskInfo.TaskId)
         {
             this._taskInfo = taskInfo;
         }

@@ -21,14 +21,14 @@ namespace LorriLia.BusinessLayer.Service
         }
 
         public OCTasks(int groupId, int userId)
-            : base(OCServiceType.Tasks, groupId, userId)
+            : base(OCServiceType.OCServiceTasks, groupId, userId)
         {
             this._privateTasks = null;
             this._groupTasks = null;
         }
 
         public OCTasks(int groupId, int userId, OCTask[] privateTasks, OCTask[] groupTasks)
-            : base(OCServiceType.Tasks, groupId, userId)
+            : base(OCServiceType.OCServiceTasks, groupId, userId)
         {
             this._privateTasks = privateTasks;
             this._groupTasks = groupTasks;
@@ -40,7 +40,7 @@ namespace LorriLia.BusinessLayer.Service
         /// constructor.
         /// </summary>
         public OCTasks(int groupId, int userId, TaskInfo[] privateTaskInfos, TaskInfo[] groupTaskInfos)
-        : base(OCServiceType.Tasks, groupId, userId)
+        : base(OCServiceType.OCServiceTasks, groupId, userId)
         {
             if (privateTaskInfos != null)
             {

@@ -29,7 +29,7 @@ namespace LorriLia.BusinessLayer.Service
         /// Field values are left null; Dump copes with that.
         /// </summary>
         public OCTrackerCase(TrackerCaseInfo tci)
-            : base(OCServiceType.TRACKER_CASE, tci.CaseId)
+            : base(OCServiceType.OCServiceTrackerCase, tci.CaseId)
         {
         }
 

@@ -4,7 +4,7 @@ using System.Text;
 using System.Data;
 
 using LorriLia.Utils;
-using BusinessConstants = LorriLia.BusinessLayer.Service.BusinessConstants;
+using BusinessConstants = LorriLia.BusinessLayer.BusinessConstants;
 
 namespace LorriLia.BusinessLayer.Service
 {
@@ -26,7 +26,7 @@ namespace LorriLia.BusinessLayer.Service
         }
 
         public OCTrackerField(int id, string name, string type, TrackerFieldListArg[] tfla, bool isMandatory)
-            : base(OCServiceType.TrackerField, id)
+            : base(OCServiceType.OCServiceTrackerField, id)
         {
             _id = id;
             _name = name;
@@ -41,7 +41,7 @@ namespace LorriLia.BusinessLayer.Service
         /// types leave the list null.
         /// </summary>
         public OCTrackerField(int id, string name, string type, ref DataSet ds, bool isMandatory)
-            : base(OCServiceType.TrackerField, id)
+            : base(OCServiceType.OCServiceTrackerField, id)
         {
             _id = id;
             _name = name;

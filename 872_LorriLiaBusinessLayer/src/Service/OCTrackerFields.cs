@@ -20,7 +20,7 @@ namespace LorriLia.BusinessLayer.Service
         /// Only this constructor passes the service type and project id to the base.
         /// </summary>
         public OCTrackerFields(int projectId)
-            : base(OCServiceType.TrackerField, projectId)
+            : base(OCServiceType.OCServiceTrackerFields, projectId)
         {
             this.Lock = true;
         }

@@ -2,7 +2,7 @@ using System.Linq;
 using System.Text;
 
 using LorriLia.Utils;
-using BusinessConstants = LorriLia.BusinessLayer.Service.BusinessConstants;
+using BusinessConstants = LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Tracker;
 
 namespace LorriLia.BusinessLayer.Service
@@ -29,7 +29,7 @@ namespace LorriLia.BusinessLayer.Service
         }
 
         public OCTrackerProject(int projectId)
-            : base(OCServiceType.TrackerProject, projectId)
+            : base(OCServiceType.OCServiceTrackerBinder, projectId)
         {
         }
 

@@ -2,7 +2,7 @@ using System.Linq;
 using System.Text;
 
 using LorriLia.Utils;
-using BusinessConstants = LorriLia.BusinessLayer.Service.BusinessConstants;
+using BusinessConstants = LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Account;
 
 namespace LorriLia.BusinessLayer.Service

@@ -4,6 +4,7 @@ using System.Collections;
 using System.IO;
 using System.Web;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 using LorriLia.BusinessLayer.Account;
 
 namespace LorriLia.BusinessLayer.Sync

@@ -90,7 +90,7 @@ namespace LorriLia.BusinessLayer.Sync
 					string[] str1 = this.match.Groups["name"].Value.Split(delim);
 					string[] str2 = this.match.Groups["value"].Value.Split(delim);
 					// Every imported event is marked Personal.
-					this.eventInfo.EventType = EventType.Personal;
+					this.eventInfo.EventType = EventType.PersonalEvent;
 					this.ProcessCommand(str1, str2);
 					tmpStr = dumpStr;
 					// The END:VEVENT line itself is never passed to ProcessCommand. It only stops
@@ -337,7 +337,7 @@ namespace LorriLia.BusinessLayer.Sync
 		{
 			// Only the exact upper-case "TRANSPARENT" gives Transparent. Every other value counts
 			// as Busy.
-			this.eventInfo.ShowAs = (value == "TRANSPARENT" ? EventShowAs.Transparent : EventShowAs.Busy);
+			this.eventInfo.ShowAs = (value == "TRANSPARENT" ? EventShowAs.Free : EventShowAs.Busy);
 		}
 
 		/// <summary>
@@ -447,11 +447,11 @@ namespace LorriLia.BusinessLayer.Sync
 		{
 			switch (this.eventInfo.EventType)
 			{
-				case EventType.Group:
+				case EventType.GroupEvent:
 					stringWriter.WriteLine("CATEGORIES:GROUP");
 					stringWriter.WriteLine("CLASS:PUBLIC");
 					break;
-				case EventType.Personal:
+				case EventType.PersonalEvent:
 					stringWriter.WriteLine("CATEGORIES:PERSONAL");
 					stringWriter.WriteLine("CLASS:PRIVATE");
 					break;
@@ -459,7 +459,7 @@ namespace LorriLia.BusinessLayer.Sync
 					stringWriter.WriteLine("CATEGORIES:MEETING");
 					stringWriter.WriteLine("CLASS:PRIVATE");
 					break;
-				case EventType.TimeOff:
+				case EventType.TimeOffEvent:
 					stringWriter.WriteLine("CATEGORIES:TIMEOFF");
 					stringWriter.WriteLine("CLASS:PRIVATE");
 					break;

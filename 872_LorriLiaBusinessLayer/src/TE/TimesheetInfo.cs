@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.TE.TimeOff;
+using LorriLia.BusinessLayer.TE.Timesheet;
 
 namespace LorriLia.BusinessLayer.TE
 {
@@ -81,15 +82,15 @@ namespace LorriLia.BusinessLayer.TE
 
         public TimesheetInfo()
 		{
-			_timesheetId = Constants.NotAvailable;
-			_groupId = Constants.NotAvailable;
-			_userId = Constants.NotAvailable;
+			_timesheetId = Utils.Constants.NotAvailable;
+			_groupId = Utils.Constants.NotAvailable;
+			_userId = Utils.Constants.NotAvailable;
 			_userName = string.Empty;
 			_groupName = string.Empty;
 			_fromDate = DateTime.MinValue;
 			_toDate = DateTime.MinValue;
 			_createdTimestamp = DateTime.MinValue;
-			_numLines = Constants.NotAvailable;
+			_numLines = Utils.Constants.NotAvailable;
 			_isExported = string.Empty;
 			_exportedTimestamp = DateTime.MinValue;
 
@@ -98,7 +99,7 @@ namespace LorriLia.BusinessLayer.TE
 			_workflowHistory = null;
 			_docIdList = string.Empty;
 			_remDocIdList = string.Empty;
-			_workflowTypeId = Constants.NotAvailable;
+			_workflowTypeId = Utils.Constants.NotAvailable;
 
             // Every collection starts empty, so callers can add or count without a null check,
             // even though it was set to null just above. The workflow history is not created here
@@ -821,7 +822,7 @@ namespace LorriLia.BusinessLayer.TE
             // header          
             EmptyCsvLine(stringBuilder, NUM_COL, localResources["Time Sheet"], string.Empty);
             EmptyCsvLine(stringBuilder, NUM_COL, string.Empty, string.Empty);
-            EmptyCsvLine(stringBuilder, NUM_COL, localResources["NAME"] + ": " + OCConvert.ToFullName(this.LastName, this.FirstName, SortByName.LastNameFirst), string.Empty);
+            EmptyCsvLine(stringBuilder, NUM_COL, localResources["NAME"] + ": " + OCConvert.ToFullName(this.LastName, this.FirstName, SortByName.LastName), string.Empty);
             // Commas are removed from formatted dates so that they do not split a CSV field.
             EmptyCsvLine(stringBuilder, NUM_COL, localResources["Period Ending"] + ":  " + ToDate.ToString(DateTimeConst.MediumDateFormat).Replace(",", string.Empty), string.Empty);
             EmptyCsvLine(stringBuilder, NUM_COL, string.Empty, string.Empty);

@@ -74,15 +74,15 @@ namespace LorriLia.BusinessLayer.Tracker
                 // is true. Otherwise the stored database value is kept as it is.
                 CreatedDate                             = isSessionAvailable ? OCDateTime.ConvertToUserTz(Convert.ToDateTime(sqlDataReader["createdDate"]), null) : Convert.ToDateTime(sqlDataReader["createdDate"]);
 				_status									= OCConvert.ReplaceDBNull(sqlDataReader["status"], string.Empty);
-				StatusId								= OCConvert.ReplaceDBNull(sqlDataReader["statusId"], Constants.NotAvailable);
+				StatusId								= OCConvert.ReplaceDBNull(sqlDataReader["statusId"], Utils.Constants.NotAvailable);
 				_criticality							= OCConvert.ReplaceDBNull(sqlDataReader["criticality"], string.Empty);
-				CriticalityId							= OCConvert.ReplaceDBNull(sqlDataReader["criticalityId"], Constants.NotAvailable);
+				CriticalityId							= OCConvert.ReplaceDBNull(sqlDataReader["criticalityId"], Utils.Constants.NotAvailable);
 				_category								= OCConvert.ReplaceDBNull(sqlDataReader["category"], string.Empty);
-				CategoryId								= OCConvert.ReplaceDBNull(sqlDataReader["categoryId"], Constants.NotAvailable);
+				CategoryId								= OCConvert.ReplaceDBNull(sqlDataReader["categoryId"], Utils.Constants.NotAvailable);
 				_kind									= OCConvert.ReplaceDBNull(sqlDataReader["kind"], string.Empty);
-				KindId									= OCConvert.ReplaceDBNull(sqlDataReader["kindId"], Constants.NotAvailable);
-				CreatedById								= OCConvert.ReplaceDBNull(sqlDataReader["createdById"], Constants.NotAvailable);
-				OCConvert.ReplaceDBNull(sqlDataReader["modifiedById"], Constants.NotAvailable);
+				KindId									= OCConvert.ReplaceDBNull(sqlDataReader["kindId"], Utils.Constants.NotAvailable);
+				CreatedById								= OCConvert.ReplaceDBNull(sqlDataReader["createdById"], Utils.Constants.NotAvailable);
+				OCConvert.ReplaceDBNull(sqlDataReader["modifiedById"], Utils.Constants.NotAvailable);
 				ModifiedByName							= sqlDataReader["modifiedByName"].ToString();
 				ModifiedByEmailAddress					= sqlDataReader["modifiedByEmailAddress"].ToString();
                 ModifiedDate                            = isSessionAvailable ? OCDateTime.ConvertToUserTz(Convert.ToDateTime(sqlDataReader["modifiedDate"]), null) : Convert.ToDateTime(sqlDataReader["modifiedDate"]);
@@ -95,7 +95,7 @@ namespace LorriLia.BusinessLayer.Tracker
 				// The creator name is cleared here and filled only from the second result set, so
 				// it stays empty when that set has no rows.
 				_createdByName							= string.Empty;
-				AssignedId								= OCConvert.ReplaceDBNull(sqlDataReader["assignedId"], Constants.NotAvailable);
+				AssignedId								= OCConvert.ReplaceDBNull(sqlDataReader["assignedId"], Utils.Constants.NotAvailable);
 				AssignedName							= (string)sqlDataReader["assignedName"];
 				AssignedEmailAddress					= (string)sqlDataReader["assignedEmail"];
 				ExternalItemId							= Convert.ToInt32(sqlDataReader["ExternalItemId"]);
@@ -170,25 +170,25 @@ namespace LorriLia.BusinessLayer.Tracker
 		{
 			// The name shows as Unspecified whenever the id is NotAvailable, whatever text is
 			// stored. GetFieldValue reads the backing field, so it returns the raw text instead.
-			get{ return StatusId == Constants.NotAvailable ? Constants.Unspecified : _status;	}
+			get{ return StatusId == Utils.Constants.NotAvailable ? Utils.Constants.Unspecified : _status;	}
 			set{ _status = value;}
 		}
 
 		public string Criticality
 		{
-			get{ return CriticalityId == Constants.NotAvailable ? Constants.Unspecified : _criticality;	}
+			get{ return CriticalityId == Utils.Constants.NotAvailable ? Utils.Constants.Unspecified : _criticality;	}
 			set{ _criticality = value;}
 		}
 
 		public string Kind
 		{
-			get{ return KindId == Constants.NotAvailable ? Constants.Unspecified : _kind;	}
+			get{ return KindId == Utils.Constants.NotAvailable ? Utils.Constants.Unspecified : _kind;	}
 			set{ _kind = value;}
 		}
 
 		public string Category
 		{
-			get{ return CategoryId == Constants.NotAvailable ? Constants.Unspecified : _category;	}
+			get{ return CategoryId == Utils.Constants.NotAvailable ? Utils.Constants.Unspecified : _category;	}
 			set{ _category = value;}
 		}
 
@@ -219,7 +219,7 @@ namespace LorriLia.BusinessLayer.Tracker
 			{
 				if((string)Udfs[udfNum] == "-1")
 				{
-					return Constants.Unspecified;
+					return Utils.Constants.Unspecified;
 				}
 				else
 				{
@@ -363,21 +363,21 @@ namespace LorriLia.BusinessLayer.Tracker
 
 		#region Public Variables
 		
-		public int				CaseId							{ get; set; } = Constants.NotAvailable;
+		public int				CaseId							{ get; set; } = Utils.Constants.NotAvailable;
 		public string			CaseNum							{ get; set; } = string.Empty;
-		public int				StatusId						{ get; set; } = Constants.NotAvailable;
-		public int				CriticalityId					{ get; set; } = Constants.NotAvailable;
-		public int				KindId 							{ get; set; } = Constants.NotAvailable;
-		public int				CategoryId						{ get; set; } = Constants.NotAvailable;
+		public int				StatusId						{ get; set; } = Utils.Constants.NotAvailable;
+		public int				CriticalityId					{ get; set; } = Utils.Constants.NotAvailable;
+		public int				KindId 							{ get; set; } = Utils.Constants.NotAvailable;
+		public int				CategoryId						{ get; set; } = Utils.Constants.NotAvailable;
 		public string			Title							{ get; set; } = string.Empty;
 		public string			Description						{ get; set; } = string.Empty;
 		public string			Resolution						{ get; set; } = string.Empty;
 		public string			Comments						{ get; set; } = string.Empty;
 		public DateTime			CreatedDate						{ get; set; } = DateTime.MinValue;
 		public DateTime			ModifiedDate					{ get; set; } = DateTime.MinValue;
-		public int				CreatedById						{ get; set; } = Constants.NotAvailable;
+		public int				CreatedById						{ get; set; } = Utils.Constants.NotAvailable;
 		public string			ModifiedByName					{ get; set; } = string.Empty;
-		public int				AssignedId						{ get; set; } = Constants.NotAvailable;
+		public int				AssignedId						{ get; set; } = Utils.Constants.NotAvailable;
 		public string			AssignedName					{ get; set; } = string.Empty;
 		public string			AssignedEmailAddress			{ get; set; } = string.Empty;
 		public string			ModifiedByEmailAddress			{ get; set; } = string.Empty;
@@ -387,8 +387,8 @@ namespace LorriLia.BusinessLayer.Tracker
 		public int				ExternalItemId					{get; set;}
 		public bool				IsExternal						{ get; set; } = false;
 		public bool				IsActive						{ get; set; } = true;
-		public int				ObjectTypeId					{ get; set; } = Constants.NotAvailable;
-		public int				ObjectId						{ get; set; } = Constants.NotAvailable;
+		public int				ObjectTypeId					{ get; set; } = Utils.Constants.NotAvailable;
+		public int				ObjectId						{ get; set; } = Utils.Constants.NotAvailable;
 		public Hashtable			Udfs							{ get; private set; } = new Hashtable();
 
 		public bool				IsNoRow							{ get; private set; } = false;

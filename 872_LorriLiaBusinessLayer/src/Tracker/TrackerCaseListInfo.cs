@@ -96,7 +96,7 @@ namespace LorriLia.BusinessLayer.Tracker
 				// found, is matched as plain text.
 				foreach(DataRow dr in dtNames.Rows)
 				{
-                    if ((int)dr["id"] == value && ((string)dr["type"]).Equals(Constants.UdfBooleanName))
+                    if ((int)dr["id"] == value && ((string)dr["type"]).Equals(Utils.Constants.UdfBooleanName))
                     {
                         return this.udfQueryString(value, OCConvert.ConvertTrackerScreenToBooleanDB(searchStr));
                     }
@@ -282,7 +282,7 @@ namespace LorriLia.BusinessLayer.Tracker
 				{
 					// The display form is passed through OCString.ConvertHtml for the page. The
 					// export form keeps the raw text.
-					ds.Tables[tablePosition].Rows[row][column] = (isDisp) ? OCString.ConvertHtml(Constants.Unspecified, false, false, false) : Constants.Unspecified;
+					ds.Tables[tablePosition].Rows[row][column] = (isDisp) ? OCString.ConvertHtml(Utils.Constants.Unspecified, false, false, false) : Utils.Constants.Unspecified;
 				}
 				else
 				{
@@ -459,7 +459,7 @@ namespace LorriLia.BusinessLayer.Tracker
 			// Row 0 is the "Any Field" placeholder. addSelectedToOptions indexes rows by field id,
 			// which relies on this row shifting the fixed fields so each row index matches its id.
 			dr = dt.NewRow();
-			dr["id"] = Constants.NotAvailable;
+			dr["id"] = Utils.Constants.NotAvailable;
 			dr["name"] =  oclp["-- Any Field --"];
 			dr["isColorCoded"] = dr["isStyleCoded"] = false;
 			dr["isSelected"] = false;
@@ -478,29 +478,28 @@ namespace LorriLia.BusinessLayer.Tracker
 				switch(Convert.ToInt32(sdr["id"]))
 				{
                     case (int)TrackerFieldsNameId.CaseNumName:
-						dr["type"] = Constants.NotAvailable;
+						dr["type"] = Utils.Constants.NotAvailable;
 						break;
                     case (int)TrackerFieldsNameId.AssignedName:
                     case (int)TrackerFieldsNameId.TitleName:
 					case  (int)TrackerFieldsNameId.DescriptionName:
 					case  (int)TrackerFieldsNameId.ResolutionName:
 					case (int)TrackerFieldsNameId.CommentsName:
-						dr["type"] = Constants.UdfTextName;
+						dr["type"] = Utils.Constants.UdfTextName;
 						break;
 					case (int)TrackerFieldsNameId.StatusName:
                     case (int)TrackerFieldsNameId.CriticalityName:
                     case (int)TrackerFieldsNameId.CategoryName:
                     case (int)TrackerFieldsNameId.KindName:
-						dr["type"] = Constants.UdfListName;
+						dr["type"] = Utils.Constants.UdfListName;
 						break;
 					case (int)TrackerFieldsNameId.CreateUserName:
                     case (int)TrackerFieldsNameId.ModifiedUserName:
-                    case (int)TrackerFieldsNameId.UserNameName:
-						dr["type"] = Constants.UdfUserName;
+						dr["type"] = Utils.Constants.UdfUserName;
 						break;
 					case (int)TrackerFieldsNameId.CreatedDateName:
                     case (int)TrackerFieldsNameId.ModifiedDateName:
-						dr["type"] = Constants.UdfDateName;
+						dr["type"] = Utils.Constants.UdfDateName;
 						break;
 				}
 				int idx = Convert.ToInt32(sdr["id"]);
@@ -516,8 +515,8 @@ namespace LorriLia.BusinessLayer.Tracker
 
 				dr["isAdminEdit"] = (Convert.IsDBNull(sdr["isAdminEdit"])==false && (string)sdr["isAdminEdit"]=="Y");
 				dr["isMandatory"] = (Convert.IsDBNull(sdr["isMandatory"])==false && (string)sdr["isMandatory"]=="Y");
-				// A missing display order becomes Constants.NotAvailable instead of DBNull.
-				dr["displayOrder"] = (Convert.IsDBNull(sdr["displayOrder"])) ? Constants.NotAvailable : sdr["displayOrder"];
+				// A missing display order becomes Utils.Constants.NotAvailable instead of DBNull.
+				dr["displayOrder"] = (Convert.IsDBNull(sdr["displayOrder"])) ? Utils.Constants.NotAvailable : sdr["displayOrder"];
 				dr["isColorCoded"] = (Convert.IsDBNull(sdr["colorCode"]))? 0:sdr["colorCode"];
 				dr["isStyleCoded"] = (Convert.IsDBNull(sdr["styleCode"]))? 0:sdr["styleCode"];
 				dt.Rows.Add(dr);
@@ -535,8 +534,8 @@ namespace LorriLia.BusinessLayer.Tracker
 				dr["name"] = sdr["udfName"].ToString();
 				dr["isSelected"] = (string.Compare(sdr["isSelected"].ToString(),"Y") == 0);
 				// Only text, user, e-mail and list custom fields are sortable.
-				if(sdr["type"].ToString()==Constants.UdfTextName || sdr["type"].ToString()==Constants.UdfUserName
-					|| sdr["type"].ToString()==Constants.UdfEMailName || sdr["type"].ToString()==Constants.UdfListName)
+				if(sdr["type"].ToString()==Utils.Constants.UdfTextName || sdr["type"].ToString()==Utils.Constants.UdfUserName
+					|| sdr["type"].ToString()==Utils.Constants.UdfEMailName || sdr["type"].ToString()==Utils.Constants.UdfListName)
 				{
 					dr["isSort"] = true;
 				}
@@ -549,7 +548,7 @@ namespace LorriLia.BusinessLayer.Tracker
 				dr["isActive"] = (Convert.IsDBNull(sdr["isactive"])) ?  string.Empty: sdr["isactive"].ToString();
 				dr["isAdminEdit"] = (Convert.IsDBNull(sdr["isAdminEdit"])==false && (string)sdr["isAdminEdit"]=="Y");
 				dr["isMandatory"] = (Convert.IsDBNull(sdr["isMandatory"])==false && (string)sdr["isMandatory"]=="Y");
-				dr["displayOrder"] = (Convert.IsDBNull(sdr["displayOrder"])) ? Constants.NotAvailable : sdr["displayOrder"];
+				dr["displayOrder"] = (Convert.IsDBNull(sdr["displayOrder"])) ? Utils.Constants.NotAvailable : sdr["displayOrder"];
 				// Custom field rows leave isColorCoded and isStyleCoded unset (DBNull).
 				dt.Rows.Add(dr);
 			}

@@ -258,16 +258,16 @@ namespace LorriLia.BusinessLayer.Tracker
             if (dt.Rows[i]["value"].ToString() == "-1")
             {
                 // Unspecified is tested as an empty string when isVal is "0". Any other isVal
-                // tests inequality with the Constants.Unspecified text.
+                // tests inequality with the Utils.Constants.Unspecified text.
                 if (dt.Rows[i]["isVal"].ToString() == "0")
                 {
                     fillFilterBuffer(ref filterSb, " ", "utudfs_" + (Convert.ToInt32(dt.Rows[i]["id"]) - 15).ToString() + ".ut_value", " = ", "''");
-                    fillDisplayBuffer(ref displaySb, OCString.ConvertHtml(dt.Rows[i]["name"].ToString()), " <B>IS</B> ", OCString.ConvertHtml(Constants.Unspecified));
+                    fillDisplayBuffer(ref displaySb, OCString.ConvertHtml(dt.Rows[i]["name"].ToString()), " <B>IS</B> ", OCString.ConvertHtml(Utils.Constants.Unspecified));
                 }
                 else
                 {
-                    fillFilterBuffer(ref filterSb, " ", "utudfs_" + (Convert.ToInt32(dt.Rows[i]["id"]) - 15).ToString() + ".ut_value", " <> ", "'" + Constants.Unspecified + "'");
-                    fillDisplayBuffer(ref displaySb, OCString.ConvertHtml(dt.Rows[i]["name"].ToString()), " <B>IS NOT</B> ", OCString.ConvertHtml(Constants.Unspecified));
+                    fillFilterBuffer(ref filterSb, " ", "utudfs_" + (Convert.ToInt32(dt.Rows[i]["id"]) - 15).ToString() + ".ut_value", " <> ", "'" + Utils.Constants.Unspecified + "'");
+                    fillDisplayBuffer(ref displaySb, OCString.ConvertHtml(dt.Rows[i]["name"].ToString()), " <B>IS NOT</B> ", OCString.ConvertHtml(Utils.Constants.Unspecified));
                 }
             }
             else
@@ -373,12 +373,12 @@ namespace LorriLia.BusinessLayer.Tracker
                 if (removeTempVal == "0")
                 {
                     fillFilterBuffer(ref filterSb, " ", field, " IS NULL", string.Empty);
-                    fillDisplayBuffer(ref displaySb, OCString.ConvertHtml(dt.Rows[i]["name"].ToString()), " <B>IS</B> ", OCString.ConvertHtml(Constants.Unspecified));
+                    fillDisplayBuffer(ref displaySb, OCString.ConvertHtml(dt.Rows[i]["name"].ToString()), " <B>IS</B> ", OCString.ConvertHtml(Utils.Constants.Unspecified));
                 }
                 else if (removeTempVal == "1")
                 {
                     fillFilterBuffer(ref filterSb, " ", field, " IS NOT NULL", string.Empty);
-                    fillDisplayBuffer(ref displaySb, OCString.ConvertHtml(dt.Rows[i]["name"].ToString()), " <B>IS NOT</B> ", OCString.ConvertHtml(Constants.Unspecified));
+                    fillDisplayBuffer(ref displaySb, OCString.ConvertHtml(dt.Rows[i]["name"].ToString()), " <B>IS NOT</B> ", OCString.ConvertHtml(Utils.Constants.Unspecified));
                 }
             }
             else

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net.Mail;
 
 using LorriLia.Utils;
+using TimeZoneInfo = System.TimeZoneInfo;
 
 namespace LorriLia.BusinessLayer.Desktop.Email
 {
@@ -27,7 +28,7 @@ namespace LorriLia.BusinessLayer.Desktop.Email
             ForwardedTimestamp = DateTime.MinValue;
             ForwardFromEmailId = -1;
             SentTimestamp = DateTime.MinValue;
-            EmailStatus = EmailStatus.UnSpecified;
+            EmailStatus = EmailStatus.Unknown;
             MessageId = string.Empty;
             FromEmailAddress = string.Empty;
             ToEmailAddress = string.Empty;

@@ -25,17 +25,17 @@ namespace LorriLia.BusinessLayer.Desktop.Email {
         public emailSearchInfo() {
             OCLogger.TraceFunction();
             _searchForText = string.Empty;
-            _searchIn = EmailSearchIn.All;
+            _searchIn = EmailSearchIn.SubjectAndText;
             _fromEmailAddress = string.Empty;
             _toEmailAddress = string.Empty;
             _emailTimestamp = EmailTimestamps.None;
-            _emailSearchByTime = EmailSearchByTime.None;
-            _emailStatus = EmailStatus.All;
-            _attachmentStatus = EmailAttachmentStatus.All;
-            _priority = EmailPriority.All;
-            // With size search at None, SizeValue1 and SizeValue2 stay at zero and carry no
+            _emailSearchByTime = EmailSearchByTime.Anytime;
+            _emailStatus = EmailStatus.Unknown;
+            _attachmentStatus = EmailAttachmentStatus.Unkown;
+            _priority = EmailPriority.None;
+            // With size search at DoesntMatter, SizeValue1 and SizeValue2 stay at zero and carry no
             // meaning.
-            _emailSearchBySize = EmailSearchBySize.None;
+            _emailSearchBySize = EmailSearchBySize.DoesntMatter;
             _sizeValue1 = 0;
             _sizeValue2 = 0;
         }

@@ -43,7 +43,7 @@ namespace LorriLia.BusinessLayer.Desktop.Notes
         /// <summary>
         /// Always first name then last name, whatever order the user has set.
         /// </summary>
-        public string FullName => OCConvert.ToFullName(ModifiedUserLastName, ModifiedUserFirstName, SortByName.FirstLast);
+        public string FullName => OCConvert.ToFullName(ModifiedUserLastName, ModifiedUserFirstName, SortByName.FirstName);
         public string ObjectType => BusinessConstants.GetApplicationNameFromObjectType((BusinessConstants.ObjectType)ObjectTypeId);
     }
 }

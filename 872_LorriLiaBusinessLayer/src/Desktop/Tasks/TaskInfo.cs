@@ -1,6 +1,7 @@
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -36,8 +37,8 @@ namespace LorriLia.BusinessLayer.Desktop.Tasks
 			StartDate = dataRow.SafeDbDateTime("start_date");
 			DueDate = dataRow.SafeDbDateTime("due_date");
 			CreatedByUserId = dataRow.SafeDbInt("created_by_user_id");
-			CreatedByFullName = dataRow.SafeDbFullName("created_by_fullname", SortByName.LastFirst, allowNull: true);
-			ModifiedByFullName = dataRow.SafeDbFullName("modified_by_fullname", SortByName.LastFirst, allowNull: true);
+			CreatedByFullName = dataRow.SafeDbFullName("created_by_fullname", SortByName.LastName, true);
+			ModifiedByFullName = dataRow.SafeDbFullName("modified_by_fullname", SortByName.LastName, true);
 			ModifiedByUserId = dataRow.SafeDbInt("modified_by_user_id");
 			ModifiedByTimestamp = dataRow.SafeDbDateTime("modifiedByTimestamp");
 			CreatedByTimestamp = dataRow.SafeDbDateTime("createdByTimestamp");
@@ -47,7 +48,7 @@ namespace LorriLia.BusinessLayer.Desktop.Tasks
 			TaskAssignments = dataRow.SafeDbString("assignees");
 			IsPrivate = dataRow.SafeDbBool("is_private", false);
 			TaskOwnerId = dataRow.SafeDbInt("task_owner_id");
-			TaskOwnerName = dataRow.SafeDbFullName("task_owner_name", SortByName.FirstLast, allowNull: true);
+			TaskOwnerName = dataRow.SafeDbFullName("task_owner_name", SortByName.FirstName, true);
 			GroupId = dataRow.SafeDbInt("group_id");
 			RepeatInfotext = dataRow.SafeDbString("repeat_text_info");
 			RepeatingSequenceId = dataRow.SafeDbInt("repeating_sequence_id");

@@ -1,8 +1,5 @@
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.FrameWork.Profile;
-using LorriLia.BusinessLayer.Issues;
-using LorriLia.Tools.Database;
 using System.Web;
 
 namespace LorriLia.BusinessLayer.Extranet.Utility

@@ -1,16 +1,6 @@
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.Collaboration;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Framework.Profile;
-using LorriLia.BusinessLayer.FrameWork.Profile;
-using LorriLia.BusinessLayer.Framework.Util;
-using LorriLia.BusinessLayer.Issues;
-using LorriLia.BusinessLayer.ProjectManagement;
-using LorriLia.BusinessLayer.Relation;
-using LorriLia.Tools.Database;
-using LorriLia.Tools.HTML.WebControls;
-using LorriLia.Tools.LicenseManagement;
-using LorriLia.Tools.NOC;
 using LorriLia.Tools.Utility;
 using System.Web;
 using System.Web.Script.Serialization;

@@ -1,5 +1,4 @@
 using LorriLia.BusinessLayer.Framework.Profile;
-using LorriLia.BusinessLayer.Framework.Util;
 using LorriLia.Tools.Utility;
 
 namespace LorriLia.BusinessLayer.Framework.Custom

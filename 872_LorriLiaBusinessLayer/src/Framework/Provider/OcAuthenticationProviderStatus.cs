@@ -1,5 +1,4 @@
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.Account.Authentication;
 using LorriLia.BusinessLayer.Framework.Profile.Old;
 
 namespace LorriLia.BusinessLayer.Framework.Provider

@@ -34,8 +34,8 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
 		/// </summary>
 		public TimeOffRequest()
 		{
-			id = Constants.NotAvailable;
-			categoryId = Constants.NotAvailable;
+			id = Utils.Constants.NotAvailable;
+			categoryId = Utils.Constants.NotAvailable;
 			// All three dates take DateTime.Now separately, so they can differ by a few ticks.
 			startDate = DateTime.Now;
 			endDate = DateTime.Now;
@@ -43,11 +43,11 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
 			isArchive = false;
 			isHourly = false;
 			hours = 0;
-			userId = Constants.NotAvailable;
+			userId = Utils.Constants.NotAvailable;
 			status = TimeOffRequestStatus.Pending;
 			description = String.Empty;
 			isArchive = false;
-            eventId = Constants.NotAvailable;
+            eventId = Utils.Constants.NotAvailable;
             changeTimeStamp = DateTime.Now;
         }
 

@@ -26,15 +26,15 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
         /// </summary>
         public TimesheetInfo()
         {
-            _timesheetId = Constants.NotAvailable;
-            _groupId = Constants.NotAvailable;
-            _userId = Constants.NotAvailable;
+            _timesheetId = Utils.Constants.NotAvailable;
+            _groupId = Utils.Constants.NotAvailable;
+            _userId = Utils.Constants.NotAvailable;
             _userName = string.Empty;
             _groupName = string.Empty;
             _fromDate = DateTime.MinValue;
             _toDate = DateTime.MinValue;
             _createdTimestamp = DateTime.MinValue;
-            _numLines = Constants.NotAvailable;
+            _numLines = Utils.Constants.NotAvailable;
             _isExported = string.Empty;
             _exportedTimestamp = DateTime.MinValue;
             _timesheetDetails = null;
@@ -42,7 +42,7 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
             _workflowHistory = null;
             _docIdList = string.Empty;
             _remDocIdList = string.Empty;
-            _workflowTypeId = Constants.NotAvailable;
+            _workflowTypeId = Utils.Constants.NotAvailable;
 
             // The constructor always replaces the nulls set just above, so these lists start empty
             // and never null.
@@ -728,7 +728,7 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             EmptyCsvLine(sb, banner, ocResources["Time Sheet"], string.Empty);
             EmptyCsvLine(sb, banner, string.Empty, string.Empty);
-            EmptyCsvLine(sb, banner, ocResources["NAME"] + ": " + OCConvert.ToFullName(LastName, FirstName, SortByName.LastNameFirstName), string.Empty);
+            EmptyCsvLine(sb, banner, ocResources["NAME"] + ": " + OCConvert.ToFullName(LastName, FirstName, SortByName.LastName), string.Empty);
             // ToDate minus one second gives the last day that belongs to the period. Commas are
             // removed from the date so it stays in one CSV cell.
             EmptyCsvLine(sb, banner, ocResources["Period Ending"] + ":  " + this.ToDate.AddSeconds(-1).ToString(DateTimeConst.MediumDateFormat).Replace(",", ""), string.Empty);

@@ -15,15 +15,15 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
         public TimesheetTaskInfo()
         {
 
-            _taskId = Constants.NotAvailable;
+            _taskId = Utils.Constants.NotAvailable;
             _taskCode = string.Empty;
             _taskName = string.Empty;
             _isBillable = string.Empty;
             _allowBillableModify = string.Empty;
-            _accountId = Constants.NotAvailable;
-            _projectId = Constants.NotAvailable;
+            _accountId = Utils.Constants.NotAvailable;
+            _projectId = Utils.Constants.NotAvailable;
             _isActive = string.Empty;
-            _groupId = Constants.NotAvailable;
+            _groupId = Utils.Constants.NotAvailable;
 
         }
 

@@ -1,0 +1,50 @@
+using LorriLia.Utils;
+
+namespace LorriLia.BusinessLayer.Framework.Version
+{
+    /// <summary>
+    /// Whether the organization's edition includes a capability. Edition codes: 0 Standard,
+    /// 1 to 3 Enterprise, 4 Professional. Capabilities are the features beyond the base product, so
+    /// only the Enterprise edition includes them.
+    /// </summary>
+    public partial class Capability
+    {
+        private readonly ConfigureInfo _configureInfo;
+
+        /// <summary>
+        /// Without a configureInfo the session's one is read.
+        /// </summary>
+        public Capability(ConfigureInfo configureInfo, CapabilityName name)
+        {
+            _configureInfo = configureInfo;
+            Name = name;
+        }
+
+        public CapabilityName Name { get; private set; }
+
+        private int Edition
+        {
+            get { return (_configureInfo ?? SessionSettings.GetConfigureInfo()).Edition; }
+        }
+
+        public bool IsStandard
+        {
+            get { return Edition == 0; }
+        }
+
+        public bool IsProfessional
+        {
+            get { return Edition == 4; }
+        }
+
+        public bool IsEnterprise
+        {
+            get { return Edition >= 1 && Edition <= 3; }
+        }
+
+        public bool IsAllowed
+        {
+            get { return IsEnterprise; }
+        }
+    }
+}
