@@ -97,7 +97,7 @@ namespace LorriLia.Install.SolnoRix
             task.Start();
 
             _log.WriteInfo("First Time Compilation Starts", "");
-            WebRequest wr = WebRequest.Create(mainUrl);
+            System.Net.WebRequest wr = System.Net.WebRequest.Create(mainUrl);
             // Blocks until the server answers, so the first compilation finishes before setup goes
             // on. An error status throws, and the caller logs it.
             WebResponse result = wr.GetResponse();

@@ -76,6 +76,11 @@ namespace LorriLia.Tools.Utility
             }
         }
 
+        public LogLevel LogLevel
+        {
+            get { return level; }
+        }
+
         public void RestrictLogLevel(LogLevel logLevel)
         {
             level = logLevel;

@@ -654,9 +654,9 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
                 }
                 else 
                 {
-                    // The row dump on success is written only at TRACE level or above, because it
+                    // The row dump on success is written only at the ALL (trace) level, because it
                     // builds one HTML table per item.
-                    if (Logger?.LogLevel >= MESSAGE_LEVEL.TRACE)
+                    if (Logger?.LogLevel >= LogLevel.ALL)
                     {
                         // Add detailed logging
                         if (!brokerItemSid.Equals(string.Empty))
@@ -888,8 +888,8 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
                                               +$" for service {serviceType.Name} Error Desc : {errorDescription}"
                                               +$" The {sourceDriverInfo.Name} Sid is : {sourceRow["sid"]}");
                             // The full row table for an insert error is written only once per
-                            // call, and only below TRACE level.
-                            if (Logger?.LogLevel < MESSAGE_LEVEL.TRACE && !errorLogWritten)
+                            // call, and only below the ALL (trace) level.
+                            if (Logger?.LogLevel < LogLevel.ALL && !errorLogWritten)
                             {
                                 this.LogDataRow(true, "InsertDataFromDriver", serviceType.Name, sourceDriverInfo.Name, targetDriverInfo.Name,
                                                targetDriverSid, sourceDriverGetDataByKeyDataSet, sourceRow);

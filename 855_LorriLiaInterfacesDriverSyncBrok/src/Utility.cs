@@ -5,23 +5,23 @@ using System.Data;
 
 namespace LorriLia.Interfaces.Driver.SyncBroker
 {
-	public class Utility
+	public static class Utility
 	{
 		/// <summary>
 		/// Convert.ToDateTime also accepts strings and parses them with the current culture.
 		/// </summary>
-		public static DateTime ReplaceDbNull(object value, DateTime defaultValue)
+		public static DateTime ReplaceDbNull(this object value, DateTime defaultValue)
 		{
 			return value != System.DBNull.Value ? Convert.ToDateTime(value) : defaultValue;
 		}
 
-		public static int ReplaceDbNull(object value, int defaultValue)
+		public static int ReplaceDbNull(this object value, int defaultValue)
 		{
 			// An unboxing cast: the value must be a boxed int, and a long or short throws.
 			return value != System.DBNull.Value ? (int)value : defaultValue;
 		}
 
-		public static string ReplaceDbNull(object value, string defaultValue)
+		public static string ReplaceDbNull(this object value, string defaultValue)
 		{
 			return value != System.DBNull.Value ? (string)value : defaultValue;
 		}

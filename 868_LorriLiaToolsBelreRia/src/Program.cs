@@ -334,11 +334,11 @@ namespace LorriLia.Tools.BelreRia
             }
             else
             {
-                log.Write(LogState.Properties, "Web.config", webConfig);
-                log.Write(LogState.Properties, "ConnectionString", hidePassword(connection));
-                log.Write(LogState.Properties, "UploadFolder", uploadFolder);
-                log.Write(LogState.Properties, "SQLFolder", sqlFolder);
-                log.Write(LogState.Properties, "LogFolder", sLogFolder);
+                log.Write(LogState.Property, "Web.config", webConfig);
+                log.Write(LogState.Property, "ConnectionString", hidePassword(connection));
+                log.Write(LogState.Property, "UploadFolder", uploadFolder);
+                log.Write(LogState.Property, "SQLFolder", sqlFolder);
+                log.Write(LogState.Property, "LogFolder", sLogFolder);
 
                 if (DBObj == null || gen == null)
                 {
@@ -383,8 +383,8 @@ namespace LorriLia.Tools.BelreRia
                                 string accountIds = string.Empty;
                                 foreach (DataRow dr in ds.Tables[0].Rows)
                                     accountIds = accountIds + " '" + dr["account_id"].ToString() + "'," ;
-                                log.Write(LogState.Properties, "Account(s) to be removed: ", accountIds.TrimEnd(new char[] { ',' }));
-                                log.Write(LogState.Properties, "Account Count: ", ds.Tables[0].Rows.Count.ToString());                                
+                                log.Write(LogState.Property, "Account(s) to be removed: ", accountIds.TrimEnd(new char[] { ',' }));
+                                log.Write(LogState.Property, "Account Count: ", ds.Tables[0].Rows.Count.ToString());                                
                                 
 
                                 if (isExecute  && Remove_AddConstraints ) removeConstraints(gen, log);
@@ -774,8 +774,8 @@ namespace LorriLia.Tools.BelreRia
                 string grpIds = "GroupIds:";
                 foreach (DataRow dr in ds.Tables[0].Rows)
                     grpIds = grpIds + " '" + dr["group_id"].ToString() + "'," ;
-                log.Write(LogState.Properties, "Group(s) to be removed: ", grpIds.TrimEnd(new char[] { ',' }));
-                log.Write(LogState.Properties, "Group Count: ", ds.Tables[0].Rows.Count.ToString());
+                log.Write(LogState.Property, "Group(s) to be removed: ", grpIds.TrimEnd(new char[] { ',' }));
+                log.Write(LogState.Property, "Group Count: ", ds.Tables[0].Rows.Count.ToString());
                             
                 #region Generate SQL
 
@@ -794,8 +794,8 @@ namespace LorriLia.Tools.BelreRia
                         string usrIds = "UserIds:";
                         foreach (DataRow dr1 in dsUsrs.Tables[0].Rows)
                             usrIds = usrIds + " '" + dr1["user_id"].ToString() + "'," ;
-                        log.Write(LogState.Properties, "User(s) to be removed: ", usrIds.TrimEnd(new char[] { ',' }));
-                        log.Write(LogState.Properties, "User Count: ", dsUsrs.Tables[0].Rows.Count.ToString());
+                        log.Write(LogState.Property, "User(s) to be removed: ", usrIds.TrimEnd(new char[] { ',' }));
+                        log.Write(LogState.Property, "User Count: ", dsUsrs.Tables[0].Rows.Count.ToString());
                     }
 
                     if (isExecute)

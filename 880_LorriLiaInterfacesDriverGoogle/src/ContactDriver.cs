@@ -6,7 +6,7 @@ namespace LorriLia.Interfaces.Driver.Google
   using System.IO;
   using System.Text;
 
-  using LorriLia.Tools.Utility;
+  using global::LorriLia.Tools.Utility;
   using global::Google.GData.Client;
   using global::Google.GData.Contacts;
   using global::Google.GData.Extensions;

@@ -640,7 +640,7 @@ namespace LorriLia.Interfaces.Driver.Google
                 {
                     if (eventItem.Location.Length > 0)
                     {
-                        dr["eventLocation"] = DriverUtils.ReplaceDBNull(eventItem.Location[0], string.Empty);
+                        dr["eventLocation"] = DriverUtils.ReplaceDBNull(eventItem.Location, string.Empty);
                     }
                 }
 

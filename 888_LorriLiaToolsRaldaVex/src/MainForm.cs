@@ -42,6 +42,7 @@ namespace LorriLia.Tools.RaldaVex
         #endregion
 
         public delegate bool CompareVersionDelegate(string msg, int num);
+        public enum GuiMsg { Error = 1, YesNo = 2 }
 
         #region Initializer
 
