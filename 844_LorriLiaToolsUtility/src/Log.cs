@@ -16,7 +16,8 @@ namespace LorriLia.Tools.Utility
         None, Pass, Fail, Warning, Debug, Title,
         SubTitle, Error, FatalError, Info, Event, Property,
         Function, Method,
-        Assembly, InfoHeader, Generic, Shrink
+        Assembly, InfoHeader, Generic, Shrink,
+        LOGDEBUG, Trace, Medium, Informational, Stack, enmInfo
     }
 }
 
@@ -95,6 +96,8 @@ namespace LorriLia.Tools.Utility
                 case LogState.Fail: return LogLevel.ERROR;
                 case LogState.Warning: return LogLevel.WARNING;
                 case LogState.Debug:
+                case LogState.LOGDEBUG:
+                case LogState.Trace:
                 case LogState.Function:
                 case LogState.Method:
                 case LogState.Property: return LogLevel.DEBUG;

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using System.IO;
 
 using LorriLia.Interfaces.Driver.IOC;
-using LorriLia.Interfaces.Driver.Quickbooks;
+using LorriLia.Interfaces.TE.Quickbooks;
 using LorriLia.Interfaces.Driver.LorriLia;
 
 using LorriLia.Tools.Utility;

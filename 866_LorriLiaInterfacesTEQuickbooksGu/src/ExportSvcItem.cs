@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Data;
 using LorriLia.Interfaces.Driver.IOC;
 using LorriLia.Interfaces.TE.Controls;
-using LorriLia.Interfaces.TE.Mapping.TEData;
+using static LorriLia.Interfaces.TE.Mapping.TEData;
 using LorriLia.Interfaces.TE.Mapping;
 using LorriLia.Tools.Utility;
 

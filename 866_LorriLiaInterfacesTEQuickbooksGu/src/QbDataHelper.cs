@@ -413,7 +413,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                     string accountSid = Convert.IsDBNull(dr["accountSid"]) ? string.Empty : dr["accountSid"].ToString();
                     if (accountSid.Trim().Length < 0)
                         continue;
-                    TEMapItem item = TEData.Mapping.GetAccountDriver1Item(accountSid);
+                    TEItem item = TEData.Mapping.GetAccountDriver1Item(accountSid);
                     // Overwrites the selected row in place, so ExportList.Projects holds LorriLia
                     // account ids after this call.
                     dr["accountSid"] = item.Id;
@@ -782,7 +782,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                     string accountSid = Convert.IsDBNull(dr["accountSid"]) ? string.Empty : dr["accountSid"].ToString();
                     if (accountSid.Trim().Length < 0)
                         continue;
-                    TEMapItem item = TEData.Mapping.GetAccountDriver2Item(accountSid);
+                    TEItem item = TEData.Mapping.GetAccountDriver2Item(accountSid);
                     // Changes the selected row itself, so ExportList.Projects keeps QuickBooks
                     // account ids after this call.
                     dr["accountSid"] = item.Id;

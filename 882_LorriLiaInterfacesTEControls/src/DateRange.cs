@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using LorriLia.Interfaces.Driver.IOC;
-using LorriLia.Interfaces.TE.Mapping.TEData;
+using static LorriLia.Interfaces.TE.Mapping.TEData;
 
 
 namespace LorriLia.Interfaces.TE.Controls

@@ -5,7 +5,7 @@ using System.Collections;
 using LorriLia.Interfaces.Driver.IOC;
 using System.Data;
 using System.IO;
-using LorriLia.Interfaces.TE.Mapping.TEData;
+using static LorriLia.Interfaces.TE.Mapping.TEData;
 
 
 namespace LorriLia.Interfaces.TE.Controls

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using LorriLia.Interfaces.TE.Mapping.TEData;
+using static LorriLia.Interfaces.TE.Mapping.TEData;
 using LorriLia.Tools.Utility;
 
 namespace LorriLia.Interfaces.TE.Controls

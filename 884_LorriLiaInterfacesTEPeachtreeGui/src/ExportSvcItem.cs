@@ -10,7 +10,7 @@ using LorriLia.Tools.Utility;
 
 using LorriLia.Interfaces.Driver.IOC;
 using LorriLia.Interfaces.TE.Controls;
-using LorriLia.Interfaces.TE.Mapping.TEData;
+using static LorriLia.Interfaces.TE.Mapping.TEData;
 
 namespace LorriLia.Interfaces.TE.Peachtree.Gui
 {

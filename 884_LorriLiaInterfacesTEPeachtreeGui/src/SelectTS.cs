@@ -141,7 +141,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                     foreach (DataRow dr in dsGetTimeSheetSummary.Tables[0].Rows)
                     {
                         string tsId = dr["sid"].ToString();
-                        string tsDate = string.Format("{0} - {1}", new object[] { GetDateString(dr["fromDate"]), GetDateString(dr["toDate"]) });
+                        string tsDt = string.Format("{0} - {1}", new object[] { GetDateString(dr["fromDate"]), GetDateString(dr["toDate"]) });
                         bool tsCurrent = Convert.ToBoolean(dr["isExported"]);//Checking for to send unexported timesheet only
                         if (!tsCurrent)
                         {
@@ -149,7 +149,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                             tempDR["sid"] = tsId;
                             tempDR["memberSid"] = dr["memberSid"].ToString();
                             stringBuilder.Append(string.Format("{0} ", dr["memberSid"].ToString()));
-                            tempDR["date"] = tsDate;
+                            tempDR["date"] = tsDt;
                             dtNewList.Rows.Add(tempDR);
                         }
                     }
@@ -165,7 +165,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                     {
                         DataRow dr = dsGetTimeSheetSummary.Tables[0].Rows[i];
                         string tsId = dr["sid"].ToString();
-                        string tsDate = string.Format("{0} - {1}", new object[] { GetDateString(dr["fromDate"]), GetDateString(dr["toDate"]) });
+                        string tsDt = string.Format("{0} - {1}", new object[] { GetDateString(dr["fromDate"]), GetDateString(dr["toDate"]) });
 
 
                         // A timesheet is kept when its start date lies within the filter range,
@@ -180,7 +180,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                             tempDR["sid"] = tsId;
                             tempDR["memberSid"] = dr["memberSid"].ToString();
                             stringBuilder.Append(string.Format("{0} ", dr["memberSid"].ToString()));
-                            tempDR["date"] = tsDate;
+                            tempDR["date"] = tsDt;
                             dtNewList.Rows.Add(tempDR);
                         }
                         else
