@@ -51,7 +51,10 @@ namespace LorriLia.BusinessLayer
             None = 0,
             DBInsert = 1,
             DBUpdate = 2,
-            DBDelete = 3
+            DBDelete = 3,
+            Add = DBInsert, ADD = DBInsert, AddNew = DBInsert, New = DBInsert,
+            Update = DBUpdate, Change = DBUpdate, EDIT = DBUpdate,
+            Delete = DBDelete, DELETE = DBDelete
         }
 
         public enum FieldSize
@@ -74,7 +77,8 @@ namespace LorriLia.BusinessLayer
             None = 0,
             NotAvailable = -1,
             Administrator = -2,
-            AllMembers = -3
+            AllMembers = -3,
+            SystemAdministrator = Administrator, Everyone = AllMembers
         }
 
         /// <summary>
@@ -100,7 +104,8 @@ namespace LorriLia.BusinessLayer
             /// </summary>
             ReceiveOnly = 0,
             SendOnly,
-            SendAndReceive
+            SendAndReceive,
+            Incoming = ReceiveOnly, Outgoing = SendOnly, Both = SendAndReceive, IncomingOutgoing = SendAndReceive
         }
 
         #endregion
@@ -178,7 +183,26 @@ namespace LorriLia.BusinessLayer
             /// The parent type of contacts filed under a subscriber type (contact group); it stands
             /// after ObjectTypeSize, so GetObjectTypes does not list it.
             /// </summary>
-            SubscriberType
+            SubscriberType,
+            /// <summary>
+            /// The recruiting and workflow template objects, after the others.
+            /// </summary>
+            JobPublicFolder,
+            JobPrivateFolder,
+            Nominate,
+            HrJobPosting,
+            WorkflowTemplate,
+            // Other names of the types above.
+            Undefined = None, NotAvailable = None, AllTypes = None, TE_Timesheet = TimeSheet, TIMESHEET = TimeSheet,
+            TE_Expense = ExpenseReport, EXPENSE = ExpenseReport, Calendar = Event, Todo = Task, Album = Photo,
+            BinderType = TrackerProject, Tracker = TrackerCase, CONTACT = Contact, Company = Account,
+            Activity = ActivityTabForCrm, CONTACT_GROUP = SubscriberType,
+            Unknown = None, Timesheet = TimeSheet, Expense = ExpenseReport, EVENT = Event, TASK = Task, ACCOUNT = Account,
+            Project = Projects, EntityProject = Projects, Binder = TrackerProject, Case = TrackerCase, EntityCase = TrackerCase,
+            Invalid = None, Issue = TrackerCase, Cases = TrackerCase, Notes = Note, NOTE = Note, COMPETITOR = Competitor,
+            OPPORTUNITY = Opportunity, CrmOpportunity = Opportunity, TimeOff = Timeoff, PROJECT = Projects, DOCUMENT = Document,
+            Appointment = Event, Relationship = Relation, Forum = BBForum, Report = Reports, Call = CallLog,
+            IfrmTimesheet = TimeSheet
         }
 
         /// <summary>
@@ -265,7 +289,7 @@ namespace LorriLia.BusinessLayer
             {
                 var dataRow = dataTable.NewRow();
                 dataRow["OTID"] = i;
-                dataRow["OTRawName"] = ((ObjectType)i).ToString();
+                dataRow["OTRawName"] = Framework.Constants.FirstName((ObjectType)i);
                 dataRow["OTApplication"] = GetApplicationNameFromObjectType((ObjectType)i);
                 dataRow["OTName"] = GetObjectNameFromObjectType((ObjectType)i);
                 dataTable.Rows.Add(dataRow);
@@ -666,6 +690,7 @@ namespace LorriLia.BusinessLayer
             SemiMonthly,
             Monthly,
             Daily,
+            Biweekly = BiWeekly, Semimonthly = SemiMonthly
         }
 
         public static string GetTimesheetPeriodName(TimesheetPeriod tp)
@@ -1970,7 +1995,7 @@ namespace LorriLia.BusinessLayer
                     // outside it, and the trailing "&" in the format joins the two parts. E.g.
                     // objectId 42 and groupId 7 give "Desktop/task/EditTask.aspx?mid=<Tasks
                     // value>&eid=7&" followed by the signed form of "task_id=42".
-                    objectUrl = string.Format("Desktop/task/EditTask.aspx?mid={0}&eid={1}&", (int)Framework.Constants.ApplicationType.Tasks, groupId) + OCResources.AddSignature(taskIdArguments.ToString(), true);
+                    objectUrl = string.Format("Desktop/task/EditTask.aspx?mid={0}&eid={1}&", (int)MetaConstants.MetaEntity.Task, groupId) + OCResources.AddSignature(taskIdArguments.ToString(), true);
                     break;
 
                 case ObjectType.TimeSheet:
@@ -2004,7 +2029,7 @@ namespace LorriLia.BusinessLayer
                     // CRM detail pages share the shape mid=<application
                     // value>&eid=<groupId>&pkey=<objectId>, with mid taken from the matching
                     // ApplicationType.
-                    objectUrl = string.Format("crm/contacts/contact.aspx?mid={0}&eid={1}&pkey={2}", (int)Framework.Constants.ApplicationType.ContactManager, groupId, objectId);
+                    objectUrl = string.Format("crm/contacts/contact.aspx?mid={0}&eid={1}&pkey={2}", (int)MetaConstants.MetaEntity.Contact, groupId, objectId);
                     break;
 
                 case ObjectType.Note:
@@ -2045,15 +2070,15 @@ namespace LorriLia.BusinessLayer
                     break;
 
                 case ObjectType.Campaign:
-                    objectUrl = string.Format("crm/campaign/campaign.aspx?mid={0}&eid={1}&pkey={2}", (int)Framework.Constants.ApplicationType.Campaigns, groupId, objectId);
+                    objectUrl = string.Format("crm/campaign/campaign.aspx?mid={0}&eid={1}&pkey={2}", (int)MetaConstants.MetaEntity.CampaignInfo, groupId, objectId);
                     break;
 
                 case ObjectType.Account:
-                    objectUrl = string.Format("crm/accounts/account.aspx?mid={0}&eid={1}&pkey={2}", (int)Framework.Constants.ApplicationType.AccountManager, groupId, objectId);
+                    objectUrl = string.Format("crm/accounts/account.aspx?mid={0}&eid={1}&pkey={2}", (int)MetaConstants.MetaEntity.Account, groupId, objectId);
                     break;
 
                 case ObjectType.Opportunity:
-                    objectUrl = string.Format("crm/opportunities/opportunity.aspx?mid={0}&eid={1}&pkey={2}", (int)Framework.Constants.ApplicationType.Opportunities, groupId, objectId);
+                    objectUrl = string.Format("crm/opportunities/opportunity.aspx?mid={0}&eid={1}&pkey={2}", (int)MetaConstants.MetaEntity.Opportunity, groupId, objectId);
                     break;
 
                 case ObjectType.Projects:
@@ -2066,7 +2091,7 @@ namespace LorriLia.BusinessLayer
                     break;
 
                 case ObjectType.Competitor:
-                    objectUrl = string.Format("crm/competitor/competitor.aspx?mid={0}&eid={1}&pkey={2}", (int)Framework.Constants.ApplicationType.Competitor, groupId, objectId);
+                    objectUrl = string.Format("crm/competitor/competitor.aspx?mid={0}&eid={1}&pkey={2}", (int)MetaConstants.MetaEntity.Competitor, groupId, objectId);
                     break;
 
                 case ObjectType.User:

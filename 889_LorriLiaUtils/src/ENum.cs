@@ -192,6 +192,9 @@ namespace LorriLia.Utils
         Archive = 7,
         All = 8,
         UserDefined = 10,
+        // the same folders under the names other callers use
+        Inbox = InBox, Draft = Drafts, SentItems = Sent, DeletedItems = Trash,
+        Normal = UserDefined, CustomFolder = UserDefined, MyFolders = UserDefined,
     }
 
     public enum EmailPriority : int

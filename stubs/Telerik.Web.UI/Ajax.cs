@@ -15,8 +15,6 @@ namespace Telerik.Web.UI
         public string ControlID { get; set; }
         public string LoadingPanelID { get; set; }
         public UpdatePanelRenderMode UpdatePanelRenderMode { get; set; }
-        public string UpdatePanelHeight { get; set; }
-        public string UpdatePanelCssClass { get; set; }
     }
     public class AjaxUpdatedControlsCollection : List<AjaxUpdatedControl> { }
 
@@ -30,7 +28,7 @@ namespace Telerik.Web.UI
     }
     public class AjaxSettingsCollection : List<AjaxSetting> { }
 
-    public class ClientEventsAjax { public string OnRequestStart { get; set; } public string OnResponseEnd { get; set; } }
+    public class ClientEventsAjax { }
 
     public class AjaxRequestEventArgs : EventArgs
     {
@@ -43,7 +41,6 @@ namespace Telerik.Web.UI
     {
         public delegate void AjaxRequestDelegate(object sender, AjaxRequestEventArgs e);
         public bool EnableAJAX { get; set; } = true;
-        public bool EnableHistory { get; set; }
         public bool EnablePageHeadUpdate { get; set; } = true;
         public string DefaultLoadingPanelID { get; set; }
         public ClientEventsAjax ClientEvents { get; } = new ClientEventsAjax();
@@ -66,7 +63,6 @@ namespace Telerik.Web.UI
     public class RadAjaxManager : RadAjaxControl
     {
         public AjaxSettingsCollection AjaxSettings { get; } = new AjaxSettingsCollection();
-        public bool UpdateInitiatorPanelsOnly { get; set; }
         public bool IsAjaxRequest => false;
         public static RadAjaxManager GetCurrent(Page page)
         {
@@ -88,7 +84,6 @@ namespace Telerik.Web.UI
         }
     }
 
-    public class RadAjaxManagerProxy : RadWebControl { public AjaxSettingsCollection AjaxSettings { get; } = new AjaxSettingsCollection(); }
 
     public class RadAjaxPanel : RadAjaxControl
     {
@@ -98,9 +93,6 @@ namespace Telerik.Web.UI
 
     public class RadAjaxLoadingPanel : RadWebControl
     {
-        public bool IsSticky { get; set; }
-        public int InitialDelayTime { get; set; }
-        public int MinDisplayTime { get; set; }
         public int Transparency { get; set; }
         public AjaxLoadingPanelBackgroundPosition BackgroundPosition { get; set; }
         public string BackImageUrl { get; set; }

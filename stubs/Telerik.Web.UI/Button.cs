@@ -9,22 +9,19 @@ namespace Telerik.Web.UI
     public enum RadButtonType { StandardButton, LinkButton, SkinnedButton, ToggleButton }
     public enum ButtonToggleType { None, CheckBox, Radio, CustomToggle, RadioButton }
     public enum ButtonType { None, StandardButton, LinkButton, ImageButton, SkinnedButton, ToggleButton, PushButton, CustomControl }
-    public enum ButtonRenderMode { Auto, Classic, Lightweight }
 
     public class RadButtonIcon
     {
         public string PrimaryIconCssClass { get; set; }
         public string PrimaryIconUrl { get; set; }
         public string PrimaryHoveredIconUrl { get; set; }
-        public string PrimaryIconHeight { get; set; }
-        public string PrimaryIconWidth { get; set; }
-        public int PrimaryIconTop { get; set; }
-        public int PrimaryIconLeft { get; set; }
-        public string SecondaryIconCssClass { get; set; }
-        public string SecondaryIconUrl { get; set; }
-        public bool ShowPrimaryIcon { get; set; }
+        public Unit PrimaryIconHeight { get; set; }
+        public Unit PrimaryIconWidth { get; set; }
+        public Unit PrimaryIconTop { get; set; }
+        public Unit PrimaryIconLeft { get; set; }
+        public Unit PrimaryIconBottom { get; set; }
     }
-    public class RadButtonImage { public string ImageUrl { get; set; } public string HoveredImageUrl { get; set; } public string PressedImageUrl { get; set; } public string DisabledImageUrl { get; set; } public bool IsBackgroundImage { get; set; } public bool EnableImageButton { get; set; } }
+    public class RadButtonImage { public string ImageUrl { get; set; } public string HoveredImageUrl { get; set; } public string DisabledImageUrl { get; set; } public bool IsBackgroundImage { get; set; } }
     public class RadButtonToggleState
     {
         public RadButtonToggleState() { }
@@ -34,23 +31,23 @@ namespace Telerik.Web.UI
         public string CssClass { get; set; }
         public string PrimaryIconCssClass { get; set; }
         public string PrimaryIconUrl { get; set; }
+        public Unit PrimaryIconTop { get; set; }
+        public Unit PrimaryIconLeft { get; set; }
         public string ImageUrl { get; set; }
         public bool Selected { get; set; }
     }
-    public class RadButtonToggleStateCollection : List<RadButtonToggleState> { }
+    public class RadButtonToggleStateCollection : Telerik.Web.StronglyTypedStateManagedCollection<RadButtonToggleState> { }
 
     /// <summary>A push, link or toggle button: renders as a plain input button.</summary>
-    public class RadButton : RadWebControl, IPostBackEventHandler, IButtonControl
+    public class RadButton : Telerik.Web.UI.ButtonBase.PostBackButtonBase, IPostBackEventHandler, IButtonControl
     {
         public RadButton() : base(HtmlTextWriterTag.Input) { }
-        public string Text { get; set; }
         public string Value { get; set; }
         public string CommandName { get; set; }
         public string CommandArgument { get; set; }
         public string PostBackUrl { get; set; }
         public string NavigateUrl { get; set; }
         public string Target { get; set; }
-        public bool AutoPostBack { get; set; } = true;
         public bool CausesValidation { get; set; } = true;
         public string ValidationGroup { get; set; }
         public bool UseSubmitBehavior { get; set; } = true;
@@ -58,34 +55,41 @@ namespace Telerik.Web.UI
         public string SingleClickText { get; set; }
         public bool Checked { get; set; }
         public string GroupName { get; set; }
-        public bool EnableBrowserButtonStyle { get; set; }
         public bool ReadOnly { get; set; }
         public bool Primary { get; set; }
         public string ButtonCssClass { get; set; }
+        public string DisabledButtonCssClass { get; set; }
+        public bool EnableSplitButton { get; set; }
         public string HoveredCssClass { get; set; }
-        public string PressedCssClass { get; set; }
         public RadButtonType ButtonType { get; set; }
         public ButtonToggleType ToggleType { get; set; }
         public RadButtonToggleStateCollection ToggleStates { get; } = new RadButtonToggleStateCollection();
         public int SelectedToggleStateIndex { get; set; }
-        public RadButtonToggleState SelectedToggleState => SelectedToggleStateIndex >= 0 && SelectedToggleStateIndex < ToggleStates.Count ? ToggleStates[SelectedToggleStateIndex] : null;
         public RadButtonIcon Icon { get; } = new RadButtonIcon();
         public RadButtonImage Image { get; } = new RadButtonImage();
-        public ButtonContentTemplate ContentTemplate { get; set; }
+        public ITemplate ContentTemplate { get; set; }
         public string OnClientClicking { get; set; }
         public string OnClientClicked { get; set; }
         public string OnClientCheckedChanged { get; set; }
         public string OnClientCheckedChanging { get; set; }
-        public string OnClientToggleStateChanged { get; set; }
         public string OnClientMouseOver { get; set; }
         public string OnClientMouseOut { get; set; }
         public event EventHandler Click;
         public event CommandEventHandler Command;
         public event EventHandler CheckedChanged;
-        public event EventHandler ToggleStateChanged;
 
+        /// <summary>A button that only navigates is a link; the others post back.</summary>
+        protected override HtmlTextWriterTag TagKey => string.IsNullOrEmpty(NavigateUrl) ? HtmlTextWriterTag.Input : HtmlTextWriterTag.A;
+        protected override void RenderContents(HtmlTextWriter writer) { if (TagKey == HtmlTextWriterTag.A) writer.WriteEncodedText(Text ?? string.Empty); }
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
+            if (TagKey == HtmlTextWriterTag.A)
+            {
+                writer.AddAttribute(HtmlTextWriterAttribute.Href, ResolveClientUrl(NavigateUrl));
+                if (!string.IsNullOrEmpty(Target)) writer.AddAttribute(HtmlTextWriterAttribute.Target, Target);
+                base.AddAttributesToRender(writer);
+                return;
+            }
             writer.AddAttribute(HtmlTextWriterAttribute.Type, "submit");
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
             writer.AddAttribute(HtmlTextWriterAttribute.Value, Text ?? string.Empty);
@@ -99,20 +103,13 @@ namespace Telerik.Web.UI
             Command?.Invoke(this, new CommandEventArgs(CommandName, CommandArgument));
         }
     }
-    public class ButtonContentTemplate : ITemplate { public void InstantiateIn(Control container) { } }
 
-    public class RadPushButton : RadButton { }
-    public class RadLinkButton : RadButton { }
-    public class RadImageButton : RadButton { }
-    public class RadToggleButton : RadButton { }
 
-    public class RadCheckBox : RadWebControl
+    public class RadCheckBox : Telerik.Web.UI.ButtonBase.PostBackButtonBase, IPostBackDataHandler
     {
-        public RadCheckBox() : base(HtmlTextWriterTag.Input) { }
+        public RadCheckBox() : base(HtmlTextWriterTag.Input) { AutoPostBack = false; }
         public bool? Checked { get; set; }
-        public string Text { get; set; }
         public string Value { get; set; }
-        public bool AutoPostBack { get; set; }
         public bool CausesValidation { get; set; }
         public string ValidationGroup { get; set; }
         public string CommandName { get; set; }
@@ -124,6 +121,23 @@ namespace Telerik.Web.UI
         public event EventHandler CheckedChanged;
         public event EventHandler Click;
         public event CommandEventHandler Command;
+        protected override void OnPreRender(EventArgs e) { base.OnPreRender(e); Page?.RegisterRequiresPostBack(this); }
+        protected override void AddAttributesToRender(HtmlTextWriter writer)
+        {
+            writer.AddAttribute(HtmlTextWriterAttribute.Type, "checkbox");
+            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+            if (Checked == true) writer.AddAttribute(HtmlTextWriterAttribute.Checked, "checked");
+            base.AddAttributesToRender(writer);
+        }
+        /// <summary>An unticked box posts nothing, so any posted form reads the box as it was sent.</summary>
+        public bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
+        {
+            bool posted = postCollection[postDataKey] != null;
+            if (posted == (Checked == true)) return false;
+            Checked = posted;
+            return true;
+        }
+        public void RaisePostDataChangedEvent() { CheckedChanged?.Invoke(this, EventArgs.Empty); }
     }
     public class RadRadioButton : RadCheckBox { public string GroupName { get; set; } }
     public class ButtonListItem : ControlItem { public bool Selected { get; set; } }
@@ -136,5 +150,19 @@ namespace Telerik.Web.UI
         public RepeatDirection Direction { get; set; }
         public event EventHandler SelectedIndexChanged;
     }
-    public class RadCheckBoxList : RadRadioButtonList { }
+}
+
+namespace Telerik.Web.UI.ButtonBase
+{
+    public abstract class RadButtonBase : Telerik.Web.UI.RadWebControl
+    {
+        protected RadButtonBase(System.Web.UI.HtmlTextWriterTag tag) : base(tag) { }
+        public string Text { get; set; }
+    }
+
+    public abstract class PostBackButtonBase : RadButtonBase
+    {
+        protected PostBackButtonBase(System.Web.UI.HtmlTextWriterTag tag) : base(tag) { }
+        public bool AutoPostBack { get; set; } = true;
+    }
 }

@@ -16,13 +16,13 @@ namespace Telerik.Web.UI
         protected RadWebControl(HtmlTextWriterTag tag) : base(tag) { }
         public virtual string Skin { get; set; }
         public RenderMode RenderMode { get; set; }
-        public RenderMode ResolvedRenderMode => RenderMode;
         public bool EnableEmbeddedSkins { get; set; } = true;
         public bool EnableEmbeddedBaseStylesheet { get; set; } = true;
         public bool EnableEmbeddedScripts { get; set; } = true;
         public bool EnableAjaxSkinRendering { get; set; }
         public bool RegisterWithScriptManager { get; set; } = true;
         public string OnClientLoad { get; set; }
+        public void SetAttribute(string key, string value) { Attributes[key] = value; }
     }
 
     /// <summary>Base of the data-bound controls.</summary>
@@ -40,7 +40,8 @@ namespace Telerik.Web.UI
         public string DataValueField { get; set; }
         public string DataFieldID { get; set; }
         public string DataFieldParentID { get; set; }
-        public string DataNavigateUrlField { get; set; }
+        public bool EnableImageSprites { get; set; }
+        public void SetAttribute(string key, string value) { Attributes[key] = value; }
         protected override void PerformDataBinding(IEnumerable data) { BindItems(data); }
         protected virtual void BindItems(IEnumerable data) { }
         internal static string Field(object item, string field)
@@ -52,24 +53,17 @@ namespace Telerik.Web.UI
     }
 
     /// <summary>An item of a list-like control (combo box, menu, tab...).</summary>
-    public class ControlItem : Control
+    public class ControlItem : WebControl
     {
-        private AttributeCollection attributes;
         public virtual string Text { get; set; }
         public virtual string Value { get; set; }
-        public bool Enabled { get; set; } = true;
-        public string ToolTip { get; set; }
-        public string CssClass { get; set; }
         public string ImageUrl { get; set; }
         public object DataItem { get; set; }
         public int Index { get; set; }
-        public AttributeCollection Attributes => attributes ?? (attributes = new AttributeCollection(new StateBag()));
-        public Style Style { get; } = new Style();
     }
 
-    public class ControlItemCollection : List<ControlItem> { }
 
-    public class ControlItemContainer : WebControl { }
+    public abstract class ControlItemContainer : RadDataBoundControl { public bool CausesValidation { get; set; } }
 
     /// <summary>A typed list of items with the finders the callers use.</summary>
     public class ItemList<T> : List<T> where T : ControlItem
@@ -85,7 +79,6 @@ namespace Telerik.Web.UI
         public T FindItem(Predicate<T> match) => Find(match);
     }
 
-    public class RadControlsUtils { }
 
     public enum AnimationType { None, Fade, Slide, FlyIn, Resize }
 
@@ -95,17 +88,10 @@ namespace Telerik.Web.UI
 
     public class RadScriptManager : ScriptManager
     {
-        public bool EnableEmbeddedjQuery { get; set; } = true;
-        public bool EnableHandlerDetection { get; set; } = true;
-        public string OutputCompression { get; set; }
-        public bool EnableScriptCombine { get; set; }
-        public string CdnSettings { get; set; }
-        public static void RegisterStartupScript(Control c, Type t, string key, string script, bool tags) { ScriptManager.RegisterStartupScript(c, t, key, script, tags); }
     }
 
-    public class RadStyleSheetManager : WebControl { public bool EnableStyleSheetCombine { get; set; } }
 
-    public class RadSkinManager : WebControl { public string Skin { get; set; } public bool ShowChooser { get; set; } public RenderMode RenderMode { get; set; } }
+    public class RadSkinManager : WebControl { public string Skin { get; set; } public RenderMode RenderMode { get; set; } }
 
     /// <summary>Renders its children only (a code block keeping server code in markup).</summary>
     public class RadCodeBlock : PlaceHolder { }

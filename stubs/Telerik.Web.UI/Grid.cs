@@ -23,30 +23,20 @@ namespace Telerik.Web.UI
     public enum GridGroupLoadMode { Server, Client }
     public enum GridChildLoadMode { ServerBind, ServerOnDemand, Client, Conditional }
     public enum GridInsertItemPageIndexAction { ShowItemOnCurrentPage, ShowItemOnFirstPage, ShowItemOnLastPage }
-    public enum GridInsertItemDisplay { Top, Bottom }
     public enum GridAggregateFunction { None, Sum, Min, Max, Last, First, Count, Avg, Custom, CountDistinct }
     public enum GridExcelExportFormat { Html, ExcelML, Biff, Xlsx }
     public enum GridCsvDelimiter { Comma, Semicolon, Tab, NewLine }
     public enum GridPagerPosition { Bottom, Top, TopAndBottom }
-    public enum GridFilterListOptions { VaryByDataType, VaryByDataTypeAllowCustom, AllowAllFilters }
     public enum GridRebindReason { InitialLoad, PostBackEvent, ExplicitRebind, PostbackViewStateNotPersisted, DetailTableBinding }
 
     public class GridTableItemStyle : TableItemStyle { }
-    public class GridHeaderStyle : GridTableItemStyle { }
     public class GridPagerStyle : GridTableItemStyle
     {
         public GridPagerMode Mode { get; set; }
         public GridPagerPosition Position { get; set; }
         public bool AlwaysVisible { get; set; }
-        public string PageSizes { get; set; }
-        public string PageSizeLabelText { get; set; }
         public string PagerTextFormat { get; set; }
-        public string NextPageText { get; set; }
-        public string PrevPageText { get; set; }
-        public bool ShowPagerText { get; set; } = true;
-        public bool EnableSEOPaging { get; set; }
         public int PageButtonCount { get; set; } = 10;
-        public string PageSizeControlType { get; set; }
     }
 
     /// <summary>A row of the grid.</summary>
@@ -57,18 +47,15 @@ namespace Telerik.Web.UI
         public GridItemType ItemType { get; set; }
         public int ItemIndex { get; }
         public int DataSetIndex { get; }
-        public string ItemIndexHierarchical => ItemIndex.ToString();
         public GridTableView OwnerTableView { get; }
         public string OwnerID => OwnerTableView?.ID;
+        public string OwnerGridID => OwnerTableView?.OwnerGrid?.ID;
         public object DataItem { get; set; }
         public virtual bool Selected { get; set; }
-        public bool Selectable { get; set; } = true;
         public virtual bool Expanded { get; set; }
         public bool Edit { get; set; }
         public bool IsInEditMode => Edit;
         public bool Display { get; set; } = true;
-        public bool IsDataBound => DataItem != null;
-        public string KeyValues { get; set; }
         public virtual void FireCommandEvent(string commandName, object commandArgument) { }
         public virtual void SetupItemStyle() { }
     }
@@ -84,10 +71,7 @@ namespace Telerik.Web.UI
             int i = OwnerTableView.Columns.IndexOf(column);
             return i >= 0 && i < Cells.Count ? Cells[i] : null;
         }
-        public IDictionary SavedOldValues { get; } = new Hashtable();
-        public GridEditManager EditManager => new GridEditManager(this);
         public GridEditFormItem EditFormItem { get; set; }
-        public bool CanExtractValues => true;
         public object GetDataKeyValue(string keyName)
         {
             var keys = OwnerTableView?.DataKeyValues;
@@ -103,9 +87,7 @@ namespace Telerik.Web.UI
         public GridDataItem(GridTableView ownerTableView, int itemIndex, int dataSetIndex, GridItemType itemType) : base(ownerTableView, itemIndex, dataSetIndex, itemType) { }
         public GridDataItem(GridTableView ownerTableView, int itemIndex, int dataSetIndex) : this(ownerTableView, itemIndex, dataSetIndex, GridItemType.Item) { }
         public GridNestedViewItem ChildItem { get; set; }
-        public bool HasChildItems => ChildItem != null;
         public GridTableView[] DetailTables => new GridTableView[0];
-        public string ClientDataKey { get; set; }
     }
 
     public class GridDataInsertItem : GridDataItem
@@ -117,7 +99,6 @@ namespace Telerik.Web.UI
     {
         public GridEditFormItem(GridTableView ownerTableView, int itemIndex, int dataSetIndex) : base(ownerTableView, itemIndex, dataSetIndex, GridItemType.EditFormItem) { }
         public GridDataItem ParentItem { get; set; }
-        public Control EditFormCell => this;
     }
     public class GridEditFormInsertItem : GridEditFormItem { public GridEditFormInsertItem(GridTableView o, int i, int d) : base(o, i, d) { } }
 
@@ -134,13 +115,14 @@ namespace Telerik.Web.UI
     public class GridCommandItem : GridItem
     {
         public GridCommandItem(GridTableView ownerTableView, int itemIndex, int dataSetIndex) : base(ownerTableView, itemIndex, dataSetIndex, GridItemType.CommandItem) { }
+        public GridCommandItem(GridTableView ownerTableView) : this(ownerTableView, -1, -1) { }
     }
     public class GridPagerItem : GridItem
     {
         public GridPagerItem(GridTableView ownerTableView, int itemIndex, int dataSetIndex) : base(ownerTableView, itemIndex, dataSetIndex, GridItemType.Pager) { }
         public Paging Paging => new Paging(OwnerTableView);
-        public TableCell PagerContentCell => Cells.Count > 0 ? Cells[0] : null;
         public Control GetPageSizeControl() => null;
+        public Control GetNumericPager() => null;
     }
     public class Paging { internal Paging(GridTableView v) { var t = v; PageSize = t?.PageSize ?? 10; CurrentPageIndex = t?.CurrentPageIndex ?? 0; DataSourceCount = t?.VirtualItemCount ?? 0; } public int PageSize { get; } public int CurrentPageIndex { get; } public int DataSourceCount { get; } public int PageCount => PageSize <= 0 ? 0 : (DataSourceCount + PageSize - 1) / PageSize; public int FirstIndexInPage => CurrentPageIndex * PageSize; }
     public class GridFilteringItem : GridItem
@@ -152,16 +134,12 @@ namespace Telerik.Web.UI
     public class GridGroupHeaderItem : GridItem
     {
         public GridGroupHeaderItem(GridTableView ownerTableView, int itemIndex, int dataSetIndex) : base(ownerTableView, itemIndex, dataSetIndex, GridItemType.GroupHeader) { }
-        public TableCell DataCell => Cells.Count > 0 ? Cells[Cells.Count - 1] : null;
-        public string GroupIndex { get; set; }
         public GridItem[] GetChildItems() => new GridItem[0];
     }
     public class GridGroupFooterItem : GridItem { public GridGroupFooterItem(GridTableView o, int i, int d) : base(o, i, d, GridItemType.GroupFooter) { } }
     public class GridNestedViewItem : GridItem
     {
         public GridNestedViewItem(GridTableView o, int i, int d) : base(o, i, d, GridItemType.NestedView) { }
-        public GridTableView[] NestedTableViews => new GridTableView[0];
-        public TableCell NestedViewCell => Cells.Count > 0 ? Cells[0] : null;
         public GridDataItem ParentItem { get; set; }
     }
     public class GridNoRecordsItem : GridItem { public GridNoRecordsItem(GridTableView o, int i, int d) : base(o, i, d, GridItemType.NoRecordsItem) { } }
@@ -174,11 +152,9 @@ namespace Telerik.Web.UI
         public IGridColumnEditor GetColumnEditor(GridColumn column) => null;
     }
     public interface IGridColumnEditor { Control ContainerControl { get; } }
-    public class GridTextBoxColumnEditor : IGridColumnEditor { public Control ContainerControl => null; public TextBox TextBoxControl { get; } = new TextBox(); public string Text { get; set; } }
-    public class GridDropDownListColumnEditor : IGridColumnEditor { public Control ContainerControl => null; public RadComboBox ComboBoxControl { get; } = new RadComboBox(); public string SelectedValue { get; set; } public string SelectedText { get; set; } }
 
     public class GridItemCollection : List<GridItem> { }
-    public class GridDataItemCollection : List<GridDataItem> { }
+    public class GridDataItemCollection : GridItemCollection { public new GridDataItem this[int index] => (GridDataItem)base[index]; }
     public class GridIndexCollection : List<string> { }
 
     public class DataKey : IEnumerable
@@ -196,14 +172,11 @@ namespace Telerik.Web.UI
     {
         public string UniqueName { get; set; }
         public string HeaderText { get; set; }
-        public string HeaderTooltip { get; set; }
-        public string HeaderImageUrl { get; set; }
         public string FooterText { get; set; }
         public string SortExpression { get; set; }
         public bool Visible { get; set; } = true;
         public bool Display { get; set; } = true;
         public bool Resizable { get; set; } = true;
-        public bool Reorderable { get; set; } = true;
         public bool Groupable { get; set; } = true;
         public bool Exportable { get; set; } = true;
         public bool AllowFiltering { get; set; } = true;
@@ -214,14 +187,11 @@ namespace Telerik.Web.UI
         public GridKnownFunction CurrentFilterFunction { get; set; }
         public string CurrentFilterValue { get; set; }
         public Unit FilterControlWidth { get; set; }
-        public string FilterControlAltText { get; set; }
         public ITemplate FilterTemplate { get; set; }
-        public GridFilterListOptions FilterListOptions { get; set; }
-        public string FilterDelay { get; set; }
+        public bool FilterCheckListEnableLoadOnDemand { get; set; }
+        public string FilterControlToolTip { get; set; }
         public int OrderIndex { get; set; }
         public string ColumnGroupName { get; set; }
-        public string EditFormColumnIndex { get; set; }
-        public string HeaderButtonType { get; set; }
         public int MaxLength { get; set; }
         public GridTableView Owner { get; set; }
         public GridTableItemStyle HeaderStyle { get; } = new GridTableItemStyle();
@@ -234,6 +204,13 @@ namespace Telerik.Web.UI
         public virtual void InitializeCell(TableCell cell, int columnIndex, GridItem inItem) { }
         public virtual void PrepareCell(TableCell cell, GridItem item) { }
         public virtual GridColumn Clone() => (GridColumn)MemberwiseClone();
+        /// <summary>Copies the settable properties the two columns share.</summary>
+        protected virtual void CopyBaseProperties(GridColumn fromColumn)
+        {
+            foreach (var p in fromColumn.GetType().GetProperties())
+                if (p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && p.DeclaringType.IsAssignableFrom(GetType()))
+                    p.SetValue(this, p.GetValue(fromColumn));
+        }
         public virtual string EvaluateFilterExpression() => null;
         bool IStateManager.IsTrackingViewState => false;
         void IStateManager.LoadViewState(object state) { }
@@ -245,13 +222,10 @@ namespace Telerik.Web.UI
     {
         public string DataField { get; set; }
         public bool ReadOnly { get; set; }
-        public bool ForceExtractValue { get; set; }
-        public bool ConvertEmptyStringToNull { get; set; } = true;
         public Type DataType { get; set; }
         public GridAggregateFunction Aggregate { get; set; }
         public string FooterAggregateFormatString { get; set; }
-        public string InsertVisibilityMode { get; set; }
-        public string DefaultInsertValue { get; set; }
+        public string ColumnEditorID { get; set; }
         public override bool IsEditable => !ReadOnly;
         public override bool IsBoundToFieldName(string name) => name == DataField;
     }
@@ -259,9 +233,7 @@ namespace Telerik.Web.UI
     public class GridBoundColumn : GridEditableColumn
     {
         public string DataFormatString { get; set; }
-        public string EmptyDataText { get; set; }
         public bool HtmlEncode { get; set; }
-        public string ColumnEditorID { get; set; }
         public override void InitializeCell(TableCell cell, int columnIndex, GridItem inItem)
         {
             if (inItem is GridHeaderItem) cell.Text = HeaderText;
@@ -272,20 +244,12 @@ namespace Telerik.Web.UI
             }
         }
     }
-    public class GridNumericColumn : GridBoundColumn { public string NumericType { get; set; } public int DecimalDigits { get; set; } }
     public class GridDateTimeColumn : GridBoundColumn { public GridDateTimeColumnPickerType PickerType { get; set; } public bool EnableTimeIndependentFiltering { get; set; } public bool EnableRangeFiltering { get; set; } }
-    public class GridMaskedColumn : GridBoundColumn { public string Mask { get; set; } }
-    public class GridHTMLEditorColumn : GridBoundColumn { }
-    public class GridRatingColumn : GridBoundColumn { }
-    public class GridCheckBoxColumn : GridEditableColumn { }
-    public class GridAttachmentColumn : GridEditableColumn { public string FileName { get; set; } public string AttachmentKeyFields { get; set; } }
-    public class GridBinaryImageColumn : GridEditableColumn { }
 
     public class GridTemplateColumn : GridEditableColumn
     {
         public ITemplate ItemTemplate { get; set; }
         public ITemplate EditItemTemplate { get; set; }
-        public ITemplate InsertItemTemplate { get; set; }
         public ITemplate HeaderTemplate { get; set; }
         public ITemplate FooterTemplate { get; set; }
         public string DataFormatString { get; set; }
@@ -299,14 +263,7 @@ namespace Telerik.Web.UI
 
     public class GridDropDownColumn : GridEditableColumn
     {
-        public string ListTextField { get; set; }
-        public string ListValueField { get; set; }
-        public string ListDataMember { get; set; }
         public string DataSourceID { get; set; }
-        public string DropDownControlType { get; set; }
-        public bool EnableEmptyListItem { get; set; }
-        public string EmptyListItemText { get; set; }
-        public string EmptyListItemValue { get; set; }
     }
 
     public class GridButtonColumn : GridColumn
@@ -322,23 +279,17 @@ namespace Telerik.Web.UI
         public string ConfirmText { get; set; }
         public string ConfirmTitle { get; set; }
         public GridConfirmDialogType ConfirmDialogType { get; set; }
-        public int ConfirmDialogHeight { get; set; }
-        public int ConfirmDialogWidth { get; set; }
-        public string ConfirmTextFields { get; set; }
-        public string ConfirmTextFormatString { get; set; }
         public string Description { get; set; }
     }
     public class GridEditCommandColumn : GridColumn
     {
         public GridButtonColumnType ButtonType { get; set; }
         public string EditText { get; set; } = "Edit";
-        public string UpdateText { get; set; } = "Update";
         public string CancelText { get; set; } = "Cancel";
         public string InsertText { get; set; } = "Insert";
         public string EditImageUrl { get; set; }
         public string UpdateImageUrl { get; set; }
         public string CancelImageUrl { get; set; }
-        public string InsertImageUrl { get; set; }
         public string ButtonCssClass { get; set; }
     }
     public class GridHyperLinkColumn : GridColumn
@@ -352,23 +303,16 @@ namespace Telerik.Web.UI
         public string Target { get; set; }
         public string DataType { get; set; }
     }
-    public class GridImageColumn : GridColumn { public string[] DataImageUrlFields { get; set; } public string DataImageUrlFormatString { get; set; } public string ImageUrl { get; set; } public string AlternateText { get; set; } public Unit ImageWidth { get; set; } public Unit ImageHeight { get; set; } }
     public class GridClientSelectColumn : GridColumn { public bool EnableHeaderContextMenu { get; set; } }
-    public class GridClientDeleteColumn : GridButtonColumn { }
     public class GridCalculatedColumn : GridColumn
     {
-        public string[] DataFields { get; set; }
         public string Expression { get; set; }
         public string DataFormatString { get; set; }
         public Type DataType { get; set; }
         public GridAggregateFunction Aggregate { get; set; }
         public string FooterAggregateFormatString { get; set; }
     }
-    public class GridDragDropColumn : GridColumn { }
-    public class GridExpandColumn : GridColumn { public string ButtonType { get; set; } }
-    public class GridGroupSplitterColumn : GridColumn { }
-    public class GridRowIndicatorColumn : GridColumn { }
-    public class GridNumericColumnEditor { }
+    public class GridDragDropColumn : GridColumn { public string DragImageUrl { get; set; } public string DragImageToolTip { get; set; } }
 
     public class GridColumnCollection : List<GridColumn>
     {
@@ -408,7 +352,6 @@ namespace Telerik.Web.UI
         public string FieldName { get; set; }
         public string FieldAlias { get; set; }
         public string HeaderText { get; set; }
-        public string HeaderValueSeparator { get; set; }
         public string FormatString { get; set; }
         public GridSortOrder SortOrder { get; set; }
         public GridAggregateFunction Aggregate { get; set; }
@@ -424,55 +367,37 @@ namespace Telerik.Web.UI
         public GridGroupByFieldList GroupByFields { get; } = new GridGroupByFieldList();
     }
     public class GridGroupByExpressionCollection : List<GridGroupByExpression> { }
-    public class GridRelationFields { public string MasterKeyField { get; set; } public string DetailKeyField { get; set; } }
-    public class GridRelationFieldsCollection : List<GridRelationFields> { }
+    public class GridRelationFields { }
     public class GridTableViewCollection : List<GridTableView> { }
 
     public class GridEditFormSettings
     {
         public GridEditFormType EditFormType { get; set; }
-        public string UserControlName { get; set; }
         public ITemplate FormTemplate { get; set; }
         public string CaptionFormatString { get; set; }
-        public string CaptionDataField { get; set; }
-        public int ColumnNumber { get; set; }
+        public string InsertCaption { get; set; }
         public GridEditCommandColumn EditColumn { get; } = new GridEditCommandColumn();
         public GridPopUpSettings PopUpSettings { get; } = new GridPopUpSettings();
-        public Style FormStyle { get; } = new Style();
-        public Style FormMainTableStyle { get; } = new Style();
-        public Style FormTableStyle { get; } = new Style();
-        public Style FormCaptionStyle { get; } = new Style();
     }
-    public class GridPopUpSettings { public Unit Width { get; set; } public Unit Height { get; set; } public bool Modal { get; set; } public bool ShowCaption { get; set; } public bool KeepInScreenBounds { get; set; } public int ZIndex { get; set; } }
+    public class GridPopUpSettings { public Unit Width { get; set; } public Unit Height { get; set; } public bool Modal { get; set; } public bool KeepInScreenBounds { get; set; } public int ZIndex { get; set; } }
 
     public class GridCommandItemSettings
     {
         public bool ShowAddNewRecordButton { get; set; } = true;
         public bool ShowRefreshButton { get; set; } = true;
-        public bool ShowExportToExcelButton { get; set; }
-        public bool ShowExportToCsvButton { get; set; }
-        public bool ShowExportToPdfButton { get; set; }
-        public bool ShowExportToWordButton { get; set; }
-        public bool ShowSaveChangesButton { get; set; }
-        public bool ShowCancelChangesButton { get; set; }
         public string AddNewRecordText { get; set; }
         public string RefreshText { get; set; }
         public string AddNewRecordImageUrl { get; set; }
         public string RefreshImageUrl { get; set; }
-        public string ExportToExcelText { get; set; }
-        public string ExportToCsvText { get; set; }
     }
 
-    public class GridScrolling { public bool AllowScroll { get; set; } public bool UseStaticHeaders { get; set; } public string ScrollHeight { get; set; } public bool SaveScrollPosition { get; set; } public int FrozenColumnsCount { get; set; } public bool EnableVirtualScrollPaging { get; set; } }
-    public class GridSelecting { public bool AllowRowSelect { get; set; } public bool EnableDragToSelectRows { get; set; } public bool UseClientSelectColumnOnly { get; set; } public string CellSelectionMode { get; set; } }
-    public class GridResizing { public bool AllowColumnResize { get; set; } public bool AllowRowResize { get; set; } public bool ResizeGridOnColumnResize { get; set; } public bool EnableRealTimeResize { get; set; } public bool ClipCellContentOnResize { get; set; } public bool AllowResizeToFit { get; set; } }
+    public class GridScrolling { public bool AllowScroll { get; set; } public bool UseStaticHeaders { get; set; } public string ScrollHeight { get; set; } }
+    public class GridSelecting { public bool AllowRowSelect { get; set; } public bool EnableDragToSelectRows { get; set; } public bool UseClientSelectColumnOnly { get; set; } }
+    public class GridResizing { }
     public class GridClientEvents
     {
-        public string OnRowClick { get; set; } public string OnRowDblClick { get; set; } public string OnRowSelected { get; set; } public string OnRowSelecting { get; set; } public string OnRowDeselected { get; set; }
-        public string OnGridCreated { get; set; } public string OnRowDataBound { get; set; } public string OnCommand { get; set; } public string OnRowContextMenu { get; set; } public string OnRowDropping { get; set; } public string OnRowDropped { get; set; }
-        public string OnRowDragStarted { get; set; } public string OnColumnClick { get; set; } public string OnPopUpShowing { get; set; } public string OnRowMouseOver { get; set; } public string OnRowMouseOut { get; set; } public string OnKeyPress { get; set; }
-        public string OnDataBound { get; set; } public string OnRowCreated { get; set; } public string OnHierarchyExpanded { get; set; } public string OnHierarchyExpanding { get; set; } public string OnColumnResized { get; set; } public string OnFilterMenuShowing { get; set; }
-    }
+public string OnRowDblClick { get; set; } public string OnRowDataBound { get; set; } public string OnCommand { get; set; } public string OnPopUpShowing { get; set; } public string OnKeyPress { get; set; }
+public string OnRowCreated { get; set; }     }
     public class GridClientSettings
     {
         public enum GridColumnsReorderMethod { Swap, Reorder }
@@ -485,21 +410,18 @@ namespace Telerik.Web.UI
         public bool AllowGroupExpandCollapse { get; set; }
         public bool EnablePostBackOnRowClick { get; set; }
         public bool EnableRowHoverStyle { get; set; }
-        public bool AllowKeyboardNavigation { get; set; }
-        public string ClientMessages { get; set; }
         public GridScrolling Scrolling { get; } = new GridScrolling();
         public GridSelecting Selecting { get; } = new GridSelecting();
         public GridResizing Resizing { get; } = new GridResizing();
         public GridClientEvents ClientEvents { get; } = new GridClientEvents();
         public GridDataBindingSettings DataBinding { get; } = new GridDataBindingSettings();
     }
-    public class GridDataBindingSettings { public string Location { get; set; } public string SelectMethod { get; set; } public bool EnableCaching { get; set; } }
-    public class GridGroupingSettings { public bool ShowUnGroupButton { get; set; } public string GroupContinuesFormatString { get; set; } public string GroupContinuedFormatString { get; set; } public string GroupSplitDisplayFormat { get; set; } public bool CaseSensitive { get; set; } = true; public bool RetainGroupFootersVisibility { get; set; } public string ExpandTooltip { get; set; } public string CollapseTooltip { get; set; } public string UnGroupTooltip { get; set; } public string GroupByFieldsSeparator { get; set; } public bool IgnorePagingForGroupAggregates { get; set; } public string UnGroupButtonTooltip { get; set; } }
-    public class GridSortingSettings { public string SortedAscToolTip { get; set; } public string SortedDescToolTip { get; set; } public string SortToolTip { get; set; } public bool EnableSkinSortStyles { get; set; } = true; }
+    public class GridDataBindingSettings { public string Location { get; set; } }
+    public class GridGroupingSettings { public bool CaseSensitive { get; set; } = true; public bool RetainGroupFootersVisibility { get; set; } }
     public class GridExportSettings { public string FileName { get; set; } public bool OpenInNewWindow { get; set; } public bool ExportOnlyData { get; set; } public bool IgnorePaging { get; set; } public bool HideStructureColumns { get; set; } public GridExcelSettings Excel { get; } = new GridExcelSettings(); public GridCsvSettings Csv { get; } = new GridCsvSettings(); public GridPdfSettings Pdf { get; } = new GridPdfSettings(); }
-    public class GridExcelSettings { public GridExcelExportFormat Format { get; set; } public string FileExtension { get; set; } public string WorksheetName { get; set; } }
-    public class GridCsvSettings { public GridCsvDelimiter ColumnDelimiter { get; set; } public GridCsvDelimiter RowDelimiter { get; set; } public string EncloseDataWithQuotes { get; set; } public string FileExtension { get; set; } }
-    public class GridPdfSettings { public string PageTitle { get; set; } public string Author { get; set; } public Unit PageWidth { get; set; } public Unit PageHeight { get; set; } public string PaperSize { get; set; } }
+    public class GridExcelSettings { public GridExcelExportFormat Format { get; set; } public string FileExtension { get; set; } }
+    public class GridCsvSettings { public GridCsvDelimiter ColumnDelimiter { get; set; } public GridCsvDelimiter RowDelimiter { get; set; } public string FileExtension { get; set; } }
+    public class GridPdfSettings { public string PageTitle { get; set; } public string Author { get; set; } public Unit PageWidth { get; set; } public Unit PageHeight { get; set; } }
     public class GridFilterMenu : WebControl { public RadMenuItemCollection Items { get; } = new RadMenuItemCollection(); }
     public class GridExcelBuilder { }
 
@@ -511,7 +433,6 @@ namespace Telerik.Web.UI
         public RadGrid OwnerGrid { get; set; }
         public GridColumnCollection Columns { get; }
         public GridColumnCollection RenderColumns => Columns;
-        public GridColumnCollection AutoGeneratedColumns { get; } = new GridColumnCollection();
         public string Name { get; set; }
         public string[] DataKeyNames { get; set; } = new string[0];
         public string[] ClientDataKeyNames { get; set; } = new string[0];
@@ -528,39 +449,26 @@ namespace Telerik.Web.UI
         public int VirtualItemCount { get; set; }
         public bool AllowSorting { get; set; }
         public bool AllowMultiColumnSorting { get; set; }
-        public bool AllowNaturalSort { get; set; } = true;
         public bool AllowFilteringByColumn { get; set; }
         public bool AllowAutomaticInserts { get; set; }
         public bool AllowAutomaticUpdates { get; set; }
         public bool AllowAutomaticDeletes { get; set; }
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; }
-        public bool ShowGroupFooter { get; set; }
-        public bool ShowHeadersWhenNoRecords { get; set; } = true;
-        public bool EnableNoRecordsTemplate { get; set; } = true;
         public bool EnableHeaderContextMenu { get; set; }
-        public bool EnableColumnsViewState { get; set; } = true;
-        public bool EnableGroupsExpandAll { get; set; }
-        public bool GroupsDefaultExpanded { get; set; } = true;
         public bool HierarchyDefaultExpanded { get; set; }
         public bool IsItemInserted { get; set; }
-        public bool UseAllDataFields { get; set; }
-        public bool RetainExpandStateOnRebind { get; set; }
         public string NoMasterRecordsText { get; set; }
         public string NoDetailRecordsText { get; set; }
         public string FilterExpression { get; set; }
         public new string Caption { get; set; }
-        public string CommandItemStyleCss { get; set; }
-        public string EditFormSettingsCss { get; set; }
         public GridEditMode EditMode { get; set; }
         public GridTableLayout TableLayout { get; set; }
         public GridCommandItemDisplay CommandItemDisplay { get; set; }
         public GridChildLoadMode HierarchyLoadMode { get; set; }
         public GridGroupLoadMode GroupLoadMode { get; set; }
         public GridInsertItemPageIndexAction InsertItemPageIndexAction { get; set; }
-        public GridInsertItemDisplay InsertItemDisplay { get; set; }
         public ITemplate CommandItemTemplate { get; set; }
-        public ITemplate NoRecordsTemplate { get; set; }
         public ITemplate NestedViewTemplate { get; set; }
         public ITemplate ItemTemplate { get; set; }
         public GridCommandItemSettings CommandItemSettings { get; } = new GridCommandItemSettings();
@@ -568,7 +476,6 @@ namespace Telerik.Web.UI
         public GridSortExpressionCollection SortExpressions { get; } = new GridSortExpressionCollection();
         public GridGroupByExpressionCollection GroupByExpressions { get; } = new GridGroupByExpressionCollection();
         public GridTableViewCollection DetailTables { get; } = new GridTableViewCollection();
-        public GridRelationFieldsCollection ParentTableRelation { get; } = new GridRelationFieldsCollection();
         public GridDataItem ParentItem { get; set; }
         public GridDataItemCollection Items { get; } = new GridDataItemCollection();
         public GridItemCollection EditItems => new GridItemCollection();
@@ -579,15 +486,13 @@ namespace Telerik.Web.UI
         public GridTableItemStyle SelectedItemStyle { get; } = new GridTableItemStyle();
         public GridTableItemStyle EditItemStyle { get; } = new GridTableItemStyle();
         public GridTableItemStyle CommandItemStyle { get; } = new GridTableItemStyle();
-        public GridTableItemStyle GroupHeaderItemStyle { get; } = new GridTableItemStyle();
         public GridPagerStyle PagerStyle { get; } = new GridPagerStyle();
-        public GridExpandColumn ExpandCollapseColumn { get; } = new GridExpandColumn();
-        public GridRowIndicatorColumn RowIndicatorColumn { get; } = new GridRowIndicatorColumn();
         public GridColumn GetColumn(string columnUniqueName) => Columns.FindByUniqueName(columnUniqueName);
         public GridColumn GetColumnSafe(string columnUniqueName) => Columns.FindByUniqueNameSafe(columnUniqueName);
         public GridItem[] GetItems(GridItemType itemType) => GetItems(new[] { itemType });
         public GridItem[] GetItems(params GridItemType[] itemTypes) => Controls.OfType<GridItem>().Where(i => itemTypes.Contains(i.ItemType)).ToArray();
         public void InsertItem() { IsItemInserted = true; }
+        public void ExtractValuesFromItem(IDictionary newValues, GridEditableItem editedItem) { editedItem.ExtractValues(newValues); }
         public void InsertItem(IDictionary values) { IsItemInserted = true; }
         public void Rebind() { OwnerGrid?.Rebind(); }
         public void ClearEditItems() { foreach (var i in Items) i.Edit = false; }
@@ -606,13 +511,13 @@ namespace Telerik.Web.UI
     public class RadGrid : WebControl, INamingContainer, IPostBackEventHandler
     {
         private object dataSource;
+        private bool bound;
         public RadGrid() { MasterTableView = new GridTableView(this); }
         public GridTableView MasterTableView { get; }
         public GridColumnCollection Columns => MasterTableView.Columns;
         public GridDataItemCollection Items => MasterTableView.Items;
         public GridItemCollection SelectedItems => new GridItemCollection();
         public GridItemCollection EditItems => MasterTableView.EditItems;
-        public GridIndexCollection SelectedIndexes { get; } = new GridIndexCollection();
         public GridIndexCollection EditIndexes { get; } = new GridIndexCollection();
         public object SelectedValue => null;
         public object SelectedValues => null;
@@ -626,11 +531,7 @@ namespace Telerik.Web.UI
         public bool EnableAjaxSkinRendering { get; set; }
         public bool EnableLinqExpressions { get; set; } = true;
         public bool EnableHeaderContextMenu { get; set; }
-        public bool EnableHeaderContextFilterMenu { get; set; }
         public bool AutoGenerateColumns { get { return MasterTableView.AutoGenerateColumns; } set { MasterTableView.AutoGenerateColumns = value; } }
-        public bool AutoGenerateEditColumn { get; set; }
-        public bool AutoGenerateDeleteColumn { get; set; }
-        public bool AutoGenerateHierarchy { get; set; }
         public bool AllowPaging { get { return MasterTableView.AllowPaging; } set { MasterTableView.AllowPaging = value; } }
         public bool AllowCustomPaging { get { return MasterTableView.AllowCustomPaging; } set { MasterTableView.AllowCustomPaging = value; } }
         public int PageSize { get { return MasterTableView.PageSize; } set { MasterTableView.PageSize = value; } }
@@ -639,7 +540,6 @@ namespace Telerik.Web.UI
         public int VirtualItemCount { get { return MasterTableView.VirtualItemCount; } set { MasterTableView.VirtualItemCount = value; } }
         public bool AllowSorting { get { return MasterTableView.AllowSorting; } set { MasterTableView.AllowSorting = value; } }
         public bool AllowMultiRowSelection { get; set; }
-        public bool AllowMultiRowEdit { get; set; }
         public bool AllowFilteringByColumn { get { return MasterTableView.AllowFilteringByColumn; } set { MasterTableView.AllowFilteringByColumn = value; } }
         public bool AllowAutomaticInserts { get; set; }
         public bool AllowAutomaticUpdates { get; set; }
@@ -647,12 +547,9 @@ namespace Telerik.Web.UI
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; }
         public bool ShowGroupPanel { get; set; }
-        public bool ShowStatusBar { get; set; }
-        public bool ShowDesignTimeSmartTagMessage { get; set; }
         public GridLines GridLines { get; set; }
         public int CellSpacing { get; set; }
         public int CellPadding { get; set; }
-        public string GroupPanelPosition { get; set; }
         public GridTableItemStyle HeaderStyle => MasterTableView.HeaderStyle;
         public GridTableItemStyle ItemStyle => MasterTableView.ItemStyle;
         public GridTableItemStyle AlternatingItemStyle => MasterTableView.AlternatingItemStyle;
@@ -663,13 +560,8 @@ namespace Telerik.Web.UI
         public GridPagerStyle PagerStyle => MasterTableView.PagerStyle;
         public GridClientSettings ClientSettings { get; } = new GridClientSettings();
         public GridGroupingSettings GroupingSettings { get; } = new GridGroupingSettings();
-        public GridSortingSettings SortingSettings { get; } = new GridSortingSettings();
         public GridExportSettings ExportSettings { get; } = new GridExportSettings();
         public GridFilterMenu FilterMenu { get; } = new GridFilterMenu();
-        public GridFilterMenu HeaderContextMenu { get; } = new GridFilterMenu();
-        public Style FilterItemStyle { get; } = new Style();
-        public GridValidationSettings ValidationSettings { get; } = new GridValidationSettings();
-        public GridMHTMLExportSettings MHTMLExportSettings { get; } = new GridMHTMLExportSettings();
 
         public event GridNeedDataSourceEventHandler NeedDataSource;
         public event GridItemEventHandler ItemDataBound;
@@ -682,17 +574,10 @@ namespace Telerik.Web.UI
         public event GridCommandEventHandler EditCommand;
         public event GridCommandEventHandler CancelCommand;
         public event GridPageChangedEventHandler PageIndexChanged;
-        public event GridPageSizeChangedEventHandler PageSizeChanged;
         public event GridSortCommandEventHandler SortCommand;
-        public event GridDetailTableDataBindEventHandler DetailTableDataBind;
-        public event GridColumnCreatedEventHandler ColumnCreated;
         public event GridDragDropEventHandler RowDrop;
-        public event GridGroupsChangingEventHandler GroupsChanging;
-        public event GridExportingArgsEventHandler GridExporting;
-        public event GridExcelExportCellFormattingEventHandler ExcelExportCellFormatting;
         public event EventHandler SelectedIndexChanged;
         public event EventHandler DataBound;
-        public event EventHandler ColumnsReorder;
 
         /// <summary>Asks the page for data (NeedDataSource) and binds it.</summary>
         public void Rebind()
@@ -704,17 +589,26 @@ namespace Telerik.Web.UI
 
         public override void DataBind()
         {
+            bound = true;
             MasterTableView.Items.Clear();
             MasterTableView.Controls.Clear();
-            var data = MasterTableView.DataSource as IEnumerable;
-            if (data is System.Data.DataTable t) data = t.DefaultView;
-            else if (data is System.Data.DataSet s) data = s.Tables.Count > 0 ? s.Tables[0].DefaultView : null;
+            object source = MasterTableView.DataSource;
+            if (source is System.Data.DataTable t) source = t.DefaultView;
+            else if (source is System.Data.DataSet s) source = s.Tables.Count > 0 ? s.Tables[0].DefaultView : null;
+            var data = source as IEnumerable;
+            if (ShowHeader && MasterTableView.ShowHeader)
+            {
+                var header = new GridHeaderItem(MasterTableView, -1, -1);
+                for (int c = 0; c < Columns.Count; c++) { var cell = new TableHeaderCell(); header.Cells.Add(cell); if (Columns[c].Visible) Columns[c].InitializeCell(cell, c, header); else cell.Visible = false; }
+                MasterTableView.Controls.Add(header);
+                ItemCreated?.Invoke(this, new GridItemEventArgs(header));
+            }
             int index = 0;
             if (data != null)
                 foreach (object d in data)
                 {
                     var item = new GridDataItem(MasterTableView, index, index, index % 2 == 0 ? GridItemType.Item : GridItemType.AlternatingItem) { DataItem = d };
-                    for (int c = 0; c < Columns.Count; c++) { var cell = new TableCell(); item.Cells.Add(cell); Columns[c].InitializeCell(cell, c, item); }
+                    for (int c = 0; c < Columns.Count; c++) { var cell = new TableCell(); item.Cells.Add(cell); Columns[c].InitializeCell(cell, c, item); cell.Visible = Columns[c].Visible; }
                     MasterTableView.Controls.Add(item);
                     MasterTableView.Items.Add(item);
                     ItemCreated?.Invoke(this, new GridItemEventArgs(item));
@@ -726,10 +620,15 @@ namespace Telerik.Web.UI
             DataBound?.Invoke(this, EventArgs.Empty);
         }
 
-        protected override void OnLoad(EventArgs e)
+        /// <summary>Rows are not kept between requests: a grid fed through NeedDataSource binds on every request.</summary>
+        protected override void OnPreRender(EventArgs e)
         {
-            base.OnLoad(e);
-            if (Page != null && !Page.IsPostBack && NeedDataSource != null && DataSourceID == null) Rebind();
+            if (!bound && NeedDataSource != null)
+            {
+                NeedDataSource(this, new GridNeedDataSourceEventArgs(Page != null && Page.IsPostBack ? GridRebindReason.PostbackViewStateNotPersisted : GridRebindReason.InitialLoad));
+                DataBind();
+            }
+            base.OnPreRender(e);
         }
 
         public void RaisePostBackEvent(string eventArgument) { }
@@ -738,14 +637,11 @@ namespace Telerik.Web.UI
         public void ExportToPdf() { }
         public string GetStatusBarMessage() => null;
     }
-    public class GridValidationSettings { public bool EnableValidation { get; set; } public string[] CommandsToValidate { get; set; } public string ValidationGroup { get; set; } }
-    public class GridMHTMLExportSettings { }
 
     public class GridNeedDataSourceEventArgs : EventArgs
     {
         public GridNeedDataSourceEventArgs(GridRebindReason reason) { RebindReason = reason; }
         public GridRebindReason RebindReason { get; }
-        public bool IsFromDetailTable { get; set; }
     }
     public delegate void GridNeedDataSourceEventHandler(object sender, GridNeedDataSourceEventArgs e);
 
@@ -782,14 +678,12 @@ namespace Telerik.Web.UI
         public GridPageSizeChangedEventArgs(GridItem item, object commandSource, CommandEventArgs originalArgs, int newPageSize) : base(item, commandSource, originalArgs) { NewPageSize = newPageSize; }
         public int NewPageSize { get; }
     }
-    public delegate void GridPageSizeChangedEventHandler(object sender, GridPageSizeChangedEventArgs e);
 
     public class GridSortCommandEventArgs : GridCommandEventArgs
     {
         public GridSortCommandEventArgs(GridItem item, object commandSource, CommandEventArgs originalArgs) : base(item, commandSource, originalArgs) { }
         public string SortExpression { get; set; }
         public GridSortOrder NewSortOrder { get; set; }
-        public GridSortOrder OldSortOrder { get; set; }
     }
     public delegate void GridSortCommandEventHandler(object sender, GridSortCommandEventArgs e);
 
@@ -799,27 +693,17 @@ namespace Telerik.Web.UI
         public GridTableView DetailTableView { get; }
         public bool Canceled { get; set; }
     }
-    public delegate void GridDetailTableDataBindEventHandler(object sender, GridDetailTableDataBindEventArgs e);
 
     public class GridColumnCreatedEventArgs : EventArgs { public GridColumnCreatedEventArgs(GridColumn column, GridTableView owner) { Column = column; OwnerTableView = owner; } public GridColumn Column { get; } public GridTableView OwnerTableView { get; } }
-    public delegate void GridColumnCreatedEventHandler(object sender, GridColumnCreatedEventArgs e);
 
     public class GridDragDropEventArgs : EventArgs
     {
         public List<GridDataItem> DraggedItems { get; } = new List<GridDataItem>();
         public GridDataItem DestDataItem { get; set; }
-        public GridTableView DestinationTableView { get; set; }
-        public string DestinationGrid { get; set; }
         public string HtmlElement { get; set; }
         public GridItemDropPosition DropPosition { get; set; }
     }
     public enum GridItemDropPosition { Above, Below }
     public delegate void GridDragDropEventHandler(object sender, GridDragDropEventArgs e);
 
-    public class GridGroupsChangingEventArgs : EventArgs { public GridGroupByExpression Expression { get; set; } public bool Canceled { get; set; } public GridTableView TableView { get; set; } }
-    public delegate void GridGroupsChangingEventHandler(object sender, GridGroupsChangingEventArgs e);
-    public class GridExportingArgs : EventArgs { public string ExportOutput { get; set; } }
-    public delegate void GridExportingArgsEventHandler(object sender, GridExportingArgs e);
-    public class ExcelExportCellFormattingEventArgs : EventArgs { public TableCell Cell { get; set; } public string FormattedColumn { get; set; } }
-    public delegate void GridExcelExportCellFormattingEventHandler(object sender, ExcelExportCellFormattingEventArgs e);
 }

@@ -16,12 +16,11 @@ namespace Telerik.Web.UI
 
     public class InputClientEvents
     {
-        public string OnValueChanged { get; set; } public string OnValueChanging { get; set; } public string OnKeyPress { get; set; } public string OnBlur { get; set; }
-        public string OnFocus { get; set; } public string OnLoad { get; set; } public string OnError { get; set; } public string OnButtonClick { get; set; } public string OnEnumerationChanged { get; set; } public string OnDisable { get; set; } public string OnEnable { get; set; } public string OnMouseOver { get; set; } public string OnMouseOut { get; set; }
+        public string OnValueChanged { get; set; } public string OnKeyPress { get; set; } public string OnBlur { get; set; }
+        public string OnFocus { get; set; } public string OnLoad { get; set; } public string OnMouseOver { get; set; } public string OnMouseOut { get; set; }
     }
-    public class NumberFormatSettings { public int DecimalDigits { get; set; } = 2; public string DecimalSeparator { get; set; } public string GroupSeparator { get; set; } public int GroupSizes { get; set; } public bool AllowRounding { get; set; } = true; public bool KeepNotRoundedValue { get; set; } public bool KeepTrailingZerosOnFocus { get; set; } public string NegativePattern { get; set; } public string PositivePattern { get; set; } }
-    public class InputStyle : Style { public Unit PaddingLeft { get; set; } public HorizontalAlign HorizontalAlign { get; set; } public Unit LetterSpacing { get; set; } }
-    public class InputButton : WebControl { }
+    public class NumberFormatSettings { public int DecimalDigits { get; set; } = 2; public string DecimalSeparator { get; set; } public int GroupSizes { get; set; } public bool AllowRounding { get; set; } = true; public bool KeepNotRoundedValue { get; set; } }
+    public class InputStyle : Style { public Unit PaddingLeft { get; set; } public HorizontalAlign HorizontalAlign { get; set; } }
 
     /// <summary>Base of the text inputs: renders a plain input and reads its posted text.</summary>
     public abstract class RadInputControl : RadWebControl, IPostBackDataHandler, IEditableTextControl
@@ -37,18 +36,10 @@ namespace Telerik.Web.UI
         public string ValidationGroup { get; set; }
         public bool ReadOnly { get; set; }
         public bool ShowButton { get; set; }
-        public bool EnableSingleInputRendering { get; set; }
-        public string ButtonsPosition { get; set; }
-        public string WrapperCssClass { get; set; }
+        public int InvalidStyleDuration { get; set; }
         public SelectionOnFocus SelectionOnFocus { get; set; }
         public InputClientEvents ClientEvents { get; } = new InputClientEvents();
-        public InputStyle EnabledStyle { get; } = new InputStyle();
-        public InputStyle DisabledStyle { get; } = new InputStyle();
-        public InputStyle HoveredStyle { get; } = new InputStyle();
-        public InputStyle FocusedStyle { get; } = new InputStyle();
-        public InputStyle InvalidStyle { get; } = new InputStyle();
         public InputStyle EmptyMessageStyle { get; } = new InputStyle();
-        public InputStyle ReadOnlyStyle { get; } = new InputStyle();
         public AttributeCollection InputAttributes => Attributes;
         public event EventHandler TextChanged;
         protected override void AddAttributesToRender(HtmlTextWriter writer)
@@ -58,6 +49,7 @@ namespace Telerik.Web.UI
             if (!string.IsNullOrEmpty(EmptyMessage)) writer.AddAttribute("placeholder", EmptyMessage);
             base.AddAttributesToRender(writer);
         }
+        protected void AddBaseAttributes(HtmlTextWriter writer) { base.AddAttributesToRender(writer); }
         public virtual bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
         {
             string posted = postCollection[postDataKey];
@@ -75,11 +67,20 @@ namespace Telerik.Web.UI
         public int Rows { get; set; }
         public int Columns { get; set; }
         public bool Wrap { get; set; } = true;
-        public string DisplayText { get; set; }
         public AutoCompleteType AutoCompleteType { get; set; }
         public Resize Resize { get; set; }
+        protected override HtmlTextWriterTag TagKey => TextMode == InputMode.MultiLine ? HtmlTextWriterTag.Textarea : HtmlTextWriterTag.Input;
+        /// <summary>A multi-line box is a text area holding its text.</summary>
+        protected override void RenderContents(HtmlTextWriter writer) { if (TextMode == InputMode.MultiLine) writer.WriteEncodedText(Text ?? string.Empty); }
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
+            if (TextMode == InputMode.MultiLine)
+            {
+                writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+                if (Rows > 0) writer.AddAttribute(HtmlTextWriterAttribute.Rows, Rows.ToString());
+                AddBaseAttributes(writer);
+                return;
+            }
             if (TextMode == InputMode.Password) writer.AddAttribute(HtmlTextWriterAttribute.Type, "password");
             if (MaxLength > 0) writer.AddAttribute(HtmlTextWriterAttribute.Maxlength, MaxLength.ToString());
             base.AddAttributesToRender(writer);
@@ -98,12 +99,11 @@ namespace Telerik.Web.UI
         public bool ShowSpinButtons { get; set; }
         public IncrementSettings IncrementSettings { get; } = new IncrementSettings();
         public CultureInfo Culture { get; set; } = CultureInfo.CurrentCulture;
-        public bool AllowOutOfRangeAutoCorrect { get; set; }
+        public Type DataType { get; set; }
         public DisplayFormatPosition DisplayFormatPosition { get; set; }
     }
     public class IncrementSettings { public double Step { get; set; } = 1; public bool InterceptArrowKeys { get; set; } = true; public bool InterceptMouseWheel { get; set; } = true; }
 
-    public class RadMaskedTextBox : RadTextBox { public string Mask { get; set; } public string DisplayMask { get; set; } public string PromptChar { get; set; } public bool HideOnBlur { get; set; } public string TextWithLiterals => Text; public string TextWithPrompt => Text; public string TextWithPromptAndLiterals => Text; }
 
     public class RadDateInput : RadInputControl
     {
@@ -117,7 +117,7 @@ namespace Telerik.Web.UI
         public override string Text { get { return SelectedDate?.ToString(DateFormat ?? "d", Culture) ?? base.Text; } set { DateTime d; if (DateTime.TryParse(value, Culture, DateTimeStyles.None, out d)) SelectedDate = d; else SelectedDate = null; base.Text = value; } }
     }
 
-    public class DatePopupButton : WebControl { public string ImageUrl { get; set; } public string HoverImageUrl { get; set; } }
+    public class DatePopupButton : WebControl { public string ImageUrl { get; set; } }
     public class TimePopupButton : DatePopupButton { }
 
     public class TimeView : WebControl
@@ -126,21 +126,18 @@ namespace Telerik.Web.UI
         public TimeSpan StartTime { get; set; } = TimeSpan.Zero;
         public TimeSpan EndTime { get; set; } = new TimeSpan(23, 59, 59);
         public TimeSpan Interval { get; set; } = TimeSpan.FromHours(1);
-        public string TimeFormat { get; set; }
+        public HorizontalAlign HorizontalAlign { get; set; }
         public string HeaderText { get; set; }
         public string FooterText { get; set; }
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; }
         public CultureInfo Culture { get; set; }
         public RenderMode RenderMode { get; set; }
-        public string OnClientTimeSelected { get; set; }
-        public string OnClientTimeSelecting { get; set; }
         public string Skin { get; set; }
         public Style TimeStyle { get; } = new Style();
         public Style AlternatingTimeStyle { get; } = new Style();
         public Style HeaderStyle { get; } = new Style();
         public Style FooterStyle { get; } = new Style();
-        public Style TimeOverStyle { get; } = new Style();
         public IList<TimeSpan> CustomTimeValues { get; set; }
     }
 
@@ -151,7 +148,6 @@ namespace Telerik.Web.UI
         public RadDateInput DateInput { get; }
         public RadCalendar Calendar { get; set; }
         public RadCalendar SharedCalendar { get; set; }
-        public string SharedCalendarID { get; set; }
         public DatePopupButton DatePopupButton { get; } = new DatePopupButton();
         public DateTime? SelectedDate { get { return DateInput.SelectedDate; } set { var old = DateInput.SelectedDate; DateInput.SelectedDate = value; } }
         public object DbSelectedDate { get { return DateInput.DbSelectedDate; } set { DateInput.DbSelectedDate = value; } }
@@ -162,13 +158,11 @@ namespace Telerik.Web.UI
         public bool AutoPostBack { get; set; }
         public bool CausesValidation { get; set; }
         public string ValidationGroup { get; set; }
-        public bool ShowPopupOnFocus { get; set; }
         public bool EnableTyping { get; set; } = true;
         public bool EnableScreenBoundaryDetection { get; set; } = true;
         public bool EnableShadows { get; set; }
         public bool IsEmpty => SelectedDate == null;
         public int ZIndex { get; set; }
-        public DatePickerPopupDirection PopupDirection { get; set; }
         public string DateFormat { get { return DateInput.DateFormat; } set { DateInput.DateFormat = value; } }
         public DatePickerClientEvents ClientEvents { get; } = new DatePickerClientEvents();
         public event SelectedDateChangedEventHandler SelectedDateChanged;
@@ -177,19 +171,14 @@ namespace Telerik.Web.UI
         protected override void OnInit(EventArgs e) { DateInput.ID = "dateInput"; EnsureChildControls(); base.OnInit(e); }
         protected void OnSelectedDateChanged(SelectedDateChangedEventArgs e) { SelectedDateChanged?.Invoke(this, e); }
     }
-    public enum DatePickerPopupDirection { BottomRight, BottomLeft, TopRight, TopLeft }
 
-    public class RadTimePicker : RadDatePicker
+    public class RadDateTimePicker : RadDatePicker
     {
         public TimeView TimeView { get; } = new TimeView();
         public TimePopupButton TimePopupButton { get; } = new TimePopupButton();
         public TimeSpan? SelectedTime { get { return SelectedDate?.TimeOfDay; } set { SelectedDate = value == null ? (DateTime?)null : DateTime.Today.Add(value.Value); } }
-        public RadTimeView SharedTimeView { get; set; }
-        public string SharedTimeViewID { get; set; }
     }
-    public class RadDateTimePicker : RadTimePicker { }
-    public class RadTimeView : TimeView { }
-    public class RadMonthYearPicker : RadDatePicker { }
+    public class RadTimePicker : RadDateTimePicker { }
 
     public class RadCalendarDay
     {
@@ -198,14 +187,10 @@ namespace Telerik.Web.UI
         public RadCalendar Owner { get; }
         public DateTime Date { get; set; }
         public RecurringEvents Repeatable { get; set; }
-        public bool IsDisabled { get; set; }
         public bool IsSelectable { get; set; } = true;
         public bool IsSelected { get; set; }
-        public bool IsToday => Date.Date == DateTime.Today;
-        public bool IsWeekend => Date.DayOfWeek == DayOfWeek.Saturday || Date.DayOfWeek == DayOfWeek.Sunday;
         public string ToolTip { get; set; }
         public TableItemStyle ItemStyle { get; } = new TableItemStyle();
-        public string TemplateID { get; set; }
     }
 
     public class RadCalendar : RadWebControl
@@ -214,44 +199,22 @@ namespace Telerik.Web.UI
         public DateTimeCollection SelectedDates { get; } = new DateTimeCollection();
         public DateTime SelectedDate { get; set; }
         public DateTime FocusedDate { get; set; } = DateTime.Today;
-        public DateTime RangeMinDate { get; set; } = new DateTime(1980, 1, 1);
-        public DateTime RangeMaxDate { get; set; } = new DateTime(2099, 12, 31);
-        public DateTime RangeSelectionStartDate { get; set; }
-        public DateTime RangeSelectionEndDate { get; set; }
         public bool ShowRowHeaders { get; set; } = true;
-        public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowOtherMonthsDays { get; set; } = true;
-        public bool ShowFastNavigationButtons { get; set; } = true;
         public bool EnableMultiSelect { get; set; }
         public bool EnableNavigation { get; set; } = true;
         public bool EnableMonthYearFastNavigation { get; set; } = true;
         public bool AutoPostBack { get; set; }
-        public bool UseColumnHeadersAsSelectors { get; set; }
-        public bool UseRowHeadersAsSelectors { get; set; }
-        public bool EnableWeekends { get; set; } = true;
-        public bool EnableKeyboardNavigation { get; set; }
         public CultureInfo CultureInfo { get; set; } = CultureInfo.CurrentCulture;
         public FirstDayOfWeek FirstDayOfWeek { get; set; }
-        public int MultiViewColumns { get; set; } = 1;
-        public int MultiViewRows { get; set; } = 1;
         public string TitleFormat { get; set; }
         public DayNameFormat DayNameFormat { get; set; }
-        public string NavigationNextText { get; set; }
-        public string NavigationPrevText { get; set; }
-        public string FastNavigationNextText { get; set; }
-        public string FastNavigationPrevText { get; set; }
-        public string NavigationNextToolTip { get; set; }
-        public string NavigationPrevToolTip { get; set; }
-        public MonthYearNavigationSettings FastNavigationSettings { get; } = new MonthYearNavigationSettings();
         public CalendarClientEvents ClientEvents { get; } = new CalendarClientEvents();
         public TableItemStyle DayStyle { get; } = new TableItemStyle();
         public TableItemStyle SelectedDayStyle { get; } = new TableItemStyle();
         public TableItemStyle WeekendDayStyle { get; } = new TableItemStyle();
         public TableItemStyle OtherMonthDayStyle { get; } = new TableItemStyle();
-        public TableItemStyle DisabledDayStyle { get; } = new TableItemStyle();
-        public TableItemStyle OutOfRangeDayStyle { get; } = new TableItemStyle();
         public TableItemStyle DayOverStyle { get; } = new TableItemStyle();
-        public TableItemStyle TitleStyle { get; } = new TableItemStyle();
         public ITemplate FooterTemplate { get; set; }
         public PresentationType PresentationType { get; set; }
         public event Telerik.Web.UI.Calendar.DayRenderEventHandler DayRender;
@@ -259,9 +222,7 @@ namespace Telerik.Web.UI
         public event DefaultViewChangedEventHandler DefaultViewChanged;
     }
     public enum PresentationType { Interactive, Preview }
-    public class CalendarView { }
-    public class CalendarClientEvents { public string OnDateSelected { get; set; } public string OnDateSelecting { get; set; } public string OnDateClick { get; set; } public string OnDayRender { get; set; } public string OnCalendarViewChanged { get; set; } public string OnLoad { get; set; } }
-    public class MonthYearNavigationSettings { public string TodayButtonCaption { get; set; } public string OkButtonCaption { get; set; } public string CancelButtonCaption { get; set; } public bool ShowTodayButton { get; set; } = true; public bool EnableTodayButtonSelection { get; set; } public string DateIsOutOfRangeMessage { get; set; } }
+    public class CalendarClientEvents { public string OnDateSelected { get; set; } public string OnLoad { get; set; } }
 }
 
 namespace Telerik.Web.UI.Calendar
@@ -278,7 +239,7 @@ namespace Telerik.Web.UI.Calendar
     public delegate void SelectedDateChangedEventHandler(object sender, SelectedDateChangedEventArgs e);
     public class SelectedDatesEventArgs : EventArgs { public Telerik.Web.UI.Calendar.Collections.DateTimeCollection SelectedDates { get; set; } }
     public delegate void SelectedDatesEventHandler(object sender, SelectedDatesEventArgs e);
-    public class DefaultViewChangedEventArgs : EventArgs { public Telerik.Web.UI.CalendarView CurrentView { get; set; } public Telerik.Web.UI.CalendarView NewView { get; set; } }
+    public class DefaultViewChangedEventArgs : EventArgs { }
     public delegate void DefaultViewChangedEventHandler(object sender, DefaultViewChangedEventArgs e);
     public class DayRenderEventArgs : EventArgs
     {
@@ -287,7 +248,7 @@ namespace Telerik.Web.UI.Calendar
         public Telerik.Web.UI.RadCalendarDay Day { get; }
     }
     public delegate void DayRenderEventHandler(object sender, DayRenderEventArgs e);
-    public class DatePickerClientEvents { public string OnDateSelected { get; set; } public string OnPopupOpening { get; set; } public string OnPopupClosing { get; set; } public string OnLoad { get; set; } }
+    public class DatePickerClientEvents { public string OnDateSelected { get; set; } public string OnLoad { get; set; } }
 }
 
 namespace Telerik.Web.UI.Calendar.Collections

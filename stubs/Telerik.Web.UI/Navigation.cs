@@ -17,18 +17,14 @@ namespace Telerik.Web.UI
         public bool Expanded { get; set; }
         public bool IsSeparator { get; set; }
         public bool PostBack { get; set; } = true;
-        public string SelectedImageUrl { get; set; }
         public string HoveredImageUrl { get; set; }
         public string DisabledImageUrl { get; set; }
-        public string ExpandedImageUrl { get; set; }
         public string SelectedCssClass { get; set; }
-        public string DisabledCssClass { get; set; }
-        public string FocusedCssClass { get; set; }
-        public string ClickedCssClass { get; set; }
-        public string ExpandedCssClass { get; set; }
         public string OuterCssClass { get; set; }
         public ITemplate ItemTemplate { get; set; }
         public int Level { get; set; }
+        public bool EnableImageSprite { get; set; }
+        public string SpriteCssClass { get; set; }
     }
 
     public enum MenuFlow { Horizontal, Vertical }
@@ -52,23 +48,16 @@ namespace Telerik.Web.UI
         public bool ClickToOpen { get; set; }
         public bool EnableRoundedCorners { get; set; }
         public bool EnableShadows { get; set; }
-        public bool EnableOverlay { get; set; }
-        public bool EnableSelection { get; set; } = true;
         public bool EnableScreenBoundaryDetection { get; set; } = true;
         public bool CausesValidation { get; set; }
         public RadMenuItem SelectedItem => Items.FirstOrDefault(i => i.Selected);
         public string SelectedValue => SelectedItem?.Value;
-        public MenuItemGroupSettings DefaultGroupSettings { get; } = new MenuItemGroupSettings();
         public AnimationSettings ExpandAnimation { get; } = new AnimationSettings();
         public AnimationSettings CollapseAnimation { get; } = new AnimationSettings();
         public string OnClientItemClicking { get; set; }
         public string OnClientItemClicked { get; set; }
-        public string OnClientItemOpening { get; set; }
-        public string OnClientItemOpened { get; set; }
         public string OnClientShowing { get; set; }
         public string OnClientShown { get; set; }
-        public int ExpandDelay { get; set; }
-        public int CollapseDelay { get; set; }
         public event RadMenuEventHandler ItemClick;
         public event RadMenuEventHandler ItemDataBound;
         public event RadMenuEventHandler ItemCreated;
@@ -82,14 +71,10 @@ namespace Telerik.Web.UI
     }
     public class ContextMenuTarget { }
     public class ContextMenuControlTarget : ContextMenuTarget { public ContextMenuControlTarget() { } public ContextMenuControlTarget(string controlID) { ControlID = controlID; } public string ControlID { get; set; } }
-    public class ContextMenuElementTarget : ContextMenuTarget { public string ElementID { get; set; } }
-    public class ContextMenuTagNameTarget : ContextMenuTarget { public string TagName { get; set; } }
-    public class ContextMenuDocumentTarget : ContextMenuTarget { }
     public class ContextMenuTargetCollection : List<ContextMenuTarget> { }
 
     // Tool bar
     public enum ToolBarImagePosition { Left, Right, AboveText, BelowText }
-    public enum ToolBarOrientation { Horizontal, Vertical }
     public class RadToolBarItem : RadItem
     {
         public ToolBarImagePosition ImagePosition { get; set; }
@@ -100,9 +85,7 @@ namespace Telerik.Web.UI
         public string PostBackUrl { get; set; }
         public bool CheckOnClick { get; set; }
         public bool Checked { get; set; }
-        public bool AllowSelfUnCheck { get; set; }
         public string Group { get; set; }
-        public Unit Width { get; set; }
         public RadToolBar ToolBar => Parent as RadToolBar;
     }
     public class RadToolBarButton : RadToolBarItem
@@ -111,7 +94,7 @@ namespace Telerik.Web.UI
         public RadToolBarButton(string text) { Text = text; }
         public RadToolBarButton(string text, bool isChecked, string group) { Text = text; Checked = isChecked; Group = group; }
     }
-    public class RadToolBarButtonCollection : ItemList<RadToolBarButton> { }
+    public class RadToolBarButtonCollection : ItemList<RadToolBarButton> { public RadToolBarButton FindButtonByValue(string value) => FindItemByValue(value); }
     public class RadToolBarDropDown : RadToolBarItem
     {
         public RadToolBarDropDown() { }
@@ -124,8 +107,6 @@ namespace Telerik.Web.UI
     {
         public RadToolBarSplitButton() { }
         public RadToolBarSplitButton(string text) : base(text) { }
-        public bool EnableDefaultButton { get; set; } = true;
-        public int DefaultButtonIndex { get; set; }
     }
     public class RadToolBarItemCollection : ItemList<RadToolBarItem> { }
     public class RadToolBarEventArgs : EventArgs { public RadToolBarEventArgs(RadToolBarItem item) { Item = item; } public RadToolBarItem Item { get; } }
@@ -133,7 +114,7 @@ namespace Telerik.Web.UI
     public class RadToolBar : RadDataBoundControl
     {
         public RadToolBarItemCollection Items { get; } = new RadToolBarItemCollection();
-        public ToolBarOrientation Orientation { get; set; }
+        public Orientation Orientation { get; set; }
         public bool AutoPostBack { get; set; }
         public bool EnableRoundedCorners { get; set; }
         public bool EnableShadows { get; set; }
@@ -141,7 +122,6 @@ namespace Telerik.Web.UI
         public string OnClientButtonClicking { get; set; }
         public string OnClientButtonClicked { get; set; }
         public string OnClientDropDownOpening { get; set; }
-        public string OnClientCheckedStateChanged { get; set; }
         public AnimationSettings ExpandAnimation { get; } = new AnimationSettings();
         public event RadToolBarEventHandler ButtonClick;
         public event RadToolBarEventHandler ItemCreated;
@@ -166,9 +146,6 @@ namespace Telerik.Web.UI
         public string PageViewID { get; set; }
         public RadPageView PageView { get; set; }
         public bool IsBreak { get; set; }
-        public Unit Width { get; set; }
-        public Unit Height { get; set; }
-        public RadTabStrip TabStrip { get; set; }
         public void SelectParents() { Selected = true; }
     }
     public class RadTabCollection : ItemList<RadTab> { }
@@ -181,22 +158,15 @@ namespace Telerik.Web.UI
         public RadMultiPage MultiPage { get; set; }
         public int SelectedIndex { get { return Tabs.FindIndex(t => t.Selected); } set { for (int i = 0; i < Tabs.Count; i++) Tabs[i].Selected = i == value; } }
         public RadTab SelectedTab => Tabs.FirstOrDefault(t => t.Selected);
-        public RadTab InnerMostSelectedTab => SelectedTab;
         public bool AutoPostBack { get; set; }
         public bool CausesValidation { get; set; }
         public bool ScrollChildren { get; set; }
-        public bool ReorderTabsOnSelect { get; set; }
-        public bool PerTabScrolling { get; set; }
-        public bool ShowBaseLine { get; set; }
-        public bool UnSelectChildren { get; set; }
         public TabStripScrollButtonsPosition ScrollButtonsPosition { get; set; }
         public TabStripAlign Align { get; set; }
         public TabStripOrientation Orientation { get; set; }
-        public string OnClientTabSelected { get; set; }
         public string OnClientTabSelecting { get; set; }
+        public ITemplate TabTemplate { get; set; }
         public event RadTabStripEventHandler TabClick;
-        public event RadTabStripEventHandler TabDataBound;
-        public event RadTabStripEventHandler TabCreated;
         public RadTab FindTabByValue(string value) => Tabs.FindItemByValue(value);
         public RadTab FindTabByText(string text) => Tabs.FindItemByText(text);
         public IList<RadTab> GetAllTabs() => Tabs.ToList();
@@ -229,8 +199,6 @@ namespace Telerik.Web.UI
         public RadMultiPage() : base(HtmlTextWriterTag.Div) { }
         public PageViewCollection PageViews => new PageViewCollection(this);
         public int SelectedIndex { get; set; }
-        public RadPageView SelectedPageView => FindSelected();
-        public bool RenderSelectedPageOnly { get; set; }
         public ScrollBars ScrollBars { get; set; }
         public event RadMultiPageEventHandler PageViewCreated;
         public RadPageView FindPageViewByID(string id) => FindControl(id) as RadPageView;
@@ -247,12 +215,8 @@ namespace Telerik.Web.UI
         public RadPanelItem(string text, string navigateUrl) { Text = text; NavigateUrl = navigateUrl; }
         public RadPanelItemCollection Items { get; } = new RadPanelItemCollection();
         public ITemplate ContentTemplate { get; set; }
-        public int ChildGroupHeight { get; set; }
-        public string ChildGroupCssClass { get; set; }
         public RadPanelItemImagePosition ImagePosition { get; set; }
-        public RadPanelBar PanelBar { get; set; }
         public RadPanelItem ParentItem { get; set; }
-        public bool PreventCollapse { get; set; }
     }
     public class RadPanelItemCollection : ItemList<RadPanelItem> { }
     public class RadPanelBarEventArgs : EventArgs { public RadPanelBarEventArgs(RadPanelItem item) { Item = item; } public RadPanelItem Item { get; } }
@@ -261,14 +225,12 @@ namespace Telerik.Web.UI
     {
         public RadPanelItemCollection Items { get; } = new RadPanelItemCollection();
         public PanelBarExpandMode ExpandMode { get; set; }
-        public bool AllowCollapseAllItems { get; set; }
-        public bool PersistStateInCookie { get; set; }
         public bool CausesValidation { get; set; }
         public RadPanelItem SelectedItem => Items.FirstOrDefault(i => i.Selected);
         public string OnClientItemClicking { get; set; }
         public string OnClientItemClicked { get; set; }
-        public string OnClientItemExpand { get; set; }
-        public string OnClientItemCollapse { get; set; }
+        public string OnClientMouseOver { get; set; }
+        public string OnClientMouseOut { get; set; }
         public AnimationSettings ExpandAnimation { get; } = new AnimationSettings();
         public AnimationSettings CollapseAnimation { get; } = new AnimationSettings();
         public event RadPanelBarEventHandler ItemClick;
@@ -292,10 +254,9 @@ namespace Telerik.Web.UI
         public bool Checkable { get; set; } = true;
         public TreeNodeCheckState CheckState { get; set; }
         public bool AllowDrag { get; set; } = true;
-        public bool AllowDrop { get; set; } = true;
         public bool AllowEdit { get; set; } = true;
         public TreeNodeExpandMode ExpandMode { get; set; }
-        public string ContentCssClass { get; set; }
+        public ITemplate NodeTemplate { get; set; }
         public string Category { get; set; }
         public RadTreeNode ParentNode { get; set; }
         public RadTreeView TreeView { get; set; }
@@ -313,16 +274,11 @@ namespace Telerik.Web.UI
         public RadTreeNode FindNodeByValue(string value) => FindItemByValue(value);
         public RadTreeNode FindNodeByText(string text) => FindItemByText(text);
     }
-    public class RadTreeNodeBinding { public string TextField { get; set; } public string ValueField { get; set; } public string NavigateUrlField { get; set; } public int Depth { get; set; } public string DataMember { get; set; } public string ImageUrl { get; set; } public string ImageUrlField { get; set; } public bool Expanded { get; set; } public string ToolTipField { get; set; } public string CssClass { get; set; } public bool Checkable { get; set; } = true; public TreeNodeExpandMode ExpandMode { get; set; } }
-    public class RadTreeNodeBindingCollection : List<RadTreeNodeBinding> { }
+    public class RadTreeNodeBinding : NavigationItemBinding { public int Depth { get; set; } public string DataMember { get; set; } public string ImageUrl { get; set; } public bool Expanded { get; set; } public string CssClass { get; set; } public bool Checkable { get; set; } = true; public TreeNodeExpandMode ExpandMode { get; set; } }
+    public class RadTreeNodeBindingCollection : Telerik.Web.StronglyTypedStateManagedCollection<NavigationItemBinding> { }
     public class NavigationItemBinding { }
     public class RadTreeNodeEventArgs : EventArgs { public RadTreeNodeEventArgs(RadTreeNode node) { Node = node; } public RadTreeNode Node { get; } }
     public delegate void RadTreeViewEventHandler(object sender, RadTreeNodeEventArgs e);
-    public class RadTreeNodeDragDropEventArgs : EventArgs { public RadTreeNode SourceDragNode { get; set; } public List<RadTreeNode> DraggedNodes { get; } = new List<RadTreeNode>(); public RadTreeNode DestDragNode { get; set; } public string HtmlElementID { get; set; } public TreeViewDropPosition DropPosition { get; set; } }
-    public enum TreeViewDropPosition { Over, Above, Below }
-    public delegate void RadTreeViewDragDropEventHandler(object sender, RadTreeNodeDragDropEventArgs e);
-    public class RadTreeNodeEditEventArgs : EventArgs { public RadTreeNode Node { get; set; } public string Text { get; set; } }
-    public delegate void RadTreeViewEditEventHandler(object sender, RadTreeNodeEditEventArgs e);
     public class RadTreeView : RadDataBoundControl
     {
         public RadTreeNodeCollection Nodes { get; } = new RadTreeNodeCollection();
@@ -332,43 +288,23 @@ namespace Telerik.Web.UI
         public bool CheckChildNodes { get; set; }
         public bool MultipleSelect { get; set; }
         public bool EnableDragAndDrop { get; set; }
-        public bool EnableDragAndDropBetweenNodes { get; set; }
-        public bool AllowNodeEditing { get; set; }
         public bool ShowLineImages { get; set; } = true;
-        public bool SingleExpandPath { get; set; }
-        public bool PersistLoadOnDemandNodes { get; set; } = true;
         public bool CausesValidation { get; set; }
         public string LoadingMessage { get; set; }
         public string OnClientNodeClicking { get; set; }
-        public string OnClientNodeClicked { get; set; }
-        public string OnClientNodeChecked { get; set; }
-        public string OnClientNodeChecking { get; set; }
-        public string OnClientNodeExpanded { get; set; }
         public string OnClientNodeExpanding { get; set; }
-        public string OnClientNodeCollapsed { get; set; }
-        public string OnClientNodeDropping { get; set; }
-        public string OnClientNodeDragStart { get; set; }
-        public string OnClientNodeDragging { get; set; }
-        public string OnClientNodePopulating { get; set; }
-        public string OnClientContextMenuItemClicking { get; set; }
+        public string OnClientNodeCollapsing { get; set; }
+        public ITemplate NodeTemplate { get; set; }
         public string OnClientContextMenuShowing { get; set; }
         public RadTreeNode SelectedNode => GetAllNodes().FirstOrDefault(n => n.Selected);
         public string SelectedValue => SelectedNode?.Value;
         public IList<RadTreeNode> SelectedNodes => GetAllNodes().Where(n => n.Selected).ToList();
-        public IList<RadTreeNode> CheckedNodes => GetAllNodes().Where(n => n.Checked).ToList();
         public List<RadTreeViewContextMenu> ContextMenus { get; } = new List<RadTreeViewContextMenu>();
         public WebServiceSettings WebServiceSettings { get; } = new WebServiceSettings();
         public AnimationSettings ExpandAnimation { get; } = new AnimationSettings();
         public AnimationSettings CollapseAnimation { get; } = new AnimationSettings();
         public event RadTreeViewEventHandler NodeClick;
         public event RadTreeViewEventHandler NodeExpand;
-        public event RadTreeViewEventHandler NodeCollapse;
-        public event RadTreeViewEventHandler NodeCheck;
-        public event RadTreeViewEventHandler NodeDataBound;
-        public event RadTreeViewEventHandler NodeCreated;
-        public event RadTreeViewDragDropEventHandler NodeDrop;
-        public event RadTreeViewEditEventHandler NodeEdit;
-        public event RadTreeViewContextMenuEventHandler ContextMenuItemClick;
         public IList<RadTreeNode> GetAllNodes() => Nodes.SelectMany(n => new[] { n }.Concat(n.GetAllNodes())).ToList();
         public RadTreeNode FindNodeByValue(string value) => GetAllNodes().FirstOrDefault(n => n.Value == value);
         public RadTreeNode FindNodeByText(string text) => GetAllNodes().FirstOrDefault(n => n.Text == text);
@@ -381,20 +317,16 @@ namespace Telerik.Web.UI
         public void ClearCheckedNodes() { UncheckAllNodes(); }
     }
     public class RadTreeViewContextMenu : RadContextMenu { }
-    public class RadTreeViewContextMenuEventArgs : EventArgs { public RadTreeNode Node { get; set; } public RadMenuItem MenuItem { get; set; } }
-    public delegate void RadTreeViewContextMenuEventHandler(object sender, RadTreeViewContextMenuEventArgs e);
 
     // Wizard
     public enum RadWizardStepType { Auto, Start, Step, Finish, Complete }
     public enum RadWizardNavigationButtonsPosition { Left, Right, Bottom, Top }
-    public enum RadWizardNavigationBarPosition { Top, Bottom, Left, Right }
     public class RadWizardStep : WebControl, INamingContainer
     {
         public RadWizardStep() : base(HtmlTextWriterTag.Div) { }
         public string Title { get; set; }
         public RadWizardStepType StepType { get; set; }
         public bool Active { get; set; }
-        public bool AllowReturn { get; set; } = true;
         public bool DisplayCancelButton { get; set; }
         public bool CausesValidation { get; set; } = true;
         public string ValidationGroup { get; set; }
@@ -413,7 +345,6 @@ namespace Telerik.Web.UI
         public bool Cancel { get; set; }
     }
     public delegate void WizardEventHandler(object sender, WizardEventArgs e);
-    public class WizardNavigationBarSettings { }
     public class WizardLocalization { public string Next { get; set; } public string Previous { get; set; } public string Finish { get; set; } public string Cancel { get; set; } }
     public class RadWizard : RadWebControl
     {
@@ -421,11 +352,8 @@ namespace Telerik.Web.UI
         public int ActiveStepIndex { get; set; }
         public RadWizardStep ActiveStep => ActiveStepIndex >= 0 && ActiveStepIndex < WizardSteps.Count ? WizardSteps[ActiveStepIndex] : null;
         public bool DisplayCancelButton { get; set; }
-        public bool DisplayNavigationBar { get; set; } = true;
-        public bool DisplayNavigationButtons { get; set; } = true;
         public bool DisplayProgressBar { get; set; } = true;
         public RadWizardNavigationButtonsPosition NavigationButtonsPosition { get; set; }
-        public RadWizardNavigationBarPosition NavigationBarPosition { get; set; }
         public WizardLocalization Localization { get; } = new WizardLocalization();
         public string OnClientButtonClicking { get; set; }
         public string OnClientButtonClicked { get; set; }
@@ -452,10 +380,7 @@ namespace Telerik.Web.UI
         public int MaxWidth { get; set; }
         public int MinHeight { get; set; }
         public int MaxHeight { get; set; }
-        public bool PersistScrollPosition { get; set; }
         public string OnClientResized { get; set; }
-        public string OnClientCollapsed { get; set; }
-        public string OnClientExpanded { get; set; }
     }
     public class RadSplitBar : WebControl
     {
@@ -465,33 +390,23 @@ namespace Telerik.Web.UI
     public class RadSplitter : RadWebControl
     {
         public Orientation Orientation { get; set; }
-        public bool LiveResize { get; set; }
-        public bool ResizeWithBrowserWindow { get; set; }
-        public bool ResizeWithParentPane { get; set; } = true;
-        public bool FullScreenMode { get; set; }
         public bool VisibleDuringInit { get; set; } = true;
-        public int BorderSize { get; set; }
         public int PanesBorderSize { get; set; }
-        public int SplitBarsSize { get; set; }
         public SplitterResizeMode ResizeMode { get; set; }
-        public string OnClientLoaded { get; set; }
         public string OnClientResized { get; set; }
         public RadPane GetPaneById(string id) => FindControl(id) as RadPane;
     }
-    public enum SplitterSlideDirection { Right, Left, Top, Bottom }
+    public class RadSlidingZone : WebControl { public bool ClickToOpen { get; set; } public string DockedPaneId { get; set; } }
 
     // Page layout (responsive grid)
-    public class RadPageLayout : RadWebControl { public List<LayoutRow> Rows { get; } = new List<LayoutRow>(); public GridType GridType { get; set; } public bool ShowGrid { get; set; } }
+    public class RadPageLayout : RadWebControl { public List<LayoutRow> Rows { get; } = new List<LayoutRow>(); public GridType GridType { get; set; } }
     public enum GridType { Fluid, Fixed }
     public class LayoutRow : WebControl { public LayoutRow() : base(HtmlTextWriterTag.Div) { } public List<LayoutColumn> Columns { get; } = new List<LayoutColumn>(); public RowType RowType { get; set; } public ITemplate Content { get; set; } }
+    public class RadSlidingPane : RadPane { public string Title { get; set; } public bool EnableResize { get; set; } = true; public string IconUrl { get; set; } public string DockText { get; set; } }
     public enum RowType { Generic, Row, Container }
     public class LayoutColumn : WebControl
     {
         public LayoutColumn() : base(HtmlTextWriterTag.Div) { }
-        public int Span { get; set; } public int SpanXs { get; set; } public int SpanSm { get; set; } public int SpanMd { get; set; } public int SpanLg { get; set; } public int SpanXl { get; set; }
-        public int Offset { get; set; } public int OffsetXs { get; set; } public int OffsetSm { get; set; } public int OffsetMd { get; set; } public int OffsetLg { get; set; } public int OffsetXl { get; set; }
-        public bool HiddenXs { get; set; } public bool HiddenSm { get; set; } public bool HiddenMd { get; set; } public bool HiddenLg { get; set; } public bool HiddenXl { get; set; }
-        public int Push { get; set; } public int Pull { get; set; }
-    }
+        public int Span { get; set; }         public int Offset { get; set; }         public int Push { get; set; }     }
     public class CompositeLayoutColumn : LayoutColumn { public List<LayoutRow> Rows { get; } = new List<LayoutRow>(); public ITemplate Content { get; set; } }
 }

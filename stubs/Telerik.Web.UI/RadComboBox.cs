@@ -15,7 +15,7 @@ namespace Telerik.Web.UI
     public enum RadComboBoxExpandDirection { Down, Up }
 
     /// <summary>A drop-down list: renders as a plain select.</summary>
-    public class RadComboBox : RadDataBoundControl, IPostBackDataHandler
+    public class RadComboBox : ControlItemContainer, IPostBackDataHandler
     {
         private readonly RadComboBoxItemCollection items = new RadComboBoxItemCollection();
         private string text;
@@ -36,6 +36,11 @@ namespace Telerik.Web.UI
         public string Value { get { return SelectedValue; } set { SelectedValue = value; } }
         public IList<RadComboBoxItem> CheckedItems => items.Where(i => i.Checked).ToList();
         public string EmptyMessage { get; set; }
+        public string LoadingMessage { get; set; }
+        public int MaxLength { get; set; }
+        public bool EnableScreenBoundaryDetection { get; set; } = true;
+        public string AutoCompleteSeparator { get; set; }
+        public Control Header { get; } = new Panel();
         public bool AllowCustomText { get; set; }
         public RadComboBoxFilter Filter { get; set; }
         public bool MarkFirstMatch { get; set; }
@@ -44,34 +49,21 @@ namespace Telerik.Web.UI
         public bool EnableCheckAllItemsCheckBox { get; set; }
         public RadComboBoxCheckedItemsTexts CheckedItemsTexts { get; set; }
         public bool EnableLoadOnDemand { get; set; }
-        public bool EnableAutomaticLoadOnDemand { get; set; }
-        public bool EnableVirtualScrolling { get; set; }
         public bool ShowMoreResultsBox { get; set; }
-        public int ItemsPerRequest { get; set; }
         public bool AutoPostBack { get; set; }
-        public bool CausesValidation { get; set; }
         public string ValidationGroup { get; set; }
         public Unit DropDownWidth { get; set; }
         public Unit DropDownHeight { get; set; }
         public Unit MaxHeight { get; set; }
         public RadComboBoxDropDownAutoWidth DropDownAutoWidth { get; set; }
         public RadComboBoxSort Sort { get; set; }
-        public bool SortCaseSensitive { get; set; }
         public bool EnableTextSelection { get; set; }
-        public bool ShowToggleImage { get; set; } = true;
-        public bool ShowDropDownOnTextboxClick { get; set; } = true;
         public bool AppendDataBoundItems { get; set; }
-        public bool IsCaseSensitive { get; set; }
-        public bool OpenDropDownOnLoad { get; set; }
-        public bool MarkFirstMatchAllowCustom { get; set; }
         public int ZIndex { get; set; }
         public int MinFilterLength { get; set; }
-        public int ItemRequestTimeout { get; set; }
         public string Label { get; set; }
-        public string InputCssClass { get; set; }
         public string DropDownCssClass { get; set; }
         public string DataTextFormatString { get; set; }
-        public string WebServiceSettingsPath { get; set; }
         public RadComboBoxExpandDirection ExpandDirection { get; set; }
         public ITemplate ItemTemplate { get; set; }
         public ITemplate HeaderTemplate { get; set; }
@@ -82,25 +74,16 @@ namespace Telerik.Web.UI
         public string OnClientSelectedIndexChanged { get; set; }
         public string OnClientSelectedIndexChanging { get; set; }
         public string OnClientDropDownOpening { get; set; }
-        public string OnClientDropDownOpened { get; set; }
-        public string OnClientDropDownClosed { get; set; }
         public string OnClientDropDownClosing { get; set; }
         public string OnClientItemsRequesting { get; set; }
-        public string OnClientItemsRequested { get; set; }
         public string OnClientItemChecked { get; set; }
         public string OnClientKeyPressing { get; set; }
-        public string OnClientTextChange { get; set; }
         public string OnClientBlur { get; set; }
-        public string OnClientFocus { get; set; }
-        public string OnClientItemDataBound { get; set; }
-        public string OnClientCheckAllChecked { get; set; }
         public event RadComboBoxSelectedIndexChangedEventHandler SelectedIndexChanged;
         public event RadComboBoxItemsRequestedEventHandler ItemsRequested;
         public event RadComboBoxItemEventHandler ItemDataBound;
         public event RadComboBoxItemEventHandler ItemCreated;
         public event EventHandler TextChanged;
-        public event EventHandler ItemChecked;
-        public event EventHandler CheckAllCheck;
 
         public RadComboBoxItem FindItemByValue(string value) => items.FindItemByValue(value);
         public RadComboBoxItem FindItemByValue(string value, bool ignoreCase) => items.FindItemByValue(value, ignoreCase);
@@ -112,6 +95,12 @@ namespace Telerik.Web.UI
         public void ClearCheckedItems() { foreach (var i in items) i.Checked = false; }
         public IList<RadComboBoxItem> GetCheckedItems() => CheckedItems;
         public void SortItems() { items.SortItems(); }
+        /// <summary>Adds the items an XML file lists (Items/Item elements with Text and Value attributes).</summary>
+        public void LoadContentFile(string contentFile)
+        {
+            var doc = System.Xml.Linq.XDocument.Load(System.Web.HttpContext.Current != null ? System.Web.HttpContext.Current.Server.MapPath(contentFile) : contentFile);
+            foreach (var e in doc.Descendants("Item")) items.Add(new RadComboBoxItem((string)e.Attribute("Text"), (string)e.Attribute("Value") ?? (string)e.Attribute("Text")));
+        }
         public void SortItems(IComparer<RadComboBoxItem> comparer) { items.Sort(comparer); }
 
         protected override void BindItems(IEnumerable data)
@@ -124,6 +113,24 @@ namespace Telerik.Web.UI
                 items.Add(item);
                 ItemDataBound?.Invoke(this, new RadComboBoxItemEventArgs(item));
             }
+        }
+
+        /// <summary>The items are kept in view state as text, value and selected flag.</summary>
+        protected override object SaveViewState()
+        {
+            var flat = new List<string>();
+            foreach (var i in items) { flat.Add(i.Text); flat.Add(i.Value); flat.Add(i.Selected ? "1" : "0"); }
+            return new Pair(base.SaveViewState(), flat.ToArray());
+        }
+
+        protected override void LoadViewState(object savedState)
+        {
+            var pair = savedState as Pair;
+            if (pair == null) { base.LoadViewState(savedState); return; }
+            base.LoadViewState(pair.First);
+            var flat = (string[])pair.Second;
+            items.Clear();
+            for (int i = 0; i + 2 < flat.Length; i += 3) items.Add(new RadComboBoxItem(flat[i], flat[i + 1]) { Selected = flat[i + 2] == "1" });
         }
 
         protected override HtmlTextWriterTag TagKey => HtmlTextWriterTag.Select;
@@ -171,16 +178,17 @@ namespace Telerik.Web.UI
         public bool Checkable { get; set; } = true;
         public bool IsSeparator { get; set; }
         public string DisabledImageUrl { get; set; }
-        public RadComboBox ComboBoxParent => Parent as RadComboBox;
     }
 
     public class RadComboBoxItemCollection : ItemList<RadComboBoxItem>
     {
+        public void Add(string text) { Add(new RadComboBoxItem(text)); }
+        public void Insert(int index, string text) { Insert(index, new RadComboBoxItem(text)); }
         public void SortItems() { Sort((a, b) => string.Compare(a.Text, b.Text, StringComparison.CurrentCulture)); }
     }
 
-    public class WebServiceSettings { public string Path { get; set; } public string Method { get; set; } public bool UseHttpGet { get; set; } }
-    public class ComboBoxLocalization { public string AllItemsCheckedString { get; set; } public string CheckAllString { get; set; } public string ItemsCheckedString { get; set; } public string NoMatches { get; set; } public string ShowMoreFormatString { get; set; } }
+    public class WebServiceSettings { public string Path { get; set; } public string Method { get; set; } }
+    public class ComboBoxLocalization { public string AllItemsCheckedString { get; set; } }
 
     public class RadComboBoxSelectedIndexChangedEventArgs : EventArgs
     {
@@ -196,7 +204,6 @@ namespace Telerik.Web.UI
     {
         public string Text { get; set; }
         public int NumberOfItems { get; set; }
-        public bool EndOfItems { get; set; }
         public string Message { get; set; }
         public IDictionary<string, object> Context { get; } = new Dictionary<string, object>();
     }
@@ -220,19 +227,15 @@ namespace Telerik.Web.UI
         public RadAutoCompleteFilter Filter { get; set; }
         public bool AllowCustomEntry { get; set; }
         public bool AutoPostBack { get; set; }
-        public bool HighlightFirstMatch { get; set; }
         public int MinFilterLength { get; set; }
         public int MaxResultCount { get; set; }
         public Unit DropDownWidth { get; set; }
         public Unit DropDownHeight { get; set; }
-        public bool EnableClientFiltering { get; set; }
         public ITemplate DropDownItemTemplate { get; set; }
         public WebServiceSettings WebServiceSettings { get; } = new WebServiceSettings();
         public string OnClientEntryAdded { get; set; }
-        public string OnClientEntryAdding { get; set; }
+        public string OnClientEntryRemoving { get; set; }
         public string OnClientEntryRemoved { get; set; }
-        public string OnClientRequesting { get; set; }
-        public string OnClientDropDownItemDataBound { get; set; }
         public event AutoCompleteEntryEventHandler EntryAdded;
         public event AutoCompleteEntryEventHandler EntryRemoved;
         public event AutoCompleteBoxDataSourceSelectEventHandler DataSourceSelect;
@@ -256,6 +259,19 @@ namespace Telerik.Web.UI
     public delegate void AutoCompleteEntryEventHandler(object sender, AutoCompleteEntryEventArgs e);
     public class AutoCompleteBoxDataSourceSelectEventArgs : EventArgs { public string FilterString { get; set; } public object DataSource { get; set; } }
     public delegate void AutoCompleteBoxDataSourceSelectEventHandler(object sender, AutoCompleteBoxDataSourceSelectEventArgs e);
-    public class AutoCompleteBoxData { public string Text { get; set; } public IDictionary<string, object> Context { get; set; } }
+    public class AutoCompleteBoxData { public string Text { get; set; } public IDictionary<string, object> Context { get; set; } public AutoCompleteBoxItemData[] Items { get; set; } }
     public class AutoCompleteBoxItemData { public string Text { get; set; } public string Value { get; set; } public bool Enabled { get; set; } = true; public IDictionary<string, object> Attributes { get; set; } = new Dictionary<string, object>(); }
+}
+
+namespace Telerik.Web.UI.AutoCompleteBox
+{
+    /// <summary>The container a drop-down item template of the auto-complete box is instantiated in.</summary>
+    public class DropDownItem : System.Web.UI.Control, System.Web.UI.INamingContainer, System.Web.UI.IDataItemContainer
+    {
+        public object DataItem { get; set; }
+        public int DataItemIndex { get; set; }
+        public int DisplayIndex { get; set; }
+        public string Text { get; set; }
+        public string Value { get; set; }
+    }
 }

@@ -10,13 +10,11 @@ namespace Telerik.Web.UI
     public enum WindowBehaviors { None = 0, Resize = 1, Minimize = 2, Close = 4, Pin = 8, Maximize = 16, Move = 32, Reload = 64, Default = 127 }
     [Flags]
     public enum WindowAnimation { None = 0, Resize = 1, Fade = 2, Slide = 4, FlyIn = 8 }
-    public enum WindowAutoSizeBehaviors { Default = 0, Width = 1, WidthProportional = 2, Height = 4, HeightProportional = 8 }
     public enum ToolTipPosition { TopLeft, TopCenter, TopRight, MiddleLeft, Center, MiddleRight, BottomLeft, BottomCenter, BottomRight }
     public enum ToolTipShowEvent { OnMouseOver, OnClick, OnRightClick, OnFocus, FromCode }
     public enum ToolTipHideEvent { Default, LeaveToolTip, ManualClose, LeaveTargetAndToolTip, FromCode }
     public enum ToolTipRelativeDisplay { Mouse, Element, BrowserWindow }
     public enum ToolTipAnimation { None, Resize, Fade, Slide, FlyIn }
-    public enum ToolTipScrolling { Auto, None, X, Y, Both, Default }
     public enum NotificationPosition { TopLeft, TopCenter, TopRight, MiddleLeft, Center, MiddleRight, BottomLeft, BottomCenter, BottomRight }
     public enum NotificationAnimation { None, Resize, Fade, Slide, FlyIn }
 
@@ -29,19 +27,14 @@ namespace Telerik.Web.UI
         public bool VisibleStatusbar { get; set; } = true;
         public bool VisibleTitlebar { get; set; } = true;
         public bool Modal { get; set; }
-        public bool DestroyOnClose { get; set; }
         public bool ReloadOnShow { get; set; }
         public bool ShowContentDuringLoad { get; set; } = true;
         public bool KeepInScreenBounds { get; set; }
         public bool AutoSize { get; set; }
-        public bool PreserveClientState { get; set; }
         public bool CenterIfModal { get; set; } = true;
-        public bool ShowOnTopWhenMaximized { get; set; } = true;
         public string IconUrl { get; set; }
-        public string OpenerElementID { get; set; }
-        public string OffsetElementID { get; set; }
-        public string InitialBehaviors { get; set; }
-        public string IconCssClass { get; set; }
+        public string RestrictionZoneID { get; set; }
+        public bool EnableShadow { get; set; }
         public Unit Left { get; set; }
         public Unit Top { get; set; }
         public Unit MinWidth { get; set; }
@@ -51,18 +44,15 @@ namespace Telerik.Web.UI
         public WindowBehaviors Behaviors { get; set; } = WindowBehaviors.Default;
         public WindowAnimation Animation { get; set; }
         public int AnimationDuration { get; set; }
-        public WindowAutoSizeBehaviors AutoSizeBehaviors { get; set; }
         public string OnClientClose { get; set; }
         public string OnClientShow { get; set; }
         public string OnClientPageLoad { get; set; }
-        public string OnClientBeforeClose { get; set; }
         public string OnClientBeforeShow { get; set; }
-        public string OnClientActivate { get; set; }
-        public string OnClientResizeEnd { get; set; }
         public string OnClientDragEnd { get; set; }
         public string OnClientCommand { get; set; }
-        public string OnClientAutoSizeEnd { get; set; }
         public string Localization { get; set; }
+        /// <summary>A window not opened on load stays hidden until script opens it.</summary>
+        protected override void AddAttributesToRender(HtmlTextWriter writer) { if (!VisibleOnPageLoad) writer.AddStyleAttribute(HtmlTextWriterStyle.Display, "none"); base.AddAttributesToRender(writer); }
     }
 
     public class RadWindow : RadWindowBase
@@ -81,11 +71,6 @@ namespace Telerik.Web.UI
     public class RadWindowManager : RadWindowBase
     {
         public WindowCollection Windows { get; } = new WindowCollection();
-        public ITemplate AlertTemplate { get; set; }
-        public ITemplate ConfirmTemplate { get; set; }
-        public ITemplate PromptTemplate { get; set; }
-        public bool EnableShadow { get; set; }
-        public bool UseClassicWindows { get; set; }
         public void RadAlert(string text, int? width, int? height, string title, string callBackFn) { }
         public void RadAlert(string text, int? width, int? height, string title, string callBackFn, string imageUrl) { }
         public void RadConfirm(string text, string callBackFn, int? width, int? height, Control callerObj, string title) { }
@@ -105,10 +90,8 @@ namespace Telerik.Web.UI
         public ToolTipHideEvent HideEvent { get; set; }
         public ToolTipRelativeDisplay RelativeTo { get; set; }
         public ToolTipAnimation Animation { get; set; }
-        public ToolTipScrolling ContentScrolling { get; set; }
         public int AutoCloseDelay { get; set; }
         public int ShowDelay { get; set; }
-        public int HideDelay { get; set; }
         public int AnimationDuration { get; set; }
         public int OffsetX { get; set; }
         public int OffsetY { get; set; }
@@ -118,17 +101,11 @@ namespace Telerik.Web.UI
         public bool ShowCallout { get; set; } = true;
         public bool VisibleOnPageLoad { get; set; }
         public bool EnableShadow { get; set; }
-        public bool MouseTrailing { get; set; }
-        public bool RenderInPageRoot { get; set; }
         public bool KeepInScreenBounds { get; set; }
         public string ManualCloseButtonText { get; set; }
         public string OnClientShow { get; set; }
         public string OnClientBeforeShow { get; set; }
-        public string OnClientHide { get; set; }
-        public string OnClientBeforeHide { get; set; }
-        public string OnClientRequestStart { get; set; }
-        public string OnClientResponseEnd { get; set; }
-        public string OnClientResponseError { get; set; }
+        protected override void AddAttributesToRender(HtmlTextWriter writer) { if (!VisibleOnPageLoad) writer.AddStyleAttribute(HtmlTextWriterStyle.Display, "none"); base.AddAttributesToRender(writer); }
     }
 
     public class RadToolTip : RadToolTipBase
@@ -156,10 +133,6 @@ namespace Telerik.Web.UI
     public class RadToolTipManager : RadToolTipBase
     {
         public ToolTipTargetControlCollection TargetControls { get; } = new ToolTipTargetControlCollection();
-        public bool AutoTooltipify { get; set; }
-        public string ToolTipZoneID { get; set; }
-        public bool EnableDataCaching { get; set; }
-        public ControlCollection UpdatePanelControls => Controls;
         public ToolTipWebServiceSettings WebServiceSettings { get; } = new ToolTipWebServiceSettings();
         public event ToolTipUpdateEventHandler AjaxUpdate;
     }
@@ -180,15 +153,10 @@ namespace Telerik.Web.UI
         public string TitleIcon { get; set; }
         public string ContentIcon { get; set; }
         public bool VisibleOnPageLoad { get; set; }
-        public bool ShowCloseButton { get; set; } = true;
-        public bool AutoCloseDelayPaused { get; set; }
         public bool EnableRoundedCorners { get; set; }
         public bool EnableShadow { get; set; }
-        public bool KeepOnMouseOver { get; set; } = true;
         public bool Pinned { get; set; } = true;
-        public bool ShowTitleMenu { get; set; }
         public int AutoCloseDelay { get; set; } = 3000;
-        public int UpdateInterval { get; set; }
         public int AnimationDuration { get; set; }
         public int OffsetX { get; set; }
         public int OffsetY { get; set; }
@@ -198,7 +166,6 @@ namespace Telerik.Web.UI
         public ITemplate ContentTemplate { get; set; }
         public string OnClientShowing { get; set; }
         public string OnClientShown { get; set; }
-        public string OnClientHidden { get; set; }
         public string OnClientHiding { get; set; }
         public string OnClientUpdated { get; set; }
         public void Show() { VisibleOnPageLoad = true; }

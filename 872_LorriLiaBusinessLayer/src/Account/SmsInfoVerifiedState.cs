@@ -11,6 +11,8 @@ namespace LorriLia.BusinessLayer.Account
 		VERIFIED = 0,
 		NOTSENT = 1,
 		SENT = 2,
+		// Other names of the states above: no code was sent, or it was sent and not yet confirmed.
+		Verified = VERIFIED, NotFound = NOTSENT, NotVerified = SENT
 	}
 
 }

@@ -14,7 +14,8 @@ namespace LorriLia.BusinessLayer.Desktop
         {
             Success = 0,
             TransactionFailed = -1,
-			ShareExists = -2
+			ShareExists = -2,
+            DocumentDeleted = Success
         }
 		#endregion
 		#region Document Insert Status
@@ -35,7 +36,15 @@ namespace LorriLia.BusinessLayer.Desktop
             InvalidCharactersInFileName = -7,
             MovedOrCopiedFileInSameFolder = -8,
             NoWritePermission = -9,
-            FolderExistsPermissionOk = -10
+            FolderExistsPermissionOk = -10,
+            /// <summary>The name is a folder's.</summary>
+            IsFolder = -11,
+            // Other names of the codes above.
+            UploadSizeLimit = Failure, FileSizeOutOfRange = NoSpaceAvailable, FileNameNotAvailable = FileExistsPermissionOk,
+            AccessDenied = FileExistsNoPermission, DocumentExistAdminCheck = FileExistsNoPermission,
+            ShareFileConflict = FileExistsAndShared, FileLockConflict = FileLocked, FileValidationFailed = InvalidCharactersInFileName,
+            InvalidFileName = InvalidCharactersInFileName, FolderDestinationSame = MovedOrCopiedFileInSameFolder,
+            NoDocumentPermission = NoWritePermission, FolderNameNotAvailable = FolderExistsPermissionOk
         }
 
         /// <summary>
@@ -57,7 +66,8 @@ namespace LorriLia.BusinessLayer.Desktop
             Success = 0,
             Failure = -1,
             AlreadyExists = -2,
-            FileNotFound = -3
+            FileNotFound = -3,
+            ProcessingError = Failure, OldDocumentNotFound = FileNotFound
         }
 		#endregion
 #region Delete Folder

@@ -36,5 +36,9 @@ namespace LorriLia.BusinessLayer.Extranet
         public string ExtranetUrl { get; set; } = string.Empty;
         public bool AllowOnlineRegistration { get; set; } = false;
         public string LogoUrl { get; set; } = string.Empty;
+        public bool AddToContacts { get; set; }
+        public string HeaderHtml { get; set; } = string.Empty;
+        public string FooterHtml { get; set; } = string.Empty;
+        public string Theme { get; set; } = string.Empty;
     }
 }

@@ -6,22 +6,52 @@ using LorriLia.Utils;
 namespace LorriLia.BusinessLayer.Framework
 {
     /// <summary>
-    /// The modules (applications) of LorriLia. A module's number is its id in page addresses (mid)
-    /// and in the licensed application list of the organization.
+    /// The modules (applications) of LorriLia. A module's number is its id in the stored profiles,
+    /// workflows, rules and licensed application list of the organization, and the appId of pages.
     /// </summary>
     public static partial class Constants
     {
+        /// <summary>
+        /// Numbers as the callers use them: profile rows (0 general, 1 calendar, 5 tracker, 7 expense,
+        /// 8 timesheet, 9 bulletin board, 10 documents, 19 email, 20 tasks, 22/24/27/28/33 CRM, 30 punch
+        /// clock, 998 settings), workflows (7, 8, 32) and the pages' SetFramework ids. Notes, Photos,
+        /// HomePage, Newsfeed, CallLog, CustomMessage, EditorTemplate and Monitor have no number in
+        /// the callers: they take free ones. Later names with a number already taken are other
+        /// names of the same module.
+        /// </summary>
         public enum ApplicationType
         {
-            None = 0, AddressBook = 1, ContactManager = 2, Calendar = 3, DocumentManagement = 4,
-            Alerts = 5, Email = 6, ExpenseReport = 7, Timesheet = 8, Notes = 9, Tracker = 10,
-            AccountManager = 11, Opportunities = 12, Announcements = 13, Campaigns = 14, Polls = 15,
-            Competitor = 16, HomePage = 17, Member = 18, BulletinBoard = 19, Tasks = 20, Photos = 21,
-            CallLog = 22, PunchClock = 23, Newsfeed = 24, CustomMessage = 25, GroupBookmark = 26,
-            Setup = 27, EditorTemplate = 28, Projects = 29, CustomerPortal = 30, Invoices = 31,
-            TimeOff = 32, Monitor = 33
+            None = -1, Org = 0, Calendar = 1, Notes = 2, GroupBookmark = 3, Tracker = 5, Photos = 6,
+            ExpenseReport = 7, Timesheet = 8, BulletinBoard = 9, DocumentManagement = 10, Newsfeed = 11,
+            CallLog = 12, Member = 13, HomePage = 14, Alerts = 15, Polls = 16, CustomMessage = 17,
+            Announcements = 18, Email = 19, Tasks = 20, EditorTemplate = 21, ContactManager = 22,
+            CustomerPortal = 23, AccountManager = 24, Monitor = 25, AddressBook = 26, Campaigns = 27,
+            Opportunities = 28, Projects = 29, PunchClock = 30, Invoices = 31, TimeOff = 32,
+            Competitor = 33, Setup = 998,
+            General = Org, TimedEvent = Calendar, Note = Notes, NOTE = Notes, NOTES = Notes, PostIt = Notes,
+            Issue = Tracker, Issues = Tracker, ISSUE_TRACKER = Tracker, ISSUEMASTERVTS = Tracker,
+            Photoalbum = Photos, Expense = ExpenseReport, Expenses = ExpenseReport, EXPENSE = ExpenseReport,
+            Timesheets = Timesheet, TimeSheet = Timesheet, TIMESHEET = Timesheet, TIMESHEETS = Timesheet,
+            EmpTimesheet = Timesheet, TimeAttendance = Timesheet, BulletinB = BulletinBoard,
+            Discussion = BulletinBoard, Document = DocumentManagement, Documents = DocumentManagement,
+            User = Member, Users = Member, Announcement = Announcements, Poll = Polls, Mail = Email,
+            Task = Tasks, TASKMANAGER = Tasks, ToDo = Tasks, Contact = ContactManager,
+            Contacts = ContactManager, ContactPeople = ContactManager, CRMContacts = ContactManager,
+            Account = AccountManager, Accounts = AccountManager, Campaign = Campaigns,
+            Opportunity = Opportunities, Project = Projects, PROJECTS = Projects, Invoice = Invoices,
+            Timeoff = TimeOff, TimeOffAdmin = TimeOff, Scheduler = TimeOff, Competitors = Competitor,
+            Settings = Setup, SETTINGS = Setup, GENERAL = Org, Unknown = None, NoApp = None, TeamCalendar = Calendar,
+            Events = Calendar, NoteBook = Notes, ISSUETRACKER = Tracker, IssueTracker = Tracker, PHOTO = Photos,
+            PHOTOGALLERY = Photos, e_Expense = ExpenseReport, TimeSheets = Timesheet, TS = Timesheet,
+            TimeSheetMobile = Timesheet, BB = BulletinBoard, FileManager = DocumentManagement, Call = CallLog,
+            HOMEPAGE = HomePage, MyLorriLiaHomepage = HomePage, Bookmark = GroupBookmark, NewMail = Email,
+            ContactManagement = ContactManager, ContactsManagement = ContactManager, Contact_Management = ContactManager,
+            ExtranetSite = CustomerPortal, CrmAccount = AccountManager, CRM_ACCOUNTS = AccountManager,
+            AccountsManagement = AccountManager, Account_Management = AccountManager, ADDRESS_BOOK = AddressBook,
+            CAMPAIGN = Campaigns, OPPORTUNITY = Opportunities, CrmOpportunity = Opportunities,
+            CRM_OPPORTUNITIES = Opportunities, OpportunitiesManagement = Opportunities, INVOICER = Invoices,
+            TimeOffRequest = TimeOff, Toff = TimeOff, CRM_COMPETITOR = Competitor
         }
-
         /// <summary>
         /// The modules the current organization may use.
         /// </summary>
@@ -37,7 +67,7 @@ namespace LorriLia.BusinessLayer.Framework
         {
             var all = new ArrayList();
             foreach (ApplicationType app in Enum.GetValues(typeof(ApplicationType)))
-                if (app != ApplicationType.None) all.Add(app);
+                if (app != ApplicationType.None && !all.Contains(app)) all.Add(app);
             return all;
         }
 
@@ -46,7 +76,25 @@ namespace LorriLia.BusinessLayer.Framework
         /// </summary>
         public static string GetName(ApplicationType applicationType)
         {
-            return new OCResources()[Regex.Replace(applicationType.ToString(), "(\\B[A-Z])", " $1")];
+            return new OCResources()[Regex.Replace(ModuleName(applicationType), "(\\B[A-Z])", " $1")];
+        }
+
+        /// <summary>
+        /// A module's first name (its other names stand after it), or its number when it has none.
+        /// </summary>
+        public static string ModuleName(ApplicationType applicationType)
+        {
+            return FirstName(applicationType);
+        }
+
+        /// <summary>
+        /// The first name of an enum value declared under several names; its number when it has none.
+        /// </summary>
+        internal static string FirstName(Enum value)
+        {
+            foreach (var f in value.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+                if (f.GetValue(null).Equals(value)) return f.Name;
+            return Convert.ToInt32(value).ToString();
         }
     }
 }

@@ -41,6 +41,8 @@ namespace LorriLia.BusinessLayer.Integration
         /// </summary>
         public static Twilio FromJson(string json) => JsonConvert.DeserializeObject<Twilio>(json, Converter.Settings);
 
+        public string ToJson() => JsonConvert.SerializeObject(this, Converter.Settings);
+
         /// <summary>
         /// Determines whether this instance is valid.
         /// </summary>

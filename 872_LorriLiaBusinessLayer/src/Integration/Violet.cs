@@ -44,7 +44,8 @@ namespace LorriLia.BusinessLayer.Integration
 		Clicked,
 		Unsubscribed,
 		Resubscribed,
-		Deferred
+		Deferred,
+		Bounce = Bounced, Delivery = Delivered
 	}
 
 	public enum SmtpSubStatus

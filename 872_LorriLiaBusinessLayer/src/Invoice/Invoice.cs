@@ -16,6 +16,11 @@ namespace LorriLia.BusinessLayer.Invoice.Helper
     public enum TransactionStatus
     {
         Success,
-        Failed
+        Failed,
+        Incomplete,
+        Pending,
+        Declined,
+        // Other names of the outcomes above.
+        Completed = Success, SUCCESS = Success, Succeed = Success, Failure = Failed, Fail = Failed
     }
 }

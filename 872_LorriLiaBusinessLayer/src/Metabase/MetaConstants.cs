@@ -54,7 +54,29 @@ namespace LorriLia.BusinessLayer.Metabase
             SqlDelete,
             SqlUpdateFixed,
             SqlUpdateUdf,
-            SqlSelectPreferred
+            SqlSelectPreferred,
+            // Other names of the types above.
+            META_SQL_TYPE_SELECT_BY_PRIMARY_KEY = SqlSelectByPk, META_SQL_TYPE_SELECT_ALL = SqlSelectAll,
+            META_SQL_TYPE_SELECT_BY_FILTER = SqlSelectByFilter, META_SQL_TYPE_SELECT_LISTS = SqlSelectLists,
+            META_SQL_TYPE_INSERT = SqlInsert, META_SQL_TYPE_DELETE = SqlDelete, META_SQL_TYPE_UPDATE_FIXED = SqlUpdateFixed,
+            META_SQL_TYPE_UPDATE_UDF = SqlUpdateUdf, META_SQL_TYPE_SELECT_PREFERRED = SqlSelectPreferred
+        }
+
+        /// <summary>
+        /// How an attribute keys its entity to another: none, its own primary key, a foreign key
+        /// or the key of its parent record.
+        /// </summary>
+        public enum MetaKeyType
+        {
+            None, Primary, Foreign, Parent
+        }
+
+        /// <summary>
+        /// The outcome of a generated SQL statement: done, or nothing to do (empty).
+        /// </summary>
+        public enum MetaSqlStatus
+        {
+            OK, EMPTY
         }
         
         public enum MetaJoinType
@@ -85,7 +107,15 @@ namespace LorriLia.BusinessLayer.Metabase
             Tq,
             Ty,
             TmAy,
-            NmAy
+            NmAy,
+            // Text and birthday functions, after the others.
+            Contains, Not, BirthIsToday, BirthIsYesterday, BirthIsWeek, BirthIsMonth, BirthIsMonthNum, BirthIsStarSign,
+            BirthIsChineseSign, NextYear,
+            // Other names of the functions above.
+            EQ = Eq, GT = Gt, LT = Lt, GE = Ge, LE = Le, NE = Ne, CONTAINS = Contains, NOT = Not,
+            BIRTHISTODAY = BirthIsToday, BIRTHISYESTERDAY = BirthIsYesterday, BIRTHISWEEK = BirthIsWeek,
+            BIRTHISMONTH = BirthIsMonth, BIRTHISMONTHNUM = BirthIsMonthNum, BIRTHISSTARSIGN = BirthIsStarSign,
+            BIRTHISCHINESESIGN = BirthIsChineseSign, NEXTYEAR = NextYear
         }
         
         public enum FilterGroupByType
@@ -120,6 +150,21 @@ namespace LorriLia.BusinessLayer.Metabase
             CalculatedField,
             ParentChildList,
             MultiSelectList,
+            Percent,
+            Time,
+            Image,
+            Status,
+            MeetingStaus,
+            OwnerName,
+            FullName,
+            MyContacts,
+            LinkFromUser,
+            EmbeddedText,
+            EmbeddedList,
+            EmbeddedLookStatic,
+            EmbeddedLookDynamic,
+            ContextId,
+            DataGrid,
             /// <summary>
             /// MetaTypeLength sits after the last real type, so it equals the count of the members
             /// before it; new types must go above it to keep that true.
@@ -128,7 +173,16 @@ namespace LorriLia.BusinessLayer.Metabase
             /// <summary>
             /// Set apart at 101 so it stays clear of the counted types above.
             /// </summary>
-            UnknownType = 101
+            UnknownType = 101,
+            // Other names of the types above.
+            NONE = None, DefaultList = List, DateAndTimeZ = DateTime, Integer = Number, Decimal = Float,
+            Id = Identifier, Money = Currency, Lookup = ListLookup, LOOKUP = ListLookup, ListWithColor = PickList,
+            MultipleLineText = LongText, MultiLineTextWithLineDifference = HugeText, LinkToUser = UserList,
+            Owner = OwnerList, LinkToAccount = AccountList, TAG = Tag, CALCULATEDFIELD = CalculatedField,
+            CASCADINGLIST = ParentChildList, MULTILIST = MultiSelectList, DATAGRID = DataGrid,
+            YesNo = Boolean, UserLookUp = UserList, AccountLookUp = AccountList,
+            DATE = Date, DATETIME = DateTime, EMAIL = Email, INTEGER = Number, FLOAT = Float, TEXT = Text, PICKLIST = PickList,
+            HYPERLINK = Hyperlink, CURRENCY = Currency, Tags = Tag, MultiSelect = MultiSelectList, MULTISELECTLIST = MultiSelectList
         }
         
         public enum MetaBasicType
@@ -143,7 +197,11 @@ namespace LorriLia.BusinessLayer.Metabase
             Ids,
             Tag,
             CalculatedField,
-            ParentChildList
+            ParentChildList,
+            // Lookup lists and questions, after the others.
+            Lookup, LookupList, Question,
+            // Other names of the types above.
+            LIST = List, Cascading = ParentChildList, Money = Float, YesNo = Boolean
         }
         
         public enum DateInterval
@@ -162,7 +220,16 @@ namespace LorriLia.BusinessLayer.Metabase
             ThisQuarter,
             ThisYear,
             ThisMonthAnyYear,
-            NextMonthAnyYear
+            NextMonthAnyYear,
+            // The coming week and month, after the others.
+            NextWeek, NextMonth,
+            // Other names of the intervals above.
+            NONE = None, TODAY = Today, YESTERDAY = Yesterday, LASTWEEK = LastWeek, LASTMONTH = LastMonth,
+            LASTQUARTER = LastQuarter, LASTYEAR = LastYear, THISWEEK = ThisWeek, THISMONTH = ThisMonth,
+            THISQUARTER = ThisQuarter, THISYEAR = ThisYear, NEXTWEEK = NextWeek, NEXTMONTH = NextMonth,
+            BIRTHISTHISMONTH = ThisMonthAnyYear, BIRTHISNEXTMONTH = NextMonthAnyYear,
+            Last_Year = LastYear, Last_Month = LastMonth, This_WEEK = ThisWeek, This_Month = ThisMonth,
+            This_Quarter = ThisQuarter, This_Year = ThisYear
         }
 
         public enum FilterAttributeOrder
@@ -200,7 +267,16 @@ namespace LorriLia.BusinessLayer.Metabase
             Tag,
             Competitor,
             Notebook,
-            CallLog
+            CallLog,
+            // Contact groups, members and dashboards, after the others.
+            ContactGroup, User, Dashboard,
+            // Other names of the entities above.
+            CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,
+            CampaignMeta = CampaignInfo, Case = TrackerCase, Issue = TrackerCase, Tracker = TrackerCase,
+            Unknown = None, Invalid = None, Contacts = Contact, MetaContact = Contact, ACCOUNT = Account, MetaAccount = Account,
+            OPPORTUNITY = Opportunity, CAMPAIGN = CampaignInfo, CONPETITOR = Competitor, MetaTask = Task, MetaEvent = Appointment,
+            Accounts = Account, account = Account, CrmAccount = Account, Opportunities = Opportunity, Notes = Note,
+            DOCUMENT = Document, Cases = TrackerCase, Call = CallLog
         }
 
         public enum MetaHistoryState

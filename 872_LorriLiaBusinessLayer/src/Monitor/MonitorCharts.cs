@@ -10,7 +10,8 @@ namespace LorriLia.BusinessLayer.Monitor
             Minutes = 0,
             Hours = 1,
             Days = 2,
-            Month = 3
+            Month = 3,
+            minutes = Minutes, hours = Hours, day = Days
         }
     }
 

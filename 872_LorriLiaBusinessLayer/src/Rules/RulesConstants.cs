@@ -9,7 +9,8 @@ namespace LorriLia.BusinessLayer.Rules
         {
             Fixed = 1,
             Previous = 2,
-            Warning = 3
+            Warning = 3,
+            SetValue = Fixed, SetValuePrevious = Previous
         }
     }
 }

@@ -10,11 +10,37 @@ namespace LorriLia.BusinessLayer.Template
     public static partial class Constants
     {
         /// <summary>
+        /// The page that starts the application (it takes the page to open as ?url=).
+        /// </summary>
+        public const string ApplicationStartupProgram = "general/master.aspx";
+
+        /// <summary>LorriLia.Utils.Constants.NotAvailable, for the template code that names this class.</summary>
+        public static readonly int NotAvailable = LorriLia.Utils.Constants.NotAvailable;
+
+        /// <summary>LorriLia.Utils.Constants.GetUploadApplicationPath, for the template code that names this class.</summary>
+        public static string GetUploadApplicationPath(int userIdOrGroupId, int applicationId, int objectId)
+        {
+            return LorriLia.Utils.Constants.GetUploadApplicationPath(userIdOrGroupId, applicationId, objectId);
+        }
+
+        /// <summary>
+        /// The message of an error flag, with {0} for the user's full name and {1} for the group;
+        /// empty for none.
+        /// </summary>
+        public static string GetErrorString(ErrorFlag errorFlag)
+        {
+            var resources = new OCResources();
+            if ((errorFlag & ErrorFlag.UserDeleted) != 0) return resources["{0} is no longer a member of {1}."];
+            if ((errorFlag & ErrorFlag.IsNotActive) != 0) return resources["{0} is not active in {1}."];
+            return string.Empty;
+        }
+
+        /// <summary>
         /// The object name used in template tokens, e.g. LoginUser in {LoginUser.FullName}.
         /// </summary>
         public static string GetNameString(ItemConstants name)
         {
-            return name.ToString();
+            return LorriLia.BusinessLayer.Framework.Constants.FirstName(name);
         }
 
         /// <summary>
@@ -22,7 +48,7 @@ namespace LorriLia.BusinessLayer.Template
         /// </summary>
         public static string GetTemplateTypeName(TemplateType templateType)
         {
-            return new OCResources()[Regex.Replace(templateType.ToString(), "(\\B[A-Z])", " $1")];
+            return new OCResources()[Regex.Replace(LorriLia.BusinessLayer.Framework.Constants.FirstName(templateType), "(\\B[A-Z])", " $1")];
         }
     }
 }

@@ -19,7 +19,8 @@ namespace LorriLia.BusinessLayer.Template
         /// <summary>Mail templates.</summary>
         User= 2,
         /// <summary>Document templates.</summary>
-        Meta= 3
+        Meta= 3,
+        Campaign = 4
     }
 
     /// <summary>
@@ -32,7 +33,9 @@ namespace LorriLia.BusinessLayer.Template
         /// <summary>
         /// Bit-shifted so future flags can be combined; the next one would be 1 &lt;&lt; 1.
         /// </summary>
-        UserDeleted=1 << 0
+        UserDeleted=1 << 0,
+        IsNotActive = 1 << 1,
+        NoErrors = None
     }
 
     /// <summary>
@@ -69,7 +72,15 @@ namespace LorriLia.BusinessLayer.Template
         Project,
         Invoice,
         TimeOff,
-		Campaign=25
+		Campaign=25,
+        // The recipient's account and an event's resource, after the others.
+        RecipientAccountConstant, EventResource,
+        // Other names of the objects above.
+        User = LoginUser, CommonConstant = LorriLiaConstant, RecipientUserConstant = EmailRecipientUser, Session = Password,
+        BBForum = BulletinBoardForum, BBTopic = BulletinBoardTopic, BBReply = BulletinBoardReply, Generic = GenericObject,
+        Item = GenericObject, UserProfile = UserDetail, PollChoice = Poll, Tracker = IssueTracker,
+        ExtranetUser = CustomerPortal, CRMCalendarEvent = CustomerPortalEvent, ProjectAttributes = Project,
+        TimeOffRequest = TimeOff
     }
 
     /// <UniqueKey>Id</UniqueKey>
@@ -148,7 +159,25 @@ namespace LorriLia.BusinessLayer.Template
 		/// <summary>
 		/// Values 61 to 63 have no member; this one jumps to 64.
 		/// </summary>
-		TimeOffCancellationRejection = 64
+		TimeOffCancellationRejection = 64,
+        // Partly approved and partly rejected time off, and an invoice refund note, after the others.
+        TimeOffPartialApproval, TimeOffPartialRejection, InvoiceNoteRefund,
+        // Other names of the templates above.
+        Nothing = None, GroupEventCreated = NotifyNewGroupEvent, GroupEventUpdated = NotifyUpdateGroupEvent,
+        OrgCreation = CreateAnotherGroup, ApproveReject = TimeExpenseApproveReject, Submitted = TimeExpenseNotifySubmitted,
+        PasswordRequest = ExternalForgotPassword, GroupAdminGranted = GrantAdminPrivelege, GroupAdminRevoked = RevokeAdminPrivelege,
+        Template13 = InviteMemberInGroup, Template14 = InviteAlreadyRegisteredMemberInGroup, Template15 = InviteLDAPMemberInGroup,
+        MeetingExternalUserCreated = InviteNewMeetingExternalMember, MeetingInternalUserCreated = InviteNewMeetingLorriLiaMember,
+        MeetingExternalUserUpdated = UpdateMeetingExternalMember, MeetingInternalUserUpdated = UpdateMeetingLorriLiaMember,
+        Template21 = RemoveUser, MeetingAttendeesRemoved = RemoveMeeting, ForgotPassword = ResetPassword,
+        InternalForwardedTicketToUser = TrackerEmailForward, CpSendPassword = UpdateExtranetPassword,
+        ExtranetAddEditTrackingIssue = ExtranetUserIssueTrackerPublicEmail,
+        PortalIssueTrackerIssueNotification = ExtranetUserIssueTrackerSecuredEmail,
+        CustomerPortalPasswordReset = CustomerPortalResetPassword, SystemProfileBatchApprovedMail = TimeExpenseProfileChange,
+        SystemInvoiceNotePayment = InvoicePayment, InvoicePaymentNotification_48 = InvoiceAutoRecurring,
+        InvoiceNoteReceipt_49 = InvoiceNewNoteNotify, SystemInvoiceNoteRefund = InvoiceNoteRefund,
+        SystemTimeOffApprovedMail = TimeOffApproval, SystemTimeOffPartialApprovedMail = TimeOffPartialApproval,
+        SystemTimeOffPartialRejectedMail = TimeOffPartialRejection, Template59 = GoogleUserAddingNotification, TimeOffRequestSentInfo = NewTimeOffRequest
     }
 
     public enum TemplateType : int
@@ -187,6 +216,21 @@ namespace LorriLia.BusinessLayer.Template
 		CampaignMail,
         Project,
         Invoice,
-        TimeOff
+        TimeOff,
+        // Other names of the types above.
+        EVENT = CalendarEvent, Event = CalendarEvent, INTRANET_ANNOUNCEMENT = Announcement, GROUP = Group,
+        GroupEmail = Group, ForgotPassword = Password, BULLETIN_BOARD_FORUM = BulletinBoardForum,
+        BULLETIN_BOARD_TOPIC = BulletinBoardTopic, OBJECT_AURM = GenericObject, Generic = GenericObject,
+        BULLETIN_BOARD_TOPIC_REPLY = BulletinBoardReply, TIME_AND_EXPENSE = TimeAndExpenses,
+        TimeExpenseAndTimeoffNotification = TimeAndExpenses, ISSUE_TRACKER = IssueTracker, NewAdmin = AddMember,
+        ExtranetAdminUser = ExtranetAdmin, ExtranetIssueTracker = ExtranetUsersTracker,
+        ExtranetCalendarRequest = ExtranetRequestCalendarEvent, EXTRANET_PUBLIC_USER = ExtranetPublicInformation,
+        ExtranetPasswordViaSystemEmail = CustomerPortalPassword, CAMPAIGN = CampaignMail, PROJECT = Project,
+        INVOICE = Invoice, TIMEOFF = TimeOff,
+        /// <summary>
+        /// The kind of an invoice's template, kept in the same column type: 1 received (standard)
+        /// invoices, 2 recurring, 3 quotations.
+        /// </summary>
+        ReceivedInvoice = 1
     }
 }

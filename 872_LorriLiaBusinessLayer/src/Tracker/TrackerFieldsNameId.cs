@@ -23,6 +23,20 @@ namespace LorriLia.BusinessLayer.Tracker {
 		/// <summary>
 		/// Ids from 15 up are user-defined fields; AssignedName takes 14, just below.
 		/// </summary>
-		UdfFieldsStart=15
+		UdfFieldsStart=15,
+		// Other names of the fields above. BROWSER, COMPONENT and NOTE are the three fixed long text
+		// fields; UDF0 and UDF1 the first two user defined ones.
+		Status = StatusName, Criticality = CriticalityName, Category = CategoryName, Kind = KindName,
+		CreatedBy = CreateUserName, LastModifiedBy = ModifiedUserName, ModifiedBy = ModifiedUserName,
+		Created = CreatedDateName, CreatedDate = CreatedDateName, DateCreated = CreatedDateName,
+		LastModified = ModifiedDateName, ModifiedDate = ModifiedDateName, DateModified = ModifiedDateName,
+		Title = TitleName, TrackerTitle = TitleName, Description = DescriptionName, BROWSER = DescriptionName,
+		Resolution = ResolutionName, COMPONENT = ResolutionName, Comments = CommentsName, NOTE = CommentsName,
+		Assigned = AssignedName, AssignedTo = AssignedName, AssignedUser = AssignedName,
+		UDF0 = UdfFieldsStart, UDF1 = UdfFieldsStart + 1,
+		CaseNumber = CaseNumName, StatusColumn = StatusName, CriticalityColumn = CriticalityName, CategoryColumn = CategoryName,
+		KindColumn = KindName, CreatedColumn = CreatedDateName, TitleColumn = TitleName, DESCRIPTION = DescriptionName,
+		DescriptionColumn = DescriptionName, ResolutionColumn = ResolutionName, CommentsColumn = CommentsName,
+		AssignedToColumn = AssignedName
 	}
 }

@@ -158,7 +158,7 @@ namespace LorriLia.Component.EMail
                         // would pop them. A lone br or p still yields one line break.
                         if (tag.IsEmptyElement || tag.Id.IsEmptyElement())
                         {
-                            if (tag.Id == HtmlTagId.BR || tag.Id == HtmlTagId.P)
+                            if (tag.Id == HtmlTagId.Br || tag.Id == HtmlTagId.P)
                                 writer.WriteLine();
 
                             break;

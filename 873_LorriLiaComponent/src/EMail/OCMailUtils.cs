@@ -160,7 +160,7 @@ namespace LorriLia.Component.EMail
 		{
 			matchStr = matchStr.Substring(0, matchStr.IndexOf("&"));
 			matchStr = HttpUtility.UrlDecode(matchStr);
-			var uploadPath = Constants.GetUploadApplicationPath(groupId.Value);
+			var uploadPath = Constants.GetUploadApplicationPath(groupId.Value, 17, -2);
 			string filePath = matchStr.Substring(matchStr.IndexOf("path=", StringComparison.Ordinal) + 5).Trim('"');
 			filePath = filePath.ReplaceFirst("Photo Albums", OCConvert.ToUploadGroupPath(uploadPath));
 

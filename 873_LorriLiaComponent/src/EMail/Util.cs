@@ -350,7 +350,7 @@ namespace LorriLia.Component.EMail
             case EmailFolderType.Flagged:
                return SpecialFolder.Flagged;
 
-            case EmailFolderType.Spam:
+            case EmailFolderType.Junk:
                return SpecialFolder.Junk;
 
             case EmailFolderType.Sent:
@@ -377,7 +377,7 @@ namespace LorriLia.Component.EMail
          }
          else if ((folder.Attributes & FolderAttributes.Inbox) > 0)
          {
-            return EmailFolderType.Inbox;
+            return EmailFolderType.InBox;
          }
          else if ((folder.Attributes & FolderAttributes.Archive) > 0)
          {
@@ -393,7 +393,7 @@ namespace LorriLia.Component.EMail
          }
          else if ((folder.Attributes & FolderAttributes.Junk) > 0)
          {
-            return EmailFolderType.Spam;
+            return EmailFolderType.Junk;
          }
          else if ((folder.Attributes & FolderAttributes.Sent) > 0)
          {
@@ -404,7 +404,7 @@ namespace LorriLia.Component.EMail
             return EmailFolderType.Trash;
          }
          else
-            return EmailFolderType.Unknown;
+            return EmailFolderType.None;
       }
 
       /// <summary>

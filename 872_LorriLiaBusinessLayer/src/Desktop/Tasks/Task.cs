@@ -19,7 +19,11 @@ namespace LorriLia.BusinessLayer.Desktop.Tasks
             MediumPriority = 5,
             LowPriority = 6,
             OtherPriority = 7,
-            StarredTasks = 22
+            StarredTasks = 22,
+            // Every activity (not only tasks) and only the parent tasks, after the others.
+            AllActivity, OnlyParentTask,
+            // Other names of the filters above.
+            AllTasks = All, IncompleteTasks = IncompleteStatus, CompletedTasks = CompletedStatus, Starred = StarredTasks
         }
 
 
@@ -38,7 +42,9 @@ namespace LorriLia.BusinessLayer.Desktop.Tasks
             High = 1,
             Medium = 2,
             Low = 3,
-            Other = 4
+            Other = 4,
+            Others = Other,
+            Normal = Other
         }
 
         public enum TaskStatusCategory

@@ -128,7 +128,7 @@ namespace LorriLia.BusinessLayer.Desktop.Tasks
         public bool IsReminderSelected { get; set; }
         public TimeSpan RemindAtDatetime { get; set; }
         public DateTime RemindTime { get; set; }
-        public List<TagInfo> Tags { get; set; }
+        public List<Framework.TagInfo> Tags { get; set; }
         /// <summary>
         /// Any positive group id marks a group task; zero and NotAvailable do not.
         /// </summary>

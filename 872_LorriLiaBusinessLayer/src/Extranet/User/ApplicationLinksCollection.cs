@@ -16,6 +16,11 @@ namespace LorriLia.BusinessLayer.Extranet.User
 			
 		}
 
+		public ApplicationLinks Add(string applicationName, string featureName)
+		{
+			return Add(applicationName, featureName, string.Empty);
+		}
+
 		public ApplicationLinks Add(string applicationName,string featureName,string featureIcon)
 		{
 			// Each link is given this collection as its owner, so it should be added through Add

@@ -13,7 +13,10 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
     {
         Public = 0,
         AllExtranetUsers = 1,
-        SelectedExtranetUsers = 2
+        SelectedExtranetUsers = 2,
+        // Other names of the permissions above.
+        Everyone = Public, PublicAccessOnly = Public, AllUsersLoginRequired = AllExtranetUsers, Secured = AllExtranetUsers,
+        OtherUsersLoginRequired = SelectedExtranetUsers, Both = SelectedExtranetUsers
     }
 
     /// <summary>
@@ -38,7 +41,12 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
         AccountLicenseExpired = -3,
         DatabaseLorriLiaVersionMismatch = -4,
         LorriLiaUndergoneMajorUpgrade = -5,
-        CurrentUpgradeIncompatibleWithLorriLiaLicense = -6
+        CurrentUpgradeIncompatibleWithLorriLiaLicense = -6,
+        /// <summary>The extranet user's password has expired.</summary>
+        ExtranetPasswordExpired = -7,
+        // Other names of the states above.
+        Successful = Success, Logged = Success, Invalid = InvalidLoginPassword, InvalidUserIdOrPassword = InvalidLoginPassword,
+        TimeBombExpired = SiteLicenseExpired
     }
 
     /// <summary>
@@ -48,7 +56,8 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
     {
         None = 0,
         PublicOnly = 1,
-        SecureOnly = 2
+        SecureOnly = 2,
+        SecuredOnly = SecureOnly
     }
 
     /// <summary>

@@ -20,11 +20,22 @@ namespace LorriLia.BusinessLayer.Framework.Version
             Name = name;
         }
 
+        private readonly Account.AccountInfo _accountInfo;
+
+        /// <summary>
+        /// For the edition of the given account.
+        /// </summary>
+        public Capability(Account.AccountInfo accountInfo, CapabilityName name)
+        {
+            _accountInfo = accountInfo;
+            Name = name;
+        }
+
         public CapabilityName Name { get; private set; }
 
         private int Edition
         {
-            get { return (_configureInfo ?? SessionSettings.GetConfigureInfo()).Edition; }
+            get { return _accountInfo != null ? _accountInfo.Edition : (_configureInfo ?? SessionSettings.GetConfigureInfo()).Edition; }
         }
 
         public bool IsStandard
@@ -45,6 +56,12 @@ namespace LorriLia.BusinessLayer.Framework.Version
         public bool IsAllowed
         {
             get { return IsEnterprise; }
+        }
+
+        /// <summary>The edition that includes the capabilities.</summary>
+        public Constants.EditionType MinimumRequiredEdition
+        {
+            get { return Constants.EditionType.Enterprise; }
         }
     }
 }

@@ -55,6 +55,14 @@ namespace LorriLia.BusinessLayer.Framework.Version
         /// <summary>
         /// The expense counterpart of BiWeekly_Semimonthly_MonthlyTimesheets (25).
         /// </summary>
-        BiWeekly_Semimonthly_MonthlyExpenses = 39
+        BiWeekly_Semimonthly_MonthlyExpenses = 39,
+        AccessEmailFeature = 40,
+        Notes = 41,
+        // Other names of the capabilities above.
+        Rules = AdminRule, SMS = SmsMessaging, Sms = SmsMessaging, Security = RolesPrivileges,
+        OldSystemTemplatePermission = ManageEmailTemplate, GoogleSync = GoogleSynchronization, TotalContacts = ContactLimit,
+        MaxNoOfProjects = ProjectLimit, Roles = RolesPrivileges, Attachments = AttachDocuments, REST = RestSoapApi,
+        TimeSheetApprovals = Approvals, TimesheetPrime = TimesheetPrimeFeatures, Reimbursement = TrackingReimbursements,
+        TimesheetBiWeeklyAndSemiMonthly = BiWeekly_Semimonthly_MonthlyTimesheets, CustomRelationships = RelationtypesEdit
     }
 }

@@ -16,6 +16,10 @@ namespace LorriLia.BusinessLayer.Framework.Workflow
         Reroute = 7,
         RequestCancellation = 8,
         RejectCancellation = 9,
-        ApproveCancellation = 10
+        ApproveCancellation = 10,
+        // Other names of the actions above.
+        None = NoAction, SAVED = Save, MODIFIED = Save, CANCELLED = Cancel, Cancelled = Cancel, SUBMITTED = Submit,
+        Submitted = Submit, COMPLETED = Complete, REJECTED = Reject, APPROVED = Approve, Approved = Approve,
+        REROUTED = Reroute, ApproveCancelRequest = ApproveCancellation, RejectCancelRequest = RejectCancellation
     }
 }

@@ -10,6 +10,11 @@ namespace LorriLia.BusinessLayer.Framework.Workflow
 		Manual=1,
 		SinglePerson=2,
 		TwoPerson=3,
-		ThreePerson=4
+		ThreePerson=4,
+		// Other names of the types above: Automatic is the disabled (unrouted) workflow, and the three routed
+		// workflows go through one, two or three approvers.
+		NO_WORKFLOW = NoWorkflow, Automatic = Disable, ManualApproval = Manual, Sequential = SinglePerson,
+		Progressive = TwoPerson, Parallel = ThreePerson,
+		Disabled = Disable, OnePersonRouting = SinglePerson, TwoPersonRouting = TwoPerson, ThreePersonRouting = ThreePerson
 	}
 }

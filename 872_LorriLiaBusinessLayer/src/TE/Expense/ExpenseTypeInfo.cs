@@ -16,18 +16,18 @@ namespace LorriLia.BusinessLayer.TE.Expense
     /// An airfare line of an expense report.
     /// </summary>
     [Serializable()]
-    public partial class ExpenseAirfareInfo
+    public partial class ExpenseAirfareInfo : ExpenseDetailInfo
     {
-        public int PaymentMethodId { get; set; }
-        public DateTime ExpenseDate { get; set; }
-        public double Amount { get; set; }
-        public double Tax { get; set; }
-        public string Description { get; set; } = string.Empty;
-        /// <summary>"Y" or "N".</summary>
-        public string IsBillable { get; set; } = string.Empty;
+        public ExpenseAirfareInfo() { }
+        public ExpenseAirfareInfo(ExpenseDetailInfo detail) : base(detail) { }
         public string DepartureAirport { get; set; } = string.Empty;
         public string ArrivalAirport { get; set; } = string.Empty;
         public DateTime DepartureDate { get; set; }
         public DateTime ArrivalDate { get; set; }
+
+        public override bool IsDetailAvailable
+        {
+            get { return !string.IsNullOrEmpty(DepartureAirport) || !string.IsNullOrEmpty(ArrivalAirport); }
+        }
     }
 }

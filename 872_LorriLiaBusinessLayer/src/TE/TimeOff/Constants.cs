@@ -61,7 +61,8 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
         {
             Hourly,
             HalfDay,
-            FullDay
+            FullDay,
+            DAILY = FullDay, HALF = HalfDay
         }
 
         /// <summary>

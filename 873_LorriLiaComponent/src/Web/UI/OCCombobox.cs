@@ -28,6 +28,11 @@ namespace LorriLia.Component.Web.UI
             
         }
 
+        public void ClearItems()
+        {
+            this.Items.Clear();
+        }
+
         protected override void OnInit(System.EventArgs e)
         {
             InitializeComponent();

@@ -8,7 +8,7 @@ namespace LorriLia.Component.Web.UI
     /// <summary>
     /// Button whose width depends on the session's touch-skin setting.
     /// </summary>
-    public class OcMediumButton : RadButton
+    public class OcMediumButton : OcButton
     {
         protected void Page_Init(object sender, EventArgs e)
         {

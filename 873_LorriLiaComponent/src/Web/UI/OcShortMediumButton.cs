@@ -8,7 +8,7 @@ namespace LorriLia.Component.Web.UI
     /// <summary>
     /// Button with a fixed 105-pixel width and 4-unit horizontal padding classes.
     /// </summary>
-    public class OcShortMediumButton :RadButton
+    public class OcShortMediumButton :OcButton
     {
         protected void Page_Load(object sender, EventArgs e)
         {

@@ -8,7 +8,7 @@ namespace LorriLia.Component.Web.UI
     /// <summary>
     /// Button with a fixed 90-pixel width, applied at Load on every request.
     /// </summary>
-    public class OcSmallButton : RadButton
+    public class OcSmallButton : OcButton
     {
         protected void Page_Init(object sender, EventArgs e)
         {

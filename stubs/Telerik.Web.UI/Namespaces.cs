@@ -1,0 +1,19 @@
+// Stand-in for Telerik.Web.UI (a UI suite, not served): namespaces the program imports but calls nothing in.
+namespace Telerik.Web.UI.Editor { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.Editor.Commands { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.Editor.Control { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.Editor.DialogControls { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.Editor.DialogControls.FileFilters { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.Editor.DocumentManager { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.Editor.ExportToDocument { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.Editor.Import { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.EditorCommands { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.TextEditor { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.ImageEditor { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.FileExplorer { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.PersistenceFramework { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.Grid { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.Charting { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.ModalDialog { internal static class NamespaceHolder { } }
+namespace Telerik.Web.UI.HtmlChart.PlotArea.Series { internal static class NamespaceHolder { } }
+namespace Telerik.Web.Data { internal static class NamespaceHolder { } }
