@@ -104,6 +104,25 @@ namespace LorriLia.Utils
             }
         }
 
+        /// <summary>The time zone id of the server, from the ServerTimeZoneId setting.</summary>
+        public static int ServerTimeZoneId
+        {
+            get { return Convert.ToInt32(WebConfigurationManager.AppSettings["ServerTimeZoneId"] ?? Constants.NotAvailable.ToString()); }
+        }
+
+        public static bool ShowQuickHelp
+        {
+            get { return (WebConfigurationManager.AppSettings["ShowQuickHelp"] ?? "").ToLower() == "on"; }
+        }
+
+        /// <summary>Column names of the rows that the service procedures return.</summary>
+        public static class DBObjectCols
+        {
+            public static class Event { public const string EVENTID = "eventId"; }
+            public static class Note { public const string NOTEID = "noteId", NOTE = "note", TITLE = "title", USERID = "userId", CREATEDDATE = "createdDate", MODIFIEDTIMESTAMP = "modifiedTimestamp"; }
+            public static class MetaAttribute { public const string ID = "id", COLUMNNAME = "columnName", TYPE = "type", LOOKUPID = "lookUpId"; }
+        }
+
         public static bool BusyIconActivate
         {
             get
@@ -742,7 +761,8 @@ namespace LorriLia.Utils
         {
             Off,
             AlwaysRefresh,
-            OnlyWhenClicked
+            OnlyWhenClicked,
+            Always = 3, Manual = 4
         }
 
         public static string HelpSite

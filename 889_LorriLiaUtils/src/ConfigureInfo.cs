@@ -47,6 +47,7 @@ namespace LorriLia.Utils
 
         // Important! Used in register.cs page after login.
         public bool IsExtranetUser { get; set; } = false;
+        public bool IsDemoAccount { get; set; }
 
         private bool isLeftBarMinimized = false;
         public bool IsLeftBarMinimized

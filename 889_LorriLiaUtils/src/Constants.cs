@@ -394,5 +394,51 @@ namespace LorriLia.Utils
         {
             return EmailValidator.Validate(emailAddress, false, false);
         }
+
+        // The fixed roles every group has (role ids -2 and -3 in the roles table).
+        public const int RoleAdmin = -2;
+        public const int RoleAll = -3;
+        public const int AdministratorRoleId = RoleAdmin, AllUserRoleId = RoleAll, One = 1;
+        public const char CommaChar = ',', SemiColonChar = ';', TildaChar = '~';
+        public static readonly int Zero = 0;
+        public static readonly int New = (int)AccessFunction.New;
+
+        /// <summary>Invitation states of a member added to a group.</summary>
+        public enum MemberStatus { Active, Pending, AdminAlert, DepartmentAdminAlert, OrganizationAdminAlert, NoChange, Change, AdminUserActivate }
+
+        /// <summary>Tracker list field types, numbered as TrackerFieldsNameId; a user-defined list is DynamicList + its number.</summary>
+        public enum FieldTypes { Status = TrackerFieldsNameId.StatusName, Criticality = TrackerFieldsNameId.CriticalityName, Category = TrackerFieldsNameId.CategoryName, Kind = TrackerFieldsNameId.KindName, DynamicList = TrackerFieldsNameId.UdfFieldsStart }
+        // Operators and values that the metabase filter's clause builder offers, keyed by the value
+        // that the filter's SQL builder reads (ClauseSql).
+        static readonly string[,] StringOperators = { { "==", "is" }, { "!=", "is not" }, { "&gt;=", "equals or greater than" }, { "&lt;=", "equals or less than" }, { "&gt;", "greater than" }, { "&lt;", "less than" }, { "{}", "contains" }, { "!{}", "does not contain" }, { "()", "is one of" }, { "!()", "is not one of" } };
+        static readonly string[,] BooleanOperators = { { "==", "is" }, { "!=", "is not" } };
+        static readonly string[,] BooleanValues = { { "1", "Yes" }, { "0", "No" } };
+        static readonly string[,] DateOperators = { { "==", "is" }, { "!=", "is not" }, { "&gt;=", "is on or after" }, { "&lt;=", "is on or before" }, { "&gt;", "is after" }, { "&lt;", "is before" } };
+        static readonly string[,] DateTypes = { { "Date", "a date" }, { "Today", "today" }, { "Yesterday", "yesterday" }, { "Tomorrow", "tomorrow" }, { "ThisWeek", "this week" }, { "LastWeek", "last week" }, { "NextWeek", "next week" }, { "ThisMonth", "this month" }, { "LastMonth", "last month" }, { "NextMonth", "next month" }, { "ThisMonthAnyYear", "this month any year" }, { "NextMonthAnyYear", "next month any year" }, { "ThisQuarter", "this quarter" }, { "ThisYear", "this year" }, { "LastYear", "last year" }, { "NextYear", "next year" } };
+
+        static string NameFromValue(string[,] list, string value)
+        {
+            for (int i = 0; i < list.GetLength(0); i++) if (list[i, 0] == value) return list[i, 1];
+            return string.Empty;
+        }
+
+        static string SelectOptions(string[,] list, string value)
+        {
+            var sb = new System.Text.StringBuilder();
+            for (int i = 0; i < list.GetLength(0); i++)
+                sb.AppendFormat("<option value=\"{0}\"{1}>{2}</option>", list[i, 0], list[i, 0] == value ? " selected=\"selected\"" : "", list[i, 1]);
+            return sb.ToString();
+        }
+
+        public static string GetStringOperatorNameFromValue(string value) { return NameFromValue(StringOperators, value); }
+        public static string CreateStringOperatorSelectOptions(string value) { return SelectOptions(StringOperators, value); }
+        public static string GetBooleanOperatorNameFromValue(string value) { return NameFromValue(BooleanOperators, value); }
+        public static string CreateBooleanOperatorSelectOptions(string value) { return SelectOptions(BooleanOperators, value); }
+        public static string GetBooleanValueNameFromValue(string value) { return NameFromValue(BooleanValues, value); }
+        public static string CreateBooleanValueSelectOptions(string value) { return SelectOptions(BooleanValues, value); }
+        public static string GetDateOperatorNameFromValue(string value) { return NameFromValue(DateOperators, value); }
+        public static string CreateDateOperatorSelectOptions(string value) { return SelectOptions(DateOperators, value); }
+        public static string GetDateTypeNameFromValue(string value) { return NameFromValue(DateTypes, value); }
+        public static string CreateDateTypeSelectOptions(string value) { return SelectOptions(DateTypes, value); }
     }
 }

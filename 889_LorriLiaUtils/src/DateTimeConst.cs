@@ -9,6 +9,13 @@ namespace LorriLia.Utils
 {
     public class DateTimeConst
     {
+        /// <summary>How long ago a server-time date was, as the user sees it, e.g. "3 hours ago".</summary>
+        public static string FormatDateAgo(DateTime date, TimeZoneInfo serverTz, TimeZoneInfo userTz)
+        {
+            DateTime utc = OCDateTime.ConvertToUtc(date, serverTz);
+            return Humanizer.DateHumanizeExtensions.Humanize(OCDateTime.ConvertFromUtc(utc, userTz), false, OCDateTime.ConvertFromUtc(DateTime.UtcNow, userTz));
+        }
+
         private DateTimeFormatInfo dateTimeFormatInfo = CultureInfo.CurrentCulture.DateTimeFormat;
 
         public DateTimeConst()

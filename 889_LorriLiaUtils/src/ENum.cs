@@ -14,13 +14,15 @@ namespace LorriLia.Utils
 		CurrentGroup = 1,
 		Private = 2,
 		CurrentGroupWithoutPrivate = 3,
+		ALL_EVENTS = AllGroups, All = AllGroups, AllGroupEvent = AllGroups, AllRecords = AllGroups, Any = AllGroups, Current = CurrentGroup, Default = CurrentGroup, DefaultGroup = CurrentGroup, ForUser = 4, GroupEvent = 5, GroupMemberEvent = 6, GroupObjects = 7, InSameGroup = 8, ItemsMySelfBelongToInCurrentGroupOnly = 9, Managers = 10, Mine = 11, MyGroup = CurrentGroup, MyGroups = 12, MyRecords = 13, MyTasks = 14, NotApplicable = 15, NotAvailable = 16, NotSpecified = 17, OnlyMyItems = 18, Org = 19, Own = 20, PrivateEvents = 21, Selected = 22, SelectedEvents = 23, ShowCurrentGroupOnly = 24, UnSelected = 25, private_item = 26, unchecked_item = 27
     }
 
     public enum GroupType
     {
         Department = 2
         , Organization = 3
-        , None = 5
+        , None = 5,
+        Extranet = 6, Professional = 7, VirtualGroup = 8
     }
 	
 	public enum ExceptionType
@@ -72,7 +74,8 @@ namespace LorriLia.Utils
 		Monthly,
 		Yearly,
 		WorkWeek,
-		None
+		None,
+		Day = Daily, DayView = Daily, DayView1 = 6, DefaultView = 7, Intraday = 8, Month = Monthly, MonthView = Monthly, Week = Weekly, WeekView = Weekly, WorkView = 9, Year = Yearly, YearView = Yearly
 	}
 
 	public enum EventShowAs
@@ -80,7 +83,8 @@ namespace LorriLia.Utils
 		Busy,
 		Free,
 		OutOfOffice,
-		Tentative
+		Tentative,
+		Out = 4
 	}
 
 	public enum EventType
@@ -89,7 +93,8 @@ namespace LorriLia.Utils
 		GroupEvent = 1,
 		Meeting = 2,
 		PersonalEvent = 3,
-		TimeOffEvent = 4
+		TimeOffEvent = 4,
+		All = 5, Calls = 6, Declined = 7, Desktop = 8, EVENT = 9, Event = EVENT, Holidays = 10, MEETING = Meeting, MyMeeting = 11, OTHER = 12, Personal = 13, Private = 14, SharedCalendarOnly = 15, System = 16, TimeOff = 17, Timeoff = TimeOff, Undefined = 18, User = 19, blank = 20
 	}
 
     public enum Periodicity
@@ -98,7 +103,8 @@ namespace LorriLia.Utils
 		Daily,
 		Weekly,
 		Monthly,
-		Yearly
+		Yearly,
+		DAILY = Daily, MONTHLY = Monthly, NONE = None, NotRepeating = 5, WEEKLY = Weekly, YEARLY = Yearly
 	}
 	
 	public enum TraceDebugSwitch
@@ -115,7 +121,8 @@ namespace LorriLia.Utils
 		PayPal,
 		PayPalSandBox,
 		ExternalPurchase,
-		NormalCcPostal, SslCcPostal, EFT, Staff
+		NormalCcPostal, SslCcPostal, EFT, Staff,
+		Free = 9, PAYPAL = PayPal, PaymentByPurchaseOrder = 10, Stripe = 11
 	}
 
 	public enum DeleteGroupAppType
@@ -140,20 +147,23 @@ namespace LorriLia.Utils
 		Topics,
 		Timesheets,
 		Expenses,
-		GroupAddressBook
+		GroupAddressBook,
+		AADocFolder = 22, Alert = 23, Announcement = 24, ApplicationDocument = 25, ApplicationDocumentFolder = 26, Bookmark = 27, Department = 28, Event = 29, Expense = 30, Forum = 31, MyDocuent = 32, MyDocumentFolder = 33, Photo = 34, Poll = 35, Project = 36, Registered = 37, ReservedResource = 38, Resource = 39, Timesheet = 40, Topic = 41, Unregistered = 42
 	}
 
 	public enum ReturnStatus
 	{
 		Failure = -1,
-		Success = 0
+		Success = 0,
+		DB_FAIL = Failure, DatabaseOperationSuccessful = Success, DisplaySuccessMessage = 1, ERROR = Failure, FAILED = Failure, FILENOTFOUND = 2, Failed = Failure, ITEM_IS_TEMP = 3, ProcessingError = Failure, SUCCESS = Success, Successful = Success, Unsuccessful = Failure
 	}
 
     public enum LoginAuthenticationMode
     {
         FormsAnonymous  = 1,
         WindowsAuthenticated = 2,
-        LDAPAnonymous = 3
+        LDAPAnonymous = 3,
+        Custom = 4, Integrated = 5, WindowsAuthentication = 6, WindowsBasicRequired = 7, Zalrotor = 8
     }
 	
 	public enum UserType
@@ -161,13 +171,15 @@ namespace LorriLia.Utils
         None = 0,
         LorriLia = 1,
         CustomerPortal = 2,
-        All = 3
+        All = 3,
+        ACTIVEUSER = 4, ADMIN = 5, Active = 6, ActiveUser = ACTIVEUSER, ActiveUsers = 7, Actual = 8, Admin = ADMIN, Admins = 9, AllEditableAndLockedUsers = 10, AllUsers = All, Assignable = 11, BA = 12, DbUsers = 13, DesktopUser = LorriLia, EMPLOYEE = LorriLia, Employee = LorriLia, ExternalUser = CustomerPortal, ExtranetUser = CustomerPortal, First = 14, GroupMembers = 15, Internal = LorriLia, InternalUser = LorriLia, Last = 16, Licensed = 17, LorriLiaUser = LorriLia, ManagerOrAdmin = 18, Member = LorriLia, Normal = LorriLia, NormalUser = LorriLia, OC = 19, Provider = CustomerPortal, REAL = 20, Regular = LorriLia, RegularUser = LorriLia, ResourceOnly = 21, Secured = 22, SeniorExecutive = 23, Staff = 24, StandardMember = LorriLia, USER = 25, User = LorriLia, lite = 26
     }
 
     public enum SortByName
     {
         FirstName = 1,
-        LastName = 2
+        LastName = 2,
+        ASC = 3, Asc = ASC, AscByFName = FirstName, AscFullName = 4, Ascending = 5, ByFirstName = FirstName, ByLastName = LastName, ByUserFirstName = FirstName, Count = 6, DISPLAY_NAME = 7, DisplayName = DISPLAY_NAME, Email = 8, FIRSTNAME = FirstName, FIRSTNAME_ASC = 9, First = FirstName, FirstAndLastName = FirstName, FirstLast = FirstName, FirstLastAscending = 10, FirstLastName = FirstName, FirstNameFirst = 11, FirstNameLastName = FirstName, FirstName_LastName = 12, First_asc = 13, FullAscending = 14, FullName = 15, LASTNAME = LastName, Last = LastName, LastFirst = LastName, LastNameFirst = LastName, LastNameFirstName = LastName, Name = 16, No = 17, NoSort = 18, SortByNameFirst = 19, SortFirstName = FirstName, SortLastName = LastName, SurName = 20, USER_NAME = 21, UserName = USER_NAME, true_ = 22
     }
 
     public enum TESortType
@@ -177,7 +189,8 @@ namespace LorriLia.Utils
         LastName = 2,
         WeekStarting = 3,
         TotalValue = 4,
-        GroupName = 5
+        GroupName = 5,
+        Amount = 6, Date = 7, HadSummary = 8, Name = 9, Org = 10, StartDate = 11, Submittor = 12
     }
 
 	public enum EmailFolderType
@@ -197,6 +210,9 @@ namespace LorriLia.Utils
         Normal = UserDefined, CustomFolder = UserDefined, MyFolders = UserDefined,
     }
 
+    /// <summary>What the add/rename e-mail folder page does (its Mode query value).</summary>
+    public enum FolderMode { ADD = 1, RENAME = 2 }
+
     public enum EmailPriority : int
     {
         None = 0,
@@ -209,7 +225,8 @@ namespace LorriLia.Utils
     {
         Unkown = 0,
         WithAttachments = 1,
-        WithoutAttachments = 2
+        WithoutAttachments = 2,
+        Attached = 3, HaveAttachment = 4, NoAttachment = 5, None = 6, NotAttached = 7
     }
 
     public enum EmailSearchBySize
@@ -218,7 +235,8 @@ namespace LorriLia.Utils
         Equals = 1,
         BetweenRange = 2,
         LessThanValue = 3,
-        GreaterThanValue = 4
+        GreaterThanValue = 4,
+        Between = 5, Equalto = 6, Greater = 7, IsBetween = 8, IsEqualTo = 9, IsGreatarThan = 10, IsLessThan = 11, Less = 12, None = 13, Range = 14
     }
 
     public enum EmailSearchByTime
@@ -229,12 +247,14 @@ namespace LorriLia.Utils
         InLastSevenDays = 3,
         LastWeek = 4,
         ThisWeek = 5,
+        LastMonth = 6, LastSevenDays = 7
     }
 
 	public enum EmailSearchIn
 	{
 		Subject = 0,
-		SubjectAndText = 1
+		SubjectAndText = 1,
+		All = 2, None = 3
 	}
 
     public enum EmailStatus
@@ -245,6 +265,7 @@ namespace LorriLia.Utils
         Replied = 3,
         Forwarded = 4,
         RepliedToAll = 5,
+        Failed = 6, New = 7, None = 8, Pending = 9, RepliedAll = 10, Sent = 11, Success = 12
     }
 	public enum LastVisited
 	{
@@ -263,7 +284,8 @@ namespace LorriLia.Utils
     {
         ExactlySame = 0,
         OldOneWasRemindEveryBodyNewOneRemindMe = 1,
-        OldOneWasRemindMeNewOneRemindEveryBody = 2
+        OldOneWasRemindMeNewOneRemindEveryBody = 2,
+        DoNothing = 3, EverybodyToMe = 4, MeToEverybody = 5
     }
 	public enum EmailTimestamps
 	{
@@ -272,21 +294,24 @@ namespace LorriLia.Utils
 		Sent = 2,
 		Replied = 3,
 		Forwarded = 4,
-		Created = 5
+		Created = 5,
+		Never = 6
 	}
 
 	public enum DocumentStorageType
 	{
 		Private = 0,
 		Group = 1,
-		Account = 2
+		Account = 2,
+		LOANED = 3, UploadedFile = 4
 	}
 
 	public enum DocTreeType
 	{
         Private = 0,
         Public = 1,
-        Both = 2
+        Both = 2,
+        MOUNTED = 3
     }
     
     public enum DocHistoryStatus
@@ -299,7 +324,8 @@ namespace LorriLia.Utils
         MoveDocument = 6,
         CopyDocument = 7,
         DocumentUpload = 8,
-        CheckoutDownload = 9
+        CheckoutDownload = 9,
+        DocumentDownloaded = 10, Lock = 11, LockDown = 12, OpenForDownload = 13, RenameDocument = 14, Unlock = 15
         
     }
 	public enum DocSelectControl
@@ -343,7 +369,8 @@ namespace LorriLia.Utils
 		IncorrectServiceType = -5,
 		IdDoesNotMatch = -6,
         UnspecifiedError = -7,
-        NotImplemented = -8
+        NotImplemented = -8,
+		AuditFail = 1, CONTACT_ADD_FAIL = 2, Error = GeneralFailure, FAILURE = GeneralFailure, Fail = GeneralFailure, Failed = GeneralFailure, Failure = GeneralFailure, ITEM_NOT_FOUND = NotPresent, Invalid = 3, InvalidReturnStatus = 4, Locked = 5, NOT_FOUND = NotPresent, NOT_SUPPORTED = NotImplemented, NoDataFound = NotPresent, NotExist = NotPresent, OCSERVICE_EXCEPTION = GeneralFailure, OCSERVICE_ID_ERROR = 6, OCSERVICE_OBJECT_NOTFOUND = NotPresent, OCSERVICE_OK = Success, OCSERVICE_SERIALNO_ERROR = 7, OCSERVICE_SID_NULL = 8, OCSERVICE_TYPE_ERROR = 9, OCSERVICE_XML_ERROR = 10, OC_SERVICE_COMPLETE = Success, OC_SERVICE_GENERAL_ERROR = GeneralFailure, OK = Success, OnLocked = 11, STATUS_OK = Success, SUCCESS = Success, Successful = Success, UndefinedError = UnspecifiedError, Unsuccessful = 14, UpdateFailed = 15, WarningNotAuthorized = NoPermission, ITEM_LOCKED = Locked, SYNC_ERROR = 16, SETUP_SUBMIT_ERROR = 17, TEMP_UNAVAILABLE = 18, NO_LONGER_UP_TO_DATE = 19, SERVER_SUBMIT_ERROR = 20, SERVER_ITEM_OLDER = 21
 	}
 
 	public enum OCServiceImportPolicy
@@ -351,7 +378,8 @@ namespace LorriLia.Utils
 		None = 0,				
 		LorriLiaOverride = 1,
 		ExternalOverride = 2,
-		UseInternal = 3
+		UseInternal = 3,
+		AlwaysReplaceWithIncoming = 4, EverythingElse = 5, ImportMandated = 6, ImportMapBoth = 7, Merge = 8, Overwrite = 9, ToOlFinal = 10, ToService = 11, Update = 12
 	}
     
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://tempuri.org/")]
@@ -402,7 +430,8 @@ namespace LorriLia.Utils
         OcServiceNotebook = 43,
         OCServiceCompetitor = 44,
 		OCServiceTimeOff = 45,
-		OCServiceTimeOffDetail = 46
+		OCServiceTimeOffDetail = 46,
+	    Account = OCServiceAccount, AccountDialog = 47, AccountingC = 48, AddressBook = OCServiceAddressBook, ApiKey = 49, Attachment = OCServiceAttachment, Binder = 50, BinderCase = 51, CTIssueInformation = 52, Calendar = 53, CalendarEvent = 54, Campaign = OCServiceCampaign, Campiagn = 55, Case = 56, Company = 57, Competitor = OCServiceCompetitor, Contact = OCServiceContact, ContactDetail = 58, Desk = 59, DeskDocument = 60, Document = OCServiceDocument, EXPENSE_DETAIL = OCServiceExpenseDetail, Employee = 61, Event = OCServiceEvent, EventDetail = 62, Events = 63, Expense = OCServiceExpense, ExpenseDetail = OCServiceExpenseDetail, ExpenseDetails = 64, ExpenseType = OCServiceExpenseType, ExpenseTypes = 65, Group = OCServiceGroup, GroupHome = 66, GroupList = 67, GroupMember = 68, GroupUser = 69, Incident = 70, IndexItem = 71, Invalid = 72, Issue = 73, Lead = 74, MailMerge = 75, MailMergeRecepient = 76, Member = OCServiceMember, MetaInformation = OCServiceMetaInformation, NotAvailable = 77, NotDefined = 78, Note = OCServiceNote, NoteBook = OcServiceNotebook, NoteDetail = 79, Notebook = OcServiceNotebook, NotebookPageContent = 80, OC_ADMINISTRATOR_ROLE = 81, OC_CALENDAR_EVENT = 82, OC_CALENDAR_GROUP = 83, OC_EVENT = 84, Opportunity = OCServiceOpportunity, Organization = 85, PayrollCategory = OCServicePayrollCategory, Person = 86, PersonalEventMeetingCalendar = 87, Post = 88, Project = OCServiceProject, ProjectTracker = 89, Promotion = 90, Register = 91, RegisterDialog = 92, Resource = 93, ResourceGroup = 94, ResourceRoom = 95, Rest = 96, RestAccount = 97, RestCampaign = 98, RestOpportunity = 99, ReturnValue = OCServiceReturnValue, Role = OCServiceRole, Roles = 100, ServiceBillingCode = 101, ServiceItem = OCServiceServiceItem, ServiceM = 102, SystemInfo = OCServiceSystemInfo, Task = OCServiceTask, TaskDetail = 103, TaskMetaData = 104, TaskPane = 105, TaskPaneBinder = 106, TaskPaneCaseContent = 107, TaskPaneContact = 108, TaskSubTask = 109, Template = 110, TemplateKeyValue = OCServiceTemplateKeyValue, TemplateParentChild = OCServiceTemplateParentChild, TimeExpenseSystem = 111, TimeOff = OCServiceTimeOff, TimeSheet = OCServiceTimesheet, Timesheet = OCServiceTimesheet, TimesheetDetail = OCServiceTimesheetDetail, TimesheetDetails = 112, Timesheet_Timesheet_Detail = 113, Tracker = 114, TrackerBinder = OCServiceTrackerBinder, TrackerCase = OCServiceTrackerCase, TrackerProject = 115, Unknown = 116, User = 117, UserInfo = 118, UserProfile = 119, UserRole = 120, Users = 121, group = OCServiceGroup, invalide = 122, user = User
     }
 
     public enum AlphabetFilter

@@ -13,11 +13,13 @@ namespace LorriLia.Utils
 		Excel = 3,
 		Html32 = 4,
 		Html40 = 5,
+		EXCEL = Excel, HTML = 6, HTML3_2 = Html32, HTML4_0 = Html40, HTMLWithLayout = 7, RTF = Rtf, WORD = 8, Word = WORD
     }
 
     public enum OCSortDirection
     {
         Ascending = 0,
-        Descending = 1
+        Descending = 1,
+        ASC = 2, Asc = ASC, DESC = 3, Desc = DESC
     }
 }

@@ -448,6 +448,17 @@ namespace LorriLia.Utils
         {
             return Convert.IsDBNull(obj) ? d : Convert.ToDateTime(obj);
         }
+        public static int ToInt32(object o)
+        {
+            return Convert.ToInt32(o);
+        }
+
+        /// <summary>The onclick script that stops a demo account from changing data; empty for other accounts.</summary>
+        public static string DemoGuardAlertString
+        {
+            get { return SessionSettings.GetConfigureInfo().IsDemoAccount ? "alert('This is not available in the demo account.'); return false;" : string.Empty; }
+        }
+
         public static int ReplaceDBNull(object o, int i)
         {
             return (Convert.IsDBNull(o) || o.Equals(string.Empty)) ? i : Convert.ToInt32(o);

@@ -269,6 +269,11 @@ namespace LorriLia.Utils
             return ConvertToUtc(dt, configureInfo.UserTzInfo);
         }
 
+        public static DateTime ConvertToUserTzNow()
+        {
+            return ConvertToUserTz(DateTime.Now);
+        }
+
         public static DateTime ConvertToUtc(DateTime dt, TimeZoneInfo tz)
         {
             // The Kind is reset to Unspecified so that ConvertTimeToUtc reads the value as a time

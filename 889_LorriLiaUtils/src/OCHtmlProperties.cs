@@ -236,7 +236,8 @@ namespace LorriLia.Utils
         SentMessages = 2,
         Drafts = 3,
         Deleted = 4,
-        UserDefined = 10
+        UserDefined = 10,
+        Draft = 11, Inbox = InBox, Sent = 12, SentItems = 13
     }
 
 

@@ -14,6 +14,11 @@ namespace LorriLia.Utils
 	/// </summary>
 	public class OCString
 	{
+		public static string Concat(params string[] values)
+		{
+			return string.Concat(values);
+		}
+
 		/// <summary>
 		/// Truncates a string to the given length; used mainly for display. The ellipsis is added
 		/// after the truncated part

@@ -104,7 +104,8 @@ namespace LorriLia.Utils
 			SavingToServerFailed = 1,
 			ClientFileNotAccessible = 2,
 			EmptyPostedFile = 3,
-			FileAlreadyExists = 4
+			FileAlreadyExists = 4,
+			OK = 5
 		}
 
 		static public ReturnStatus DownloadFile(string fileName, string filePath)

@@ -154,6 +154,8 @@ namespace Telerik.Web.UI
     public interface IGridColumnEditor { Control ContainerControl { get; } }
 
     public class GridItemCollection : List<GridItem> { }
+    /// <summary>The DataItem of an item in insert mode.</summary>
+    public class GridInsertionObject { }
     public class GridDataItemCollection : GridItemCollection { public new GridDataItem this[int index] => (GridDataItem)base[index]; }
     public class GridIndexCollection : List<string> { }
 

@@ -315,6 +315,7 @@ namespace Telerik.Web.UI
         public void CheckAllNodes() { foreach (var n in GetAllNodes()) n.Checked = true; }
         public void ClearSelectedNodes() { foreach (var n in GetAllNodes()) n.Selected = false; }
         public void ClearCheckedNodes() { UncheckAllNodes(); }
+        public IList<RadTreeNode> GetCheckedNodes() => GetAllNodes().Where(n => n.Checked).ToList();
     }
     public class RadTreeViewContextMenu : RadContextMenu { }
 

@@ -90,7 +90,7 @@ namespace LorriLia.BusinessLayer.Framework
         /// <summary>
         /// The first name of an enum value declared under several names; its number when it has none.
         /// </summary>
-        internal static string FirstName(Enum value)
+        public static string FirstName(Enum value)
         {
             foreach (var f in value.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
                 if (f.GetValue(null).Equals(value)) return f.Name;

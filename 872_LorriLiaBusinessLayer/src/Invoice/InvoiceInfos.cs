@@ -179,7 +179,7 @@ namespace LorriLia.BusinessLayer.Invoice
     {
         public string CardId { get; set; } = string.Empty;
         public string NameOnCard { get; set; } = string.Empty;
-        public string CreditCardType { get; set; } = string.Empty;
+        public PaymentCapability CreditCardType { get; set; }
         public string CardLast4Digits { get; set; } = string.Empty;
         public int ExpirationMonth { get; set; }
         public int ExpirationYear { get; set; }
@@ -201,7 +201,7 @@ namespace LorriLia.BusinessLayer.Invoice
         public string SecretKey { get; set; } = string.Empty;
         public string AccessToken { get; set; }
         public dynamic WebhookId { get; set; }
-        /// <summary>The PaymentCapability names accepted, joined by "~".</summary>
+        /// <summary>The card brands (PaymentCapability names) accepted, joined by "~".</summary>
         public string PaymentCapability { get; set; } = string.Empty;
         public bool AcceptsRecurring { get; set; }
         public bool CvvVerfication { get; set; }
@@ -218,9 +218,12 @@ namespace LorriLia.BusinessLayer.Invoice
         Paypal = PayPal, stripe = Stripe, Bluepay = BluePay
     }
 
+    /// <summary>
+    /// The card brands a gateway accepts (a card's brand, upper-cased, names its value).
+    /// </summary>
     public enum PaymentCapability
     {
-        Card, Ach
+        VISA, MASTERCARD, AMEX, DISCOVER, JCB
     }
 
     public static class GatewayProviderEx

@@ -115,7 +115,11 @@ namespace LorriLia.BusinessLayer.Metabase
             EQ = Eq, GT = Gt, LT = Lt, GE = Ge, LE = Le, NE = Ne, CONTAINS = Contains, NOT = Not,
             BIRTHISTODAY = BirthIsToday, BIRTHISYESTERDAY = BirthIsYesterday, BIRTHISWEEK = BirthIsWeek,
             BIRTHISMONTH = BirthIsMonth, BIRTHISMONTHNUM = BirthIsMonthNum, BIRTHISSTARSIGN = BirthIsStarSign,
-            BIRTHISCHINESESIGN = BirthIsChineseSign, NEXTYEAR = NextYear
+            BIRTHISCHINESESIGN = BirthIsChineseSign, NEXTYEAR = NextYear,
+            // The filter editor's names (845 Metabase/EditFilter.aspx.cs, as MetaConstants.ConditionType).
+            Equal = Eq, Greater_Then = Gt, Less_Then = Lt, Greater_Equal = Ge, Less_Equal = Le, Not_Equal = Ne,
+            Is_Empty = Ie, Not_Is_Empty = Ine, In_LAST_WEEK = Pw, In_LAST_MONTH = Pm, In_THIS_WEEK = Tw,
+            In_THIS_MONTH_THIS_YEAR = Tm, In_THIS_QUARTER = Tq, In_THIS_YEAR = Ty, In_THIS_MONTH = TmAy, In_NEXT_MONTH = NmAy
         }
         
         public enum FilterGroupByType
@@ -182,7 +186,9 @@ namespace LorriLia.BusinessLayer.Metabase
             CASCADINGLIST = ParentChildList, MULTILIST = MultiSelectList, DATAGRID = DataGrid,
             YesNo = Boolean, UserLookUp = UserList, AccountLookUp = AccountList,
             DATE = Date, DATETIME = DateTime, EMAIL = Email, INTEGER = Number, FLOAT = Float, TEXT = Text, PICKLIST = PickList,
-            HYPERLINK = Hyperlink, CURRENCY = Currency, Tags = Tag, MultiSelect = MultiSelectList, MULTISELECTLIST = MultiSelectList
+            HYPERLINK = Hyperlink, CURRENCY = Currency, Tags = Tag, MultiSelect = MultiSelectList, MULTISELECTLIST = MultiSelectList,
+            // The column type names of other callers (ColumnType, MetaAttributeDetails.Datatype).
+            VarChar = Text, String = Text, Int = Number, HTML = HugeText, ItemId = Identifier, MultiOccurrence = MultiSelectList
         }
         
         public enum MetaBasicType

@@ -288,6 +288,12 @@ namespace LorriLia.Component.EMail
             if (permDelete) IMailFolder.Expunge(uids);
         }
 
+        /// <summary>Deletes the folder itself from the server.</summary>
+        public void Delete()
+        {
+            IMailFolder.Delete();
+        }
+
         public void Delete(List<uint> uids, bool permDelete)
         {
             if (!IMailFolder.IsOpen) Open(FolderAccess.ReadWrite);

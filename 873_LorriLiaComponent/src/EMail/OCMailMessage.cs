@@ -338,6 +338,24 @@ namespace LorriLia.Component.EMail
             throw new Exception("Not Implemented Yet");
         }
 
+        public void SetFrom(string email)
+        {
+            message.From.Clear();
+            message.From.Add(MailboxAddress.Parse(email));
+        }
+
+        /// <summary>Replaces the Bcc list; an empty string clears it.</summary>
+        public void SetBcc(string email)
+        {
+            message.Bcc.Clear();
+            if (!string.IsNullOrEmpty(email)) message.Bcc.Add(MailboxAddress.Parse(email));
+        }
+
+        public void AddHeaderField(string name, string value)
+        {
+            message.Headers.Add(name, value);
+        }
+
         /// <summary>
         /// Gets The To field in The Message
         /// </summary>

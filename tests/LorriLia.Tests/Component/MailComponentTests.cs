@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using LorriLia.Component.EMail;
 using MimeKit;
@@ -85,6 +86,19 @@ namespace LorriLia.Tests.Component
             OCFolder.FixImapFolders(ref folders);
 
             Assert.Equal(new[] { "Work", "INBOX", "Sent" }, folders.ConvertAll(f => f.Name));
+        }
+
+        [Fact]
+        public void SenderIsReplacedAndAnEmptyBccClearsTheList()
+        {
+            var message = new OCMailMessage();
+            message.SetFrom("a@example.com");
+            message.SetFrom("b@example.com");
+            message.SetBcc("c@example.com");
+            message.SetBcc(string.Empty);
+
+            Assert.Equal("b@example.com", message.Message.From.Mailboxes.Single().Address);
+            Assert.Empty(message.Message.Bcc);
         }
     }
 }

@@ -73,6 +73,12 @@ namespace LorriLia.BusinessLayer.Extranet.User
             return note;
         }
 
+        /// <summary>The same, with the date as text.</summary>
+        public NoteDetail Add(int noteId, string createdBy, string created, string noteTitle, string noteText, string createdByExternalEmail)
+        {
+            return Add(noteId, createdBy, Convert.ToDateTime(created), noteTitle, noteText, createdByExternalEmail);
+        }
+
         public int Count
         {
             get { return notes.Count; }

@@ -33,6 +33,11 @@ namespace LorriLia.Component.Web.UI
             this.Items.Clear();
         }
 
+        public void ReadOnly()
+        {
+            LorriLia.Component.Web.Utils.OCHtmlProperties.ReadOnly(this);
+        }
+
         protected override void OnInit(System.EventArgs e)
         {
             InitializeComponent();

@@ -10,5 +10,8 @@ namespace LorriLia.Component.Web.UI
 		public OCTab() : base()
 		{
 		}
+
+		/// <summary>The application type of the organisation options page (extranet administration).</summary>
+		public const int OrgOption = 23;
 	}
 }
