@@ -40,6 +40,7 @@ namespace LorriLia.Tests.BusinessLayer
             var timesheet = new TimesheetUserProfile("{\"3\":\"N\",\"5\":\"30\"}");
             Assert.False(timesheet.ShowWelcomeScreen);
             Assert.Equal(30, timesheet.AutoArchiveOldTimeSheetHowManyDays);
+            Assert.Equal(new[] { 3, 7 }, new GeneralUserProfile("{\"9\":\"3-7\"}").QuickHelpBlockList);
             // A visit is kept aside until the next sign in makes it the last visit.
             var tracker = new TrackerUserProfile();
             var visit = new DateTime(2024, 3, 5);

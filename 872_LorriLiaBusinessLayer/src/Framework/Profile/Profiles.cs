@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Framework.Profile.Utils;
@@ -34,7 +35,9 @@ namespace LorriLia.BusinessLayer.Framework.Profile
                 var token = values[((int)Enum.Parse(oldEnum, name)).ToString()] ?? values[name];
                 if (property == null || !property.CanWrite || token == null || token.Type == JTokenType.Null) continue;
                 var type = property.PropertyType;
-                property.SetValue(this, type.IsEnum ? Enum.Parse(type, token.ToString())
+                property.SetValue(this, type == typeof(List<int>) ? (object)System.Text.RegularExpressions.Regex.Split(token.ToString(), "[^0-9]+")
+                        .Where(x => x.Length > 0).Select(int.Parse).ToList()
+                    : type.IsEnum ? Enum.Parse(type, token.ToString())
                     : type == typeof(bool) ? (object)(token.ToString() == "Y" || token.ToString() == "1" || token.ToString().ToLower() == "true")
                     : Convert.ChangeType(token.ToString(), type, CultureInfo.InvariantCulture), null);
             }
