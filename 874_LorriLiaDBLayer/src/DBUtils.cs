@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.BusinessLayer.Metabase.Common;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Framework;

@@ -98,7 +98,7 @@ namespace LorriLia.DBLayer
                 var timesheetProfile = new ProfileDB().GetTimesheetUserProfile(userId, groupId);
 				// The timesheet first-time flag is cleared so that demo users skip first-use
 				// handling.
-				timesheetProfile.IsFirstTimeTimesheetAccessing = 0;
+				timesheetProfile.IsFirstTimeTimesheetAccessing = false;
 
                 new ProfileDB().SetTimesheetUserProfile(userId, groupId, timesheetProfile);
 				return 0;

@@ -487,6 +487,11 @@ namespace LorriLia.DBLayer
            return AddOutputParameter(this._ocCommand, parameterSP, sdt, size);
         }
 
+        public SqlParameter AddOutputParameter(String parameterSP, SqlDbType sdt)
+        {
+            return AddOutputParameter(this._ocCommand, parameterSP, sdt, 0);
+        }
+
         public SqlParameter AddOutputParameter(String parameterSP, SqlDbType sdt, int size, int precision, int scale)
         {
             return AddOutputParameter(this._ocCommand, parameterSP, sdt, size, precision, scale);

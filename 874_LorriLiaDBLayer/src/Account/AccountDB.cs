@@ -8,6 +8,8 @@ using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.Component.EMail;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
+using RegionalSettings = LorriLia.BusinessLayer.Account.RegionalSettings;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Account;
 
@@ -167,9 +169,9 @@ public class AccountDB : LorriLiaDB
 				// Edition is set before the evaluation checks because they compare against it and
 				// may replace it.
 				accountInfo.Edition = (AppSettings.BoxVersion ? oCSysInfo.Edition : Convert.ToInt32(dataReader["edition"]));
-				accountInfo.Is2FaAllowedForAllUsers = OCConvert.ReplaceDBNull(dataReader["is2FaAllowed"], defaultValue: false);
-				accountInfo.Is2FaMandatedForAllUsers = OCConvert.ReplaceDBNull(dataReader["is2FaMandated"], defaultValue: false);
-				accountInfo.IsBottomLogoPresent = OCConvert.ReplaceDBNull(dataReader["isBottomLogoPresent"], defaultValue: false);
+				accountInfo.Is2FaAllowedForAllUsers = OCConvert.ReplaceDBNull(dataReader["is2FaAllowed"], false);
+				accountInfo.Is2FaMandatedForAllUsers = OCConvert.ReplaceDBNull(dataReader["is2FaMandated"], false);
+				accountInfo.IsBottomLogoPresent = OCConvert.ReplaceDBNull(dataReader["isBottomLogoPresent"], false);
 				accountInfo.ExternalCustomerId = Convert.ToString(dataReader["externalCustomerId"]);
 				accountInfo.OCAccountMetaId = Convert.ToInt32(dataReader["OCAccountMetaId"]);
 				accountInfo.SubscriptionCardId = Convert.ToString(dataReader["externalCardId"]);
@@ -226,7 +228,7 @@ public class AccountDB : LorriLiaDB
 		// Login times are converted only when a session exists to supply the user's zone.
 		if (SessionSettings.IsSessionExists())
 		{
-			OCDateTime.ConvertToUserTz(dataSet, "loginTimestamp", 0, isConvert: false);
+			OCDateTime.ConvertToUserTz(dataSet, "loginTimestamp", 0, false);
 		}
 		return dataSet;
 	}
@@ -657,7 +659,7 @@ public class AccountDB : LorriLiaDB
 		object value = ExecuteScalar();
 		// A null result here means hidden, which is the opposite default from the other hidden
 		// checks.
-		return OCConvert.ReplaceDBNull(value, defaultValue: true);
+		return OCConvert.ReplaceDBNull(value, true);
 	}
 
 	public bool IsSkypeButtonHidden(int userId)

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Account
 {

@@ -9,6 +9,7 @@ using LorriLia.Utils;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Template;
 using LorriLia.DBLayer.Template;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Account
 {

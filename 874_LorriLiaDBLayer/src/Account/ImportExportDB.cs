@@ -9,6 +9,7 @@ using LorriLia.DBLayer;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 
 

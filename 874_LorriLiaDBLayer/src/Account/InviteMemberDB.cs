@@ -6,6 +6,7 @@ using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Oem;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 #endregion
 

@@ -8,11 +8,9 @@ namespace LorriLia.DBLayer.Account
 	using System.DirectoryServices;
 	using System.Reflection;
 
-	using LorriLia.BusinessLayer.Interfaces;
 	using LorriLia.BusinessLayer.Framework;
 	using LorriLia.BusinessLayer.Sync;
 	using LorriLia.BusinessLayer.Account;
-	using LorriLia.BusinessLayer.Web;
 
 	using LorriLia.Utils;
 

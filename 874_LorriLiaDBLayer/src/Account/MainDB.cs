@@ -10,12 +10,12 @@ using System.Collections;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Template;
-using LorriLia.DBLayer.Crm;
 using LorriLia.DBLayer.Extranet;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Oem;
 using LorriLia.DBLayer.Template;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 #endregion
 
 namespace LorriLia.DBLayer.Account

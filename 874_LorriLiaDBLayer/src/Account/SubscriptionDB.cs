@@ -12,6 +12,7 @@ using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Oem;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 
 namespace LorriLia.DBLayer.Account
@@ -122,7 +123,7 @@ namespace LorriLia.DBLayer.Account
             detailError = string.Empty;
 
             OemDB oemDB = new OemDB();
-            OCSysInfo OCSysInfo = new OCResources().License;
+            OCSysInfo OCSysInfo = (OCSysInfo)new OCResources().License;
 
             // A licence value of -1001 skips the user limit check entirely.
             if (OCSysInfo.nu != -1001)

@@ -6,7 +6,6 @@ using LorriLia.Tools.Utility;
 using LorriLia.DBLayer.Account;
 using LorriLia.Utils;
 using LorriLia.Component.EMail;
-using LorriLia.Tools.Agile;
 using System.Threading;
 
 namespace LorriLia.DBLayer.Account
@@ -69,7 +68,7 @@ namespace LorriLia.DBLayer.Account
                 {
                     if (logger != null)
                     {
-                        Logger.WriteDebug("DBLayer : Account : SubscriptionReminderDb()", "Subscription Reminder failed. Error : " + ex.Message);
+                        logger.WriteDebug("DBLayer : Account : SubscriptionReminderDb()", "Subscription Reminder failed. Error : " + ex.Message);
                     }
                 }
                 finally

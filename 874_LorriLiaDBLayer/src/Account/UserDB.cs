@@ -15,6 +15,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Account
 {

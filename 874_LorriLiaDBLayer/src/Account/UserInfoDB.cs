@@ -6,6 +6,7 @@ using System.Linq;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Desktop;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Account
 {

@@ -5,6 +5,7 @@ using LorriLia.BusinessLayer.Account;
 using System.Collections.Generic;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Desktop
 {

@@ -31,6 +31,7 @@ using LorriLia.Tools.Utility;
 using System.Linq;
 using TimeZoneInfo = LorriLia.Utils.TimeZoneInfo;
 using ApplicationType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Desktop
 {

@@ -123,7 +123,7 @@ namespace LorriLia.DBLayer.Desktop
             if (dataTable_CallLogList != null)
             {
                 //Convert date time to current user's time zone               
-                OCDateTime.ConvertToUserTz(dataTable_CallLogList, "call_timestamp", true, null);                
+                OCDateTime.ConvertToUserTz(dataTable_CallLogList, "call_timestamp", true);                
                
                 foreach (DataRow callLogInfo_dr in dataTable_CallLogList.Rows)
                 {

@@ -11,14 +11,15 @@ using System.Web;
 using System.Web.UI;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.BusinessLayer.HR.ProjectMgt;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Security;
 using LorriLia.Utils;
-using LorriLia.Utils.UpDownLoad;
+using static LorriLia.Utils.UpDownLoad;
 using Telerik.Web.UI;
+using Constants = LorriLia.Utils.Constants;
+using BusinessConstants = LorriLia.BusinessLayer.BusinessConstants;
 
 namespace LorriLia.DBLayer.Desktop
 {

@@ -1,5 +1,5 @@
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Desktop.DocumentStatus;
+using static LorriLia.BusinessLayer.Desktop.DocumentStatus;
 
 namespace LorriLia.DBLayer.Desktop
 {

@@ -112,9 +112,9 @@ namespace LorriLia.DBLayer.Desktop
 
                 //convert to user timezone 
                 //all dates must be converts to user time zone
-                OCDateTime.ConvertToUserTz(dtFolder, "createdDate", true, null);
+                OCDateTime.ConvertToUserTz(dtFolder, "createdDate", true);
                 // Dates are shifted to the user's zone before the rows are handed to callers.
-                OCDateTime.ConvertToUserTz(dtFolder, "modifiedDate", true, null);
+                OCDateTime.ConvertToUserTz(dtFolder, "modifiedDate", true);
 
                 if (isGroupFolder == true)
                 {
@@ -157,9 +157,9 @@ namespace LorriLia.DBLayer.Desktop
 
                 //convert to user timezone 
                 //all dates must be converts to user time zone
-                OCDateTime.ConvertToUserTz(dtDocument, "createdDate", true, null);
-                OCDateTime.ConvertToUserTz(dtDocument, "modifiedDate", true, null);
-                OCDateTime.ConvertToUserTz(dtDocument, "lockedDatetime", true, null);
+                OCDateTime.ConvertToUserTz(dtDocument, "createdDate", true);
+                OCDateTime.ConvertToUserTz(dtDocument, "modifiedDate", true);
+                OCDateTime.ConvertToUserTz(dtDocument, "lockedDatetime", true);
 
                 if (isGroupFolder == true)
                 {

@@ -11,12 +11,13 @@ using LorriLia.Utils;
 using LorriLia.Component.EMail;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Desktop.Email;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.Tools.Utility;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Desktop
 {

@@ -95,7 +95,7 @@ namespace LorriLia.DBLayer.Desktop
             DateTime reminderAtDateTime = DateTime.MinValue;
             ApplicationDB applicationDB = new ApplicationDB();
             applicationDB.GetApplicationReminderInfo(userId, taskId, task.DueDate, ref reminder, ref whoToRemind, ref whenToRemind, ref reminderAtDateTime,
-                Constants.ApplicationType.Tasks, configureInfo);
+                (int)Constants.ApplicationType.Tasks, configureInfo);
             task.WhoToRemind = whoToRemind;
             task.WhenToRemind = whenToRemind;
             return task;
@@ -1375,7 +1375,7 @@ namespace LorriLia.DBLayer.Desktop
                 string whoToRemind = string.Empty, whenToRemind = string.Empty;
                 ApplicationDB applicationDB = new ApplicationDB();
                 applicationDB.GetApplicationReminderInfo(userId, taskId, dueDate, ref reminder, ref whoToRemind, ref whenToRemind, ref reminderAtDateTime,
-                    Constants.ApplicationType.Tasks, null);
+                    (int)Constants.ApplicationType.Tasks, null);
 
                 taskInfo = new TaskInfo
                 {

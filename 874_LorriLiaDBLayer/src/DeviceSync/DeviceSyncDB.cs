@@ -14,6 +14,7 @@ using System.Security.Cryptography;
 using System.Text;
 
 namespace LorriLia.DBLayer.DeviceSync {
+    using Google = LorriLia.OpenSource.OAuth2.Lib.Provider.Google;
     public class DeviceSyncDB : LorriLiaDB {
         OCResources ocr = new OCResources();
         private readonly object thisLock = new object();

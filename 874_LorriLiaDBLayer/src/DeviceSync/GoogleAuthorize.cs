@@ -8,6 +8,7 @@ using System.Security;
 
 namespace LorriLia.DBLayer.DeviceSync
 {
+    using Google = LorriLia.OpenSource.OAuth2.Lib.Provider.Google;
     /// <summary>
     /// Runs the Google sign-in. The first call starts authentication, and the callback with a code
     /// exchanges it for tokens.

@@ -5,7 +5,6 @@ using System.Text;
 using System.Data.SqlClient;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Extranet;
-using LorriLia.DBLayer.OemPortal;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Extranet.User;
 using LorriLia.BusinessLayer.Extranet.Xml;
@@ -14,8 +13,9 @@ using LorriLia.DBLayer.OfficePortal;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.BusinessLayer;
 using LorriLia.DBLayer.Oem;
-using LorriLia.BLObject.Extranet;
-using LorriLia.BusinessLayer.Extranet.Share;
+using Utility = LorriLia.BusinessLayer.Extranet.Utility;
+using Constants = LorriLia.Utils.Constants;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 
 namespace LorriLia.DBLayer.Extranet
 {
@@ -642,7 +642,7 @@ namespace LorriLia.DBLayer.Extranet
 
             // Notes are read as extranet-case notes for this case. The columns read below must be
             // non-null, or the casts throw.
-            DataSet ds = newObject.GetAllNotes(Constants.NotAvailable, refType, caseId, userId, groupId, false);
+            DataSet ds = newObject.GetAllNotes(Constants.NotAvailable, refType, caseId, userId, groupId, null);
 
             foreach (DataRow row in ds.Tables[0].Rows)
             {

@@ -8,7 +8,6 @@ using LorriLia.BusinessLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet.User;
 using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.BusinessLayer.Extranet.Xml;
-using LorriLia.BusinessLayer.Office;
 using LorriLia.BusinessLayer.OfficePortal;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.DBLayer.Extranet;
@@ -18,6 +17,11 @@ using LorriLia.DBLayer.Tracker;
 using LorriLia.Utils;
 using LorriLia.Utils.Extranet;
 using Default = LorriLia.Utils.Extranet.Default;
+using ExtranetLoginStatus = LorriLia.BusinessLayer.Extranet.Utility.ExtranetLoginStatus;
+using ItemPermission = LorriLia.BusinessLayer.Extranet.Utility.ItemPermission;
+using Constants = LorriLia.Utils.Constants;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+using Restrictions = LorriLia.BusinessLayer.Extranet.Utility.Restrictions;
 
 namespace LorriLia.DBLayer.Extranet
 {

@@ -5,6 +5,7 @@ using System.Xml.XPath;
 
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Utils;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 
 /* 

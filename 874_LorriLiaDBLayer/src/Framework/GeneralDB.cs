@@ -475,7 +475,7 @@ public class GeneralDB : LorriLiaDB
 		return dataSet?.Tables[0];
 	}
 
-	public List<Classification> GetClassifications(int groupId, EventType allowedEventType = EventType.Undefined)
+	public List<Classification> GetClassifications(int groupId, EventType allowedEventType = EventType.None)
 	{
 		List<Classification> list = new List<Classification>();
 		SetSPDataAdapter("GetGeneralClassificationsSP");
@@ -486,7 +486,7 @@ public class GeneralDB : LorriLiaDB
 			string text = OCConvert.ReplaceDBNull(row["eventType"], string.Empty);
 			// When a filter is given, labels with no event type are always kept, and "timeoff"
 			// labels are kept only for TimeOff. All other types are skipped.
-			if (allowedEventType != EventType.Undefined && (!(text == "timeoff") || allowedEventType != EventType.TimeOff) && !(text == string.Empty))
+			if (allowedEventType != EventType.None && (!(text == "timeoff") || allowedEventType != EventType.TimeOffEvent) && !(text == string.Empty))
 			{
 				continue;
 			}

@@ -3,6 +3,7 @@ using System.Data;
 
 using LorriLia.BusinessLayer.TE.TimeOff;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Framework
 {

@@ -6,7 +6,7 @@ namespace LorriLia.DBLayer.Framework
     using LorriLia.Utils;
     using LorriLia.BusinessLayer.Framework.TrackTime;
     using System.Collections.Generic;
-    using LorriLia.BusinessLayer.Framework.Constants;
+    using static LorriLia.BusinessLayer.Framework.Constants;
 
     /// <summary>
     /// Summary description for TrackTimeDB.

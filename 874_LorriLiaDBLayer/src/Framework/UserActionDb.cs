@@ -38,7 +38,7 @@ namespace LorriLia.DBLayer.Framework
                     // dropped silently.
                     if (logger!= null)
                     {
-                        Logger.WriteDebug("DBLayer : UserActionDb()", "CleanupUserAction failed. Error : " + ex.Message);
+                        logger.WriteDebug("DBLayer : UserActionDb()", "CleanupUserAction failed. Error : " + ex.Message);
                     }
                 }
                 finally

@@ -10,6 +10,8 @@ using LorriLia.BusinessLayer.Template;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Framework.Workflow;
+using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
 
 namespace LorriLia.DBLayer.Framework
 {

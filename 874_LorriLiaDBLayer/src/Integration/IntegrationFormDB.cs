@@ -1,4 +1,4 @@
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Integration;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Component.EMail;

@@ -10,6 +10,7 @@ namespace LorriLia.DBLayer.Integration
     using LorriLia.BusinessLayer.Integration;
     using LorriLia.Tools.Utility;
     using LorriLia.Utils;
+    using WebRequest = System.Net.WebRequest;
 
     public class SesDB : LorriLiaDB
     {

@@ -14,10 +14,7 @@ using System.Globalization;
 using System.Web;
 using LorriLia.BusinessLayer.Invoice.Helper;
 using LorriLia.BusinessLayer.Invoice;
-using LorriLia.BusinessLayer.Invoice.JSONClass;
 using LorriLia.DBLayer.Integration;
-using LorriLia.DBLayer.Group;
-using LorriLia.DBLayer.User;
 using LorriLia.BusinessLayer.Group;
 using LorriLia.BusinessLayer.Template;
 using LorriLia.BusinessLayer.Account;
@@ -26,6 +23,7 @@ using LorriLia.BusinessLayer.Integration;
 namespace LorriLia.DBLayer.Invoice
 {
     using Invoice = LorriLia.BusinessLayer.Invoice.Invoice;
+    using Constants = LorriLia.Utils.Constants;
 
     public class InvoiceDB : LorriLiaDB
     {

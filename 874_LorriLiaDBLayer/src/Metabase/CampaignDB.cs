@@ -8,8 +8,6 @@ using System.Web.Caching;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Metabase.Filter;
-using LorriLia.BusinessLayer.Storage;
-using SYS = LorriLia.BusinessLayer.Metabase.SystemMeta;
 using Integration = LorriLia.BusinessLayer.Integration;
 
 namespace LorriLia.DBLayer.Metabase
@@ -36,7 +34,7 @@ namespace LorriLia.DBLayer.Metabase
         /// Status and sub-status are stored by enum name, so renaming an enum member changes the
         /// text the procedure receives.
         /// </summary>
-        public void UpdateCampaignEmailStatus(string messageId, Integration.SmtpStatus status, Integration.SmtpSubStatus subStatus, DateTime statusTimestamp, string additionalInfo, string toEmail, int campaignEmailId=-1)
+        public void UpdateCampaignEmailStatus(string messageId, BusinessLayer.Integration.SmtpStatus status, BusinessLayer.Integration.SmtpSubStatus subStatus, DateTime statusTimestamp, string additionalInfo, string toEmail, int campaignEmailId=-1)
         {
             this.SetSPDataAdapter("UpdCampaignEmailStatusSP");
             this.AddParameter("@messageId", messageId);

@@ -7,8 +7,6 @@ using System.Web.Caching;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Metabase.Filter;
-using LorriLia.BusinessLayer.Storage;
-using SYS = LorriLia.BusinessLayer.Metabase.SystemMeta;
 
 namespace LorriLia.DBLayer.Metabase
 {

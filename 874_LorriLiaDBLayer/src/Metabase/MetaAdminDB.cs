@@ -8,10 +8,10 @@ using System.Web.Caching;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Metabase.Filter;
 using LorriLia.Utils;
-using SYS = LorriLia.BusinessLayer.Metabase.SystemMeta;
 
 namespace LorriLia.DBLayer.Metabase
 {
+    using Service = LorriLia.Utils.Service;
     /// <summary>
     /// Administration of custom fields: attributes, list items, child items, sections and formulas.
     /// Several calls rebuild stored SQL around their changes.

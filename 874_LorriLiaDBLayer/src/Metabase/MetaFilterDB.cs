@@ -11,6 +11,7 @@ using ObjectType = LorriLia.BusinessLayer.BusinessConstants.ObjectType;
 
 namespace LorriLia.DBLayer.Metabase
 {
+    using Service = LorriLia.Utils.Service;
     /// <summary>
     /// Summary description for MetaFilterDB.
     /// </summary>

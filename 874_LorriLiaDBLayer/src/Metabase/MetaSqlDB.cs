@@ -8,10 +8,9 @@ using LorriLia.Utils;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Tracker;
-using LorriLia.DBLayer.Utils;
-using LorriLia.BusinessLayer.Utils;
 using LorriLia.DBLayer.Tracker;
-using static LorriLia.BusinessLayer.BpmEngine.BpmConstants;
+using Constants = LorriLia.Utils.Constants;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 
 namespace LorriLia.DBLayer.Metabase
 {

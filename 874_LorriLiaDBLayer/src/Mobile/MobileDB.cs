@@ -3,21 +3,20 @@ using System.Linq;
 using System.Data;
 using System.Collections;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.Metabase.MetaConstants;
+using static LorriLia.BusinessLayer.Metabase.MetaConstants;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.BusinessLayer.TE;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.Utils;
-using LorriLia.Utils.Resource;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.DBLayer.Account;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.TE;
-using LorriLia.DBLayer.Framework.Profile;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Mobile
 {

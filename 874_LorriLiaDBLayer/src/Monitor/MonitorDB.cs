@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 
 using LorriLia.BusinessLayer.Monitor;
 using LorriLia.Utils;
+using Constants = LorriLia.BusinessLayer.Monitor.Constants;
 
 namespace LorriLia.DBLayer.Monitor
 {
@@ -412,7 +413,7 @@ namespace LorriLia.DBLayer.Monitor
         public void InsertMonitorHistory(MonitorValue monitorValue, DateTime dateTime)
         {
             OCLogger.Debug("Method InsertMonitorHistory(...)");
-            OCLogger.Debug(ObjectDumperOld.Dump(monitorValue));
+            OCLogger.Debug(ObjectDumper.Dump(monitorValue));
 
             // Order matters. The minute row goes in first so the hourly average can include it,
             // and the hourly row before the daily one. Because ProcessHistoryByFrequency replaces
@@ -575,7 +576,7 @@ namespace LorriLia.DBLayer.Monitor
         public void InsertMonitorValue(MonitorValue monitorValue)
         {
             OCLogger.Debug("Method InsertMonitorValue(...)");
-            OCLogger.Debug(ObjectDumperOld.Dump(monitorValue));
+            OCLogger.Debug(ObjectDumper.Dump(monitorValue));
 
             SetSPCommand("InsMonitorValuesSP");
 
@@ -714,7 +715,7 @@ namespace LorriLia.DBLayer.Monitor
         public void UpdateMonitorValue(MonitorValue monitorValue)
         {
             OCLogger.Debug("Method UpDateMonitorValue(...)");
-            OCLogger.Debug(ObjectDumperOld.Dump(monitorValue));
+            OCLogger.Debug(ObjectDumper.Dump(monitorValue));
             SetSPCommand("UpdMonitorValuesSP");
 
             AddParameter("@agentId", monitorValue.AgentId);
@@ -786,7 +787,7 @@ namespace LorriLia.DBLayer.Monitor
         public void UpsertMonitorValue(MonitorValue monitorValue)
         {
             OCLogger.Debug("Method UpsertMonitorValue(...)");
-            OCLogger.Debug(ObjectDumperOld.Dump(monitorValue));
+            OCLogger.Debug(ObjectDumper.Dump(monitorValue));
 
             MonitorValue existentMonitorValue = GetMonitorValue(monitorValue.AgentId, monitorValue.MonitorCommandId);
             if (existentMonitorValue == null)
@@ -1139,7 +1140,7 @@ namespace LorriLia.DBLayer.Monitor
         public void InsertMonitorCommandLimit(int groupId, MonitorCommandLimit monitorCommandLimit)
         {
             OCLogger.Debug("Method InsertMonitorCommandLimit(...)");
-            OCLogger.Debug(ObjectDumperOld.Dump(monitorCommandLimit));
+            OCLogger.Debug(ObjectDumper.Dump(monitorCommandLimit));
             OCLogger.Debug("Sql command");
 
             SetSPCommand("InsMonitorCommandLimitSP");
@@ -1167,7 +1168,7 @@ namespace LorriLia.DBLayer.Monitor
         public void UpdateMonitorCommandLimit(int groupId, MonitorCommandLimit monitorCommandLimit)
         {
             OCLogger.Debug("Method UpdateMonitorCommandLimit(...)");
-            OCLogger.Debug(ObjectDumperOld.Dump(monitorCommandLimit));
+            OCLogger.Debug(ObjectDumper.Dump(monitorCommandLimit));
 
             SetSPCommand("UpdMonitorCommandLimitSP");
 

@@ -9,13 +9,11 @@ using LorriLia.Utils;
 using LorriLia.BusinessLayer;
 using LorriLia.DBLayer.Framework;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.BusinessLayer.Desktop.Documents;
 using LorriLia.BusinessLayer.Desktop.Notes;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LibIntegration=LorriLia.OpenSource.Integration.Rest.Library;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Desktop;
-using LorriLia.DBLayer.Forum;
 using LorriLia.BusinessLayer.OfficePortal;
 
 

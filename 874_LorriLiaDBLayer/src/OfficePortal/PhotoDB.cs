@@ -8,15 +8,11 @@ namespace LorriLia.DBLayer.OfficePortal
 {
     using LorriLia.DBLayer;
     using LorriLia.DBLayer.Desktop;
-    using LorriLia.DBLayer.Forum;
     using LorriLia.BusinessLayer.Framework.Profile;
     using LorriLia.Utils;
     using LorriLia.BusinessLayer;
-    using LorriLia.BusinessLayer.Framework.FileLib;
     using LorriLia.BusinessLayer.Desktop;
-    using LorriLia.BusinessLayer.Desktop.Documents;
     using LorriLia.BusinessLayer.OfficePortal;
-    using LorriLia.BusinessLayer.Forum;
 
     /// <summary>
     /// Summary description for Photo.

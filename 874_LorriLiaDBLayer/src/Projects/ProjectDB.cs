@@ -11,6 +11,7 @@ namespace LorriLia.DBLayer.Projects
     using LorriLia.DBLayer.Invoice;
     using LorriLia.DBLayer.Desktop;
     using LorriLia.Utils;
+    using Constants = LorriLia.Utils.Constants;
 
     /// <summary>
     /// Project and client data access. Every call goes through a stored procedure, and group or

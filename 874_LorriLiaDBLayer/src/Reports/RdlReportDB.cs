@@ -8,7 +8,7 @@ using LorriLia.DBLayer.Tracker;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Reports;
-using LorriLia.BusinessLayer.Metabase.MetaConstants;
+using static LorriLia.BusinessLayer.Metabase.MetaConstants;
 using LorriLia.Utils;
 
 namespace LorriLia.DBLayer.Reports

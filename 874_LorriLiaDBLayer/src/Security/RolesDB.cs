@@ -5,11 +5,10 @@ using System.Linq;
 using System.Text;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Security;
-using LorriLia.BusinessLayer.Workflow;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Framework;
-using LorriLia.BusinessLayer.Organization;
 using O=LorriLia.Utils.Constants;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.DBLayer.Security
 {
@@ -332,7 +331,7 @@ namespace LorriLia.DBLayer.Security
             return (DBConstants.ReturnValue)retValue;
         }
 
-        public bool[] GetAccessInfo(Int32 userId, int groupId, Version.Capability capability)
+        public bool[] GetAccessInfo(Int32 userId, int groupId, BusinessLayer.Framework.Version.Capability capability)
         {
             int val;
             DataSet ds;

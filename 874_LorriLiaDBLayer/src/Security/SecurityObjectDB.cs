@@ -15,6 +15,7 @@ using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.TE;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 
 namespace LorriLia.DBLayer.Security

@@ -1,9 +1,8 @@
 using System;
 using System.Collections;
 using System.Data;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.BusinessLayer.Desktop.Calendar;
 using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.OfficePortal;
@@ -12,6 +11,7 @@ using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.Utils;
+using TaskInfo = LorriLia.BusinessLayer.Desktop.Tasks.TaskInfo;
 
 namespace LorriLia.DBLayer.Service
 {

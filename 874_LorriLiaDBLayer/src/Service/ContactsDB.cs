@@ -15,6 +15,7 @@ namespace LorriLia.DBLayer.Service
     using System.Collections.Generic;
     using BusinessConstants = LorriLia.BusinessLayer.BusinessConstants;
     using TaskInfo = LorriLia.BusinessLayer.Desktop.Tasks.TaskInfo;
+    using Constants = LorriLia.Utils.Constants;
 
     public class ContactsDB
     {
@@ -93,7 +94,7 @@ namespace LorriLia.DBLayer.Service
             DataTable contactTable = ds.Tables[0];
 
             // Fetching All Users
-            List<UserInfo> users = new UserDB().GetUsersByGroup(SortByName.AscByFName, session.GroupId, UserType.Staff, null);
+            List<UserInfo> users = new Account.UserDB().GetUsersByGroup(SortByName.AscByFName, session.GroupId, UserType.Staff, null);
             
             foreach (OCContact occ in occs.Contacts)
             {

@@ -7,7 +7,6 @@ using LorriLia.DBLayer.Security;
 using LorriLia.BusinessLayer.Service;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.BusinessLayer.Common;
 namespace LorriLia.DBLayer.Service
 {
 	/// <summary>

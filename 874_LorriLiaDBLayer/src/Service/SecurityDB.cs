@@ -8,10 +8,10 @@ using System.Xml.XmlConfiguration;
 
 using LorriLia.Utils;
 using LorriLia.DBLayer.Security;
-using LorriLia.BusinessLayer.Desktop.Calendar;
 using LorriLia.BusinessLayer.Service;
 using LorriLia.BusinessLayer.Security;
 using BusinessConstants = LorriLia.BusinessLayer.BusinessConstants;
+using OCSecurity = LorriLia.BusinessLayer.Service.OCSecurity;
 #endregion
 
 namespace LorriLia.DBLayer.Service

@@ -9,7 +9,6 @@ using System.Data;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Service;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.Desktop.AddressBook;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Tracker;

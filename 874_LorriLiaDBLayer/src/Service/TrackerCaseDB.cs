@@ -1,10 +1,12 @@
 using System;
 using System.Data;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.BusinessLayer.Service;
 using LorriLia.BusinessLayer.Tracker;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Service
 {	
@@ -132,7 +134,7 @@ namespace LorriLia.DBLayer.Service
 			OCMap sidMap = null;
 			TrackerCaseInfo tci = GetTrackerCaseInfo(projectId, ref octc, fields, isActive);
 			TrackerCaseInfo oldTci = null;
-			DataTable dtPagingInfo;
+			DataTable dtPagingInfo = null;
 
 			if (fields == null || tci == null)
 				return null;
@@ -141,7 +143,7 @@ namespace LorriLia.DBLayer.Service
 
 			string oldName = tci.CaseNum;
 			int ret = dbObject.UpdateCase(projectId, string.Empty, tci.CaseId, tci,
-								ref oldTci, string.Empty, string.Empty, false, session, out dtPagingInfo, true);
+								ref oldTci, string.Empty, string.Empty, false, session, ref dtPagingInfo, true);
 			string sid = new OCService(OCServiceType.TrackerCase, ret).Sid;
 			if (ret > 0)
 			{
@@ -163,7 +165,7 @@ namespace LorriLia.DBLayer.Service
 			DataTable dtPagingInfo = null;
 			string oldName = tci.CaseNum;
 			int ret = dbObject.InsertCase(projectId, string.Empty, ref tci, string.Empty,
-				false, session, out dtPagingInfo);
+				false, session, ref dtPagingInfo);
 			string sid = new OCService(OCServiceType.TrackerCase, ret).Sid;
 			if (ret <= 0)
 				sidMap = null; 			

@@ -4,6 +4,8 @@ using LorriLia.Utils;
 using LorriLia.DBLayer.Tracker;
 using System.Data;
 using LorriLia.BusinessLayer.Tracker;
+using Constants = LorriLia.Utils.Constants;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 
 namespace LorriLia.DBLayer.Service
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.DBLayer.Security;
@@ -8,6 +8,7 @@ using LorriLia.BusinessLayer.Service;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.BusinessLayer.Security;
 using System.Text.RegularExpressions;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Service
 {
@@ -78,7 +79,7 @@ namespace LorriLia.DBLayer.Service
 		public OCService[] GetSignature(string sid, int currentUserId, int currentGroupId)
 		{
 			int pid = Utils.Service.PrimaryId(sid, false);
-			SecurityObjectDB soDB = new SecurityObjectDB();
+			Security.SecurityObjectDB soDB = new Security.SecurityObjectDB();
 			SecurityObject so = soDB.GetAccessInfo(currentGroupId, currentUserId, ObjectType.Tracker, pid);
 			if (!so.AccessRead)
 				throw new OCException(ExceptionType.NoPermission, "No Permission to access tracker project");
@@ -153,7 +154,7 @@ namespace LorriLia.DBLayer.Service
 		}
 		public OCMap [] SetChanges(int projectId, OCTrackerCase[] changes, ConfigureInfo session)
 		{
-			SecurityObjectDB soDB = new SecurityObjectDB();
+			Security.SecurityObjectDB soDB = new Security.SecurityObjectDB();
 			SecurityObject so = soDB.GetAccessInfo(session.GroupId, session.UserId, ObjectType.Tracker, projectId);
 			if (!so.AccessWrite)
 				throw new OCException(ExceptionType.NoPermission, "No Permission to change tracker project");

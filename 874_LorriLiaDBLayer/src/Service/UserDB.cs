@@ -3,13 +3,14 @@ using System.Data.SqlClient;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Service;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Account;
 
 namespace LorriLia.DBLayer.Service
 {
     using Service = LorriLia.Utils.Service;
+    using Constants = LorriLia.Utils.Constants;
 
     public class UserDB
     {

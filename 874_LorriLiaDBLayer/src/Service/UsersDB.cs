@@ -5,7 +5,7 @@ using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Service;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Desktop;
@@ -14,6 +14,7 @@ using LorriLia.DBLayer.Metabase;
 namespace LorriLia.DBLayer.Service
 {
     using Service = LorriLia.Utils.Service;
+    using Constants = LorriLia.Utils.Constants;
 
     public class UsersDB
     {

@@ -4,14 +4,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.TE;
-using LorriLia.BusinessLayer.TE.Approval;
 using LorriLia.BusinessLayer.TE.TimeOff;
 using LorriLia.BusinessLayer.TE.Timesheet;
 using LorriLia.DBLayer.Framework;
-using LorriLia.DBLayer.TE.TimeOff;
 using LorriLia.Utils;
 using Constants = LorriLia.BusinessLayer.Framework.Constants;
 

@@ -11,6 +11,8 @@ using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
+using Constants = LorriLia.Utils.Constants;
 namespace LorriLia.DBLayer.TE
 {
 	public class ExpenseDB:LorriLiaDB
@@ -742,7 +744,7 @@ namespace LorriLia.DBLayer.TE
                 ActivityTrackerInfo ativity = new ActivityTrackerInfo
                 {
                     ParentObjectTypeId = Constants.NotAvailable,
-                    ObjectTypeId = (int)OCObjectType.Expense,
+                    ObjectTypeId = (int)LorriLia.BusinessLayer.BusinessConstants.ObjectType.ExpenseReport,
                     ParentObjectId = Constants.NotAvailable,
                     ObjectId = ei.ExpenseId,
                     AttributeName = string.Empty,
@@ -1715,7 +1717,7 @@ namespace LorriLia.DBLayer.TE
                 ActivityTrackerInfo ativity = new ActivityTrackerInfo
                 {
                     ParentObjectTypeId = Constants.NotAvailable,
-                    ObjectTypeId = (int)OCObjectType.Expense,
+                    ObjectTypeId = (int)LorriLia.BusinessLayer.BusinessConstants.ObjectType.ExpenseReport,
                     ParentObjectId = Constants.NotAvailable,
                     ObjectId = ei.ExpenseId,
                     AttributeName = string.Empty,

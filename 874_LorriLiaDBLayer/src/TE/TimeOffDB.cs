@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.TE;
 using LorriLia.BusinessLayer.TE.TimeOff;
+using Constants = LorriLia.BusinessLayer.TE.TimeOff.Constants;
 
 namespace LorriLia.DBLayer.TE
 {

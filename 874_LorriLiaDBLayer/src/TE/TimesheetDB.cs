@@ -8,11 +8,10 @@ using System.Text;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.TE;
 using LorriLia.BusinessLayer.TE.Timesheet;
-using LorriLia.BusinessLayer.TE.Reporting;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Projects;
@@ -20,6 +19,11 @@ using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.TE;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Framework.Workflow;
+using TimesheetInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetInfo;
+using TimesheetTaskInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetTaskInfo;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
+using Constants = LorriLia.Utils.Constants;
+using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
 
 namespace LorriLia.DBLayer.TE
 {
@@ -77,7 +81,7 @@ namespace LorriLia.DBLayer.TE
 				ExecuteNonQuery();
 
                 // Remove attachments
-                ReturnStatus removeStatus = objDocumentDB.RemoveAllItemDocs(timesheetId, ApplicationType.TIMESHEETS, 1);
+                ReturnStatus removeStatus = objDocumentDB.RemoveAllItemDocs(timesheetId, (int)ApplicationType.TIMESHEETS, 1);
 				// If removing the attachments fails, the whole delete is rolled back and -1 is
 				// returned.
 				if ( removeStatus == ReturnStatus.Successful )
@@ -523,7 +527,7 @@ namespace LorriLia.DBLayer.TE
           if (IsAutoApproveAndSubmit(wa, timesheetGroupProfile))
           {
             WorkflowDB workflowDB = new WorkflowDB();
-            WorkflowDefinitionInfo workflowDefinitionInfo = workflowDB.GetWorkflowDefinitionInfo(timesheetInfo.GroupId, timesheetInfo.UserId, ApplicationType.TIMESHEETS);
+            WorkflowDefinitionInfo workflowDefinitionInfo = workflowDB.GetWorkflowDefinitionInfo(timesheetInfo.GroupId, timesheetInfo.UserId, (int)ApplicationType.TIMESHEETS);
             ArrayList workFlowDefinitionDetails = workflowDefinitionInfo.WorkflowDefinitionDetails;
 
             int currentAutoApproveUserId = routeToUserId;
@@ -549,7 +553,7 @@ namespace LorriLia.DBLayer.TE
               }
               // Before each step, the approver currently holding the sheet is checked. If that
               // approver has no auto-approval for this employee, routing stops there.
-              bool isAutoApprovalEnabledForCurrentUser = workflowDB.GetAutoApprovalForUser(currentAutoApproveUserId, timesheetInfo.UserId, session.GroupId, ApplicationType.TIMESHEETS);
+              bool isAutoApprovalEnabledForCurrentUser = workflowDB.GetAutoApprovalForUser(currentAutoApproveUserId, timesheetInfo.UserId, session.GroupId, (int)ApplicationType.TIMESHEETS);
 
               if (!isAutoApprovalEnabledForCurrentUser)
               {
@@ -592,7 +596,7 @@ namespace LorriLia.DBLayer.TE
 			int retStatus =-1;
 
 			WorkflowDB workflowDB = new WorkflowDB();
-			WorkflowDefinitionInfo wdi = workflowDB.GetWorkflowDefinitionInfo(timesheetInfo.GroupId, timesheetInfo.UserId, ApplicationType.TIMESHEETS);
+			WorkflowDefinitionInfo wdi = workflowDB.GetWorkflowDefinitionInfo(timesheetInfo.GroupId, timesheetInfo.UserId, (int)ApplicationType.TIMESHEETS);
 			
 			ProfileDB profileDB=new ProfileDB();
 			TimesheetGroupProfile timesheetGroupProfile=profileDB.GetTimesheetGroupProfile(timesheetInfo.GroupId);
@@ -980,7 +984,7 @@ namespace LorriLia.DBLayer.TE
 		    }
 
 		    WorkflowDB workflowDB = new WorkflowDB();
-		    WorkflowDefinitionInfo workflowDefinitionInfo = workflowDB.GetWorkflowDefinitionInfo(timesheetInfo.GroupId, timesheetInfo.UserId, ApplicationType.TIMESHEETS);
+		    WorkflowDefinitionInfo workflowDefinitionInfo = workflowDB.GetWorkflowDefinitionInfo(timesheetInfo.GroupId, timesheetInfo.UserId, (int)ApplicationType.TIMESHEETS);
 		    // The workflow type is copied onto the timesheet, because each UpdateTimesheet call
 		    // below builds its WorkflowInfo from timesheetInfo.WorkflowTypeId.
 		    timesheetInfo.WorkflowTypeId = (int) (workflowDefinitionInfo.WorkflowType);
@@ -1003,7 +1007,7 @@ namespace LorriLia.DBLayer.TE
                     nextUserId = workflowDefinitionDetailsInfo.UserId;
                     workflowActionFoAutoApproveUser = WorkflowAction.SUBMITTED;
                 }
-                bool isAutoApprovalEnabledForCurrentUser = workflowDB.GetAutoApprovalForUser(currentAutoApproveUserId, timesheetInfo.UserId, session.GroupId, ApplicationType.TIMESHEETS);
+                bool isAutoApprovalEnabledForCurrentUser = workflowDB.GetAutoApprovalForUser(currentAutoApproveUserId, timesheetInfo.UserId, session.GroupId, (int)ApplicationType.TIMESHEETS);
 
                 if (!isAutoApprovalEnabledForCurrentUser)
                 {
@@ -1036,7 +1040,7 @@ namespace LorriLia.DBLayer.TE
 
 			WorkflowDB workflowDB = new WorkflowDB();
 			string timesheetComment = string.Empty;
-			WorkflowDefinitionInfo wdi = workflowDB.GetWorkflowDefinitionInfo(timesheetInfo.GroupId, timesheetInfo.UserId, ApplicationType.TIMESHEETS);
+			WorkflowDefinitionInfo wdi = workflowDB.GetWorkflowDefinitionInfo(timesheetInfo.GroupId, timesheetInfo.UserId, (int)ApplicationType.TIMESHEETS);
 			ProfileDB profileDB=new ProfileDB();
 			TimesheetGroupProfile timesheetGroupProfile=profileDB.GetTimesheetGroupProfile(timesheetInfo.GroupId);
 			int descriptionLength=timesheetGroupProfile.DescriptionLength;
@@ -1148,7 +1152,7 @@ namespace LorriLia.DBLayer.TE
 			ActivityTrackerInfo activityTracker = new ActivityTrackerInfo
 			{
 				ParentObjectTypeId = Constants.NotAvailable,
-				ObjectTypeId = (int) ActivityObjectType.TIMESHEET,
+				ObjectTypeId = (int) LorriLia.BusinessLayer.BusinessConstants.ObjectType.TimeSheet,
 				ParentObjectId = Constants.NotAvailable,
 				ObjectId = timesheetInfo.TimesheetId,
 				AttributeName = string.Empty,
@@ -2142,7 +2146,7 @@ namespace LorriLia.DBLayer.TE
 				{
 					continue;
 				}
-				WorkflowDefinitionInfo wfd = workflowDB.GetWorkflowDefinitionInfo(groupId, ui.UserId, ApplicationType.TIMESHEETS);
+				WorkflowDefinitionInfo wfd = workflowDB.GetWorkflowDefinitionInfo(groupId, ui.UserId, (int)ApplicationType.TIMESHEETS);
 				// Employees on NO_WORKFLOW are skipped. A missing definition (null) is still
 				// checked.
 				if (wfd != null && wfd.WorkflowType == WorkflowType.NO_WORKFLOW)
@@ -2911,7 +2915,7 @@ namespace LorriLia.DBLayer.TE
 	    private static bool IsWorkflowEnabled(int groupId, UserInfo ui)
 	    {
 	        WorkflowDB workflowDB = new WorkflowDB();
-	        WorkflowDefinitionInfo wfd = workflowDB.GetWorkflowDefinitionInfo(groupId, ui.UserId, ApplicationType.TIMESHEETS);
+	        WorkflowDefinitionInfo wfd = workflowDB.GetWorkflowDefinitionInfo(groupId, ui.UserId, (int)ApplicationType.TIMESHEETS);
 	        if (wfd != null)
 	        {
                 if (wfd.WorkflowType == WorkflowType.NO_WORKFLOW)

@@ -8,8 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.Campaign;
-using LorriLia.BusinessLayer.EMail;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Framework.Version;
 using LorriLia.BusinessLayer.Invoice;
@@ -32,19 +30,18 @@ using LorriLia.DBLayer.Projects;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.Utils;
 using Telerik.Web.UI;
-using Session = LorriLia.BusinessLayer.Account.Session;
 using SmsInfo = LorriLia.BusinessLayer.Account.SmsInfo;
 using TemplateInfo = LorriLia.BusinessLayer.Template.TemplateInfo;
 using TimeZoneInfo = LorriLia.Utils.TimeZoneInfo;
 using UserInfo = LorriLia.BusinessLayer.Account.UserInfo;
 using UserType = LorriLia.Utils.UserType;
 using LorriLia.BusinessLayer.Tracker;
-using LorriLia.DBLayer.Integration.FileBox;
-using LorriLia.Interfaces.Driver.Google.Authentication;
-using LorriLia.Interfaces.Driver.LorriLia.Authentication;
+using EmailStatus = LorriLia.BusinessLayer.Template.EmailStatus;
 
 namespace LorriLia.DBLayer.Template
 {
+	using Invoice = LorriLia.BusinessLayer.Invoice.Invoice;
+	using Constants = LorriLia.BusinessLayer.Template.Constants;
 	public class TemplateDB : LorriLiaDB
 	{
 		#region Vars/Properties
@@ -512,7 +509,7 @@ namespace LorriLia.DBLayer.Template
 			{
 				//Check file store for the MHT
 				var ucPath = Constants.GetUploadApplicationPath(session.GroupId,
-																(int)DBLayer.Desktop.Constants.Applications.Campaigns, -2);
+																(int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Campaigns, -2);
 				var msFilePath = OCConvert.ToUploadGroupPath(ucPath) + "\\" + templateInfo.Name + ".mht";
 				return SendMHTMail(msFilePath, toEmail, fromEmail, templateInfo.Subject, priority, session, emailAccountId, emailHistoryId);
 			}
@@ -533,8 +530,8 @@ namespace LorriLia.DBLayer.Template
 			templateInfo.Subject = ReplaceKey(templateInfo.Subject, hashtable, false);
 			//Get Attached Docs
 			var documentManagerDB = new DocumentDB();
-			var attachedDocsCSV = documentManagerDB.GetItemDocs(templateId, (int)DBLayer.Desktop.Constants.Applications.Campaigns,
-				(int)DBLayer.Desktop.Constants.ItemTypes.CampaignDocs);
+			var attachedDocsCSV = documentManagerDB.GetItemDocs(templateId, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Campaigns,
+				1); // mapping type 1: documents attached to the template (read the same way by mailmerge)
 			//convert it to arraylist
 			var docIdCol = OCConvert.ConvertIntCSVToArrayList(attachedDocsCSV);
 

@@ -2,7 +2,7 @@ using System;
 using System.Threading;
 using LorriLia.Utils;
 using LorriLia.Tools.Utility;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Template;
 
@@ -135,15 +135,15 @@ namespace LorriLia.DBLayer.Template
                 foreach (TemplateExtranetPublicUserMail o in templateMailInfo.InfoList)
                 {
                     string error = string.Empty;
-                    // Entries whose StandardTemplateNameId is NotAvailable are skipped silently,
+                    // Entries whose StandardTemplateNameId is None are skipped silently,
                     // here and in every sender below.
-                    if (o.StandardTemplateNameId != (int)StandardTemplateNames.NotAvailable)
+                    if (o.StandardTemplateNameId != TemplateNameId.None)
                     {                        
                         // A false result only logs the recipient and error text, and the loop goes
                         // on to the next recipient.
-                        if (!templateDB.SendBackgroundEmail(AppSettings.Constants.NotAvailable, o.IsHtml, o.Html,
+                        if (!templateDB.SendBackgroundEmail(LorriLia.Utils.Constants.NotAvailable, o.IsHtml, o.Html,
                             o.Text, o.ToEmail, o.CcEmail, o.FromName, o.FromEmail,
-                            o.Subject, string.Empty, null, ref error, o.GroupId, o.UserId, AppSettings.Constants.NotAvailable, ""))
+                            o.Subject, string.Empty, null, ref error, o.GroupId, o.UserId, LorriLia.Utils.Constants.NotAvailable, ""))
                         {
                             log.WriteError("SendExtranetPublicUserEmail: " + o.ToEmail, error);
                         }
@@ -167,7 +167,7 @@ namespace LorriLia.DBLayer.Template
             {
                 foreach (TemplateAnnounceMail o in tmi.InfoList)
                 {
-                    if (o.StandardTemplateNameId != (int)StandardTemplateNames.NotAvailable)
+                    if (o.StandardTemplateNameId != TemplateNameId.None)
                         templateDB.SendAnnounceSystemEmail(o.StandardTemplateNameId, o.UserId, o.GroupId, o.announceId, o.ToName, o.ToEmail, 
                             o.CcEmail, o.FromName, o.FromEmail);
                 }
@@ -186,7 +186,7 @@ namespace LorriLia.DBLayer.Template
             {
                 foreach (TemplateBulletingBoardMail o in tmi.InfoList)
                 {
-                    if (o.StandardTemplateNameId != (int)StandardTemplateNames.NotAvailable)
+                    if (o.StandardTemplateNameId != TemplateNameId.None)
                         templateDB.SendBulletingBoardForumSystemEmail(o.StandardTemplateNameId, o.UserId, o.GroupId, 
                                 o.forumId, o.ToName, o.ToEmail,
                                 o.CcEmail, o.FromName, o.FromEmail);
@@ -206,7 +206,7 @@ namespace LorriLia.DBLayer.Template
             {
                 foreach (TemplateBulletingBoardMail o in tmi.InfoList)
                 {
-                    if (o.StandardTemplateNameId != (int)StandardTemplateNames.NotAvailable)
+                    if (o.StandardTemplateNameId != TemplateNameId.None)
                         templateDB.SendBulletingBoardTopicSystemEmail(o.StandardTemplateNameId, o.UserId, o.GroupId, 
                             o.forumId, o.topicId, o.ToName, 
                             o.ToEmail, o.CcEmail, o.FromName, o.FromEmail);
@@ -226,7 +226,7 @@ namespace LorriLia.DBLayer.Template
             {
                 foreach (TemplateBulletingBoardMail o in tmi.InfoList)
                 {
-                    if (o.StandardTemplateNameId != (int)StandardTemplateNames.NotAvailable)
+                    if (o.StandardTemplateNameId != TemplateNameId.None)
                         templateDB.SendBulletingBoardReplySystemEmail(o.StandardTemplateNameId, o.UserId, o.GroupId, 
                             o.forumId, o.topicId, o.replyId, o.ToName, 
                             o.ToEmail, o.CcEmail, o.FromName, o.FromEmail);
@@ -246,7 +246,7 @@ namespace LorriLia.DBLayer.Template
             {
                 foreach (TemplateGenericMail o in tmi.InfoList)
                 {
-                    if (o.StandardTemplateNameId != (int)StandardTemplateNames.NotAvailable)
+                    if (o.StandardTemplateNameId != TemplateNameId.None)
                         templateDB.SendGenericSystemEmail(o.StandardTemplateNameId, o.UserId, o.GroupId, o.objectType,
                         o.objectTitle, o.objectDescription, o.objectAdditionalInfo, o.ToName,
                         o.ToEmail, o.CcEmail, o.FromName, o.FromEmail);
@@ -266,7 +266,7 @@ namespace LorriLia.DBLayer.Template
             {
                 foreach (TemplateTimeAndExpensesMail o in templateMailInfo.InfoList)
                 {
-                    if (o.StandardTemplateNameId != (int)StandardTemplateNames.NotAvailable)
+                    if (o.StandardTemplateNameId != TemplateNameId.None)
                         templateDB.SendTimeAndExpensesSystemEmail(o.StandardTemplateNameId, o.UserId, o.GroupId,
                             (o.isTimesheet ? (int)ObjectType.TIMESHEET : (int)ObjectType.EXPENSE),
                             o.status, o.periodStarting, o.submittedBy, o.ToName, o.ToEmail, o.CcEmail, o.FromName, o.FromEmail, 
@@ -292,7 +292,7 @@ namespace LorriLia.DBLayer.Template
                 {
                     foreach (TemplateIssueTrackerMail o in templateMailInfo.InfoList)
                     {
-                        if (o.StandardTemplateNameId != (int)StandardTemplateNames.NotAvailable)
+                        if (o.StandardTemplateNameId != TemplateNameId.None)
                         {
                             templateDB.SendIssueTrackerSystemEmail(o.StandardTemplateNameId, o.UserId,
                             o.GroupId, o.subject, o.CaseNum, o.CaseTitle, o.CaseDescription, o.CreatedBy, o.CreatedDate,
@@ -320,7 +320,7 @@ namespace LorriLia.DBLayer.Template
             {
                 foreach (TemplateEventMail o in tmi.InfoList)
                 {
-                    if (o.StandardTemplateNameId != (int)StandardTemplateNames.NotAvailable)
+                    if (o.StandardTemplateNameId != TemplateNameId.None)
                     {
                         // The whole batch object is passed as well as the per-recipient fields.
                         templateDB.SendEventSystemEmail(o.StandardTemplateNameId,
@@ -343,7 +343,7 @@ namespace LorriLia.DBLayer.Template
             {
                 foreach (TemplateMail o in tmi.InfoList)
                 {
-                    if (o.StandardTemplateNameId != (int)StandardTemplateNames.NotAvailable)
+                    if (o.StandardTemplateNameId != TemplateNameId.None)
                         templateDB.SendGroupSystemEmail(o.StandardTemplateNameId, o.UserId, o.GroupId,
                         o.ToName, o.ToEmail, o.CcEmail, o.FromName, o.FromEmail);
                 }
@@ -378,7 +378,7 @@ namespace LorriLia.DBLayer.Template
                 {
                     // The send time is taken separately for each recipient, so it can differ
                     // slightly across one batch.
-                    if (o.StandardTemplateNameId != (int)StandardTemplateNames.NotAvailable)
+                    if (o.StandardTemplateNameId != TemplateNameId.None)
                         templateDB.SendInvoiceTemplateEmail(o.StandardTemplateNameId, o.status, o.amount, o.invObj, o.Provider, o.ExternalNote, DateTime.Now, o.ToEmail, o.IsMediumOrLowTrust, templateMailInfo.Session);
                 }
             }
@@ -396,7 +396,7 @@ namespace LorriLia.DBLayer.Template
             {
                 foreach (TemplateTimeOffMail o in tmi.InfoList)
                 {
-                    if (o.StandardTemplateNameId != (int)StandardTemplateNames.NotAvailable)
+                    if (o.StandardTemplateNameId != TemplateNameId.None)
                         templateDB.SendTimeOffTemplateEmail(o, tmi.Session);
                 }
             }
@@ -414,7 +414,7 @@ namespace LorriLia.DBLayer.Template
             {
                 foreach (TemplateProjectAllocationMail o in tmi.InfoList)
                 {
-                    if (o.StandardTemplateNameId != (int)StandardTemplateNames.NotAvailable)
+                    if (o.StandardTemplateNameId != TemplateNameId.None)
                         templateDB.SendProjectSystemEmail(o);
                 }
             }

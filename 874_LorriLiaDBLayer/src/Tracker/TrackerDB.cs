@@ -19,6 +19,10 @@ namespace LorriLia.DBLayer.Tracker
     using LorriLia.DBLayer.Security;
     using LorriLia.Utils;
     using ObjectType = LorriLia.BusinessLayer.BusinessConstants.ObjectType;
+    using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+    using Constants = LorriLia.Utils.Constants;
+    using ApplicationType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
+    using MappingType = LorriLia.BusinessLayer.Tracker.MappingType;
 
     #endregion
 

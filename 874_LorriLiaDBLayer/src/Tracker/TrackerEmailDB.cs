@@ -9,6 +9,7 @@ namespace LorriLia.DBLayer.Tracker
     using System.Collections.Generic;
     using System.Data;
     using System.IO;
+    using Constants = LorriLia.Utils.Constants;
 
     public class TrackerEmailDB : LorriLiaDB
     {

@@ -4,7 +4,6 @@ using System.Linq;
 using LorriLia.BusinessLayer.Tracker;
 
 using LorriLia.DBLayer.Tracker;
-using LorriLia.Tools.Agile;
 using LorriLia.Utils;
 using LorriLia.Tools.Utility;
 using LorriLia.Component.EMail;

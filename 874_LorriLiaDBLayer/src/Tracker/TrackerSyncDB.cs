@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Tracker;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Tracker
 {

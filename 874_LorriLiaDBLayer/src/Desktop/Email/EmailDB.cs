@@ -8,15 +8,16 @@ using System.Linq;
 using System.Xml;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Desktop.Email;
-using LorriLia.BusinessLayer.BusinessConstants;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.Component.EMail;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.Tools.Utility;
 using LorriLia.Utils;
-using LorriLia.OpenSource.Integration.Rest.Library.OAuth2;
-using LorriLia.OpenSource.Integration.Rest.Library.OAuth2.impl;
+using Constants = LorriLia.Utils.Constants;
+using UserInfo = LorriLia.BusinessLayer.Account.UserInfo;
+using GroupInfo = LorriLia.BusinessLayer.Account.GroupInfo;
 
 namespace LorriLia.DBLayer.Desktop.Email
 {

@@ -13,6 +13,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Web.UI.WebControls;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Desktop.Email
 {
@@ -467,14 +468,14 @@ namespace LorriLia.DBLayer.Desktop.Email
             switch (emailQueueInfo.PostActionType)
             {
                 // Marketing email
-                case (int)PostActionType.CampaignEmail:
+                case (int)DBConstants.PostActionType.Campaign:
                     var templateDb = new TemplateDB();
                     templateDb.UpdateCampaignEmailStatus((int)emailQueueInfo.PostActionId, isSuccess ? EmailStatus.Success.ToString() : EmailStatus.Failed.ToString(),
                         isSuccess ? string.Empty : errorMessage);
 
                     break;
                 // Reminder email
-                case (int)PostActionType.ReminderEmail:
+                case (int)DBConstants.PostActionType.AccountSubscriptionReminder:
                     if (isSuccess)
                     {
                         var accountDb = new AccountDB();
@@ -482,7 +483,7 @@ namespace LorriLia.DBLayer.Desktop.Email
                     }
                     break;
                 // Newscast email
-                case (int)PostActionType.NewsCastEmail:
+                case (int)DBConstants.PostActionType.EmailApplication:
                     // Only failed newscast emails with a site get a notice back to the recipient
                     // address.
                     if (emailQueueInfo.SiteId == null || isSuccess)

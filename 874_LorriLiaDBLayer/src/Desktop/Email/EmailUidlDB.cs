@@ -23,7 +23,7 @@ namespace LorriLia.DBLayer.Desktop.Email
         /// Each null filter is sent as a typed parameter with no value; howMany is handled the same
         /// way.
         /// </summary>
-        public List<string> GetEmailUidls(int emailAccountId, bool? isHeaderPresent, bool? isEmailDownloaded, bool? isEmailBlocked, bool? isEmailDeleted, int? howMany)
+        public List<string> GetEmailUidls(int emailAccountId, bool? isHeaderPresent = null, bool? isEmailDownloaded = null, bool? isEmailBlocked = null, bool? isEmailDeleted = null, int? howMany = null)
         {
             SetSPCommand("GetEmailUidlsSP");
 

@@ -7,6 +7,7 @@ using LorriLia.BusinessLayer.Desktop.Email;
 using LorriLia.Component.EMail;
 using LorriLia.Tools.Utility;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Desktop.Email
 {

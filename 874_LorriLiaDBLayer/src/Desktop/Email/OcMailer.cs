@@ -6,10 +6,10 @@ using System.Linq;
 using LorriLia.BusinessLayer.Desktop.Email;
 using LorriLia.BusinessLayer.DeviceSync;
 using LorriLia.Component.EMail;
-using LorriLia.Component.File;
 using LorriLia.DBLayer.DeviceSync;
 using LorriLia.Tools.Utility;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Desktop.Email
 {

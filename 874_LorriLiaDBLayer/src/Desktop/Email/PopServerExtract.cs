@@ -11,6 +11,7 @@ using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.DeviceSync;
 using LorriLia.Tools.Utility;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.DBLayer.Desktop.Email
 {

@@ -8,6 +8,7 @@ using LorriLia.BusinessLayer.Framework.Profile.Old;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Framework.Profile.Utils;
+using Constants = LorriLia.BusinessLayer.Framework.Custom.Constants;
 
 namespace LorriLia.DBLayer.Framework.Custom
 {

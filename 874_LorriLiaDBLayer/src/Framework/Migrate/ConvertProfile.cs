@@ -9,6 +9,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using LorriLia.BusinessLayer.Framework.Profile;
 
 namespace LorriLia.DBLayer.Framework.Migrate
 {

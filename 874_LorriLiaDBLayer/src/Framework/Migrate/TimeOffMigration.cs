@@ -3,7 +3,6 @@ using LorriLia.BusinessLayer.Framework.Profile.Old;
 using LorriLia.BusinessLayer.Framework.Profile.Utils;
 using LorriLia.BusinessLayer.TE.TimeOff;
 using LorriLia.DBLayer.Account;
-using LorriLia.DBLayer.Framework.Profile.Old;
 using LorriLia.DBLayer.TE;
 using LorriLia.Tools.Utility;
 using LorriLia.Utils;

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using LorriLia.BusinessLayer.Account;
+using LorriLia.Utils;
+
+namespace LorriLia.DBLayer.Oem
+{
+    /// <summary>
+    /// Site-wide settings of the installation (version, SMTP, SMS queue, LDAP names) and the
+    /// limits of its licence (expiry date, number of users).
+    /// </summary>
+    public class OemDB : LorriLiaDB
+    {
+        public OemDB() : base(false) { }
+        public OemDB(string connectionString) : base(connectionString) { }
+
+        private static OCSysInfo License { get { return (OCSysInfo)new OCResources().License; } }
+
+        /// <summary>Days left until the licence expires; negative once it has expired.</summary>
+        public int Ddiff()
+        {
+            DateTime limit = License.ValidUptoTimestamp;
+            return limit == DateTime.MaxValue ? int.MaxValue : (limit.Date - DateTime.Now.Date).Days;
+        }
+
+        public bool IsLicenseTimeLimitValid(int userId)
+        {
+            return Ddiff() >= 0;
+        }
+
+        public bool IsLicenseUserLimitValid(int userId)
+        {
+            OCSysInfo license = License;
+            return license.IsUnlimited || GetUsersCount() <= license.nu;
+        }
+
+        public bool IsBoxVersionUserLimitValid()
+        {
+            OCSysInfo license = License;
+            return license.IsUnlimited || GetUsersCount() < license.nu;
+        }
+
+        public bool IsFreeVersion(int userId)
+        {
+            return License.IsExpress;
+        }
+
+        public int GetUsersCount()
+        {
+            SetSPCommand("GetOemUsersCountSP");
+            return Convert.ToInt32(ExecuteScalar());
+        }
+
+        public string GetDatabaseVersionNumber()
+        {
+            SetSPCommand("GetOemDatabaseVersionSP");
+            return Convert.ToString(ExecuteScalar());
+        }
+
+        public bool ValidateVersionNumber()
+        {
+            return LorriLia.Utils.Constants.productVersion == GetDatabaseVersionNumber();
+        }
+
+        public string GetSqlServerVersion()
+        {
+            SetSPCommand("GetOemSqlServerVersionSP");
+            return Convert.ToString(ExecuteScalar());
+        }
+
+        public string GetWhatsNewLink()
+        {
+            SetSPCommand("GetOemWhatsNewLinkSP");
+            return Convert.ToString(ExecuteScalar());
+        }
+
+        /// <summary>The field_value stored under an info id of the installation.</summary>
+        public string GetInfo(int infoId)
+        {
+            SetSPDataAdapter("GetOemInfoSP");
+            AddParameter("@info_id", infoId);
+            DataTable table = Fill().Tables[0];
+            return table.Rows.Count == 0 ? null : OCConvert.ReplaceDBNull(table.Rows[0]["field_value"], string.Empty);
+        }
+
+        public void UpdateInfo(int infoId, string value)
+        {
+            SetSPCommand("UpdOemInfoSP");
+            AddParameter("@info_id", infoId);
+            AddParameter("@field_value", value);
+            ExecuteNonQuery();
+        }
+
+        /// <summary>One row whose field_value holds the SMTP settings string.</summary>
+        public DataSet GetSmtpInfo()
+        {
+            SetSPDataAdapter("GetOemSmtpInfoSP");
+            return Fill();
+        }
+
+        public void UpdateSmtpInfo(string smtpInfo)
+        {
+            SetSPCommand("UpdOemSmtpInfoSP");
+            AddParameter("@field_value", smtpInfo);
+            ExecuteNonQuery();
+        }
+
+        public List<SmsQueueInfo> GetSmsInfos(int accountId)
+        {
+            SetSPDataAdapter("GetOemSmsQueueSP");
+            AddParameter("@accountId", accountId);
+            List<SmsQueueInfo> result = new List<SmsQueueInfo>();
+            foreach (DataRow row in Fill().Tables[0].Rows)
+                result.Add(new SmsQueueInfo(row));
+            return result;
+        }
+
+        /// <summary>Returns -1 when another user already has that account name.</summary>
+        public int UpdateLdapAccountName(int userId, string accountName)
+        {
+            SetSPCommand("UpdOemLdapAccountNameSP");
+            AddParameter("@userId", userId);
+            AddParameter("@ldapAccountName", accountName);
+            AddOutputParameter("@return_value", SqlDbType.Int, 4);
+            ExecuteNonQuery();
+            return Convert.ToInt32(GetParameterValue("@return_value"));
+        }
+    }
+}
