@@ -351,5 +351,19 @@ namespace LorriLia.Utils
                 }
             }
         }
+
+        // Extension forms of OCConvert/OCString/OCDateTime statics, as the DBLayer calls them.
+        public static int ReplaceDBNull(this object o, int i) { return OCConvert.ReplaceDBNull(o, i); }
+        public static string ReplaceDBNull(this object o, string s) { return OCConvert.ReplaceDBNull(o, s); }
+        public static bool ReplaceDBNull(this object o, bool b) { return OCConvert.ReplaceDBNull(o, b); }
+        public static double ReplaceDBNull(this object o, double d) { return OCConvert.ReplaceDBNull(o, d); }
+        public static DateTime ReplaceDBNull(this object o, DateTime d) { return OCConvert.ReplaceDBNull(o, d); }
+        public static TimeSpan ReplaceDBNull(this object o, TimeSpan t) { return OCConvert.ReplaceDBNull(o, t); }
+        public static string ConvertToCsvString(this string text) { return OCString.ConvertToCsvString(text); }
+        public static string CompressWhitespace(this string str) { return OCString.CompressWhitespace(str); }
+        public static DateTime ConvertToUserTz(this DateTime dt, ConfigureInfo configureInfo = null) { return OCDateTime.ConvertToUserTz(dt, configureInfo); }
+        public static DateTime ConvertToServerTz(this DateTime dt, ConfigureInfo configureInfo = null) { return OCDateTime.ConvertToServerTz(dt, configureInfo); }
+        public static DateTime ConvertToUtc(this DateTime dt, TimeZoneInfo tz) { return OCDateTime.ConvertToUtc(dt, tz); }
+        public static DateTime GetDatePart(this DateTime dt) { return OCDateTime.GetDatePart(dt); }
     }
 }

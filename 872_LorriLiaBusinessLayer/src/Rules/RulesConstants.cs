@@ -10,7 +10,7 @@ namespace LorriLia.BusinessLayer.Rules
             Fixed = 1,
             Previous = 2,
             Warning = 3,
-            SetValue = Fixed, SetValuePrevious = Previous
+            SetValue = Fixed, SetValuePrevious = Previous, ReplyAll = Warning
         }
     }
 }

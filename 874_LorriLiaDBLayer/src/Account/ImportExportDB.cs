@@ -21,6 +21,9 @@ namespace LorriLia.DBLayer.Account
     /// </summary>
     public class ImportExportDB : LorriLiaDB
     {
+        /// <summary>The import options of the member import screens (1 overwrite, 3 merge).</summary>
+        private enum UploadMethod { OverwriteData = 1, DataTransfer = 3 }
+
         public ImportExportDB(string connectionString) : base(connectionString) { }
         public ImportExportDB() { }
 

@@ -107,12 +107,12 @@ namespace LorriLia.DBLayer.Account
                 ActivityTrackerInfo aInfo = new ActivityTrackerInfo
                 {
                     ParentObjectTypeId = Constants.NotAvailable,
-                    ObjectTypeId = (int)TrackerObjectTypes.Member,
+                    ObjectTypeId = (int)BusinessLayer.BusinessConstants.ObjectType.LorriLiaMembers,
                     ParentObjectId = Constants.NotAvailable,
                     ObjectId = userId,
                     AttributeName = string.Empty,
                     AttributeId = Constants.NotAvailable,
-                    Action = TrackerActions.Deleted.ToString(),
+                    Action = "Deleted",
                     Initialvalue = string.Empty,
                     Finalvalue = string.Empty,
                     Date = DateTime.Now,
@@ -162,12 +162,12 @@ namespace LorriLia.DBLayer.Account
             AddOutputParameter("@status", SqlDbType.Int, 4);
             ExecuteNonQuery();
             aInfo.ParentObjectTypeId = Constants.NotAvailable;
-            aInfo.ObjectTypeId = (int)TrackerObjectTypes.Member;
+            aInfo.ObjectTypeId = (int)BusinessLayer.BusinessConstants.ObjectType.LorriLiaMembers;
             aInfo.ParentObjectId = Constants.NotAvailable;
             aInfo.ObjectId = userId;
             aInfo.AttributeName = string.Empty;
             aInfo.AttributeId = Constants.NotAvailable;
-            aInfo.Action = TrackerActions.Deleted.ToString();
+            aInfo.Action = "Deleted";
             aInfo.Initialvalue = string.Empty;
             aInfo.Finalvalue = string.Empty;
             aInfo.Date = DateTime.Now;

@@ -1370,7 +1370,7 @@ namespace LorriLia.DBLayer.Desktop
 					// The key is "<userId>~<module number>". Because memberUserId is the primary
 					// key, the first source to add an id wins, and later duplicates are skipped
 					// instead of throwing.
-					drs["memberUserId"]	    = id = userData.UserId.ToString() + "~" + ((int) SelectedModule.UserGroup).ToString();
+					drs["memberUserId"]	    = id = userData.UserId.ToString() + "~" + ((int) IdType.User).ToString();
 					drs["memberNameAndEmail"] = userData.FullNameWithEmail;
 
 					DataRow foundRow = mlsTable.Rows.Find(id);
@@ -1395,7 +1395,7 @@ namespace LorriLia.DBLayer.Desktop
                     string id = string.Empty;
                     // Address-book entries use the same UserGroup suffix as group members, so an
                     // entry with a user id already listed from a group is not added twice.
-                    drs["memberUserId"] = id = userData.UserId.ToString() + "~" + ((int)SelectedModule.UserGroup).ToString();
+                    drs["memberUserId"] = id = userData.UserId.ToString() + "~" + ((int)IdType.User).ToString();
                     drs["memberNameAndEmail"] = userData.FullNameWithEmail;
 
                     DataRow foundRow = mlsTable.Rows.Find(id);
@@ -1407,7 +1407,7 @@ namespace LorriLia.DBLayer.Desktop
 
 			// Contacts are merged only when the Contacts application is enabled. They use
 			// SessionSettings.GroupId rather than the groupId argument.
-			if (LorriLia.BusinessLayer.Framework.Constants.ApplicationAccess.AppIdList.Contains((int)LorriLia.BusinessLayer.Framework.Constants.AppID.Contacts))
+			if (LorriLia.BusinessLayer.Framework.Constants.ApplicationAccess.AppIdList.Contains((int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Contacts))
 			{
                 MetaDB metaDataAccessManager = new MetaDB();
 				DataTable contactsTable = metaDataAccessManager.GetContactDetails(SessionSettings.GroupId).Tables[0];
@@ -1418,7 +1418,7 @@ namespace LorriLia.DBLayer.Desktop
 					string id = string.Empty;
 					// The CRMContact suffix keeps contact ids apart from user ids that happen to
 					// have the same number.
-					drs["memberUserId"] = id = contactRow["Id"].ToString() + "~" + ((int)SelectedModule.CRMContact).ToString();
+					drs["memberUserId"] = id = contactRow["Id"].ToString() + "~" + ((int)IdType.Account).ToString();
 					drs["memberNameAndEmail"] = string.Format("{0}({1})", OCConvert.ToFullName(contactRow["FullName"], SortByName.LastNameFirstName), (string)contactRow["Email"]);
 
 					DataRow foundRow = mlsTable.Rows.Find(id);
@@ -1810,7 +1810,7 @@ namespace LorriLia.DBLayer.Desktop
 			// DeleteEmailFileAndFolderIfExists, so saving, finding and deleting all resolve to the
 			// same folder.
 			string applicationPath = Constants.GetUploadApplicationPath(userId,
-				(int) SelectedModule.Email,
+				(int) ApplicationType.Email,
 				-2);
 
 			string userPath = OCConvert.ToUploadUserPath(applicationPath);
@@ -1835,7 +1835,7 @@ namespace LorriLia.DBLayer.Desktop
 		public static bool GetEmailFileLocation(int emailId, int userId, out string fileLocation)
 		{
 			string applicationPath = Constants.GetUploadApplicationPath(userId,
-				(int) SelectedModule.Email,
+				(int) ApplicationType.Email,
 				-2);
 
 			string userPath = OCConvert.ToUploadUserPath(applicationPath);
@@ -1873,7 +1873,7 @@ namespace LorriLia.DBLayer.Desktop
 		private void DeleteEmailFileAndFolderIfExists(ArrayList emailIds, int userId)
 		{
 			string applicationPath = Constants.GetUploadApplicationPath(userId,
-				(int) SelectedModule.Email,
+				(int) ApplicationType.Email,
 				-2);
 
 			string userPath = OCConvert.ToUploadUserPath(applicationPath);
@@ -2047,14 +2047,14 @@ namespace LorriLia.DBLayer.Desktop
 			DataRow drNewRowName = retVal.NewRow();
 			drNewRowName["id"] = 1;
 			drNewRowName["name"] = "Name";
-			drNewRowName["type"] = (short)ColumnType.VarChar;
+			drNewRowName["type"] = (short)BusinessLayer.Metabase.MetaConstants.MetaType.VarChar;
 			drNewRowName["isRequired"] = false;
 			retVal.Rows.Add(drNewRowName);
 
 			DataRow drNewRowEmailAddress = retVal.NewRow();
 			drNewRowEmailAddress["id"] = 2;
 			drNewRowEmailAddress["name"] = "Email Address";
-			drNewRowEmailAddress["type"] = (short)ColumnType.VarChar;
+			drNewRowEmailAddress["type"] = (short)BusinessLayer.Metabase.MetaConstants.MetaType.VarChar;
 			drNewRowEmailAddress["isRequired"] = false;
 			retVal.Rows.Add(drNewRowEmailAddress);
 
@@ -2087,7 +2087,7 @@ namespace LorriLia.DBLayer.Desktop
 			drNewRowId["posId"] = counter++;
 			drNewRowId["id"] = 0;
 			drNewRowId["name"] = "id";
-			drNewRowId["type"] = (short)ColumnType.Integer;
+			drNewRowId["type"] = (short)BusinessLayer.Metabase.MetaConstants.MetaType.Integer;
 			drNewRowId["isRequired"] = true;
 			drNewRowId["isFixed"] = true;
 			drNewRowId["lookUpId"] = -1;
@@ -2197,7 +2197,7 @@ namespace LorriLia.DBLayer.Desktop
 			string folder = OCConvert.ToUploadUserPath(
 				string.Format(@"{0}\APP\{1}\",
 					userId,
-					(int)SelectedModule.Email));
+					(int)ApplicationType.Email));
 
 			List<string> filesInDb = new List<string>();
 			foreach (DataRow drEach in ds.Tables[0].Rows)

@@ -24,6 +24,9 @@ namespace LorriLia.DBLayer.Desktop
 {
     public class TaskDB : LorriLiaDB
     {
+        /// <summary>The secondary id of attached documents that are in use, as other GetItemDocs callers pass it (1).</summary>
+        private enum ItemStatus { Active = 1 }
+
         public TaskDB(string connectionString) : base(connectionString)
         {
         }
@@ -757,14 +760,14 @@ namespace LorriLia.DBLayer.Desktop
         public void UpdateTaskStatusDefaults(int groupId, int fieldId, bool isDefault, int categoryValue,
                                              string sortOrderValue)
         {
-            UpdateTaskStatusAndTypes(groupId, (int)TasksConstants.TaskFieldType.TaskStatusType, fieldId, isDefault,
+            UpdateTaskStatusAndTypes(groupId, (int)TaskAttributes.TaskAttributeNames.Status, fieldId, isDefault,
                                      categoryValue, sortOrderValue);
         }
 
         public void UpdateTaskTypeDefaults(int groupId, int fieldId, bool isDefault, string sortOrderValue)
         {
             // Task types have no status category, so -1 is passed for the category value.
-            UpdateTaskStatusAndTypes(groupId, (int)TasksConstants.TaskFieldType.TaskTypesType, fieldId, isDefault, -1,
+            UpdateTaskStatusAndTypes(groupId, (int)TaskAttributes.TaskAttributeNames.TaskType, fieldId, isDefault, -1,
                                      sortOrderValue);
         }
 
@@ -1219,16 +1222,16 @@ namespace LorriLia.DBLayer.Desktop
                     filter = "ISNULL(ts.category_id, -1) = " + (int)Task.TaskStatusCategory.Completed;
                     break;
                 case Task.TaskFilter.HighPriority:
-                    filter = "t.task_priority = " + (int)BusinessConstants.Priority.High;
+                    filter = "t.task_priority = " + (int)Task.TaskPriority.High;
                     break;
                 case Task.TaskFilter.LowPriority:
-                    filter = "t.task_priority = " + (int)BusinessConstants.Priority.Low;
+                    filter = "t.task_priority = " + (int)Task.TaskPriority.Low;
                     break;
                 case Task.TaskFilter.MediumPriority:
-                    filter = "t.task_priority = " + (int)BusinessConstants.Priority.Medium;
+                    filter = "t.task_priority = " + (int)Task.TaskPriority.Medium;
                     break;
                 case Task.TaskFilter.OtherPriority:
-                    filter = "t.task_priority = " + (int)BusinessConstants.Priority.Others;
+                    filter = "t.task_priority = " + (int)Task.TaskPriority.Others;
                     break;
                 case Task.TaskFilter.Starred:
                     filter = $"t.task_id in (select object_id from starred where object_type_id = {(int)BusinessConstants.ObjectType.Task} and user_id = {userId})";

@@ -143,9 +143,9 @@ namespace LorriLia.DBLayer.Extranet
             int appId = -1;
             switch (extranetItemInfo.AppName)
             {
-                case "Contact Manager": appId = (int) ApplicationsId.ContactManager; break;
-                case "Account Manager": appId = (int) ApplicationsId.AccountManager; break;
-                case "Opportunities": appId = (int) ApplicationsId.SalesForce; break;
+                case "Contact Manager": appId = (int) BusinessLayer.Framework.Constants.ApplicationType.ContactManager; break;
+                case "Account Manager": appId = (int) BusinessLayer.Framework.Constants.ApplicationType.AccountManager; break;
+                case "Opportunities": appId = (int) BusinessLayer.Framework.Constants.ApplicationType.Opportunities; break;
             }
 
             foreach (ApplicationLinks apl in applicationLinkCollection)
@@ -322,10 +322,10 @@ namespace LorriLia.DBLayer.Extranet
                 // values leave the name as it is.
                 switch (Convert.ToInt32(dr["featureRestriction"]))
                 {
-                    case (int)Invisible.Public:
+                    case (int)Utility.Restrictions.PublicOnly:
                         s += ocr[" (Public Only)"];
                         break;
-                    case (int)Invisible.Secured:
+                    case (int)Utility.Restrictions.SecureOnly:
                         s += ocr[" (Secured Only)"];
                         break;
                 }
@@ -375,10 +375,10 @@ namespace LorriLia.DBLayer.Extranet
                 string s = (string)dr["featureName"];
                 switch (Convert.ToInt32(dr["featureRestriction"]))
                 {
-                    case (int)Invisible.Public:
+                    case (int)Utility.Restrictions.PublicOnly:
                         s += ocr[" (Public Only)"];
                         break;
-                    case (int)Invisible.Secured:
+                    case (int)Utility.Restrictions.SecureOnly:
                         s += ocr[" (Secured Only)"];
                         break;
                 }
@@ -410,10 +410,10 @@ namespace LorriLia.DBLayer.Extranet
                 string s = (string)dr["featureName"];
                 switch (Convert.ToInt32(dr["featureRestriction"]))
                 {
-                    case (int)Invisible.Public:
+                    case (int)Utility.Restrictions.PublicOnly:
                         s += ocr[" (Public Only)"];
                         break;
-                    case (int)Invisible.Secured:
+                    case (int)Utility.Restrictions.SecureOnly:
                         s += ocr[" (Secured Only)"];
                         break;
                 }
@@ -635,7 +635,7 @@ namespace LorriLia.DBLayer.Extranet
 
         public NoteDetailsCollection GetExtranetCaseNotes(int groupId, int userId, int caseId, string externalEmail)
         {
-            int refType = (int)BusinessLayer.Note.NoteRefType.ExtranetCase;
+            int refType = (int)BusinessConstants.ObjectType.TrackerCase;
             NoteDetailsCollection notes = new NoteDetailsCollection();
 
             NotesDB newObject = new NotesDB();
@@ -739,7 +739,7 @@ namespace LorriLia.DBLayer.Extranet
                                 fieldValue = ti.Category;
                                 break;
                             case TrackerFieldsNameId.Kind:
-                                fieldValue = ti.kind;
+                                fieldValue = ti.Kind;
                                 break;
                             case TrackerFieldsNameId.Description:
                                 fieldValue = ti.Description;

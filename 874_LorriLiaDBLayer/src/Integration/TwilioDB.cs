@@ -17,7 +17,7 @@ namespace LorriLia.DBLayer.Integration
         public Twilio GetSmsObject(int orgId)
         {
             IntegrationDB integration = new IntegrationDB();
-            BusinessLayer.Integration.Integration dt = integration.GetIntegration(orgId, null, IntegrationApps.Twilio.ToString());
+            BusinessLayer.Integration.Integration dt = integration.GetIntegration(orgId, null, IntegrationApps.TwilioSms.ToString());
 
             if (dt == null)
             {
@@ -35,7 +35,7 @@ namespace LorriLia.DBLayer.Integration
         public void UpdateSmsObject(int orgId, Twilio smsObject)
         {
             IntegrationDB integration = new IntegrationDB();
-            BusinessLayer.Integration.Integration dt = integration.GetIntegration(orgId, null, IntegrationApps.Twilio.ToString());
+            BusinessLayer.Integration.Integration dt = integration.GetIntegration(orgId, null, IntegrationApps.TwilioSms.ToString());
 
             integration.UpdateIntegration(dt.IntegrationId, smsObject.ToJson());
         }
@@ -52,7 +52,7 @@ namespace LorriLia.DBLayer.Integration
             {
                 OrgId = orgId,
                 UserId = null,
-                ProductType = IntegrationApps.Twilio,
+                ProductType = IntegrationApps.TwilioSms,
                 JsonData = smsObject.ToJson()
             };
 
@@ -132,7 +132,7 @@ namespace LorriLia.DBLayer.Integration
 
                 var res = task.Result;
 
-                new LorriLia.DBLayer.Framework.OCSmsDB().InsertIntoSmsQueue(IntegrationApps.Twilio.ToString(), res.ReturnSid ?? string.Empty, toUserId, res.NumberOfSms, res.Created == DateTime.MinValue ? DateTime.Now : res.Created, res.Status, res.Message, res.From, res.To, res.RestException == null ? string.Empty : res.RestException.Message);
+                new LorriLia.DBLayer.Framework.OCSmsDB().InsertIntoSmsQueue(IntegrationApps.TwilioSms.ToString(), res.ReturnSid ?? string.Empty, toUserId, res.NumberOfSms, res.Created == DateTime.MinValue ? DateTime.Now : res.Created, res.Status, res.Message, res.From, res.To, res.RestException == null ? string.Empty : res.RestException.Message);
 
 
                 if (res.RestException == null)

@@ -18,6 +18,9 @@ namespace LorriLia.DBLayer.Metabase
     /// 
     public class MetaFilterDB : LorriLiaDB
     {
+        /// <summary>Pseudo attribute ids of the filter field list besides the tag entry (-1).</summary>
+        private enum AttributeId { PARENT = -2 }
+
         #region Constructor
         public MetaFilterDB(string connectionString)
             : base(connectionString)

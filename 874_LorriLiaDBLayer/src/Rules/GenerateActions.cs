@@ -34,10 +34,10 @@ namespace LorriLia.DBLayer.Rules
 
             switch (actionId)
             {
-                case (int)BusinessConstants.ActionType.SetValue:
+                case (int)RulesConstants.ActionType.SetValue:
                     dependencyaction = Filldependency(actionId, attributeId, type, info.ArgumentList[2], isFixed);
                     break;
-                case (int)BusinessConstants.ActionType.SetValuePrevious:
+                case (int)RulesConstants.ActionType.SetValuePrevious:
                     MetaDB mdb = new MetaDB();
                     // Looks up the earlier value keyed by the trigger's attribute and value within
                     // the session's group; no rows gives an empty string.
@@ -45,7 +45,7 @@ namespace LorriLia.DBLayer.Rules
                     string previousValue = dt.Rows.Count != 0 ? dt.Rows[0][0].ToString() : string.Empty;
                     dependencyaction = Filldependency(actionId, attributeId, type, previousValue, isFixed);
                     break;
-                case (int)BusinessConstants.ActionType.ReplyAll:
+                case (int)RulesConstants.ActionType.ReplyAll:
                     // ReplyAll carries no attribute or type, so both are set to -1.
                     dependencyaction = Filldependency(actionId, -1, -1, info.ArgumentList[2], isFixed);
                     break;

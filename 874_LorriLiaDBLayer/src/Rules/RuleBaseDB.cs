@@ -323,6 +323,10 @@ namespace LorriLia.DBLayer.Rules
             }
         }
 
+        /// <summary>Rule applications that are not LorriLia applications (ApplicationType has no
+        /// such members); numbered after the last ApplicationType.</summary>
+        private enum RuleApplication { UNIVERSALLIST = 34, CONTENT = 35, ATTACHMENT = 36 }
+
         /// <summary>
         /// Shapes the extra parameter by application: issue applications need a DataTable and get
         /// it wrapped with rule and session details, universal lists get null, and content,
@@ -335,10 +339,10 @@ namespace LorriLia.DBLayer.Rules
             {
                 case (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ISSUEMASTERVTS:
                     return new IssueActionExecuteInfo((DataTable)additionalParameters, secondaryId, ruleName, configureInfo);
-                case (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.UNIVERSALLIST:
+                case (int)RuleApplication.UNIVERSALLIST:
                     return null;
-                case (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CONTENT:
-                case (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ATTACHMENT:
+                case (int)RuleApplication.CONTENT:
+                case (int)RuleApplication.ATTACHMENT:
                 case (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TASKMANAGER:
                     return (string)additionalParameters;
                 default:

@@ -22,13 +22,13 @@ namespace LorriLia.DBLayer.Rules
 
 			switch(appid)
 			{
-				case (int)ApplicationConstants.ApplicationID.LorriLia:
+				case (int)BusinessLayer.Framework.Constants.ApplicationType.Tracker:
 					return MetaConstants.MetaEntity.Issue;
 
-				case (int)ApplicationConstants.ApplicationID.CRM:
+				case (int)BusinessLayer.Framework.Constants.ApplicationType.ContactManager:
 					return MetaConstants.MetaEntity.Contact;
 
-				case (int)ApplicationConstants.ApplicationID.Campaigns:
+				case (int)BusinessLayer.Framework.Constants.ApplicationType.Campaigns:
 					return MetaConstants.MetaEntity.Campaign;
 				default:
 					return MetaConstants.MetaEntity.None;

@@ -817,11 +817,11 @@ namespace LorriLia.DBLayer.Security
 			switch (oType)
 			{
 				case BusinessConstants.ObjectType.TE_Timesheet:
-					checklistType = (int)WorkflowBaseInfo.ChecklisttypeType.TE_Timesheet;
+					checklistType = (int)BusinessLayer.Framework.Constants.ApplicationType.Timesheet;
 					break;
 
 				case BusinessConstants.ObjectType.TE_Expense:
-					checklistType = (int)WorkflowBaseInfo.ChecklisttypeType.TE_Expense;
+					checklistType = (int)BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport;
 					break;
 
 				default:

@@ -489,7 +489,7 @@ namespace LorriLia.DBLayer.TE
                 // anything but Success, the delete is rolled back and -1 comes back with no
                 // exception thrown. DocumentDB uses its own instance, so its work is not shown to
                 // be part of this transaction.
-                ReturnStatus returnStatus = dbHand.RemoveAllItemDocs(expenseId, (int)OCApplications.TravelAndExpense, 1);
+                ReturnStatus returnStatus = dbHand.RemoveAllItemDocs(expenseId, (int)BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport, 1);
                 if (returnStatus == ReturnStatus.Success)
                 {
                     retVal = 1;
@@ -604,7 +604,7 @@ namespace LorriLia.DBLayer.TE
             if (wa == WorkflowAction.Submitted && expenseGroupProfileInfo.IsAutoApprove)
             {
                 WorkflowDB workflowDBHand = new WorkflowDB();
-                WorkflowDefinitionInfo workflowDefinitionInfo = workflowDBHand.GetWorkflowDefinitionInfo(ei.GroupId, ei.UserId, (int)OCApplications.TravelAndExpense);
+                WorkflowDefinitionInfo workflowDefinitionInfo = workflowDBHand.GetWorkflowDefinitionInfo(ei.GroupId, ei.UserId, (int)BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport);
                 // This sets ei.WorkflowTypeId, which the private UpdateExpense reads to fill
                 // wi.WorkflowTypeId for each auto-approval stage.
                 ei.WorkflowTypeId = (int)workflowDefinitionInfo.WorkflowType;
@@ -627,7 +627,7 @@ namespace LorriLia.DBLayer.TE
                         routeUserId = wfdmi.UserId;
                         action = WorkflowAction.Submitted;
                     }
-                    if (!workflowDBHand.GetAutoApprovalForUser(subuser, ei.UserId, session.GroupId, (int)OCApplications.TravelAndExpense))
+                    if (!workflowDBHand.GetAutoApprovalForUser(subuser, ei.UserId, session.GroupId, (int)BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport))
                     {
                         break;
                     }
@@ -664,7 +664,7 @@ namespace LorriLia.DBLayer.TE
             String wfAction = string.Empty;
             // The workflow definition is read before the transaction begins, so this query is not
             // part of the transaction.
-            WorkflowDefinitionInfo workflowDefinitionInfo = workflowDBHand.GetWorkflowDefinitionInfo(ei.GroupId, ei.UserId, (int)OCApplications.TravelAndExpense);
+            WorkflowDefinitionInfo workflowDefinitionInfo = workflowDBHand.GetWorkflowDefinitionInfo(ei.GroupId, ei.UserId, (int)BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport);
             //initialize the transaction
             InitTransaction();
             double amountPaid = 0.0;
@@ -712,7 +712,7 @@ namespace LorriLia.DBLayer.TE
                 // On insert, the workflow user is the expense owner (ei.UserId), while
                 // currentUserId only stamps the detail and comment rows.
                 wi.UserId = ei.UserId;
-                wi.ApplicationId = (int)OCApplications.TravelAndExpense;
+                wi.ApplicationId = (int)BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport;
                 wi.ObjectId = ei.ExpenseId;
                 wi.ActionId = Convert.ToInt32(wa);
                 wi.WorkflowTypeId = Convert.ToInt32(workflowDefinitionInfo.WorkflowType);
@@ -1246,7 +1246,7 @@ namespace LorriLia.DBLayer.TE
                     CurrencyRate = Convert.IsDBNull(dr["currencyRate"]) ? 1 : Convert.ToDouble(dr["currencyRate"]),
                     AmountPaid = Convert.IsDBNull(dr["amountPaid"]) ? 0 : Convert.ToDouble(dr["amountPaid"]),
                     WorkflowHistory = new WorkflowDB().GetWorkflowHistory(
-                        (int)OCApplications.TravelAndExpense, expenseId, configureInfo)
+                        (int)BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport, expenseId, configureInfo)
                 };
                 if (dr["fromDate"] != DBNull.Value)
                     ei.FromDate = Convert.ToDateTime(dr["fromDate"]);
@@ -1556,7 +1556,7 @@ namespace LorriLia.DBLayer.TE
             if (wa == WorkflowAction.Submitted && expenseGroupProfileInfo.IsAutoApprove)
             {
                 WorkflowDB workflowDBHand = new WorkflowDB();
-                WorkflowDefinitionInfo workflowDefinitionInfo = workflowDBHand.GetWorkflowDefinitionInfo(ei.GroupId, ei.UserId, (int)OCApplications.TravelAndExpense);
+                WorkflowDefinitionInfo workflowDefinitionInfo = workflowDBHand.GetWorkflowDefinitionInfo(ei.GroupId, ei.UserId, (int)BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport);
                 ArrayList workflowStages = workflowDefinitionInfo.WorkflowDefinitionDetails;
                 int subuser = routeToUserId;
                 // Stages are walked from stageId + 1 up to and including Count. At Count there is
@@ -1582,7 +1582,7 @@ namespace LorriLia.DBLayer.TE
                     // The check is whether the user currently holding the expense (subuser)
                     // auto-approves for this owner. The first refusal stops the chain, and the
                     // expense stays routed to that user.
-                    if (!workflowDBHand.GetAutoApprovalForUser(subuser, ei.UserId, session.GroupId, (int)OCApplications.TravelAndExpense))
+                    if (!workflowDBHand.GetAutoApprovalForUser(subuser, ei.UserId, session.GroupId, (int)BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport))
                     {
                         break;
                     }
@@ -1602,7 +1602,7 @@ namespace LorriLia.DBLayer.TE
             //create a returnStatus code
             int returnStatus = -1;
             WorkflowDB workflowDBHand = new WorkflowDB();
-            WorkflowDefinitionInfo workflowDefinitionInfo = workflowDBHand.GetWorkflowDefinitionInfo(ei.GroupId, ei.UserId, (int)OCApplications.TravelAndExpense);
+            WorkflowDefinitionInfo workflowDefinitionInfo = workflowDBHand.GetWorkflowDefinitionInfo(ei.GroupId, ei.UserId, (int)BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport);
             // This must run before InitTransaction, because it reads the stored expense through
             // GetExpenseInfo on this same connection. It copies created and modified info from
             // stored rows onto the incoming rows, which are about to be deleted and reinserted.
@@ -1663,7 +1663,7 @@ namespace LorriLia.DBLayer.TE
                 // Unlike the insert path, the workflow user here is currentUserId. During
                 // auto-approval that is the approver at the previous stage, not the expense owner.
                 wi.UserId = currentUserId;
-                wi.ApplicationId = (int)OCApplications.TravelAndExpense;
+                wi.ApplicationId = (int)BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport;
                 wi.ObjectId = ei.ExpenseId;
                 wi.ActionId = Convert.ToInt32(wa);
                 // WorkflowTypeId comes from ei, not from the definition. The public InsertExpense
@@ -1861,7 +1861,7 @@ namespace LorriLia.DBLayer.TE
         {
             SetSPCommand("UpdTEMarkExportedSP");
             AddParameter("@id", id);
-            AddParameter("@applicationId", (int)OCApplications.TravelAndExpense);
+            AddParameter("@applicationId", (int)BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport);
             ExecuteNonQuery();
         }
 

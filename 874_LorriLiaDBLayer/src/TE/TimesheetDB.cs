@@ -2267,7 +2267,7 @@ namespace LorriLia.DBLayer.TE
 		    // so existing rows still resolve.
 		    DataSet dsProjects = projectDB.GetClientAndProjectRestrictedList(groupId, userId);
 			DataSet dsProjectsUsedInTE = projectDB.GetArchievedClientProjectUsedInTEList(groupId, userId, 
-				timesheetId, BusinessConstants.ACTIVITY);
+				timesheetId, (int)ApplicationType.TIMESHEETS);
 			if (dsProjectsUsedInTE.Tables[0].Rows.Count > 0)
 			{
 				foreach (DataRow drProjectUsedInTE in dsProjectsUsedInTE.Tables[0].Rows)

@@ -401,7 +401,7 @@ namespace LorriLia.DBLayer.Tracker
             bool isPlainText = false;
             if (message.HasHtmlBody)
             {
-                issueDescription = new HtmlSanitizer().Sanitize(message.HtmlBody);
+                issueDescription = new Ganss.Xss.HtmlSanitizer().Sanitize(message.HtmlBody);
                 if (issueDescription.Length >= ResolutionSizeLimit)
                 {
                     issueDescription = TidyHtml.MSWordTidy(issueDescription);

@@ -1459,7 +1459,7 @@ namespace LorriLia.DBLayer.Desktop.Email
 			}
 
 			// For CRM, get the available Contacts from the database and insert into the datatable.
-			if (ApplicationAccess.AppIdList.Contains((int)Apps.CRM))
+			if (ApplicationAccess.AppIdList.Contains((int)ApplicationType.ContactManager))
 			{
 				MetaDB contactDb = new MetaDB();
 				// Contacts are taken for SessionSettings.GroupId, not for the groupId argument.
@@ -1902,7 +1902,7 @@ namespace LorriLia.DBLayer.Desktop.Email
 		public int InsertEmailFileIntoFileSystem(int userId, int emailId, OCMailMessage message)
 		{
 			// If EmailPath doesn't exist, create it
-			string virtualEmailFilesPath = Constants.GetUploadApplicationPath(userId, (int)Apps.Email, -2);
+			string virtualEmailFilesPath = Constants.GetUploadApplicationPath(userId, (int)ApplicationType.Email, -2);
 			// The directory is created before saving because SaveToFile writes straight into it.
 			string physicalEmailFilesPath = OCConvert.ToUploadUserPath(virtualEmailFilesPath);
 			OCFile.CreateDirectory(physicalEmailFilesPath);
@@ -1918,7 +1918,7 @@ namespace LorriLia.DBLayer.Desktop.Email
 
 		public static bool GetEmailFileLocation(int emailId, int userId, out string fileLocation)
 		{
-         string appPath = Constants.GetUploadApplicationPath(userId, (int)Apps.Email, -2);
+         string appPath = Constants.GetUploadApplicationPath(userId, (int)ApplicationType.Email, -2);
          string uploadPath = OCConvert.ToUploadUserPath(appPath);
 
          // The flat "<id>.eml" file is checked first, then "<id>\<id>.eml" inside a per-email
@@ -2131,14 +2131,14 @@ namespace LorriLia.DBLayer.Desktop.Email
 			// two fields.
 			dr1["id"] = 1;
 			dr1["name"] = "Name";
-			dr1["type"]= MetaAttributeDetails.Datatype.String;
+			dr1["type"]= BusinessLayer.Metabase.MetaConstants.MetaType.String;
 			dr1["isRequired"]= false;
 			//email address by default has to be there
 			dtFieldHeaders.Rows.Add(dr1);
 			dr1 = dtFieldHeaders.NewRow();
 			dr1["id"] = 2;
 			dr1["name"] = "Email Address";
-			dr1["type"]= MetaAttributeDetails.Datatype.String;
+			dr1["type"]= BusinessLayer.Metabase.MetaConstants.MetaType.String;
 			dr1["isRequired"]= false;
 			dtFieldHeaders.Rows.Add(dr1);
 			return dtFieldHeaders;
@@ -2183,7 +2183,7 @@ namespace LorriLia.DBLayer.Desktop.Email
 			dr["posId"] = posId++; ;
 			dr["id"] = 0;
 			dr["name"] = "id";
-			dr["type"] = MetaAttributeDetails.Datatype.Int;
+			dr["type"] = BusinessLayer.Metabase.MetaConstants.MetaType.Int;
 			dr["isRequired"] = true;
 			dr["isFixed"] = true;
 			dr["lookUpId"] = -1;
@@ -2291,7 +2291,7 @@ namespace LorriLia.DBLayer.Desktop.Email
 
       // The expected names are made by appending "<emailId>.eml" straight onto appPath. They only
       // match the names Directory.GetFiles returns if appPath still ends with a separator.
-      string appPath = OCConvert.ToUploadUserPath(string.Format("{0}\\APP\\{1}\\", userId, (int)BusinessLayer.Desktop.Apps.Email));
+      string appPath = OCConvert.ToUploadUserPath(string.Format("{0}\\APP\\{1}\\", userId, (int)ApplicationType.Email));
       List<string> userEmailList = new List<string>();
       foreach (EmailInfo email in userEmails)
       {

@@ -540,7 +540,7 @@ namespace LorriLia.DBLayer.Desktop.Email
             {
                 EmailDB emailDB = new EmailDB();
                 EmailAccountInfo emailAccountInfo = emailDB.GetEmailAccount(_accountId);
-                ArrayList emailIds = emailIdList.ConvertListToArrayList();
+                ArrayList emailIds = LorriLia.Component.EMail.Util.ConvertListToArrayList(emailIdList);
                 emailDB.DeleteEmail(emailIds, emailAccountInfo.UserId);
                 List<uint> uids = imapDB.GetUidsList(emailIdList);
                 List<string> Uids = CreateUidsToDelte(uids);
@@ -586,7 +586,7 @@ namespace LorriLia.DBLayer.Desktop.Email
         {
             try
             {
-                ArrayList emailIdList = emailIds.ConvertListToArrayList();
+                ArrayList emailIdList = LorriLia.Component.EMail.Util.ConvertListToArrayList(emailIds);
                 emailDb.PutEmailsInFolder((int)destinationFolderId, emailIdList);
             }
             catch (Exception ex)
