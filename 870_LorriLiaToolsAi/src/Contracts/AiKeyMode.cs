@@ -7,6 +7,8 @@ namespace LorriLia.Tools.Ai.Contracts
     {
         UserProvided,
         Evaluation,
-        System
+        System,
+        // Names the service layer uses for the same modes.
+        Byok = UserProvided, UserKey = UserProvided, Managed = Evaluation, SharedSystemKey = Evaluation
     }
 }
