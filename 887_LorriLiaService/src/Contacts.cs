@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 
 using OCBService = LorriLia.BusinessLayer.Service;
-using OCUserStatus = LorriLia.Utils.OCMemberStatus;
 using OCSCode = LorriLia.Utils.OCServiceReturnStatus;
 
 namespace LorriLia.Service

@@ -1,4 +1,4 @@
-using LorriLia.DBLayer.DBConstants;
+using static LorriLia.DBLayer.DBConstants;
 using LorriLia.Utils;
 
 using OCDBPv = LorriLia.BusinessLayer.DBPreparedVariables;

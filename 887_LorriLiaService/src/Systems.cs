@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-using LorriLia.DBLayer.DBConstants;
+using static LorriLia.DBLayer.DBConstants;
 using LorriLia.Utils;
 
 using OCDBPv = LorriLia.BusinessLayer.DBPreparedVariables;

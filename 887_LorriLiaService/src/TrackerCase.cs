@@ -1,11 +1,9 @@
 using OCDBC = LorriLia.DBLayer.DBConstants;
 using OCDBPv = LorriLia.BusinessLayer.DBPreparedVariables;
-using OCTColumnSet = LorriLia.BusinessLayer.Tracker.TrackerColumnSet;
 
 using OCBTracker = LorriLia.BusinessLayer.Tracker;
 using OCBService = LorriLia.BusinessLayer.Service;
 using OCSCode = LorriLia.Utils.OCServiceReturnStatus;
-using OCUStatus = LorriLia.Utils.OCMemberStatus;
 
 namespace LorriLia.Service
 {

@@ -1,6 +1,5 @@
 using OCDBPv = LorriLia.BusinessLayer.DBPreparedVariables;
 using OCBService = LorriLia.BusinessLayer.Service;
-using OCUStatus = LorriLia.Utils.OCMemberStatus;
 using OCSCode = LorriLia.Utils.OCServiceReturnStatus;
 
 namespace LorriLia.Service

@@ -1,7 +1,6 @@
-using LorriLia.DBLayer.DBConstants;
+using static LorriLia.DBLayer.DBConstants;
 
 using OCBService = LorriLia.BusinessLayer.Service;
-using OCUStatus = LorriLia.Utils.OCMemberStatus;
 using OCSCode = LorriLia.Utils.OCServiceReturnStatus;
 
 namespace LorriLia.Service

@@ -110,7 +110,7 @@ namespace LorriLia.Service.AI
             try
             {
                 // Execute Logic on a background task to avoid deadlocks
-                var result = Task.Run(async () =>
+                var result = System.Threading.Tasks.Task.Run(async () =>
                 {
                     // 1. Setup Dependencies
                     IAiCredentialProvider credentialProvider = new AiCredentialProvider();
@@ -163,7 +163,7 @@ namespace LorriLia.Service.AI
             {
                 // Same setup and key selection as ExecuteAnalysis; keep the two in step when
                 // changing defaults or the cap.
-                var result = Task.Run(async () =>
+                var result = System.Threading.Tasks.Task.Run(async () =>
                 {
                     IAiCredentialProvider credentialProvider = new AiCredentialProvider();
                     var factory = new AiEngineFactory(credentialProvider);

@@ -1,5 +1,4 @@
 using LorriLia.BusinessLayer.Framework.Provider;
-using LorriLia.Resource.SystemMessage;
 using LorriLia.Utils;
 using System.Configuration.Provider;
 

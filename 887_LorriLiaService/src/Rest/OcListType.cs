@@ -1,6 +1,5 @@
 using Newtonsoft.Json.Linq;
 using System.Web;
-using LorriLia.Resource.SystemMessage;
 
 namespace LorriLia.Service.Rest
 {

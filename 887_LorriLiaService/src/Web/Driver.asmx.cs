@@ -5,7 +5,6 @@ using System.Data;
 
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Utils;
-using LorriLia.Component.GenericList.UI;
 
 
 namespace LorriLia.Service.Web

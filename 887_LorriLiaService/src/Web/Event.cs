@@ -6,13 +6,14 @@ using System.IO;
 using System.Text;
 using System.Web.Services.Protocols;
 using LorriLia.BusinessLayer;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Service.Web
 {

@@ -16,9 +16,9 @@ using LorriLia.BusinessLayer.Framework.Workflow;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.TE;
 using LorriLia.DBLayer.Framework;
-using LorriLia.DBLayer.Framework.Security;
-using LorriLia.DBLayer.Evaluation;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
 
 namespace LorriLia.Service.Web
 {

@@ -4,10 +4,6 @@ using System.Web.Services.Protocols;
 using System.Collections;
 using System.Data;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.HR.Account;
-using LorriLia.BusinessLayer.HR.Employee;
-using LorriLia.BusinessLayer.Project;
-using LorriLia.BusinessLayer.SM.Task;
 using LorriLia.BusinessLayer.TE.Expense;
 using LorriLia.DBLayer.TE;
 

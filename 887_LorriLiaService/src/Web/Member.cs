@@ -9,10 +9,10 @@ using System.IO;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.LookupSearchRelated;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Account;
 using LorriLia.Component;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Service.Web
 {
@@ -53,7 +53,7 @@ namespace LorriLia.Service.Web
                     newRow = dsReturn.Tables[0].NewRow();
 
                     // Build default row
-                    newRow["sid"] = Service.GetSerial(OCServiceType.Member, value.UserId, false, -1);
+                    newRow["sid"] = Utils.Service.GetSerial(OCServiceType.Member, value.UserId, false, -1);
                     // Member rows are returned unlocked.
                     newRow["isLock"] = false;
                     newRow["tag"] = string.Empty;
@@ -108,7 +108,7 @@ namespace LorriLia.Service.Web
                     bool isEmailed = invite.SendInvitationEMail(2, OCConvert.ToFullName(drOCUser["lastName"].ToString(), drOCUser["firstName"].ToString()), drOCUser["emailAddress"].ToString().Trim(), string.Empty, password, SessionSettings.GetConfigureInfo());
 
                     // Return result
-                    string sid = Service.GetSerial(OCServiceType.Member, userId, false, -1);
+                    string sid = Utils.Service.GetSerial(OCServiceType.Member, userId, false, -1);
                     ServiceBase.AddReturnValue(dsReturn, sid, userId, DateTime.MinValue, 0, ProcessReturnVal(result));
                 }
                 else if (memberType == 2)
@@ -118,7 +118,7 @@ namespace LorriLia.Service.Web
                     // serial is built from accountId as a User serial, not a Member serial.
                     result = invite.AddMembers(Convert.ToInt32(accountId), SessionSettings.GroupId, SessionSettings.GetConfigureInfo());
 
-                    string newSid = Service.GetSerial(OCServiceType.User, accountId, false, -1);
+                    string newSid = Utils.Service.GetSerial(OCServiceType.User, accountId, false, -1);
                     ServiceBase.AddReturnValue(dsReturn, newSid, -1, DateTime.MinValue, 0, ProcessReturnVal(result));
                 }
                 else

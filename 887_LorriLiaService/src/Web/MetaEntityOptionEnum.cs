@@ -1,5 +1,4 @@
 using System;
-using OcUtils = LorriLia.Utils.OcUtils;
 using LorriLia.BusinessLayer;
 using LorriLia.Utils;
 

@@ -37,7 +37,7 @@ namespace LorriLia.Service.Web
 
             NotesDB obj = new NotesDB();
             var dsAll = obj.GetAllNotes(Constants.NotAvailable, (int)GetObjectTypeFromServiceType((OCServiceType)serviceSubGroup),
-                Service.PrimaryId(sid, Util.IsEncrypt(option)), configureInfo.UserId, configureInfo.GroupId, SessionSettings.GetConfigureInfo());
+                Utils.Service.PrimaryId(sid, Util.IsEncrypt(option)), configureInfo.UserId, configureInfo.GroupId, SessionSettings.GetConfigureInfo());
 
             foreach (DataRow dr in dsAll.Tables[0].Rows)
             {
@@ -57,7 +57,7 @@ namespace LorriLia.Service.Web
             string strErrorMessage = ValidateSidAndApplication(sid, OCServiceType.Note, option);
             if (strErrorMessage == string.Empty)
             {
-                noteId = Service.PrimaryId(sid, Util.IsEncrypt(option));
+                noteId = Utils.Service.PrimaryId(sid, Util.IsEncrypt(option));
                 try
                 {
                     NotesDB obj = new NotesDB();
@@ -179,7 +179,7 @@ namespace LorriLia.Service.Web
             var obj = new NotesDB();
             // With no filter, sid stays empty and all notes of the notebook and object type
             // visible to the caller are returned.
-            DataSet rs = obj.GetAllNotes(notebookId, (int)objectType, Service.PrimaryId(sid, Util.IsEncrypt(option)), configureInfo.UserId, configureInfo.GroupId, configureInfo);
+            DataSet rs = obj.GetAllNotes(notebookId, (int)objectType, Utils.Service.PrimaryId(sid, Util.IsEncrypt(option)), configureInfo.UserId, configureInfo.GroupId, configureInfo);
             if (rs != null && rs.Tables.Count >= 1)
             {
                 foreach (DataRow dr in rs.Tables[0].Rows)
@@ -196,7 +196,7 @@ namespace LorriLia.Service.Web
             DataRow dr = ds.Tables[0].NewRow();
             // The sid is built from noteId and honours the encryption option, so it round-trips
             // through PrimaryId with the same option.
-            dr["sid"] = Service.GetSerial(OCServiceType.Note, Convert.ToInt32(drResult["noteId"]), Util.IsEncrypt(option));
+            dr["sid"] = Utils.Service.GetSerial(OCServiceType.Note, Convert.ToInt32(drResult["noteId"]), Util.IsEncrypt(option));
             dr["isLock"] = false;
             dr["noteId"] = Convert.ToInt32(drResult["noteId"]);
             // A null isPrivate in the database is reported as private.
@@ -213,20 +213,20 @@ namespace LorriLia.Service.Web
             dr["tag"] = isSignature ? OCString.TruncateStr(tag.Trim(), MaximumTagSize) : string.Empty;
 
             dr["subject"] = OCConvert.ReplaceDBNull(drResult["title"], string.Empty);
-            dr["createdByUserSid"] = Convert.IsDBNull(drResult["userId"]) ? string.Empty : Service.GetSerial(OCServiceType.Person, Convert.ToInt32(drResult["userId"]), Util.IsEncrypt(option));
+            dr["createdByUserSid"] = Convert.IsDBNull(drResult["userId"]) ? string.Empty : Utils.Service.GetSerial(OCServiceType.Person, Convert.ToInt32(drResult["userId"]), Util.IsEncrypt(option));
             dr["createdByUserName"] = OCConvert.ToFullName((string)drResult["firstName"], (string)drResult["lastName"]);
             dr["createdByTimestamp"] = (DateTime)drResult["createdDate"];
-            dr["modifiedByUserSid"] = Convert.IsDBNull(drResult["modifiedByUserId"]) ? string.Empty : Service.GetSerial(OCServiceType.Person, Convert.ToInt32(drResult["modifiedByUserId"]), Util.IsEncrypt(option));
+            dr["modifiedByUserSid"] = Convert.IsDBNull(drResult["modifiedByUserId"]) ? string.Empty : Utils.Service.GetSerial(OCServiceType.Person, Convert.ToInt32(drResult["modifiedByUserId"]), Util.IsEncrypt(option));
             dr["modifiedByTimestamp"] = (DateTime)drResult["modifiedTimestamp"];
             dr["parentObjectServiceType"] = (int)GetServiceTypeFromObjectType((BusinessLayer.BusinessConstants.ObjectType)Convert.ToInt32(drResult["objectTypeId"]));
             // This reads the parentObjectServiceType column set just above, so the two assignments
             // must stay in this order. An objectId of -1 means there is no parent and gives an
             // empty sid.
-            dr["parentObjectSid"] = (Convert.ToInt32(drResult["objectId"]) == -1) ? string.Empty : Service.GetSerial((OCServiceType)dr["parentObjectServiceType"], Convert.ToInt32(drResult["objectId"]), Util.IsEncrypt(option));
+            dr["parentObjectSid"] = (Convert.ToInt32(drResult["objectId"]) == -1) ? string.Empty : Utils.Service.GetSerial((OCServiceType)dr["parentObjectServiceType"], Convert.ToInt32(drResult["objectId"]), Util.IsEncrypt(option));
             dr["regarding"] = GetRegardingInformation((BusinessLayer.BusinessConstants.ObjectType)Convert.ToInt32(drResult["objectTypeId"]), Convert.ToInt32(drResult["objectId"]));
             dr["notebookName"] = ((string)drResult["notebookName"]);
             // A notebookId of -1 gives an empty notebook sid.
-            dr["notebookSid"] = (Convert.ToInt32(drResult["notebookId"]) == -1) ? string.Empty : Service.GetSerial(OCServiceType.Notebook, Convert.ToInt32(drResult["notebookId"]), Util.IsEncrypt(option));
+            dr["notebookSid"] = (Convert.ToInt32(drResult["notebookId"]) == -1) ? string.Empty : Utils.Service.GetSerial(OCServiceType.Notebook, Convert.ToInt32(drResult["notebookId"]), Util.IsEncrypt(option));
 
             ds.Tables[0].Rows.Add(dr);
         }
@@ -318,7 +318,7 @@ namespace LorriLia.Service.Web
                 }
 
                 NotesDB obj = new NotesDB();
-                int notebookid = Service.PrimaryId((string)dr["notebookSid"], Util.IsEncrypt(option));
+                int notebookid = Utils.Service.PrimaryId((string)dr["notebookSid"], Util.IsEncrypt(option));
                 string privatepassword = string.Empty;
                 int intNoteID;
                 // The notebook must exist in the caller's group. Otherwise the whole call throws,
@@ -326,7 +326,7 @@ namespace LorriLia.Service.Web
                 if (obj.IsNoteBookPresent(configureInfo.GroupId, notebookid))
                 {
                     intNoteID = obj.InsertNote(configureInfo.UserId, groupId, (int)GetObjectTypeFromServiceType((OCServiceType)(int)dr["parentObjectServiceType"]),
-                    Service.PrimaryId((string)dr["parentObjectSid"], Util.IsEncrypt(option)), GetDescription(subject, description), (subject), privatepassword, publishedDate, notebookid, "", configureInfo.GroupId);
+                    Utils.Service.PrimaryId((string)dr["parentObjectSid"], Util.IsEncrypt(option)), GetDescription(subject, description), (subject), privatepassword, publishedDate, notebookid, "", configureInfo.GroupId);
                 }
                 else
                 {
@@ -338,7 +338,7 @@ namespace LorriLia.Service.Web
                 // own sid, status -1 and MinValue as the time.
                 if (intNoteID > 0)
                 {
-                    outSid = Service.GetSerial(OCServiceType.Note, intNoteID, Util.IsEncrypt(option));
+                    outSid = Utils.Service.GetSerial(OCServiceType.Note, intNoteID, Util.IsEncrypt(option));
                     ServiceBase.AddReturnValue(retDataSet, outSid, intNoteID, publishedDate, 0, string.Empty);
                 }
                 else
@@ -380,7 +380,7 @@ namespace LorriLia.Service.Web
                     outSid = (string)dr["sid"];
                     // The sid is read before the lookup, so errors for this row report its own
                     // sid.
-                    id = Service.PrimaryId(outSid, Util.IsEncrypt(option));
+                    id = Utils.Service.PrimaryId(outSid, Util.IsEncrypt(option));
                     NotesDB objdb = new NotesDB();
                     DataSet rs = objdb.GetNote(id, configureInfo.UserId);
                     if (!DBUtils.IsDataSetEmpty(rs))
@@ -430,7 +430,7 @@ namespace LorriLia.Service.Web
         /// </summary>    
         internal static bool Delete(string sid, ConfigureInfo configureInfo, MetaEntityOptionEnum option = MetaEntityOptionEnum.None)
         {
-            int intId = Service.PrimaryId(sid, Util.IsEncrypt(option));
+            int intId = Utils.Service.PrimaryId(sid, Util.IsEncrypt(option));
 
             NotesDB objModifiedDB = new NotesDB();
 

@@ -192,7 +192,7 @@ namespace LorriLia.Service.Web
                 if (newId > 0)
                 {
                     sid = LorriLia.Utils.Service.GetSerial(OCServiceType.Notebook, newId, Util.IsEncrypt(option));
-                    AddReturnValue(returnset, sid, newId, timestamp);
+                    AddReturnValue(returnset, sid, newId, timestamp, ReturnValueSuccess, string.Empty);
                 }
                 else
                 {
@@ -251,7 +251,7 @@ namespace LorriLia.Service.Web
                         throw new SoapException("Notebook name already exists so we can't update ", SoapException.ClientFaultCode);
                     }
                    
-                    AddReturnValue(returnset, sid, id, timestamp);
+                    AddReturnValue(returnset, sid, id, timestamp, ReturnValueSuccess, string.Empty);
                 }
                 catch (Exception e)
                 {

@@ -9,7 +9,6 @@ using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Account;
-using LorriLia.BusinessLayer.Services;
 
 
 namespace LorriLia.Service.Web

@@ -47,7 +47,7 @@ namespace LorriLia.Service.Web
                     DataRow newRow = dsReturn.Tables[0].NewRow();
 
                     // Build default row
-                    newRow["sid"] = Service.GetSerial(OCServiceType.PayrollCategory, ppcInfo.PayrollCategoryId, false, -1);
+                    newRow["sid"] = Utils.Service.GetSerial(OCServiceType.PayrollCategory, ppcInfo.PayrollCategoryId, false, -1);
                     // Payroll category rows are always returned locked.
                     newRow["isLock"] = true;
                     newRow["tag"] = string.Empty;
@@ -89,7 +89,7 @@ namespace LorriLia.Service.Web
                 // row with serial "-1" and an empty message, and the loop goes on to the next row.
                 if (pcId > 0)
                 {
-                    string sid = Service.GetSerial(OCServiceType.PayrollCategory, pcId, false, -1);
+                    string sid = Utils.Service.GetSerial(OCServiceType.PayrollCategory, pcId, false, -1);
                     ServiceBase.AddReturnValue(dsReturn, sid, pcId, DateTime.MinValue, 0, "");
                 }
                 else

@@ -7,15 +7,9 @@ using System.Data;
 
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Query;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Account;
-using LorriLia.BusinessLayer.Services;
 using LorriLia.Component;
-using LorriLia.BusinessLayer.Sales;
-using LorriLia.BusinessLayer.Reporting;
-using LorriLia.DBLayer.Reporting;
-using LorriLia.BusinessLayer.HRMS;
 
 
 namespace LorriLia.Service.Web

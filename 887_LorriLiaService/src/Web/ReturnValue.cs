@@ -3,19 +3,10 @@ using System.Web.Services;
 
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Query;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.Notebook;
 using LorriLia.DBLayer.Account;
-using LorriLia.BusinessLayer.Services;
-using LorriLia.DBLayer.Notebook;
 using LorriLia.Component;
-using LorriLia.BusinessLayer.Sales;
-using LorriLia.BusinessLayer.Reporting;
-using LorriLia.DBLayer.Reporting;
 using System.Data.SqlClient;
-using LorriLia.DBLayer.Services;
-using LorriLia.BusinessLayer.HRMS;
 
 
 namespace LorriLia.Service.Web

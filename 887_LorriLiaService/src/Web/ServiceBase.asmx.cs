@@ -9,8 +9,6 @@ using LorriLia.BusinessLayer.Template;
 using LorriLia.DBLayer.Template;
 
 using LorriLia.DBLayer;
-using LorriLia.BusinessLayer.Timetracker;
-using LorriLia.DBLayer.Timetracker;
 
 namespace LorriLia.Service.Web
 {

@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.DBLayer;
@@ -22,6 +22,8 @@ using System.Web.Http.Controllers;
 using System.Net.Http;
 
 using TaskBL = LorriLia.BusinessLayer.Desktop.Tasks.Task;
+using TaskInfo = LorriLia.BusinessLayer.Desktop.Tasks.TaskInfo;
+using Constants = LorriLia.Utils.Constants;
 
 #endregion
 

@@ -16,10 +16,10 @@ using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Framework.Workflow;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.TE;
-using LorriLia.DBLayer.Evaluation;
 using LorriLia.DBLayer.Framework;
-using LorriLia.DBLayer.Framework.Security;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
 
 namespace LorriLia.Service.Web
 {

@@ -5,13 +5,10 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Data;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.HR.Account;
-using LorriLia.BusinessLayer.HR.Employee;
-using LorriLia.BusinessLayer.Project;
-using LorriLia.BusinessLayer.SM.Task;
 using LorriLia.BusinessLayer.TE.TimeOff;
 using LorriLia.BusinessLayer.TE.Timesheet;
 using LorriLia.DBLayer.TE;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Service.Web
 {

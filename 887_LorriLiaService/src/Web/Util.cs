@@ -5,7 +5,7 @@ namespace LorriLia.Service.Web
 {
     internal class Util
     {
-        public static string GetUrlsForAttachments(int itemid, int applicationId, int applicationSecondaryId)
+        public static string GetUrlsForAttachments(int itemid, int applicationId = -1, int applicationSecondaryId = -1)
         {
             var result = string.Empty;
             return result;

@@ -11,6 +11,7 @@ using LorriLia.BusinessLayer;
 using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.DeviceSync;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Service.Web
 {

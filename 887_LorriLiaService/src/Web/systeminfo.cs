@@ -9,6 +9,7 @@ using LorriLia.Utils;
 using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Oem;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Service.Web
 {

@@ -21,7 +21,7 @@ public class ContactController : OcRestController
     /// <summary>
     /// Each action makes a new repository, so nothing held here carries over between calls.
     /// </summary>
-    private Repository<NewDataSetContact> repository;
+    private Repository_Old<NewDataSetContact> repository;
 
     // GET: api/contact
     [Route("")]

@@ -22,7 +22,7 @@ public class EventController : OcRestController
     /// A new repository is made per action and set on this field, so the field holds only the most
     /// recent one.
     /// </summary>
-    private Repository<NewDataSetEvent> repository;
+    private Repository_Old<NewDataSetEvent> repository;
 
     // GET: api/event
     [Route("")]

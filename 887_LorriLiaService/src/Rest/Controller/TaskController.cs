@@ -20,7 +20,7 @@ public class TaskController : OcRestController
     /// <summary>
     /// This field is set again in every action and is never shared between requests.
     /// </summary>
-    private Repository<NewDataSetTask> repository;
+    private Repository_Old<NewDataSetTask> repository;
 
     // GET: api/task
     [Route("")]

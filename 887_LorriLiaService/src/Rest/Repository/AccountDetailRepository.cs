@@ -6,24 +6,19 @@ using System.Web.Http;
 
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.DBLayer.DeviceSync;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Account;
 
-using LorriLia.DBLayer.OutlookSnapin;
-using LorriLia.DBLayer.Project;
-using LorriLia.DBLayer.Opportunity;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.Security;
 
 using LorriLia.Service.Rest.Model;
 using LorriLia.Service.Rest.Model.Json;
-using LorriLia.Service.Rest.Repository.Converter;
 using System.Net.Http;
-using LorriLia.DBLayer.Case;
 using LorriLia.Service.Web;
 
 namespace LorriLia.Service.Rest.Repository

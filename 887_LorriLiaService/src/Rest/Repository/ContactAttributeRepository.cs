@@ -9,7 +9,7 @@ using Newtonsoft.Json.Linq;
 
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.DBLayer.DeviceSync;
 using LorriLia.DBLayer;
@@ -17,18 +17,14 @@ using LorriLia.DBLayer.Account;
 
 using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.Security;
-using LorriLia.DBLayer.Project;
-using LorriLia.DBLayer.Opportunity;
-using LorriLia.DBLayer.Case;
 
 using LorriLia.Utils;
 
 using LorriLia.Service.Rest.Model;
 using LorriLia.Service.Rest.Model.Json;
+using MetaAttribute = LorriLia.Service.Rest.Model.Json.MetaAttribute;
 using LorriLia.Service.Rest.Repository.Converter;
 
-using LorriLia.BusinessLayer.Chart;
-using LorriLia.DBLayer.Chart;
 
 namespace LorriLia.Service.Rest.Repository
 {

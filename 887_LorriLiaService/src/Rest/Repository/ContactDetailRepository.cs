@@ -3,7 +3,6 @@ using System.Data;
 using System.Net.Http;
 using System.Web.Http;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.Portal;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.Service.Rest.Repository.Converter;
@@ -133,7 +132,7 @@ namespace LorriLia.Service.Rest.Repository {
 
                 if (!configureInfo.IsAdminOrCreator((int)data[0]["ownerId"]))
                 {
-                    SecurityObject sharing = new DBLayer.Metabase.MetaDB().GetAccessPermission(
+                    BusinessLayer.Security.SecurityObject sharing = new DBLayer.Metabase.MetaDB().GetAccessPermission(
                         MetaConstants.MetaEntity.Contact,
                         entityId,
                         configureInfo.UserId,

@@ -10,7 +10,7 @@ using LorriLia.BusinessLayer.Metabase;
 
 using LorriLia.DBLayer.Metabase;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 
 namespace LorriLia.Service.Rest.Repository {
     public class ContactListsRepository : Repository<ContactLists> {

@@ -12,7 +12,7 @@ namespace LorriLia.Service.Rest.Repository
 /// Contacts go through the generic MetaEntity layer, keyed by metaEntity, not through a
 /// type-specific class.
 /// </summary>
-public class ContactRepository : Repository<NewDataSetContact>
+public class ContactRepository : Repository_Old<NewDataSetContact>
 {
     public ContactRepository(string userId, string groupId) : base(userId, groupId) {
         // Every MetaEntity call below passes metaEntity, so it must be set before any method runs.

@@ -1,19 +1,17 @@
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Desktop.Tasks;
-using LorriLia.BusinessLayer.Recipients;
 using LorriLia.BusinessLayer.Security;
-using LorriLia.BusinessLayer.SpamSifter;
 using LorriLia.DBLayer.Account;
-using LorriLia.DBLayer.DBConstants;
+using static LorriLia.DBLayer.DBConstants;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.Service.Rest.Model.Json;
-using LorriLia.Service.Utils;
 using LorriLia.Utils;
 using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Http;
+using NameValue = LorriLia.BusinessLayer.NameValue;
 
 namespace LorriLia.Service.Rest.Repository
 {

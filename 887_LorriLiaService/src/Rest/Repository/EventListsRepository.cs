@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web.Http;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Service.Rest.Model.Json;

@@ -12,7 +12,7 @@ namespace LorriLia.Service.Rest.Repository
 /// Repository for calendar events; every business-layer call passes FromRestApi so the layer can
 /// tell REST traffic from other callers.
 /// </summary>
-public class EventRepository : Repository<NewDataSetEvent>
+public class EventRepository : Repository_Old<NewDataSetEvent>
 {
     public EventRepository(string userId, string groupId) : base(userId, groupId) {
         // Both constructors must set metaEntity, since the base class works only from this value

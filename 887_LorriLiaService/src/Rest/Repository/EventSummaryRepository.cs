@@ -1,14 +1,10 @@
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.BusinessLayer.SpamSifter;
-using LorriLia.BusinessLayer.StoreModule;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Desktop;
-using LorriLia.DBLayer.DBConstants;
+using static LorriLia.DBLayer.DBConstants;
 using LorriLia.Service.Rest.Model.Json;
 using LorriLia.Service.Rest.Repository;
-using LorriLia.Service.Utils;
-using LorriLia.Tools.Utility.Azure;
 using LorriLia.Utils;
 using System;
 using System.Collections.Generic;

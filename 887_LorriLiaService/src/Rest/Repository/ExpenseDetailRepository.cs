@@ -1,8 +1,7 @@
 using LorriLia.BusinessLayer;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.TE.Expense;
 using LorriLia.DBLayer.TE;
-using LorriLia.DBLayer.Timesheet;
 using LorriLia.Service.Rest.Model.Json;
 using LorriLia.Tools.Utility;
 using LorriLia.Utils;
@@ -11,6 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Service.Rest.Repository
 {
@@ -86,7 +86,7 @@ namespace LorriLia.Service.Rest.Repository
                 {
                     ExpenseDetailInfo expenseDetailInfo = (ExpenseDetailInfo)expenseInfo.ExpenseDetails[i];
                     ExpenseDetail model = Converter.ExpenseDetail.ToModel(expenseDetailInfo, expenseInfo.CurrencyCode, configureInfo);
-                    model.SecurityObj = new Security
+                    model.SecurityObj = new Model.Json.Security
                     {
                         Read = true,
                         Write = !expenseReadOnly,

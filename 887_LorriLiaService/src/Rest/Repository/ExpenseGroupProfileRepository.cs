@@ -1,5 +1,4 @@
 using LorriLia.DBLayer.TE;
-using LorriLia.DBLayer.Timesheet;
 using LorriLia.Service.Rest.Model.Json;
 using LorriLia.Tools.Utility;
 using LorriLia.Utils;

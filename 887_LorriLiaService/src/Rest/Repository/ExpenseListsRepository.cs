@@ -9,6 +9,7 @@ using LorriLia.DBLayer.Projects;
 using LorriLia.DBLayer.TE;
 using LorriLia.Service.Rest.Model.Json;
 using LorriLia.Utils;
+using ExpenseGroupProfile = LorriLia.BusinessLayer.Framework.Profile.ExpenseGroupProfile;
 
 namespace LorriLia.Service.Rest.Repository
 {

@@ -6,13 +6,14 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Web.Http;
 using LorriLia.BusinessLayer;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Security;
 using LorriLia.DBLayer.TE;
 using LorriLia.Service.Rest.Model.Json;
 using LorriLia.Utils;
+using TimesheetGroupProfile = LorriLia.BusinessLayer.Framework.Profile.TimesheetGroupProfile;
 
 namespace LorriLia.Service.Rest.Repository
 {

@@ -5,27 +5,21 @@ using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Security;
-using LorriLia.BusinessLayer.Synchronization;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.DeviceSync;
 using LorriLia.DBLayer.Security;
-using LorriLia.DBLayer.Counter;
 using LorriLia.DBLayer.Desktop;
 
 using LorriLia.Utils;
 
 using LorriLia.DBLayer;
-using LorriLia.DBLayer.Project;
-using LorriLia.DBLayer.Opportunity;
 
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Web.Http;
-using LorriLia.DBLayer.Chart;
-using LorriLia.BusinessLayer.Chart;
 
 using LorriLia.Service.Rest.Model;
 using LorriLia.Service.Rest.Model.Json;

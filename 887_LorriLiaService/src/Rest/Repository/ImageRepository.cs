@@ -5,25 +5,16 @@ using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Security;
-using LorriLia.BusinessLayer.Synchronization;
-using LorriLia.BusinessLayer.Chart;
 
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.DeviceSync;
 using LorriLia.DBLayer.Security;
-using LorriLia.DBLayer.Counter;
 using LorriLia.DBLayer.Desktop;
-using LorriLia.DBLayer.Captcha;
-using LorriLia.DBLayer.Case;
-using LorriLia.DBLayer.SalesAutomation;
 
 using LorriLia.Utils;
 
 using LorriLia.DBLayer;
-using LorriLia.DBLayer.Project;
-using LorriLia.DBLayer.Opportunity;
-using LorriLia.DBLayer.Chart;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Web.Http;

@@ -1,5 +1,4 @@
 using LorriLia.Service.Rest.Model.Json;
-using LorriLia.Service.Utils;
 using LorriLia.Utils;
 using System;
 using System.Collections.Generic;

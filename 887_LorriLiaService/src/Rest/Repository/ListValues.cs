@@ -3,7 +3,6 @@ using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Projects;
-using LorriLia.Service.Utils;
 using LorriLia.Utils;
 using System;
 using System.Collections.Generic;

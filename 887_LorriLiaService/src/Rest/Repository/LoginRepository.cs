@@ -1,11 +1,8 @@
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.SpamSifter;
 using LorriLia.DBLayer.Account;
 using LorriLia.Service.Rest.Model.Json;
 using LorriLia.Service.Rest.Repository.Converter;
-using LorriLia.Service.Utils;
-using LorriLia.Tools.Utility.Azure;
 using LorriLia.Utils;
 using System;
 using System.Web;

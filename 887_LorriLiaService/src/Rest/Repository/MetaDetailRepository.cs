@@ -3,7 +3,6 @@ using System.Data;
 using System.Net.Http;
 using System.Web.Http;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.Portal;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.Service.Rest.Repository.Converter;
@@ -102,7 +101,7 @@ namespace LorriLia.Service.Rest.Repository {
 
                 if (!configureInfo.IsAdminOrCreator((int)ownerInfo[0]["ownerId"]))
                 {
-                    SecurityObject sharing = new DBLayer.Metabase.MetaDB().GetAccessPermission(
+                    BusinessLayer.Security.SecurityObject sharing = new DBLayer.Metabase.MetaDB().GetAccessPermission(
                         MetaConstants.MetaEntity.Contact,
                         metaId,
                         configureInfo.UserId,

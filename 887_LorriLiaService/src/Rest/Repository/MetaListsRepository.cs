@@ -1,12 +1,8 @@
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.SpamSifter;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Metabase;
-using LorriLia.DBLayer.SpamSifter;
 using LorriLia.Service.Rest.Model.Json;
-using LorriLia.Service.Utils;
-using LorriLia.Tools.Utility.Azure;
 using LorriLia.Utils;
 using System;
 using System.Collections.Generic;
@@ -15,7 +11,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Http;
 using static LorriLia.BusinessLayer.Metabase.MetaConstants;
-using LorriLia.BusinessLayer.AccountStatus;
 
 namespace LorriLia.Service.Rest.Repository
 {

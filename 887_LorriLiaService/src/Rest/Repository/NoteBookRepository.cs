@@ -1,7 +1,6 @@
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.Service.Rest.Model.Json;
-using LorriLia.Service.Rest.Repository.Converter;
 using LorriLia.Utils;
 using System;
 using System.Collections.Generic;
@@ -47,7 +46,7 @@ namespace LorriLia.Service.Rest.Repository
                     DataRow datarow = notebookDataSet.Tables[0].Rows[rowIndex];
                     // NotebookLastVisited is passed along so the model can mark the notebook the
                     // user last opened.
-                    notebooks.Add(NoteBook.ToModel(datarow, notesUserProfile.NotebookLastVisited, configureInfo));
+                    notebooks.Add(Converter.NoteBook.ToModel(datarow, notesUserProfile.NotebookLastVisited, configureInfo));
                 }
 
                 // When the page holds exactly one notebook, it is always marked as selected.

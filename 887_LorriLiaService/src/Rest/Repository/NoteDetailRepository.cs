@@ -4,7 +4,7 @@ using System.Data;
 using System.Net;
 using System.Net.Http;
 using System.Web.Http;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Security;
@@ -153,7 +153,7 @@ namespace LorriLia.Service.Rest.Repository {
                     MetaConstants.MetaEntity metaEntity
                         = MetaConstants.GetEntityFromObjectType((ObjectType)parentEntityId);
 
-                    SecurityObject objectSecurityObjectDb
+                    BusinessLayer.Security.SecurityObject objectSecurityObjectDb
                         = new DBLayer.Security.SecurityObjectDB().GetAccessInfo(
                         configureInfo.GroupId,
                         configureInfo.UserId,

@@ -11,7 +11,7 @@ namespace LorriLia.Service.Rest.Repository
 /// <summary>
 /// Repository for notes, which can be filtered by notebook as well as by parent item.
 /// </summary>
-public class NoteRepository : Repository<NewDataSetNote>
+public class NoteRepository : Repository_Old<NewDataSetNote>
 {
     public NoteRepository(string userId, string groupId) : base(userId, groupId) {
         metaEntity = MetaConstants.MetaEntity.Note;

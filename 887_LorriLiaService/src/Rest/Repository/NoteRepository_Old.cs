@@ -4,9 +4,8 @@ using System.Data;
 using System.IO;
 
 using LorriLia.Service.Rest.Model.Xsd.Notebook;
-using LorriLia.Service.Rest.Converter;
 using LorriLia.Service.Rest.Model.Xsd.Note;
-using LorriLia.BusinessLayer.Metabase.MetaConstants;
+using MetaEntity = LorriLia.BusinessLayer.Metabase.MetaConstants.MetaEntity;
 using LorriLia.Service.Web;
 using LorriLia.Utils;
 

@@ -4,7 +4,7 @@ using System.Data;
 using System.Net;
 using System.Net.Http;
 using System.Web.Http;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.Service.Rest.Repository.Converter;

@@ -11,7 +11,7 @@ namespace LorriLia.Service.Rest.Repository
 /// <summary>
 /// Repository for notebooks. Listing accepts no filters, so any query parameters are ignored.
 /// </summary>
-public class NotebookRepository : Repository<NewDataSetNotebook>
+public class NotebookRepository : Repository_Old<NewDataSetNotebook>
 {
     public NotebookRepository(string userId, string groupId) : base(userId, groupId) {
         // The base class reads metaEntity, so each constructor sets it.

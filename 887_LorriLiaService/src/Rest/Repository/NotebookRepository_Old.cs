@@ -4,8 +4,7 @@ using System.Data;
 using System.IO;
 
 using LorriLia.Service.Rest.Model.Xsd.Notebook;
-using LorriLia.Service.Rest.Converter;
-using LorriLia.BusinessLayer.Metabase.MetaConstants;
+using MetaEntity = LorriLia.BusinessLayer.Metabase.MetaConstants.MetaEntity;
 using LorriLia.Service.Web;
 using LorriLia.Utils;
 
@@ -33,7 +32,7 @@ namespace LorriLia.Service.Rest.Repository
         protected override DataSet GetDataSetAll(ConfigureInfo configureInfo, Dictionary<string, string> queryParameters) {
             // Empty filter, application and template ids ask for every notebook visible to
             // configureInfo.
-            return Notebook.GetDataSet(sFilter: string.Empty, applicationSid: string.Empty, templateSid: string.Empty, configureInfo: configureInfo, metaEntityOption: MetaEntityOptionEnum.FromRestApi);
+            return Notebook.GetDataSet(string.Empty, string.Empty, string.Empty, configureInfo, MetaEntityOptionEnum.FromRestApi);
         }
 
         protected override DataSet GetDataByKey(ConfigureInfo configureInfo, string serialId) {

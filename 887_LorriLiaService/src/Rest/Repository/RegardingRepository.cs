@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.Desktop;

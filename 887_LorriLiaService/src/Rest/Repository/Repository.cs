@@ -16,6 +16,7 @@ namespace LorriLia.Service.Rest.Repository
     public class Repository<TEntity> : IRepository<TEntity> where TEntity : class
     {
         protected readonly ConfigureInfo configureInfo;
+        protected const int NoFormaterId = 0;
 
         public Repository(string userId, string orgId)
         {

@@ -7,10 +7,10 @@ using System.Reflection;
 using System.Web.Http;
 
 using LorriLia.Service.Rest.Repository.Core;
-using LorriLia.Service.Rest.Converter;
 using LorriLia.Service.Web;
-using LorriLia.BusinessLayer.Metabase.MetaConstants;
+using MetaEntity = LorriLia.BusinessLayer.Metabase.MetaConstants.MetaEntity;
 using LorriLia.Utils;
+using LorriLia.DBLayer;
 using LorriLia.DBLayer.Framework;
 
 namespace LorriLia.Service.Rest.Repository

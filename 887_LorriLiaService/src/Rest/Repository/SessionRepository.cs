@@ -10,8 +10,8 @@ using LorriLia.Service.Rest.Model.Json;
 using System.Net.Http;
 using System.Web.Http;
 using LorriLia.Utils;
-using LorriLia.DBLayer.Framework.Workflow;
 using LorriLia.BusinessLayer.Framework.Workflow;
+using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
 
 namespace LorriLia.Service.Rest.Repository
 {

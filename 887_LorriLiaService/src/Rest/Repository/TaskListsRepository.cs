@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.Service.Rest.Model.Json;
-using LorriLia.Service.Rest.Repository.Converter;
 using LorriLia.Utils;
 using System.Web.Http;
 

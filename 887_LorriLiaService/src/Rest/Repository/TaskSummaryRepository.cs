@@ -6,13 +6,12 @@ using System.Web.Http;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.BusinessLayer.Framework.Profile;
-using LorriLia.BusinessLayer.UserManagement;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Framework;
 
 using LorriLia.Service.Rest.Model.Json;
-using LorriLia.Service.Rest.Repository.Utility;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 
     namespace LorriLia.Service.Rest.Repository
@@ -57,9 +56,9 @@ using LorriLia.Utils;
                     // Open or completed is chosen from the status filter. An explicit
                     // showCompleted=true below widens this to all tasks, whatever status was
                     // requested.
-                    Task.TaskFilter taskFilterAction = isShowCompletedTasks
-                        ? Task.TaskFilter.CompletedTasks
-                        : Task.TaskFilter.OpenTasks;
+                    BusinessLayer.Desktop.Tasks.Task.TaskFilter taskFilterAction = isShowCompletedTasks
+                        ? BusinessLayer.Desktop.Tasks.Task.TaskFilter.CompletedTasks
+                        : BusinessLayer.Desktop.Tasks.Task.TaskFilter.OpenTasks;
 
                     bool outValue;
                     // Only a value that Boolean.TryParse accepts counts. A missing, empty or
@@ -67,7 +66,7 @@ using LorriLia.Utils;
                     // narrows it further.
                     if (Boolean.TryParse(showCompleted, out outValue)) {
                         if (outValue) {
-                            taskFilterAction = Task.TaskFilter.All;
+                            taskFilterAction = BusinessLayer.Desktop.Tasks.Task.TaskFilter.All;
                         }
                     }
 
@@ -204,11 +203,11 @@ using LorriLia.Utils;
                     // The current state is judged by status name. Nothing is written when the task
                     // already has the requested name.
                     if (taskSummaryModel.IsComplete && taskInfo.TaskStatusName != "Completed") {
-                        new TaskDB().UpdateTaskStatus(Task.TaskStatusCategory.Completed, configureInfo.UserId, taskId);
+                        new TaskDB().UpdateTaskStatus(BusinessLayer.Desktop.Tasks.Task.TaskStatusCategory.Completed, configureInfo.UserId, taskId);
                     }
                     else if (taskSummaryModel.IsComplete == false && taskInfo.TaskStatusName != "Open") //because Uncompleted = Open in Office
                     {
-                        new TaskDB().UpdateTaskStatus(Task.TaskStatusCategory.Open, configureInfo.UserId, taskId);
+                        new TaskDB().UpdateTaskStatus(BusinessLayer.Desktop.Tasks.Task.TaskStatusCategory.Open, configureInfo.UserId, taskId);
                     }
                 }
                 catch (Exception ex) {

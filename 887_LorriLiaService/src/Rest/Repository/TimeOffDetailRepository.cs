@@ -1,6 +1,6 @@
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.BusinessConstants;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Framework;
@@ -14,6 +14,7 @@ using System.Data;
 using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Service.Rest.Repository
 {

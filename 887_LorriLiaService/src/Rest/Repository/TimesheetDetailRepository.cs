@@ -1,13 +1,10 @@
 using Newtonsoft.Json;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.BusinessConstants;
-using LorriLia.BusinessLayer.Exceptions;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework.Profile;
-using LorriLia.BusinessLayer.Project;
 using LorriLia.BusinessLayer.TE.Timesheet;
 using LorriLia.DBLayer.Account;
-using LorriLia.DBLayer.Attachment;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Projects;
 using LorriLia.DBLayer.Security;
@@ -21,6 +18,9 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Web.Http;
+using TimesheetGroupProfile = LorriLia.BusinessLayer.Framework.Profile.TimesheetGroupProfile;
+using Constants = LorriLia.Utils.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Service.Rest.Repository
 {
@@ -69,7 +69,7 @@ namespace LorriLia.Service.Rest.Repository
                 var userTe = new CommonDB();
                 // Every returned entry gets the same rights. Read is always true, and write,
                 // append and delete are all off while the timesheet is locked.
-                bool isTimesheetLocked = stageId == 0 ? userTe.GetTeReadonly(timesheetSidInt, configureInfo.UserId, Constants.ApplicationType.Timesheet, configureInfo.IsAdmin) : userTe.GetTeReadonly(timesheetSidInt, Constants.ApplicationType.Timesheet, stageId);
+                bool isTimesheetLocked = stageId == 0 ? userTe.GetTeReadonly(timesheetSidInt, configureInfo.UserId, ApplicationType.Timesheet, configureInfo.IsAdmin) : userTe.GetTeReadonly(timesheetSidInt, ApplicationType.Timesheet, stageId);
 
                 // Get timesheet details
                 var timesheetInfo = new TimesheetDB().GetTimesheetInfo(timesheetSidInt, configureInfo, true);
@@ -228,11 +228,11 @@ namespace LorriLia.Service.Rest.Repository
                 // A stage id of 0 selects the per-user, admin-aware lock check; any other stage id
                 // uses the stage-based check. A failure in either check is reported as a
                 // permission error, not as a lock.
-                int stageId = userTe.GetTeStageIdForUserId(timesheetDetailInfo.TimesheetId, configureInfo.UserId, Constants.ApplicationType.Timesheet, configureInfo);
+                int stageId = userTe.GetTeStageIdForUserId(timesheetDetailInfo.TimesheetId, configureInfo.UserId, ApplicationType.Timesheet, configureInfo);
 
                 try
                 {
-                    isReadOnly = stageId == 0 ? userTe.GetTeReadonly(timesheetDetailInfo.TimesheetId, configureInfo.UserId, Constants.ApplicationType.Timesheet, configureInfo.IsAdmin) : userTe.GetTeReadonly(timesheetDetailInfo.TimesheetId, Constants.ApplicationType.Timesheet, stageId);
+                    isReadOnly = stageId == 0 ? userTe.GetTeReadonly(timesheetDetailInfo.TimesheetId, configureInfo.UserId, ApplicationType.Timesheet, configureInfo.IsAdmin) : userTe.GetTeReadonly(timesheetDetailInfo.TimesheetId, ApplicationType.Timesheet, stageId);
                 }
                 catch
                 {
@@ -311,7 +311,7 @@ namespace LorriLia.Service.Rest.Repository
                 // The comment index is the list count, or -1 when the list is empty. The list
                 // comes from the comment branch in Insert, which may have appended the new comment
                 // to it.
-                new CommonDB().RecordDcaaHistory(timesheetDetailInfo.TimesheetId, Constants.ApplicationType.Timesheet, DCAAStringList[0], DCAAStringList[1], configureInfo.UserId, TimesheetComments.Count == 0 ? -1 : TimesheetComments.Count);
+                new CommonDB().RecordDcaaHistory(timesheetDetailInfo.TimesheetId, ApplicationType.Timesheet, DCAAStringList[0], DCAAStringList[1], configureInfo.UserId, TimesheetComments.Count == 0 ? -1 : TimesheetComments.Count);
             }
         }
         /// <summary>
@@ -429,11 +429,11 @@ namespace LorriLia.Service.Rest.Repository
 
                 bool isReadOnly = true;
                 var userTe = new CommonDB();
-                int stageId = userTe.GetTeStageIdForUserId(timesheetId, configureInfo.UserId, Constants.ApplicationType.Timesheet, configureInfo);
+                int stageId = userTe.GetTeStageIdForUserId(timesheetId, configureInfo.UserId, ApplicationType.Timesheet, configureInfo);
 
                 try
                 {
-                    isReadOnly = stageId == 0 ? userTe.GetTeReadonly(timesheetId, configureInfo.UserId, Constants.ApplicationType.Timesheet, configureInfo.IsAdmin) : userTe.GetTeReadonly(timesheetId, Constants.ApplicationType.Timesheet, stageId);
+                    isReadOnly = stageId == 0 ? userTe.GetTeReadonly(timesheetId, configureInfo.UserId, ApplicationType.Timesheet, configureInfo.IsAdmin) : userTe.GetTeReadonly(timesheetId, ApplicationType.Timesheet, stageId);
                 }
                 catch
                 {
@@ -538,7 +538,7 @@ namespace LorriLia.Service.Rest.Repository
                     // The comment index is Count + 1 when the list is not empty and -1 when it is.
                     // Because a new comment was already added to the list, this count can be one
                     // more than the one used for an insert.
-                    new CommonDB().RecordDcaaHistory(tiNew.TimesheetId, Constants.ApplicationType.Timesheet, DCAAStringList[0], DCAAStringList[1], configureInfo.UserId, TimesheetComments.Count == 0 ? -1 : TimesheetComments.Count + 1);
+                    new CommonDB().RecordDcaaHistory(tiNew.TimesheetId, ApplicationType.Timesheet, DCAAStringList[0], DCAAStringList[1], configureInfo.UserId, TimesheetComments.Count == 0 ? -1 : TimesheetComments.Count + 1);
                 }
             }
         }
@@ -566,10 +566,10 @@ namespace LorriLia.Service.Rest.Repository
 
                 var userTe = new CommonDB();
                 bool isReadOnly = true;
-                int stageId = userTe.GetTeStageIdForUserId(timesheetId, configureInfo.UserId, Constants.ApplicationType.Timesheet, configureInfo);
+                int stageId = userTe.GetTeStageIdForUserId(timesheetId, configureInfo.UserId, ApplicationType.Timesheet, configureInfo);
                 try
                 {
-                    isReadOnly = stageId == 0 ? userTe.GetTeReadonly(timesheetId, configureInfo.UserId, Constants.ApplicationType.Timesheet, configureInfo.IsAdmin) : userTe.GetTeReadonly(timesheetId, Constants.ApplicationType.Timesheet, stageId);
+                    isReadOnly = stageId == 0 ? userTe.GetTeReadonly(timesheetId, configureInfo.UserId, ApplicationType.Timesheet, configureInfo.IsAdmin) : userTe.GetTeReadonly(timesheetId, ApplicationType.Timesheet, stageId);
                 }
                 catch (Exception)
                 {
@@ -628,7 +628,7 @@ namespace LorriLia.Service.Rest.Repository
                 DCAAStringList.Add("Removed");
                 // commentsCount already includes the "Timesheet detail deleted" comment added by
                 // Delete. It is never 0 here, so the index is always that count + 1.
-                new CommonDB().RecordDcaaHistory(timesheetId, Constants.ApplicationType.Timesheet, DCAAStringList[0], DCAAStringList[1], configureInfo.UserId, commentsCount == 0 ? -1 : commentsCount + 1);
+                new CommonDB().RecordDcaaHistory(timesheetId, ApplicationType.Timesheet, DCAAStringList[0], DCAAStringList[1], configureInfo.UserId, commentsCount == 0 ? -1 : commentsCount + 1);
             }
         }
 

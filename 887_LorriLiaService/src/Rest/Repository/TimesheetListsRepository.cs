@@ -11,6 +11,7 @@ using LorriLia.DBLayer.Projects;
 using LorriLia.DBLayer.TE;
 using LorriLia.Service.Rest.Model.Json;
 using LorriLia.Utils;
+using TimesheetGroupProfile = LorriLia.BusinessLayer.Framework.Profile.TimesheetGroupProfile;
 
 namespace LorriLia.Service.Rest.Repository
 {

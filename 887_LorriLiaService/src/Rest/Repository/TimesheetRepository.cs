@@ -4,9 +4,9 @@ using System.Data;
 using System.Net.Http;
 using System.Web.Http;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Framework.Workflow;
 using LorriLia.BusinessLayer.TE.Timesheet;
@@ -14,9 +14,11 @@ using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Security;
 using LorriLia.DBLayer.TE;
-using LorriLia.DBLayer.TE.EmployeeTimesheet;
 using LorriLia.Service.Rest.Model.Json;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
+using TimesheetGroupProfile = LorriLia.BusinessLayer.Framework.Profile.TimesheetGroupProfile;
 
 namespace LorriLia.Service.Rest.Repository
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.Service.Rest.Model.Json;
-using LorriLia.Service.Rest.Repository.Converter;
 using LorriLia.Utils;
 using System.Web.Http;
 

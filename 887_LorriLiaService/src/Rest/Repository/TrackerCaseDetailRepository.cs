@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.Security;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.Service.Rest.Model.Json;
-using LorriLia.Service.Rest.Repository.Converter;
 using LorriLia.Utils;
 using System.Data;
 using System.Web.Http;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Service.Rest.Repository
 {
@@ -80,7 +80,7 @@ namespace LorriLia.Service.Rest.Repository
             }
         }
 
-        private Security SetObjectSecurity(TrackerCaseInfo caseInfo, ConfigureInfo configureInfo)
+        private Model.Json.Security SetObjectSecurity(TrackerCaseInfo caseInfo, ConfigureInfo configureInfo)
         {
             TrackerDB trackerDb = new TrackerDB();
             TrackerProjectInfo projectInfo = trackerDb.GetProjectInfo(caseInfo.ProjectId);
@@ -91,10 +91,10 @@ namespace LorriLia.Service.Rest.Repository
             if (configureInfo.IsAllowed(AccessFunction.DeleteDesktopTracker))
                 hasAccessDelete = true;
 
-            SecurityObject securityObject = GetSecurityObject(configureInfo.GroupId, configureInfo.UserId, isOwnerOrAdmin, caseInfo.ProjectId);
+            BusinessLayer.Security.SecurityObject securityObject = GetSecurityObject(configureInfo.GroupId, configureInfo.UserId, isOwnerOrAdmin, caseInfo.ProjectId);
             hasAccessWrite |= !securityObject.AccessWrite;
 
-            Security security = new Security
+            Model.Json.Security security = new Model.Json.Security
                                 {
                                     Read = securityObject.AccessRead,
                                     Write = !hasAccessWrite,
@@ -105,12 +105,12 @@ namespace LorriLia.Service.Rest.Repository
             return security;
         }
 
-        public static SecurityObject GetSecurityObject(int groupId, int userId, bool isOwnerOrAdmin, int projectId)
+        public static BusinessLayer.Security.SecurityObject GetSecurityObject(int groupId, int userId, bool isOwnerOrAdmin, int projectId)
         {
-            SecurityObject securityObject;
+            BusinessLayer.Security.SecurityObject securityObject;
             if (isOwnerOrAdmin)
             {
-                securityObject = new SecurityObject
+                securityObject = new BusinessLayer.Security.SecurityObject
                                     {
                                         AccessRead = true,
                                         AccessWrite = true,
@@ -194,7 +194,7 @@ namespace LorriLia.Service.Rest.Repository
                 TrackerDB trackerDB = new TrackerDB();
                 TrackerCaseInfo trackerCaseInfo = trackerDB.GetFieldValues(caseId, false);
 
-                Security security = SetObjectSecurity(trackerCaseInfo, configureInfo);
+                Model.Json.Security security = SetObjectSecurity(trackerCaseInfo, configureInfo);
 
                 if (!security.Delete)
                 {

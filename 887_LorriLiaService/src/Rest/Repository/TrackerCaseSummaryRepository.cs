@@ -2,11 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.DBLayer.Security;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.Service.Rest.Model.Json;
-using LorriLia.Service.Rest.Repository.Converter;
 using LorriLia.Utils;
 using System.Web.Http;
 

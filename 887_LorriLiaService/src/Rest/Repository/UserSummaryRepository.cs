@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using LorriLia.Service.Rest.Model.Json;
 using BusinessLayer = LorriLia.BusinessLayer;
-using LorriLia.Service.Rest.Repository.Converter;
 using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.Utils;using AccountDB = LorriLia.DBLayer.Account.UserDB;

@@ -12,14 +12,12 @@ using LorriLia.BusinessLayer;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using System.Reflection;
 using Newtonsoft.Json;
-using LorriLia.BusinessLayer.Framework.Calendar;
 using LorriLia.BusinessLayer.Framework.Profile;
-using LorriLia.BusinessLayer.Framework.Util;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.Service.Rest.Model.Json;
 using LorriLia.Utils;
-using CalendarProfile = LorriLia.BusinessLayer.Framework.Profile.Calendar;
 using MetaConstants = LorriLia.BusinessLayer.Metabase.MetaConstants;
+using TimeOffGroupProfile = LorriLia.BusinessLayer.Framework.Profile.TimeOffGroupProfile;
 using TimeZone = System.TimeZone;
 using TimeZoneInfo = LorriLia.Utils.TimeZoneInfo;
 using System.Drawing;
@@ -189,7 +187,7 @@ namespace LorriLia.Service.Rest.Repository
             var responseError = new ResponseError
             {
                 Status = (int) statusCode,
-                SubStatus = (int) SubStatusCode.None,
+                SubStatus = (int) SubStatusType.None,
                 Message = content,
             };
 
@@ -205,7 +203,7 @@ namespace LorriLia.Service.Rest.Repository
             var responseError = new ResponseError
             {
                 Status = (int) HttpStatusCode.BadRequest,
-                SubStatus = (int) SubStatusCode.None,
+                SubStatus = (int) SubStatusType.None,
                 Message = exception.Message,
             };
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Web;
 using System.Web.Http;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.BusinessLayer.Framework.Workflow;
 using DataLayer = LorriLia.DBLayer;
 using LorriLia.Service.Rest.Model.Json;
@@ -11,17 +11,19 @@ using BusinessLayer = LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.TE.Timesheet;
 using LorriLia.Utils;
-using LorriLia.Service.Rest.Repository.Converter;
 using LorriLia.BusinessLayer.TE.Expense;
 using LorriLia.BusinessLayer.Rules;
 using LorriLia.BusinessLayer.TE.TimeOff;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Rules;
-using LorriLia.DBLayer.AdminGroup;
 using LorriLia.DBLayer.TE;
 using AccountDB = LorriLia.DBLayer.Account.UserDB;
 using LorriLia.DBLayer.Account;
+using Constants = LorriLia.Utils.Constants;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
+using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
+using TimesheetGroupProfile = LorriLia.BusinessLayer.Framework.Profile.TimesheetGroupProfile;
 namespace LorriLia.Service.Rest.Repository
 {
     public class WorkflowSummaryRepository : Repository<WorkflowSummary>

@@ -44,7 +44,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
                 OtherPhone = GetAttributeValue(dataTable, metaDataRow, "other_phone"),
             };
 
-            returnObj.SecurityObj = new Security { Read = rwda.IsRead, Write = rwda.IsWrite, Append = rwda.IsAppend, Delete = rwda.IsDelete };
+            returnObj.SecurityObj = new Model.Json.Security { Read = rwda.IsRead, Write = rwda.IsWrite, Append = rwda.IsAppend, Delete = rwda.IsDelete };
 
             return returnObj;
         }

@@ -25,7 +25,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
             returnObj.EmailAddress = metaDataRow.SafeDbString(emailColumn);
             returnObj.MainPhone = metaDataRow.SafeDbString(phoneColumn);
 
-            returnObj.SecurityObj = new Security { Read = rwda.IsRead, Write = rwda.IsWrite, Append = rwda.IsAppend, Delete = rwda.IsDelete};
+            returnObj.SecurityObj = new Model.Json.Security { Read = rwda.IsRead, Write = rwda.IsWrite, Append = rwda.IsAppend, Delete = rwda.IsDelete};
 
             return returnObj;
         }        

@@ -55,7 +55,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
             if (!string.IsNullOrEmpty(thumbnailUrl)) { returnObj.Thumbnail = thumbnailUrl; }
             if (!string.IsNullOrEmpty(photoUrl)) { returnObj.Picture = photoUrl; }
 
-            returnObj.SecurityObj = new Security { Read = rwda.IsRead, Write = rwda.IsWrite, Append = rwda.IsAppend, Delete = rwda.IsDelete };
+            returnObj.SecurityObj = new Model.Json.Security { Read = rwda.IsRead, Write = rwda.IsWrite, Append = rwda.IsAppend, Delete = rwda.IsDelete };
 
             return returnObj;
         }

@@ -4,7 +4,6 @@ using System.Data;
 using LorriLia.Service.Rest.Model.Json;
 using LorriLia.BusinessLayer;
 using Newtonsoft.Json;
-using LorriLia.Service.Library;
 
 namespace LorriLia.Service.Rest.Repository.Converter
 {

@@ -1,8 +1,6 @@
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.BusinessLayer.Framework.Document;
-using LorriLia.BusinessLayer.Login;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.Component;
 using LorriLia.Service.Rest.Model.Json;
@@ -66,7 +64,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
             // only the rule is read back in FromModel.
             eventDetails.Recurrence = new Recurrence { Text = detailInfo.Recurrence.ToString().ConvertFromHtml(), Rule = detailInfo.Recurrence.ToICalString() };
             eventDetails.ShowTimeAs = new GenericItem { Id = ((int)detailInfo.ShowAs).ToString(), Name = detailInfo.ShowAs.ToString() };
-            eventDetails.SecurityObj = new Security { Read = true, Write = !isReadOnly, Append = !isReadOnly, Delete = !isReadOnly };
+            eventDetails.SecurityObj = new Model.Json.Security { Read = true, Write = !isReadOnly, Append = !isReadOnly, Delete = !isReadOnly };
             return eventDetails;
         }
         /// <summary>

@@ -33,7 +33,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
                     Name = detailInfo.EventType.ToString()
                 },
                 IsAllDayEvent = detailInfo.IsAllDayEvent,
-                SecurityObj = new Security
+                SecurityObj = new Model.Json.Security
                 {
                     Read = true,
                     Write = !isReadOnly,

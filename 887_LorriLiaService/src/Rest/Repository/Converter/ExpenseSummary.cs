@@ -1,5 +1,5 @@
 using System;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.DBLayer.TE;
 using LorriLia.Utils;
 using System.Data;

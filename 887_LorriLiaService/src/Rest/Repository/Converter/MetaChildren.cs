@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using static LorriLia.BusinessLayer.BusinessConstants;
-using LorriLia.BusinessLayer.Framework.Profile.Classification;
 using LorriLia.Service.Rest.Model.Json;
 using LorriLia.Utils;
 using BusinessConstants = LorriLia.BusinessLayer.BusinessConstants;

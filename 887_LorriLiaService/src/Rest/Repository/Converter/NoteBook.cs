@@ -1,5 +1,4 @@
 using System.Data;
-using LorriLia.BusinessLayer.Framework.Extensions;
 using LorriLia.Service.Rest.Model.Json;
 using LorriLia.Utils;
 

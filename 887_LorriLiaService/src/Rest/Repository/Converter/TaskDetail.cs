@@ -41,7 +41,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
 
 
             #region "Parent"
-            taskDetail.Parent = new Regarding
+            taskDetail.Parent = new Model.Json.Regarding
             {
                 Type = new RegardingItem
                 {
@@ -65,7 +65,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
             taskDetail.TaskOwnerSid = Util.EncryptSerial(OCServiceType.User, taskInfo.TaskOwnerId);
             taskDetail.SubTasks = GetSubTasks(taskInfo, configureInfo);
             // Read is always granted; the other flags come from the checks below.
-            taskDetail.SecurityObj = new Security
+            taskDetail.SecurityObj = new Model.Json.Security
             {
                 Read = true,
                 Write = IsWriteAllowed(configureInfo, taskInfo),

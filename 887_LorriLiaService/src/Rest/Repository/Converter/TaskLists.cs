@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using LorriLia.Service.Rest.Repository.ConverterHelper;
 using LorriLia.BusinessLayer;
 using LorriLia.Utils;
 using LorriLia.Service.Rest.Model.Json;
@@ -22,7 +21,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
             foreach (StatusType value in statusTypeList)
             {
                 // CategoryId is cast to TaskStatusCategory without a range check.
-                lists.Status.Add(new TaskStatusListItem { Id = value.Id.ToString(), Name = value.Value, Category = Task.GetTaskStatusCategoryName((Task.TaskStatusCategory)value.CategoryId) });
+                lists.Status.Add(new TaskStatusListItem { Id = value.Id.ToString(), Name = value.Value, Category = BusinessLayer.Desktop.Tasks.Task.GetTaskStatusCategoryName((BusinessLayer.Desktop.Tasks.Task.TaskStatusCategory)value.CategoryId) });
             }
             lists.Users = new List<User>();
             foreach (UserInfo value in UserInfos)

@@ -6,7 +6,8 @@ using Newtonsoft.Json;
 using LorriLia.BusinessLayer.TE.TimeOff;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.TE;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
+using Constants = LorriLia.BusinessLayer.TE.TimeOff.Constants;
 
 namespace LorriLia.Service.Rest.Repository.Converter
 {
@@ -55,7 +56,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
                 timeOffInfo.RequestPeriod == (int)Constants.RequestPeriod.HalfDay ? "half_day" :
                 "hourly";
 
-            timeOffRequest.SecurityObj = new Security();
+            timeOffRequest.SecurityObj = new Model.Json.Security();
             timeOffRequest.SecurityObj.Read = true;
             timeOffRequest.SecurityObj.Write = !isReadOnly;
             timeOffRequest.SecurityObj.Append = !isReadOnly;
@@ -69,7 +70,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
         /// </summary>
         private static bool IsDeleteAllowed(int stageId, int status)
         {            
-            if (status == (int)Framework.Constants.Status.Incomplete && stageId == 1)
+            if (status == (int)BusinessLayer.Framework.Constants.Status.Incomplete && stageId == 1)
             {
                 return true;
             }

@@ -1,5 +1,4 @@
 using System;
-using LorriLia.Service.Rest.Repository.ConverterHelper;
 using LorriLia.BusinessLayer;
 using LorriLia.Utils;
 using LorriLia.Service.Rest.Model.Json;

@@ -8,7 +8,8 @@ using Newtonsoft.Json;
 using LorriLia.BusinessLayer.TE.TimeOff;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.TE;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
+using Constants = LorriLia.BusinessLayer.TE.TimeOff.Constants;
 
 namespace LorriLia.Service.Rest.Repository.Converter
 {
@@ -68,7 +69,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
                 Name = timeOffRow.SafeDbString("Category"),
             };
 
-            timeOff.SecurityObj = new Security();
+            timeOff.SecurityObj = new Model.Json.Security();
             timeOff.SecurityObj.Read = true;
             timeOff.SecurityObj.Write = !isReadOnly;
             timeOff.SecurityObj.Append = !isReadOnly;
@@ -79,7 +80,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
 
         private static bool IsDeleteAllowed(int stageId, int status)
         {
-            if (status == (int)Framework.Constants.Status.Incomplete && stageId == 1)
+            if (status == (int)BusinessLayer.Framework.Constants.Status.Incomplete && stageId == 1)
             {
                 return true;
             }

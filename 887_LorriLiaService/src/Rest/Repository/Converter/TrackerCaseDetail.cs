@@ -1,10 +1,8 @@
 using Newtonsoft.Json;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.BusinessLayer.Framework.Document;
 using LorriLia.BusinessLayer.Framework.Workflow;
-using LorriLia.BusinessLayer.Login;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.Component;
 using LorriLia.Service.Rest.Model.Json;

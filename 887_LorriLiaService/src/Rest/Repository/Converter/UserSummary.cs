@@ -1,7 +1,5 @@
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.BusinessLayer.Framework.Document;
-using LorriLia.BusinessLayer.Login;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.Component;
 using LorriLia.Service.Rest.Model.Json;

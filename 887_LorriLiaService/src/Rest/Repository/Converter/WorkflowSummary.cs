@@ -1,9 +1,7 @@
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.BusinessLayer.Framework.Document;
 using LorriLia.BusinessLayer.Framework.Workflow;
-using LorriLia.BusinessLayer.Login;
 using LorriLia.Component;
 using LorriLia.Service.Rest.Model.Json;
 using LorriLia.Utils;
@@ -11,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Web.Http;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
 
 namespace LorriLia.Service.Rest.Repository.Converter
 {
