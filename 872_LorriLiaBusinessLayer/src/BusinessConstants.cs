@@ -192,6 +192,7 @@ namespace LorriLia.BusinessLayer
             Nominate,
             HrJobPosting,
             WorkflowTemplate,
+            Group, Workdesk, DeskDocument, IndexItem, InternalOrUntrackedContact, LEAD, PROMOTION,
             // Other names of the types above.
             Undefined = None, NotAvailable = None, AllTypes = None, TE_Timesheet = TimeSheet, TIMESHEET = TimeSheet,
             TE_Expense = ExpenseReport, EXPENSE = ExpenseReport, Calendar = Event, Todo = Task, Album = Photo,
@@ -202,7 +203,7 @@ namespace LorriLia.BusinessLayer
             Invalid = None, Issue = TrackerCase, Cases = TrackerCase, Notes = Note, NOTE = Note, COMPETITOR = Competitor,
             OPPORTUNITY = Opportunity, CrmOpportunity = Opportunity, TimeOff = Timeoff, PROJECT = Projects, DOCUMENT = Document,
             Appointment = Event, Relationship = Relation, Forum = BBForum, Report = Reports, Call = CallLog,
-            IfrmTimesheet = TimeSheet
+            IfrmTimesheet = TimeSheet, Incident = TrackerCase, TimeOffIndex = Timeoff, Meetingtask = Task, EntityTask = Task, OTNote = Note
         }
 
         /// <summary>

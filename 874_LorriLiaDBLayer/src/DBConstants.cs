@@ -59,7 +59,9 @@ namespace LorriLia.DBLayer
             ThisEventOnly = 0,
             AllFutureEvents = 1,
             AllEvents = 2,
-            NonRecurring = 3
+            NonRecurring = 3,
+            WithCheck = 4,
+            Task = ThisEventOnly, Series = AllEvents, PARENT_AND_SUBSEQUENT_EVENTS = AllEvents
         }
     }
 }

@@ -439,6 +439,11 @@ namespace LorriLia.Utils
             return (Convert.IsDBNull(obj) || obj==null) ? retVal : Convert.ToBoolean(obj);
         }
         
+        public static T ReplaceDBNull<T>(object obj, T retVal)
+        {
+            return (Convert.IsDBNull(obj) || obj == null) ? retVal : (T)Convert.ChangeType(obj, typeof(T));
+        }
+
         public static TimeSpan ReplaceDBNull(object obj, TimeSpan retVal)
         {
             return Convert.IsDBNull(obj) ? retVal : Convert.ToDateTime(obj).TimeOfDay;

@@ -354,6 +354,7 @@ namespace LorriLia.Utils
 
         // Extension forms of OCConvert/OCString/OCDateTime statics, as the DBLayer calls them.
         public static int ReplaceDBNull(this object o, int i) { return OCConvert.ReplaceDBNull(o, i); }
+        public static string ConvertFromHtml(this string s, bool ignoreAllTags = false) { return OCString.ConvertFromHtml(s, ignoreAllTags); }
         public static string ReplaceDBNull(this object o, string s) { return OCConvert.ReplaceDBNull(o, s); }
         public static bool ReplaceDBNull(this object o, bool b) { return OCConvert.ReplaceDBNull(o, b); }
         public static double ReplaceDBNull(this object o, double d) { return OCConvert.ReplaceDBNull(o, d); }

@@ -35,7 +35,7 @@ namespace LorriLia.BusinessLayer.Framework
         /// </summary>
         public enum EditionType
         {
-            Standard = 0, Enterprise = 1, Professional = 4
+            Standard = 0, Enterprise = 1, Professional = 4, Personal = Standard
         }
 
         /// <summary>

@@ -50,7 +50,8 @@ namespace LorriLia.BusinessLayer.Framework
             AccountsManagement = AccountManager, Account_Management = AccountManager, ADDRESS_BOOK = AddressBook,
             CAMPAIGN = Campaigns, OPPORTUNITY = Opportunities, CrmOpportunity = Opportunities,
             CRM_OPPORTUNITIES = Opportunities, OpportunitiesManagement = Opportunities, INVOICER = Invoices,
-            TimeOffRequest = TimeOff, Toff = TimeOff, CRM_COMPETITOR = Competitor
+            TimeOffRequest = TimeOff, Toff = TimeOff, CRM_COMPETITOR = Competitor,
+            GroupImageUploadResize = Org, UserImageUploadResize = Member
         }
         /// <summary>
         /// The modules the current organization may use.

@@ -178,6 +178,7 @@ namespace LorriLia.BusinessLayer.Metabase
             /// Set apart at 101 so it stays clear of the counted types above.
             /// </summary>
             UnknownType = 101,
+            ContactLookUp,
             // Other names of the types above.
             NONE = None, DefaultList = List, DateAndTimeZ = DateTime, Integer = Number, Decimal = Float,
             Id = Identifier, Money = Currency, Lookup = ListLookup, LOOKUP = ListLookup, ListWithColor = PickList,
@@ -188,7 +189,7 @@ namespace LorriLia.BusinessLayer.Metabase
             DATE = Date, DATETIME = DateTime, EMAIL = Email, INTEGER = Number, FLOAT = Float, TEXT = Text, PICKLIST = PickList,
             HYPERLINK = Hyperlink, CURRENCY = Currency, Tags = Tag, MultiSelect = MultiSelectList, MULTISELECTLIST = MultiSelectList,
             // The column type names of other callers (ColumnType, MetaAttributeDetails.Datatype).
-            VarChar = Text, String = Text, Int = Number, HTML = HugeText, ItemId = Identifier, MultiOccurrence = MultiSelectList
+            VarChar = Text, String = Text, Int = Number, HTML = HugeText, ItemId = Identifier, MultiOccurrence = MultiSelectList, User = UserList
         }
         
         public enum MetaBasicType
@@ -205,7 +206,7 @@ namespace LorriLia.BusinessLayer.Metabase
             CalculatedField,
             ParentChildList,
             // Lookup lists and questions, after the others.
-            Lookup, LookupList, Question,
+            Lookup, LookupList, Question, MultiSelectList,
             // Other names of the types above.
             LIST = List, Cascading = ParentChildList, Money = Float, YesNo = Boolean
         }
@@ -275,14 +276,20 @@ namespace LorriLia.BusinessLayer.Metabase
             Notebook,
             CallLog,
             // Contact groups, members and dashboards, after the others.
-            ContactGroup, User, Dashboard,
+            ContactGroup, User, Dashboard, Address, Lead, ServiceItem, MetaPromotion,
             // Other names of the entities above.
             CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,
             CampaignMeta = CampaignInfo, Case = TrackerCase, Issue = TrackerCase, Tracker = TrackerCase,
             Unknown = None, Invalid = None, Contacts = Contact, MetaContact = Contact, ACCOUNT = Account, MetaAccount = Account,
             OPPORTUNITY = Opportunity, CAMPAIGN = CampaignInfo, CONPETITOR = Competitor, MetaTask = Task, MetaEvent = Appointment,
             Accounts = Account, account = Account, CrmAccount = Account, Opportunities = Opportunity, Notes = Note,
-            DOCUMENT = Document, Cases = TrackerCase, Call = CallLog
+            DOCUMENT = Document, Cases = TrackerCase, Call = CallLog,
+            General = None, MetaObject = None, ActivityEvent = Appointment, CampaignSchema = CampaignInfo
+        }
+
+        public enum MetaEntityType
+        {
+            SingleRecordMode = 1
         }
 
         public enum MetaHistoryState

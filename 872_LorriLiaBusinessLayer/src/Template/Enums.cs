@@ -217,6 +217,7 @@ namespace LorriLia.BusinessLayer.Template
         Project,
         Invoice,
         TimeOff,
+        MailMerge,
         // Other names of the types above.
         EVENT = CalendarEvent, Event = CalendarEvent, INTRANET_ANNOUNCEMENT = Announcement, GROUP = Group,
         GroupEmail = Group, ForgotPassword = Password, BULLETIN_BOARD_FORUM = BulletinBoardForum,

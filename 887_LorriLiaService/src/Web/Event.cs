@@ -48,7 +48,7 @@ namespace LorriLia.Service.Web
             drow["modifiedByUserSid"] = eventInfo.ModifiedByUserId == Constants.NotAvailable ? string.Empty : LorriLia.Utils.Service.GetSerial(OCServiceType.User, eventInfo.ModifiedByUserId, Util.IsEncrypt(option));
             drow["modifiedByTimestamp"] = eventInfo.ModifiedTimestamp;
             drow["parentObjectServiceType"] = (int)eventInfo.ParentObjectType;
-            drow["parentObjectSid"] = eventInfo.ParentObjectId == Constants.NotAvailable ? string.Empty : Utils.Service.GetSerial(eventInfo.ParentObjectType, eventInfo.ParentObjectId, Util.IsEncrypt(option));
+            drow["parentObjectSid"] = eventInfo.ParentObjectId == Constants.NotAvailable ? string.Empty : Utils.Service.GetSerial(GetOCServiceTypeFromObjectType(eventInfo.ParentObjectType), eventInfo.ParentObjectId, Util.IsEncrypt(option));
             drow["regarding"] = GetRegardingInformation(eventInfo.ParentObjectType, eventInfo.ParentObjectId);
             drow["meetingAttendees"] = GetMeetingAttendees(new CalendarDB().GetMeetingAttendees(eventInfo.EventId));
             drow["repeatingSequenceId"] = eventInfo.RepeatingSequenceId;
@@ -96,7 +96,7 @@ namespace LorriLia.Service.Web
                 eventInfo.SetToUtc(configureInfo);
                 int objectId = (int)eventInfo.ParentObjectType;
                 int objectType = eventInfo.ParentObjectId;
-                if ((int)Utils.Service.GetObjectTypeFromServiceType((OCServiceType)serviceSubGroup) != objectId)
+                if ((int)BusinessConstants.GetObjectTypeFromServiceType((OCServiceType)serviceSubGroup) != objectId)
                 {
                     continue;
                 }
@@ -311,7 +311,7 @@ namespace LorriLia.Service.Web
             eInfo.ResourceName = OCConvert.ReplaceDBNull(drow["resourceName"], string.Empty);
             eInfo.IsResourceReserved = OCConvert.ReplaceDBNull(drow["isReserved"], false);
 
-            eInfo.ParentObjectType = Convert.IsDBNull(drow["parentObjectServiceType"]) ? Constants.InvalidObjectType : GetObjectTypeFromServiceType((OCServiceType)drow["parentObjectServiceType"]);
+            eInfo.ParentObjectType = Convert.IsDBNull(drow["parentObjectServiceType"]) ? ObjectType.Invalid : GetObjectTypeFromServiceType((OCServiceType)drow["parentObjectServiceType"]);
             eInfo.ParentObjectId = Convert.IsDBNull(drow["parentObjectSid"]) ? -1 : Utils.Service.PrimaryId((string)drow["parentObjectSid"], Util.IsEncrypt(option));
 
             eInfo.LabelId = GetLabelIdFromLabelName(configureInfo.GroupId, drow["labelName"]);
@@ -639,7 +639,7 @@ namespace LorriLia.Service.Web
             readSchema.Close();
             CalendarDB edb = new CalendarDB();
             List<EventInfo> events = edb.GetEventsInfo(DateTime.Today.AddYears(-1), DateTime.Today.AddYears(1), GroupSelection.MyGroup, configureInfo,
-                                                (int)Utils.Service.GetObjectTypeFromServiceType(serviceSubType), LorriLia.Utils.Service.PrimaryId(tag, Util.IsEncrypt(option)), "event_id", false);
+                                                (int)BusinessConstants.GetObjectTypeFromServiceType(serviceSubType), LorriLia.Utils.Service.PrimaryId(tag, Util.IsEncrypt(option)), "event_id", false);
             foreach (EventInfo eventInfo in events)
             {
                 if (IsRepeatingSequence(eventInfo))

@@ -41,7 +41,7 @@ namespace LorriLia.Service.Web
             {
                 DataRow dr;
                 GroupTimesheetTaskInfo timesheetTasksInfo = timesheetDB.GetActiveTimesheetTasksInfo(SessionSettings.GroupId);
-                List<TimesheetTaskInfo> timesheetTasks = timesheetDB.GetTimesheetTasks(timesheetTasksInfo.GroupId);
+                System.Collections.ArrayList timesheetTasks = timesheetDB.GetTimesheetTasks(timesheetTasksInfo.GroupId);
                 foreach (TimesheetTaskInfo timesheetTask in timesheetTasks)
                 {
                     dr = ds.Tables[0].NewRow();

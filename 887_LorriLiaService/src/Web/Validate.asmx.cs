@@ -12,6 +12,7 @@ using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.DeviceSync;
 using Constants = LorriLia.Utils.Constants;
+using AccountConstants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Service.Web
 {

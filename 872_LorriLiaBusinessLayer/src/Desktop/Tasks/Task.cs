@@ -21,9 +21,9 @@ namespace LorriLia.BusinessLayer.Desktop.Tasks
             OtherPriority = 7,
             StarredTasks = 22,
             // Every activity (not only tasks) and only the parent tasks, after the others.
-            AllActivity, OnlyParentTask,
+            AllActivity, OnlyParentTask, PrivateAndAssigned,
             // Other names of the filters above.
-            AllTasks = All, IncompleteTasks = IncompleteStatus, CompletedTasks = CompletedStatus, Starred = StarredTasks
+            AllTasks = All, IncompleteTasks = IncompleteStatus, CompletedTasks = CompletedStatus, Starred = StarredTasks, OpenTasks = IncompleteStatus
         }
 
 
@@ -54,6 +54,7 @@ namespace LorriLia.BusinessLayer.Desktop.Tasks
             Pending = 2,
             Cancelled = 3,
             Completed = 4,
+            Open = Active
         }
 
         /// <summary>

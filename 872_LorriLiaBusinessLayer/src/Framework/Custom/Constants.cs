@@ -10,7 +10,8 @@ namespace LorriLia.BusinessLayer.Framework.Custom
             None = 0,
             TimesheetRow = 1,
             TimesheetDetail = 2,
-            Timesheet = 3
+            Timesheet = 3,
+            TimesheetEntry = Timesheet, Task = TimesheetRow, Detail = TimesheetDetail
         }
     }
 }

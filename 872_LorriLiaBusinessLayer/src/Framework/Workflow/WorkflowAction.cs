@@ -17,9 +17,10 @@ namespace LorriLia.BusinessLayer.Framework.Workflow
         RequestCancellation = 8,
         RejectCancellation = 9,
         ApproveCancellation = 10,
+        Create, ReSubmit, SET_FIRST_STAGE_ASSIGNEE,
         // Other names of the actions above.
         None = NoAction, SAVED = Save, MODIFIED = Save, CANCELLED = Cancel, Cancelled = Cancel, SUBMITTED = Submit,
         Submitted = Submit, COMPLETED = Complete, REJECTED = Reject, APPROVED = Approve, Approved = Approve,
-        REROUTED = Reroute, ApproveCancelRequest = ApproveCancellation, RejectCancelRequest = RejectCancellation
+        REROUTED = Reroute, ApproveCancelRequest = ApproveCancellation, RejectCancelRequest = RejectCancellation, Unknown = NoAction
     }
 }

@@ -69,7 +69,7 @@ namespace LorriLia.Service.Rest.Repository
                     // The raw search text is replaced by a where clause built from the contacts
                     // field list; an empty or whitespace search skips this and passes the text
                     // through unchanged.
-                    _searchString = MetaSearch.GetSearchWhereClause(ref _oDs, _searchString, -2, -2, _metaEntity);
+                    _searchString = MetaSearch.GetSearchWhereClause(ref _oDs, _searchString, -2, -2, _metaEntity, false);
                 }
 
                 DataSet _dsAllContacts = new MetaDB().GetDataByFilterSearch(MetaConstants.MetaEntity.Contacts, configureInfo.GroupId, -1, -1, true, false, configureInfo, _searchString);

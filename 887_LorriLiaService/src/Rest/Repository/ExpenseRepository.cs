@@ -60,13 +60,13 @@ namespace LorriLia.Service.Rest.Repository
 
                 // Get expenses data.
                 DataSet dataSet = new CommonDB().GetInBoxOutBoxList(
-                isOutCome: false,
-                role: string.IsNullOrEmpty(category) ? "I" : category,
-                type: TESortType.Date,
-                direction: OCSortDirection.DESC,
-                isGroupBy: isGroupBy,
+                allGroups: false,
+                inboxOutbox: string.IsNullOrEmpty(category) ? "I" : category,
+                teSortBy: TESortType.Date,
+                sortDir: OCSortDirection.DESC,
+                showArchived: isGroupBy,
                 configureInfo.GroupId, configureInfo.UserId, BusinessLayer.Framework.Constants.ApplicationType.Expenses,
-                profile.AutoArchiveOldExpenseHowManyDays);
+                profile.AutoArchiveOldExpenseHowManyDays, Constants.NotAvailable);
 
                 // Model array length
                 int total = dataSet.Tables[0].Rows.Count;

@@ -59,7 +59,7 @@ namespace LorriLia.Service.Rest.Repository
                 try
                 {
                     var urlSecurity = new SecurityObjectDB();
-                    urlSecurity.CheckUrlSecurity(ObjectType.IfrmTimesheet, configureInfo, timesheetSidInt, configureInfo.UserId);
+                    urlSecurity.CheckUrlSecurity(ObjectType.IfrmTimesheet, configureInfo, timesheetSidInt, configureInfo.UserId, false);
                 }
                 catch (Exception ex)
                 {
@@ -115,7 +115,7 @@ namespace LorriLia.Service.Rest.Repository
                 try
                 {
                     var urSecurity = new SecurityObjectDB();
-                    urSecurity.CheckUrlSecurity(ObjectType.IfrmTimesheet, configureInfo, timesheetSidInt, configureInfo.UserId);
+                    urSecurity.CheckUrlSecurity(ObjectType.IfrmTimesheet, configureInfo, timesheetSidInt, configureInfo.UserId, false);
                 }
                 catch (Exception ex)
                 {
@@ -201,7 +201,7 @@ namespace LorriLia.Service.Rest.Repository
                         TimesheetInfo timesheetInfo = GetTimesheetInfo(timesheetDetailInfo, configureInfo);
                         // The new timesheet is inserted before the lock check below. If the lock
                         // check then fails, the timesheet remains without the detail.
-                        var timesheetId = new TimesheetDB().InsertTimesheet(timesheetInfo, Constants.WaAction.Submit, Constants.NotAvailable, 1, configureInfo);
+                        var timesheetId = new TimesheetDB().InsertTimesheet(timesheetInfo, BusinessLayer.Framework.Workflow.WorkflowAction.Submit, Constants.NotAvailable, 1, configureInfo);
                         timesheetDetailInfo.TimesheetId = timesheetId;
                     }
                     else
@@ -214,7 +214,7 @@ namespace LorriLia.Service.Rest.Repository
                     try
                     {
                         var urlSecurity = new SecurityObjectDB();
-                        urlSecurity.CheckUrlSecurity(ObjectType.IfrmTimesheet, configureInfo, timesheetDetailInfo.TimesheetId, configureInfo.UserId);
+                        urlSecurity.CheckUrlSecurity(ObjectType.IfrmTimesheet, configureInfo, timesheetDetailInfo.TimesheetId, configureInfo.UserId, false);
                     }
                     catch (Exception ex)
                     {
@@ -402,7 +402,7 @@ namespace LorriLia.Service.Rest.Repository
                 try
                 {
                     var urlSecurity = new SecurityObjectDB();
-                    urlSecurity.CheckUrlSecurity(ObjectType.IfrmTimesheet, configureInfo, timesheetId, configureInfo.UserId);
+                    urlSecurity.CheckUrlSecurity(ObjectType.IfrmTimesheet, configureInfo, timesheetId, configureInfo.UserId, false);
                 }
                 catch (Exception ex)
                 {
@@ -557,7 +557,7 @@ namespace LorriLia.Service.Rest.Repository
                 try
                 {
                     var urlSecurity = new SecurityObjectDB();
-                    urlSecurity.CheckUrlSecurity(ObjectType.IfrmTimesheet, configureInfo, timesheetId1Int, configureInfo.UserId);
+                    urlSecurity.CheckUrlSecurity(ObjectType.IfrmTimesheet, configureInfo, timesheetId1Int, configureInfo.UserId, false);
                 }
                 catch (Exception ex)
                 {

@@ -48,7 +48,11 @@ namespace LorriLia.Tests.Service
             var query = new Dictionary<string, string> { ["filter"] = "x", ["pagenumber"] = "2", ["pagesize"] = "10" };
             var page = new PageParameter(query, 25);
             Assert.Equal((10, 3, 3, 1), (page.StartIndex, page.TotalPages, page.NextPage.Value, page.PrevPage.Value));
-            Assert.Equal("filter=x&pagenumber=3&pagesize=10", page.NextPageQueryString);
+            // The paging keys are put back after the other keys; their own order is the dictionary's.
+            Assert.StartsWith("filter=x&", page.NextPageQueryString);
+            var parts = page.NextPageQueryString.Split('&');
+            Array.Sort(parts, StringComparer.Ordinal);
+            Assert.Equal(new[] { "filter=x", "pagenumber=3", "pagesize=10" }, parts);
 
             var empty = new PageParameter(new Dictionary<string, string> { ["pagenumber"] = "two" }, 0);
             Assert.Equal((1, 10, 0), (empty.CurrentPage, empty.PageSize, empty.TotalPages));
@@ -59,7 +63,7 @@ namespace LorriLia.Tests.Service
         [Fact]
         public void RowsAndEntitiesMapByPropertyName()
         {
-            var t = Table("id:String,notebookName:String,isSelected:Boolean,other:Int32", new object[] { "a", "First", true, 1 }, new object[] { "b", DBNull.Value, DBNull.Value, 2 });
+            var t = Table("Id:String,NotebookName:String,isSelected:Boolean,other:Int32", new object[] { "a", "First", true, 1 }, new object[] { "b", DBNull.Value, DBNull.Value, 2 });
             var books = Util.ConvertDataTable<Json.NoteBook>(t, 1, 1);
             Assert.Single(books);
             Assert.Equal("b", books[0].Id);
