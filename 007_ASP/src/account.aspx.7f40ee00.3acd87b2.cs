@@ -17,18 +17,7 @@ namespace ASP {
     using LorriLia.CustomControl;
     using LorriLia.General;
     using LorriLia.UserControl;
-    using LorriLia.UserControl.Appointment;
-    using LorriLia.UserControl.CustomFields;
-    using LorriLia.UserControl.Document;
-    using LorriLia.UserControl.General;
-    using LorriLia.UserControl.History;
-    using LorriLia.UserControl.Issue;
-    using LorriLia.UserControl.Note;
-    using LorriLia.UserControl.Opportunity;
-    using LorriLia.UserControl.Relationship;
     using LorriLia.UserControl.Reports;
-    using LorriLia.UserControl.Task;
-    using LorriLia.UserControl.Tracktime;
     using Telerik.Web.UI;
     
     

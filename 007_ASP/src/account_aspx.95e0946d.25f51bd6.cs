@@ -18,27 +18,11 @@ namespace ASP {
     using System.Web.UI;
     using LorriLia.Component.Web.UI;
     using LorriLia.CRM.Accounts;
-    using LorriLia.CRM.Activities;
     using LorriLia.CRM.Opportunities;
-    using LorriLia.CRM.Relationships;
     using LorriLia.CustomControl;
     using LorriLia.General;
     using LorriLia.UserControl;
-    using LorriLia.UserControl.Appointment;
-    using LorriLia.UserControl.ClientPreference;
-    using LorriLia.UserControl.CommonDialog;
-    using LorriLia.UserControl.CustomFields;
-    using LorriLia.UserControl.Document;
-    using LorriLia.UserControl.Dssp;
-    using LorriLia.UserControl.General;
-    using LorriLia.UserControl.History;
-    using LorriLia.UserControl.Issue;
-    using LorriLia.UserControl.Note;
-    using LorriLia.UserControl.Opportunity;
-    using LorriLia.UserControl.Relationship;
     using LorriLia.UserControl.Reports;
-    using LorriLia.UserControl.Task;
-    using LorriLia.UserControl.Tracktime;
     using Telerik.Web.UI;
     using Telerik.Web.UI.PersistenceFramework;
     using HtmlControls = System.Web.UI.HtmlControls;
@@ -69,7 +53,6 @@ namespace ASP {
             // The check has no lock. Two first requests at once can both run this block, and each
             // then assigns the same kind of values.
             if (!initialized) {
-                stringResource = ReadStringResource();
                 string[] dependencies = new string[] {
                     "~/UserControl/Notify.ascx",
                     "~/UserControl/FreeGuardWarning.ascx",

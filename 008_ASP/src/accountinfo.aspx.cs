@@ -34,7 +34,6 @@ namespace ASP {
             // flag is set last, so another request can enter this block until it is set. The work
             // is repeatable, so the result is the same either way.
             if ((@__initialized == false)) {
-                @__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 // The array size must match the number of entries below. A ninth path added
                 // without growing the array throws at runtime. A larger array with a missing entry

@@ -3,8 +3,6 @@ namespace LorriLia.General.Metabase
 using LorriLia.Component;
 using LorriLia.General;
 using LorriLia.General.Calendar;
-using LorriLia.General.Portal.CRM;
-using LorriLia.General.Portal.HR;
 using System.Data.Common;
 using System.Web;
 using System.Web.UI;

@@ -485,7 +485,6 @@ namespace ASP {
             if ((global::ASP.extranet_admin_additem_aspx.@__initialized == false)) {
                 // This must run before __initialized is set. Otherwise instances that skip this
                 // block would call SetStringResourcePointer with a null resource.
-                global::ASP.extranet_admin_additem_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 // There are five entries: the page itself and the user controls it depends on.
                 // Keep the array size equal to the number of paths.

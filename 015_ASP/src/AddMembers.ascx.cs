@@ -43,7 +43,6 @@ namespace ASP
             // object.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 initialized = true;
             }
         }

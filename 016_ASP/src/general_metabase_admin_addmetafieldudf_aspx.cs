@@ -41,7 +41,6 @@ namespace ASP {
             // same string resource and dependency list.
             base.AppRelativeVirtualPath = "~/General/Metabase/Admin/addMetaFieldUDF.aspx";
             if ((general_metabase_admin_addmetafieldudf_aspx.__initialized == false)) {
-                general_metabase_admin_addmetafieldudf_aspx.__stringResource = base.ReadStringResource();
                 // The array size must match the number of entries filled in below. Eight paths are
                 // listed, indexes 0 to 7, and an extra path without a larger array would throw at
                 // runtime.

@@ -643,7 +643,6 @@ namespace ASP {
             // Request validation is switched off for this page, so posted values such as the typed
             // address reach the page code without the framework's check for markup-like input; any
             // handling of them is left to the page code.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

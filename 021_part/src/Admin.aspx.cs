@@ -18,7 +18,6 @@ public class desktop_docmgmt_admin_aspx : LorriLia.Desktop.DocMgmt.Admin, System
         // The resource is read once per process and shared by every instance. The flag is checked
         // without a lock, so two first requests may both read it.
         if (!initialized) {
-            stringResource = ReadStringResource();
             initialized = true;
         }
     }

@@ -32,7 +32,6 @@ namespace ASP {
             // shared by all page instances. The flag is set last, so a second constructor running
             // before it is set would only repeat the same loads.
             if ((ASP.desktop_calendar_admin_admin_aspx.@__initialized == false)) {
-                ASP.desktop_calendar_admin_admin_aspx.@__stringResource = this.ReadStringResource();
                 // The array size must match the number of entries below. The list covers this page
                 // and each user control it renders, so a change to any of them marks the page as
                 // changed.

@@ -70,7 +70,6 @@ namespace ASP {
             // the first instance and shared by every later request. Adding a user control to the
             // page means adding its path to this list and raising the array size to match.
             if ((ASP.extranet_admin_adminstart_aspx.@__initialized == false)) {
-                ASP.extranet_admin_adminstart_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[6];
                 dependencies[0] = "~/Extranet/Admin/AdminStart.aspx";

@@ -372,7 +372,6 @@ namespace ASP
             // Request validation is turned off for this page, so posted form values reach the code
             // unfiltered and any value echoed back, such as into lblUserMessage, has to be encoded
             // by the code that sets it.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

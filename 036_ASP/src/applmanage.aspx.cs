@@ -124,9 +124,9 @@ namespace ASP {
         /// __BuildControlnotify 是控件 notify 的生成
         /// 的 Build 方法。
         /// </summary>
-        private global::usercontrol_notify_ascx @__BuildControlnotify() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx @__BuildControlnotify() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notify = @__ctrl;
             // InitializeAsUserControl must run before the control is added, so its own child
             // controls exist when the page lifecycle reaches it.
@@ -610,7 +610,7 @@ namespace ASP {
             global::Telerik.Web.UI.RadCodeBlock @__ctrl2;
             @__ctrl2 = this.@__BuildControl__control2();
             @__parser.AddParsedSubObject(@__ctrl2);
-            global::usercontrol_notify_ascx @__ctrl3;
+            global::ASP.usercontrol_notify_ascx @__ctrl3;
             @__ctrl3 = this.@__BuildControlnotify();
             @__parser.AddParsedSubObject(@__ctrl3);
             global::System.Web.UI.WebControls.Label @__ctrl4;
@@ -721,7 +721,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.setup_organization_applmanage_aspx.@__fileDependencies);
             // Request validation is switched off for this page's controls. Posted values are
             // therefore not screened by ASP.NET before the page reads them.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

@@ -9,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using LorriLia.General;
 using LorriLia.Component;
-using LorriLia.Component.UI;
 using Telerik.Web.UI;
 namespace ASP {
     /// <summary>

@@ -1,11 +1,4 @@
 using Newtonsoft.Json;
-using LorriLia.Component.CommonUtilities.ConfigUtil;
-using LorriLia.Component.DataZipping;
-using LorriLia.Component.Framework.Data.Process;
-using LorriLia.Component.Framework.DataAccess;
-using LorriLia.Component.Logger;
-using LorriLia.Component.Security.Cryptography;
-using LorriLia.Component.Web.UI.FormWrapper;
 using LorriLia.Setup.Properties;
 using System;
 using System.Collections.Generic;

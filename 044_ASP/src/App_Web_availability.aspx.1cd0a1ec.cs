@@ -724,7 +724,6 @@ namespace ASP {
             // The dependencies are attached after the tree is built. They point at the static list
             // that the first constructor filled.
             this.AddWrappedFileDependencies(global::ASP.te_timeoff_admin_availability_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -19,7 +19,6 @@ namespace ASP
     {
         public i_binaryimage_aspx()
         {
-            this.ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         #region Page Events

@@ -261,9 +261,9 @@ namespace ASP
         /// 不要修改此方法的內容。請移動您的程式碼放到資料繫結事件處理程式或建構函式。
         /// </remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::te_timeoff_admin_menus_ascx __BuildControlmenuup() {
-            global::te_timeoff_admin_menus_ascx @__ctrl;
-            @__ctrl = new global::te_timeoff_admin_menus_ascx();
+        private global::ASP.te_timeoff_admin_menus_ascx __BuildControlmenuup() {
+            global::ASP.te_timeoff_admin_menus_ascx @__ctrl;
+            @__ctrl = new global::ASP.te_timeoff_admin_menus_ascx();
             this.@menuup = @__ctrl;
             // The user control has to be attached to the page before its ID is set and before it
             // is added to the tree; otherwise its own child controls are not set up.
@@ -315,9 +315,9 @@ namespace ASP
         /// 不要修改此方法的內容。請移動您的程式碼放到資料繫結事件處理程式或建構函式。
         /// </remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_notify_ascx __BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx __BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.@notifyMsg = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "notifyMsg";
@@ -1091,7 +1091,7 @@ namespace ASP
             @__ctrl4 = this.__BuildControlOCAjaxLoadingPanel1();
             @__parser.AddParsedSubObject(@__ctrl4);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n        "));
-            global::te_timeoff_admin_menus_ascx @__ctrl5;
+            global::ASP.te_timeoff_admin_menus_ascx @__ctrl5;
             @__ctrl5 = this.__BuildControlmenuup();
             @__parser.AddParsedSubObject(@__ctrl5);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\r\n        <fieldset class=\"stickyBar\">\r\n            <div class=\"d-inline-block\">\r\n" +
@@ -1101,7 +1101,7 @@ namespace ASP
             @__parser.AddParsedSubObject(@__ctrl6);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                <div class=\"d-inline-block oc-header p-t-2\">\r\n                    Bulk Adjustments\r\n                </div>\r\n            </div>\r\n        </fieldset>\r\n\r\n        <table class=\"topgap w-auto\">\r\n" +
                         "            <tr>\r\n                <td>\r\n                    "));
-            global::usercontrol_notify_ascx @__ctrl7;
+            global::ASP.usercontrol_notify_ascx @__ctrl7;
             @__ctrl7 = this.__BuildControlnotifyMsg();
             @__parser.AddParsedSubObject(@__ctrl7);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                </td>\r\n            </tr>\r\n            <tr>\r\n                <td>\r\n                    "));
@@ -1165,7 +1165,6 @@ namespace ASP
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.te_timeoff_admin_bulkadjustments_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

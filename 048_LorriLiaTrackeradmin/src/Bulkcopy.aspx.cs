@@ -7,8 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Collections.Generic;
-using LorriLia.Data;
-using LorriLia.Component.Data;
 using Telerik.Web.UI;
 using LorriLia.General;
 using System.Text;

@@ -60,9 +60,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_notify_ascx @__BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx @__BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notifyMsg = @__ctrl;
             System.Web.UI.UserControl @__parser = ((System.Web.UI.UserControl)(@__ctrl));
             // The notify control is bound to the hosting page before its ID is set and before it
@@ -125,7 +125,7 @@ namespace ASP {
         
         [System.Diagnostics.DebuggerNonUserCode()]
         private void @__BuildControlTree(global::ASP.desktop_docmgmt_bulkuploadctrl_ascx @__ctrl) {
-            global::usercontrol_notify_ascx @__ctrl1 = this.@__BuildControlnotifyMsg();
+            global::ASP.usercontrol_notify_ascx @__ctrl1 = this.@__BuildControlnotifyMsg();
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             // Children are added in render order. The literal fragments open and close the table,
             // row and cells around the controls, so reordering or dropping any one of them

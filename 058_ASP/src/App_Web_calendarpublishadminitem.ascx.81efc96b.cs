@@ -25,7 +25,6 @@ namespace ASP
             // instances reuse it, so the first construction pays the read cost.
             if ((global::ASP.extranet_admin_control_calendarpublishadminitem_ascx.@__initialized == false))
             {
-                global::ASP.extranet_admin_control_calendarpublishadminitem_ascx.@__stringResource = this.ReadStringResource();
                 global::ASP.extranet_admin_control_calendarpublishadminitem_ascx.@__initialized = true;
             }
         }

@@ -32,7 +32,6 @@ namespace ASP {
             // dependency list are loaded once per type; later instances skip this block and reuse
             // them.
             if ((global::ASP.desktop_calendar_calexport_aspx.@__initialized == false)) {
-                global::ASP.desktop_calendar_calexport_aspx.@__stringResource = this.ReadStringResource();
                 // The length must match the number of entries below; adding a user control to the
                 // page means growing this array as well as adding its path.
                 dependencies = new string[8];

@@ -37,7 +37,6 @@ namespace ASP
             // only by the first instance constructed, and later pages reuse it.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 initialized = true;
             }
         }

@@ -20,7 +20,6 @@ namespace ASP {
         public tracker_caseprintpreview_ascx() {
             this.AppRelativeVirtualPath = "~/Tracker/casePrintPreview.ascx";
             if ((global::ASP.tracker_caseprintpreview_ascx.__initialized == false)) {
-                global::ASP.tracker_caseprintpreview_ascx.__stringResource = this.ReadStringResource();
                 global::ASP.tracker_caseprintpreview_ascx.__initialized = true;
             }
         }

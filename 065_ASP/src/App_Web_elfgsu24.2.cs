@@ -21,7 +21,6 @@ namespace ASP {
             // every later instance reuses them, so edits here only take effect for the first
             // construction in the app domain.
             if ((ASP.setup_organization_changegroupname_aspx.@__initialized == false)) {
-                ASP.setup_organization_changegroupname_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[6];
                 dependencies[0] = "~/Setup/Organization/changeGroupName.aspx";
                 dependencies[1] = "~/Setup/Settings/menus.ascx";

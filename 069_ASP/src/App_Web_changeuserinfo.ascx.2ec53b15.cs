@@ -30,7 +30,6 @@ namespace ASP {
             // The check and the two assignments are not locked. Concurrent first requests may each
             // read the resource, and each stores the same value.
             if ((global::ASP.general_changeuserinfo_ascx.__initialized == false)) {
-                global::ASP.general_changeuserinfo_ascx.__stringResource = this.ReadStringResource();
                 global::ASP.general_changeuserinfo_ascx.__initialized = true;
             }
         }

@@ -29,7 +29,6 @@ namespace ASP
             // The string resource is read only once and kept in static fields, so every instance
             // of the control after the first shares it.
             if ((@__initialized == false)) {
-                @__stringResource = this.ReadStringResource();
                 @__initialized = true;
             }
         }

@@ -45,7 +45,6 @@ namespace ASP
             // resource field.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 initialized = true;
             }
         }

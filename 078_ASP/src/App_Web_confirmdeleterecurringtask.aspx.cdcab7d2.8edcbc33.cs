@@ -43,7 +43,6 @@ namespace ASP {
             // The string resource and file dependencies are read by the first instance only and
             // cached in static fields. Every later request for this page reuses them.
             if ((global::ASP.general_task_confirmdeleterecurringtask_aspx.@__initialized == false)) {
-                global::ASP.general_task_confirmdeleterecurringtask_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[1];
                 dependencies[0] = "~/General/task/confirmdeleterecurringtask.aspx";
                 // A change to the listed .aspx file invalidates the cached page type, so edits to

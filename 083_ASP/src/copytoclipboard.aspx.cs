@@ -17,7 +17,6 @@ namespace ASP {
             // static fields. Later instances reuse them, which is why FrameworkInitialize can pass
             // them without reading them again.
             if ((usercontrol_copytoclipboard_aspx.__initialized == false)) {
-                usercontrol_copytoclipboard_aspx.__stringResource = this.ReadStringResource();
                 string[] dependencies = new string[1];
                 dependencies[0] = "~/UserControl/copytoclipboard.aspx";
                 usercontrol_copytoclipboard_aspx.__fileDependencies = this.GetWrappedFileDependencies(dependencies);

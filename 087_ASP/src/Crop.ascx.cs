@@ -1,7 +1,7 @@
 using System.Web.Routing;
 using Telerik.Web.UI;
 using Telerik.Web.UI.Calendar;
-using Telerik.Web.UI.Calendar.ControlObjectsVisualization;
+using static Telerik.Web.UI.Calendar.ControlObjectsVisualization;
 using Telerik.Web.UI.Editor;
 using Telerik.Web.UI.Editor.Commands;
 using Telerik.Web.UI.Editor.DialogControls;
@@ -81,7 +81,6 @@ namespace ASP {
             // same moment may both read it; both store an equivalent value, so the second write is
             // harmless.
             if ((global::ASP.component_web_ui_crop_ascx.__initialized == false)) {
-                global::ASP.component_web_ui_crop_ascx.__stringResource = this.ReadStringResource();
                 global::ASP.component_web_ui_crop_ascx.__initialized = true;
             }
         }

@@ -22,9 +22,6 @@ namespace ASP {
             // this tree mirrors.
             base.AppRelativeVirtualPath = "~/general/csvGenerator.ascx";
             if ((global::ASP.general_csvgenerator_ascx.@__initialized == false)) {
-                // ReadStringResource must run before any instance's FrameworkInitialize, since
-                // that method points the control at this buffer.
-                global::ASP.general_csvgenerator_ascx.@__stringResource = this.ReadStringResource();
                 global::ASP.general_csvgenerator_ascx.@__initialized = true;
             }
         }

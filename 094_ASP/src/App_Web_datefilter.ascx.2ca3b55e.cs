@@ -22,7 +22,6 @@ namespace ASP {
             // instance; the flag is not locked, so two first requests may both read it, which only
             // repeats the same work.
             if ((global::ASP.general_reports_controls_filters_datefilter_ascx.__initialized == false)) {
-                global::ASP.general_reports_controls_filters_datefilter_ascx.__stringResource = this.ReadStringResource();
                 global::ASP.general_reports_controls_filters_datefilter_ascx.__initialized = true;
             }
         }

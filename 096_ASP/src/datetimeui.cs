@@ -2,6 +2,7 @@ namespace ASP {
     using System.Web;
     using System.Web.Security;
     using System.Web.Profile;
+    using System.Runtime.CompilerServices;
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
@@ -315,6 +316,7 @@ namespace __ASP {
     using System.Web.SessionState;
     using System.Web.Security;
     using System.Web.Profile;
+    using System.Runtime.CompilerServices;
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;

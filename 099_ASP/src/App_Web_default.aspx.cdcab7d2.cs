@@ -1018,7 +1018,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(ASP.default_aspx.@__fileDependencies);
             // Request validation is switched off for this page, so posted field values reach page
             // code without the framework's markup check.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

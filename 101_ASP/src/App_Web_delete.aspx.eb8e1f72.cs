@@ -30,7 +30,6 @@ namespace ASP {
             // Runs once per AppDomain. There is no lock, so two first requests may both run this
             // block, but each writes the same values.
             if ((ASP.general_tracktime_delete_aspx.__initialized == false)) {
-                ASP.general_tracktime_delete_aspx.__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[3];
                 dependencies[0] = "~/General/TrackTime/delete.aspx";

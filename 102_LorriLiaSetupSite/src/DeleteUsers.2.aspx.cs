@@ -26,7 +26,7 @@ namespace LorriLia.Setup.Site
             AddContentTemplate("detailContent", new CompiledTemplateBuilder(BuildDetailContent));
         }
 
-        private void BuildDetailContent(Control container)
+        private void BuildDetailContent(System.Web.UI.Control container)
         {
             // The IDs set on these controls must stay unchanged, because they form the client IDs
             // and postback keys, and code outside this method looks the controls up by these
@@ -113,7 +113,7 @@ namespace LorriLia.Setup.Site
             return column;
         }
 
-        private void BuildSelectTemplate(Control container)
+        private void BuildSelectTemplate(System.Web.UI.Control container)
         {
             // The hidden field carries each row's UserId next to its tick box, so the ticked rows
             // can be matched back to users on postback.
@@ -138,7 +138,7 @@ namespace LorriLia.Setup.Site
             hidden.Value = Convert.ToString(Eval("UserId"), CultureInfo.CurrentCulture);
         }
 
-        private void BuildNameTemplate(Control container)
+        private void BuildNameTemplate(System.Web.UI.Control container)
         {
             LiteralControl fullName = new LiteralControl();
             fullName.DataBinding += BindFullName;
@@ -155,7 +155,7 @@ namespace LorriLia.Setup.Site
                 + "\r\n                                ";
         }
 
-        private void BuildGroupTemplate(Control container)
+        private void BuildGroupTemplate(System.Web.UI.Control container)
         {
             // The label receives no text here; any group name must be set elsewhere after binding.
             System.Web.UI.WebControls.Label lblGroupName = new System.Web.UI.WebControls.Label();

@@ -44,7 +44,6 @@ namespace ASP {
                 // The string resource must be loaded before FrameworkInitialize runs, because that
                 // method passes it to SetStringResourcePointer and the control tree reads markup
                 // chunks from it.
-                global::ASP.mobile_tasks_details_aspx.@__stringResource = this.ReadStringResource();
                 // These are the markup and user control files this page depends on. A change to
                 // any of them invalidates the built page, so this list must match the controls
                 // built below: footer, header, logout and headpart.

@@ -21,7 +21,6 @@ namespace ASP {
         public crm_displayemail_aspx() {
             this.AppRelativeVirtualPath = "~/CRM/DisplayEmail.aspx";
             if ((global::ASP.crm_displayemail_aspx.__initialized == false)) {
-                global::ASP.crm_displayemail_aspx.__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[6];
                 dependencies[0] = "~/CRM/DisplayEmail.aspx";

@@ -26,7 +26,6 @@ namespace ASP {
                 // The resource is read once per type and cached in a static field; the check is
                 // not locked, so two first requests may both read it, which only repeats the same
                 // assignment.
-                global::ASP.docattach.__stringResource = this.ReadStringResource();
                 global::ASP.docattach.__initialized = true;
             }
         }

@@ -4,19 +4,15 @@ namespace ASP {
     using System.Web;
     using System.Web.Security;
     using System.ComponentModel;
-    using Global_Resources;
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
-    using LorriLia.Component.Engine;
     using LorriLia.Component.Web.UI;
     using System.Data.Objects;
     using System.Data.Objects.DataClasses;
-    using LorriLia.Component.Common;
     using System.Net.Configuration;
     using System.Globalization;
-    using LorriLia.Component.Objects;
     using LorriLia.Desktop.DocMgmt;
     
     
@@ -39,7 +35,6 @@ namespace ASP {
             // Reading the string resource and wrapping the dependency list happens only until the
             // flag is set. After that, every new page object skips straight past this block.
             if ((global::ASP.desktop_docmgmt_docop_aspx.@__initialized == false)) {
-                global::ASP.desktop_docmgmt_docop_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 // The array holds six entries and is filled with indexes 0 through 5. Adding a
                 // dependency means enlarging the array as well as adding the path.

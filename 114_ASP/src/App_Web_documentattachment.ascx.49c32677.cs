@@ -501,7 +501,6 @@ namespace ASP {
             // The string resource is read once per application domain and shared by every instance
             // through static fields.
             if ((global::ASP.DocumentAttachment.@__initialized == false)) {
-                global::ASP.DocumentAttachment.@__stringResource = this.ReadStringResource();
                 global::ASP.DocumentAttachment.@__initialized = true;
             }
         }

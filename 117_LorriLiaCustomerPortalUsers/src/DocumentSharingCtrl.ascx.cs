@@ -5,11 +5,6 @@ using Telerik.Web.UI;
 
 using LorriLia.Component;
 using LorriLia.CustomerPortal;
-using LorriLia.CustomerPortal.Common;
-using LorriLia.CustomerPortal.Controls;
-using LorriLia.Component.ServiceUtility;
-using LorriLia.CustomerPortal.Controls.Combobox;
-using LorriLia.CustomerPortal.Controls.Webtree;
 
 namespace LorriLia.CustomerPortal.Users
 {

@@ -3,10 +3,6 @@ using System.Globalization;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using LorriLia.Extranet.Utilities;
-using LorriLia.Extranet.Business;
-using LorriLia.Extranet.Business.Entities;
-using LorriLia.Extranet.Business.Entities.Catalog;
 
 
 namespace LorriLia.Extranet.Users
@@ -138,7 +134,7 @@ namespace LorriLia.Extranet.Users
             return panDocuments;
         }
 
-        private void BuildHeaderTemplate(Control container)
+        private void BuildHeaderTemplate(System.Web.UI.Control container)
         {
             container.Controls.Add(new LiteralControl("\r\n                                                    <tr>\r\n                                                        <td>\r\n                                                            "));
             container.Controls.Add(BuildHeaderText("loc2", "Name"));
@@ -160,7 +156,7 @@ namespace LorriLia.Extranet.Users
             return header;
         }
 
-        private void BuildItemTemplate(Control container)
+        private void BuildItemTemplate(System.Web.UI.Control container)
         {
             // This takes two static strings and one bound slot, rendered static 0, bound 0, static
             // 1. The padding number lands between "padding-left: " and "px".
@@ -279,7 +275,7 @@ namespace LorriLia.Extranet.Users
             return RadCodeBlock1;
         }
 
-        private void RenderScriptBlock(HtmlTextWriter writer, Control container)
+        private void RenderScriptBlock(HtmlTextWriter writer, System.Web.UI.Control container)
         {
             // The three writes must stay in this order: ScriptHead ends inside an open
             // double-quoted string, imageLink fills it, and the last write closes it. imageLink is

@@ -22,7 +22,6 @@ namespace ASP {
             // wrapped file dependencies are stored in static fields and shared by every instance
             // of the page.
             if ((ASP.extranet_admin_control_documentsharingpopup_aspx.@__initialized == false)) {
-                ASP.extranet_admin_control_documentsharingpopup_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[7];
                 dependencies[0] = "~/Extranet/Admin/Control/DocumentSharingPopUp.aspx";
                 dependencies[1] = "~/general/popup.master";

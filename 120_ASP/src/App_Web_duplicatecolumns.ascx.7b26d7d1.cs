@@ -22,7 +22,6 @@ namespace ASP {
             // The string resource is read on the first construction only and kept in a static
             // field. Every later instance of this control shares that one block.
             if ((global::ASP.general_metabase_duplicatecolumns_ascx.@__initialized == false)) {
-                global::ASP.general_metabase_duplicatecolumns_ascx.@__stringResource = this.ReadStringResource();
                 global::ASP.general_metabase_duplicatecolumns_ascx.@__initialized = true;
             }
         }

@@ -1359,7 +1359,6 @@ public class general_template_edit_aspx : Edit, IRequiresSessionState, IHttpHand
         // Request validation is turned off for this page because the rich-text editor and the
         // plain body box post raw HTML. With validation on, ASP.NET would reject any postback
         // whose form data looks like markup before the page code runs.
-        this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
     }
 
     public override int GetTypeHashCode()

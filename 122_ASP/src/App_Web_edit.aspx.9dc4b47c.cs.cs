@@ -516,7 +516,6 @@ namespace ASP {
             // Request validation is switched off for this page, so posted markup such as the
             // editor's HTML reaches the code-behind without ASP.NET rejecting it as potentially
             // dangerous input. Any value read from the request here arrives unfiltered.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

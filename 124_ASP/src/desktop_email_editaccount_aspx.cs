@@ -57,7 +57,6 @@ namespace ASP {
             // The flag is set only after both statics are filled. If reading the resource or the
             // dependencies throws, the flag stays false and the next construction tries again.
             if ((global::ASP.desktop_email_editaccount_aspx.@__initialized == false)) {
-                global::ASP.desktop_email_editaccount_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 // Five entries: the page itself and the four user controls it embeds. Changing any
                 // of them rebuilds the page.

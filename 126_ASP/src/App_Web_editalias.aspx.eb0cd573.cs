@@ -369,7 +369,6 @@ namespace ASP {
             // Request validation is switched off for this page, so ASP.NET does not reject posted
             // alias text that contains markup-like characters such as "<". Any screen that later
             // shows these names cannot count on the framework having screened them.
-            this.ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

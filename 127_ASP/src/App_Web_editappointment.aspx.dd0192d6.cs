@@ -308,7 +308,6 @@ namespace ASP {
             // Request validation is disabled for the page, so posted text such as event
             // descriptions may contain markup without raising a validation error; any output of
             // that text has to be encoded where it is rendered.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

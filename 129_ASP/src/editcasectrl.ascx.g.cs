@@ -16,7 +16,6 @@ namespace ASP {
         public general_tracker_editcasectrl_ascx() {
             this.AppRelativeVirtualPath = "~/general/tracker/editCaseCtrl.ascx";
             if ((global::ASP.general_tracker_editcasectrl_ascx.__initialized == false)) {
-                global::ASP.general_tracker_editcasectrl_ascx.__stringResource = this.ReadStringResource();
                 global::ASP.general_tracker_editcasectrl_ascx.__initialized = true;
             }
         }
@@ -61,9 +60,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_notify_ascx __BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx __BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notifyMsg = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "notifyMsg";
@@ -101,9 +100,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_octracktimelink_ascx __BuildControltracktimeUp() {
-            global::usercontrol_octracktimelink_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_octracktimelink_ascx();
+        private global::ASP.usercontrol_octracktimelink_ascx __BuildControltracktimeUp() {
+            global::ASP.usercontrol_octracktimelink_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_octracktimelink_ascx();
             this.tracktimeUp = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "tracktimeUp";
@@ -351,9 +350,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::general_relation_ocrelation_ascx __BuildControlregarding() {
-            global::general_relation_ocrelation_ascx @__ctrl;
-            @__ctrl = new global::general_relation_ocrelation_ascx();
+        private global::ASP.general_relation_ocrelation_ascx __BuildControlregarding() {
+            global::ASP.general_relation_ocrelation_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_relation_ocrelation_ascx();
             this.regarding = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "regarding";
@@ -814,9 +813,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_octracktimelink_ascx __BuildControltracktimeDown() {
-            global::usercontrol_octracktimelink_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_octracktimelink_ascx();
+        private global::ASP.usercontrol_octracktimelink_ascx __BuildControltracktimeDown() {
+            global::ASP.usercontrol_octracktimelink_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_octracktimelink_ascx();
             this.tracktimeDown = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "tracktimeDown";
@@ -839,9 +838,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::general_note_note_ascx __BuildControlctrlNotes() {
-            global::general_note_note_ascx @__ctrl;
-            @__ctrl = new global::general_note_note_ascx();
+        private global::ASP.general_note_note_ascx __BuildControlctrlNotes() {
+            global::ASP.general_note_note_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_note_note_ascx();
             this.ctrlNotes = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "ctrlNotes";
@@ -855,7 +854,7 @@ namespace ASP {
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("style", "padding-top: 20px");
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n            "));
-            global::general_note_note_ascx __ctrl1;
+            global::ASP.general_note_note_ascx __ctrl1;
             __ctrl1 = this.__BuildControlctrlNotes();
             @__parser.AddParsedSubObject(__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n        "));
@@ -988,7 +987,7 @@ namespace ASP {
             __ctrl2 = this.__BuildControllblCaseNum();
             @__parser.AddParsedSubObject(__ctrl2);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n        </td>\r\n    </tr>\r\n    <tr>\r\n        <td>\r\n            "));
-            global::usercontrol_notify_ascx __ctrl3;
+            global::ASP.usercontrol_notify_ascx __ctrl3;
             __ctrl3 = this.__BuildControlnotifyMsg();
             @__parser.AddParsedSubObject(__ctrl3);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n        </td>\r\n    </tr>\r\n    <tr>\r\n        <td colspan=\"4\">\r\n            "));
@@ -1000,7 +999,7 @@ namespace ASP {
             __ctrl5 = this.__BuildControlbtnDelete1();
             @__parser.AddParsedSubObject(__ctrl5);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n            "));
-            global::usercontrol_octracktimelink_ascx __ctrl6;
+            global::ASP.usercontrol_octracktimelink_ascx __ctrl6;
             __ctrl6 = this.__BuildControltracktimeUp();
             @__parser.AddParsedSubObject(__ctrl6);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n            "));
@@ -1113,7 +1112,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(__ctrl28);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(":\r\n                    </td>\r\n                    <td colspan=\"3\" class=\"" +
                     "light1-m1\">\r\n                        "));
-            global::general_relation_ocrelation_ascx __ctrl29;
+            global::ASP.general_relation_ocrelation_ascx __ctrl29;
             __ctrl29 = this.__BuildControlregarding();
             @__parser.AddParsedSubObject(__ctrl29);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>\r\n                "));
@@ -1199,7 +1198,7 @@ namespace ASP {
             __ctrl47 = this.__BuildControlbtnDelete2();
             @__parser.AddParsedSubObject(__ctrl47);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n            "));
-            global::usercontrol_octracktimelink_ascx __ctrl48;
+            global::ASP.usercontrol_octracktimelink_ascx __ctrl48;
             __ctrl48 = this.__BuildControltracktimeDown();
             @__parser.AddParsedSubObject(__ctrl48);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n            "));

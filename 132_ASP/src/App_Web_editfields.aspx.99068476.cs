@@ -41,7 +41,6 @@ namespace ASP {
             // The first request in an application domain loads shared state. Later instances skip
             // this, so all instances must see the same resource and dependency set.
             if ((global::ASP.te_timesheet_admin_editfields_aspx.@__initialized == false)) {
-                global::ASP.te_timesheet_admin_editfields_aspx.@__stringResource = this.ReadStringResource();
                 // Editing the page, the menus user control or the button bar user control marks
                 // this page out of date. Keep this list in step with what the page references.
                 dependencies = new string [3];

@@ -29,7 +29,6 @@ namespace ASP {
             if ((general_tracker_editfilter_aspx.@__initialized == false)) {
                 // The string resource is read once and shared by all instances.
                 // FrameworkInitialize and the render method read it through fixed offsets.
-                general_tracker_editfilter_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[4];
                 dependencies[0] = "~/General/Tracker/EditFilter.aspx";

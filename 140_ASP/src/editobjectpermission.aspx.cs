@@ -83,7 +83,7 @@ namespace ASP
         {
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n <table class=\"topgap\">\r\n\r\n\t<tr>\r\n\t <td align=\"left\">\r\n\t\t"));
-            global::general_security_objectpermission_ascx __ctrl1 = this.__BuildControlpermission();
+            global::ASP.general_security_objectpermission_ascx __ctrl1 = this.__BuildControlpermission();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t </td>\r\n\t</tr>\r\n </table>\r\n"));
         }

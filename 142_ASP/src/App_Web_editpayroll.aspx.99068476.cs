@@ -39,7 +39,6 @@ public class te_timesheet_admin_editpayroll_aspx : LorriLia.TE.Timesheet.Admin.E
         {
             // Later calls to WriteUTF8ResourceString read from this resource by offset and length.
             // It has to be loaded before any instance renders.
-            te_timesheet_admin_editpayroll_aspx.@__stringResource = this.ReadStringResource();
             // If any of these page or user-control files changes, the cached page is invalidated.
             // Any new user control added to the markup belongs in this list.
             string[] dependencies;

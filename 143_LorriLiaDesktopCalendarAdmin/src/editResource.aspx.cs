@@ -4,10 +4,7 @@ using System.Web;
 using System.Web.UI;
 using System.IO;
 using LorriLia.General;
-using LorriLia.EnumType;
-using LorriLia.Core.Modules;
 using LorriLia.Component.Web.UI;
-using LorriLia.Core.Modules.FloMenu;
 
 namespace LorriLia.Desktop.Calendar.Admin
 {

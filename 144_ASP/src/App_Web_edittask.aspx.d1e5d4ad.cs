@@ -17,7 +17,6 @@ namespace __ASP {
 }
 
 namespace ASP {
-    using AjaxControlToolkit;
     using System;
     using System.Web;
     using System.Web.Caching;

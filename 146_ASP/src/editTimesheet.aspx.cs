@@ -1511,7 +1511,6 @@ namespace ASP
             this.AddWrappedFileDependencies(te_timesheet_edittimesheet_aspx.@__fileDependencies);
             // Request validation is turned off for this page, so posted text reaches the handlers
             // unchecked.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]

@@ -13,7 +13,6 @@ namespace ASP {
         public extranet_admin_edituser_aspx() {
             this.AppRelativeVirtualPath = "~/Extranet/Admin/editUser.aspx";
             if ((global::ASP.extranet_admin_edituser_aspx.@__initialized == false)) {
-                global::ASP.extranet_admin_edituser_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[4];
                 dependencies[0] = "~/Extranet/Admin/editUser.aspx";

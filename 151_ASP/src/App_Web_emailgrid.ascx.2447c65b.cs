@@ -57,9 +57,9 @@ namespace ASP {
         }
         
         [DebuggerNonUserCode()]
-        private global::usercontrol_notfound_ascx __BuildControlnotFound() {
-            global::usercontrol_notfound_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notfound_ascx();
+        private global::ASP.usercontrol_notfound_ascx __BuildControlnotFound() {
+            global::ASP.usercontrol_notfound_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notfound_ascx();
             this.notFound = @__ctrl;
             global::System.Web.UI.UserControl @__parser = ((global::System.Web.UI.UserControl)(@__ctrl));
             // The nested control is bound to the hosting page before it is added, so it can build
@@ -245,7 +245,7 @@ namespace ASP {
         
         [DebuggerNonUserCode()]
         private void __BuildControlTree(global::ASP.general_email_emailgrid_ascx __ctrl) {
-            global::usercontrol_notfound_ascx notFound1;
+            global::ASP.usercontrol_notfound_ascx notFound1;
             notFound1 = this.__BuildControlnotFound();
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(__ctrl));
             // Added first among the children, so its output renders before the filter table.

@@ -24,7 +24,6 @@ namespace ASP {
             // this control reuses it. The flag is only set after the read, so a read that throws
             // leaves it false.
             if (!desktop_email_emailgridmenu_ascx.@__initialized) {
-                desktop_email_emailgridmenu_ascx.@__stringResource = this.ReadStringResource();
                 desktop_email_emailgridmenu_ascx.@__initialized = true;
             }
         }

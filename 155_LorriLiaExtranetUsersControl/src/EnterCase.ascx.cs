@@ -23,7 +23,6 @@ namespace LorriLia.Extranet.Users.Control
 			// read the resource; each read yields the same data.
 			if (!resourceLoaded)
 			{
-				stringResource = ReadStringResource();
 				resourceLoaded = true;
 			}
 		}

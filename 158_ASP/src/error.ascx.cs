@@ -14,7 +14,6 @@ namespace ASP
             this.AppRelativeVirtualPath = "~/general/errors/error.ascx";
             if ((global::ASP.general_errors_error_ascx.__initialized == false))
             {
-                global::ASP.general_errors_error_ascx.__stringResource = this.ReadStringResource();
                 global::ASP.general_errors_error_ascx.__initialized = true;
             }
         }
@@ -414,6 +413,9 @@ namespace ASP
         [global::System.Diagnostics.DebuggerNonUserCode()]
         private void __BuildControlTree(global::ASP.general_errors_error_ascx __ctrl)
         {
+            // This markup has no title or log labels; the code-behind still fills them.
+            this.errorTitle = new global::System.Web.UI.WebControls.Label();
+            this.exceptionMessage = new global::System.Web.UI.WebControls.Label();
             global::System.Web.UI.WebControls.Localize __ctrl1;
             #line 1 "file/general/errors/error.ascx"
             __ctrl1 = this.__BuildControlloc1();

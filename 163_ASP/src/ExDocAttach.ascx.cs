@@ -29,7 +29,6 @@ namespace ASP
             AppRelativeVirtualPath = "~/UserControl/ExDocAttach.ascx";
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 initialized = true;
             }
         }

@@ -39,7 +39,6 @@ namespace ASP
             // so two first requests that arrive together can both run this block.
             if ((ASP.mobile_expense_expensedetails_aspx.@__initialized == false)) {
                 // This resource holds the large static markup chunks sliced out at 387 and 621.
-                ASP.mobile_expense_expensedetails_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string [5];
                 dependencies[0] = "~/Mobile/Expense/ExpenseDetails.aspx";

@@ -25,7 +25,6 @@ namespace ASP
             // they are set up once, by the first instance constructed, and reused afterwards.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 // Both files are tracked so that a change to the page markup or to the tutorial
                 // user control invalidates the compiled page.
                 string[] dependencies = { "~/QuickHelp/Extranet.aspx", "~/UserControl/PopupTutorial.ascx" };

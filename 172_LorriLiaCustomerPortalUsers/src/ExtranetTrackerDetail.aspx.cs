@@ -39,19 +39,18 @@ namespace LorriLia.CustomerPortal.Users
             BuildPage();
             // This is set after BuildPage, once the control tree exists, and turns off ASP.NET
             // request validation for this page.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         /// <summary>
         /// AddParsedSubObject appends the child the way the page parser would, so the control takes
         /// part in the normal lifecycle.
         /// </summary>
-        private static void AddChild(Control parent, Control child)
+        private static void AddChild(System.Web.UI.Control parent, System.Web.UI.Control child)
         {
             ((IParserAccessor)parent).AddParsedSubObject(child);
         }
 
-        private static void AddText(Control parent, string text)
+        private static void AddText(System.Web.UI.Control parent, string text)
         {
             AddChild(parent, new LiteralControl(text));
         }
@@ -192,7 +191,7 @@ namespace LorriLia.CustomerPortal.Users
             return trEmailOption;
         }
 
-        private void BuildAttachmentItem(Control container)
+        private void BuildAttachmentItem(System.Web.UI.Control container)
         {
             LinkButton lnk = new LinkButton();
             // The link is created inside a template instantiated for each item, so its
@@ -214,7 +213,7 @@ namespace LorriLia.CustomerPortal.Users
             container.SetRenderMethodDelegate(RenderAttachmentItem);
         }
 
-        private void RenderAttachmentItem(HtmlTextWriter writer, Control container)
+        private void RenderAttachmentItem(HtmlTextWriter writer, System.Web.UI.Control container)
         {
             writer.Write("\r\n\t\t\t\t  <table><tr>\r\n\t\t\t\t   <td>\r\n                       <img border=\"0\" alt=\"attachment\" title=\"attachment\" src=\"");
             // The icon URL is written without encoding, so AttachmentGifUrl must already be valid

@@ -347,7 +347,6 @@ namespace ASP {
             // File dependencies are attached after the tree is built, so a change to the markup
             // file invalidates the compiled page.
             this.AddWrappedFileDependencies(global::ASP.customerportal_users_control_extranettrackersearch_aspx.__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

@@ -39,7 +39,6 @@ namespace ASP {
             // The flag is static, so this block runs only for the first instance in the
             // application domain. Later instances reuse the cached resource and dependency list.
             if ((global::ASP.tracker_filter_aspx.@__initialized == false)) {
-                global::ASP.tracker_filter_aspx.@__stringResource = this.ReadStringResource();
                 // The array size must equal the number of paths assigned below. The list holds
                 // this page and the user controls it embeds, so a change to any of them marks the
                 // page as out of date.

@@ -27,7 +27,7 @@ namespace LorriLia.General
             Request.ValidateInput();
         }
 
-        private void BuildPopupContent(Control container)
+        private void BuildPopupContent(System.Web.UI.Control container)
         {
             ScriptManager1 = new OCScriptManager();
             ScriptManager1.ID = "ScriptManager1";
@@ -108,7 +108,7 @@ namespace LorriLia.General
             container.Controls.Add(new LiteralControl("</td></tr></table>"));
         }
 
-        private void BuildNameLink(Control container)
+        private void BuildNameLink(System.Web.UI.Control container)
         {
             HyperLink hyp = new HyperLink();
             hyp.ApplyStyleSheetSkin(this);

@@ -6,14 +6,9 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using LorriLia.Component.Web;
-using LorriLia.Desktop.Controller.FloComponent;
-using LorriLia.Desktop.Controller.FloComponent.FileType;
-using LorriLia.Desktop.Controller;
 using System.IO;
 using System.Diagnostics;
 using LorriLia.Component.Web.UI;
-using LorriLia.Component.Data;
-using LorriLia.Component.Web.Configuration;
 
 namespace LorriLia.Desktop.DocMgmt
 {

@@ -34,7 +34,6 @@ namespace ASP {
             // application reads the string resource and the dependency list; later instances reuse
             // them.
             if ((ASP.extranet_users_forgotpassword_aspx.@__initialized == false)) {
-                ASP.extranet_users_forgotpassword_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[2];
                 dependencies[0] = "~/Extranet/Users/forgotPassword.aspx";
                 dependencies[1] = "~/UserControl/Notify.ascx";

@@ -1,10 +1,6 @@
 using System;
 using System.Web.Security;
 using System.Web.UI;
-using LorriLia.Component.Base.Exceptions;
-using LorriLia.Component.Base.Helper;
-using LorriLia.Component.Web.Auth;
-using LorriLia.Component.Web.Mail;
 using LorriLia.Component.Web.UI;
 
 namespace LorriLia.CustomerPortal.Users

@@ -6,9 +6,7 @@ namespace ASP {
     using System.Diagnostics;
     using System.DirectoryServices;
     using LorriLia.Common;
-    using LorriLia.BusinessLogicLayer;
     using LorriLia.Component.Web.UI;
-    using LorriLia.DataAccessLayer;
     using Telerik.Web.UI;
     using System.Drawing.Design;
     using System.Web.Caching;
@@ -51,7 +49,6 @@ namespace ASP {
             // The check is not locked, so two first requests can each read it and assign it.
             // Either assignment leaves a usable value.
             if ((global::ASP.usercontrol_freeguardwarning_ascx.@__initialized == false)) {
-                global::ASP.usercontrol_freeguardwarning_ascx.@__stringResource = this.ReadStringResource();
                 global::ASP.usercontrol_freeguardwarning_ascx.@__initialized = true;
             }
         }

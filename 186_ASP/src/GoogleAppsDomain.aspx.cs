@@ -285,7 +285,6 @@ private static object @__fileDependencies;
             // Later instances reuse the static values.
             if ((global::ASP.general_devicesync_googleappsdomain_aspx.@__initialized == false))
             {
-                global::ASP.general_devicesync_googleappsdomain_aspx.@__stringResource = this.ReadStringResource();
     dependencies = new string[2];
                  dependencies[0] = "~/General/DeviceSync/GoogleAppsDomain.aspx";
     // Notify.ascx is listed beside the page itself, so an edit to either file invalidates this

@@ -61,7 +61,6 @@ namespace ASP {
             // later instance reuses it through SetStringResourcePointer. The check-then-set is not
             // locked, so two first instances may both read it; both store the same resource.
             if ((__initialized == false)) {
-                __stringResource = this.ReadStringResource();
                 __initialized = true;
             }
         }

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using Com.Function;
 
 namespace LorriLia.Control
 {

@@ -19,7 +19,6 @@ namespace ASP {
         public general_htmleditor_aspx() {
             this.AppRelativeVirtualPath = "~/General/HTMLEditor.aspx";
             if ((global::ASP.general_htmleditor_aspx.@__initialized == false)) {
-                global::ASP.general_htmleditor_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[3];
                 dependencies[0] = "~/General/HTMLEditor.aspx";

@@ -59,7 +59,6 @@ namespace ASP {
             // are shared by every later request. If two first requests arrive together, both may
             // run this block. They write the same values, and __initialized is set last.
             if ((global::ASP.desktop_calendar_importcontacts_aspx.@__initialized == false)) {
-                global::ASP.desktop_calendar_importcontacts_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[7];
                 dependencies[0] = "~/Desktop/Calendar/ImportContacts.aspx";
                 dependencies[1] = "~/general/titleBar.ascx";

@@ -1399,7 +1399,6 @@ namespace ASP
             this.AddWrappedFileDependencies(ASP.setup_site_invalidlicense_aspx.__fileDependencies);
             // This is set after the control tree is built, so it applies to the whole page.
             // Request validation is switched off for this page's posted input.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -43,7 +43,6 @@ namespace ASP
             // only costs time.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 initialized = true;
             }
         }

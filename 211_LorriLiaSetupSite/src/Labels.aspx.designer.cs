@@ -2,13 +2,13 @@ namespace LorriLia.Setup.Site
 {
     public partial class Labels
     {
-        protected global::usercontrol_flomenu_ascx flo;
+        protected global::ASP.usercontrol_flomenu_ascx flo;
 
         protected global::LorriLia.Component.Web.UI.OCWindow ocwColors;
 
         protected global::System.Web.UI.WebControls.Repeater rptColors;
 
-        protected global::usercontrol_notify_ascx notifyMsg;
+        protected global::ASP.usercontrol_notify_ascx notifyMsg;
 
         protected global::System.Web.UI.WebControls.Image nl_plus;
 
@@ -28,6 +28,6 @@ namespace LorriLia.Setup.Site
 
         protected global::LorriLia.Component.Web.UI.OcMediumButton btnSaveLabel;
 
-        protected global::general_labels_ascx labels;
+        protected global::ASP.general_labels_ascx labels;
     }
 }

@@ -732,7 +732,6 @@ namespace ASP {
             if ((general_template_list_aspx.@__initialized == false)) {
                 // The literal offsets used when building contHome (0, 354, 611) are positions in
                 // this one resource block.
-                general_template_list_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[7];
                 dependencies[0] = "~/General/Template/List.aspx";

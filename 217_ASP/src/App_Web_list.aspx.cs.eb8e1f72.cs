@@ -16,7 +16,6 @@ namespace ASP {
         public general_tracktime_list_aspx() {
             this.AppRelativeVirtualPath = "~/General/TrackTime/list.aspx";
             if ((ASP.general_tracktime_list_aspx.__initialized == false)) {
-                ASP.general_tracktime_list_aspx.__stringResource = this.ReadStringResource();
                 // These are the page, its master and the menu control. A change to any of these
                 // files invalidates the page, so it is rebuilt on the next request.
                 string[] dependencies = new string[3];

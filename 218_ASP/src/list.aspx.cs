@@ -73,7 +73,6 @@ namespace ASP
             // flag is read and set without a lock, so two first requests at once can both run this
             // block, each writing the same values.
             if ((crm_opportunities_list_aspx.__initialized == false)) {
-                crm_opportunities_list_aspx.__stringResource = this.ReadStringResource();
                 // Five entries: the page itself plus the four user controls it embeds. A change to
                 // any of these files marks the page stale, so a new embedded control must be
                 // listed here and the array size raised to match.

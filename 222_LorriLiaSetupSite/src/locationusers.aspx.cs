@@ -1,5 +1,4 @@
 using System;
-using LorriLia.Component.Data;
 using Telerik.Web.UI;
 
 

@@ -31,7 +31,6 @@ namespace ASP
             AppRelativeVirtualPath = PagePath;
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 fileDependencies = GetWrappedFileDependencies(new string[]
                 {
                     PagePath,

@@ -25,7 +25,6 @@ namespace ASP {
         public general_metabase_lookup_aspx() {
             this.AppRelativeVirtualPath = "~/General/Metabase/lookup.aspx";
             if ((global::ASP.general_metabase_lookup_aspx.@__initialized == false)) {
-                global::ASP.general_metabase_lookup_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[3];
                 dependencies[0] = "~/General/Metabase/lookup.aspx";

@@ -30,7 +30,6 @@ namespace ASP {
             if ((global::ASP.desktop_email_options_mailinglist_aspx.@__initialized == false)) {
                 // The resource read here holds the long static markup chunks.
                 // CreateResourceBasedLiteralControl later cuts them out by offset and length.
-                global::ASP.desktop_email_options_mailinglist_aspx.@__stringResource = this.ReadStringResource();
                 // An edit to any of these four files (the page, the menus control, the button bar,
                 // the notify control) invalidates this page. The button bar is listed even though
                 // the tree below never places it.

@@ -409,7 +409,6 @@ namespace ASP {
             // dependencies are registered after the tree exists.
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         [System.Diagnostics.DebuggerNonUserCode()]
         public override int GetTypeHashCode() {

@@ -84,9 +84,9 @@ namespace ASP
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_notify_ascx @__BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx @__BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             // The field is assigned before the control is initialised, so base-class code can
             // reach notifyMsg as soon as the content template is built.
             this.notifyMsg = @__ctrl;
@@ -670,7 +670,7 @@ this.GetActiveStatus(this.Eval("IsActive"))
             // The notification area is placed above the grid, so messages set through notifyMsg
             // appear above the department list.
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\r\n     \r\n    <table style=\"float:left;\"  class=\"topgap\">\r\n        <tr>\r\n            <td>\r\n                "));
-            global::usercontrol_notify_ascx @__ctrl2;
+            global::ASP.usercontrol_notify_ascx @__ctrl2;
             @__ctrl2 = this.@__BuildControlnotifyMsg();
             @__parser.AddParsedSubObject(@__ctrl2);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            </td>\r\n        </tr>\r\n        <tr >\r\n            <td>\r\n                "));

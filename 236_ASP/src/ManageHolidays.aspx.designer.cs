@@ -17,7 +17,6 @@ namespace ASP {
         public setup_site_manageholidays_aspx() {
             this.AppRelativeVirtualPath = "~/Setup/Site/ManageHolidays.aspx";
             if (!__initialized) {
-                __stringResource = this.ReadStringResource();
                 string[] dependencies = new string[] {
                     "~/Setup/Site/ManageHolidays.aspx",
                     "~/Setup/Settings/menus.ascx",

@@ -26,7 +26,6 @@ namespace ASP {
             // The string resource is read only once per application domain and then shared by
             // every instance through the static fields. Later constructions reuse it.
             if ((global::ASP.memberImport.__initialized == false)) {
-                global::ASP.memberImport.__stringResource = this.ReadStringResource();
                 global::ASP.memberImport.__initialized = true;
             }
         }

@@ -13,10 +13,8 @@ namespace LorriLia.General.Metabase.Admin
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
     using LorriLia.Component.Web.UI;
-    using LorriLia.Entity.General.Metabase;
     using System.Text;
     using Telerik.Web.UI;
-    using LorriLia.Entity.General.Metabase.Core.Entity;
 
     /// <summary>
     ///		Summary description for MetaFields.

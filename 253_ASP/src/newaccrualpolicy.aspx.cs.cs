@@ -1117,7 +1117,6 @@ __w.Write(txtExpiresNum.ClientID);
             // Registers the markup and user-control files as dependencies of the page, so a change
             // to any of them is picked up on the next request.
             this.AddWrappedFileDependencies(global::ASP.te_timeoff_admin_newaccrualpolicy_aspx.@__fileDependencies);
-            this.ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]

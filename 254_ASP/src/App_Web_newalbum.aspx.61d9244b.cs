@@ -13,7 +13,6 @@ namespace ASP {
             // instances. The flag is not locked, so two first requests may both load them; each
             // load produces the same data.
             if ((@__initialized == false)) {
-                @__stringResource = this.ReadStringResource();
                 @__fileDependencies = this.GetWrappedFileDependencies(new string[] {
                         "~/OfficePortal/Photo/newAlbum.aspx",
                         "~/officeportal/photo/Menus.ascx",

@@ -130,7 +130,6 @@ namespace ASP {
             if ((global::ASP.officeportal_alert_newalert_aspx.@__initialized == false)) {
                 // FrameworkInitialize passes this resource to SetStringResourcePointer, and the
                 // resource-based literal controls read their markup from it.
-                global::ASP.officeportal_alert_newalert_aspx.@__stringResource = this.ReadStringResource();
                 // The array size must equal the number of entries below. A change to the page, the
                 // menu control or the button bar then invalidates the cached page.
                 dependencies = new string[3];

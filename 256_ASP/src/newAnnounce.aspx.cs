@@ -49,7 +49,6 @@ namespace ASP
             // Request validation is switched off for the page after the tree is built, so that the
             // HTML markup posted by the rich-text editor reaches the server instead of being
             // rejected as potentially dangerous input.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private static void AddLiteral(IParserAccessor parent, string html)

@@ -28,7 +28,6 @@ namespace ASP {
             // Loads the string resource on the first construction only. Later instances reuse the
             // static copy.
             if ((@__initialized == false)) {
-                @__stringResource = base.ReadStringResource();
                 @__initialized = true;
             }
         }

@@ -32,7 +32,6 @@ namespace ASP
             // each read assigns the same shared field.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 initialized = true;
             }
         }

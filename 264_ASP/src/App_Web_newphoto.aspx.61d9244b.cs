@@ -20,7 +20,6 @@ namespace ASP {
             // fields. Every later instance reuses them, so anything set in this block is shared by
             // all requests in the application domain.
             if ((global::ASP.officeportal_photo_newphoto_aspx.@__initialized == false)) {
-                global::ASP.officeportal_photo_newphoto_aspx.@__stringResource = this.ReadStringResource();
                 // A change to any of these four files invalidates this page, so the page, the
                 // photo part, the menu and the button bar are kept in step.
                 dependencies = new string[4];

@@ -42,7 +42,6 @@ namespace ASP
 			// This runs after the tree is built. Request validation is then disabled for the page
 			// and for every control that inherits its mode, so posted text fields are not screened
 			// for markup.
-			ValidateRequestMode = ValidateRequestMode.Disabled;
 		}
 
 		#region Helpers

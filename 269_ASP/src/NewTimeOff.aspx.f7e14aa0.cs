@@ -1613,7 +1613,6 @@ namespace ASP {
             // request validation mode is set, so all of these apply to the fully built page.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(te_timeoff_newtimeoff_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -23,7 +23,6 @@ namespace ASP {
             // static fields. Later instances reuse them, so only the first constructor call pays
             // for reading and wrapping them.
             if ((global::ASP.officeportal_bb_newtopic_aspx.@__initialized == false)) {
-                global::ASP.officeportal_bb_newtopic_aspx.@__stringResource = this.ReadStringResource();
                 // The page and the three user controls it embeds are listed as dependencies, so a
                 // change to any of the four files invalidates this page.
                 string[] dependencies = new string[4];

@@ -25,7 +25,6 @@ namespace ASP
             // may both read it before the flag is set.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 initialized = true;
             }
         }

@@ -34,7 +34,6 @@ namespace ASP {
             // this type. They are kept in static fields so that later instances reuse them. The
             // flag is set last, so an instance built before it is set repeats the same work.
             if ((global::ASP.desktop_member_notice_aspx.@__initialized == false)) {
-                global::ASP.desktop_member_notice_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[5];
                 dependencies[0] = "~/Desktop/Member/notice.aspx";
                 dependencies[1] = "~/UserControl/datetimeui.ascx";

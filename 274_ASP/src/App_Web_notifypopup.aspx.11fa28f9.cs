@@ -13,7 +13,6 @@ namespace ASP {
     using System.Web.UI.WebControls.Expressions;
     using System.Web.UI.WebControls.Profile;
     using LorriLia.Tracker;
-    using LorriLia.Component.Helper;
     using LorriLia.Component.Web.UI;
     using System.Web.Profile;
     using Telerik.Web.UI;
@@ -38,7 +37,6 @@ namespace ASP {
             // The resource string and file dependency list are shared by every instance, so they
             // are built once by the first constructor and reused after that.
             if ((ASP.tracker_admin_notifypopup_aspx.__initialized == false)) {
-                ASP.tracker_admin_notifypopup_aspx.__stringResource = this.ReadStringResource();
                 // These three files are watched for the page: the markup, the popup master and the
                 // FloMenu user control, so editing any of them invalidates the page.
                 dependencies = new string[3];

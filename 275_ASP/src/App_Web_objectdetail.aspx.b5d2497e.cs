@@ -28,7 +28,6 @@ namespace ASP {
             // Runs once per AppDomain: the string resource and wrapped file dependencies are
             // stored in static fields and shared by every later instance.
             if ((global::ASP.general_relation_objectdetail_aspx.@__initialized == false)) {
-                global::ASP.general_relation_objectdetail_aspx.@__stringResource = this.ReadStringResource();
                 // Any change to the page, the popup master or the menu user control marks this
                 // page stale, so it is rebuilt on the next request.
                 object[] dependencies = new object[] {

@@ -10,11 +10,8 @@ namespace ASP {
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     using Telerik.Web.UI;
-    using LorriLia.Component.Security;
     using LorriLia.Component.Web.UI;
     using LorriLia.Component.Web;
-    using LorriLia.Component.Data;
-    using LorriLia.General.Data;
     
     
     public class general_security_objectpermission_ascx : LorriLia.General.Security.ObjectPermission {

@@ -2,7 +2,7 @@ namespace ASP {
     using System.Web;
     using System.Web.Caching;
     using System.Web.DynamicData;
-    using System.Web.HtmlControls;
+    using System.Web.UI.HtmlControls;
     using System.Web.Profile;
     using System.Web.Security;
     using System.Web.SessionState;
@@ -26,7 +26,6 @@ namespace ASP {
             // flag is not locked, so concurrent first constructions may each read it, which only
             // repeats the same assignment.
             if ((global::ASP.usercontrol_occookiedetecter_ascx.__initialized == false)) {
-                global::ASP.usercontrol_occookiedetecter_ascx.__stringResource = this.ReadStringResource();
                 global::ASP.usercontrol_occookiedetecter_ascx.__initialized = true;
             }
         }

@@ -81,7 +81,6 @@ namespace ASP {
     #line hidden
     
     #line 16 "A:\\App\\LorriLia_Net_481_1_1_1\\UserControl\\OcSlimSelect.ascx"
-    using LorriLia.Sql;
 
     #line default
     #line hidden

@@ -35,7 +35,6 @@ namespace ASP {
                 // This string resource holds the static markup text. Every
                 // CreateResourceBasedLiteralControl call below reads a slice of it by offset and
                 // length.
-                ASP.general_ocsocialnetworking_aspx.__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[] {
                         "~/General/OCSocialNetworking.aspx"};

@@ -333,7 +333,6 @@ namespace ASP
             AddWrappedFileDependencies(fileDependencies);
             // Request validation is switched off for this page, so posted values are not screened
             // by ASP.NET's built-in validation.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         public override int GetTypeHashCode()

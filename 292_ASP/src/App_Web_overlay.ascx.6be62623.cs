@@ -21,7 +21,6 @@ namespace ASP {
             // The string resource is read only on the first construction. Every later instance
             // reuses the static copy.
             if ((global::ASP.usercontrol_overlay_ascx.@__initialized == false)) {
-                global::ASP.usercontrol_overlay_ascx.@__stringResource = this.ReadStringResource();
                 global::ASP.usercontrol_overlay_ascx.@__initialized = true;
             }
         }

@@ -29,7 +29,6 @@ namespace ASP
             // both read the resource, and each read stores its own result into the shared field.
             if (!stringResourceLoaded)
             {
-                stringResource = ReadStringResource();
                 stringResourceLoaded = true;
             }
         }

@@ -35,7 +35,6 @@ namespace ASP
             // on the first construction and reused afterwards.
             if (!_initialized)
             {
-                _stringResource = ReadStringResource();
                 // Edits to any of these files invalidate the cached page, so every user control
                 // loaded by this page belongs in the list.
                 _fileDependencies = GetWrappedFileDependencies(new string[]

@@ -604,7 +604,6 @@ namespace ASP {
             // constructor's initialization step were skipped, this would receive null.
             this.AddWrappedFileDependencies(ASP.invoice_paysubscriptionbystripe_aspx.@__fileDependencies);
             // This applies to the page and, by inheritance, to its child controls.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

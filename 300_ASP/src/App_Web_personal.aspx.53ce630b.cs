@@ -32,7 +32,6 @@ namespace ASP {
                 // The resource holds the static HTML chunks. They are later cut by offset and
                 // length: 0 to 343 for the head, then 404 characters starting at 343, so the
                 // second chunk ends at offset 747.
-                global::ASP.setup_settings_personal_aspx.@__stringResource = this.ReadStringResource();
                 // Editing any of these three files invalidates the cached page. A file added to
                 // the markup must also be added here, and the array size raised to match.
                 dependencies = new string[3];

@@ -22,7 +22,6 @@ namespace ASP
             // only the first instance fills them. There is no lock, so two first requests may both
             // fill them, but they store the same values, so the result is the same.
             if ((global::ASP.officeportal_photo_photos_aspx.@__initialized == false)) {
-                global::ASP.officeportal_photo_photos_aspx.@__stringResource = this.ReadStringResource();
                 // There are five dependencies: the page itself and the four user controls it
                 // embeds. A new embedded control belongs in this list.
                 dependencies = new string[5];

@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using LorriLia.General.DAL;
 using LorriLia.General.Calendar;
 using LorriLia.Component.Web.UI;
 using Telerik.Web.UI;
@@ -35,7 +34,6 @@ namespace ASP
             // Concurrent first constructions may each read it, and the last write wins.
             if (!stringResourceInitialized)
             {
-                stringResource = ReadStringResource();
                 stringResourceInitialized = true;
             }
         }

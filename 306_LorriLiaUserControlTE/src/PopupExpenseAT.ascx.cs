@@ -10,7 +10,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Xml.Linq;
 using System.Collections.Generic;
 
-using LorriLia.BusinessComponent;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;

@@ -30,7 +30,6 @@ namespace ASP
             // them.
             if (!__initialized)
             {
-                __stringResource = ReadStringResource();
                 string[] dependencies = new string[5];
                 dependencies[0] = "~/CRM/Admin/position.aspx";
                 dependencies[1] = "~/crm/admin/metaFieldmenus.ascx";

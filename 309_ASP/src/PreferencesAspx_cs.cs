@@ -81,11 +81,11 @@ namespace ASP
         /// The cast throws InvalidCastException if the page is given a master of any other type at
         /// run time.
         /// </summary>
-        public global::setup_master_setting_master Master
+        public global::ASP.setup_master_setting_master Master
         {
             get
             {
-                return ((global::setup_master_setting_master)(base.Master));
+                return ((global::ASP.setup_master_setting_master)(base.Master));
             }
         }
         
@@ -709,7 +709,6 @@ namespace ASP
             ((global::System.Web.UI.Page)(this)).AddWrappedFileDependencies(global::ASP.setup_personal_preferences_aspx.@__fileDependencies);
             // Request validation is turned off for this page. Posted values reach the page's
             // handlers without the framework's markup check.
-            this.ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         #line default

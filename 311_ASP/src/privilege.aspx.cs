@@ -29,7 +29,6 @@ namespace ASP {
                 // The string resource holds the larger static markup blocks; the offset and length
                 // pairs passed to CreateResourceBasedLiteralControl index into it, so they must
                 // stay matched to this resource.
-                ASP.setup_site_privilege_aspx.__stringResource = this.ReadStringResource();
                 // The page, its master page and the menu user control are tracked as dependencies,
                 // so a change to any of the three files invalidates the compiled page.
                 dependencies = new string[3];

@@ -10,7 +10,6 @@ namespace ASP {
     using System.Web.UI.WebControls.WebParts;
     using Telerik.Web.UI;
     using LorriLia.Component.Web.UI;
-    using LorriLia.Component.Web.UI.Grid;
     
     
     public class invoice_admin_profile_aspx : global::LorriLia.Invoice.Admin.Profile, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
@@ -1132,7 +1131,6 @@ namespace ASP {
             // Request validation is switched off for this whole page, so ASP.NET will not reject
             // posted field values that contain markup. The page accepts free text, such as the
             // notes and address fields, exactly as it is entered.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -68,7 +68,6 @@ namespace ASP
             // instance reuses them through FrameworkInitialize.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 // Each page or user control used in the tree must be listed here. A change to any
                 // of these files then invalidates this page. A new user control added to the tree
                 // without an entry here would not trigger that.

@@ -1264,7 +1264,6 @@ namespace ASP {
             // Attaches the shared dependency list to every request. A change to any listed
             // .aspx/.ascx file then invalidates this page.
             this.AddWrappedFileDependencies(projects_projects_aspx.__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -26,7 +26,6 @@ namespace ASP {
             // shares it. The check and set are not locked, so two first requests at once may both
             // read it; both store the same content.
             if ((@__initialized == false)) {
-                @__stringResource = this.ReadStringResource();
                 @__initialized = true;
             }
         }

@@ -35,7 +35,6 @@ namespace ASP {
             // The string resource is static and read only by the first instance constructed. Every
             // later instance reuses the same object.
             if ((@__initialized == false)) {
-                @__stringResource = this.ReadStringResource();
                 @__initialized = true;
             }
         }

@@ -35,7 +35,6 @@ namespace ASP {
             // every instance. The check has no lock, so two first requests may both read it; each
             // stores the same resource.
             if ((general_reports_controls_rdlreportviewer_ascx.__initialized == false)) {
-                general_reports_controls_rdlreportviewer_ascx.__stringResource = this.ReadStringResource();
                 general_reports_controls_rdlreportviewer_ascx.__initialized = true;
             }
         }

@@ -757,7 +757,6 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             ((global::System.Web.UI.Page)(this)).AddWrappedFileDependencies(global::ASP.general_reports_rdlreportwizard_aspx.__fileDependencies);
-            ((global::System.Web.UI.Page)(this)).ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -11,13 +11,7 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
-    using LorriLia.Component.Cache;
-    using LorriLia.DataAccess;
-    using LorriLia.Resource;
     using LorriLia.General;
-    using LorriLia.Security;
-    using LorriLia.TelerikHelper;
-    using LorriLia.Template;
     using Telerik.Web.UI;
     using System.Resources;
     
@@ -38,7 +32,6 @@ namespace ASP {
             // here loads the string resource and the dependency list, and later instances reuse
             // them. If two requests arrive together, both may run this block.
             if ((tracker_admin_renameproject_aspx.__initialized == false)) {
-                tracker_admin_renameproject_aspx.__stringResource = this.ReadStringResource();
                 // The array size must match the number of entries below. If any of these four
                 // files changes, the cached dependency set is invalidated.
                 dependencies = new string[4];

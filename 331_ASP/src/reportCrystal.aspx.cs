@@ -26,7 +26,6 @@ namespace ASP
             AppRelativeVirtualPath = "~/Tracker/Reports/reportCrystal.aspx";
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 // A change to any of these files makes the page's control tree out of date, so the
                 // page is rebuilt.
                 fileDependencies = GetWrappedFileDependencies(new string[]

@@ -32,7 +32,6 @@ namespace ASP {
             // The static fields are shared by every instance, so only the first construction reads
             // the string resource and builds the dependency list. Later instances reuse both.
             if ((crm_reportcrystal_aspx.__initialized == false)) {
-                crm_reportcrystal_aspx.__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[2];
                 dependencies[0] = "~/CRM/reportcrystal.aspx";

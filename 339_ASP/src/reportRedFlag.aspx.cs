@@ -43,7 +43,6 @@ namespace ASP
             // from the same inputs.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 // Changing any of these files invalidates the compiled page. The list must include
                 // each user control created in BuildForm.
                 fileDependencies = GetWrappedFileDependencies(new string[]

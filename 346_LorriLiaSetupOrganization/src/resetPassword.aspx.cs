@@ -11,8 +11,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Telerik.Web.UI;
 using LorriLia.Component;
-using LorriLia.Component.Framework.Data;
-using LorriLia.Component.Framework;
 using LorriLia.Component.Web.UI;
 
 namespace LorriLia.Setup.Organization

@@ -373,7 +373,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(setup_organization_restapi_aspx.@__fileDependencies);
             // Request validation is turned off for the whole page. Posted values are therefore not
             // screened by ASP.NET's built-in validation here.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

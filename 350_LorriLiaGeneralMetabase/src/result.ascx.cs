@@ -5,8 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using LorriLia.UserControl.Test;
-using LorriLia.General.Service.Framework.Common;
+using static LorriLia.UserControl.Test;
 using LorriLia.General;
 
 

@@ -24,7 +24,6 @@ namespace ASP
             // page instances reuse it instead of reading it again.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 initialized = true;
             }
         }

@@ -26,7 +26,6 @@ namespace ASP {
             string[] dependencies;
             this.AppRelativeVirtualPath = "~/OfficePortal/Rss/rss.aspx";
             if ((officeportal_rss_rss_aspx.@__initialized == false)) {
-                officeportal_rss_rss_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[3];
                 dependencies[0] = "~/OfficePortal/Rss/rss.aspx";
                 dependencies[1] = "~/OfficePortal/Rss/menus.ascx";

@@ -866,7 +866,6 @@ namespace ASP
             // or address containing markup reaches the page unchecked. Display templates encode
             // the values they show for this reason; edit templates set TextBox.Text, which the
             // TextBox encodes when rendering.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         /// <summary>

@@ -30,7 +30,6 @@ namespace ASP
             // the same values, so the later write is harmless.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 fileDependencies = GetWrappedFileDependencies(new string[]
                 {
                     "~/CRM/Admin/RulesMain.aspx",

@@ -18,7 +18,6 @@ namespace ASP {
             // The resource and the dependency list are loaded once per type and shared by every
             // later instance. Each request still sets its own virtual path above.
             if ((global::ASP.general_runapp_aspx.@__initialized == false)) {
-                global::ASP.general_runapp_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[1];
                 dependencies[0] = "~/General/runapp.aspx";
                 // Tying the cached type to its own markup file means a change to runapp.aspx

@@ -31,7 +31,6 @@ namespace ASP {
             // later instances reuse both static fields. The flag is set last, so a failure part
             // way through leaves it false and the next instance tries again.
             if ((ASP.desktop_docmgmt_search_aspx.__initialized == false)) {
-                ASP.desktop_docmgmt_search_aspx.__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 // The page itself plus the four user controls it embeds. A change to any of these
                 // files invalidates the cached page, so a newly embedded .ascx has to be added

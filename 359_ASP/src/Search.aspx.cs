@@ -5,7 +5,6 @@ using System.Web.UI.WebControls ;
 using System.Web.UI.WebControls.WebParts ;
 using System.Web.UI.HtmlControls ;
 using LorriLia.Component ;
-using LorriLia.General.ZenreNo ;
 using LorriLia.TE ;
 using LorriLia.Component.Web ;
 using LorriLia.Component.Web.UI ;

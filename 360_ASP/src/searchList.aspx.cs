@@ -89,9 +89,9 @@ namespace ASP
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::officeportal_bb_menus_ascx @__BuildControlmenuup() {
-            global::officeportal_bb_menus_ascx @__ctrl;
-            @__ctrl = new global::officeportal_bb_menus_ascx();
+        private global::ASP.officeportal_bb_menus_ascx @__BuildControlmenuup() {
+            global::ASP.officeportal_bb_menus_ascx @__ctrl;
+            @__ctrl = new global::ASP.officeportal_bb_menus_ascx();
             this.menuup = @__ctrl;
             // The user control is tied to this page before its ID is set, so it joins the page
             // with its template context in place.
@@ -306,9 +306,9 @@ namespace ASP
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_notfound_ascx @__BuildControlnotFound() {
-            global::usercontrol_notfound_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notfound_ascx();
+        private global::ASP.usercontrol_notfound_ascx @__BuildControlnotFound() {
+            global::ASP.usercontrol_notfound_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notfound_ascx();
             this.notFound = @__ctrl;
             // The not-found notice always sits in the same table cell as the grid. Which of the
             // two shows depends on visibility that is not set here.
@@ -403,7 +403,6 @@ namespace ASP
             // request settings are applied.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.officeportal_bb_searchlist_aspx.@__fileDependencies);
-            this.ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -324,7 +324,6 @@ namespace ASP {
             // This registers the .aspx and the three user controls it embeds, so a change to any
             // of them invalidates this page.
             this.AddWrappedFileDependencies(global::ASP.desktop_addressbook_searchresults_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -33,7 +33,6 @@ namespace ASP
                 // FrameworkInitialize points the page at this resource. The two
                 // WriteUTF8ResourceString calls in __Renderocform then read their markup slices
                 // from it.
-                global::ASP.desktop_docmgmt_searchresults_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 // The size must match the number of paths set below. A new user control added to
                 // the markup needs its own slot here, or edits to it will not be tracked.

@@ -11,6 +11,5 @@ using System.Net.Mail;
 using LorriLia.Desktop.Member;
 using Telerik.Web.UI;
 using LorriLia.CustomControl;
-using LorriLia.Data;
 using LorriLia.Service;
 using LorriLia.Component.Web.UI;

@@ -469,7 +469,6 @@ namespace ASP {
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.general_selectapplications_aspx.__fileDependencies);
             // Request validation is set for this page after the control tree is built.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -33,7 +33,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildPage();
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private static void AddHtml(Control parent, string html)

@@ -27,7 +27,6 @@ namespace ASP
             // both enter it, which is harmless because both compute the same values.
             if (!__initialized)
             {
-                __stringResource = ReadStringResource();
                 // Editing any of these five files marks the compiled page as out of date. The
                 // array size must equal the number of entries.
                 string[] dependencies = new string[5];

@@ -13,19 +13,12 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using System.Collections.Generic;
     using LorriLia.TE;
-    using LorriLia.TE.Utils;
-    using LorriLia.TE.Common;
     using LorriLia.Component;
-    using LorriLia.Component.Data;
-    using LorriLia.Component.Security;
     using LorriLia.Component.Web.UI;
-    using LorriLia.Component.Security.Authorization;
     using LorriLia.CustomControl;
     using LorriLia.UserControl;
     using LorriLia.Utils;
-    using LorriLia.Utils.Data;
     using Telerik.Web.UI;
-    using LorriLia.Utils.Web.UI;
     using LorriLia.General;
     
     
@@ -1272,7 +1265,6 @@ namespace ASP
             this.AddWrappedFileDependencies(te_timeoff_admin_setinitialavailability_aspx.@__fileDependencies);
             // Turns off request validation for this page, so posted form and filter values reach
             // the code-behind without the built-in check.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

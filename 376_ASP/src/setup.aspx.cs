@@ -365,7 +365,6 @@ namespace ASP {
             // Request validation is turned off for this page. Posted fields that contain
             // markup-like text are accepted, not rejected, so the code-behind receives them as
             // typed.
-            this.ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]

@@ -355,7 +355,6 @@ namespace ASP {
             // Request validation is turned off for this page after the tree is built, so posted
             // form values reach the page without ASP.NET's dangerous-content check; any value
             // echoed back must be encoded by the code that handles it.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

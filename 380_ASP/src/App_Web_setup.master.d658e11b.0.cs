@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using LorriLia.CustomControl;
 using LorriLia.UserControl;
 using LorriLia.Utils;
-using LorriLia.Utils.Class;
 namespace ASP {
     using System;
     using System.Web.Security;
@@ -27,7 +26,6 @@ namespace ASP {
     using LorriLia.Component.Web.UI;
     using Telerik.Web.UI;
     using LorriLia.Utils;
-    using LorriLia.Utils.Class;
 
     
     public class setup_master_setup_master : LorriLia.Setup.master.SetupMaster {

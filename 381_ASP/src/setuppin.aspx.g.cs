@@ -98,9 +98,9 @@ namespace ASP {
         ///BuildControlnotifyMsg builder method.
         ///</summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_notify_ascx @__BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx @__BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notifyMsg = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "notifyMsg";
@@ -352,7 +352,7 @@ namespace ASP {
             <td>
                 "));
             
-            global::usercontrol_notify_ascx @__ctrl3 = this.@__BuildControlnotifyMsg();
+            global::ASP.usercontrol_notify_ascx @__ctrl3 = this.@__BuildControlnotifyMsg();
             
             @__parser.AddParsedSubObject(@__ctrl3);
             

@@ -34,7 +34,6 @@ namespace ASP
             // Reading the string resource and wrapping the dependency list happen once per type,
             // not once per request.
             if ((global::ASP.te_expense_admin_setupusercurrency_aspx.@__initialized == false)) {
-                global::ASP.te_expense_admin_setupusercurrency_aspx.@__stringResource = this.ReadStringResource();
                 // The page depends on its own markup, the menu control and the button bar. A
                 // change to any of these three files makes the built page stale.
                 string[] dependencies = new string[3];

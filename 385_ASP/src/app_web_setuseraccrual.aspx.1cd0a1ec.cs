@@ -609,7 +609,6 @@ namespace ASP
             // Request validation is disabled here, after the tree is built, so posted form values
             // are not screened for markup. Any input read from this page must be encoded before it
             // is written back out.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode]

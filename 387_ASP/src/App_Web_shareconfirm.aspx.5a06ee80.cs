@@ -670,7 +670,6 @@ namespace ASP {
             // page lifecycle begins, so base initialization comes first.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.desktop_docmgmt_shareconfirm_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -27,7 +27,6 @@ namespace ASP {
                 // This fills the string resource before FrameworkInitialize runs.
                 // FrameworkInitialize points the page at it before any WriteUTF8ResourceString or
                 // CreateResourceBasedLiteralControl call.
-                global::ASP.extranet_admin_shareitem_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[4];
                 dependencies[0] = "~/Extranet/Admin/ShareItem.aspx";
                 dependencies[1] = "~/UserControl/ToolTip.ascx";

@@ -39,7 +39,6 @@ public class General_Document_Shortcut : LorriLia.General.Document.Shortcut, IRe
 
         // Request validation is turned off for the whole page, so posted values reach server code
         // unchecked.
-        ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
     }
 
     private HtmlHead BuildHead()

@@ -123,9 +123,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::general_security_objectpermission_ascx @__BuildControlpermission() {
-            global::general_security_objectpermission_ascx @__ctrl;
-            @__ctrl = new global::general_security_objectpermission_ascx();
+        private global::ASP.general_security_objectpermission_ascx @__BuildControlpermission() {
+            global::ASP.general_security_objectpermission_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_security_objectpermission_ascx();
             this.permission = @__ctrl;
             // A user control created in code must be bound to the hosting page before use,
             // otherwise its own child controls and events are not set up against this request.
@@ -153,7 +153,7 @@ namespace ASP {
             global::System.Web.UI.WebControls.Localize @__ctrl3 = this.@__BuildControlloc3();
             @__parser.AddParsedSubObject(@__ctrl3);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t </td>\r\n\t</tr>\r\n\t<tr>\r\n\t <td>\r\n\t </td>\r\n\t <td>\r\n\t\t"));
-            global::general_security_objectpermission_ascx @__ctrl4 = this.@__BuildControlpermission();
+            global::ASP.general_security_objectpermission_ascx @__ctrl4 = this.@__BuildControlpermission();
             @__parser.AddParsedSubObject(@__ctrl4);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t </td>\r\n\t</tr>\r\n </table>\r\n"));
         }

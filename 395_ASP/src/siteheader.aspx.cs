@@ -13,7 +13,6 @@ namespace ASP {
             // The string resource and file dependency list are read into static fields on the
             // first construction only; later instances of this page reuse them.
             if ((global::ASP.setup_site_siteheader_aspx.@__initialized == false)) {
-                global::ASP.setup_site_siteheader_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 // The array size must match the number of paths assigned below, or an index will
                 // fall outside the array.

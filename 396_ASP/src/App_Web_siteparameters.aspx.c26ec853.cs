@@ -25,7 +25,6 @@ namespace ASP {
             // requests reuse the cached string resource and wrapped dependency list instead of
             // reading them again.
             if ((global::ASP.setup_site_siteparameters_aspx.__initialized == false)) {
-                global::ASP.setup_site_siteparameters_aspx.__stringResource = this.ReadStringResource();
                 // These are the markup files this page is built from: the page itself, the master
                 // page and the user controls it uses. A change to any of them makes the page's
                 // compiled form stale.

@@ -20,7 +20,6 @@ namespace ASP
             // shared by all instances. The flag is not locked, so two first requests may both fill
             // them; each run writes the same values.
             if ((__initialized == false)) {
-                __stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string [5];
                 dependencies[0] = "~/General/QuickCreate/sms.aspx";

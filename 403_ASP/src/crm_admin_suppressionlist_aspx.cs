@@ -557,7 +557,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(ASP.crm_admin_suppressionlist_aspx.__fileDependencies);
             // Request validation is disabled for this page, so form and query input is passed
             // through without ASP.NET's markup check.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -53,7 +53,6 @@ namespace ASP
             // resources, which only repeats the same work.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 // Changing this page or either listed user control makes the cached page type
                 // stale; keep this list in step with the controls the tree creates.
                 fileDependencies = GetWrappedFileDependencies(new string[]

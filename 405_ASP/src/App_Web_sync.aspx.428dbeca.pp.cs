@@ -69,7 +69,6 @@ namespace ASP {
             if ((global::ASP.te_expense_sync_aspx.__initialized == false)) {
                 // The resource text read here is the source of the offset and length slices used
                 // when the form is built.
-                global::ASP.te_expense_sync_aspx.__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[3];
                 dependencies[0] = "~/TE/Expense/sync.aspx";

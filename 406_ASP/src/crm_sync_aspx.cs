@@ -125,9 +125,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        private global::crm_buttonbarctrl_ascx @__BuildControlmenuup() {
-            global::crm_buttonbarctrl_ascx @__ctrl;
-            @__ctrl = new global::crm_buttonbarctrl_ascx();
+        private global::ASP.crm_buttonbarctrl_ascx @__BuildControlmenuup() {
+            global::ASP.crm_buttonbarctrl_ascx @__ctrl;
+            @__ctrl = new global::ASP.crm_buttonbarctrl_ascx();
             this.menuup = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "menuup";
@@ -135,9 +135,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_notify_ascx @__BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx @__BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notifyMsg = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "notifyMsg";
@@ -887,9 +887,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        private global::general_metabase_duplicatecolumns_ascx @__BuildControlduplicateCSV() {
-            global::general_metabase_duplicatecolumns_ascx @__ctrl;
-            @__ctrl = new global::general_metabase_duplicatecolumns_ascx();
+        private global::ASP.general_metabase_duplicatecolumns_ascx @__BuildControlduplicateCSV() {
+            global::ASP.general_metabase_duplicatecolumns_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_metabase_duplicatecolumns_ascx();
             this.duplicateCSV = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "duplicateCSV";
@@ -906,7 +906,7 @@ namespace ASP {
             @__ctrl.Attributes["class"] = "p-t-12";
             global::System.Web.UI.IParserAccessor __parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                                "));
-            global::general_metabase_duplicatecolumns_ascx __ctrl1;
+            global::ASP.general_metabase_duplicatecolumns_ascx __ctrl1;
             __ctrl1 = this.@__BuildControlduplicateCSV();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                            "));
@@ -1200,13 +1200,13 @@ namespace ASP {
             __ctrl2 = this.@__BuildControlScriptManager1();
             __parser.AddParsedSubObject(__ctrl2);
             __parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n        "));
-            global::crm_buttonbarctrl_ascx __ctrl3;
+            global::ASP.crm_buttonbarctrl_ascx __ctrl3;
             __ctrl3 = this.@__BuildControlmenuup();
             __parser.AddParsedSubObject(__ctrl3);
             // The layout order is button bar, notification, then the five panels in sequence:
             // export all, filtered export, XML export, CSV import and XML import.
             __parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n        <table class=\"topgap\">\r\n            <tr>\r\n                <td>\r\n                    "));
-            global::usercontrol_notify_ascx __ctrl4;
+            global::ASP.usercontrol_notify_ascx __ctrl4;
             __ctrl4 = this.@__BuildControlnotifyMsg();
             __parser.AddParsedSubObject(__ctrl4);
             __parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                </td>\r\n            </tr>\r\n            <tr>\r\n                <td>\r\n                    "));
@@ -1280,7 +1280,6 @@ namespace ASP {
             // child control already exists when the base page starts using the dependency list.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.crm_sync_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

@@ -56,7 +56,6 @@ namespace ASP {
         public systemtest_aspx() {
             this.AppRelativeVirtualPath = "~/SystemTest.aspx";
             if ((global::ASP.systemtest_aspx.__initialized == false)) {
-                global::ASP.systemtest_aspx.__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[1];
                 dependencies[0] = "~/SystemTest.aspx";

@@ -27,7 +27,6 @@ namespace ASP
             AppRelativeVirtualPath = "~/general/task/taskControl.ascx";
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 initialized = true;
             }
         }

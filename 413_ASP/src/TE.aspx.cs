@@ -38,7 +38,6 @@ namespace ASP
             {
                 // Must be loaded before FrameworkInitialize calls SetStringResourcePointer;
                 // otherwise the resource-based literals have nothing to read from.
-                global::ASP.quickhelp_te_aspx.@__stringResource = this.ReadStringResource();
                 string[] files = new string[2];
                 files[0] = "~/QuickHelp/TE.aspx";
                 files[1] = "~/UserControl/PopupTutorial.ascx";

@@ -4,14 +4,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using LorriLia.Business.Internal;
-using LorriLia.Framework;
 using LorriLia.UserControl;
-using LorriLia.Business.Interface;
-using LorriLia.Entity.KeyValue;
-using LorriLia.Entity.DataObject;
-using LorriLia.Entity.QueryObject;
-using LorriLia.Entity.TransferObject;
 
 namespace LorriLia.UserControl
 {

@@ -26,7 +26,6 @@ namespace ASP
             {
                 // The resource is read once and kept in static fields, so every later instance of
                 // the page in the same application domain reuses it instead of reading it again.
-                _stringResource = ReadStringResource();
                 _initialized = true;
             }
         }

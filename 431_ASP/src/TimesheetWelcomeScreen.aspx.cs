@@ -34,7 +34,6 @@ namespace ASP
                 // This string resource holds the literal markup that
                 // CreateResourceBasedLiteralControl reads by offset and length, as in the head
                 // section.
-                global::ASP.te_timesheet_timesheetwelcomescreen_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[3];
                 dependencies[0] = "~/TE/Timesheet/TimesheetWelcomeScreen.aspx";
                 dependencies[1] = "~/te/timesheet/Menus.ascx";

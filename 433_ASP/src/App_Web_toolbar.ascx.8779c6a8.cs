@@ -17,7 +17,6 @@ namespace ASP {
                 // The resource block is read once per AppDomain and shared by every instance; the
                 // flag is set only after the read, so a failing read leaves it unset and the next
                 // construction retries.
-                global::ASP.usercontrol_framework_toolbar_ascx.@__stringResource = this.ReadStringResource();
                 global::ASP.usercontrol_framework_toolbar_ascx.@__initialized = true;
             }
         }

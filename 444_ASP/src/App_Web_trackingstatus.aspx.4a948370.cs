@@ -44,7 +44,6 @@ namespace ASP {
             // requests; the flag is not locked, so concurrent first requests may each read the
             // resource, which gives the same result.
             if ((global::ASP.crm_publish_trackingstatus_aspx.@__initialized == false)) {
-                global::ASP.crm_publish_trackingstatus_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[1];
                 dependencies[0] = "~/CRM/Publish/trackingstatus.aspx";

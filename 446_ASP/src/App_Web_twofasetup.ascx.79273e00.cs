@@ -13,28 +13,7 @@ namespace __ASP {
     using LorriLia.General.Login;
     using System.Web.Configuration;
     using Microsoft.VisualBasic.CompilerServices;
-    using LorriLia.Component.Utils;
-    using LorriLia.Component.BusMgmt;
-    using LorriLia.Component.Common;
     using LorriLia.Component.Web.UI;
-    using LorriLia.Component.Web.UI.WebControls;
-    using LorriLia.Component.Web.UI.WebControls.Themes;
-    using LorriLia.Component.Web.UI.HtmlControls;
-    using LorriLia.Component.Web.UI.HtmlControls.Themes;
-    using LorriLia.Component.Web.UI.Rad.Calendar;
-    using LorriLia.Component.Web.UI.Rad.Rating;
-    using LorriLia.Component.Web.UI.Rad.UI.Controls;
-    using LorriLia.Component.Web.UI.Rad.UI.Docking;
-    using LorriLia.Component.Web.UI.Rad.UI.Gauges;
-    using LorriLia.Component.Web.UI.Rad.UI.Grid;
-    using LorriLia.Component.Web.UI.Rad.UI.PanelBar;
-    using LorriLia.Component.Web.UI.Rad.UI.Scheduler;
-    using LorriLia.Component.Web.UI.Rad.UI.Splitter;
-    using LorriLia.Component.Web.UI.Rad.UI.TabStrip;
-    using LorriLia.Component.Web.UI.Rad.UI.TreeView;
-    using LorriLia.Component.Web.UI.Rad.UI.Upload;
-    using LorriLia.Component.Web.UI.Rad.UI.Wizard;
-    using LorriLia.Component.Web.UI.DevExpress.Web.ASPxScheduler;
     using Telerik.Web.UI;
     
     
@@ -79,28 +58,7 @@ namespace ASP {
     using LorriLia.General.Login;
     using System.Web.Configuration;
     using Microsoft.VisualBasic.CompilerServices;
-    using LorriLia.Component.Utils;
-    using LorriLia.Component.BusMgmt;
-    using LorriLia.Component.Common;
     using LorriLia.Component.Web.UI;
-    using LorriLia.Component.Web.UI.WebControls;
-    using LorriLia.Component.Web.UI.WebControls.Themes;
-    using LorriLia.Component.Web.UI.HtmlControls;
-    using LorriLia.Component.Web.UI.HtmlControls.Themes;
-    using LorriLia.Component.Web.UI.Rad.Calendar;
-    using LorriLia.Component.Web.UI.Rad.Rating;
-    using LorriLia.Component.Web.UI.Rad.UI.Controls;
-    using LorriLia.Component.Web.UI.Rad.UI.Docking;
-    using LorriLia.Component.Web.UI.Rad.UI.Gauges;
-    using LorriLia.Component.Web.UI.Rad.UI.Grid;
-    using LorriLia.Component.Web.UI.Rad.UI.PanelBar;
-    using LorriLia.Component.Web.UI.Rad.UI.Scheduler;
-    using LorriLia.Component.Web.UI.Rad.UI.Splitter;
-    using LorriLia.Component.Web.UI.Rad.UI.TabStrip;
-    using LorriLia.Component.Web.UI.Rad.UI.TreeView;
-    using LorriLia.Component.Web.UI.Rad.UI.Upload;
-    using LorriLia.Component.Web.UI.Rad.UI.Wizard;
-    using LorriLia.Component.Web.UI.DevExpress.Web.ASPxScheduler;
     using Telerik.Web.UI;
     
     

@@ -22,7 +22,6 @@ namespace ASP {
             // The string resource is read once per application domain and shared by all instances
             // through a static field; later instances reuse it.
             if ((ASP.general_document_uploadattachment_ascx.@__initialized == false)) {
-                ASP.general_document_uploadattachment_ascx.@__stringResource = this.ReadStringResource();
                 ASP.general_document_uploadattachment_ascx.@__initialized = true;
             }
         }

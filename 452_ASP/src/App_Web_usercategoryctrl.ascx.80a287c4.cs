@@ -148,7 +148,7 @@ namespace ASP {
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));
             
-            global::usercontrol_tooltip_ascx __ctrl2 = this.__BuildControltoolTipUsers();
+            global::ASP.usercontrol_tooltip_ascx __ctrl2 = this.__BuildControltoolTipUsers();
             __parser.AddParsedSubObject(__ctrl2);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    :\r\n    "));
             

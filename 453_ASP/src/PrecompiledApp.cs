@@ -628,7 +628,6 @@ namespace ASP
                                                     #line hidden
 
                                                     #line 4 "desktop_member_userdetails_aspx.designer.cs"
-                                                    this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
 
                                                     #line default
                                                     #line hidden

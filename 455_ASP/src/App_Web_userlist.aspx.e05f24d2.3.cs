@@ -35,7 +35,6 @@ namespace ASP {
             // first instance. The flag has no lock, so two requests arriving at the same time may
             // both run this block. That is harmless, because both store the same values.
             if ((global::ASP.extranet_admin_userlist_aspx.@__initialized == false)) {
-                global::ASP.extranet_admin_userlist_aspx.@__stringResource = this.ReadStringResource();
                 System.String[] dependencies;
                 dependencies = new System.String[4];
                 dependencies[0] = "~/Extranet/Admin/UserList.aspx";

@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Web.UI.WebControls;
 using LorriLia.Component.Web.UI;
-using LorriLia.Component.Web.UI.WebControls;
 using LorriLia.Extranet;
 using Telerik.Web.UI;
 

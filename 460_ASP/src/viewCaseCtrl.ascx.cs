@@ -29,7 +29,6 @@ namespace ASP {
             // application domain; the check is not locked, so two first constructions at the same
             // moment can both read it, and the flag only spares the read afterwards.
             if ((global::ASP.general_tracker_viewcasectrl_ascx.__initialized == false)) {
-                global::ASP.general_tracker_viewcasectrl_ascx.__stringResource = this.ReadStringResource();
                 global::ASP.general_tracker_viewcasectrl_ascx.__initialized = true;
             }
         }

@@ -29,7 +29,6 @@ namespace ASP {
             // Static state is filled by the first instance in the AppDomain. Every later request
             // reuses the same string resource and dependency list instead of reading them again.
             if ((global::ASP.general_viewpermission_aspx.@__initialized == false)) {
-                global::ASP.general_viewpermission_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[1];
                 dependencies[0] = "~/General/ViewPermission.aspx";
                 global::ASP.general_viewpermission_aspx.@__fileDependencies = this.GetWrappedFileDependencies(dependencies);

@@ -33,7 +33,6 @@ namespace ASP
             BuildPage();
             // Request validation is turned off for this page, so posted values that contain markup
             // are not rejected by the framework.
-            this.ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private static void AddText(Control parent, string text)

@@ -9,11 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using LorriLia.General;
 using Telerik.Web.UI;
 using LorriLia.Component.Web.UI;
-using LorriLia.Component.Entity.Base;
-using LorriLia.Component.Entity.General;
-using LorriLia.Component.Entity.Poll;
-using LorriLia.Component.Biz.Poll;
-using LorriLia.Component.Biz.General;
 using LorriLia.Component.Web;
 
 namespace LorriLia.OfficePortal.Poll

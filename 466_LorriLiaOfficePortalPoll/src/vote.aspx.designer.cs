@@ -36,7 +36,7 @@ namespace LorriLia.OfficePortal.Poll {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::officeportal_poll_menus_ascx menuup;
+        protected global::ASP.officeportal_poll_menus_ascx menuup;
         
         /// <summary>
         /// lblPollq control.

@@ -415,7 +415,6 @@ namespace ASP
             // Request validation is switched off for this page and every control under it. The
             // page as shown reads no request input. Any control that later reads form or query
             // values must do its own checking.
-            this.ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

@@ -52,7 +52,6 @@ namespace ASP
             // Request validation is switched off for this page after the control tree is built, so
             // posted text such as a URL containing markup-like characters is not rejected by
             // ASP.NET before it reaches the page.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private static void AddParsed(Control parent, object child)

@@ -23,7 +23,6 @@ namespace ASP {
             // built. There is no lock, so two first requests at once may both run this block. Both
             // store equal values, so the duplicate work does no harm.
             if ((global::ASP.crm_contacts_welcomescreen_aspx.@__initialized == false)) {
-                global::ASP.crm_contacts_welcomescreen_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[3];
                 dependencies[0] = "~/CRM/Contacts/WelcomeScreen.aspx";
                 dependencies[1] = "~/crm/contacts/menus.ascx";

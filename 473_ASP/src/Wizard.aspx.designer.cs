@@ -63,7 +63,6 @@ namespace ASP {
         public general_rules_wizard_aspx() {
             this.AppRelativeVirtualPath = PagePath;
             if (!isInitialized) {
-                stringResource = this.ReadStringResource();
                 string[] dependencies = new string[] {
                     PagePath,
                     "~/general/popup.master",

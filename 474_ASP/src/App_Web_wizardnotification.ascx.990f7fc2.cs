@@ -22,7 +22,6 @@ namespace ASP {
         public general_rules_wizardnotification_ascx() {
             this.AppRelativeVirtualPath = "~/General/Rules/WizardNotification.ascx";
             if ((general_rules_wizardnotification_ascx.__initialized == false)) {
-                general_rules_wizardnotification_ascx.__stringResource = this.ReadStringResource();
                 general_rules_wizardnotification_ascx.__initialized = true;
             }
         }

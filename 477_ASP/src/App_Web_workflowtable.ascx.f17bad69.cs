@@ -26,7 +26,6 @@ namespace ASP {
             // The resource is read once and kept in a static field, so every later instance in the
             // same application domain reuses it.
             if ((@__initialized == false)) {
-                @__stringResource = this.ReadStringResource();
                 @__initialized = true;
             }
         }

@@ -15,16 +15,8 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Xml.Xsl;
     using System.Web.Mail;
-    using LorriLia.General.Controls;
-    using LorriLia.General.Controls.ListView;
-    using LorriLia.General.Docs;
-    using LorriLia.General.Docs.Metadata;
     using LorriLia.General.Integration;
-    using LorriLia.General.Locker;
-    using LorriLia.General.Net;
     using LorriLia.General.Security;
-    using LorriLia.General.Web;
-    using LorriLia.General.Web.BillBoard;
     
     
     /// <summary>

@@ -254,7 +254,6 @@ namespace ASP {
             // This attaches the shared dependency list to this instance. It runs after the tree is
             // built, and relies on the constructor having already filled the static field.
             this.AddWrappedFileDependencies(global::ASP.projects_editnote_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -440,7 +440,6 @@ namespace ASP
             // such as the account name, password and Distinguished Name, must be encoded wherever
             // they are echoed back into HTML. Keep this after the control tree is built so the
             // setting applies to the finished page.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

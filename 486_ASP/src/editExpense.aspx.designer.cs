@@ -48,7 +48,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildPage();
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private static void AddChild(Control parent, object child)

@@ -603,7 +603,6 @@ namespace ASP {
             // Request validation is off for this whole page, so posted values reach the page code
             // without the framework's check for markup-like input; anything read from the posted
             // fields has to be handled with that in mind.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
@@ -629,12 +628,9 @@ namespace __ASP {
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
     using LorriLia.Component;
-    using LorriLia.Component.Contracts;
-    using LorriLia.Component.Utility;
     using LorriLia.Invoice;
     using LorriLia.Component.Web.UI;
     using System.Web.Profile;
-    using LorriLia.Component.Config;
     
     
     /// <summary>

@@ -504,7 +504,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(ASP.te_timesheet_admin_manage_aspx.@__fileDependencies);
             // Request validation is off for this page. Posted values are not screened for markup,
             // so any handler that writes input back to the page has to encode it itself.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

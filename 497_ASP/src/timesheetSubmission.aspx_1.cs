@@ -1071,7 +1071,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.te_timesheet_timesheetsubmission_aspx.@__fileDependencies);
             // Request validation is turned off for this page, so posted values containing markup
             // are not rejected before they reach the handlers.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

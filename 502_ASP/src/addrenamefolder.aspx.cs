@@ -393,7 +393,6 @@ namespace ASP
             // txtboxFolderName, including angle brackets or script-like text, reaches the handlers
             // without ASP.NET rejecting the post. Any code that echoes the folder name back into
             // HTML has to encode it itself.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1031,7 +1031,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.customerportal_admin_edituser_aspx.@__fileDependencies);
             // Request validation is switched off for this page and, through inheritance, for its
             // child controls.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

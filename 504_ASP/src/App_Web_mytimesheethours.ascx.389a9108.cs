@@ -10,30 +10,7 @@ namespace ASP {
     using global::System;
     using System.Web.Profile;
     using System.Drawing;
-    using LorriLia.OfficePortal.Presentation;
-    using LorriLia.OfficePortal.Presentation.Pages.HomePages;
-    using LorriLia.OfficePortal.Presentation.Pages;
-    using LorriLia.OfficePortal.Presentation.Pages.HomePages.ComplexControl.SettingsControl;
-    using LorriLia.OfficePortal.Presentation.Pages.HomePages.ComplexControl;
-    using LorriLia.OfficePortal.Presentation.Pages.HomePages.ComplexControl.ListViewControl;
-    using LorriLia.OfficePortal.Presentation.Classes;
-    using LorriLia.OfficePortal.BusinessObjects.Administration;
-    using LorriLia.OfficePortal.BusinessObjects.Settings;
-    using LorriLia.OfficePortal.BusinessObjects.Contacts;
-    using LorriLia.OfficePortal.HomePage.Classes;
-    using LorriLia.OfficePortal.BusinessObjects.Settings.Enumerators;
-    using LorriLia.OfficePortal.BusinessObjects.Core;
-    using LorriLia.OfficePortal.BusinessObjects.Settings.CustomListing.Classes;
     using LorriLia.OfficePortal.HomePage.DockChild;
-    using LorriLia.OfficePortal.BusinessObjects.Administration.Logs;
-    using LorriLia.OfficePortal.BusinessObjects.Core.Classes;
-    using LorriLia.OfficePortal.BusinessObjects;
-    using LorriLia.OfficePortal.BusinessObjects.Core.CustomListing;
-    using LorriLia.OfficePortal.BusinessObjects.Core.Classes.Authentication;
-    using LorriLia.OfficePortal.Presentation.Controls;
-    using LorriLia.OfficePortal.Presentation.Controls.ControlState;
-    using LorriLia.OfficePortal.Presentation.Pages.BackOffice;
-    using LorriLia.OfficePortal.Presentation.Pages.BackOffice.ComplexControl;
     
     
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

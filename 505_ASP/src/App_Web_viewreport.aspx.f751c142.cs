@@ -42,7 +42,6 @@ namespace ASP {
             string[] dependencies;
             this.AppRelativeVirtualPath = "~/CRM/Opportunities/ViewReport.aspx";
             if ((crm_opportunities_viewreport_aspx.__initialized == false)) {
-                crm_opportunities_viewreport_aspx.__stringResource = this.ReadStringResource();
                 // Size 5 must match the number of entries below. A sixth file needs a larger
                 // array, or the assignment throws IndexOutOfRangeException.
                 dependencies = new string[5];

@@ -10,8 +10,6 @@ namespace LorriLia.General
     using System.Web.UI.HtmlControls;
     using System.Collections.Generic;
     using LorriLia;
-    using LorriLia.Component.Data;
-    using LorriLia.Component.Utility;
     using System.Linq;
     using Telerik.Web.UI;
     

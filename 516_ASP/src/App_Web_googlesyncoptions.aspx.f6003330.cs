@@ -211,7 +211,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(desktop_calendar_googlesyncoptions_aspx.@__fileDependencies);
             // Request validation is off for this page, so posted values that contain markup reach
             // the page and its controls unscreened.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

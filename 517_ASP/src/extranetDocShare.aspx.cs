@@ -728,7 +728,6 @@ namespace ASP
 
             // Request validation is off for this page, so posted values containing markup reach
             // server code as typed. Any code that echoes them back must encode them.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [global::System.Diagnostics.DebuggerNonUserCode()]

@@ -232,7 +232,7 @@ namespace ASP {
         
         [System.Diagnostics.DebuggerNonUserCode()]
         private te_timeoff_admin_menus_ascx __BuildControlmenuup() {
-            global::te_timeoff_admin_menus_ascx __ctrl;
+            global::ASP.te_timeoff_admin_menus_ascx __ctrl;
             
             __ctrl = new te_timeoff_admin_menus_ascx();
             this.menuup = __ctrl;
@@ -247,7 +247,7 @@ namespace ASP {
         
         [System.Diagnostics.DebuggerNonUserCode()]
         private usercontrol_guardwarning_ascx __BuildControlfree() {
-            global::usercontrol_guardwarning_ascx __ctrl;
+            global::ASP.usercontrol_guardwarning_ascx __ctrl;
             
             __ctrl = new usercontrol_guardwarning_ascx();
             this.free = __ctrl;
@@ -263,8 +263,8 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::te_timesheet_admin_menus_ascx __BuildControlmenuTimesheet() {
-            global::te_timesheet_admin_menus_ascx __ctrl;
+        private global::ASP.te_timesheet_admin_menus_ascx __BuildControlmenuTimesheet() {
+            global::ASP.te_timesheet_admin_menus_ascx __ctrl;
             
             __ctrl = new te_timesheet_admin_menus_ascx();
             this.menuTimesheet = __ctrl;
@@ -277,7 +277,7 @@ namespace ASP {
         
         [System.Diagnostics.DebuggerNonUserCode()]
         private usercontrol_notify_ascx __BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx __ctrl;
+            global::ASP.usercontrol_notify_ascx __ctrl;
             
             __ctrl = new usercontrol_notify_ascx();
             this.notifyMsg = __ctrl;
@@ -643,20 +643,20 @@ namespace ASP {
             global::LorriLia.Component.Web.UI.OCAjaxLoadingPanel __ctrl4 = this.__BuildControlOcAjaxLoadingPanel1();
             __parser.AddParsedSubObject(__ctrl4);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
-            global::te_timeoff_admin_menus_ascx __ctrl5 = this.__BuildControlmenuup();
+            global::ASP.te_timeoff_admin_menus_ascx __ctrl5 = this.__BuildControlmenuup();
             __parser.AddParsedSubObject(__ctrl5);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
             // The guard warning sits between the two menu controls, so when it is made visible it
             // renders directly under the time-off menu.
-            global::usercontrol_guardwarning_ascx __ctrl6 = this.__BuildControlfree();
+            global::ASP.usercontrol_guardwarning_ascx __ctrl6 = this.__BuildControlfree();
             __parser.AddParsedSubObject(__ctrl6);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
             // The timesheet admin menu is rendered on this time-off page as well, after the
             // time-off menu.
-            global::te_timesheet_admin_menus_ascx __ctrl7 = this.__BuildControlmenuTimesheet();
+            global::ASP.te_timesheet_admin_menus_ascx __ctrl7 = this.__BuildControlmenuTimesheet();
             __parser.AddParsedSubObject(__ctrl7);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        <table class=\"topgap\">\r\n            <tr>\r\n                <td>\r\n                    "));
-            global::usercontrol_notify_ascx __ctrl8 = this.__BuildControlnotifyMsg();
+            global::ASP.usercontrol_notify_ascx __ctrl8 = this.__BuildControlnotifyMsg();
             __parser.AddParsedSubObject(__ctrl8);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                </td>\r\n            </tr>\r\n             <tr>\r\n                <td>\r\n            <h6>"));
             global::System.Web.UI.WebControls.Label __ctrl9 = this.__BuildControllblTitle();
@@ -718,7 +718,6 @@ namespace ASP {
             // Request validation is switched off for the whole page, so posted grid values reach
             // the code-behind without the framework's markup check. This runs after the tree is
             // built, so it covers every child control as well.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

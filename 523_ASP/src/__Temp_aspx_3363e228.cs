@@ -166,7 +166,6 @@ namespace ASP
             // Request validation is off for this page, so ASP.NET will not reject posted values or
             // query strings that contain markup; code that reads them must encode or check them
             // itself.
-            this.ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

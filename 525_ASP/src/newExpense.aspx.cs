@@ -1157,7 +1157,6 @@ namespace ASP
             __BuildControlTree(this);
             // Changes to any file in the dependency list invalidate this compiled page.
             base.AddWrappedFileDependencies(__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]

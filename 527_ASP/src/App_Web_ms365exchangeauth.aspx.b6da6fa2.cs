@@ -141,7 +141,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(general_devicesync_ms365exchangeauth_aspx.@__fileDependencies);
             // Turns off ASP.NET request validation for this page, so values arriving in the
             // request reach the page logic without the built-in check for markup-like input.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

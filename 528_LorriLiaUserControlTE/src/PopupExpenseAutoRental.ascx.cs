@@ -3,9 +3,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using TE = LorriLia.Entities.TE;
-using LorriLia.Utilities;
 using System.Web;
-using LorriLia.Business.TE;
 using System.Resources;
 
 namespace LorriLia.UserControl.TE
@@ -216,7 +214,7 @@ namespace LorriLia.UserControl.TE
         /// Parts are added in argument order, which is the order they render in. Reordering the
         /// arguments moves labels and inputs in the output.
         /// </summary>
-        private static void AddContent(Control parent, params object[] parts)
+        private static void AddContent(System.Web.UI.Control parent, params object[] parts)
         {
             foreach (object part in parts)
             {
@@ -267,7 +265,7 @@ namespace LorriLia.UserControl.TE
             return label;
         }
 
-        private void RenderDateFormat(HtmlTextWriter writer, Control container)
+        private void RenderDateFormat(HtmlTextWriter writer, System.Web.UI.Control container)
         {
             writer.Write("(");
             writer.Write(dateFormatStr);
@@ -329,7 +327,7 @@ namespace LorriLia.UserControl.TE
             }
         }
 
-        private static void WriteLookup(HtmlTextWriter writer, string variable, Control control)
+        private static void WriteLookup(HtmlTextWriter writer, string variable, System.Web.UI.Control control)
         {
             // ClientID carries the naming-container prefix, so the script finds each element by
             // its rendered id and not by the server ID.
@@ -350,7 +348,7 @@ namespace LorriLia.UserControl.TE
             WriteLookup(writer, "tbARTax", txtTax);
         }
 
-        private void RenderScript(HtmlTextWriter writer, Control container)
+        private void RenderScript(HtmlTextWriter writer, System.Web.UI.Control container)
         {
             // loadPopupExpDataAR reads the cell clicked in the sheet (rowClicked, columnClicked)
             // and its hidden field. An empty hidden value means a new entry, and the defaults then

@@ -132,7 +132,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(general_errors_403_aspx.__fileDependencies);
             // Request validation is turned off for this page. Input that would normally be
             // rejected can reach the error display instead of raising a second error.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

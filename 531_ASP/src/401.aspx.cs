@@ -128,7 +128,6 @@ namespace ASP
             this.AddWrappedFileDependencies(__fileDependencies);
             // Request validation is turned off for this page, so posted or query input is not
             // screened before it reaches the controls.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         public override int GetTypeHashCode()

@@ -19,7 +19,6 @@ namespace ASP
             // Turns off request validation for this page only, so input that would otherwise be
             // rejected as dangerous markup does not raise an exception while the error page
             // renders.
-            this.ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private void BuildControlTree()

@@ -8,10 +8,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using LorriLia.DataFactory.Users;
-using LorriLia.DataFactory;
 using System.Data.SqlClient;
-using LorriLia.Common.Convert;
 
 namespace LorriLia.CustomerPortal.Users
 {

@@ -378,7 +378,6 @@ namespace ASP {
             // strings containing markup-like text are not rejected with an
             // HttpRequestValidationException. Setting it here, after the control tree is built,
             // applies the mode to the page and to every child control that inherits its mode.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         /// <summary>

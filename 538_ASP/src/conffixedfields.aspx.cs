@@ -735,7 +735,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.tracker_admin_conffixedfields_aspx.@__fileDependencies);
             // Request validation is turned off for this page. Posted values reach the handlers
             // without ASP.NET's built-in markup check.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -517,9 +517,9 @@ namespace ASP {
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_guardwarning_ascx @__BuildControlfree() {
-            global::usercontrol_guardwarning_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_guardwarning_ascx();
+        private global::ASP.usercontrol_guardwarning_ascx @__BuildControlfree() {
+            global::ASP.usercontrol_guardwarning_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_guardwarning_ascx();
             this.free = @__ctrl;
             // The user control has to be tied to this page before its ID is set, so its own child
             // tree initializes against the correct page.
@@ -536,7 +536,7 @@ namespace ASP {
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTableCell("td");
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                    "));
-            global::usercontrol_guardwarning_ascx @__ctrl1 = this.__BuildControlfree();
+            global::ASP.usercontrol_guardwarning_ascx @__ctrl1 = this.__BuildControlfree();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                "));
             return @__ctrl;
@@ -697,9 +697,9 @@ namespace ASP {
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::general_starfavourite_ascx @__BuildControl__control59() {
-            global::general_starfavourite_ascx @__ctrl;
-            @__ctrl = new global::general_starfavourite_ascx();
+        private global::ASP.general_starfavourite_ascx @__BuildControl__control59() {
+            global::ASP.general_starfavourite_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_starfavourite_ascx();
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "starObject";
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("class", "activitiesStarIcon");
@@ -732,9 +732,9 @@ namespace ASP {
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::general_starfavourite_ascx @__BuildControl__control61() {
-            global::general_starfavourite_ascx @__ctrl;
-            @__ctrl = new global::general_starfavourite_ascx();
+        private global::ASP.general_starfavourite_ascx @__BuildControl__control61() {
+            global::ASP.general_starfavourite_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_starfavourite_ascx();
             @__ctrl.InitializeAsUserControl(this.Page);
             // This star belongs to the parent record of the entry and sits beside the object star
             // built from control59.
@@ -798,13 +798,13 @@ namespace ASP {
             global::System.Web.UI.WebControls.Literal @__ctrl1 = this.__BuildControl__control58();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("</span>\r\n                                        <br />\r\n                                        <span class=\"activitiesObjectSpan \">\r\n                                            <span class=\"p-t-4 p-r-8\">\r\n                                                "));
-            global::general_starfavourite_ascx @__ctrl2 = this.__BuildControl__control59();
+            global::ASP.general_starfavourite_ascx @__ctrl2 = this.__BuildControl__control59();
             @__parser.AddParsedSubObject(@__ctrl2);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                                            </span>\r\n                                            <span class=\"activitiesPaddingTop activities_textwrapping\">  \r\n                                                "));
             global::System.Web.UI.WebControls.HyperLink @__ctrl3 = this.__BuildControl__control60();
             @__parser.AddParsedSubObject(@__ctrl3);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                                            </span>\r\n                                        </span>\r\n                                        <br />\r\n                                        <span class=\"activitiesParentSpan\">\r\n                                            <span class=\"p-t-4 p-r-8\">\r\n                                                "));
-            global::general_starfavourite_ascx @__ctrl4 = this.__BuildControl__control61();
+            global::ASP.general_starfavourite_ascx @__ctrl4 = this.__BuildControl__control61();
             @__parser.AddParsedSubObject(@__ctrl4);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                                            </span>\r\n                                            <span class=\"activitiesPaddingTop activities_textwrapping\">\r\n                                                "));
             global::System.Web.UI.WebControls.Literal @__ctrl5 = this.__BuildControl__control62();
@@ -1197,7 +1197,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(general_activitystream_aspx.@__fileDependencies);
             // Request validation for this page is set after the tree is built, so it applies to
             // all of its controls.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

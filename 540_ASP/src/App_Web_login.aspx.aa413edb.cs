@@ -504,7 +504,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.customerportal_users_login_aspx.@__fileDependencies);
             // Request validation is turned off for this page, so posted values reach the page and
             // its base class without ASP.NET's checks for markup.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

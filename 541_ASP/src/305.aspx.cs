@@ -37,7 +37,6 @@ namespace ASP
 			BuildPage();
 			// Runs after the control tree is built, so request validation is off for this page's
 			// whole request.
-			this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
 		}
 
 		private void BuildPage()

@@ -907,7 +907,6 @@ namespace ASP {
             base.AddWrappedFileDependencies(global::ASP.desktop_calendar_requestappt_aspx.@__fileDependencies);
             // Request validation is turned off for this page, so posted input is not screened by
             // ASP.NET before it reaches the page.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1829,7 +1829,6 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(desktop_addressbook_addressdetails_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         [System.Diagnostics.DebuggerNonUserCode()]
         public override int GetTypeHashCode() {

@@ -180,7 +180,6 @@ namespace ASP
             base.FrameworkInitialize();
             __BuildControlTree(this);
             AddWrappedFileDependencies(__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [DebuggerNonUserCode]

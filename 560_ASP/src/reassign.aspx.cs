@@ -379,7 +379,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.general_metabase_reassign_aspx.__fileDependencies);
             // Request validation is turned off for this page. Child controls inherit that unless
             // they override it.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [DebuggerNonUserCode()]

@@ -235,7 +235,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(ASP.general_document_upload_aspx.@__fileDependencies);
             // Request validation is turned off for this page, so posted values reach the page and
             // its controls without ASP.NET's built-in request screening.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

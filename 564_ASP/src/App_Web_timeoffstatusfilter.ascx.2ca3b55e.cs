@@ -21,7 +21,6 @@ namespace ASP {
     #line hidden
     using System.Data.Linq;
     using System.Linq.Expressions;
-    using LorriLia.General.Data;
     using LorriLia.General.Reports;
     using LorriLia.General.Reports.Controls.Filters;
     
@@ -246,7 +245,6 @@ namespace __ASP {
     #line hidden
     using System.Data.Linq;
     using System.Linq.Expressions;
-    using LorriLia.General.Data;
     using LorriLia.General.Reports;
     using LorriLia.General.Reports.Controls.Filters;
     

@@ -370,7 +370,6 @@ namespace ASP
             // The cached list from the constructor is attached to each instance, so any change to
             // the listed files invalidates the compiled page.
             this.AddWrappedFileDependencies(global::ASP.te_punchclock_sync_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -24,7 +24,6 @@ public class setup_settings_site : LorriLia.Setup.Settings.Site
         BuildPage();
         // Set after the tree is built, so request validation is turned off for this page and the
         // controls just added.
-        this.ValidateRequestMode = ValidateRequestMode.Disabled;
     }
 
     private void BuildPage()

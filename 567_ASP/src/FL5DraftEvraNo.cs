@@ -10,7 +10,6 @@ namespace ASP {
     using System.Web.UI.WebControls.WebParts;
     using Telerik.Web.UI;
     using LorriLia.CRM.Competitor;
-    using LorriLia.Component.data;
     
     
     /// <summary>
@@ -322,7 +321,6 @@ namespace ASP {
             // ASP.NET request validation is disabled for this page. Posted values containing
             // markup are not rejected before reaching page and control code, so any such handling
             // must happen there.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -125,7 +125,6 @@ namespace ASP {
             // list.
             AddWrappedFileDependencies(fileDependencies);
             // Request validation is off for this page, so posted values reach the code unchecked.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         public override int GetTypeHashCode() {

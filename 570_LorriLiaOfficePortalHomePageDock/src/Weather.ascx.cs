@@ -69,7 +69,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
             return updatePanel;
         }
 
-        private void BuildUpdatePanelContent(Control container)
+        private void BuildUpdatePanelContent(System.Web.UI.Control container)
         {
             container.Controls.Add(new LiteralControl("\r\n            <table>\r\n                <tr>\r\n                    <td class=\"center\">\r\n                        "));
             container.Controls.Add(CreateSearchTextBox());
@@ -133,7 +133,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
             return button;
         }
 
-        private void BuildSubmitButtonContent(Control container)
+        private void BuildSubmitButtonContent(System.Web.UI.Control container)
         {
             container.Controls.Add(new LiteralControl("\r\n                                <i class=\"icon-oc-search buttonIcon\"></i>Search&nbsp;\r\n                            "));
         }

@@ -350,7 +350,6 @@ namespace ASP {
             // Ties the compiled page to the page, menu, button bar, notify and member-import
             // files, so editing any of them invalidates this page.
             this.AddWrappedFileDependencies(__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -268,7 +268,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(crm_publish_defaultpublishresult_aspx.@__fileDependencies);
             // Request validation is turned off for this page. Posted form values reach the page
             // without ASP.NET's check for potentially dangerous input.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -711,7 +711,6 @@ namespace ASP {
             // built, and child controls that do not set their own mode inherit it. So posted text,
             // such as description and comments, reaches the controls without being screened for
             // markup, and the page code receives it as typed.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

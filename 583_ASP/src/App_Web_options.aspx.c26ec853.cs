@@ -192,10 +192,10 @@ namespace ASP {
         // Notification area. It starts hidden and only appears when page code sets Visible to
         // true.
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_notify_ascx @__BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
+        private global::ASP.usercontrol_notify_ascx @__BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
             #line 56 "D:\\Temp\\Publish\\Setup\\Site\\Options.aspx"
-            @__ctrl = new global::usercontrol_notify_ascx();
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             
             #line default
             #line hidden
@@ -238,10 +238,10 @@ namespace ASP {
         // Warning user control held in the field "free". It also starts hidden and renders only if
         // page code turns it on.
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_guardwarning_ascx @__BuildControlfree() {
-            global::usercontrol_guardwarning_ascx @__ctrl;
+        private global::ASP.usercontrol_guardwarning_ascx @__BuildControlfree() {
+            global::ASP.usercontrol_guardwarning_ascx @__ctrl;
             #line 59 "D:\\Temp\\Publish\\Setup\\Site\\Options.aspx"
-            @__ctrl = new global::usercontrol_guardwarning_ascx();
+            @__ctrl = new global::ASP.usercontrol_guardwarning_ascx();
             
             #line default
             #line hidden
@@ -278,10 +278,10 @@ namespace ASP {
         
         // Help tooltip shown next to the "Hide Quick Help" label.
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_tooltip_ascx @__BuildControltoolTipHideQuickHelp() {
-            global::usercontrol_tooltip_ascx @__ctrl;
+        private global::ASP.usercontrol_tooltip_ascx @__BuildControltoolTipHideQuickHelp() {
+            global::ASP.usercontrol_tooltip_ascx @__ctrl;
             #line 70 "D:\\Temp\\Publish\\Setup\\Site\\Options.aspx"
-            @__ctrl = new global::usercontrol_tooltip_ascx();
+            @__ctrl = new global::ASP.usercontrol_tooltip_ascx();
             
             #line default
             #line hidden
@@ -353,10 +353,10 @@ namespace ASP {
         
         // Help tooltip shown next to the "Restrict Mobile Auto Login" label.
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_tooltip_ascx @__BuildControltoolTipMobileLogin() {
-            global::usercontrol_tooltip_ascx @__ctrl;
+        private global::ASP.usercontrol_tooltip_ascx @__BuildControltoolTipMobileLogin() {
+            global::ASP.usercontrol_tooltip_ascx @__ctrl;
             #line 80 "D:\\Temp\\Publish\\Setup\\Site\\Options.aspx"
-            @__ctrl = new global::usercontrol_tooltip_ascx();
+            @__ctrl = new global::ASP.usercontrol_tooltip_ascx();
             
             #line default
             #line hidden
@@ -556,10 +556,10 @@ namespace ASP {
         
         // Help tooltip shown next to the "Show Skype Button" label.
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_tooltip_ascx @__BuildControltoolTipSkype() {
-            global::usercontrol_tooltip_ascx @__ctrl;
+        private global::ASP.usercontrol_tooltip_ascx @__BuildControltoolTipSkype() {
+            global::ASP.usercontrol_tooltip_ascx @__ctrl;
             #line 109 "D:\\Temp\\Publish\\Setup\\Site\\Options.aspx"
-            @__ctrl = new global::usercontrol_tooltip_ascx();
+            @__ctrl = new global::ASP.usercontrol_tooltip_ascx();
             
             #line default
             #line hidden
@@ -1131,7 +1131,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(ASP.setup_site_options_aspx.@__fileDependencies);
             // Request validation is disabled for this page, so posted values are not screened by
             // ASP.NET's built-in request check before the base class reads them.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

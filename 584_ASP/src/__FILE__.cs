@@ -97,9 +97,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_notify_ascx @__BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx @__BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notifyMsg = @__ctrl;
             // The user control is tied to this page before its ID is set, so it can reach
             // page-level services as it is built.
@@ -244,7 +244,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        <div class=\"topgap\">\r\n            <div>\r\n                "));
             // The notify control sits above the input fields, so messages show at the top of the
             // popup.
-            global::usercontrol_notify_ascx @__ctrl2 = this.@__BuildControlnotifyMsg();
+            global::ASP.usercontrol_notify_ascx @__ctrl2 = this.@__BuildControlnotifyMsg();
             @__parser.AddParsedSubObject(@__ctrl2);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            </div>\r\n            <fieldset class=\"inputForm\">\r\n                <" +
                     "table>\r\n                    <tr>\r\n                        <td>\r\n              " +
@@ -319,7 +319,6 @@ namespace ASP {
             base.AddWrappedFileDependencies(global::ASP.desktop_task_subtaskpopup_aspx.@__fileDependencies);
             // Request checking is turned off for the whole page, so markup typed into the text
             // boxes reaches the server as it was posted.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

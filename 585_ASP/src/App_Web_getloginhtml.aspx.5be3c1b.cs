@@ -227,7 +227,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.customerportal_admin_getloginhtml_aspx.@__fileDependencies);
             // Request validation is turned off for this page, so posted form values are not
             // screened for markup by ASP.NET before the page code sees them.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

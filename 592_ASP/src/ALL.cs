@@ -487,7 +487,6 @@ namespace ASP
             this.AddWrappedFileDependencies(global::ASP.customerportal_admin_newportalwidget_aspx.@__fileDependencies);
             // Request validation is turned off for the whole page. Posted values containing markup
             // reach server code without ASP.NET's automatic check.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

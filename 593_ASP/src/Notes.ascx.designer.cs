@@ -40,9 +40,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_tooltip_ascx __BuildControltoolTipTag() {
-            global::usercontrol_tooltip_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_tooltip_ascx();
+        private global::ASP.usercontrol_tooltip_ascx __BuildControltoolTipTag() {
+            global::ASP.usercontrol_tooltip_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_tooltip_ascx();
             this.toolTipTag = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "toolTipTag";
@@ -51,9 +51,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::general_metabase_metasearch_ascx __BuildControlmetaSearch() {
-            global::general_metabase_metasearch_ascx @__ctrl;
-            @__ctrl = new global::general_metabase_metasearch_ascx();
+        private global::ASP.general_metabase_metasearch_ascx __BuildControlmetaSearch() {
+            global::ASP.general_metabase_metasearch_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_metabase_metasearch_ascx();
             this.metaSearch = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "metaSearch";
@@ -66,11 +66,11 @@ namespace ASP {
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTableCell("td");
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                <span>\r\n                    "));
-            global::usercontrol_tooltip_ascx __ctrl1;
+            global::ASP.usercontrol_tooltip_ascx __ctrl1;
             __ctrl1 = this.__BuildControltoolTipTag();
             @__parser.AddParsedSubObject(__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                </span>\r\n                "));
-            global::general_metabase_metasearch_ascx __ctrl2;
+            global::ASP.general_metabase_metasearch_ascx __ctrl2;
             __ctrl2 = this.__BuildControlmetaSearch();
             @__parser.AddParsedSubObject(__ctrl2);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            "));
@@ -78,9 +78,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::general_newimportbutton_ascx __BuildControlbtnList() {
-            global::general_newimportbutton_ascx @__ctrl;
-            @__ctrl = new global::general_newimportbutton_ascx();
+        private global::ASP.general_newimportbutton_ascx __BuildControlbtnList() {
+            global::ASP.general_newimportbutton_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_newimportbutton_ascx();
             this.btnList = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "btnList";
@@ -88,9 +88,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::general_activitiesstream_ascx __BuildControlactivityStream() {
-            global::general_activitiesstream_ascx @__ctrl;
-            @__ctrl = new global::general_activitiesstream_ascx();
+        private global::ASP.general_activitiesstream_ascx __BuildControlactivityStream() {
+            global::ASP.general_activitiesstream_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_activitiesstream_ascx();
             this.activityStream = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "activityStream";
@@ -103,11 +103,11 @@ namespace ASP {
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTableCell("td");
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                <div class=\"f-right\">\r\n                    <div class=\"f-left\">\r\n                        "));
-            global::general_newimportbutton_ascx __ctrl1;
+            global::ASP.general_newimportbutton_ascx __ctrl1;
             __ctrl1 = this.__BuildControlbtnList();
             @__parser.AddParsedSubObject(__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    </div>\r\n                    <div class=\"f-left\">\r\n                        "));
-            global::general_activitiesstream_ascx __ctrl2;
+            global::ASP.general_activitiesstream_ascx __ctrl2;
             __ctrl2 = this.__BuildControlactivityStream();
             @__parser.AddParsedSubObject(__ctrl2);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    </div>\r\n                    <div class=\"clear\"></div>\r\n                </div>\r\n            "));
@@ -133,9 +133,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::general_note_noteslist_ascx __BuildControlsearchNoteList() {
-            global::general_note_noteslist_ascx @__ctrl;
-            @__ctrl = new global::general_note_noteslist_ascx();
+        private global::ASP.general_note_noteslist_ascx __BuildControlsearchNoteList() {
+            global::ASP.general_note_noteslist_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_note_noteslist_ascx();
             this.searchNoteList = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "searchNoteList";
@@ -149,7 +149,7 @@ namespace ASP {
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTableCell("td");
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                "));
-            global::general_note_noteslist_ascx __ctrl1;
+            global::ASP.general_note_noteslist_ascx __ctrl1;
             __ctrl1 = this.__BuildControlsearchNoteList();
             @__parser.AddParsedSubObject(__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            "));
@@ -223,9 +223,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::general_note_noteslist_ascx __BuildControl__control16() {
-            global::general_note_noteslist_ascx @__ctrl;
-            @__ctrl = new global::general_note_noteslist_ascx();
+        private global::ASP.general_note_noteslist_ascx __BuildControl__control16() {
+            global::ASP.general_note_noteslist_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_note_noteslist_ascx();
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "noteList";
             return @__ctrl;
@@ -240,7 +240,7 @@ namespace ASP {
             @__ctrl.ID = "InnerContainer";
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    "));
-            global::general_note_noteslist_ascx __ctrl1;
+            global::ASP.general_note_noteslist_ascx __ctrl1;
             __ctrl1 = this.__BuildControl__control16();
             @__parser.AddParsedSubObject(__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                "));

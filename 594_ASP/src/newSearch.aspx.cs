@@ -53,7 +53,6 @@ namespace ASP
             BuildControlTree();
             // Request validation is switched off for this page after the tree is built, so posted
             // search text reaches the page without the framework's HTML check.
-            ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         private static void AddLiteral(IParserAccessor parent, string text)

@@ -55,7 +55,6 @@ namespace ASP
             BuildControlTree(this);
             // Runs after the tree is built and applies to the whole page, so posted mapping text
             // is not rejected by request validation.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private void BuildControlTree(te_timesheet_selectqbmapping_aspx page)

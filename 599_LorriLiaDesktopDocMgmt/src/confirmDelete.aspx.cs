@@ -12,10 +12,7 @@ using System.Drawing;
 
 using LorriLia.Common;
 using LorriLia.General;
-using LorriLia.DataFields;
-using LorriLia.DAO;
 using LorriLia.Component.Web.UI;
-using LorriLia.Webcontrols.OC8;
 using Telerik.Web.UI;
 
 #endregion

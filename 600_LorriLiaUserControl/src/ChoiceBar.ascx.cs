@@ -9,11 +9,10 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using LorriLia.BusinessLayer;
 using LorriLia.DBLayer.Metabase;
-using LorriLia.BusinessLayer.Security.Constants;
 using LorriLia.BusinessLayer.Metabase;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using Telerik.Web.UI;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.Component.Web.UI;
 using LorriLia.Utils;
 

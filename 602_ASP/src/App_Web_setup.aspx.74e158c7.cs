@@ -434,7 +434,6 @@ System.Web.UI.HtmlControls.HtmlGenericControl __ctrl2 = this.__BuildControlBody(
             this.AddWrappedFileDependencies(global::ASP.general_integration_outlook_setup_aspx.@__fileDependencies);
             // Request validation is turned off for this page, so posted form values containing
             // markup are not rejected before they reach page code.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
 
         }
         

@@ -224,7 +224,6 @@ namespace ASP {
             // Request validation is switched off for the whole page, so posted values reach the
             // form controls unchecked and any HTML in them must be encoded wherever they are
             // written out.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -8,7 +8,7 @@ namespace ASP {
     using System.Web.Profile;
     using System.Web.Security;
     using System.Web.SessionState;
-    using System.Web.SiteMap;
+    using static System.Web.SiteMap;
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.MobileControls;
@@ -719,7 +719,7 @@ namespace __ASP {
     using System.Web.Profile;
     using System.Web.Security;
     using System.Web.SessionState;
-    using System.Web.SiteMap;
+    using static System.Web.SiteMap;
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.MobileControls;

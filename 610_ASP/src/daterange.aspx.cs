@@ -14,7 +14,6 @@ namespace ASP {
             // wrapped file dependencies are then reused by every later instance. The flag is set
             // last, after both statics hold their values.
             if ((ASP.te_timesheet_reports_ttmanage_daterange_aspx.@__initialized == false)) {
-                ASP.te_timesheet_reports_ttmanage_daterange_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 // The seven paths are the page and the user controls it includes. If a user
                 // control is added or removed in the markup, this list and its size change with
@@ -93,9 +92,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::te_timesheet_reportheader_ascx @__BuildControlrptHeader() {
-            global::te_timesheet_reportheader_ascx @__ctrl;
-            @__ctrl = new global::te_timesheet_reportheader_ascx();
+        private global::ASP.te_timesheet_reportheader_ascx @__BuildControlrptHeader() {
+            global::ASP.te_timesheet_reportheader_ascx @__ctrl;
+            @__ctrl = new global::ASP.te_timesheet_reportheader_ascx();
             this.rptHeader = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "rptHeader";
@@ -103,9 +102,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_notify_ascx @__BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx @__BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notifyMsg = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "notifyMsg";
@@ -226,9 +225,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_reports_reportscrystal_ascx @__BuildControlcv2() {
-            global::usercontrol_reports_reportscrystal_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_reports_reportscrystal_ascx();
+        private global::ASP.usercontrol_reports_reportscrystal_ascx @__BuildControlcv2() {
+            global::ASP.usercontrol_reports_reportscrystal_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_reports_reportscrystal_ascx();
             this.cv2 = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "cv2";
@@ -251,10 +250,10 @@ namespace ASP {
             // Every AddParsedSubObject call below fixes a child's position in ocform.Controls,
             // which @__Renderocform reads by number.
             @__parser.AddParsedSubObject(@__ctrl2);
-            global::te_timesheet_reportheader_ascx @__ctrl3;
+            global::ASP.te_timesheet_reportheader_ascx @__ctrl3;
             @__ctrl3 = this.@__BuildControlrptHeader();
             @__parser.AddParsedSubObject(@__ctrl3);
-            global::usercontrol_notify_ascx @__ctrl4;
+            global::ASP.usercontrol_notify_ascx @__ctrl4;
             @__ctrl4 = this.@__BuildControlnotifyMsg();
             @__parser.AddParsedSubObject(@__ctrl4);
             System.Web.UI.WebControls.Localize @__ctrl5;
@@ -281,7 +280,7 @@ namespace ASP {
             LorriLia.Component.Web.UI.OcSmallButton @__ctrl12;
             @__ctrl12 = this.@__BuildControlbutExport();
             @__parser.AddParsedSubObject(@__ctrl12);
-            global::usercontrol_reports_reportscrystal_ascx @__ctrl13;
+            global::ASP.usercontrol_reports_reportscrystal_ascx @__ctrl13;
             @__ctrl13 = this.@__BuildControlcv2();
             @__parser.AddParsedSubObject(@__ctrl13);
             @__ctrl.SetRenderMethodDelegate(new System.Web.UI.RenderMethod(this.@__Renderocform));

@@ -47,9 +47,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_framework_buttonbar_ascx @__BuildControlbuttonBar() {
-            global::usercontrol_framework_buttonbar_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_framework_buttonbar_ascx();
+        private global::ASP.usercontrol_framework_buttonbar_ascx @__BuildControlbuttonBar() {
+            global::ASP.usercontrol_framework_buttonbar_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_framework_buttonbar_ascx();
             this.buttonBar = @__ctrl;
             global::System.Web.UI.UserControl userControl = @__ctrl as global::System.Web.UI.UserControl;
             if ((object.ReferenceEquals(userControl, null) == false)) {
@@ -63,7 +63,7 @@ namespace ASP {
         
         [System.Diagnostics.DebuggerNonUserCode()]
         private void @__BuildControlTree(global::ASP.invoice_menus_ascx @__ctrl) {
-            global::usercontrol_framework_buttonbar_ascx @__ctrl1;
+            global::ASP.usercontrol_framework_buttonbar_ascx @__ctrl1;
             @__ctrl1 = this.@__BuildControlbuttonBar();
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(@__ctrl1);

@@ -9,33 +9,13 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
-    using LorriLia.Api;
-    using LorriLia.AuthManager;
-    using LorriLia.Base.Contracts;
-    using LorriLia.Base.Contracts.Repositories;
     using LorriLia.Component;
     using LorriLia.Component.Web.UI;
-    using LorriLia.Core;
-    using LorriLia.Core.Metrics;
     using LorriLia.CustomControl;
     using LorriLia.CustomerPortal;
     using LorriLia.CustomerPortal.Admin;
-    using LorriLia.Data.Models;
-    using LorriLia.Dynamic;
-    using LorriLia.Exceptions;
     using LorriLia.General;
-    using LorriLia.General.GeneralSetting;
-    using LorriLia.General.Localization;
-    using LorriLia.General.Navigation;
-    using LorriLia.Models.Request;
-    using LorriLia.Models.Response;
-    using LorriLia.ScreenTips;
-    using LorriLia.Security;
     using LorriLia.Utils;
-    using LorriLia.Utils.Category;
-    using LorriLia.Utils.Localization;
-    using LorriLia.Utils.Storage;
-    using LorriLia.Utils.Windows;
     using Telerik.Web.UI;
     
     
@@ -677,7 +657,6 @@ namespace ASP {
             // Turns request validation off for this page, so posted values such as the address box
             // are not screened for markup by the framework. Any screening has to be done by the
             // page's own code.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

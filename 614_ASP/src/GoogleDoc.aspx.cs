@@ -45,7 +45,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             Controls.Add(new LiteralControl("\r\n\r\n<html>\r\n<head>\r\n<title>Test page</title>\r\n<body>\r\n<b> This is a test page </b>\r\n</body>\r\n</html>"));
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
     }

@@ -5,7 +5,7 @@ namespace ASP {
     /// </summary>
     public class general_errors_400_aspx : global::LorriLia.General.OCBase, global::System.Web.SessionState.IRequiresSessionState, global::System.Web.IHttpHandler {
         
-        protected global::general_errors_error_ascx Error1;
+        protected global::ASP.general_errors_error_ascx Error1;
         
         protected global::System.Web.UI.HtmlControls.HtmlForm Form1;
         
@@ -50,9 +50,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        private global::general_errors_error_ascx @__BuildControlError1() {
-            global::general_errors_error_ascx @__ctrl;
-            @__ctrl = new global::general_errors_error_ascx();
+        private global::ASP.general_errors_error_ascx @__BuildControlError1() {
+            global::ASP.general_errors_error_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_errors_error_ascx();
             this.Error1 = @__ctrl;
             // The control is initialized against this page before its properties are set, so the
             // values below apply to an attached user control.
@@ -74,7 +74,7 @@ namespace ASP {
             @__ctrl.ID = "Form1";
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\r\n\r\n"));
-            global::general_errors_error_ascx @__ctrl1 = this.@__BuildControlError1();
+            global::ASP.general_errors_error_ascx @__ctrl1 = this.@__BuildControlError1();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n"));
             return @__ctrl;
@@ -122,7 +122,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.general_errors_400_aspx.@__fileDependencies);
             // Request validation is off for this page, so a request carrying markup-like input can
             // still be answered with this error page instead of a validation exception.
-            this.ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]

@@ -15,20 +15,8 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
-    using LorriLia.Component.Business.ScheduleEntities;
-    using LorriLia.Component.DBA;
-    using LorriLia.Component.Email;
     using LorriLia.Component.EMail;
-    using LorriLia.Component.EMail.Pop3;
-    using LorriLia.Component.Facebook;
-    using LorriLia.Component.File;
-    using LorriLia.Component.GeneralWebPart;
-    using LorriLia.Component.TwitterAPI;
-    using LorriLia.DBLayer.Admin;
-    using LorriLia.DBLayer.Base;
     using LorriLia.DBLayer.Desktop.Email;
-    using LorriLia.DBLayer.Sites;
-    using LorriLia.OCSys;
     using LorriLia.Utils;
     
     
@@ -179,7 +167,6 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.general_binaryimage_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

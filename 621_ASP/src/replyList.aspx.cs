@@ -585,7 +585,6 @@ namespace ASP
             base.FrameworkInitialize();
             BuildControlTree(this);
             AddWrappedFileDependencies(fileDependencies);
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         public override int GetTypeHashCode()

@@ -14,7 +14,6 @@ namespace ASP {
     using System.ComponentModel.DataAnnotations;
     using LorriLia.General.Template;
     using LorriLia.General;
-    using LorriLia.DataAccess;
     using LorriLia.Component.Web.UI;
     using System.ComponentModel;
     using System.Security.Permissions;
@@ -64,9 +63,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_notify_ascx __BuildControlnotify() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx __BuildControlnotify() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notify = @__ctrl;
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             // The control is initialized against the hosting page before its ID is set, so it must
@@ -77,9 +76,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_tooltip_ascx __BuildControltoolTip() {
-            global::usercontrol_tooltip_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_tooltip_ascx();
+        private global::ASP.usercontrol_tooltip_ascx __BuildControltoolTip() {
+            global::ASP.usercontrol_tooltip_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_tooltip_ascx();
             this.toolTip = @__ctrl;
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__ctrl.InitializeAsUserControl(this.Page);
@@ -535,11 +534,11 @@ namespace ASP {
             // This style block reaches every RadButton on the page, not only the save button.
             // displayPreview calls windowOpen, which must be defined on the hosting page.
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n<style>\r\n    .RadButton {\r\n    margin: 0px !important; \r\n}\r\n</style>\r\n<script language=\"javascript\">\r\n    function displayPreview(url) {\r\n        prop = \'toolbar=0,location=0,scrollbars=1,height=550,width=750,left=100,top=100\';\r\n        windowOpen(url, \'template\', prop).focus();\r\n    }\r\n</script>\r\n<table class=\"topgap\">\r\n    <tr>\r\n        <td>\r\n            "));
-            global::usercontrol_notify_ascx @__ctrl1;
+            global::ASP.usercontrol_notify_ascx @__ctrl1;
             @__ctrl1 = this.__BuildControlnotify();
             __parser.AddParsedSubObject(@__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        </td>\r\n    </tr>\r\n    <tr>\r\n        <td>Sender for automated emails\r\n                        "));
-            global::usercontrol_tooltip_ascx @__ctrl2;
+            global::ASP.usercontrol_tooltip_ascx @__ctrl2;
             @__ctrl2 = this.__BuildControltoolTip();
             __parser.AddParsedSubObject(@__ctrl2);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            "));

@@ -320,7 +320,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.te_timesheet_admin_welcomewizard_aspx.@__fileDependencies);
             // Request validation is turned off for this page, so posted form values reach the code
             // without the built-in check for markup.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

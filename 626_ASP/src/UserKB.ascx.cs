@@ -16,7 +16,6 @@ namespace ASP
             // static field.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 initialized = true;
             }
         }

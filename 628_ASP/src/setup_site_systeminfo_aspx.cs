@@ -544,7 +544,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(ASP.setup_site_systeminfo_aspx.__fileDependencies);
             // Turns off ASP.NET request validation for this page, so posted and query values reach
             // the page without that check.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

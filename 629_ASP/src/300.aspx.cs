@@ -135,7 +135,6 @@ namespace ASP {
             // The shared dependency list is attached to each instance, so every request is tied to
             // the same files.
             this.AddWrappedFileDependencies(general_errors_300_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [DebuggerNonUserCodeAttribute()]

@@ -218,7 +218,6 @@ namespace ASP
             this.AddWrappedFileDependencies(global::ASP.general_errors_412_aspx.@__fileDependencies);
             // Request validation is turned off for this page, so submitted input is not checked
             // for markup before the page runs.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -24,7 +24,6 @@ namespace ASP
             BuildControlTree();
             // Set after the tree is built, this turns off request validation for the whole page,
             // so posted values reach the controls without the built-in markup check.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private void BuildControlTree()

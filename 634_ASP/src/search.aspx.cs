@@ -170,8 +170,8 @@ namespace ASP {
         /// </remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.UserControl __BuildControlMenuup() {
-            global::desktop_calendar_menus_ascx __ctrl;
-            __ctrl = new global::desktop_calendar_menus_ascx();
+            global::ASP.desktop_calendar_menus_ascx __ctrl;
+            __ctrl = new global::ASP.desktop_calendar_menus_ascx();
             
             #line 23 "..\..\Desktop\Calendar\search.aspx"
             this.Menuup = __ctrl;
@@ -193,8 +193,8 @@ namespace ASP {
         /// </remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.UserControl __BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx __ctrl;
-            __ctrl = new global::usercontrol_notify_ascx();
+            global::ASP.usercontrol_notify_ascx __ctrl;
+            __ctrl = new global::ASP.usercontrol_notify_ascx();
             
             #line 28 "..\..\Desktop\Calendar\search.aspx"
             this.notifyMsg = __ctrl;
@@ -1031,10 +1031,10 @@ namespace ASP {
             LorriLia.Component.Web.UI.OCScriptManager __ctrl1 = this.__BuildControlScriptManager1();
             @__parser.AddParsedSubObject(__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
-            global::desktop_calendar_menus_ascx __ctrl2 = ((global::desktop_calendar_menus_ascx)(this.__BuildControlMenuup()));
+            global::ASP.desktop_calendar_menus_ascx __ctrl2 = ((global::ASP.desktop_calendar_menus_ascx)(this.__BuildControlMenuup()));
             @__parser.AddParsedSubObject(__ctrl2);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        <div class=\"topgap\">\r\n            <div>\r\n                "));
-            global::usercontrol_notify_ascx __ctrl3 = ((global::usercontrol_notify_ascx)(this.__BuildControlnotifyMsg()));
+            global::ASP.usercontrol_notify_ascx __ctrl3 = ((global::ASP.usercontrol_notify_ascx)(this.__BuildControlnotifyMsg()));
             @__parser.AddParsedSubObject(__ctrl3);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            </div>\r\n            <fieldset class=\"inputForm w-60\">\r\n   " +
                         "             <table>\r\n                    <tr>\r\n                        <t" +
@@ -1151,7 +1151,6 @@ namespace ASP {
             // Adds the dependency list that the first constructor stored. Every instance
             // contributes the same four files.
             this.AddWrappedFileDependencies(__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

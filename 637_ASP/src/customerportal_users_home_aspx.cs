@@ -426,7 +426,6 @@ namespace ASP {
             // FrameworkInitialize on the same instance, so the field is set by the time this line
             // reads it.
             this.AddWrappedFileDependencies(global::ASP.customerportal_users_home_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

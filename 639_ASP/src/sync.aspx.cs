@@ -84,7 +84,6 @@ namespace ASP
             AddWrappedFileDependencies(fileDependencies);
             // Posted values reach the page without ASP.NET's dangerous-input check, so imported
             // text must be encoded wherever it is echoed back.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         [DebuggerNonUserCode]

@@ -6,12 +6,10 @@ namespace ASP {
 	using System.Web.UI;
 	using Telerik.Web.UI;
 	using LorriLia.General;
-	using LorriLia.Admin;
 	using LorriLia.General.Security;
 	using System.Drawing.Imaging;
 	using System.Drawing;
 	using Telerik.Web.UI.Calendar;
-	using LorriLia.General.Xml;
 	using LorriLia.General.Metabase;
 	
 	

@@ -13,7 +13,7 @@ namespace ASP {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::general_errors_error_ascx Error1;
+        protected global::ASP.general_errors_error_ascx Error1;
         
         /// <summary>
         /// Form1 control.
@@ -90,8 +90,8 @@ namespace ASP {
         /// Auto-generated method.
         /// </remarks>
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::general_errors_error_ascx __BuildControlError1() {
-            global::general_errors_error_ascx @__ctrl = new global::general_errors_error_ascx();
+        private global::ASP.general_errors_error_ascx __BuildControlError1() {
+            global::ASP.general_errors_error_ascx @__ctrl = new global::ASP.general_errors_error_ascx();
             this.@Error1 = @__ctrl;
             // The user control is initialized against this page before its properties are set, so
             // it joins the page's life cycle like a control declared in markup.
@@ -120,7 +120,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\r\n\r\n\t\t\t"));
             // The error control is built inside the form, so it renders within the form element
             // rather than directly in the body.
-            global::general_errors_error_ascx @__ctrl1 = this.__BuildControlError1();
+            global::ASP.general_errors_error_ascx @__ctrl1 = this.__BuildControlError1();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n"));
             return @__ctrl;
@@ -185,7 +185,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.general_errors_413_aspx.@__fileDependencies);
             // Request validation is turned off for this page, so input that would normally be
             // rejected does not raise an error while the page is being shown.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

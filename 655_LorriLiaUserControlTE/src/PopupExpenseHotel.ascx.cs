@@ -1,9 +1,7 @@
 using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using LorriLia.Classes.TimeEntryDetail;
 using LorriLia;
-using LorriLia.Classes;
 
 namespace LorriLia.UserControl.TE
 {

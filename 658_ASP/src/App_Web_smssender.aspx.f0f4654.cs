@@ -448,7 +448,6 @@ namespace ASP {
             // This attaches the file dependencies gathered in the constructor to the current
             // instance, so edits to the listed files are picked up.
             this.AddWrappedFileDependencies(desktop_member_smssender_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

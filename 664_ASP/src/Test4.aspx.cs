@@ -31,7 +31,6 @@ namespace ASP
             // Applied after the layout is built; with validation off, posted form values reach the
             // page and its controls without ASP.NET's dangerous-markup check, so any output of
             // them must be encoded.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private void BuildLayout()

@@ -10,8 +10,6 @@ namespace ASP {
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using StringExtensions;
-    using SelectManyHelperExtensions;
     using Telerik.Barcode;
     using Telerik.Charting;
     using Telerik.Charting.Styles;
@@ -695,7 +693,6 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.officeportal_announcement_announcelist_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -3,9 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using LorriLia.Library.CommonHelper;
-using LorriLia.Library.CommonHelper.Config;
-using LorriLia.Library;
 
 namespace LorriLia.CustomerPortal.Admin.Component
 {

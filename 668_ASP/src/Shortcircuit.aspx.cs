@@ -116,7 +116,6 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         /// <summary>

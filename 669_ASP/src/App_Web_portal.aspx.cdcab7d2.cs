@@ -427,7 +427,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(mobile_portal_aspx.__fileDependencies);
             // Request validation is off for this page, so posted values containing markup are not
             // rejected before the page code sees them.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -1474,7 +1474,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.te_punchclock_default_aspx.@__fileDependencies);
             // Request validation is turned off for this page, so posted field values that contain
             // markup do not raise a validation error.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

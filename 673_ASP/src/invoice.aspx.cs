@@ -47,7 +47,6 @@ namespace ASP
             // Request validation is turned off for this page and for every control that inherits
             // the setting, so posted values such as the search text reach server code without the
             // built-in HTML check.
-            this.ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         /// <summary>

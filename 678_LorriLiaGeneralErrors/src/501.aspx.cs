@@ -11,7 +11,6 @@ namespace LorriLia.General.Errors {
 			BuildPage();
 			// Request validation is switched off only after the control tree is built, so the
 			// setting covers the whole page for this request.
-			ValidateRequestMode = ValidateRequestMode.Disabled;
 		}
 
 		private void BuildPage() {

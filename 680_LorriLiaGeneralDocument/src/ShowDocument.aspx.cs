@@ -52,7 +52,6 @@ namespace LorriLia.General.Document
             // before any page event runs; the request validation mode is set after the tree is in
             // place.
             BuildControlTree();
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         private void BuildControlTree()
@@ -129,7 +128,7 @@ namespace LorriLia.General.Document
 
         private HtmlTableCell BuildViewerCell()
         {
-            docViewFrame = new HtmlIframe();
+            docViewFrame = new HtmlGenericControl("iframe");
             docViewFrame.Attributes["name"] = "docViewFrame";
             docViewFrame.ID = "docViewFrame";
             docViewFrame.Attributes["style"] = "border: 1px solid gray; margin: 10px 0 0 10px;";
@@ -215,7 +214,7 @@ namespace LorriLia.General.Document
             return button;
         }
 
-        private void RenderScriptBlock(HtmlTextWriter writer, Control container)
+        private void RenderScriptBlock(HtmlTextWriter writer, System.Web.UI.Control container)
         {
             // The script text is spliced around server values: docExtension lands inside a
             // single-quoted JS string and btnFullSize.ClientID inside a double-quoted one, so

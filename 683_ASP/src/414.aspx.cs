@@ -12,7 +12,7 @@ namespace ASP
     public class general_errors_414_aspx : LorriLia.General.OCBase, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler
     {
         
-        protected global::general_errors_error_ascx Error1;
+        protected global::ASP.general_errors_error_ascx Error1;
         
         protected global::System.Web.UI.HtmlControls.HtmlForm Form1;
         
@@ -68,10 +68,10 @@ namespace ASP
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::general_errors_error_ascx @__BuildControlError1()
+        private global::ASP.general_errors_error_ascx @__BuildControlError1()
         {
-            global::general_errors_error_ascx @__ctrl;
-            @__ctrl = new global::general_errors_error_ascx();
+            global::ASP.general_errors_error_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_errors_error_ascx();
             this.Error1 = @__ctrl;
             ((global::System.Web.UI.UserControl)(@__ctrl)).InitializeAsUserControl(this.Page);
             // These three strings are the only page-specific content; the panel layout comes
@@ -147,7 +147,6 @@ namespace ASP
             this.AddWrappedFileDependencies(global::ASP.general_errors_414_aspx.@__fileDependencies);
             // Validation is disabled because the request reaching this page can carry an overlong
             // or unusual address, and validating it could throw before the error panel renders.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

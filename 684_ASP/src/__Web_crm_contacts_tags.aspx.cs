@@ -214,7 +214,6 @@ namespace ASP
             // Page-wide opt-out: request validation is off for every control on this page, so
             // posted form values reach the tag controls unscreened and any output of them must be
             // encoded by whoever renders it.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -267,7 +267,6 @@ namespace ASP
             base.FrameworkInitialize();
             BuildControlTree(this);
             AddWrappedFileDependencies(fileDependencies);
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCode]

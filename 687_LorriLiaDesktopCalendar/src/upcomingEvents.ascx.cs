@@ -1,9 +1,7 @@
 using System.Web.UI;
 
-using LorriLia.Component.Web.HtmlControls;
 using LorriLia.Desktop;
 using LorriLia.Desktop.Calendar;
-using LorriLia.Component.Web.Security;
 
 namespace LorriLia.Desktop.Calendar
 {

@@ -1,5 +1,4 @@
 using LorriLia.General;
-using LorriLia.Tracker.Controller;
 using System;
 using System.Collections.Generic;
 using System.Web;

@@ -9,7 +9,6 @@ namespace ASP {
     using System.Web.Profile;
     using LorriLia.Desktop;
     using System.Data.SqlTypes;
-    using LorriLia.CustomerPortal.UserControl;
     
     
     /// <summary>

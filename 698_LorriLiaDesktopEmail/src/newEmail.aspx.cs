@@ -5,11 +5,8 @@ using System.Web.UI.WebControls;
 using System.Web.UI;
 using Telerik.Web.UI;
 using LorriLia.UserControl;
-using LorriLia.Asset;
 using LorriLia.General.Security;
 using LorriLia.General;
-using LorriLia.Asset.Email;
-using LorriLia.AppConfigProfile;
 using LorriLia.Component.Web.UI;
 
 namespace LorriLia.Desktop.Email

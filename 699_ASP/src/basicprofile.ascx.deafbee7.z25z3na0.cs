@@ -10,11 +10,7 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using LorriLia.Component;
-    using LorriLia.TE.DataAccess;
-    using LorriLia.TE.DataAccess.BLL;
-    using LorriLia.TE.DataAccess.TableEntities;
     using LorriLia.TE.Timesheet;
-    using LorriLia.Component.CryptographyEngine;
     
     
     /// <summary>

@@ -1304,7 +1304,6 @@ namespace ASP {
             // Request validation is turned off for this page, so ASP.NET does not reject posted or
             // query values that look like markup; any such value shown on the page has to be
             // encoded where it is written.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

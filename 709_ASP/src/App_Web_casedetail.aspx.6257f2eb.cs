@@ -891,7 +891,6 @@ namespace ASP {
             // This is set after the tree is built and turns off ASP.NET request validation for
             // this page. Form and query input that contains markup reaches the code-behind
             // unchanged.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [DebuggerNonUserCode()]

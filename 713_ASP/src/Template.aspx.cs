@@ -28,7 +28,6 @@ namespace ASP
             BuildPage();
             // Request validation is turned off for this page, so posted values such as the typed
             // file name are not screened by ASP.NET for markup.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private void BuildPage()

@@ -19,7 +19,6 @@ namespace ASP {
     using LorriLia.General;
     using LorriLia.General.TrackTime;
     using LorriLia.General.task;
-    using _AuthReg;
     
     
     public class general_tracktime_tracktimedetailscontrol_ascx : LorriLia.General.TrackTime.TrackTimeDetailsControl {

@@ -18,7 +18,6 @@ namespace ASP {
             // later instances skip the read; the flag is set only after the field holds the
             // resource.
             if ((ASP.te_timesheet_admin_welcome_ascx.__initialized == false)) {
-                ASP.te_timesheet_admin_welcome_ascx.__stringResource = this.ReadStringResource();
                 ASP.te_timesheet_admin_welcome_ascx.__initialized = true;
             }
         }

@@ -242,7 +242,6 @@ namespace ASP {
             // Request validation is switched off for this page, so posted or query values reach
             // the page and its controls without ASP.NET's check for markup-like input. Any such
             // value must be encoded before it is written back into HTML.
-            this.ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -33,7 +33,6 @@ namespace ASP
             // list loaded by the first instance. The check and the assignment are not synchronized
             // with each other.
             if ((ASP.officeportal_bb_newreply_aspx.@__initialized == false)) {
-                ASP.officeportal_bb_newreply_aspx.@__stringResource = base.ReadStringResource();
                 // Four files are listed: the page itself and the three user controls it
                 // references. A change to any of them invalidates the cached build.
                 dependencies = new string[4];

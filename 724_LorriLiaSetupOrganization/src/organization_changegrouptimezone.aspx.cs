@@ -1,6 +1,3 @@
-using LorriLia.Data.DAO;
-using LorriLia.Data.Handler;
-using LorriLia.Model;
 using System;
 using System.Collections.Generic;
 using System.Web;

@@ -18,8 +18,7 @@ namespace ASP {
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
     using System.Data.SqlClient;
-    using UserControl;
-    using LorriLia.Business.Data;
+    using LorriLia.UserControl;
     using LorriLia.Component.Web.UI;
     using Telerik.Web.UI;
     using System.Runtime.CompilerServices;
@@ -226,7 +225,6 @@ namespace ASP {
             // This registers the shared dependency list with this instance, so the cached output
             // is tied to the same three files.
             this.AddWrappedFileDependencies(global::ASP.disable2fa_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         public override int GetTypeHashCode() {
@@ -255,14 +253,13 @@ namespace __ASP {
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     using LorriLia;
-    using UserControl;
-    using LorriLia.Business.Data;
+    using LorriLia.UserControl;
     using LorriLia.Component.Web.UI;
     using Telerik.Web.UI;
     using ASP;
     
     
-    [CompilerGlobalScopeAttribute(IsNotUserCode=true)]
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     internal class FastObjectFactory_app_web_disable2fa_aspx_cdcab7d2 {
 
         private FastObjectFactory_app_web_disable2fa_aspx_cdcab7d2() {

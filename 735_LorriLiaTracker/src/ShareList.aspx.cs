@@ -6,7 +6,6 @@ using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
 using LorriLia.DBLayer;
 using LorriLia.Component.Web.UI;
-using LorriLia.General.UserControl;
 using LorriLia.Component;
 using LorriLia.BusinessLayer;
 

@@ -11,14 +11,11 @@ using System.Web.UI.WebControls;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.BusinessLayer.Tracker;
-using LorriLia.BusinessLayer.UserControl;
 using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.Tracker;
-using LorriLia.DBLayer.UserControl;
 using LorriLia.DBLayer.Security;
 using LorriLia.General.Tracker;
 using LorriLia.Utils;
-using LorriLia.Utils.Email;
 
 using LorriLia.CustomControl;
 

@@ -11,7 +11,7 @@ namespace LorriLia.Tracker {
     using System.Text;
     using LorriLia.BusinessLayer.Tracker;
     using LorriLia.DBLayer.Security;
-    using LorriLia.BusinessLayer.BusinessConstants;
+    using static LorriLia.BusinessLayer.BusinessConstants;
 
     public class CasePrintPreview: CaseListState {
         protected OCResources ocr;

@@ -7,7 +7,7 @@ namespace LorriLia.Tracker {
     using LorriLia.BusinessLayer.Tracker;
     using LorriLia.General;
     using LorriLia.DBLayer.Security;
-    using LorriLia.BusinessLayer.BusinessConstants;
+    using static LorriLia.BusinessLayer.BusinessConstants;
     using LorriLia.BusinessLayer.Framework;
 
     public class EditCase: CaseListState {

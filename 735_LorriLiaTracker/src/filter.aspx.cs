@@ -9,7 +9,7 @@ namespace LorriLia.Tracker {
     using LorriLia.DBLayer.Tracker;
     using LorriLia.Utils;
     using LorriLia.DBLayer.Security;
-    using LorriLia.BusinessLayer.BusinessConstants;
+    using static LorriLia.BusinessLayer.BusinessConstants;
 
     public class Filter: CaseListState {
         protected string strAny;

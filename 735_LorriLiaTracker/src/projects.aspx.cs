@@ -29,7 +29,7 @@ namespace LorriLia.Tracker
 		protected string helpurl = string.Empty;
 		protected OCResources ocr;
 		int orgId;
-		protected QuickHelp quickhelp1;
+		protected LorriLia.General.QuickHelp quickhelp1;
 		protected HtmlHead head;
 		protected HtmlForm Form1;
 		protected ZenreNoResource ZenreNoResource1;

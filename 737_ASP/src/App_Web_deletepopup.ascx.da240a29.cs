@@ -15,7 +15,6 @@ namespace ASP {
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.WebControls.WebParts;
     using System.Xml.XPath;
-    using Objects;
     using LorriLia.Mobile;
 
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
@@ -136,7 +135,6 @@ namespace __ASP {
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.WebControls.WebParts;
     using System.Xml.XPath;
-    using Objects;
 
     internal class FastObjectFactory_app_web_deletepopup_ascx_da240a29 {
 

@@ -815,7 +815,6 @@ namespace ASP
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.te_timeoff_admin_assignadmin_aspx.__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

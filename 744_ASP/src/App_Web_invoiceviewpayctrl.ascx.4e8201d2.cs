@@ -162,9 +162,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_notify_ascx __BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx __BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notifyMsg = @__ctrl;
             // User controls created in code need this call to load their own markup and bind to
             // the page before they are used.
@@ -247,9 +247,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::general_invoice_viewinvoice_ascx __BuildControlinvoicePreview() {
-            global::general_invoice_viewinvoice_ascx @__ctrl;
-            @__ctrl = new global::general_invoice_viewinvoice_ascx();
+        private global::ASP.general_invoice_viewinvoice_ascx __BuildControlinvoicePreview() {
+            global::ASP.general_invoice_viewinvoice_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_invoice_viewinvoice_ascx();
             this.invoicePreview = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "invoicePreview";
@@ -259,9 +259,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::general_invoice_payinvoices_ascx __BuildControlpayInvoice() {
-            global::general_invoice_payinvoices_ascx @__ctrl;
-            @__ctrl = new global::general_invoice_payinvoices_ascx();
+        private global::ASP.general_invoice_payinvoices_ascx __BuildControlpayInvoice() {
+            global::ASP.general_invoice_payinvoices_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_invoice_payinvoices_ascx();
             this.payInvoice = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "payInvoice";
@@ -401,7 +401,7 @@ namespace ASP {
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n<style>\r\n    .footer {\r\n        position: unset !important;\r\n    }\r\n</styl" +
                         "e>\r\n<table>\r\n    <tr>\r\n        <td>\r\n            "));
-            global::usercontrol_notify_ascx __ctrl2 = this.__BuildControlnotifyMsg();
+            global::ASP.usercontrol_notify_ascx __ctrl2 = this.__BuildControlnotifyMsg();
             __parser.AddParsedSubObject(__ctrl2);
             // These hidden fields are plain HTML with fixed ids. They are not server controls, so
             // their ids are not prefixed by naming containers, and the script's "#hfCardToken"
@@ -416,10 +416,10 @@ namespace ASP {
             global::System.Web.UI.HtmlControls.HtmlTable __ctrl3 = this.__BuildControltblViewInvoiceBtnsTop();
             __parser.AddParsedSubObject(__ctrl3);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n"));
-            global::general_invoice_viewinvoice_ascx __ctrl4 = this.__BuildControlinvoicePreview();
+            global::ASP.general_invoice_viewinvoice_ascx __ctrl4 = this.__BuildControlinvoicePreview();
             __parser.AddParsedSubObject(__ctrl4);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n"));
-            global::general_invoice_payinvoices_ascx __ctrl5 = this.__BuildControlpayInvoice();
+            global::ASP.general_invoice_payinvoices_ascx __ctrl5 = this.__BuildControlpayInvoice();
             __parser.AddParsedSubObject(__ctrl5);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n"));
             global::System.Web.UI.HtmlControls.HtmlTable __ctrl6 = this.__BuildControltblViewInvoiceBtns();

@@ -7,7 +7,6 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
-    using LorriLia.CustomerPortal.Utils;
     
     #line 1 "~/CustomerPortal/Setup/Document.ascx"
     using LorriLia.CustomerPortal.Setup;

@@ -359,7 +359,6 @@ namespace ASP {
             // This turns off ASP.NET request validation for this page. Form fields and query
             // values posted to it reach the page's code without the built-in check for markup-like
             // input.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

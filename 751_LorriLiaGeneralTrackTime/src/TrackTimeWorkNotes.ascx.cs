@@ -193,7 +193,7 @@ namespace LorriLia.General.TrackTime
             return cell;
         }
 
-        private void AddTemplateSpacing(Control container)
+        private void AddTemplateSpacing(System.Web.UI.Control container)
         {
             container.Controls.Add(new LiteralControl("\r\n                        "));
         }
@@ -202,7 +202,7 @@ namespace LorriLia.General.TrackTime
         /// Called once per repeater item; each item gets its own copy of these controls, located
         /// afterward by ID (litWorkIcon, litType, hypEdit, lblNotes, lbldur, lbluser).
         /// </summary>
-        private void BuildNoteItem(Control container)
+        private void BuildNoteItem(System.Web.UI.Control container)
         {
             // The opening markup is set during data binding rather than here because the row class
             // depends on the item's index.

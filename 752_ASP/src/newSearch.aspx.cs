@@ -26,7 +26,6 @@ namespace ASP
             AppRelativeVirtualPath = "~/Desktop/Member/newSearch.aspx";
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 initialized = true;
             }
         }

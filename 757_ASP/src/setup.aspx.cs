@@ -505,7 +505,6 @@ namespace ASP
             // Request validation is off for this page, so posted values reach the code without the
             // built-in check for markup; any that are echoed back must be encoded by the handling
             // code.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -228,7 +228,6 @@ namespace ASP
             // this page and its child controls arrive unchecked by ASP.NET. Whatever renders them
             // has to encode them itself. This is set after the tree is built, so it covers every
             // control added above.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

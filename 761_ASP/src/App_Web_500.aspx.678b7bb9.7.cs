@@ -128,7 +128,6 @@ namespace ASP {
             // Request validation is switched off for this page, so request input is not checked
             // for markup before the page handles it; this runs last, after the control tree
             // exists.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -2423,7 +2423,6 @@ namespace ASP {
             // host boxes may contain markup-like characters, for example "<", without ASP.NET
             // throwing HttpRequestValidationException. Any value echoed back into HTML or script
             // must therefore be encoded by the code that writes it.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

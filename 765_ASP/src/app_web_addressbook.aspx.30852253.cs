@@ -14,7 +14,6 @@ namespace ASP {
     using LorriLia.Component.Web.UI;
     using LorriLia.Desktop.AddressBook;
     using LorriLia.General;
-    using LorriLia.UserControl.Desktop;
     using LorriLia.UserControl.Framework;
 
 
@@ -578,7 +577,6 @@ namespace ASP {
             // Request validation is switched off for this page, so posted values reach the page
             // without ASP.NET's check for markup; encoding at output, as done for name and
             // creator, is what keeps such text from rendering as HTML.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

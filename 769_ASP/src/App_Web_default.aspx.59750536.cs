@@ -338,7 +338,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(ASP.customerportal_default_aspx.@__fileDependencies);
             // Request validation is turned off for the whole page, which covers every field posted
             // from form1.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

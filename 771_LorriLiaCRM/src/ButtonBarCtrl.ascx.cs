@@ -10,7 +10,6 @@ using System.Web.UI.WebControls;
 using LorriLia.BusinessLayer;
 using DB = LorriLia.DBLayer;
 using BO = LorriLia.BusinessLayer.BusinessObjects;
-using Contacts;
 
 namespace LorriLia.CRM
 {
@@ -21,7 +20,7 @@ namespace LorriLia.CRM
     /// Description  : This file represents the user functionalities for ButtonBarCtrl
     /// </summary>
 
-    public class ButtonBarCtrl : UserControl
+    public class ButtonBarCtrl : System.Web.UI.UserControl
     {
         protected PlaceHolder phMenu;
         /// <summary>

@@ -1,4 +1,3 @@
-using LorriLia.BusinessLayer.Desktop.Calendar;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Metabase;

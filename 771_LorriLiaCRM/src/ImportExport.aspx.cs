@@ -5,7 +5,6 @@ using LorriLia.DBLayer.Metabase;
 using LorriLia.General;
 using LorriLia.Service;
 using LorriLia.Utils;
-using LorriLia.Utils.Framework;
 using System;
 using System.Data;
 using System.Text;
@@ -42,7 +41,7 @@ namespace LorriLia.CRM
         protected ImportExportItem eiExportXml;
         protected ImportExportItem eiOutlookConnector;
         protected ImportExportItem eiGoogleSync;
-        protected QuickHelp quickhelp1;
+        protected LorriLia.General.QuickHelp quickhelp1;
         protected System.Web.UI.HtmlControls.HtmlHead head;
         protected System.Web.UI.HtmlControls.HtmlForm ocform;
         protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;

@@ -13,12 +13,10 @@ namespace ASP {
     using Telerik.Web.UI;
     using LorriLia.TE.Timesheet;
     using LorriLia.Component.Web.UI;
-    using LorriLia.Framework;
     using LorriLia.CustomControl;
     using LorriLia.General.Workflow;
     using LorriLia.General;
     using LorriLia.UserControl;
-    using LorriLia.Utilities.Security;
     
     
     public class te_timesheet_newtimesheet_aspx : LorriLia.TE.Timesheet.NewTimesheet, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
@@ -2283,7 +2281,6 @@ namespace ASP {
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(te_timesheet_newtimesheet_aspx.__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

@@ -11,7 +11,6 @@ using LorriLia.Utils;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Framework;
 using LorriLia.BusinessLayer.Framework.Profile;
-using LorriLia.DBLayer.common;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Security;
 

@@ -8,7 +8,7 @@ namespace LorriLia.Projects
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using Component.Web.UI;
-    using BusinessLayer.Framework.Constants;
+    using static BusinessLayer.Framework.Constants;
     using BusinessLayer.Metabase;
     using General;
     using CustomControl;

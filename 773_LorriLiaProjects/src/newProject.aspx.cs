@@ -11,7 +11,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.Framework.Configure;
 using LorriLia.BusinessLayer.Framework.Version;
 using LorriLia.BusinessLayer.Projects;
 using LorriLia.BusinessLayer.Template;
@@ -23,8 +22,6 @@ using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.Template;
 using LorriLia.General;
 using LorriLia.Utils;
-using LorriLia.Utils.Resources;
-using LorriLia.Utils.Security;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.Framework;
 using LorriLia.BusinessLayer.Framework;

@@ -6,9 +6,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.General.Utilities;
 using LorriLia.DBLayer.TE;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.Utils;

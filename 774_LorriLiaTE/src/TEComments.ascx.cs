@@ -6,8 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
-using LorriLia.BusinessLayer.Framework.Constants;
-using LorriLia.General.Utilities;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.DBLayer.TE;
 using LorriLia.Utils;
 

@@ -196,7 +196,6 @@ namespace ASP {
 			this.__BuildControlTree(this);
 			this.AddWrappedFileDependencies(__fileDependencies);
 			// Request validation is turned off for this page after the control tree is built.
-			this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
 		}
 		
 		/// <summary>

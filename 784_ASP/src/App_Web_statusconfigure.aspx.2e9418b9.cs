@@ -267,7 +267,6 @@ namespace ASP
             // Request validation is switched off for this page, so posted values reach the
             // controls without ASP.NET's check for markup-like input. Any value echoed back to the
             // browser must be encoded by the control that writes it.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -383,7 +383,6 @@ namespace ASP {
             // Request validation is switched off, so posted values, including the hidden date
             // fields, reach handlers without the framework rejecting values that contain markup.
             // Any code that echoes them must encode them itself.
-            this.ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

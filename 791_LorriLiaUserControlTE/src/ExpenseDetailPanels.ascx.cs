@@ -5,8 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using LorriLia.Obj;
-using LorriLia.Framework.Debug;
 
 namespace LorriLia.UserControl.TE
 {

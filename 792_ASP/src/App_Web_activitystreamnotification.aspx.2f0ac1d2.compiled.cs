@@ -120,9 +120,9 @@ namespace ASP {
         /// the control is already attached to this page when it gets its ID.
         /// </summary>
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_notify_ascx @__BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx @__BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
 
             this.notifyMsg = @__ctrl;
             ((System.Web.UI.UserControl)(@__ctrl)).InitializeAsUserControl(this.Page);
@@ -705,7 +705,7 @@ namespace ASP {
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
 
             @__parser.AddParsedSubObject(@__ctrl1);
-            global::usercontrol_notify_ascx @__ctrl3 = this.@__BuildControlnotifyMsg();
+            global::ASP.usercontrol_notify_ascx @__ctrl3 = this.@__BuildControlnotifyMsg();
             @__parser.AddParsedSubObject(@__ctrl3);
             global::System.Web.UI.WebControls.HiddenField @__ctrl4 = this.@__BuildControlhdnId();
             @__parser.AddParsedSubObject(@__ctrl4);
@@ -859,7 +859,6 @@ namespace ASP {
             // Turns off request validation for this page. Posted values that look like markup,
             // such as the JSON string the Slack popup writes into hdnWebhookUrl, then reach the
             // page instead of being rejected with a validation exception.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

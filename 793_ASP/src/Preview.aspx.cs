@@ -34,7 +34,6 @@ namespace ASP
 
             // Request validation is off for this page, so posted input is not screened by ASP.NET
             // before handling.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private void BuildPopupContent(Control container)

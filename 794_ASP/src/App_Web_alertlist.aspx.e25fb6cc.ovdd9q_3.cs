@@ -1861,7 +1861,6 @@ namespace ASP {
             #line hidden
             
             #line 5 "c:\websites\mockup\OfficePortal\Alert\alertlist.aspx"
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
             
             #line default
             #line hidden

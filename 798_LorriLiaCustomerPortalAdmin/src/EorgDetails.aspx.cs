@@ -9,8 +9,6 @@ using System.Configuration;
 using System.Resources;
 using LorriLia.General;
 using LorriLia.Component;
-using LorriLia.Security;
-using LorriLia.Database;
 using LorriLia.Component.Web.UI;
 using Telerik.Web.UI;
 

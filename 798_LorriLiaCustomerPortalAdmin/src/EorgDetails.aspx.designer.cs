@@ -2,7 +2,6 @@ using System.Linq;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using LorriLia.Component.Web.UI;
-using LorriLia.CustomerPortal.UserControl.Admin;
 using LorriLia.UserControl.Framework;
 
 namespace LorriLia.CustomerPortal.Admin

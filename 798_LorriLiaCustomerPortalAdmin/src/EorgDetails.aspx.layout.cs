@@ -46,7 +46,6 @@ namespace LorriLia.CustomerPortal.Admin
             // so the page exists before its children are added.
             base.FrameworkInitialize();
             BuildControlTree();
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private void BuildControlTree()
@@ -269,7 +268,7 @@ namespace LorriLia.CustomerPortal.Admin
             return button;
         }
 
-        private static void AddContent(Control parent, params object[] parts)
+        private static void AddContent(System.Web.UI.Control parent, params object[] parts)
         {
             foreach (object part in parts)
             {

@@ -10,7 +10,6 @@ namespace ASP {
     using Telerik.Web.UI;
     using LorriLia.CustomControl;
     using LorriLia.Setup.Site;
-    using LorriLia.Component.Web.Control.Grid;
     using System.Web.UI.WebControls;
     using ASP;
     
@@ -452,7 +451,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.setup_site_smsqueue_aspx.__fileDependencies);
             // Request validation is disabled for this page, so posted values that look like markup
             // are not rejected by ASP.NET.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -475,7 +475,6 @@ namespace ASP {
             // Turns off ASP.NET request validation for this page, so posted values containing
             // markup-like text reach the page's handlers unchecked. This runs after the tree is
             // built and before any postback data is processed.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode]

@@ -1,7 +1,6 @@
 namespace ASP {
     using LorriLia.General.Calendar;
     using System.Web;
-    using LorriLia.General.MailMergeExBeta;
     using LorriLia.General;
     using System.Web.SessionState;
     using Microsoft.VisualBasic;

@@ -11,8 +11,6 @@ namespace ASP {
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     using LorriLia.Component;
-    using LorriLia.Component.HtmlHelper;
-    using LorriLia.Component.Log;
     using LorriLia.Component.Web;
     using LorriLia.Component.Web.UI;
     
@@ -1328,7 +1326,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.customerportal_users_control_externalappointment_aspx.@__fileDependencies);
             // Request validation is off for this page. Posted values containing markup reach the
             // handlers unchanged, so any output of user text has to encode it.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -8,8 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.DBLayer.Account;
-using LorriLia.DBLayer.Util;
-using LorriLia.DBLayer.AppService ;
 using LorriLia.Setup.master;
 using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.BusinessLayer.Framework;

@@ -327,7 +327,6 @@ namespace ASP
             this.AddWrappedFileDependencies(global::ASP.desktop_task_tracktimeinfopopup_aspx.@__fileDependencies);
             // Request validation is disabled for this page, so posted values are not screened by
             // ASP.NET before the page code reads them.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

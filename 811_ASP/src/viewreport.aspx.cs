@@ -27,7 +27,6 @@ namespace ASP
             // timeout.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 string[] dependencies = new string[]
                 {
                     "~/Tracker/Reports/ViewReport.aspx",

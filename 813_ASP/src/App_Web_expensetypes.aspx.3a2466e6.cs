@@ -821,7 +821,6 @@ namespace ASP {
             this.@__BuildControlTree(this);
             // Attaches the shared dependency list so edits to the listed files recompile the page.
             this.AddWrappedFileDependencies(ASP.te_expense_admin_expensetypes_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -655,7 +655,6 @@ namespace ASP
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.setup_site_emailqueue_aspx.@__fileDependencies);
             // Request validation is set per page here, after the control tree is built.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -13,7 +13,6 @@ public class general_errors_restapi_aspx : System.Web.UI.Page
   {
     // Request validation is off so this error page still renders when it was reached through a
     // request validation failure.
-    ValidateRequestMode = ValidateRequestMode.Disabled;
   }
 
   protected void page_Load(Object o, EventArgs e)

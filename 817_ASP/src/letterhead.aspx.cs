@@ -25,39 +25,10 @@ namespace ASP {
     using Telerik.Web.UI.EditorCommands;
     using Telerik.Web.UI.Upload;
     using LorriLia;
-    using LorriLia.AccessControl;
-    using LorriLia.AccessControl.Clip;
-    using LorriLia.AccessControl.Property;
-    using LorriLia.AccessControl.General;
-    using LorriLia.Common.Extension;
-    using LorriLia.Common.Web.Page;
-    using LorriLia.Common.Web.Page.Extension;
-    using LorriLia.Core.Stripe;
-    using LorriLia.CoreWrapper;
-    using LorriLia.CoreWrapper.Clip;
-    using LorriLia.CoreWrapper.ProspectClip;
-    using LorriLia.CoreWrapper.Property;
-    using LorriLia.CoreWrapper.General;
     using LorriLia.CustomControl;
-    using LorriLia.Document.Merge;
-    using LorriLia.Document.Merge.Data;
-    using LorriLia.Document.Storage;
-    using LorriLia.Email.FormControl;
-    using LorriLia.Email.FormControl.Listing;
     using LorriLia.General;
-    using LorriLia.General.Contract;
     using LorriLia.General.Document;
     using LorriLia.General.Letterhead;
-    using LorriLia.General.Mail;
-    using LorriLia.General.Menu;
-    using LorriLia.General.State;
-    using LorriLia.Util;
-    using LorriLia.Util.Common;
-    using LorriLia.Util.Extension;
-    using LorriLia.Util.Properties;
-    using LorriLia.Util.Web.UI;
-    using LorriLia.Util.Web.UI.Extension;
-    using LorriLia.Document.Web.UI.Extension;
 
 
     public class general_letterhead_letterhead_aspx : global::LorriLia.General.Letterhead.Letterhead, global::System.Web.SessionState.IRequiresSessionState, global::System.Web.IHttpHandler {
@@ -519,7 +490,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.general_letterhead_letterhead_aspx.@__fileDependencies);
             // Request validation is switched off for this page, so posted values reach the page
             // without ASP.NET's built-in input check.
-            this.ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -563,39 +533,10 @@ namespace __ASP {
     using Telerik.Web.UI.EditorCommands;
     using Telerik.Web.UI.Upload;
     using LorriLia;
-    using LorriLia.AccessControl;
-    using LorriLia.AccessControl.Clip;
-    using LorriLia.AccessControl.Property;
-    using LorriLia.AccessControl.General;
-    using LorriLia.Common.Extension;
-    using LorriLia.Common.Web.Page;
-    using LorriLia.Common.Web.Page.Extension;
-    using LorriLia.Core.Stripe;
-    using LorriLia.CoreWrapper;
-    using LorriLia.CoreWrapper.Clip;
-    using LorriLia.CoreWrapper.ProspectClip;
-    using LorriLia.CoreWrapper.Property;
-    using LorriLia.CoreWrapper.General;
     using LorriLia.CustomControl;
-    using LorriLia.Document.Merge;
-    using LorriLia.Document.Merge.Data;
-    using LorriLia.Document.Storage;
-    using LorriLia.Email.FormControl;
-    using LorriLia.Email.FormControl.Listing;
     using LorriLia.General;
-    using LorriLia.General.Contract;
     using LorriLia.General.Document;
     using LorriLia.General.Letterhead;
-    using LorriLia.General.Mail;
-    using LorriLia.General.Menu;
-    using LorriLia.General.State;
-    using LorriLia.Util;
-    using LorriLia.Util.Common;
-    using LorriLia.Util.Extension;
-    using LorriLia.Util.Properties;
-    using LorriLia.Util.Web.UI;
-    using LorriLia.Util.Web.UI.Extension;
-    using LorriLia.Document.Web.UI.Extension;
 
 
     internal class @FastObjectFactory_app_web_letterhead_aspx_9dc4b47c {

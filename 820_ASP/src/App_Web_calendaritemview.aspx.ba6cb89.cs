@@ -15,7 +15,6 @@ namespace ASP {
             // statics, and every later instance reuses them. The check and the set are not locked,
             // so two first requests may both run the block, and both write the same values.
             if ((global::ASP.extranet_users_control_calendaritemview_aspx.@__initialized == false)) {
-                global::ASP.extranet_users_control_calendaritemview_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[1];
                 dependencies[0] = "~/Extranet/Users/Control/calendarItemView.aspx";

@@ -33,7 +33,6 @@ namespace ASP {
             // The string resource and the file dependency list are shared by every instance, so
             // they are read only by the first constructor call and reused afterwards.
             if ((__initialized == false)) {
-                __stringResource = this.ReadStringResource();
                 // These are the files this page was built from, including the menu control and the
                 // button bar.
                 string[] dependencies = new string[] {

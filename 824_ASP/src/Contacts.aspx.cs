@@ -34,7 +34,6 @@ namespace ASP
             // a constructor that throws before it leaves the work to be redone.
             if ((global::ASP.quickhelp_contacts_aspx.@__initialized == false))
             {
-                global::ASP.quickhelp_contacts_aspx.@__stringResource = this.ReadStringResource();
                 // The page is rebuilt when either file changes, because the tutorial popup user
                 // control is part of its output; a new user control in the markup needs an entry
                 // here too.

@@ -42,7 +42,6 @@ namespace ASP {
             // built. The check is not locked, so two requests that arrive together may both fill
             // them. Each would store equivalent values.
             if ((ASP.te_timesheet_reports_teadmin_cost_aspx.@__initialized == false)) {
-                ASP.te_timesheet_reports_teadmin_cost_aspx.@__stringResource = this.ReadStringResource();
                 // The array size must match the number of paths below. Each path listed is
                 // watched, so editing any of these files invalidates this page.
                 dependencies = new System.String[7];

@@ -110,9 +110,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::crm_buttonbarctrl_ascx @__BuildControlmenuup() {
-            global::crm_buttonbarctrl_ascx @__ctrl;
-            @__ctrl = new global::crm_buttonbarctrl_ascx();
+        private global::ASP.crm_buttonbarctrl_ascx @__BuildControlmenuup() {
+            global::ASP.crm_buttonbarctrl_ascx @__ctrl;
+            @__ctrl = new global::ASP.crm_buttonbarctrl_ascx();
             this.menuup = @__ctrl;
             ((global::System.Web.UI.UserControl)(@__ctrl)).InitializeAsUserControl(this.Page);
             @__ctrl.ID = "menuup";
@@ -142,9 +142,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::general_tracker_editcasectrl_ascx @__BuildControlcaseCtrl() {
-            global::general_tracker_editcasectrl_ascx @__ctrl;
-            @__ctrl = new global::general_tracker_editcasectrl_ascx();
+        private global::ASP.general_tracker_editcasectrl_ascx @__BuildControlcaseCtrl() {
+            global::ASP.general_tracker_editcasectrl_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_tracker_editcasectrl_ascx();
             this.caseCtrl = @__ctrl;
             ((global::System.Web.UI.UserControl)(@__ctrl)).InitializeAsUserControl(this.Page);
             @__ctrl.ID = "caseCtrl";
@@ -157,8 +157,8 @@ namespace ASP {
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlForm();
             this.ocform = @__ctrl;
             global::LorriLia.Component.Web.UI.OCScriptManager @__ctrl1;
-            global::crm_buttonbarctrl_ascx @__ctrl2;
-            global::general_tracker_editcasectrl_ascx @__ctrl3;
+            global::ASP.crm_buttonbarctrl_ascx @__ctrl2;
+            global::ASP.general_tracker_editcasectrl_ascx @__ctrl3;
             @__ctrl.ID = "ocform";
             global::System.Web.UI.LiteralControl @__ctrl4;
             // Literal controls keep the markup whitespace and static HTML exactly as written.

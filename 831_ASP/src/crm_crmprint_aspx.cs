@@ -607,7 +607,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.crm_crmprint_aspx.@__fileDependencies);
             // Request validation is turned off for this page, so posted form values are not
             // screened by ASP.NET before the page code reads them.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -29,7 +29,6 @@ namespace ASP
             // Set on every instance, while the shared setup below runs only once.
             this.AppRelativeVirtualPath = "~/QuickHelp/Projects.aspx";
             if ((global::ASP.quickhelp_projects_aspx.@__initialized == false)) {
-                global::ASP.quickhelp_projects_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[2];
                 dependencies[0] = "~/QuickHelp/Projects.aspx";
                 dependencies[1] = "~/UserControl/PopupTutorial.ascx";

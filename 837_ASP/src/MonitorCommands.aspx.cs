@@ -81,7 +81,6 @@ namespace ASP
             base.FrameworkInitialize();
             BuildControlTree();
             AddWrappedFileDependencies(fileDependencies);
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         /// <summary>

@@ -1248,7 +1248,6 @@ namespace ASP {
             // server name that contain markup-like characters like "<" are then accepted instead
             // of raising HttpRequestValidationException. This is set after the tree is built, so
             // it applies to the whole page.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

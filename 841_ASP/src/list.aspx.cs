@@ -8,10 +8,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 using LorriLia.Component;
-using LorriLia.Component.Business;
 using LorriLia.CRM.Competitor;
-using LorriLia.Component.Database;
-using LorriLia.CRM.Settings;
 using LorriLia.General;
 using Telerik.Web.UI;
 
@@ -34,7 +31,6 @@ namespace ASP
 			// exception before then leaves it false and the next instance tries again.
 			if ((global::ASP.crm_competitor_list_aspx.__initialized == false))
 			{
-				global::ASP.crm_competitor_list_aspx.__stringResource = base.ReadStringResource();
 				string[] dependencies;
 				// The array length has to match the number of entries below. Each entry is a page
 				// or user control used by this page, so a change to any of them should cause the
@@ -599,10 +595,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 using LorriLia.Component;
-using LorriLia.Component.Business;
 using LorriLia.CRM.Competitor;
-using LorriLia.Component.Database;
-using LorriLia.CRM.Settings;
 using LorriLia.General;
 using Telerik.Web.UI;
     

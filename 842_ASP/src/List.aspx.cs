@@ -756,7 +756,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(ASP.monitor_list_aspx.@__fileDependencies);
             // Request validation is switched off for this page after the tree exists. Posted input
             // reaches the handlers without that built-in check.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

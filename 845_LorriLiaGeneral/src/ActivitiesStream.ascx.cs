@@ -4,7 +4,7 @@ using System.Web.UI;
 
 namespace LorriLia.General
 {
-    public partial class ActivitiesStream : UserControl
+    public partial class ActivitiesStream : System.Web.UI.UserControl
     {
         protected OCResources OcResources = null;
         public string ActivityPath = string.Empty;

@@ -2,7 +2,7 @@ namespace LorriLia.General
 {
     public partial class ActivitiesStream
     {
-        protected global::System.Web.UI.HtmlControls.HtmlIframe docViewFrame;
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl docViewFrame;
         protected global::System.Web.UI.HtmlControls.HtmlGenericControl spanHistory;
         protected global::System.Web.UI.HtmlControls.HtmlAnchor hypAcitvityStream;
         protected global::System.Web.UI.HtmlControls.HtmlGenericControl divHistory;

@@ -15,15 +15,12 @@ using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Security;
-using LorriLia.Component.Utils;
 using LorriLia.Component.Web.Utils;
-using LorriLia.Security;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Security;
-using LorriLia.Utils.Cryptography;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Framework.Version;
 using static LorriLia.BusinessLayer.Framework.Constants;
@@ -76,7 +73,7 @@ namespace LorriLia.General
 
         protected bool _isLicenseErrorBlocked = false;
 
-        protected HtmlIframe aframe;
+        protected HtmlGenericControl aframe;
         protected OcButton btnLogOff;
         protected OcButton btnMobile;
         protected FrameworkDB frameworkDB;

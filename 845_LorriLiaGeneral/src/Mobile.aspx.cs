@@ -9,8 +9,6 @@ namespace LorriLia.General
     using LorriLia.Utils;
     using Telerik.Web.UI;
     using System.Drawing;
-    using LorriLia.BusinessLayer.AM;
-    using LorriLia.DBLayer.AM;
     using LorriLia.DBLayer.Account;
     using LorriLia.DBLayer.Mobile;
     public class Mobile : OCPage

@@ -5,9 +5,7 @@ namespace LorriLia.General
     using System.Collections.Generic;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using LorriLia.BusinessLayer.AM;
     using LorriLia.BusinessLayer.Framework.Profile;
-    using LorriLia.DBLayer.AM;
     using LorriLia.DBLayer.Framework;
     using LorriLia.Utils;
     using LorriLia.DBLayer.Account;

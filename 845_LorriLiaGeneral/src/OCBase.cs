@@ -41,7 +41,7 @@ namespace LorriLia.General
             string redirectUrl=string.Empty;
             var rs = new OCResources();
 
-		    if (AppSettings.LoginAuthenticationMode == LoginAuthenticationMode.InternalActiveDirectory)
+		    if (AppSettings.LoginAuthenticationMode == LoginAuthenticationMode.WindowsAuthenticated)
 		    {
 		        redirectUrl = AppSettings.InternalSiteRoot + "default.aspx";
 		        // Only in internal Active Directory mode is the default account carried over from
@@ -54,7 +54,7 @@ namespace LorriLia.General
 		            redirectUrl = OCUri.AddParameter(redirectUrl, "acctId", defaultAccount);
 		        }
 		    }
-		    else if (AppSettings.LoginAuthenticationMode == LoginAuthenticationMode.ExternalActiveDirectory)
+		    else if (AppSettings.LoginAuthenticationMode == LoginAuthenticationMode.LDAPAnonymous)
 		    {
 		        redirectUrl = AppSettings.InternalSiteRoot + "default.aspx";
 		    }

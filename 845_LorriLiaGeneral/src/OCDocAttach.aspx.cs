@@ -18,7 +18,6 @@ namespace LorriLia.General
     using LorriLia.DBLayer.Desktop;
     using LorriLia.DBLayer.Security;
     using LorriLia.Utils;
-    using LorriLia.BusinessLayer.Util;
     using LorriLia.Component.Web.UI;
     using LorriLia.UserControl;
     using Telerik.Web.UI;

@@ -11,7 +11,7 @@ using ScriptManager = LorriLia.Component.Web.UI.OCScriptManager;
 
 namespace LorriLia.General
 {
-    public class OCPackageControl : UserControl
+    public class OCPackageControl : System.Web.UI.UserControl
     {
         public AccountingInfo AccountingInfo;
         public bool ShowHeading = true;

@@ -9,7 +9,7 @@ using LorriLia.Utils;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.BusinessLayer.Timing;
 using LorriLia.DBLayer.Framework;
 
@@ -188,14 +188,14 @@ namespace LorriLia.General
             foreach (var toolbarItem in lstToolbarItems)
             {
                 if (toolbarItem.Id == (int)toolbarType && 
-                    toolbarItem.IsVisible(ApplicationAccess.AppIdByteArray))
+                    toolbarItem.IsVisible(LorriLia.BusinessLayer.Framework.Constants.ApplicationAccess.AppIdByteArray))
                 {
                     if (applicationType == 0)
                     {
 
                         return true;
                     }
-                    foreach (var type in ApplicationAccess.AppIdByteArray)
+                    foreach (var type in LorriLia.BusinessLayer.Framework.Constants.ApplicationAccess.AppIdByteArray)
                     {
                         if (type == applicationType)
                         {
@@ -304,7 +304,7 @@ namespace LorriLia.General
         /// <summary>
         /// This method sets up the secondary navigation system.
         /// </summary>
-        public void SetFramework(bool isChangeGroupVisible, int applicationType, string buttonText, string _helpUrl, string addLoadFunction)
+        public void SetFramework(bool isChangeGroupVisible, int applicationType, string buttonText, string _helpUrl, string addLoadFunction = null)
         {
             // Extranet users get no toolbar access check and no help scripts.
             if (SessionSettings.GetConfigureInfo().IsExtranetUser)

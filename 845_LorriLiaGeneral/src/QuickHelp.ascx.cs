@@ -5,6 +5,7 @@ using static LorriLia.BusinessLayer.Framework.QuickHelpConstants;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Framework;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General
 {
@@ -12,7 +13,7 @@ namespace LorriLia.General
     /// User control that shows a quick-help panel for a help id and lets the user toggle it through
     /// a page method.
     /// </summary>
-    public class QuickHelp : UserControl
+    public class QuickHelp : System.Web.UI.UserControl
     {
         protected System.Web.UI.HtmlControls.HtmlGenericControl quickHelpDiv;
 

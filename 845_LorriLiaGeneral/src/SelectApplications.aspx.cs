@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Framework.Profile;

@@ -4,7 +4,7 @@ using System.Web.UI;
 
 namespace LorriLia.General
 {
-    public partial class StarFavourite : UserControl
+    public partial class StarFavourite : System.Web.UI.UserControl
     {
         protected OCResources OcResources = null;
         public int ObjectId = Constants.NotAvailable;

@@ -1,4 +1,4 @@
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.DBLayer;
 using LorriLia.Utils;
 using System;

@@ -10,7 +10,7 @@ namespace LorriLia.General
     /// Shows one custom field as a text box when Type is "Text" or a combo box when Type is "List";
     /// any other Type leaves both controls as the markup sets them.
     /// </summary>
-    public class customUserControl : UserControl
+    public class customUserControl : System.Web.UI.UserControl
     {
         public CustomDefinitionInfo customDefinitionInfo;
         protected RadTextBox txtCustom;

@@ -19,7 +19,7 @@ using LorriLia.UserControl;
 using LorriLia.BusinessLayer.Framework.Version;
 using Telerik.Web.UI;
 using System.Collections.Generic;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.General
 {

@@ -133,9 +133,9 @@ namespace ASP {
         ///BuildControlnotifyMsg 所提供的控件生成例程。
         ///</summary>
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_notify_ascx @__BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx @__BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notifyMsg = @__ctrl;
             // Binds the user control to this page before it gets an ID or joins the tree. Without
             // this step its own child controls are not built.
@@ -289,9 +289,9 @@ namespace ASP {
         ///BuildControlmain 所提供的控件生成例程。
         ///</summary>
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::general_metabase_widgets_ascx @__BuildControlmain() {
-            global::general_metabase_widgets_ascx @__ctrl;
-            @__ctrl = new global::general_metabase_widgets_ascx();
+        private global::ASP.general_metabase_widgets_ascx @__BuildControlmain() {
+            global::ASP.general_metabase_widgets_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_metabase_widgets_ascx();
             this.main = @__ctrl;
             // Same binding step as the notify control. The widgets control must be tied to the
             // page before its field widgets can be created.
@@ -451,7 +451,7 @@ namespace ASP {
                     "td>\r\n\t\t\t "));
             // The notify message comes first inside the content cell, so status text shows above
             // both toolbars.
-            global::usercontrol_notify_ascx @__ctrl3 = this.@__BuildControlnotifyMsg();
+            global::ASP.usercontrol_notify_ascx @__ctrl3 = this.@__BuildControlnotifyMsg();
             @__parser.AddParsedSubObject(@__ctrl3);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t "));
             // The content order is notify, top toolbar, widget form, bottom toolbar. Moving an
@@ -459,7 +459,7 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlTable @__ctrl4 = this.@__BuildControlTable2();
             @__parser.AddParsedSubObject(@__ctrl4);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t "));
-            global::general_metabase_widgets_ascx @__ctrl5 = this.@__BuildControlmain();
+            global::ASP.general_metabase_widgets_ascx @__ctrl5 = this.@__BuildControlmain();
             @__parser.AddParsedSubObject(@__ctrl5);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t "));
             System.Web.UI.HtmlControls.HtmlTable @__ctrl6 = this.@__BuildControlTable1();

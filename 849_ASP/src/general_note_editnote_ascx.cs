@@ -184,9 +184,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_guardwarning_ascx __BuildControlfree() {
-            global::usercontrol_guardwarning_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_guardwarning_ascx();
+        private global::ASP.usercontrol_guardwarning_ascx __BuildControlfree() {
+            global::ASP.usercontrol_guardwarning_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_guardwarning_ascx();
             this.free = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "free";
@@ -196,9 +196,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_notify_ascx __BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx __BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notifyMsg = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "notifyMsg";
@@ -269,9 +269,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::general_relation_ocregarding_ascx __BuildControlregarding() {
-            global::general_relation_ocregarding_ascx @__ctrl;
-            @__ctrl = new global::general_relation_ocregarding_ascx();
+        private global::ASP.general_relation_ocregarding_ascx __BuildControlregarding() {
+            global::ASP.general_relation_ocregarding_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_relation_ocregarding_ascx();
             this.regarding = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "regarding";
@@ -286,7 +286,7 @@ namespace ASP {
             @__ctrl.ID = "divRegarding";
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    "));
-            global::general_relation_ocregarding_ascx __ctrl1;
+            global::ASP.general_relation_ocregarding_ascx __ctrl1;
             __ctrl1 = this.__BuildControlregarding();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                "));
@@ -391,9 +391,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::general_document_documentattach_ascx __BuildControldocumentAttachment() {
-            global::general_document_documentattach_ascx @__ctrl;
-            @__ctrl = new global::general_document_documentattach_ascx();
+        private global::ASP.general_document_documentattach_ascx __BuildControldocumentAttachment() {
+            global::ASP.general_document_documentattach_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_document_documentattach_ascx();
             this.documentAttachment = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "documentAttachment";
@@ -485,9 +485,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_notify_ascx __BuildControlnotifyFileExists() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx __BuildControlnotifyFileExists() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notifyFileExists = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "notifyFileExists";
@@ -583,7 +583,7 @@ namespace ASP {
         private void __BuildControl__control11(System.Web.UI.Control @__ctrl) {
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            <table class=\"topgap\">\r\n                                <tr>\r\n                                    <td>\r\n                                        "));
-            global::usercontrol_notify_ascx __ctrl1;
+            global::ASP.usercontrol_notify_ascx __ctrl1;
             __ctrl1 = this.__BuildControlnotifyFileExists();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    </td>\r\n                                </tr>\r\n                                <tr>\r\n                                    <td>\r\n                                        <fieldset class=\"inputForm\">\r\n                                            <table>\r\n                                                <tr>\r\n                                                    <td>\r\n                                                        "));
@@ -1179,11 +1179,11 @@ namespace ASP {
             __ctrl2 = this.__BuildControlRadAjaxManager1();
             __parser.AddParsedSubObject(__ctrl2);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        \r\n<table>\r\n    <tr>\r\n        <td>\r\n            "));
-            global::usercontrol_guardwarning_ascx __ctrl3;
+            global::ASP.usercontrol_guardwarning_ascx __ctrl3;
             __ctrl3 = this.__BuildControlfree();
             __parser.AddParsedSubObject(__ctrl3);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            "));
-            global::usercontrol_notify_ascx __ctrl4;
+            global::ASP.usercontrol_notify_ascx __ctrl4;
             __ctrl4 = this.__BuildControlnotifyMsg();
             __parser.AddParsedSubObject(__ctrl4);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            "));
@@ -1218,7 +1218,7 @@ namespace ASP {
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>" +
                         "\r\n\r\n                <tr>\r\n                    <td colspan=\"2\" class=\"p-t-16\"" +
                         ">\r\n                        "));
-            global::general_document_documentattach_ascx __ctrl11;
+            global::ASP.general_document_documentattach_ascx __ctrl11;
             __ctrl11 = this.__BuildControldocumentAttachment();
             __parser.AddParsedSubObject(__ctrl11);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>\r\n                \r\n            </table>\r\n        </td>\r\n    </tr>\r\n    <tr>\r\n        <td class=\"p-t-16\">\r\n            "));

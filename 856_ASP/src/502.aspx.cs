@@ -29,7 +29,6 @@ namespace ASP
             BuildControlTree();
             // Request validation is switched off after the control tree is built, so this page's
             // content is not checked by ASP.NET request validation.
-            ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         private void BuildControlTree()

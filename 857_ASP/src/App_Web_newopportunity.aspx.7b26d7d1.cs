@@ -33,7 +33,6 @@ namespace ASP {
             // read and the dependency list built only once.
             this.AppRelativeVirtualPath = "~/General/Metabase/newOpportunity.aspx";
             if ((ASP.general_metabase_newopportunity_aspx.__initialized == false)) {
-                ASP.general_metabase_newopportunity_aspx.__stringResource = this.ReadStringResource();
                 // The page keeps its cached build valid only while these four files stay
                 // unchanged. Editing any of them makes the page rebuild, so a new .ascx used by
                 // the markup has to be listed here too.
@@ -268,13 +267,13 @@ namespace ASP {
             global::System.Web.UI.LiteralControl __ctrl3;
             global::System.Web.UI.WebControls.PlaceHolder __ctrl4;
             global::System.Web.UI.LiteralControl __ctrl5;
-            global::usercontrol_notify_ascx __ctrl6;
+            global::ASP.usercontrol_notify_ascx __ctrl6;
             global::System.Web.UI.LiteralControl __ctrl7;
             global::System.Web.UI.WebControls.Label __ctrl8;
             global::System.Web.UI.LiteralControl __ctrl9;
             global::System.Web.UI.WebControls.Label __ctrl10;
             global::System.Web.UI.LiteralControl __ctrl11;
-            global::general_metabase_widgets_ascx __ctrl12;
+            global::ASP.general_metabase_widgets_ascx __ctrl12;
             global::System.Web.UI.LiteralControl __ctrl13;
             global::System.Web.UI.HtmlControls.HtmlTable __ctrl14;
             global::System.Web.UI.LiteralControl __ctrl15;

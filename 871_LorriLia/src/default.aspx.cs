@@ -162,7 +162,7 @@ namespace LorriLia {
 
         private void HideCookieNotPresentMessage()
         {
-            if (AppSettings.LoginAuthenticationMode != LoginAuthenticationMode.FormsAuthentication)
+            if (AppSettings.LoginAuthenticationMode != LoginAuthenticationMode.FormsAnonymous)
             {
                 cookieDetector.ShowCookieErrorMessage = false;
             }
@@ -170,7 +170,7 @@ namespace LorriLia {
 
         private void SetupLoginParameters()
         {
-            if (AppSettings.LoginAuthenticationMode == LoginAuthenticationMode.LdapAuthentication)
+            if (AppSettings.LoginAuthenticationMode == LoginAuthenticationMode.LDAPAnonymous)
             {
                 lbl2.Text = ocr["Login Id"];
                 lbl3.Visible = false;
@@ -281,7 +281,7 @@ namespace LorriLia {
                 SetOnLoadJs();
             }
 		    
-			if (AppSettings.LoginAuthenticationMode == LoginAuthenticationMode.WindowsAuthentication &&
+			if (AppSettings.LoginAuthenticationMode == LoginAuthenticationMode.WindowsAuthenticated &&
 				txtPassword.Value.Trim().Length == 0)
 			{
 				ProcessWindowsAuthenticationLogin();
@@ -366,7 +366,7 @@ namespace LorriLia {
 			int ret = 0;
 			errMessage = string.Empty;
 
-            if (AppSettings.LoginAuthenticationMode != LoginAuthenticationMode.WindowsAuthentication)
+            if (AppSettings.LoginAuthenticationMode != LoginAuthenticationMode.WindowsAuthenticated)
             {
                 if (AppSettings.CheckForOldFormatPassword)
                 {

@@ -37,7 +37,7 @@ namespace LorriLia.Extranet
         /// copies its chosen colour into the text box on the client. pid is the client-side prefix
         /// that, with "_", is put before the text box ID to find the element in the page.
         /// </summary>
-        public static Control GetBackgroundControl(string pid, string clsName)
+        public static System.Web.UI.Control GetBackgroundControl(string pid, string clsName)
         {
             var tr = new TableRow();
             var td = new TableCell();
@@ -101,7 +101,7 @@ namespace LorriLia.Extranet
         /// and a colour text box with a picker. SetFontStyle and GetFontStyle find these controls
         /// by the same IDs.
         /// </summary>
-        public static Control GetFontControl(string pid, string clsName)
+        public static System.Web.UI.Control GetFontControl(string pid, string clsName)
         {
             var tr = new TableRow();
             var td = new TableCell();
@@ -219,7 +219,7 @@ namespace LorriLia.Extranet
         /// ID uses the lower-cased clsType without trimming, but the Set and Get methods trim it
         /// first. clsType must therefore have no surrounding spaces, or the IDs will not match.
         /// </summary>
-        public static Control GetGenericControl(string clsName, string clsType)
+        public static System.Web.UI.Control GetGenericControl(string clsName, string clsType)
         {
             var tr = new TableRow();
             var td = new TableCell();
@@ -261,7 +261,7 @@ namespace LorriLia.Extranet
         /// GetBorderStyle writes these three values in style, size, colour order, and
         /// SetBorderStyle reads them back in that order.
         /// </summary>
-        public static Control GetBorderControl(string pid, string clsName)
+        public static System.Web.UI.Control GetBorderControl(string pid, string clsName)
         {
             var tr = new TableRow();
             var td = new TableCell();
@@ -354,7 +354,7 @@ namespace LorriLia.Extranet
         /// after "link" in every ID and in the label. SetLinkStyle and GetLinkStyle depend on the
         /// same IDs.
         /// </summary>
-        public static Control GetLinkControl(string pid, string clsName, string clsType)
+        public static System.Web.UI.Control GetLinkControl(string pid, string clsName, string clsType)
         {
             var tr = new TableRow();
             var td = new TableCell();
@@ -685,7 +685,7 @@ namespace LorriLia.Extranet
         /// found, it uses the shared copy under the Extranet resource path. A groupId of 0 or less
         /// always skips the group folder.
         /// </summary>
-        public static Control GetStyle(int groupId)
+        public static System.Web.UI.Control GetStyle(int groupId)
         {
             var path = new OCResources();
             var groupPath = groupId > 0 ? OCConvert.ToUploadGroupPath(groupId.ToString()) : string.Empty;

@@ -13,7 +13,6 @@ using System.Text;
 using Telerik.Web.UI;
 
 using LorriLia.BusinessLayer.Invoice;
-using LorriLia.BusinessLayer.Contacts;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Invoice;
 using LorriLia.Utils;
@@ -48,7 +47,7 @@ namespace LorriLia.Invoice
         private MetaQueryString mqs;
         protected ActivitiesStream activityStream;
         public NewImportButton btnList;
-        protected QuickHelp quickhelp;
+        protected LorriLia.General.QuickHelp quickhelp;
 
         #endregion
 

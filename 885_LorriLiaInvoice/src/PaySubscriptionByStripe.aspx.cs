@@ -15,7 +15,6 @@ using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.Invoice;
 using LorriLia.DBLayer.Account;
-using LorriLia.BusinessLayer.Login;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Invoice;
 using LorriLia.BusinessLayer.Invoice.Helper;

@@ -6,9 +6,7 @@ using Newtonsoft.Json;
 
 using LorriLia.General;
 using LorriLia.Component;
-using LorriLia.Component.Authentication;
 using LorriLia.BusinessLayer;
-using LorriLia.BusinessLayer.Databinding;
 using LorriLia.DBLayer;
 using LorriLia.UserControl;
 using LorriLia.Utils;

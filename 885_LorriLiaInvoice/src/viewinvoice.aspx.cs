@@ -17,7 +17,6 @@ using LorriLia.General;
 using LorriLia.General.Email;
 using LorriLia.UserControl;
 using LorriLia.Utils;
-using LorriLia.Utils.Constant;
 using Telerik.Web.UI;
 
 namespace LorriLia.Invoice

@@ -9,15 +9,11 @@ using LorriLia.Utils;
 using LorriLia.DBLayer;
 using System.Web.UI;
 using LorriLia.DBLayer.Metabase;
-using LorriLia.DBLayer.OfficeAdmin;
-using LorriLia.Utils.OCCache;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.DBLayer.Mobile.OfficePortal;
 using System.Data.SqlClient;
 using LorriLia.DBLayer.TE;
 using LorriLia.DBLayer.OfficePortal;
-using LorriLia.TE.Utils;
 using LorriLia.Mobile.control;
 
 namespace LorriLia.Mobile

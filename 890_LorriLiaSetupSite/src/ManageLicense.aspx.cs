@@ -5,11 +5,8 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using LorriLia.DataAccess;
 using SubSonic;
 using System.Drawing;
-using LorriLia.OcPayPal;
-using LorriLia.General.Util;
 
 namespace LorriLia.Setup.Site
 {

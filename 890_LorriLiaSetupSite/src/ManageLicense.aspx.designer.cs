@@ -79,7 +79,6 @@ namespace ASP {
             MasterPageFile = "~/Setup/master/Setting.master";
             InitializeCulture();
             AddContentTemplate("detailContent", new CompiledTemplateBuilder(BuildDetailContent));
-            ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         private void BuildDetailContent(Control container) {

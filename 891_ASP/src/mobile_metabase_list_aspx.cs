@@ -931,7 +931,6 @@ namespace ASP {
             // Turns off ASP.NET request validation for this page, so posted text, including the
             // search box, reaches the code behind without the built-in markup check. Any value
             // echoed back must be encoded by the code that handles it.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1419,7 +1419,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.officeportal_homepage_homepage_aspx.__fileDependencies);
             // Set after the tree is built, and it applies to the whole page. Posted values are not
             // checked for markup by request validation.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

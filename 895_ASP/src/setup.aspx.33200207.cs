@@ -586,7 +586,6 @@ namespace ASP
             this.AddWrappedFileDependencies(ASP.general_integration_socketlabs_setup_aspx.@__fileDependencies);
             // Request validation is off for this page, so posted text containing markup characters
             // such as "<" in a password is accepted rather than rejected with an error.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [global::System.Diagnostics.DebuggerNonUserCode()]

@@ -77,8 +77,8 @@ namespace ASP {
         ///获取名为 notifyMsg 的 财产。
         ///</summary>
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_notify_ascx __BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx __BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notifyMsg = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "notifyMsg";
@@ -406,7 +406,7 @@ namespace ASP {
             // contact also enables that row's radio and sets its value to the picked id, so the
             // radio posts the new contact.
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n<script language=\"javascript\" type=\"text/javascript\">\r\n    var ID = -1;\r\n    function DisplayPopup(loc, id) {\r\n        ID = id;\r\n        var url = loc + \'?oType=\' + 14 + \'&oId=\';\r\n        var prop = \'toolbar=0,location=0,scrollbars=1,width=500,height=500,top=100,left=200,resizable=yes,scrollbars=yes\';\r\n        windowOpen(url, \'lookup\', prop).focus();\r\n    }\r\n    function relTransferValue(id, name) {\r\n        document.getElementById(\'hdnCon\' + ID).value = id;\r\n        ////document.getElementById(\'txtCon\' + ID).innerHTML = name;\r\n        document.getElementById(\'txtCon\' + ID).value = name;\r\n        document.getElementById(\'radPrimary\' + ID).disabled = \'\';\r\n        document.getElementById(\'radPrimary\' + ID).value = id;\r\n    }\r\n</script>\r\n\r\n<table>\r\n    <tr>\r\n        <td>\r\n            "));
-            global::usercontrol_notify_ascx @__ctrl2 = this.@__BuildControlnotifyMsg();
+            global::ASP.usercontrol_notify_ascx @__ctrl2 = this.@__BuildControlnotifyMsg();
             @__parser.AddParsedSubObject(@__ctrl2);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        </td>\r\n    </tr>\r\n    <tr>\r\n        <td class=\"menu2\" style=\"text-align: left;\">\r\n            "));
             System.Web.UI.WebControls.Literal @__ctrl3 = this.@__BuildControlloc1();

@@ -1026,7 +1026,6 @@ namespace ASP {
             // values that contain markup, so any field read back from the form reaches the page
             // code as typed. Bound output that must show as text has to be encoded where it is
             // written, as the name column does.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]

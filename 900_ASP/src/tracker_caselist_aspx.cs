@@ -880,7 +880,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.tracker_caselist_aspx.__fileDependencies);
             // Request validation is turned off for this page. Posted values, such as the search
             // text, reach the code-behind without the framework's markup check.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -648,7 +648,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.general_reports_rdlscheduler_aspx.@__fileDependencies);
             // Runs after the tree is built, so it applies to the page and every control added
             // above.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

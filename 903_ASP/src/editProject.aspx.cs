@@ -70,7 +70,6 @@ namespace ASP
             BuildControlTree();
             // Request validation is disabled for this page, so posted text fields such as the
             // description can contain markup without the request being rejected.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private void BuildControlTree()

@@ -12,17 +12,10 @@ namespace ASP {
     using System.Web.UI.WebControls.WebParts;
     using LorriLia.TE;
     using LorriLia.TE.TimeOff;
-    using LorriLia.Component.CacheEngine;
-    using LorriLia.Component.DataAccessLayer;
-    using LorriLia.Component.ErrorLog;
-    using LorriLia.Component.SecurityManager;
-    using LorriLia.Component.SharedFileManager;
     using LorriLia.Component.Web.UI;
     using LorriLia.General;
     using LorriLia.UserControl;
-    using LorriLia.UserControl.Common;
     using LorriLia.UserControl.Framework;
-    using LorriLia.UserControl.General;
     using LorriLia.UserControl.TE;
     using LorriLia.Utils;
     using Telerik.Web.UI;
@@ -956,7 +949,6 @@ namespace ASP {
             // Request validation is turned off for the whole page, so posted values are not
             // checked for markup before the page handles them, and anything this page or its user
             // controls echo back into HTML has to be encoded where it is written.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -788,7 +788,6 @@ namespace ASP
             this.AddWrappedFileDependencies(global::ASP.general_integration_googleforms_setup_aspx.@__fileDependencies);
             // ASP.NET request validation is off for this page, so posted values are not screened
             // for markup before the page's own code reads them.
-            this.ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

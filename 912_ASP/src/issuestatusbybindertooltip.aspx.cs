@@ -29,7 +29,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildControlTree();
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private void BuildControlTree()

@@ -121,9 +121,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::desktop_docmgmt_menus_ascx @__BuildControlmenuup() {
-            global::desktop_docmgmt_menus_ascx @__ctrl;
-            @__ctrl = new global::desktop_docmgmt_menus_ascx();
+        private global::ASP.desktop_docmgmt_menus_ascx @__BuildControlmenuup() {
+            global::ASP.desktop_docmgmt_menus_ascx @__ctrl;
+            @__ctrl = new global::ASP.desktop_docmgmt_menus_ascx();
             this.menuup = @__ctrl;
             // The user control has to be bound to the page before it is added to the tree, so its
             // own child controls are built against this page.
@@ -156,9 +156,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_notify_ascx @__BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx @__BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notifyMsg = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "notifyMsg";
@@ -166,9 +166,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_guardwarning_ascx @__BuildControlfree() {
-            global::usercontrol_guardwarning_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_guardwarning_ascx();
+        private global::ASP.usercontrol_guardwarning_ascx @__BuildControlfree() {
+            global::ASP.usercontrol_guardwarning_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_guardwarning_ascx();
             this.free = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "free";
@@ -255,9 +255,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::general_document_uploadattachment_ascx @__BuildControldocumentAttachment() {
-            global::general_document_uploadattachment_ascx @__ctrl;
-            @__ctrl = new global::general_document_uploadattachment_ascx();
+        private global::ASP.general_document_uploadattachment_ascx @__BuildControldocumentAttachment() {
+            global::ASP.general_document_uploadattachment_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_document_uploadattachment_ascx();
             this.documentAttachment = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "documentAttachment";
@@ -274,7 +274,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                                                    "));
             // The multi-file control sits inside the uploadFiles div, which the script shows or
             // hides as a whole.
-            global::general_document_uploadattachment_ascx @__ctrl1 = this.@__BuildControldocumentAttachment();
+            global::ASP.general_document_uploadattachment_ascx @__ctrl1 = this.@__BuildControldocumentAttachment();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                                                "));
             return @__ctrl;
@@ -509,9 +509,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::desktop_docmgmt_diskspacebar_ascx @__BuildControldsBar() {
-            global::desktop_docmgmt_diskspacebar_ascx @__ctrl;
-            @__ctrl = new global::desktop_docmgmt_diskspacebar_ascx();
+        private global::ASP.desktop_docmgmt_diskspacebar_ascx @__BuildControldsBar() {
+            global::ASP.desktop_docmgmt_diskspacebar_ascx @__ctrl;
+            @__ctrl = new global::ASP.desktop_docmgmt_diskspacebar_ascx();
             this.dsBar = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "dsBar";
@@ -563,16 +563,16 @@ namespace ASP {
             global::System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl3 = this.@__BuildControlhdnId();
             @__parser.AddParsedSubObject(@__ctrl3);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n        "));
-            global::desktop_docmgmt_menus_ascx @__ctrl4 = this.@__BuildControlmenuup();
+            global::ASP.desktop_docmgmt_menus_ascx @__ctrl4 = this.@__BuildControlmenuup();
             @__parser.AddParsedSubObject(@__ctrl4);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n        <fieldset class=\"stickyBar\">\r\n            <div class=\"d-inline-block\">\r\n                "));
             global::LorriLia.Component.Web.UI.OcButton @__ctrl5 = this.@__BuildControlbtnBack();
             @__parser.AddParsedSubObject(@__ctrl5);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                <div class=\"d-inline-block oc-header p-t-2\">\r\n                    Upload\r\n                </div>\r\n            </div>\r\n        </fieldset>\r\n        <table class=\"topgap\">\r\n            <tr>\r\n                <td>\r\n                    "));
-            global::usercontrol_notify_ascx @__ctrl6 = this.@__BuildControlnotifyMsg();
+            global::ASP.usercontrol_notify_ascx @__ctrl6 = this.@__BuildControlnotifyMsg();
             @__parser.AddParsedSubObject(@__ctrl6);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                </td>\r\n            </tr>\r\n\r\n            <tr>\r\n                <td>\r\n                    "));
-            global::usercontrol_guardwarning_ascx @__ctrl7 = this.@__BuildControlfree();
+            global::ASP.usercontrol_guardwarning_ascx @__ctrl7 = this.@__BuildControlfree();
             @__parser.AddParsedSubObject(@__ctrl7);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                </td>\r\n            </tr>\r\n            <tr>\r\n                <td>\r\n                    <table>\r\n                        <tr>\r\n                            <td>\r\n                                <div>\r\n                                    Address:&nbsp\r\n                                    <span class=\"oc-header\">\r\n                                        "));
             global::System.Web.UI.WebControls.Literal @__ctrl8 = this.@__BuildControllitLocation();
@@ -620,7 +620,7 @@ namespace ASP {
             global::System.Web.UI.WebControls.LinkButton @__ctrl22 = this.@__BuildControlbtnCancel();
             @__parser.AddParsedSubObject(@__ctrl22);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                                        </td>\r\n                                    </tr>\r\n                                    <tr>\r\n                                        <td>\r\n                                            "));
-            global::desktop_docmgmt_diskspacebar_ascx @__ctrl23 = this.@__BuildControldsBar();
+            global::ASP.desktop_docmgmt_diskspacebar_ascx @__ctrl23 = this.@__BuildControldsBar();
             @__parser.AddParsedSubObject(@__ctrl23);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                                        </td>\r\n                                    </tr>\r\n                                    <tr>\r\n                                        <td class=\"p-t-16\">\r\n                                            "));
             global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl24 = this.@__BuildControlloc11();
@@ -675,7 +675,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.desktop_docmgmt_upload_aspx.@__fileDependencies);
             // Request validation is switched off for this page, so ASP.NET does not screen posted
             // form values for markup before they reach the page's handlers.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -74,7 +74,6 @@ namespace ASP
             AddWrappedFileDependencies(__fileDependencies);
             // Request validation is off, so markup in the query string reaches page_Init; the
             // encoding there is what keeps it from being emitted as HTML.
-            base.ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         [DebuggerNonUserCode]

@@ -49,7 +49,6 @@ namespace ASP
             // dependency list. Later instances skip straight to reuse.
             if ((setup_site_adminprivilege_aspx.__initialized == false))
             {
-                setup_site_adminprivilege_aspx.__stringResource = this.ReadStringResource();
                 // The six entries are the page, its master and the user controls it loads. Editing
                 // any one of them makes the page stale and forces a rebuild.
                 string[] wrappedFileDependencies = new string[6];

@@ -24,7 +24,6 @@ namespace ASP {
             // The string resource is read once per AppDomain and cached in a static field, so
             // later instances skip the read; the flag is set only after the resource is stored.
             if ((ASP.CalendarAllGroups.@__initialized == false)) {
-                ASP.CalendarAllGroups.@__stringResource = this.ReadStringResource();
                 ASP.CalendarAllGroups.@__initialized = true;
             }
         }

@@ -733,7 +733,6 @@ namespace ASP {
             // The string resource and the dependency list are shared across all instances. They
             // are read only while the static flag is still false.
             if ((global::ASP.te_expense_reports_general_daterange_aspx.@__initialized == false)) {
-                global::ASP.te_expense_reports_general_daterange_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 // The size must equal the number of entries assigned below. A new entry needs the
                 // size raised.

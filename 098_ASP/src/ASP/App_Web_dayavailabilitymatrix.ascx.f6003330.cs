@@ -32,7 +32,6 @@ namespace ASP {
             // The check and the set are not locked. Two first requests at once may both read the
             // resource; each read yields the same data, so either result works.
             if ((global::ASP.desktop_calendar_dayavailabilitymatrix_ascx.__initialized == false)) {
-                global::ASP.desktop_calendar_dayavailabilitymatrix_ascx.__stringResource = this.ReadStringResource();
                 global::ASP.desktop_calendar_dayavailabilitymatrix_ascx.__initialized = true;
             }
         }

@@ -17,7 +17,6 @@ namespace ASP
             // The resource is read only on the first construction and then kept in a static field
             // shared by every instance of this control.
             if ((global::ASP.docattach.@__initialized == false)) {
-                global::ASP.docattach.@__stringResource = this.ReadStringResource();
                 global::ASP.docattach.@__initialized = true;
             }
         }

@@ -22,7 +22,6 @@ namespace ASP {
             // then shared by every instance. The check is not locked, so concurrent first requests
             // may each read the resource. The last write wins.
             if ((global::ASP.Document.__initialized == false)) {
-                global::ASP.Document.__stringResource = this.ReadStringResource();
                 global::ASP.Document.__initialized = true;
             }
         }
@@ -136,9 +135,9 @@ namespace ASP {
         /// toolTipUpload
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_tooltip_ascx __BuildControltoolTipUpload() {
-            global::usercontrol_tooltip_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_tooltip_ascx();
+        private global::ASP.usercontrol_tooltip_ascx __BuildControltoolTipUpload() {
+            global::ASP.usercontrol_tooltip_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_tooltip_ascx();
             this.toolTipUpload = @__ctrl;
             // The user control is initialized against the page before its ID is set, so that its
             // own child controls are built for this page.
@@ -183,9 +182,9 @@ namespace ASP {
         /// toolTipShortcut
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_tooltip_ascx __BuildControltoolTipShortcut() {
-            global::usercontrol_tooltip_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_tooltip_ascx();
+        private global::ASP.usercontrol_tooltip_ascx __BuildControltoolTipShortcut() {
+            global::ASP.usercontrol_tooltip_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_tooltip_ascx();
             this.toolTipShortcut = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "toolTipShortcut";
@@ -228,9 +227,9 @@ namespace ASP {
         /// toolTipWebDocument
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_tooltip_ascx __BuildControltoolTipWebDocument() {
-            global::usercontrol_tooltip_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_tooltip_ascx();
+        private global::ASP.usercontrol_tooltip_ascx __BuildControltoolTipWebDocument() {
+            global::ASP.usercontrol_tooltip_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_tooltip_ascx();
             this.toolTipWebDocument = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "toolTipWebDocument";
@@ -265,7 +264,7 @@ namespace ASP {
             @__ctrl3 = this.__BuildControlhypUpload();
             @__parser.AddParsedSubObject(@__ctrl3);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n             "));
-            global::usercontrol_tooltip_ascx @__ctrl4;
+            global::ASP.usercontrol_tooltip_ascx @__ctrl4;
             @__ctrl4 = this.__BuildControltoolTipUpload();
             @__parser.AddParsedSubObject(@__ctrl4);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(" &nbsp;&nbsp;\r\n\r\n            "));
@@ -277,7 +276,7 @@ namespace ASP {
             @__ctrl6 = this.__BuildControlhypShortcut();
             @__parser.AddParsedSubObject(@__ctrl6);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n             "));
-            global::usercontrol_tooltip_ascx @__ctrl7;
+            global::ASP.usercontrol_tooltip_ascx @__ctrl7;
             @__ctrl7 = this.__BuildControltoolTipShortcut();
             @__parser.AddParsedSubObject(@__ctrl7);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n             &nbsp;&nbsp;\r\n\r\n            "));
@@ -289,7 +288,7 @@ namespace ASP {
             @__ctrl9 = this.__BuildControlhypWebLink();
             @__parser.AddParsedSubObject(@__ctrl9);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n             "));
-            global::usercontrol_tooltip_ascx @__ctrl10;
+            global::ASP.usercontrol_tooltip_ascx @__ctrl10;
             @__ctrl10 = this.__BuildControltoolTipWebDocument();
             @__parser.AddParsedSubObject(@__ctrl10);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(" \r\n        </div>\r\n\t"));

@@ -31,7 +31,6 @@ namespace ASP
             // resource. Both reads store the same content, so the result is the same.
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 initialized = true;
             }
         }

@@ -197,7 +197,6 @@ namespace ASP
             this.AddWrappedFileDependencies(officeportal_notes_editnote_aspx.__fileDependencies);
             // Request validation is off for this page, so posted markup in a note reaches the
             // handlers unchecked; any output of that input needs encoding there.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [DebuggerNonUserCode()]

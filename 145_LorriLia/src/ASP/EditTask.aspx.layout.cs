@@ -42,7 +42,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             this.BuildControlTree();
-            this.ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private static void AddParsed(Control parent, params object[] children)

@@ -45,7 +45,6 @@ namespace ASP {
             // The first instance pays for reading resources and wrapping dependencies; later
             // instances reuse the statics.
             if ((__initialized == false)) {
-                __stringResource = this.ReadStringResource();
                 // Size must match the number of entries set below: the page itself, the
                 // import/export control, the menu control and the button bar control. A change to
                 // any of these files invalidates the compiled page.

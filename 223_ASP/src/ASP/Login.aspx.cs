@@ -13,7 +13,6 @@ namespace ASP {
         public extranet_users_login_aspx() {
             this.AppRelativeVirtualPath = "~/Extranet/Users/Login.aspx";
             if ((global::ASP.extranet_users_login_aspx.@__initialized == false)) {
-                global::ASP.extranet_users_login_aspx.@__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[2];
                 dependencies[0] = "~/Extranet/Users/Login.aspx";
@@ -85,9 +84,9 @@ namespace ASP {
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_notify_ascx @__BuildControlerror() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx @__BuildControlerror() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.error = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "error";
@@ -263,7 +262,7 @@ namespace ASP {
             @__ctrl1 = this.@__BuildControldivHeader();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n    <div style=\"width: 100%; padding-top: 20px; left: 20px; position: relative;\">\r\n        "));
-            global::usercontrol_notify_ascx @__ctrl2;
+            global::ASP.usercontrol_notify_ascx @__ctrl2;
             @__ctrl2 = this.@__BuildControlerror();
             @__parser.AddParsedSubObject(@__ctrl2);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n        <table class=\"boxBorder\" cellspacing=\"0\" cellpadding=\"0\" border=\"0\" style=\"width: 400px;\">\r\n            <!--T1 -->\r\n            <tr>\r\n                <td class=\"theme1-m1\" style=\"padding: 1px 1px 1px 10px\" colspan=\"3\">\r\n                    "));

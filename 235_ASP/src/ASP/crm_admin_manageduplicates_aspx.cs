@@ -40,7 +40,6 @@ namespace ASP {
             // Concurrent first requests may both pass this check; that only repeats the same
             // assignments, so no lock is taken.
             if ((ASP.crm_admin_manageduplicates_aspx.@__initialized == false)) {
-                ASP.crm_admin_manageduplicates_aspx.@__stringResource = this.ReadStringResource();
                 // The array size must match the number of entries below: the page itself and the
                 // three user controls it hosts, plus the notify control.
                 dependencies = new string[5];

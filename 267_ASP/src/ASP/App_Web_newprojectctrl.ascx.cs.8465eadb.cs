@@ -8,8 +8,6 @@ namespace ASP {
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
     using LorriLia.General;
-    using LorriLia.General.Sql;
-    using LorriLia.General.Alias;
     using LorriLia.General.Tracker;
     using LorriLia.Component.Web.UI;
     using Telerik.Web.UI;

@@ -6,8 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using LorriLia.General;
-using LorriLia.General.Sql;
-using LorriLia.General.Alias;
 using LorriLia.General.Tracker;
 using LorriLia.Component.Web.UI;
 using Telerik.Web.UI;

@@ -3,7 +3,6 @@ using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using CS.Web.UI;
 using Telerik.Web.UI;
 
 namespace ASP
@@ -21,7 +20,6 @@ namespace ASP
             AppRelativeVirtualPath = "~/General/OcPhotoCropper.aspx";
             if (!initialized)
             {
-                stringResource = ReadStringResource();
                 initialized = true;
             }
         }

@@ -37,7 +37,6 @@ namespace ASP
             base.FrameworkInitialize();
             BuildPage();
             // Set after BuildPage, so it applies to the page once the whole tree exists.
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         private static void AddText(Control parent, string text)

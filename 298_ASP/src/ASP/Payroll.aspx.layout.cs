@@ -42,7 +42,6 @@ namespace ASP {
             // The tree is built before request validation is switched off, so the Disabled mode
             // applies to every control that was just added.
             BuildControlTree();
-            ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         #region Page Structure

@@ -299,7 +299,6 @@ namespace ASP {
             // This is set after the control tree is built. Posted form and query values for this
             // page are not checked by ASP.NET request validation, so markup-like input reaches the
             // page and its controls as sent.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

@@ -43,7 +43,6 @@ namespace ASP {
             // so two first requests can both run it. Each run assigns the same resource and
             // dependency list.
             if ((global::ASP.extranet_users_control_requestevent_aspx.@__initialized == false)) {
-                global::ASP.extranet_users_control_requestevent_aspx.@__stringResource = this.ReadStringResource();
                 global::ASP.extranet_users_control_requestevent_aspx.@__fileDependencies = this.GetWrappedFileDependencies(new string[] {
                             "~/Extranet/Users/Control/requestEvent.aspx"});
                 // The flag is set last. If an earlier step throws, the next instance repeats the

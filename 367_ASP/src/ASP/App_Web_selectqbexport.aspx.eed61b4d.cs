@@ -26,11 +26,7 @@ namespace ASP {
     using System.Xml.Xsl;
     using LorriLia.General.Security;
     using LorriLia.General;
-    using LorriLia.Component.Component;
-    using LorriLia.TE.Account;
     using LorriLia.TE.Timesheet;
-    using LorriLia.Common.Timesheets;
-    using LorriLia.TE.Web.UI;
     using LorriLia.Component.Web.UI;
     using LorriLia.Component;
     using LorriLia.TE;
@@ -74,7 +70,6 @@ namespace ASP {
             // virtual path. It must match the file's real location.
             this.AppRelativeVirtualPath = "~/TE/Timesheet/selectQBExport.aspx";
             if ((global::ASP.te_timesheet_selectqbexport_aspx.@__initialized == false)) {
-                global::ASP.te_timesheet_selectqbexport_aspx.@__stringResource = this.ReadStringResource();
                 // The array size must equal the number of entries below. A file added to the
                 // markup needs a new slot here, or edits to that file will not recompile the page.
                 dependencies = new string[5];

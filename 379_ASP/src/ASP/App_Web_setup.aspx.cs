@@ -122,7 +122,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(general_integration_ai_setup_aspx.__fileDependencies);
             // Request validation is turned off for this page, so posted markup reaches the page
             // and its controls unchecked.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

@@ -13,7 +13,6 @@ namespace ASP {
             // Static setup runs once per AppDomain: the string resource and file dependencies are
             // shared by every instance, so later requests reuse them.
             if ((desktop_email_options_signature_aspx.__initialized == false)) {
-                desktop_email_options_signature_aspx.__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[4];
                 dependencies[0] = "~/Desktop/Email/Options/signature.aspx";

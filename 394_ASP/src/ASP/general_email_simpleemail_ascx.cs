@@ -58,9 +58,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_tooltip_ascx __BuildControltooltipfrom() {
-            global::usercontrol_tooltip_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_tooltip_ascx();
+        private global::ASP.usercontrol_tooltip_ascx __BuildControltooltipfrom() {
+            global::ASP.usercontrol_tooltip_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_tooltip_ascx();
             this.tooltipfrom = @__ctrl;
             // A nested user control must be initialized against the page before it is used, so
             // that its own child controls are built. This happens before the ID is set.
@@ -95,9 +95,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::usercontrol_tooltip_ascx __BuildControltoolTipTag() {
-            global::usercontrol_tooltip_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_tooltip_ascx();
+        private global::ASP.usercontrol_tooltip_ascx __BuildControltoolTipTag() {
+            global::ASP.usercontrol_tooltip_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_tooltip_ascx();
             this.toolTipTag = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "toolTipTag";
@@ -115,7 +115,7 @@ namespace ASP {
             global::System.Web.UI.WebControls.Localize __ctrl1 = this.__BuildControllocToAdd();
             ((global::System.Web.UI.IParserAccessor)(@__ctrl)).AddParsedSubObject(__ctrl1);
             ((global::System.Web.UI.IParserAccessor)(@__ctrl)).AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                "));
-            global::usercontrol_tooltip_ascx __ctrl2 = this.__BuildControltoolTipTag();
+            global::ASP.usercontrol_tooltip_ascx __ctrl2 = this.__BuildControltoolTipTag();
             ((global::System.Web.UI.IParserAccessor)(@__ctrl)).AddParsedSubObject(__ctrl2);
             ((global::System.Web.UI.IParserAccessor)(@__ctrl)).AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n            "));
             return @__ctrl;
@@ -477,7 +477,7 @@ namespace ASP {
             ((global::System.Web.UI.IParserAccessor)(__ctrl)).AddParsedSubObject(__ctrl1);
             ((global::System.Web.UI.IParserAccessor)(__ctrl)).AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                "));
             
-            global::usercontrol_tooltip_ascx __ctrl2 = this.__BuildControltooltipfrom();
+            global::ASP.usercontrol_tooltip_ascx __ctrl2 = this.__BuildControltooltipfrom();
             ((global::System.Web.UI.IParserAccessor)(__ctrl)).AddParsedSubObject(__ctrl2);
             ((global::System.Web.UI.IParserAccessor)(__ctrl)).AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n            </td>\r\n            <td>\r\n                "));
             

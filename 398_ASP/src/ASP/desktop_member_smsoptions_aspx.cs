@@ -577,7 +577,6 @@ __w.Write(this.cbManual.ClientID);
             this.AddWrappedFileDependencies(global::ASP.desktop_member_smsoptions_aspx.@__fileDependencies);
             // Request validation is off for the whole page, so posted values reach the base class
             // unchecked and must be handled there.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

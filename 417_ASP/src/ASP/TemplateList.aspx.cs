@@ -27,7 +27,6 @@ namespace ASP
             // statics. Every later instance reuses them, so the constructor's expensive work runs
             // only for the first page object.
             if ((global::ASP.invoice_admin_templatelist_aspx.__initialized == false)) {
-                global::ASP.invoice_admin_templatelist_aspx.__stringResource = this.ReadStringResource();
                 // If any file in this list changes, the cached page is invalidated and rebuilt.
                 // That includes the page itself and the three user controls it embeds. A new user
                 // control added to the markup must also appear here, or its edits will not refresh

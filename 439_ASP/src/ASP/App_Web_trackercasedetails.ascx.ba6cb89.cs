@@ -41,7 +41,6 @@ namespace ASP {
             // Only the first construction reads the resource. It must be set before
             // FrameworkInitialize runs, because that method hands this object to the base class.
             if ((global::ASP.extranet_users_control_trackercasedetails_ascx.@__initialized == false)) {
-                global::ASP.extranet_users_control_trackercasedetails_ascx.@__stringResource = this.ReadStringResource();
                 global::ASP.extranet_users_control_trackercasedetails_ascx.@__initialized = true;
             }
         }

@@ -7,11 +7,7 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Web.Profile;
     using LorriLia.General;
-    using LorriLia.Controls;
     using LorriLia.Desktop;
-    using LorriLia.Desktop.Library;
-    using LorriLia.Desktop.Security;
-    using LorriLia.Desktop.Document;
     
     
     /// <summary>
@@ -307,7 +303,6 @@ namespace ASP {
             // Request validation is off for this page. Posted values, such as callback data from
             // Google, reach the code without the HTML-content check, so any output of them must be
             // encoded.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

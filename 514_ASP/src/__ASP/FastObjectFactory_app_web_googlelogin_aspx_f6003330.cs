@@ -12,9 +12,7 @@ namespace __ASP {
     using System.Web.UI.HtmlControls;
     using System.Data.Linq;
     using LorriLia.General;
-    using LorriLia.Controls;
     using LorriLia.Desktop;
-    using LorriLia.Desktop.Document;
     
     
     /// <summary>

@@ -189,9 +189,9 @@ namespace ASP {
         
         // Builder method for 'toast'.
         [DebuggerNonUserCode()]
-        private global::usercontrol_toast_ascx @__BuildControltoast() {
-            global::usercontrol_toast_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_toast_ascx();
+        private global::ASP.usercontrol_toast_ascx @__BuildControltoast() {
+            global::ASP.usercontrol_toast_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_toast_ascx();
             this.toast = @__ctrl;
             // The toast is attached to the page before its ID and text are set, so it is fully
             // initialized as a child control before those values are assigned.
@@ -205,9 +205,9 @@ namespace ASP {
         
         // Builder method for 'menuup'.
         [DebuggerNonUserCode()]
-        private global::te_timeoff_admin_menus_ascx @__BuildControlmenuup() {
-            global::te_timeoff_admin_menus_ascx @__ctrl;
-            @__ctrl = new global::te_timeoff_admin_menus_ascx();
+        private global::ASP.te_timeoff_admin_menus_ascx @__BuildControlmenuup() {
+            global::ASP.te_timeoff_admin_menus_ascx @__ctrl;
+            @__ctrl = new global::ASP.te_timeoff_admin_menus_ascx();
             // The menu control is stored in its field before initialization so that page code can
             // reach it later.
             this.menuup = @__ctrl;
@@ -513,11 +513,11 @@ namespace ASP {
             @__ctrl4 = this.@__BuildControlRadAjaxLoadingPanel1();
             @__parser.AddParsedSubObject(@__ctrl4);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
-            global::usercontrol_toast_ascx @__ctrl5;
+            global::ASP.usercontrol_toast_ascx @__ctrl5;
             @__ctrl5 = this.@__BuildControltoast();
             @__parser.AddParsedSubObject(@__ctrl5);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
-            global::te_timeoff_admin_menus_ascx @__ctrl6;
+            global::ASP.te_timeoff_admin_menus_ascx @__ctrl6;
             @__ctrl6 = this.@__BuildControlmenuup();
             @__parser.AddParsedSubObject(@__ctrl6);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        <div class=\"topgap\" />\r\n        <fieldset class=\"inputForm ml w-60\">\r\n            <table>\r\n                <tr>\r\n                    <td>\r\n                        "));
@@ -618,7 +618,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.te_timeoff_admin_profile_aspx.@__fileDependencies);
             // Request validation is turned off for this page. Posted values containing markup
             // reach the page instead of being rejected with HttpRequestValidationException.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [DebuggerNonUserCode()]

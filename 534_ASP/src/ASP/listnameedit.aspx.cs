@@ -89,10 +89,10 @@ namespace ASP
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_notify_ascx @__BuildControlnotifyMsg()
+        private global::ASP.usercontrol_notify_ascx @__BuildControlnotifyMsg()
         {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             this.notifyMsg = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "notifyMsg";
@@ -199,10 +199,10 @@ namespace ASP
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_tooltip_ascx @__BuildControltoolTipRestrictedAdmin()
+        private global::ASP.usercontrol_tooltip_ascx @__BuildControltoolTipRestrictedAdmin()
         {
-            global::usercontrol_tooltip_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_tooltip_ascx();
+            global::ASP.usercontrol_tooltip_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_tooltip_ascx();
             this.toolTipRestrictedAdmin = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "toolTipRestrictedAdmin";
@@ -235,10 +235,10 @@ namespace ASP
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_tooltip_ascx @__BuildControltoolTipMandatory()
+        private global::ASP.usercontrol_tooltip_ascx @__BuildControltoolTipMandatory()
         {
-            global::usercontrol_tooltip_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_tooltip_ascx();
+            global::ASP.usercontrol_tooltip_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_tooltip_ascx();
             this.toolTipMandatory = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "toolTipMandatory";
@@ -360,7 +360,7 @@ namespace ASP
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n    <div class=\"topgap m-t-0\">\r\n        <fieldset class=\"inputForm\">\r\n    " +
                         "        <table>\r\n                <tr>\r\n                    <td colspan=\"2" +
                         "\">\r\n                        "));
-            global::usercontrol_notify_ascx @__ctrl3 = this.@__BuildControlnotifyMsg();
+            global::ASP.usercontrol_notify_ascx @__ctrl3 = this.@__BuildControlnotifyMsg();
             @__parser.AddParsedSubObject(@__ctrl3);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>\r\n                <tr" +
                         ">\r\n                    <td>\r\n                        "));
@@ -391,7 +391,7 @@ namespace ASP
             global::System.Web.UI.WebControls.Localize @__ctrl10 = this.@__BuildControlloc21();
             @__parser.AddParsedSubObject(@__ctrl10);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                        "));
-            global::usercontrol_tooltip_ascx @__ctrl11 = this.@__BuildControltoolTipRestrictedAdmin();
+            global::ASP.usercontrol_tooltip_ascx @__ctrl11 = this.@__BuildControltoolTipRestrictedAdmin();
             @__parser.AddParsedSubObject(@__ctrl11);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                    </td>\r\n                    <td>\r\n                  " +
                         "      "));
@@ -402,7 +402,7 @@ namespace ASP
             global::System.Web.UI.WebControls.Localize @__ctrl13 = this.@__BuildControlloc22();
             @__parser.AddParsedSubObject(@__ctrl13);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                        "));
-            global::usercontrol_tooltip_ascx @__ctrl14 = this.@__BuildControltoolTipMandatory();
+            global::ASP.usercontrol_tooltip_ascx @__ctrl14 = this.@__BuildControltoolTipMandatory();
             @__parser.AddParsedSubObject(@__ctrl14);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                    </td>\r\n                    <td>\r\n                  " +
                         "      "));
@@ -440,7 +440,6 @@ namespace ASP
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.tracker_admin_listnameedit_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

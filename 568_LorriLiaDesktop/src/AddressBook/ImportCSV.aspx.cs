@@ -7,7 +7,6 @@ using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.AddressBook;
 using LorriLia.UserControl;
 using Telerik.Web.UI;
 #endregion

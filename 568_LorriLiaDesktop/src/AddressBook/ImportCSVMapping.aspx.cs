@@ -11,7 +11,6 @@ using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.UserControl;
 using System.IO;
-using Resources;
 
 
 using LorriLia.BusinessLayer.Sync;

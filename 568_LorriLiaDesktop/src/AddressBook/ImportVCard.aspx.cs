@@ -5,17 +5,10 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Data;
 using Telerik.Web.UI;
-using LorriLia.DBLayer.Directory;
-using LorriLia.DBLayer.Publish;
 using LorriLia.Utils;
-using LorriLia.DBLayer.System;
-using LorriLia.BusinessLayer.System;
-using LorriLia.Service.Account;
 using LorriLia.DBLayer.Account;
 using LorriLia.General;
 using LorriLia.UserControl;
-using LorriLia.BusinessLayer.System.Privilege;
-using Resources;
 using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl;
 

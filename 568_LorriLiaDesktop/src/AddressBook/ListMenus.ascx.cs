@@ -5,7 +5,7 @@ using LorriLia.Utils;
 
 namespace LorriLia.Desktop.AddressBook
 {
-    public class ListMenus: UserControl
+    public class ListMenus: System.Web.UI.UserControl
     {
         protected OCResources ocr;
         protected LorriLia.UserControl.Framework.Buttonbar buttonBar;

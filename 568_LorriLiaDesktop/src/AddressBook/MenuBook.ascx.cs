@@ -2,13 +2,10 @@ using System;
 using System.Web;
 using System.Web.UI;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.System;
-using LorriLia.BusinessLayer.System.Settings;
-using LorriLia.BusinessLayer.System.Privilege;
 
 namespace LorriLia.Desktop.AddressBook
 { 
-    public class BookMenus : UserControl
+    public class BookMenus : System.Web.UI.UserControl
     {
         protected OCResources ocr;
         protected LorriLia.UserControl.Framework.Buttonbar buttonBar;

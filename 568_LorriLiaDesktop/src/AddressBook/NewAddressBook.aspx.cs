@@ -7,17 +7,12 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
-using Resources;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.UserControl;
 using LorriLia.General;
 using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl;
 
-using LorriLia.BusinessLayer.System;
-using LorriLia.BusinessLayer.System.Data;
-using LorriLia.BusinessLayer.System.Settings;
-using LorriLia.BusinessLayer.System.Privilege;
 using LorriLia.BusinessLayer.Framework;
 
 namespace LorriLia.Desktop.AddressBook

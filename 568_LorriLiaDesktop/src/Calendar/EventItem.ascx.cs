@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Globalization;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Framework;
-using LorriLia.DBLayer.Resource;
 using LorriLia.Utils;
 
 namespace LorriLia.Desktop.Calendar

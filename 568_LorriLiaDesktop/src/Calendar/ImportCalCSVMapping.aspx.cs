@@ -11,11 +11,10 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.General;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Sync;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.SessionInfo;
 using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Desktop.Calendar

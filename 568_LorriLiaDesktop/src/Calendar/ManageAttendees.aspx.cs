@@ -14,7 +14,6 @@ using LorriLia.BusinessLayer.Desktop;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.General;
 using System.Data.SqlClient;
-using LorriLia.Utils.Enum;
 using LorriLia.General.Calendar;
 using Telerik.Web.UI;
 

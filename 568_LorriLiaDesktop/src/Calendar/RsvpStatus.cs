@@ -5,14 +5,7 @@ using LorriLia.Utils;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Account;
-using LorriLia.DBLayer.Framework.License;
-using LorriLia.BusinessLayer.Framework.LicenseModule;
-using LorriLia.DBLayer.Framework.LicenseModule;
-using LorriLia.DBLayer.Desktop.Document;
-using LorriLia.BusinessLayer.Entity;
-using LorriLia.DBLayer.Entity;
 using LorriLia.Tools.Utility;
-using LorriLia.Tools.Image;
 using LorriLia.General;
 using LorriLia.DBLayer.Desktop;
 

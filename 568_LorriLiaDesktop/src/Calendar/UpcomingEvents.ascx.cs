@@ -8,10 +8,8 @@ using System.Web.UI.HtmlControls;
 
 using LorriLia.Utils;
 using LorriLia.Component.Web.UI;
-using LorriLia.Component.FileManagerLibrary;
 using Telerik.Web.UI;
 using LorriLia.DBLayer.Desktop;
-using LorriLia.Desktop.Contact;
 
 namespace LorriLia.Desktop.Calendar
 {

@@ -14,7 +14,6 @@ using LorriLia.BusinessLayer.Framework;
 
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Metabase;
-using LorriLia.DBLayer.Group;
 
 using Telerik.Web.UI;
 

@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Linq;
 using System.Globalization;
-using LorriLia.BusinessLayer.Calendar;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.Utils;
 using LorriLia.General;

@@ -10,7 +10,6 @@ using LorriLia.Utils;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Metabase;
-using LorriLia.UserControl.Metabase;
 using LorriLia.BusinessLayer.Desktop;
 
 

@@ -10,9 +10,6 @@ using System.Web.UI.WebControls.WebParts;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Framework;
 using System.Collections.Generic;
-using LorriLia.BusinessLayer.Filter;
-using LorriLia.BusinessLayer.Settings;
-using LorriLia.DBLayer.Settings;
 
 
 namespace LorriLia.Desktop.Call

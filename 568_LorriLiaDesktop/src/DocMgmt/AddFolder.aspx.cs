@@ -6,8 +6,6 @@ using System.Web.UI.WebControls;
 using LorriLia.Utils;
 using LorriLia.DBLayer;
 using LorriLia.General;
-using LorriLia.Tools.Common;
-using LorriLia.Tools.Service;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Desktop;

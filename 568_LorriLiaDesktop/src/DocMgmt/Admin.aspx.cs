@@ -4,7 +4,6 @@ using System.Web.UI.WebControls;
 using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.Component.Web.UI;
-using LorriLia.Tools.Common;
 using LorriLia.BusinessLayer.Framework;
 
 namespace LorriLia.Desktop.DocMgmt

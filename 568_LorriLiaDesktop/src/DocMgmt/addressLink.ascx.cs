@@ -7,7 +7,6 @@ using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.Component.Web.UI;
-using LorriLia.Tools.Common;
 
 namespace LorriLia.Desktop.DocMgmt
 {

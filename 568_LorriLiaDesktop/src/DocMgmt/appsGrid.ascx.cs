@@ -11,7 +11,6 @@ using LorriLia.Utils;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.Component.Web.UI;
-using LorriLia.Tools.Common;
 
 namespace LorriLia.Desktop.DocMgmt
 {

@@ -6,10 +6,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
-using LorriLia.DBLayer.SQL;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Desktop.DocumentStatus;
+using static LorriLia.BusinessLayer.Desktop.DocumentStatus;
 
 namespace LorriLia.Desktop.DocMgmt
 {

@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
-using LorriLia.DBLayer.SQL;
 using LorriLia.DBLayer.Desktop;
 
 namespace LorriLia.Desktop.DocMgmt

@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Desktop.DocMgmt;
 
 namespace LorriLia.Desktop.DocMgmt
 {

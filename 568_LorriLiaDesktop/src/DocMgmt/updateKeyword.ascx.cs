@@ -5,8 +5,7 @@ using LorriLia.UserControl;
 using LorriLia.DBLayer.Security;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Security;
-using LorriLia.BusinessLayer.BusinessConstants;
-using LorriLia.Utils.DataAccess;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using Telerik.Web.UI;
 
 namespace LorriLia.Desktop.DocMgmt

@@ -10,11 +10,8 @@ using System.Web.UI.WebControls;
 using System.Text;
 
 using LorriLia.General;
-using LorriLia.BusinessLayer.General;
-using LorriLia.DBLayer.General;
 
 using LorriLia.Utils;
-using LorriLia.Utils.Logger;
 using LorriLia.Tools.Utility;
 
 using LorriLia.DBLayer.Desktop;

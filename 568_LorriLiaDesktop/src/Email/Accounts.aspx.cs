@@ -8,7 +8,6 @@ using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Desktop.Email;
-using LorriLia.Utils.Framework;
 using LorriLia.DBLayer;
 using LorriLia.Tools.Utility;
 using LorriLia.Component.EMail;

@@ -9,7 +9,7 @@ using LorriLia.Utils;
 using Telerik.Web.UI;
 using LorriLia.General;
 using LorriLia.BusinessLayer.Desktop.Email;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Framework;
 

@@ -14,9 +14,7 @@ using LorriLia.BusinessLayer.Framework;
 using Telerik.Web.UI;
 using Telerik.Web.UI.HtmlChart;
 using MimeKit;
-using LorriLia.BusinessLayer.Desktop.Email.Mime;
 using MimeKit.IO;
-using LorriLia.BusinessLayer.Desktop.Email.Mime.MimeDecode;
 using System.Net.Mail;
 using LorriLia.General.Email;
 namespace LorriLia.Desktop.Email

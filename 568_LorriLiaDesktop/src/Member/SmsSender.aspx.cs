@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 using LorriLia.BusinessLayer.Framework.Version;
 using LorriLia.BusinessLayer.Integration;
 using LorriLia.DBLayer.Account;
-using LorriLia.DBLayer.Contact;
 using LorriLia.DBLayer.Integration;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.General;

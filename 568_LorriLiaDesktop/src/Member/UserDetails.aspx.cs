@@ -2,7 +2,6 @@
 
 using System;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Identity;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer;
 using LorriLia.BusinessLayer.Framework;

@@ -2,7 +2,6 @@ using System;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
-using LorriLia.BLDataModel;
 using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Metabase;

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
-using LorriLia.BLDataModel;
 using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Metabase;
@@ -12,7 +11,7 @@ using LorriLia.General;
 using LorriLia.UserControl;
 using LorriLia.Utils;
 using System.Web.UI.HtmlControls;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 
 namespace LorriLia.Desktop.Task
 {

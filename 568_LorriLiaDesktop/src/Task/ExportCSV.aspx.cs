@@ -7,10 +7,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using LorriLia.BusinessLayer.Desktop.Tasks;
-using LorriLia.BusinessLayer.GlobalSetup;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Desktop;
-using LorriLia.DBLayer.GlobalSetup;
 using LorriLia.General;
 using LorriLia.Utils;
 

@@ -15,7 +15,7 @@ using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.General.Relation;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Metabase;

@@ -13,7 +13,6 @@ using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.TE;
 using LorriLia.BusinessLayer.TE.Timesheet;
-using LorriLia.BusinessLayer.Tracktime;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Metabase;

@@ -11,14 +11,10 @@ using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Projects;
-using LorriLia.BusinessLayer.Desktop.Tracker;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.Tracker;
-using LorriLia.BusinessLayer.Desktop.Cases;
 using LorriLia.BusinessLayer.Desktop.Tasks;
-using LorriLia.Component.General;
-using LorriLia.BusinessLayer.BusinessConstants;
-using LorriLia.DBLayer.Desktop.Common;
+using static LorriLia.BusinessLayer.BusinessConstants;
 
 namespace LorriLia.Desktop.Task
 {

@@ -5,12 +5,8 @@ using System.Linq;
 using LorriLia.General;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Administration.Excel;
-using LorriLia.BusinessLayer.BusinessConstants;
-using LorriLia.BusinessLayer.Administration.User;
-using LorriLia.DBLayer.Administration.User;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.BusinessConstants.General.Reports;
-using LorriLia.Component.General;
 
 namespace LorriLia.Desktop.Task
 {

@@ -627,7 +627,6 @@ namespace ASP
             // Request validation is turned off for this page, so posted text fields are not
             // screened for markup. Any encoding of user input before output has to happen in the
             // page logic.
-            this.ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         [DebuggerNonUserCode]

@@ -113,7 +113,6 @@ namespace ASP
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.general_document_viewer_viewpdf_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]

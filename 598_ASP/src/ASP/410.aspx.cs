@@ -150,7 +150,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(general_errors_410_aspx.__fileDependencies);
             // With request validation off, requests whose input looks like markup are not rejected
             // before this page renders.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

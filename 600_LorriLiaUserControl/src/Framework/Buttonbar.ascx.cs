@@ -4,8 +4,10 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using LorriLia.BusinessLayer.Framework;
+using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl.Framework.UI;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 using Telerik.Web.UI;
 
 namespace LorriLia.UserControl.Framework

@@ -112,7 +112,7 @@ namespace LorriLia.UserControl.Framework
         /// Marks the item whose Id equals the application type as selected and clears every other
         /// item, so at most one stays selected when the Ids are unique.
         /// </summary>
-        public void Select(Constants.ApplicationType at)
+        public void Select(LorriLia.BusinessLayer.Framework.Constants.ApplicationType at)
         {
             foreach (LeftbarItem lbi in Lbar)
             {

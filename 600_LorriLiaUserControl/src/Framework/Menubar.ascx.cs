@@ -9,6 +9,7 @@ using LorriLia.BusinessLayer.Framework;
 using LorriLia.Component.Web.UI;
 using LorriLia.Utils;
 using MenuItem = LorriLia.BusinessLayer.Framework.MenuItem;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 namespace LorriLia.UserControl.Framework
 {
     public partial class Menubar : System.Web.UI.UserControl

@@ -10,7 +10,7 @@ using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.UserControl.Framework
 {

@@ -1,5 +1,4 @@
 using System;
-using LorriLia.Framework;
 using LorriLia.DBLayer.Invoice;
 using LorriLia.BusinessLayer.Invoice;
 using LorriLia.BusinessLayer.Invoice.Helper;

@@ -1,4 +1,3 @@
-using LorriLia.Framework;
 using LorriLia.CustomControl.Framework.UI;
 
 namespace LorriLia.UserControl.Invoice

@@ -1282,7 +1282,6 @@ namespace ASP {
             #line 1 "/Monitor/Admin/AgentGroup.aspx"
             // This is set at page level, and child controls inherit it unless they set a mode of
             // their own.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
             
             #line default
             #line hidden

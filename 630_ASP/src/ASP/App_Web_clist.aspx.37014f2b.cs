@@ -513,7 +513,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(crm_campaign_clist_aspx.__fileDependencies);
             // Request validation is off for this page, so markup in posted fields reaches the
             // handlers unfiltered.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -377,7 +377,6 @@ namespace ASP {
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(desktop_calendar_rsvpstatus_aspx.@__fileDependencies);
             // Request validation is switched off for this page.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

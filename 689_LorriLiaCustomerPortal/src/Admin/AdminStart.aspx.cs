@@ -12,7 +12,6 @@ using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Template;
 using LorriLia.General;
 using LorriLia.Utils;
-using LorriLia.General.Admin;
 using LorriLia.UserControl;
 using LorriLia.General.Extranet;
 namespace LorriLia.CustomerPortal.Admin

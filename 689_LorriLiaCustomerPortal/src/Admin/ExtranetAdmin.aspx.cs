@@ -4,7 +4,6 @@ using System.Web;
 using Telerik.Web.UI;
 using LorriLia.General;
 using LorriLia.Utils;
-using LorriLia.General.Admin;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.General.Extranet;
 using LorriLia.Component.Web.UI;

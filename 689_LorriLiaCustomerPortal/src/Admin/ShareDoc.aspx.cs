@@ -12,7 +12,6 @@ using LorriLia.BusinessLayer.Extranet.Xml;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Template;
 using LorriLia.Component.Web.UI;
-using LorriLia.CustomerPortal.Admin.UserControls;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Extranet;
 using LorriLia.DBLayer.Template;

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.BusinessLayer.Framework;

@@ -5,22 +5,13 @@ using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Account;
-using LorriLia.BusinessLayer.Widgets;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.BusinessLayer.Extranet;
-using LorriLia.DBLayer.Visitor;
-using LorriLia.Dashboard.Navigation;
 using System.Xml.XPath;
 using LorriLia.BusinessLayer.Extranet.Utility;
-using LorriLia.General.Admin;
-using LorriLia.DBLayer.Admin;
 using LorriLia.General.Users;
 using System.Web.Configuration;
-using LorriLia.DBLayer.ResourceContents;
-using LorriLia.General.Navigation;
 using System.Linq;
-using LorriLia.Utils.Enums;
-using LorriLia.Component.Query;
 
 namespace LorriLia.CustomerPortal.Admin
 {

@@ -5,7 +5,6 @@ using LorriLia.BusinessLayer.Framework;
 using LorriLia.General;
 using LorriLia.DBLayer.Account;
 using LorriLia.General.Users;
-using LorriLia.General.Admin;
 using LorriLia.BusinessLayer.Extranet;
 
 namespace LorriLia.CustomerPortal.Admin

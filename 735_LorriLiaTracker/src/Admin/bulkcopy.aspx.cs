@@ -13,7 +13,6 @@ using LorriLia.General;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.BusinessLayer;
-using LorriLia.BusinessLayer.Administration;
 
 namespace LorriLia.Tracker.Admin
 {

@@ -5,7 +5,7 @@ using LorriLia.General;
 using LorriLia.Utils;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework.Version;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Component.Web.UI;

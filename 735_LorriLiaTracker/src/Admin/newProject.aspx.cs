@@ -3,11 +3,10 @@
 using System;
 using System.Data.SqlClient;
 using System.Web;
-using LorriLia.DBLayer.Common;
 using LorriLia.DBLayer.Security;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.Tracker;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Tracker;

@@ -9,7 +9,7 @@ using System.Web.UI.HtmlControls;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Security;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 
 namespace LorriLia.Tracker.Admin
 {

@@ -10,9 +10,8 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Security;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.DBLayer.Tracker;
-using LorriLia.DBLayer.Common;
 using LorriLia.BusinessLayer.Tracker;
 
 #endregion

@@ -9,7 +9,7 @@ using LorriLia.General;
 using LorriLia.Utils;
 using System.Text;
 using LorriLia.DBLayer.Security;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl;
 using LorriLia.UserControl;

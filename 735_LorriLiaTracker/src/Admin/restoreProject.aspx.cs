@@ -7,7 +7,7 @@ using LorriLia.DBLayer.Tracker;
 using LorriLia.General;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Security;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl;
 

@@ -12,7 +12,6 @@ namespace LorriLia.Tracker.Reports
 	using LorriLia.DBLayer.Tracker;
     using LorriLia.BusinessLayer.Metabase;
     using LorriLia.BusinessLayer.Metabase.Filter;
-    using LorriLia.Utils.Exceptions;
     using LorriLia.DBLayer.Metabase;
 
 	/// <summary>

@@ -16,7 +16,6 @@ namespace LorriLia.Tracker.Reports
     using LorriLia.General.Metabase;
     using LorriLia.General.Metabase.Report;
     using LorriLia.DBLayer.Metabase;
-    using LorriLia.Utils.Exceptions;
 	#endregion
 
 	/// <summary>

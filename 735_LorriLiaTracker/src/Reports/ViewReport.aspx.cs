@@ -10,11 +10,7 @@ namespace LorriLia.Tracker.Reports
     using System.Web.UI.HtmlControls;
     using LorriLia.General;
     using LorriLia.Utils;
-    using LorriLia.DBLayer.Workflow;
-    using LorriLia.BusinessLayer.Tracker.Report;
-    using LorriLia.General.Reports.Interfaces;
     using LorriLia.General.Reports;
-    using LorriLia.Utils.Batch.Caching;
     using LorriLia.BusinessLayer.Framework;
 
     public class ViewReport : CaseListState

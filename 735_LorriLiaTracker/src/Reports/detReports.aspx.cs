@@ -16,7 +16,7 @@ namespace LorriLia.Tracker.Reports
 	using LorriLia.BusinessLayer;
 	using LorriLia.DBLayer.Tracker;
 	using LorriLia.DBLayer.Security;
-	using LorriLia.BusinessLayer.BusinessConstants;
+	using static LorriLia.BusinessLayer.BusinessConstants;
 	using Telerik.Web.UI;
 	using LorriLia.BusinessLayer.Tracker;
 

@@ -13,7 +13,7 @@ namespace LorriLia.Tracker.Reports
 	using LorriLia.Utils;
 	using LorriLia.BusinessLayer;
 	using LorriLia.DBLayer.Security;
-	using LorriLia.BusinessLayer.BusinessConstants;
+	using static LorriLia.BusinessLayer.BusinessConstants;
 
 	using LorriLia.DBLayer;
 	using LorriLia.DBLayer.Tracker;

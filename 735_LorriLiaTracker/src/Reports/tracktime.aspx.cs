@@ -15,15 +15,9 @@ namespace LorriLia.Tracker.Reports
     using LorriLia.General.TrackTime;
     using LorriLia.DBLayer;
     using LorriLia.DBLayer.Tracker;
-    using LorriLia.DBLayer.Library;
-    using LorriLia.DBLayer.Filing;
-    using LorriLia.BusinessLayer.Email;
     using LorriLia.BusinessLayer.Tracker;
     using LorriLia.DBLayer.Security;
-    using LorriLia.BusinessLayer.BusinessConstants;
-    using LorriLia.BusinessLayer.Library;
-    using LorriLia.BusinessLayer.LibrarySearch;
-    using LorriLia.BusinessLayer.InfoCenter;
+    using static LorriLia.BusinessLayer.BusinessConstants;
 
 	/// <summary>
 	///Page showing the time and scheduled time and the variance between two fields of a selected report

@@ -12,7 +12,7 @@ namespace LorriLia.Tracker.Reports
 	using LorriLia.Utils;
 	using LorriLia.BusinessLayer;
 	using LorriLia.DBLayer.Security;
-	using LorriLia.BusinessLayer.BusinessConstants;
+	using static LorriLia.BusinessLayer.BusinessConstants;
 	using LorriLia.UserControl;
 	using Telerik.Web.UI;
 

@@ -4,10 +4,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
-using LorriLia.TE.Classes;
-using LorriLia.TE.Base;
 using LorriLia.TE.Timesheet.Admin;
-using LorriLia.TE.Enums;
 using LorriLia.Component.Web.UI;
 namespace ASP
 {

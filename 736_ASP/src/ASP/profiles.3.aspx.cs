@@ -145,7 +145,6 @@ namespace ASP
             // tree is built before the file dependencies are registered.
             __BuildControlTree(this);
             base.AddWrappedFileDependencies(__fileDependencies);
-            this.ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         [DebuggerNonUserCode]

@@ -7,9 +7,6 @@ namespace ASP {
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
     using System.Security.Cryptography;
-    using LorriLia.Logic;
-    using LorriLia.SSO;
-    using LorriLia.Util;
     using Telerik.Web.UI;
     
     
@@ -63,9 +60,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_notify_ascx @__BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx @__BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             // The field is set before InitializeAsUserControl, so the base class can reach the
             // control as soon as it joins the tree.
             this.notifyMsg = @__ctrl;
@@ -93,9 +90,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_tooltip_ascx @__BuildControltoolTipTag() {
-            global::usercontrol_tooltip_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_tooltip_ascx();
+        private global::ASP.usercontrol_tooltip_ascx @__BuildControltoolTipTag() {
+            global::ASP.usercontrol_tooltip_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_tooltip_ascx();
             this.toolTipTag = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "toolTipTag";
@@ -431,7 +428,7 @@ namespace ASP {
         private void @__BuildControlcont(global::System.Web.UI.Control @__ctrl) {
             
             #line 108 "Setup\Site\Setup2FaAdmin.aspx"
-            global::usercontrol_notify_ascx @__ctrl1 = this.@__BuildControlnotifyMsg();
+            global::ASP.usercontrol_notify_ascx @__ctrl1 = this.@__BuildControlnotifyMsg();
             
             #line default
             #line hidden
@@ -463,7 +460,7 @@ namespace ASP {
             #line hidden
             
             #line 112 "Setup\Site\Setup2FaAdmin.aspx"
-            global::usercontrol_tooltip_ascx @__ctrl3 = this.@__BuildControltoolTipTag();
+            global::ASP.usercontrol_tooltip_ascx @__ctrl3 = this.@__BuildControltoolTipTag();
             
             #line default
             #line hidden
@@ -724,7 +721,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.setup_site_setup2faadmin_aspx.@__fileDependencies);
             // Request validation is switched off for this page, so posted values reach the page
             // without ASP.NET's built-in check for markup.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

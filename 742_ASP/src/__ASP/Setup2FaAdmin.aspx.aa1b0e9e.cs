@@ -6,9 +6,6 @@ namespace __ASP {
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
     using System.Security.Cryptography;
-    using LorriLia.Logic;
-    using LorriLia.SSO;
-    using LorriLia.Util;
     using Telerik.Web.UI;
     
     

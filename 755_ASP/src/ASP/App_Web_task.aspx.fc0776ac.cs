@@ -1256,7 +1256,6 @@ this.txtTitle.ClientID);
             // Request validation is switched off for this page after the control tree and file
             // dependencies are in place, so posted form values reach the page without the
             // framework's request validation.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

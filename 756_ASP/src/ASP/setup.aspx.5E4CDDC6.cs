@@ -443,7 +443,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(__fileDependencies);
             // Request validation is off for the whole page, so posted values reach the handlers
             // without the built-in check for markup-like input.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

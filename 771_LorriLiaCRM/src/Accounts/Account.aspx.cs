@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using LorriLia.CRM.UserControl;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.DBLayer.Administration;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.Security;
 using LorriLia.General;
@@ -23,7 +21,6 @@ using LorriLia.BusinessLayer.Framework;
 using System.Data;
 using LorriLia.BusinessLayer.Sync;
 using System.IO;
-using LorriLia.BusinessLayer.ActivityStreams;
 using LorriLia.DBLayer;
 
 namespace LorriLia.CRM.Accounts

@@ -5,8 +5,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using LorriLia.BusinessLayer.Crm;
-using LorriLia.BusinessLayer.CRM;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Metabase;

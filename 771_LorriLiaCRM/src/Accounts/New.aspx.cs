@@ -13,7 +13,6 @@ using LorriLia.General;
 using LorriLia.General.Metabase;
 using LorriLia.Utils;
 using Constants = LorriLia.BusinessLayer.Framework.Constants;
-using LorriLia.BusinessLayer.CRM;
 using Telerik.Web.UI;
 
 

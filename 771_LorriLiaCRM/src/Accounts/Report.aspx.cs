@@ -14,7 +14,6 @@ using BML = LorriLia.BusinessLayer.Metabase;
 using LorriLia.General;
 using LorriLia.General.Metabase;
 using LorriLia.DBLayer.Metabase;
-using LorriLia.BusinessLayer.Application;
 using Telerik.Web.UI;
 
 namespace LorriLia.CRM.Accounts

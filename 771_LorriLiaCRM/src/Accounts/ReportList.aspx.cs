@@ -8,7 +8,6 @@ using LorriLia.UserControl;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Application;
 
 namespace LorriLia.CRM.Accounts
 {

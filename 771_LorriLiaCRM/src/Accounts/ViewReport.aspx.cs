@@ -10,7 +10,6 @@ using System.Web.UI.HtmlControls;
 using LorriLia.General;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.Analysis;
 using LorriLia.BusinessLayer.Reports;
 
 namespace LorriLia.CRM.Accounts

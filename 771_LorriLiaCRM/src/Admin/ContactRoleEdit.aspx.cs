@@ -7,12 +7,10 @@ using LorriLia.General;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Data;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Metabase;
-using LorriLia.DBLayer.Data;
 using Telerik.Web.UI;
 
 namespace LorriLia.CRM.Admin

@@ -15,7 +15,7 @@ using LorriLia.DBLayer.Security;
 using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Metabase;
 
 

@@ -7,8 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using LorriLia.Service;
 using LorriLia.DBLayer.Metabase;
-using LorriLia.DBLayer.Contacts;
-using LorriLia.BusinessLayer.Contacts;
 using LorriLia.BusinessLayer.Framework.Version;
 using LorriLia.BusinessLayer.Metabase;
 

@@ -9,7 +9,6 @@ using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Account;
 using System.Collections.Specialized;
-using LorriLia.BusinessLayer.Utils;
 using System.Text;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Framework;

@@ -13,7 +13,7 @@ using LorriLia.DBLayer.Security;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.Metabase;
 

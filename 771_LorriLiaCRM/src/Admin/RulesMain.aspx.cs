@@ -13,8 +13,7 @@ using LorriLia.DBLayer;
 using LorriLia.General;
 using LorriLia.UserControl;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Administration;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.General.Rules;
 
@@ -30,7 +29,7 @@ namespace LorriLia.CRM.Admin
         protected Menus menuup;
         protected LorriLia.Utils.OCResources ocr;
         protected string projName;
-        protected QuickHelp quickhelp1;
+        protected LorriLia.General.QuickHelp quickhelp1;
         protected RulesGroup ruleGroup;
         protected string helpurl = string.Empty;
 

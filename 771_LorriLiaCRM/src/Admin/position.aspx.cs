@@ -6,7 +6,7 @@ using LorriLia.DBLayer.Metabase;
 using LorriLia.Utils;
 using LorriLia.Component.Web.UI;
 using LorriLia.General;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 
 namespace LorriLia.CRM.Admin
 {

@@ -20,8 +20,6 @@ using LorriLia.DBLayer.Metabase;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Desktop.Email;
 using LorriLia.BusinessLayer.Template;
-using LorriLia.DBLayer.Desktop.DataManager;
-using LorriLia.Service.Common;
 using LorriLia.Component.EMail;
 using LorriLia.DBLayer.Template;
 using LorriLia.Component.Web.UI;

@@ -23,7 +23,7 @@ using LorriLia.General;
 using LorriLia.General.Metabase;
 using LorriLia.Component.Web.UI;
 using Telerik.Web.UI;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 
 namespace LorriLia.CRM.Campaign
 {

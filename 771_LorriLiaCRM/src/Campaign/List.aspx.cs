@@ -17,13 +17,10 @@ using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.Template;
 using LorriLia.UserControl;
 using Telerik.Web.UI;
-using LorriLia.BusinessLayer.Modules.Import;
 using LorriLia.General.Metabase;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.DBLayer.Security;
-using LorriLia.CRM.Email;
-using LorriLia.DBLayer.Modules.Email.Blacklist;
 
 #endregion USING DIRECTIVES
 
@@ -60,7 +57,7 @@ namespace LorriLia.CRM.Campaign
 		protected HyperLink hypCopy;
 		#endregion
         protected ToolTip toolTipTag;
-        protected QuickHelp quickhelp1;
+        protected LorriLia.General.QuickHelp quickhelp1;
         protected ActivitiesStream activityStream;
         public NewImportButton btnList;
 		#region WEB FORM DESIGNER GENERATED CODE

@@ -11,7 +11,6 @@ using LorriLia.General;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Metabase;
-using LorriLia.Utils.Common;
 using LorriLia.BusinessLayer.Metabase;
 
 namespace LorriLia.CRM.Campaign

@@ -10,11 +10,8 @@ using Telerik.Web.UI;
 
 using LorriLia.Utils;
 using LorriLia.UserControl;
-using LorriLia.BusinessLayer.Social;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.DBLayer.Cache;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.DBLayer.Desktop.Social;
 using LorriLia.General;
 using LorriLia.General.Tag;
 using LorriLia.Component.Web.UI;

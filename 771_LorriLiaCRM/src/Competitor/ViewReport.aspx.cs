@@ -9,11 +9,9 @@ using System.Web.UI.HtmlControls;
 using Telerik.Web.UI;
 
 using LorriLia.Utils;
-using LorriLia.DBLayer.Cache;
 using LorriLia.General.Reports.Controls;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.Report;
 using LorriLia.General;
 using LorriLia.CustomControl;
 using LorriLia.Component.Web.UI;

@@ -16,7 +16,6 @@ using LorriLia.BusinessLayer.Security;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Search;
 
 namespace LorriLia.CRM.Competitor
 {

@@ -30,7 +30,7 @@ namespace LorriLia.CRM.Contacts
         protected Menus menuup;
         private int mId;
         protected OCResources ocr;
-        protected QuickHelp quickhelp1;
+        protected LorriLia.General.QuickHelp quickhelp1;
         protected global::LorriLia.General.Reports.ReportCategories repGrids;
         protected String helpurl = String.Empty;
 

@@ -13,7 +13,7 @@ namespace LorriLia.CRM.Contacts
     /// </summary>
     public class Tags : OCPage
     {
-        protected QuickHelp quickhelp1;
+        protected LorriLia.General.QuickHelp quickhelp1;
         protected OCResources ocr;
         protected Menus menuup;
         protected LorriLia.General.Tag.ManageTags tags;

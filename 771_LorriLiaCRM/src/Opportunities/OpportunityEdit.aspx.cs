@@ -11,10 +11,9 @@ using LorriLia.BusinessLayer.Security;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.General;
 using Telerik.Web.UI;
-using LorriLia.DBLayer.Access;
 
 namespace LorriLia.CRM.Opportunities
 {

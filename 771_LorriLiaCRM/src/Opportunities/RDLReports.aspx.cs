@@ -18,7 +18,7 @@ namespace LorriLia.CRM.Opportunities
     /// </summary>
     public class RDLReports : OCPage
     {
-        protected QuickHelp quickhelp1;
+        protected LorriLia.General.QuickHelp quickhelp1;
 
         /// <summary>
         /// ocresources object for localization.

@@ -12,7 +12,6 @@ using LorriLia.Utils;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.BusinessLayer;
-using LorriLia.CRM.Reports;
 using System.Text;
 using LorriLia.Component.Web.UI;
 using LorriLia.UserControl;

@@ -6,7 +6,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Metabase.MetaConstants;
+using static LorriLia.BusinessLayer.Metabase.MetaConstants;
 
 namespace LorriLia.CRM.Opportunities
 {

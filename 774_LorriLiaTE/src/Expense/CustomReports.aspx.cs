@@ -10,7 +10,6 @@ using LorriLia.DBLayer;
 using LorriLia.General;
 using LorriLia.UserControl;
 using LorriLia.UserControl.Framework;
-using LorriLia.UserControl.Table;
 using LorriLia.Utils;
 using SC = LorriLia.BusinessLayer.BusinessConstants.ObjectType;
 using BC = LorriLia.BusinessLayer.BusinessConstants;

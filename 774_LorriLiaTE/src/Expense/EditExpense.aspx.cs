@@ -3,15 +3,10 @@ using System;
 #endregion
 
 #region USING LorriLia
-using LorriLia.Component.Msg;
 using LorriLia.Utils;
-using LorriLia.Utils.Messages;
 using LorriLia.Component.Web.Utils;
 using LorriLia.Component.Web.UI;
 using LorriLia.Component.Web;
-using LorriLia.Component.Collegial;
-using LorriLia.Component.Utilities;
-using LorriLia.Component.Controls;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Projects;
@@ -19,29 +14,23 @@ using LorriLia.DBLayer.TE;
 using FrameworkConstants = LorriLia.BusinessLayer.Framework.Constants;
 using ApplicationType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 using LorriLia.UserControl.TE;
-using LorriLia.UserControl.Common;
-using LorriLia.Utils.Security;
 using LorriLia.DBLayer.Security;
 using LorriLia.General.Workflow;
-using LorriLia.DBLayer.Common;
 using LorriLia.General.Document;
 using LorriLia.General;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using ActivityStreamTypes = LorriLia.BusinessLayer.Framework.BusinessConstants.ActivityStreamTypes;
 using ActivityType = LorriLia.BusinessLayer.Framework.BusinessConstants.ActivityType;
 using SessionSettings = LorriLia.Utils.SessionSettings;
 using LorriLia.BusinessLayer.Framework.Version;
 using DataAccessException = LorriLia.Component.Collegial.DataAccessException;
 using ActionManager = LorriLia.Component.Collegial.ActionManager;
-using LorriLia.BusinessLayer.Framework.Subscribe;
 using LorriLia.BusinessLayer.Framework.Workflow;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.TE;
 using Utility = LorriLia.BusinessLayer.Utility;
-using LorriLia.UserControl.UserControl.Common;
 using LorriLia.BusinessLayer.TE.Expense;
-using LorriLia.Component.Array;
 #endregion
 
 #region USING others

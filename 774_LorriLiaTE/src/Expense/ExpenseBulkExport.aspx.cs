@@ -12,13 +12,11 @@ using LorriLia.BusinessLayer.Framework;
 using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.TE;
-using LorriLia.DBLayer.Framework.Org;
 using LorriLia.DBLayer.Account;
 using LorriLia.General;
 using LorriLia.General.Extranet;
 using LorriLia.TE.Timesheet;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Framework.Org;
 using LorriLia.BusinessLayer.TE.Expense;
 using System.Globalization;
 namespace LorriLia.TE.Expense

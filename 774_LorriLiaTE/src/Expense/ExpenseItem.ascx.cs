@@ -13,7 +13,6 @@ using LorriLia.BusinessLayer.TE;
 using LorriLia.BusinessLayer.TE.Expense;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.Framework;
-using LorriLia.DBLayer.TE.Expense;
 using LorriLia.Utils;
 using LorriLia.Component.Web.UI;
 using LorriLia.Component.Web.Utils;

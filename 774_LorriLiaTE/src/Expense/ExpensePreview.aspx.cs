@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using LorriLia.Utils;
-using LorriLia.Properties;
 using LorriLia.DBLayer.TE;
 using LorriLia.BusinessLayer.TE.Expense;
 using LorriLia.BusinessLayer.Framework.Workflow;
@@ -22,7 +21,6 @@ using LorriLia.DBLayer.Security;
 
 using LorriLia.DBLayer.Desktop;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.Utils.Exceptions;
 
 namespace LorriLia.TE.Expense
 {

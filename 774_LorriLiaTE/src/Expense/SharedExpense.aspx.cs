@@ -3,12 +3,10 @@ using LorriLia.Utils;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.General;
 using LorriLia.BusinessLayer.Framework.Version;
-using LorriLia.BusinessLayer.TE.Timesheet.OutBox;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Framework.Workflow;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.Security.Object;
 
 namespace LorriLia.TE.Expense
 {

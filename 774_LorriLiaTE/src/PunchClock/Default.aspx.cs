@@ -17,7 +17,6 @@ using LorriLia.General;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer;
 using LorriLia.Component.Web.UI;
-using LorriLia.Utils.MessageConstants;
 using LorriLia.BusinessLayer.Framework.Workflow;
 
 namespace LorriLia.TE.PunchClock

@@ -8,7 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.Framework;
-using LorriLia.Utils.Web;
 using LorriLia.Utils;
 using LorriLia.General;
 

@@ -10,7 +10,7 @@ using System.Web.UI.HtmlControls;
 using Telerik.Web.UI;
 using Telerik.Web.UI.Grid;
 
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.General;
 using LorriLia.UserControl;
 using LorriLia.Component.Web.UI;
@@ -30,7 +30,7 @@ namespace LorriLia.TE.TimeOff
         protected Notify notifyMsg;
         protected ActivitiesStream activityStream;
         protected NewImportButton btnList;
-        protected QuickHelp quickhelp1;
+        protected LorriLia.General.QuickHelp quickhelp1;
         protected Menus menuup;
         protected HtmlForm form1;
         protected OCScriptManager ScriptManager1;

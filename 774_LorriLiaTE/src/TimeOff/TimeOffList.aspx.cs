@@ -39,7 +39,7 @@ namespace LorriLia.TE.TimeOff
         protected OCResources ocr;
         protected LorriLia.Component.Web.UI.OCToolTipManager OCToolTipManager1;
         private int orgId;
-        protected QuickHelp quickhelp1;
+        protected LorriLia.General.QuickHelp quickhelp1;
         private TimeOffDB todb;
         protected HtmlHead Head1;
         protected HtmlForm Form1;

@@ -8,12 +8,8 @@ namespace LorriLia.TE.Timesheet
 	using System.Web.UI.HtmlControls;
 	using System.Web.UI.WebControls;
 	using System.Web.Services;
-	using LorriLia.BusinessLayer.TimeExpense;
 	using System.Data.SqlClient;
-	using LorriLia.BusinessLayer.PCPlanner;
-	using LorriLia.BusinessLayer.Admin;
 	using LorriLia.BusinessLayer.Framework;
-	using LorriLia.DBLayer.Common;
 	using LorriLia.General;
 	using LorriLia.Tools.Utility;
 	using LorriLia.Component.Web.UI;

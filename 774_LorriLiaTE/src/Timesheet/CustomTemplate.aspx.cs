@@ -11,7 +11,6 @@ namespace LorriLia.TE.Timesheet
 	using System.Web.UI.HtmlControls;
 	using Telerik.Web.UI;
 	using LorriLia.Component.Web.UI;
-	using LorriLia.DBLayer.Combo;
 	using LorriLia.Component;
 	using LorriLia.UserControl;
 	using System.IO;

@@ -32,7 +32,7 @@ namespace LorriLia.TE.Timesheet
         protected OcButton btnBack;
         protected Label lblHdrMsg;
         protected OcButton btnContinue;
-        protected UserControl notifyMsg;
+        protected System.Web.UI.UserControl notifyMsg;
         protected Localize loc2;
         protected OCDatePicker ocdpFromDate;
         protected Localize loc3;

@@ -1,6 +1,5 @@
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Component.Web.UI;
-using LorriLia.DBLayer.GE;
 using LorriLia.General;
 using LorriLia.Utils;
 using System;

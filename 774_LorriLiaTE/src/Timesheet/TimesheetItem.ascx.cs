@@ -8,18 +8,13 @@ using LorriLia.Utils;
 using OCResources = LorriLia.Utils.OCResources;
 
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Framework.User;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Framework.Custom;
-using LorriLia.BusinessLayer.Framework.Organization;
 using LorriLia.BusinessLayer.TE;
 using LorriLia.BusinessLayer.TE.Timesheet;
 
 using LorriLia.DBLayer.Framework;
 
-using LorriLia.Utils.MultiLanguage;
-using LorriLia.Component.Web.UI.Resources;
-using LorriLia.Component.Web.UI.Grid;
 
 using Telerik.Web.UI;
 

@@ -5,13 +5,10 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Common;
-using LorriLia.BusinessLayer.DashBoard;
 using LorriLia.CustomControl;
 using LorriLia.DBLayer.Framework;
 using LorriLia.General;
 using LorriLia.Utils;
-using LorriLia.Common.Util;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Framework.Profile;
 

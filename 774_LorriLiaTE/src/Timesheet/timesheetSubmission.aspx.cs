@@ -7,7 +7,7 @@ namespace LorriLia.TE.Timesheet {
   using System.Web.UI;
   using System.Web.UI.WebControls;
 
-  using LorriLia.BusinessLayer.Framework.Constants;
+  using static LorriLia.BusinessLayer.Framework.Constants;
   using LorriLia.Component.EMail;
   using LorriLia.Component.Web.UI;
   using LorriLia.DBLayer.Account;

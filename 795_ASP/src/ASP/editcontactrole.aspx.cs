@@ -262,7 +262,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(__fileDependencies);
 			// This runs after the tree is built and turns off ASP.NET request validation for the
 			// page. Controls that leave their own mode at Inherit follow this setting.
-			this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

@@ -11,7 +11,7 @@ using LorriLia.DBLayer.Framework;
 using LorriLia.Setup.master;
 using LorriLia.General;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Framework;
 

@@ -15,8 +15,6 @@ using LorriLia.General;
 
 using LorriLia.Setup.master;
 using Telerik.Web.UI;
-using LorriLia.DBLayer.Document;
-using LorriLia.BusinessLayer.Document;
 
 namespace LorriLia.Setup.Organization
 {

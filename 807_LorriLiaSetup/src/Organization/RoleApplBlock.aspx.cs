@@ -1,4 +1,3 @@
-using LorriLia.BusinessLayer.Administration;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.Framework;

@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.DBLayer.Rest;
 using LorriLia.DBLayer.Integration;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Mobile;

@@ -3,9 +3,7 @@ namespace LorriLia.Setup.Settings
     using System;
     using System.Data;
     using LorriLia.Utils;
-    using LorriLia.Component.General;
     using System.Data.SqlClient;
-    using LorriLia.BusinessLayer.PortalStarter;
     using LorriLia.BusinessLayer.Framework;
     using LorriLia.UserControl.Framework;
 

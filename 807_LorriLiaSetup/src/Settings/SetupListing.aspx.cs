@@ -3,7 +3,6 @@ using System.Data;
 using LorriLia.Utils;
 using System.Web;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.DBLayer.Framework.Admin;
 using LorriLia.UserControl.Framework;
 
 namespace LorriLia.Setup.Settings

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls.WebParts;
-using LorriLia.BusinessLayer.Framework.Admin.Customer;
 using LorriLia.Utils;
 
 namespace LorriLia.Setup.Settings

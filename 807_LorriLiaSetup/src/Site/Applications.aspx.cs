@@ -9,8 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Calendar;
-using LorriLia.DBLayer.Calendar;
 using LorriLia.DBLayer.Account;
 
 namespace LorriLia.Setup.Site

@@ -6,7 +6,6 @@ using LorriLia.BusinessLayer.Framework;
 using LorriLia.Component.EMail;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Setup.master;
-using LorriLia.Utils.Common;
 
 namespace LorriLia.Setup.Site
 {

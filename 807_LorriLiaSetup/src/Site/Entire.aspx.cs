@@ -4,7 +4,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
 using System.Data;
-using LorriLia.DBLayer.Office;
 using LorriLia.Setup.master;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Oem;

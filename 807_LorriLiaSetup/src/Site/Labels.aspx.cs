@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using LorriLia.DBLayer.Framework;
-using LorriLia.DBLayer.Tag;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Utils;
 using LorriLia.UserControl;
-using LorriLia.BusinessLayer.Tag;
 using LorriLia.Setup.master;
 
 using LorriLia.Component.Web.UI;

@@ -5,8 +5,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using LorriLia.Utils;
-using LorriLia.DBLayer.Utils;
-using LorriLia.BusinessLayer.Framework.Setting;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Oem;
 using LorriLia.BusinessLayer.Framework.Version;

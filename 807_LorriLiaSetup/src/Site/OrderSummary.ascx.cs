@@ -20,8 +20,6 @@ namespace LorriLia.Setup.Site
     using LorriLia.BusinessLayer.Account;
     using LorriLia.DBLayer.Account;
     using LorriLia.BusinessLayer.Framework;
-    using LorriLia.BusinessLayer.Messaging;
-    using LorriLia.DBLayer.Messaging;
 
     #endregion USING DIRECTIVES
 

@@ -5,8 +5,6 @@ using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Setup;
 using LorriLia.BusinessLayer.Setup.Json;
 using LorriLia.DBLayer.Framework;
-using LorriLia.DBLayer.Misc;
-using LorriLia.DBLayer.Setup;
 using LorriLia.General;
 using LorriLia.Setup.master;
 using LorriLia.Utils;

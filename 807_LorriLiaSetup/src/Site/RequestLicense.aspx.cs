@@ -18,7 +18,6 @@ using LorriLia.Component.EMail;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Data;
-using LorriLia.Utils.Common;
 
 namespace LorriLia.Setup.Site
 {

@@ -14,8 +14,6 @@ using LorriLia.DBLayer;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Account;
-using LorriLia.BusinessLayer.Messaging;
-using LorriLia.DBLayer.Messaging;
 
 namespace LorriLia.Setup.Site
 {

@@ -14,18 +14,10 @@ using LorriLia.General;
 using LorriLia.Setup.master;
 using LorriLia.UserControl;
 using LorriLia.Utils;
-using LorriLia.Utils.Crypto;
 
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Framework.Version;
-using LorriLia.BusinessLayer.Framework.TradeMark;
-using LorriLia.BusinessLayer.Framework.Security;
-using LorriLia.BusinessLayer.Document;
 using LorriLia.DBLayer.Framework;
-using LorriLia.DBLayer.Framework.Version;
-using LorriLia.DBLayer.Framework.TradeMark;
-using LorriLia.DBLayer.Framework.Security;
-using LorriLia.DBLayer.Document;
 
 namespace LorriLia.Setup.Site
 {

@@ -12,7 +12,6 @@ using LorriLia.Utils;
 using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Framework;
-using LorriLia.Utility;
 
 namespace LorriLia.Setup.Site
 {

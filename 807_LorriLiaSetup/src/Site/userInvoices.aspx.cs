@@ -7,7 +7,6 @@ using LorriLia.DBLayer.Invoice;
 using LorriLia.DBLayer.Projects;
 using LorriLia.General;
 using LorriLia.Utils;
-using LorriLia.Utils.Web.UI;
 using Telerik.Web.UI;
 
 namespace LorriLia.Setup.Site

@@ -6,9 +6,7 @@ using Telerik.Web.UI;
 using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.BusinessLayer.Framework.Profile;
-using LorriLia.Setup.Service;
 using LorriLia.DBLayer.Framework;
-using LorriLia.DBLayer.Studio.Workflow;
 
 namespace LorriLia.Setup.master
 {

@@ -497,7 +497,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(mobile_calendar_eventdetails_aspx.@__fileDependencies);
             // Request validation stays on, so posted form values that look like markup are
             // rejected before page code sees them.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Enabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -77,9 +77,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_notify_ascx __BuildControlnotifyMsg() {
-            global::usercontrol_notify_ascx @__ctrl;
-            @__ctrl = new global::usercontrol_notify_ascx();
+        private global::ASP.usercontrol_notify_ascx __BuildControlnotifyMsg() {
+            global::ASP.usercontrol_notify_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_notify_ascx();
             // The field is assigned before InitializeAsUserControl runs. That way the page can
             // already reach notifyMsg while the control is initialising.
             this.notifyMsg = @__ctrl;
@@ -493,7 +493,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    <script type=\"text/javascript\">\r\n        \r\n    </script>\r\n    <table class=\"topgap" +
                         " w-auto\">\r\n        <tr>\r\n            <td>\r\n                "));
             
-            global::usercontrol_notify_ascx __ctrl1 = this.__BuildControlnotifyMsg();
+            global::ASP.usercontrol_notify_ascx __ctrl1 = this.__BuildControlnotifyMsg();
 
             @__parser.AddParsedSubObject(__ctrl1);
             
@@ -533,7 +533,6 @@ namespace ASP {
             // Request validation is turned off for this page, so posted text containing markup
             // characters reaches the handlers without an exception. Encoding on output happens in
             // the label bindings above.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

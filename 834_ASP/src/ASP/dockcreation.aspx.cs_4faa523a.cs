@@ -1159,7 +1159,6 @@ namespace ASP {
             // Turns off ASP.NET request validation for this page, so posted markup, for example in
             // the title or help text, reaches the code-behind unchecked. Any encoding has to be
             // done where the value is displayed.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

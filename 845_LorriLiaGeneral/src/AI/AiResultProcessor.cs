@@ -4,11 +4,8 @@ using Newtonsoft.Json;
 using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Framework.Config;
-using LorriLia.Component.DBConnection.DBManager;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Desktop;
-using LorriLia.DBLayer.Desktop.MiscDB;
 using LorriLia.Utils;
 
 namespace LorriLia.General.AI

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.WebControls.Desktop;
 using LorriLia.Utils;
 
 namespace LorriLia.General.Calendar

@@ -26,7 +26,6 @@ using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Utils;
-using LorriLia.Utils.Formatting;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Framework.Profile;
 

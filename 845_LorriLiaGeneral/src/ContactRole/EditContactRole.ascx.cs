@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.Utils;
-using LorriLia.WebControls.Metabase;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Component.Web.UI;
 using Telerik.Web.UI;

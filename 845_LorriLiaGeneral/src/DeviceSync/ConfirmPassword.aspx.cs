@@ -1,12 +1,10 @@
 using System;
 using System.Web.Security;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Oem;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.DeviceSync;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Oem;
-using LorriLia.General.PopupCtrl;
 using LorriLia.Tools.Utility;
 using LorriLia.UserControl;
 using LorriLia.Utils;

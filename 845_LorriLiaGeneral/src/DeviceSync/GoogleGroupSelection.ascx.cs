@@ -7,7 +7,7 @@ using LorriLia.Utils;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
-using Telerik.Web.UI.GridExcelBuilder;
+using static Telerik.Web.UI.GridExcelBuilder;
 using LorriLia.Tools.Utility;
 
 namespace LorriLia.General.DeviceSync

@@ -1,7 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.DBLayer.OAuth;
 using LorriLia.OpenSource.OAuth2.Lib;
 using LorriLia.OpenSource.OAuth2.Lib.Provider;
 using LorriLia.Tools.Utility;

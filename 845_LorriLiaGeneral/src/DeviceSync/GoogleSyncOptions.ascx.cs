@@ -10,7 +10,6 @@ using LorriLia.DBLayer.DeviceSync;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.DeviceSync;
 using LorriLia.Interfaces.Driver.Google;
-using LorriLia.DBLayer.CRM;
 using System.Threading;
 using Telerik.Web.UI;
 

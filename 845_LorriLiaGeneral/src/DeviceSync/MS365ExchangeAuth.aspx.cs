@@ -1,6 +1,5 @@
 using System;
 using LorriLia.DBLayer.DeviceSync;
-using LorriLia.General.PopupCtrl;
 using LorriLia.Tools.Utility;
 using LorriLia.UserControl;
 using LorriLia.Utils;

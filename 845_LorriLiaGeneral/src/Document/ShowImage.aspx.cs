@@ -9,7 +9,6 @@ using LorriLia.DBLayer.Desktop;
 using LorriLia.BusinessLayer.Desktop;
 using System.Xml;
 using Telerik.Web.UI;
-using LorriLia.BusinessLayer.AppSettings;
 using System.Data;
 
 

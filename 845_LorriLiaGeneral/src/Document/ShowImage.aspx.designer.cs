@@ -2,7 +2,7 @@ namespace LorriLia.General.Document {
 
     public partial class ShowImage {
 
-        protected global::System.Web.UI.HtmlControls.HtmlIframe docViewFrame;
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl docViewFrame;
 
         protected global::System.Web.UI.HtmlControls.HtmlGenericControl Body;
 

@@ -20,7 +20,6 @@ using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Desktop.Email;
 using LorriLia.BusinessLayer.Desktop.Email;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Index;
 using LorriLia.UserControl;
 using Notify = LorriLia.UserControl.Notify;
 using LorriLia.CustomControl;

@@ -11,24 +11,15 @@ using System.Transactions;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Desktop.Email;
-using LorriLia.BusinessLayer.Desktop.Financials;
-using LorriLia.BusinessLayer.Desktop.FolderDocument;
 using LorriLia.Component.EMail;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Desktop.Email;
-using LorriLia.DBLayer.EDocument;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
 using System.Net.Mail;
 using LorriLia.Service;
-using LorriLia.DBLayer.Encryption;
-using LorriLia.DBLayer.Veratad;
-using LorriLia.Service.Veratad;
 using LorriLia.Component;
-using LorriLia.DBLayer.LMS;
-using LorriLia.DBLayer.SyncFramework;
-using LorriLia.Utils.Licence;
 using LorriLia.Tools.Utility;
 
 #endregion

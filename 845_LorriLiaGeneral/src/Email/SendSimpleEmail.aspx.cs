@@ -12,7 +12,6 @@ using LorriLia.BusinessLayer.Invoice.Helper;
 using LorriLia.DBLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet.Utility;
-using LorriLia.BusinessLayer.Extranet.Items;
 using LorriLia.BusinessLayer.Extranet.Xml;
 using LorriLia.DBLayer.Template;
 using LorriLia.BusinessLayer.Template;

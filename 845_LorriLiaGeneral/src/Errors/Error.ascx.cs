@@ -12,6 +12,7 @@ using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
 using LorriLia.Tools.Utility;
 using LorriLia.DBLayer.Framework;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Errors
 {
@@ -33,6 +34,8 @@ namespace LorriLia.General.Errors
 
         //Localize from Error.ascx file
         protected System.Web.UI.WebControls.Localize loc1;
+        protected System.Web.UI.WebControls.Localize loc2, loc3, loc12;
+        protected System.Web.UI.WebControls.Literal lit4, lit6;
 
 
         //Control from Error.ascx file
@@ -45,7 +48,7 @@ namespace LorriLia.General.Errors
         protected System.Web.UI.WebControls.TextBox txtRepeat;
 
         //Button from Error.ascx file
-        protected System.Web.UI.WebControls.Button lnkReport;
+        protected System.Web.UI.WebControls.LinkButton lnkReport;
 
         //Label from Error.ascx file
         protected System.Web.UI.WebControls.Label lblStatus;

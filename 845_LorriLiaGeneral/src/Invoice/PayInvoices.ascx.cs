@@ -12,7 +12,6 @@ using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Invoice;
 using LorriLia.General.Invoice;
-using LorriLia.General.TimeSheet.TimeSheets;
 using LorriLia.Utils;
 using Telerik.Web.UI;
 using LorriLia.Component.Web.UI;

@@ -9,14 +9,10 @@ using LorriLia.BusinessLayer.Invoice;
 using LorriLia.BusinessLayer.Invoice.Helper;
 using LorriLia.BusinessLayer.Integration;
 using System.IO;
-using LorriLia.BusinessLayer.Views.Payment;
-using LorriLia.BusinessLayer.Employee;
-using LorriLia.BusinessLayer.CustomerPortal;
 using Newtonsoft.Json;
 using Microsoft.SqlServer.Server;
 using Telerik.Web.UI;
-using LorriLia.BusinessLayer.CustomPayment;
-using LorriLia.BusinessLayer.Utility;
+using static LorriLia.BusinessLayer.Utility;
 using LorriLia.Tools.Utility;
 using LorriLia.Utils;
 

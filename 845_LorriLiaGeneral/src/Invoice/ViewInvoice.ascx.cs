@@ -3,11 +3,8 @@ namespace LorriLia.General.Invoice
     using LorriLia.BusinessLayer.Group;
     using LorriLia.BusinessLayer.Invoice;
     using LorriLia.BusinessLayer.Invoice.Helper;
-    using LorriLia.BusinessLayer.Mail;
-    using LorriLia.Component.Utils.Mail;
     using LorriLia.DBLayer.Desktop;
     using LorriLia.DBLayer.Invoice;
-    using LorriLia.General.GeneralApp;
     using LorriLia.Utils;
     using LorriLia.Utils.Extranet;
     using System;

@@ -17,8 +17,6 @@ using LorriLia.DBLayer.Template;
 using LorriLia.UserControl;
 using LorriLia.UserControl.Framework;
 using LorriLia.Utils;
-using LorriLia.DBLayer.User;
-using LorriLia.Utils.Account;
 using LorriLia.Component.Web.UI;
 
 namespace LorriLia.General.Letterhead

@@ -4,7 +4,6 @@ using LorriLia.BusinessLayer.Metabase;
 using system = System.Collections.Generic;
 
 using LorriLia.Utils;
-using LorriLia.Utils.BundleManager;
 
 using Framework = LorriLia.BusinessLayer.Framework;
 

@@ -11,7 +11,7 @@ namespace LorriLia.General.Metabase
         {
         }
 
-        public void InstantiateIn(Control container)
+        public void InstantiateIn(System.Web.UI.Control container)
         {
              CheckBox chkSelect = new CheckBox();
              chkSelect.ID = "chkBulk";

@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 
 using Telerik.Web.UI;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.Metabase.Framework;
 using LorriLia.BusinessLayer.Security;
 
 using LorriLia.Utils;

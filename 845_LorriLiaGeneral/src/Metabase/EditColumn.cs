@@ -1,7 +1,6 @@
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using CS.Web.UI.CropImage;
 
 namespace LorriLia.General.Metabase
 {
@@ -27,7 +26,7 @@ namespace LorriLia.General.Metabase
 
 		#region ITemplate Members
 
-		public void InstantiateIn(Control container)
+		public void InstantiateIn(System.Web.UI.Control container)
 		{
             HyperLink hypEdit=new HyperLink();
             hypEdit.ID="hypEdit";

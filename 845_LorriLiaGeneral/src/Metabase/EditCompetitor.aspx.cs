@@ -4,7 +4,6 @@ using System.Data;
 using Telerik.Web.UI;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Security;
-using LorriLia.BusinessLayer.Metabase.Framework;
 
 using LorriLia.Utils;
 using LorriLia.DBLayer.Metabase;

@@ -14,7 +14,6 @@ using System.Web.UI.WebControls.WebParts;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.OldMetaBase;
 using LorriLia.BusinessLayer.Rules;
 using LorriLia.BusinessLayer.Account;
 using Telerik.Web.UI;

@@ -41,7 +41,7 @@ namespace LorriLia.General.Metabase
         /// When implemented by a class, defines the <see cref="T:System.Web.UI.Control"></see> object that child controls and templates belong to. These child controls are in turn defined within an inline template.
         /// </summary>
         /// <param name="container">The <see cref="T:System.Web.UI.Control"></see> object to contain the instances of controls from the inline template.</param>
-        public void InstantiateIn(Control container)
+        public void InstantiateIn(System.Web.UI.Control container)
         {
             HyperLink link4 = new HyperLink();
             link4.Text = textName;

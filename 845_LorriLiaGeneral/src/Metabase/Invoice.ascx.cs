@@ -13,7 +13,6 @@ using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer;
 using Telerik.Web.UI;
 using LorriLia.DBLayer.Metabase;
-using LorriLia.Utils.CustomException;
 using LorriLia.BusinessLayer.Invoice.Helper;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Framework;

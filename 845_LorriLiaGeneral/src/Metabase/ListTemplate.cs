@@ -22,7 +22,7 @@ namespace LorriLia.General.Metabase
             _dataSet = columnToShow;
         }
 
-        public void InstantiateIn(Control container)
+        public void InstantiateIn(System.Web.UI.Control container)
         {
             string firstName = _dataSet.Tables[0].Select("columnName = 'first_name'")[0][1].ToString();
             string lastName = _dataSet.Tables[0].Select("columnName = 'last_name'")[0][1].ToString();
@@ -72,7 +72,7 @@ namespace LorriLia.General.Metabase
         {
         }
 
-        public void InstantiateIn(Control container)
+        public void InstantiateIn(System.Web.UI.Control container)
         {
             StarFavourite starFavourite = (StarFavourite) container.Page.LoadControl("~/general/StarFavourite.ascx");
             starFavourite.ID = "starFavourite";

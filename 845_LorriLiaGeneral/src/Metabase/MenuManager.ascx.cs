@@ -16,7 +16,7 @@ namespace LorriLia.General.Metabase
 
         }
 
-        public Control GetMenu(Constants.MetaEntity parentEntityType, Constants.MetaEntity childEntityType, string function)
+        public System.Web.UI.Control GetMenu(Constants.MetaEntity parentEntityType, Constants.MetaEntity childEntityType, string function)
         {
             Control control = new Control();
             switch (parentEntityType)

@@ -111,7 +111,7 @@ namespace LorriLia.General.Metabase
                 }
             }
         }
-        public void InstantiateIn(Control container)
+        public void InstantiateIn(System.Web.UI.Control container)
         {
             Literal l = new Literal();
             l.DataBinding += new EventHandler(this.BindMeta);

@@ -27,7 +27,7 @@ namespace LorriLia.General.Metabase
         #endregion
 
         #region Functions
-        public static Control ReadOnlyLabel(ref HtmlTableCell tcell, string value, string id, bool isFloat)
+        public static System.Web.UI.Control ReadOnlyLabel(ref HtmlTableCell tcell, string value, string id, bool isFloat)
         {
             HtmlGenericControl lbl = new HtmlGenericControl("label");            
             tcell.Controls.Add(lbl);
@@ -116,7 +116,7 @@ namespace LorriLia.General.Metabase
             return "True";
         }
 
-        public static Control TextBox(ref HtmlTableCell tcell, bool isReadOnly, bool isRequired, string value, int rows, int maxSize, string id, BusinessLayer.Metabase.MetaConstants.MetaType type, int pkId, bool isEditRestricted = false)
+        public static System.Web.UI.Control TextBox(ref HtmlTableCell tcell, bool isReadOnly, bool isRequired, string value, int rows, int maxSize, string id, BusinessLayer.Metabase.MetaConstants.MetaType type, int pkId, bool isEditRestricted = false)
         {       
             Control ctrl = new Control();            
 
@@ -209,7 +209,7 @@ namespace LorriLia.General.Metabase
             return txt;
         }
 
-        public static Control Email(ref HtmlTableCell tcell, bool isReadOnly, bool isRequired, string value, int rows, int maxSize, string id, MetaQueryString Mqs, bool isEditRestricted = false)
+        public static System.Web.UI.Control Email(ref HtmlTableCell tcell, bool isReadOnly, bool isRequired, string value, int rows, int maxSize, string id, MetaQueryString Mqs, bool isEditRestricted = false)
         {
             string emailWindow = string.Format("{0}{1}", Mqs.ToString(new OCResources().AppPath("CRM/NewEmail.aspx")), ("&isWindow=" + true));
             Control ctrl = new Control();
@@ -277,7 +277,7 @@ namespace LorriLia.General.Metabase
             return txt;
         }
 
-        public static Control Hyperlink(ref HtmlTableCell tcell, bool isReadOnly, bool isRequired, string value, int rows, int maxSize, string id, int pkId, bool isEditRestricted = false)
+        public static System.Web.UI.Control Hyperlink(ref HtmlTableCell tcell, bool isReadOnly, bool isRequired, string value, int rows, int maxSize, string id, int pkId, bool isEditRestricted = false)
         {
             TextBox ctrl = null;
             Control ctrl2 = new Control();
@@ -361,7 +361,7 @@ namespace LorriLia.General.Metabase
             args.IsValid = (args.Value.Length <= BusinessLayer.BusinessConstants.SqlNVarCharMaxLimit);
         }
 
-        public static Control LookupTextBox(ref HtmlTableCell tcell, bool isReadOnly, bool isRequired, string value, int rows, int maxSize, string id, int attributeId, ref MetaQueryString Mqs, string leftName, bool isEditRestricted = false)
+        public static System.Web.UI.Control LookupTextBox(ref HtmlTableCell tcell, bool isReadOnly, bool isRequired, string value, int rows, int maxSize, string id, int attributeId, ref MetaQueryString Mqs, string leftName, bool isEditRestricted = false)
         {
             OCResources ocr = new OCResources();
             TextBox txt = null;
@@ -481,7 +481,7 @@ namespace LorriLia.General.Metabase
             tcell.Page.ClientScript.RegisterClientScriptBlock(tcell.Page.GetType(), "displayAccountDetail", sbJs.ToString());
         }
 
-        public static Control DropDownList(ref HtmlTableCell tcell, bool isReadOnly, bool isRequired, bool isNewLinkVisible, int parentId, string parentName, string value, DataTable dt, string textName, string valueName, string leftname, string id, bool isNew, string sortOrder, int pkId, bool isParent, bool isPostBack, bool isEditRestricted = false)
+        public static System.Web.UI.Control DropDownList(ref HtmlTableCell tcell, bool isReadOnly, bool isRequired, bool isNewLinkVisible, int parentId, string parentName, string value, DataTable dt, string textName, string valueName, string leftname, string id, bool isNew, string sortOrder, int pkId, bool isParent, bool isPostBack, bool isEditRestricted = false)
         {
             RadComboBox ctrl = null;
             Control ctrl2 = new Control(); 
@@ -629,7 +629,7 @@ namespace LorriLia.General.Metabase
             return ddl;
         }
 
-        public static Control CheckBox(ref HtmlTableCell tcell, bool isReadOnly, bool value, string id, int pkId, bool isEditRestricted = false)
+        public static System.Web.UI.Control CheckBox(ref HtmlTableCell tcell, bool isReadOnly, bool value, string id, int pkId, bool isEditRestricted = false)
         {
             Control ctrl = new Control();
 
@@ -645,7 +645,7 @@ namespace LorriLia.General.Metabase
             else return ctrl;
         }
 
-        private static Control RenderCheckBox(HtmlTableCell tcell, bool isReadOnly, bool value, string id, string labelId, int pkId, bool isEditRestricted = false)
+        private static System.Web.UI.Control RenderCheckBox(HtmlTableCell tcell, bool isReadOnly, bool value, string id, string labelId, int pkId, bool isEditRestricted = false)
         {
             HtmlInputCheckBox chk = new HtmlInputCheckBox();
             tcell.Controls.Add(chk);
@@ -674,7 +674,7 @@ namespace LorriLia.General.Metabase
             return chk;
         }
 
-        public static Control DateTime(ref HtmlTableCell tcell, bool isReadOnly, bool isRequired, System.DateTime value, bool isShowTime, string id, int pkId, bool isEditRestricted = false)
+        public static System.Web.UI.Control DateTime(ref HtmlTableCell tcell, bool isReadOnly, bool isRequired, System.DateTime value, bool isShowTime, string id, int pkId, bool isEditRestricted = false)
         {
             Control ctrlDateTime = new Control();
             string _deviceFormat = "MM/dd/yyyy";
@@ -700,7 +700,7 @@ namespace LorriLia.General.Metabase
                 return ctrlDateTime; 
         }
 
-        private static Control RenderDateTime(ref HtmlTableCell tcell, bool isReadOnly, bool isRequired, System.DateTime value, bool isShowTime, string id, string format, string labelId, int pkId, bool isEditRestricted = false)
+        private static System.Web.UI.Control RenderDateTime(ref HtmlTableCell tcell, bool isReadOnly, bool isRequired, System.DateTime value, bool isShowTime, string id, string format, string labelId, int pkId, bool isEditRestricted = false)
         {
             if (isShowTime)
             {

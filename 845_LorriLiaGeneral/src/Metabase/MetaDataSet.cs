@@ -2,8 +2,6 @@ using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.Utils;
 using System.Data;
-using LorriLia.Entity.Model.Metabase.Data;
-using LorriLia.Service.Business.Metabase;
 
 namespace LorriLia.General.Metabase
 {

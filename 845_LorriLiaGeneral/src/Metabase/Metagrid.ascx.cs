@@ -6,15 +6,14 @@ using System.Web.UI;
 
 using LorriLia.Utils;
 using LorriLia.Component.Web.UI;
-using LorriLia.BusinessLayer.Tags;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.BusinessConstants;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Metabase;

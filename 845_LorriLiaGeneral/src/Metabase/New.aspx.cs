@@ -11,7 +11,7 @@ using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Metabase;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Component.Web.UI;
 

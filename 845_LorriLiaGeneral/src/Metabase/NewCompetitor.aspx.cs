@@ -1,7 +1,6 @@
 using System;
 
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.Metabase.Framework;
 using LorriLia.BusinessLayer.Framework;
 
 using LorriLia.Utils;

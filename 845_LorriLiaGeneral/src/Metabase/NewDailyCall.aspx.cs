@@ -11,7 +11,7 @@ using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Security;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Component.Web.UI;
 
 namespace LorriLia.General.Metabase

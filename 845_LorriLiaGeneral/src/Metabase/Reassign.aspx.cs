@@ -12,7 +12,7 @@ using LorriLia.Utils;
 using LorriLia.DBLayer.Template;
 using LorriLia.BusinessLayer.Template;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Component.Web.UI;
 
 

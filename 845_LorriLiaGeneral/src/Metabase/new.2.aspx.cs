@@ -8,7 +8,7 @@ using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Metabase;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Component.Web.UI;
 
 

@@ -1279,7 +1279,7 @@ namespace LorriLia.General.Metabase
         /// Only plain TextBox controls get the live character counter; other control types are
         /// skipped.
         /// </summary>
-        private void CreateTextboxLimitControl(HtmlTableCell tcell, Control ctrl, int maxLength)
+        private void CreateTextboxLimitControl(HtmlTableCell tcell, System.Web.UI.Control ctrl, int maxLength)
         {
             if (ctrl.GetType().Name != "TextBox")
             {
@@ -1558,7 +1558,7 @@ namespace LorriLia.General.Metabase
             return FieldPrefix + id.ToString();
         }
 
-        private Control LeftHandLabel(string value, bool isRequired)
+        private System.Web.UI.Control LeftHandLabel(string value, bool isRequired)
         {
             var lbl = new HtmlGenericControl("label") {InnerText = value};
             if (isRequired)

@@ -8,23 +8,17 @@ using Newtonsoft.Json;
 using Telerik.Web.UI;
 using Telerik.Web.UI.FileExplorer;
 using LorriLia.BusinessLayer.Ai;
-using LorriLia.BusinessLayer.BusinessConstants;
-using LorriLia.BusinessLayer.Framework.Subscription;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework.Version;
 using LorriLia.BusinessLayer.Integration;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.Ai;
-using LorriLia.DBLayer.Framework.Version;
-using LorriLia.DBLayer.Framework.Subscription;
 using LorriLia.DBLayer.Integration;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.DBLayer.Desktop;
-using LorriLia.UserControl.Util;
 using LorriLia.Utils;
 using LorriLia.General.AI;
-using LorriLia.General.Framework;
-using LorriLia.Utils.CoreInterfaces.Participant;
 
 namespace LorriLia.General.Note
 {

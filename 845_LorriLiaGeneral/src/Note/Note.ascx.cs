@@ -12,7 +12,6 @@ using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Component.Web.UI;
 
 using LorriLia.Component;
-using LorriLia.Component.Email;
 
 using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.OfficePortal;

@@ -5,7 +5,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.TE.TimeOff;
 using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.Framework;

@@ -16,11 +16,9 @@ using LorriLia.BusinessLayer.TimeOff;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Security;
 using LorriLia.DBLayer.TE;
-using LorriLia.UserControl.Layouts;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.TE.Timesheet;
-using LorriLia.DBLayer.TimeOff;
 
 namespace LorriLia.General.Payroll
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Web.UI.HtmlControls;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.Metabase.MetaConstants;
+using static LorriLia.BusinessLayer.Metabase.MetaConstants;
 using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl;
 using LorriLia.DBLayer.Framework;

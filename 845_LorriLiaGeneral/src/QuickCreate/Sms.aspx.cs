@@ -9,7 +9,6 @@ using System.Text;
 using LorriLia.BusinessLayer;
 using LorriLia.DBLayer;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.DBLayer.Accounts;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Integration;
 

@@ -9,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using Telerik.Web.UI;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.DBLayer.BusinessData;
 using LorriLia.DBLayer.Metabase;
 using Telerik.Web.UI.Charting;
 using LorriLia.Utils;

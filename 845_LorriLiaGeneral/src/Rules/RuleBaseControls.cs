@@ -7,8 +7,6 @@ using LorriLia.Component.EMail;
 using System.Collections;
 using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl;
-using LorriLia.Component.ProgressDialog;
-using LorriLia.DBLayer.CO;
 
 namespace LorriLia.General.Rules
 {

@@ -4,7 +4,6 @@ using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Desktop;
 using System.Web;
-using LorriLia.BusinessLayer.Util;
 using BusinessConstants = LorriLia.BusinessLayer.BusinessConstants;
 
 namespace LorriLia.General.Rules

@@ -9,7 +9,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-using LorriLia.BusinessLayer.RuleEngine;
 using LorriLia.BusinessLayer.Rules;
 using LorriLia.BusinessLayer.Framework.Version;
 using LorriLia.Component.Web.UI;
@@ -20,7 +19,6 @@ using LorriLia.Utils;
 using Telerik.Web.UI;
 using System.Collections.Generic;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Application;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,10 +8,9 @@ using Telerik.Web.UI;
 using LorriLia.Utils;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer;
-using LorriLia.BusinessLayer.Activity;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.DBLayer.Security;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 
 namespace LorriLia.General.Security
 {

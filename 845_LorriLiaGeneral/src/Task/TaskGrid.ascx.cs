@@ -1,5 +1,4 @@
-using LorriLia.BusinessLayer.Account.Exceptions;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Metabase;
@@ -9,7 +8,6 @@ using LorriLia.DBLayer;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Framework;
 using LorriLia.General.Task;
-using LorriLia.General.Utility;
 using LorriLia.UserControl;
 using LorriLia.Utils;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using LorriLia.BusinessLayer.Desktop.Misc;
 using LorriLia.Utils;
 using System.Text;
 using OCConstants = LorriLia.Utils.Constants;

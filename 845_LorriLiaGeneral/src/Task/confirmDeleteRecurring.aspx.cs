@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.UI.WebControls;
 
 using LorriLia.Utils;
-using LorriLia.DBLayer.DBConstants;
 using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.DBLayer.Desktop;
 

@@ -14,7 +14,7 @@ using Telerik.Web.UI;
 
 namespace LorriLia.General.task
 {
-	public partial class Subtasks : UserControl
+	public partial class Subtasks : System.Web.UI.UserControl
 	{
 		public OCResources ocr = new OCResources();
 		public int? subtaskId = 0;

@@ -14,13 +14,11 @@ using System.Web.UI.WebControls;
 
 using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.Template;
-using LorriLia.DBLayer.Login;
 
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Framework.Version;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Template;
-using LorriLia.BusinessLayer.General;
 
 using LorriLia.Tools.Utility;
 
@@ -31,7 +29,6 @@ using LorriLia.UserControl;
 
 using Telerik.Web.UI.FileExplorer;
 
-using CS.Web.UI.CropImage;
 using DriveFile=LorriLia.Service.Google.GoogleFile;
 using Constants = LorriLia.Utils.Constants;
 

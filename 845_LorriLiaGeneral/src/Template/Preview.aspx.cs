@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using LorriLia.BusinessLayer.Desktop.Misc;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Framework.Version;
 using LorriLia.BusinessLayer.Template;

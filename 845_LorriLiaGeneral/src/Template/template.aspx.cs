@@ -3,7 +3,6 @@ using System.IO;
 using System.Web;
 using System.Web.Services;
 using System.Web.UI.HtmlControls;
-using LorriLia.BusinessLayer.Desktop.Misc;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Framework.Version;
 using LorriLia.BusinessLayer.Template;

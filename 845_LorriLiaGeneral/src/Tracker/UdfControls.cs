@@ -13,7 +13,6 @@ using LorriLia.DBLayer.Account;
 using LorriLia.Component.Web.UI;
 using Telerik.Web.UI;
 using System.Drawing;
-using LorriLia.DBLayer.Comment;
 using System.Globalization;
 using LorriLia.Component.Web.Utils;
 

@@ -26,8 +26,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using LorriLia.Component.Web.UI;
-using LorriLia.General.FileAssets;
-using LorriLia.DBLayer.Core;
 using static LorriLia.BusinessLayer.BusinessConstants;
 
 namespace LorriLia.General.Tracker

@@ -6,8 +6,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using LorriLia.BusinessLayer.General.Security;
-using LorriLia.BusinessLayer.General.Screens;
 using LorriLia.BusinessLayer.Framework.TrackTime;
 using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.Framework;

@@ -5,7 +5,6 @@ using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
-using LorriLia.Utils.Errors;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -9,10 +9,9 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
 using LorriLia.Component.Web.UI;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.BusinessLayer.Framework.Workflow;
 using LorriLia.DBLayer.Framework;
-using LorriLia.BusinessLayer.Framework.Enum.Settings;
 using LorriLia.BusinessLayer.TE;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Framework.Version;
@@ -28,7 +27,7 @@ namespace LorriLia.General.Workflow
     /// approval capability, the workflow type and the allowed workflow actions. Clicks are reported
     /// through WorkflowRoutingEvent with the action, the target user and the stage.
     /// </summary>
-    public class WorkflowRoutingControl : Control, INamingContainer
+    public class WorkflowRoutingControl : System.Web.UI.Control, INamingContainer
     {
         private OCCombobox _ddlRoutingList = null;
         private Label _lblSelUser = null;

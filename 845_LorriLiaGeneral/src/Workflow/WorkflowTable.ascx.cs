@@ -14,7 +14,6 @@ using LorriLia.BusinessLayer.Framework.Version;
 using LorriLia.BusinessLayer.Framework.Workflow;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Account;
-using LorriLia.Utils.UserManagement.User;
 
 namespace LorriLia.General.Workflow
 {

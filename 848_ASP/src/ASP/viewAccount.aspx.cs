@@ -456,7 +456,6 @@ namespace ASP
             // Dependencies are attached on every instance, but the wrapped list itself is built
             // once per type in the constructor and shared through the static field.
             this.AddWrappedFileDependencies(projects_viewaccount_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

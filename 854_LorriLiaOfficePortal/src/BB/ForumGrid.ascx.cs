@@ -7,8 +7,6 @@ using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.Utils.Collection;
-using LorriLia.Utils.Exceptions;
 using LorriLia.DBLayer.Framework;
 using Telerik.Web.UI;
 

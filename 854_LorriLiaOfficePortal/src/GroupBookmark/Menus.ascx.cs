@@ -8,7 +8,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Framework.Menu;
 using LorriLia.UserControl.Framework;
 using LorriLia.Utils;
 

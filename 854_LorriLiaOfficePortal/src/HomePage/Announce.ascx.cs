@@ -12,7 +12,7 @@ using System.Web.UI.WebControls.WebParts;
 
 using LorriLia.Utils;
 using LorriLia.DBLayer.OfficePortal;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.OfficePortal.HomePage 
 {

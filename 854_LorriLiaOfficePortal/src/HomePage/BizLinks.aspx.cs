@@ -11,7 +11,7 @@ using LorriLia.DBLayer.OfficePortal;
 using LorriLia.General;
 using LorriLia.Utils;
 using LorriLia.Component.Web.UI;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 
 
 namespace LorriLia.OfficePortal.HomePage

@@ -5,7 +5,7 @@ using System.Web;
 using System.Web.UI.WebControls;
 using LorriLia.Utils;
 using LorriLia.DBLayer.OfficePortal;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.OfficePortal.HomePage
 {

@@ -7,7 +7,7 @@ using LorriLia.Utils;
 using MetaConstants = LorriLia.BusinessLayer.Metabase.MetaConstants;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.Component.Web.UI;
 
 namespace LorriLia.OfficePortal.HomePage

@@ -5,7 +5,7 @@ using LorriLia.Utils;
 
 namespace LorriLia.OfficePortal.HomePage
 {
-    public class ZenreNoPartBase : UserControl, IWebPart
+    public class ZenreNoPartBase : System.Web.UI.UserControl, IWebPart
     {
         protected OCResources b;
         private string _title = "LorriLia";

@@ -16,7 +16,6 @@ using System.Web.Services;
 using Telerik.Web.UI;
 using LorriLia.UserControl;
 using LorriLia.CustomControl;
-using LorriLia.Component.Framework;
 using LorriLia.Component.Web.UI;
 
 namespace LorriLia.OfficePortal.Notes

@@ -12,11 +12,8 @@ using LorriLia.General;
 using LorriLia.General.Metabase;
 using LorriLia.Utils;
 using UC = LorriLia.UserControl.Framework;
-using LorriLia.DBLayer.General;
-using LorriLia.DBLayer.UserControl.Config;
 using System.Collections.Generic;
 using Telerik.Web.UI;
-using LorriLia.Component.Framework;
 using LorriLia.Component.Web.UI;
 
 

@@ -21,7 +21,6 @@ using LorriLia.Utils;
 using LorriLia.DBLayer.Oem;
 using LorriLia.DBLayer.Account;
 using LorriLia.Tools.Utility;
-using LorriLia.BusinessLayer.Utils;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Framework.Migrate;
@@ -64,7 +63,7 @@ namespace LorriLia.Configuration
         }
         public static Log Log
         {
-            get { return LorriLia.BusinessLayer.Utils.Controller.Log; }
+            get { return Controller.Log; }
         }
 
         private bool IsUpgrade

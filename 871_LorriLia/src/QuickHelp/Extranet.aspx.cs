@@ -9,7 +9,6 @@ using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.BusinessLayer;
-using LorriLia.BusinessLayer.Files;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Component.Web.UI;
 

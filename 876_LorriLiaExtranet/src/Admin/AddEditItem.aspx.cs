@@ -5,17 +5,13 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
 using LorriLia.Utils;
-using LorriLia.Component.Explorer;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.BusinessLayer.Extranet;
 using LorriLia.DBLayer.Extranet;
-using LorriLia.BusinessLayer.Explorer;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Extranet.Xml;
-using LorriLia.DBLayer.ProjectWorkflow;
 using LorriLia.DBLayer.Framework;
-using LorriLia.Component.SecureShare;
 using DetailItem = LorriLia.BusinessLayer.Extranet.Xml.DetailItem;
 using Details = LorriLia.BusinessLayer.Extranet.Xml.Details;
 

@@ -7,7 +7,6 @@ namespace LorriLia.Extranet.Admin
     using LorriLia.General;
     using LorriLia.Utils;
     using LorriLia.Utils.Extranet;
-    using LorriLia.BusinessLayer.Entities;
     using LorriLia.UserControl;
     using System;
     using System.Data;

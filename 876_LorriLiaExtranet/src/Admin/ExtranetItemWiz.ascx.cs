@@ -733,7 +733,7 @@ namespace LorriLia.Extranet.Admin
 
         protected Notify notify1;
         protected Notify notify2;
-        protected QuickHelp quickhelp1;
+        protected LorriLia.General.QuickHelp quickhelp1;
         protected Users grdUsers;
         protected OCResources ocResources;
         protected AdminBase _detailsCtrl;

@@ -16,7 +16,6 @@ using LorriLia.DBLayer.Extranet;
 using LorriLia.Utils;
 using LorriLia.CustomControl;
 using Telerik.Web.UI;
-using LorriLia.UserControl.Navigation;
 using LorriLia.BusinessLayer.Framework;
 
 namespace LorriLia.Extranet.Admin

@@ -8,7 +8,6 @@ using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.DBLayer.Extranet;
 using System.Data.SqlTypes;
-using LorriLia.Desktop.Storage;
 
 
 namespace LorriLia.Extranet.Admin

@@ -11,7 +11,6 @@ using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.BusinessLayer.Extranet.Xml;
 using LorriLia.BusinessLayer.Extranet;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.General;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Template;
 using LorriLia.DBLayer.Desktop;

@@ -1,6 +1,5 @@
 using System;
 using LorriLia.Utils;
-using LorriLia.Component.Security;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Account;

@@ -1,15 +1,12 @@
 using System;
 using System.Data;
 using LorriLia.Utils;
-using LorriLia.Utils.ExceptionManagement;
 using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.General;
 using LorriLia.General.Users;
-using LorriLia.DBLayer.DataServer;
 using LorriLia.UserControl;
 using Telerik.Web.UI;
-using LorriLia.DBLayer.Common;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Extranet.Utility;
 

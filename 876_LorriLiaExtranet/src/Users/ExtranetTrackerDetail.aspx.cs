@@ -9,7 +9,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using LorriLia.General;
 using LorriLia.Utils;
-using LorriLia.Desktop.Documents;
 using LorriLia.BusinessLayer;
 using LorriLia.DBLayer;
 using LorriLia.BusinessLayer.Extranet;

@@ -4,7 +4,6 @@ using LorriLia.UserControl;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Invoice;
 using LorriLia.DBLayer.Invoice;
-using LorriLia.BusinessLayer.Framework.Email;
 using LorriLia.General.Invoice;
 
 namespace LorriLia.Extranet.Users

@@ -1,6 +1,5 @@
 using System;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.Utility.Tools;
 using LorriLia.Utils;
 
 namespace LorriLia.Invoice.Admin

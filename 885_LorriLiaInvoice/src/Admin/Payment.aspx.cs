@@ -16,7 +16,6 @@ namespace LorriLia.Invoice.Admin
 	using Newtonsoft.Json;
 	using Telerik.Web.UI ;
 	using LorriLia.Component.Web.UI ;
-	using LorriLia.BusinessLayer.PageElements;
 	using LorriLia.BusinessLayer.Integration;
 	using LorriLia.BusinessLayer.Framework;
     using LorriLia.CustomControl;

@@ -10,8 +10,6 @@ using System.Web.UI.WebControls.WebParts;
 using LorriLia.BusinessLayer.Invoice;
 using LorriLia.DBLayer.Invoice;
 using LorriLia.Utils;
-using GCheckout.AutoGen;
-using GCheckout.Util;
 
 namespace LorriLia.Invoice.Payment
 {

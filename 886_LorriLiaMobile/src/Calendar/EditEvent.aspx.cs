@@ -15,8 +15,6 @@ using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
-using LorriLia.Utils.ExceptionHandling;
-using LorriLia.Utils.Logging;
 
 namespace LorriLia.Mobile.Calendar
 {

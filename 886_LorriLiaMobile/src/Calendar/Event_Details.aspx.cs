@@ -9,10 +9,7 @@ using LorriLia.BusinessLayer.Desktop;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.Utils;
-using LorriLia.CustomControls.UserControl;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.Utils.Logging;
-using LorriLia.Utils.ExceptionHandling;
 
 
 

@@ -45,7 +45,7 @@ namespace LorriLia.Mobile.Expense
 
         protected DeletePopup deletePopup;
         protected HtmlForm form1;
-        protected UserControl headPart;
+        protected System.Web.UI.UserControl headPart;
         protected HtmlGenericControl content;
         protected HtmlButton btnSave;
         protected HtmlAnchor btnDelete;

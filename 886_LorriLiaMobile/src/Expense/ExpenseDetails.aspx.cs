@@ -8,15 +8,11 @@ using System.Web.UI.HtmlControls;
 using LorriLia.BusinessLayer.TE.Expense;
 using LorriLia.DBLayer.TE;
 
-using LorriLia.BusinessLayer.Framework.TimeExpense;
-using LorriLia.DBLayer.TE.Timesheet;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
-using LorriLia.TE.Utils;
 
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.BusinessLayer.Framework.Workflow;
-using LorriLia.BusinessLayer.Framework.EJ;
 
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Framework.Version;
@@ -40,7 +36,7 @@ namespace LorriLia.Mobile.Expense
         private string RedirectUrl;
         private ExpenseDB edb;
         protected HtmlForm form1;
-        protected UserControl headPart;
+        protected System.Web.UI.UserControl headPart;
         protected HtmlGenericControl liSubmit;
         protected HtmlInputButton btnSubmit;
         protected DropDownList ddlRoutingList;

@@ -5,12 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
-using LorriLia.TE.Utils;
-using LorriLia.General.Utils;
-using LorriLia.BusinessLayer.TE.Utils;
-using LorriLia.DBLayer.TE.Utils;
 
-using LorriLia.BusinessLayer.Framework.File;
 using LorriLia.DBLayer.Framework;
 
 using LorriLia.DBLayer.Mobile;
@@ -24,7 +19,7 @@ namespace LorriLia.Mobile.Expense
         private LorriLia.Mobile.Utils.TEType Ttype = Mobile.Utils.TEType.Saved;
         protected OCResources _ocr;
         protected HtmlForm form1;
-        protected UserControl headPart;
+        protected System.Web.UI.UserControl headPart;
         protected Repeater rptExpense;
         protected Literal litNoData;
         protected Literal litTitle;

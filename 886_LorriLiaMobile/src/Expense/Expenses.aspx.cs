@@ -6,10 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using LorriLia.Utils;
-using LorriLia.TE.Utils;
-using LorriLia.General.Utils;
-using LorriLia.BusinessLayer.TE.Utils;
-using LorriLia.DBLayer.TE.Utils;
 using LorriLia.DBLayer.Mobile;
 
 namespace LorriLia.Mobile.Expense
@@ -20,7 +16,7 @@ namespace LorriLia.Mobile.Expense
         protected OCResources _ocr;
         private int AppType = (int)LorriLia.Utils.AppType.Expense;
         protected HtmlForm form1;
-        protected UserControl headPart;
+        protected System.Web.UI.UserControl headPart;
         protected HyperLink hypSaved;
         protected Literal litSaved;
         protected Label lblTotalSaved;

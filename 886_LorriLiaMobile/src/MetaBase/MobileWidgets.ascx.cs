@@ -17,7 +17,7 @@ using LorriLia.Utils;
 
 namespace LorriLia.Mobile.MetaBase
 {
-    public class MobileWidgets : UserControl
+    public class MobileWidgets : System.Web.UI.UserControl
     {
         public bool IsReadOnly = true;
         public int MetaId;
@@ -670,7 +670,7 @@ namespace LorriLia.Mobile.MetaBase
             CreateLiteral("<span class='value'>" + HttpUtility.HtmlEncode(value) + "</span>");
         }
 
-        private void CreateFormField(Control control)
+        private void CreateFormField(System.Web.UI.Control control)
         {
             CreateLiteral("<span class='value'>");
             tblWidgets.Controls.Add(control);

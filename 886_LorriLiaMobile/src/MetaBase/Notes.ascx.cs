@@ -3,13 +3,12 @@ using System.Data;
 using System.Web.UI;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.OfficePortal;
-using LorriLia.Mobile.Projects;
 using LorriLia.Utils;
 using LorriLia.Mobile.Utils;
 
 namespace LorriLia.Mobile.MetaBase
 {
-    public partial class Notes : UserControl
+    public partial class Notes : System.Web.UI.UserControl
     {
         internal string PrimaryKey { get; set; }
         internal string ProjectId;

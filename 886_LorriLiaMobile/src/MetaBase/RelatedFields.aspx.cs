@@ -10,7 +10,7 @@ namespace LorriLia.Mobile.MetaBase
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using LorriLia.BusinessLayer;
-    using LorriLia.BusinessLayer.BusinessConstants;
+    using static LorriLia.BusinessLayer.BusinessConstants;
     using LorriLia.BusinessLayer.Desktop.Email;
     using LorriLia.BusinessLayer.Desktop.Tasks;
     using LorriLia.BusinessLayer.Metabase;

@@ -7,7 +7,7 @@ using LorriLia.Utils;
 
 namespace LorriLia.Mobile.MetaBase
 {
-    public partial class ShortDetails : UserControl
+    public partial class ShortDetails : System.Web.UI.UserControl
     {
         public MetaConstants.MetaEntity MetaId;
         public DataSet DsMetaBase;

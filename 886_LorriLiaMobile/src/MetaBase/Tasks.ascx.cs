@@ -9,7 +9,7 @@ using LorriLia.Mobile.Utils;
 
 namespace LorriLia.Mobile.MetaBase
 {
-    public partial class Tasks : UserControl
+    public partial class Tasks : System.Web.UI.UserControl
     {
         internal string PrimaryKey { get; set; }
         internal int MetaId { get; set; }

@@ -4,7 +4,7 @@ using System.Data;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Desktop;

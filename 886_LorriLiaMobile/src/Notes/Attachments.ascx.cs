@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.UI.WebControls;
 
 using LorriLia.Utils;
-using LorriLia.Utils.Desktop;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.BusinessLayer.Desktop;
 

@@ -3,7 +3,7 @@ using LorriLia.Utils;
 using System.IO;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.OfficePortal;

@@ -31,7 +31,7 @@ namespace LorriLia.Mobile.Tasks
         public DataSet DocumentDataSet;
 
 		protected HtmlForm form1;
-		protected UserControl headPart;
+		protected System.Web.UI.UserControl headPart;
 		protected HtmlButton btnEdit;
 		protected HtmlAnchor btnDelete;
 		protected HtmlButton btnCancel;

@@ -30,7 +30,7 @@ namespace LorriLia.Mobile.Tasks
 
 		protected LorriLia.Mobile.Notes.Attachments attachments;
 		protected HtmlForm form1;
-		protected UserControl headPart;
+		protected System.Web.UI.UserControl headPart;
 		protected HtmlButton btnSave;
 		protected HtmlButton btnCancel;
 		protected Label lblError;

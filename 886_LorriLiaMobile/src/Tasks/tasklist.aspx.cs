@@ -26,7 +26,7 @@ namespace LorriLia.Mobile.Tasks
 		public int OId = Constants.NotAvailable;
 
 		protected HtmlForm form1;
-		protected UserControl headPart;
+		protected System.Web.UI.UserControl headPart;
 		protected DropDownList ddlFilter;
 		protected DropDownList ddlOwnedBy;
 		protected DropDownList ddlAssigned;

@@ -43,7 +43,7 @@ namespace LorriLia.Mobile.Timesheet
 
         #region Controls
         protected HtmlForm form1;
-        protected UserControl headPart;
+        protected System.Web.UI.UserControl headPart;
         protected HtmlButton btnCreate;
         protected HtmlButton btnCancel;
         protected Label notifyMsg;

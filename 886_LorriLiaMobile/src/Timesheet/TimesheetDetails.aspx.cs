@@ -11,7 +11,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Framework.Version;
 using LorriLia.BusinessLayer.Framework.Workflow;
@@ -24,7 +24,6 @@ using LorriLia.TE.Timesheet;
 using LorriLia.Utils;
 using OCConstants = LorriLia.Utils.Constants;
 using OcString = LorriLia.Utils.OCString;
-using LorriLia.BusinessLayer.Framework.Access;
 
 #endregion
 
@@ -57,7 +56,7 @@ namespace LorriLia.Mobile.Timesheet
 
         #region "Controls"
         protected HtmlForm form1;
-        protected UserControl headPart;
+        protected System.Web.UI.UserControl headPart;
         protected HtmlGenericControl liSubmit;
         protected HtmlInputButton btnSubmit;
         protected DropDownList ddlRoutingList;

@@ -10,7 +10,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.DBLayer.Mobile;
 using LorriLia.Mobile.Utils;
 using LorriLia.Utils;
@@ -33,7 +33,7 @@ namespace LorriLia.Mobile.Timesheet
 
         #region "Controls"
         protected HtmlForm form1;
-        protected UserControl headPart;
+        protected System.Web.UI.UserControl headPart;
         protected Repeater rptTimesheet;
         protected Literal litNoData;
         protected Literal litTitle;

@@ -9,7 +9,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.DBLayer.Mobile;
 using LorriLia.Utils;
 #endregion
@@ -28,7 +28,7 @@ namespace LorriLia.Mobile.Timesheet
 
         #region "Controls"
         protected HtmlForm form1;
-        protected UserControl headPart;
+        protected System.Web.UI.UserControl headPart;
         protected HyperLink hypSaved;
         protected Literal litSaved;
         protected Label lblTotalSaved;

@@ -15,7 +15,6 @@ namespace LorriLia.Mobile.Tracker
     using LorriLia.Utils;
     using System.Security.Policy;
     using LorriLia.BusinessLayer.Security;
-    using LorriLia.Utils.RtfPipe;
 
     public partial class CaseDetail : Page
     {

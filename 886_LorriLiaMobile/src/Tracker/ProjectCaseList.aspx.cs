@@ -17,7 +17,7 @@ namespace LorriLia.Mobile.Tracker
     {
         protected OCResources _ocr;
         protected HtmlForm form1;
-        protected UserControl headPart;
+        protected System.Web.UI.UserControl headPart;
         protected DropDownList ddlFilter;
         protected TextBox txtSerach;
         protected HtmlButton btnGo;

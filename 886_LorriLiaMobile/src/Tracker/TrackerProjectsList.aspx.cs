@@ -13,7 +13,7 @@ namespace LorriLia.Mobile.Tracker
     {
         protected OCResources _ocr;
         protected HtmlForm form1;
-        protected UserControl headPart;
+        protected System.Web.UI.UserControl headPart;
         protected Repeater rptProjects;
         protected Literal litNoData;
         protected void Page_Load(object sender, EventArgs e)

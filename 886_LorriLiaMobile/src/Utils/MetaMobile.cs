@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using System.Collections;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Metabase;
-using LorriLia.UserControl.Login;
 using LorriLia.Service.Web;
 using LorriLia.Utils;
 

@@ -159,7 +159,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(ASP.setup_personal_userdetails_aspx.__fileDependencies);
             // Request validation is off for this page, so posted markup reaches the form
             // unchecked.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

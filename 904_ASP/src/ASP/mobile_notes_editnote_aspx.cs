@@ -556,7 +556,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.mobile_notes_editnote_aspx.@__fileDependencies);
             // Request validation is turned off for this page, so posted values that contain
             // markup, such as note text, are accepted without a validation exception.
-            this.ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         /// <summary>

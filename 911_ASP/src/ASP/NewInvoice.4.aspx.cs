@@ -109,7 +109,6 @@ namespace ASP
             base.AddWrappedFileDependencies(__fileDependencies);
             // Request validation is disabled for this page, so posted input that contains markup
             // does not raise an error.
-            this.ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         /// <summary>

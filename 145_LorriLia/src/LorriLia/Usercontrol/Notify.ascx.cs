@@ -4,10 +4,8 @@ namespace LorriLia.Usercontrol
     using System.Web;
     using System.Web.Profile;
 
-    using StrConstants;
 
     using LorriLia.Desktop;
-    using LorriLia.Desktop.Desk;
     using LorriLia.General;
     using LorriLia.UserControl;
 

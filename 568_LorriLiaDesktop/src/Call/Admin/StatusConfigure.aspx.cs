@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
-using LorriLia.DBLayer.Admin;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Metabase;
 

@@ -3,8 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Web.UI;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Framework.Commerce;
-using LorriLia.BusinessLayer.Framework.Messages;
 using LorriLia.DBLayer.Desktop.Email;
 using LorriLia.Utils;
 using System.Web;

@@ -17,7 +17,6 @@ using Telerik.Web.UI.FileExplorer;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.Desktop.Email;
-using LorriLia.BusinessLayer.Workstation;
 using LorriLia.BusinessLayer.Desktop.Email;
 
 

@@ -1,11 +1,9 @@
 using System;
 
-using LorriLia.BusinessLayer.Email;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Component.Web.UI;
 using LorriLia.Utils;
 using LorriLia.General;
-using LorriLia.Tools.Common;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using ResourceConstants = LorriLia.BusinessLayer.Framework.Constants;

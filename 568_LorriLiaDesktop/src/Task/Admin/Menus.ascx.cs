@@ -5,7 +5,6 @@ using LorriLia.BusinessLayer.Metabase;
 
 using LorriLia.BusinessLayer.Framework;
 using System.Web.UI.WebControls;
-using LorriLia.BusinessLayer.Framework.Subscriptions;
 
 namespace LorriLia.Desktop.Task.Admin
 {

@@ -5,7 +5,6 @@ using LorriLia.General;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Framework;
 
-using LorriLia.Component.General;
 using LorriLia.BusinessLayer.Metabase;
 
 namespace LorriLia.Desktop.Task.Admin

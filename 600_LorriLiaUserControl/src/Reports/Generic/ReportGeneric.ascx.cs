@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using LorriLia.BusinessLayer.Core;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Metabase.Filter;

@@ -3,9 +3,8 @@ namespace LorriLia.TE.Expense.Admin
     using System;
     using System.Data;
     using LorriLia.Utils;
-    using LorriLia.BusinessLayer.BusinessConstants;
+    using static LorriLia.BusinessLayer.BusinessConstants;
     using LorriLia.BusinessLayer.Account;
-    using LorriLia.BusinessLayer.Project;
     using LorriLia.BusinessLayer.Security;
     using LorriLia.BusinessLayer.TE;
 

@@ -9,7 +9,7 @@ using System.Web.UI.HtmlControls;
 
 using LorriLia.DBLayer;
 
-using LorriLia.BusinessLayer.BusinessConstants ;
+using static LorriLia.BusinessLayer.BusinessConstants ;
 using LorriLia.BusinessLayer.Framework;
 
 using LorriLia.General;
@@ -17,7 +17,6 @@ using LorriLia.Utils;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Security;
 using LorriLia.DBLayer.Account;
-using LorriLia.DBLayer.CM;
 using LorriLia.BusinessLayer.Security;
 
 

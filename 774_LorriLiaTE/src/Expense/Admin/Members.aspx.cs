@@ -8,7 +8,7 @@ namespace LorriLia.TE.Expense.Admin
     using System.Web.UI.WebControls;
     using System.Web.UI.HtmlControls;
     using LorriLia.Utils;
-    using LorriLia.BusinessLayer.BusinessConstants;
+    using static LorriLia.BusinessLayer.BusinessConstants;
     using LorriLia.BusinessLayer.Framework;
     using LorriLia.BusinessLayer.TE;
     using LorriLia.BusinessLayer.Account;

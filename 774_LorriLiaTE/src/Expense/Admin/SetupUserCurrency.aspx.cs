@@ -14,7 +14,7 @@ using LorriLia.DBLayer.Security;
 using LorriLia.General;
 using LorriLia.Utils;
 
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Component.Web.UI;
 using Telerik.Web.UI;
 using LorriLia.BusinessLayer.Security;

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-using LorriLia.BusinessLayer.BusinessConstants ;
+using static LorriLia.BusinessLayer.BusinessConstants ;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Security;
 

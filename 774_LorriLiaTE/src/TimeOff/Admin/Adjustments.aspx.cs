@@ -10,7 +10,6 @@ using LorriLia.Utils;
 using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Account;
 using System.Data;
-using LorriLia.TE.Timesheet.Utility;
 using LorriLia.Component.Web.UI;
 
 #endregion

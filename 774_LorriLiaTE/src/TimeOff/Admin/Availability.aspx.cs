@@ -7,14 +7,12 @@ using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.TE;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.TE;
-using LorriLia.TE.Timesheet.Utility;
 using LorriLia.UserControl;
 using LorriLia.Utils;
 using Telerik.Web.UI;
 using LorriLia.Component.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI;
-using LorriLia.Tools.Utility.Common;
 #endregion
 
 namespace LorriLia.TE.TimeOff.Admin

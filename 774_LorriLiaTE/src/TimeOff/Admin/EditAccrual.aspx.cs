@@ -9,12 +9,10 @@ using LorriLia.Utils;
 using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.TE;
 using LorriLia.BusinessLayer.TE;
-using LorriLia.BusinessLayer.ControlLibrary.TE.Timesheets;
-using LorriLia.BusinessLayer.ControlLibrary.TE.TimeOff;
 using LorriLia.BusinessLayer.TE.TimeOff;
 using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.General;
 using LorriLia.BusinessLayer.Framework.Version;
 

@@ -9,7 +9,7 @@ using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Account;
 using LorriLia.Utils;

@@ -12,7 +12,7 @@ using LorriLia.General;
 using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl;
 using Telerik.Web.UI;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 
 #endregion
 

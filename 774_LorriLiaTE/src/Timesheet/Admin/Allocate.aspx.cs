@@ -14,10 +14,8 @@ using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Security;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.Component;
-using LorriLia.CustomControl.Utility;
-using LorriLia.DBLayer.Projects.Admin;
 using LorriLia.DBLayer.TE;
 
 namespace LorriLia.TE.Timesheet.Admin

@@ -3,7 +3,7 @@ using System.Web.UI.WebControls;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Security;
 using LorriLia.DBLayer.Framework;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.General;
 

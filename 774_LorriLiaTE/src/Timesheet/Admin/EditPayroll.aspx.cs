@@ -14,7 +14,6 @@ using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Security;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Exceptions;
 using LorriLia.General;
 
 namespace LorriLia.TE.Timesheet.Admin

@@ -3,9 +3,8 @@ using System.Web.UI;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Security;
 using LorriLia.DBLayer.Framework;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using System.Web.UI.WebControls;
-using LorriLia.DBLayer.Admin;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.General;
 

@@ -7,7 +7,7 @@ using LorriLia.Utils;
 using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.Security;
 using LorriLia.DBLayer.Framework;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Metabase;

@@ -1,10 +1,8 @@
 using System;
 using System.Web.UI.HtmlControls;
 using LorriLia.DBLayer.Account;
-using LorriLia.DBLayer.Client;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.BusinessConstants;
-using LorriLia.BusinessLayer.Timeless;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework;
 
 namespace LorriLia.TE.Timesheet.Admin

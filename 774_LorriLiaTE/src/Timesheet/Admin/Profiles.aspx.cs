@@ -12,7 +12,6 @@ using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Security;
 using LorriLia.DBLayer.Template;
 using LorriLia.DBLayer.TE;
-using LorriLia.TE.GeneralControl;
 using LorriLia.UserControl;
 using LorriLia.Utils;
 using System;

@@ -1,4 +1,3 @@
-using LorriLia.DBLayer.Admin;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Security;
 using LorriLia.DBLayer.TE;

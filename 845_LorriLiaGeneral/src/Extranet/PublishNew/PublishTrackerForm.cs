@@ -10,7 +10,6 @@ using LorriLia.BusinessLayer.Extranet;
 using LorriLia.BusinessLayer.Rules;
 using LorriLia.BusinessLayer.Template;
 using LorriLia.BusinessLayer.Tracker;
-using LorriLia.BusinessLayer.Utils;
 using LorriLia.Component.EMail;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Extranet;

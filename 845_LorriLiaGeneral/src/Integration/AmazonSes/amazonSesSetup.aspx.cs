@@ -11,7 +11,7 @@ using LorriLia.BusinessLayer.Integration;
 using LorriLia.BusinessLayer.Framework;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using Telerik.Web.UI.Calendar;
 using Newtonsoft.Json;
 

@@ -6,7 +6,7 @@ using LorriLia.BusinessLayer.Desktop.Email;
 using LorriLia.Utils;
 using LorriLia.Component.EMail;
 using LorriLia.DBLayer.Desktop.Email;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.UserControl;
 

@@ -6,7 +6,7 @@ using LorriLia.DBLayer.Integration;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Desktop.Email;
 using LorriLia.BusinessLayer.Desktop.Email;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Utils;
 using LorriLia.Component.EMail;
 using LorriLia.Component.Web.UI;

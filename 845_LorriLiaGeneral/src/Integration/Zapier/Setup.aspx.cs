@@ -7,15 +7,10 @@ using LorriLia.BusinessLayer.Integration;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Integration;
 using LorriLia.DBLayer.Framework;
-using LorriLia.Component.Exceptions;
 using LorriLia.Component.EMail;
-using LorriLia.Component.Security;
-using LorriLia.BusinessLayer.Utils;
-using LorriLia.Component.DBConnection.DBManager;
 using Telerik.Web.UI;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.DBLayer.Utils;
 
 namespace LorriLia.General.Integration.Zapier
 {

@@ -1,4 +1,4 @@
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.TE.TimeOff;
 using LorriLia.DBLayer.TE;
 using LorriLia.Utils;

@@ -358,7 +358,7 @@ namespace LorriLia.General.Reports.Controls
         /// Finds the control that caused the post-back. It checks __EVENTTARGET first, then falls
         /// back to the first Button named in the form fields. It returns null if neither is found.
         /// </summary>
-        public Control GetPostBackControl(Page page)
+        public System.Web.UI.Control GetPostBackControl(Page page)
         {
             Control control = null;
 

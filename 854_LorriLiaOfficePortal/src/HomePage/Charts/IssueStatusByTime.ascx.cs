@@ -8,7 +8,6 @@ using LorriLia.Utils;
 using System.Web.UI.HtmlControls;
 using System.Collections;
 using LorriLia.DBLayer.OfficePortal;
-using LorriLia.OfficePortal.QualityAssurance.DefectRelation;
 
 
 

@@ -9,7 +9,6 @@ using LorriLia.Utils;
 using System.Web.UI.HtmlControls;
 using System.Collections;
 using LorriLia.DBLayer.OfficePortal;
-using LorriLia.OfficePortal.QualityAssurance.DefectRelation;
 using System.Drawing;
 
 

@@ -6,7 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.BusinessLayer.Framework.Dock;
 
 namespace LorriLia.OfficePortal.HomePage.DockChild

@@ -6,14 +6,12 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.BusinessLayer.Framework.Dock;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.TE;
 using LorriLia.Utils;
-using LorriLia.Web.UI.Main;
-using LorriLia.Web.UI.TE;
 
 namespace LorriLia.OfficePortal.HomePage.DockChild
 {

@@ -8,7 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.Framework.SiteMgmt;
 using LorriLia.BusinessLayer.Framework.Dock;
 using LorriLia.Utils;
 using LorriLia.DBLayer.OfficePortal;

@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 using System.Web.Security;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Metabase;
-using LorriLia.BusinessLayer.Helper;
 using LorriLia.BusinessLayer.Framework.Dock;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Component.Web.UI;

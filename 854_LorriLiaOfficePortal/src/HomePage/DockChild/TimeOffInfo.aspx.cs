@@ -10,7 +10,6 @@ using Telerik.Web.UI.HtmlChart;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Framework.Dock;
-using LorriLia.BusinessLayer.Module.OfficePortal.Dashboard;
 
 namespace LorriLia.OfficePortal.HomePage.DockChild
 {

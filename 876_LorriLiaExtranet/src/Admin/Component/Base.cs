@@ -3,7 +3,7 @@ using LorriLia.BusinessLayer.Extranet.Utility;
 
 namespace LorriLia.Extranet.Admin.Component
 {
-    public class Base : UserControl
+    public class Base : System.Web.UI.UserControl
     {
         
         public Base()

@@ -12,7 +12,6 @@ using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.DBLayer.Tracker;
-using LorriLia.DBLayer.FAQ;
 using LorriLia.BusinessLayer.Extranet.Xml;
 using LorriLia.BusinessLayer;
 #region Code Region

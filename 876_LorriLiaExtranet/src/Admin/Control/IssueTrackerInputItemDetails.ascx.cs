@@ -14,7 +14,6 @@ using LorriLia.General.Publish;
 using LorriLia.Utils;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Tracker;
-using LorriLia.DBLayer.Initializer;
 using LorriLia.BusinessLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.BusinessLayer.Extranet.Xml;

@@ -12,7 +12,6 @@ using LorriLia.General.Tracker;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.DBLayer.Reports;
-using LorriLia.BusinessLayer.Extranet.Reports.RDL;
 using LorriLia.BusinessLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet.Xml;
 

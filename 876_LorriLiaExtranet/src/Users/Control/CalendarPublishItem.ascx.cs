@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Desktop.Calendar;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Framework;

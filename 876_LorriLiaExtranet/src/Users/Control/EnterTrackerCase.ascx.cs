@@ -13,7 +13,6 @@ using LorriLia.DBLayer.Extranet;
 
 using LorriLia.Utils;
 using LorriLia.Desktop;
-using LorriLia.Component.Email;
 
 using LorriLia.General.Extranet.PublishNew;
 

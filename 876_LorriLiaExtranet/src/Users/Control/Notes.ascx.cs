@@ -14,9 +14,7 @@ using LorriLia.BusinessLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.BusinessLayer.Extranet.User;
 using LorriLia.DBLayer.Extranet;
-using LorriLia.Utils.WebControl;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.General.Utils;
 
 namespace LorriLia.Extranet.Users.Control
 {

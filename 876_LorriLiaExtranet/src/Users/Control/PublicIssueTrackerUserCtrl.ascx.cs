@@ -9,7 +9,6 @@ using LorriLia.BusinessLayer.Extranet.Xml;
 using LorriLia.DBLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.BusinessLayer.Extranet;
-using LorriLia.Utils.WebControl;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Extranet.User;

@@ -7,11 +7,10 @@ using System.Web.UI.HtmlControls;
 
 using LorriLia.BusinessLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet.User;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 
 using LorriLia.DBLayer.Extranet;
 
-using LorriLia.Extranet.Users.UserControl;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Account;
 

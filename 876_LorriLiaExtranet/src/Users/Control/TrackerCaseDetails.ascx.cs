@@ -11,8 +11,6 @@ using LorriLia.Component.EMail;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Extranet.User;
 using LorriLia.BusinessLayer.Extranet.Xml;
-using LorriLia.BusinessLayer.Extranet.Request;
-using LorriLia.BusinessLayer.OfficePortal.Notes;
 using LorriLia.BusinessLayer.Template;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.DBLayer.Account;

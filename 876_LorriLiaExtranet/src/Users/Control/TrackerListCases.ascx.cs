@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Net.Mail;
-using LorriLia.DBLayer.Organization;
 using LorriLia.DBLayer.Tracker;
 using Telerik.Web.UI;
 using System.Web.UI;
@@ -10,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
 using LorriLia.Utils;
-using LorriLia.Component.Email;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Extranet;
 

@@ -11,12 +11,9 @@ using System.Web.UI.WebControls.WebParts;
 using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.DBLayer.Framework;
-using LorriLia.BusinessLayer.Logic.Framework;
 using Telerik.Web.UI;
-using LorriLia.Properties;
 using LorriLia.Component.Web;
 using System.Text;
-using LorriLia.BusinessLayer.Logic;
 using LorriLia.Component.Web.UI;
 using LorriLia.UserControl;
 

@@ -9,12 +9,9 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
 using LorriLia.Component.Web.UI;
-using LorriLia.Component.Data;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Framework;
-using LorriLia.BusinessLayer.Framework.Reports;
 using LorriLia.General;
-using LorriLia.Component.General;
 using LorriLia.UserControl;
 
 namespace LorriLia.TE.Expense.Reports.General

@@ -9,25 +9,16 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
-using LorriLia.Resources;
 using LorriLia.General;
 using LorriLia.Component;
 using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl;
 using LorriLia.UserControl;
-using LorriLia.Utils.Web.UI;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Framework;
-using LorriLia.DBLayer.FrameworkDB;
-using LorriLia.Component.TreeView;
-using LorriLia.CustomControl.TreeView;
 using LorriLia.BusinessLayer;
-using LorriLia.Component.Emails;
 using System.IO;
-using LorriLia.Report;
 using System.Text;
-using LorriLia.Component.Common;
-using LorriLia.Component.Reporting;
 #endregion
 
 namespace LorriLia.TE.Timesheet.Reports.General

@@ -9,11 +9,9 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
 using LorriLia.Component.Web.UI;
-using LorriLia.Component.Data;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
 using LorriLia.UserControl;
-using LorriLia.BusinessLayer.Framework.Reports;
 using LorriLia.General;
 
 namespace LorriLia.TE.Timesheet.Reports.TEAdmin

@@ -8,8 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
 using LorriLia.Component.Web.UI;
-using LorriLia.Component.Data;
-using LorriLia.BusinessLayer.Framework.Reports;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
 using LorriLia.General;

@@ -5,7 +5,6 @@ using LorriLia.DBLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.BusinessLayer.Reports;
-using LorriLia.BusinessLayer.Framework.Workflows;
 using Telerik.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI;

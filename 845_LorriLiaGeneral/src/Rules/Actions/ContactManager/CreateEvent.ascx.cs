@@ -9,7 +9,7 @@ using LorriLia.BusinessLayer.Rules;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Framework;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.BusinessLayer;

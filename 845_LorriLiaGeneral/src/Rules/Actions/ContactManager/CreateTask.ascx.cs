@@ -11,7 +11,7 @@ using LorriLia.BusinessLayer.Rules;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Framework;
 using LorriLia.BusinessLayer.Desktop;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.Utils;
 using System.Collections.Generic;
 using LorriLia.DBLayer.Desktop;

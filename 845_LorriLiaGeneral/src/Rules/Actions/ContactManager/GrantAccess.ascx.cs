@@ -13,7 +13,7 @@ using LorriLia.DBLayer.Security;
 using LorriLia.DBLayer.Framework;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Security;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Desktop;
 

@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Rules;
 using LorriLia.DBLayer.Metabase;

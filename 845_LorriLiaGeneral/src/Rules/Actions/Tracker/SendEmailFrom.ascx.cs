@@ -12,18 +12,14 @@ using System.Web.UI.WebControls.WebParts;
 
 using LorriLia.Utils;
 using LorriLia.DBLayer.Account;
-using LorriLia.DBLayer.Desktop.Documents;
 using LorriLia.DBLayer.Rules;
 using LorriLia.DBLayer.Template;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.DBLayer.Desktop.Email;
-using LorriLia.General.GeneralWebUtilities;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Rules;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.BusinessLayer.Account;
-using LorriLia.BusinessLayer.ControlPanel;
-using LorriLia.BusinessLayer.Desktop.Documents;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Component.EMail;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Web.UI.WebControls;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Metabase.MetaConstants;
+using static LorriLia.BusinessLayer.Metabase.MetaConstants;
 using LorriLia.DBLayer.Rules;
 using LorriLia.BusinessLayer.Rules;
 using LorriLia.General.Rules;

@@ -1,4 +1,3 @@
-using LorriLia.BusinessLayer.Audit;
 using System;
 using System.Collections.Generic;
 using System.Web;

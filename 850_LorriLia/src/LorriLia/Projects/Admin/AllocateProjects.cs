@@ -12,10 +12,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using LorriLia.General;
 using LorriLia.Component;
-using LorriLia.Component.Entities;
 using LorriLia.Component.Web.UI;
-using LorriLia.Projects.Component;
-using LorriLia.Projects.General;
 
 namespace LorriLia.Projects.Admin
 {
@@ -27,7 +24,7 @@ namespace LorriLia.Projects.Admin
     {
         protected HtmlHead head;
         protected OCScriptManager ScriptManager1;
-        protected UserControl menuup;
+        protected System.Web.UI.UserControl menuup;
         protected Localize loc1;
         protected Localize loc2;
         protected DropDownList ddlUsers;

@@ -45,7 +45,7 @@ namespace LorriLia.Desktop.Task.Admin {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::usercontrol_notify_ascx notifyMsg;
+        protected global::ASP.usercontrol_notify_ascx notifyMsg;
         
         /// <summary>
         /// loc5 control.

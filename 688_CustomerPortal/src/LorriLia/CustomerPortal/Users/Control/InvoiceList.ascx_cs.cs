@@ -8,8 +8,6 @@ using System.Web.Security;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using LorriLia.Component.Web.UI;
-using LorriLia.Component.Database;
-using LorriLia.CustomerPortal.Page;
 
 namespace LorriLia.CustomerPortal.Users.Control
 {

@@ -1,0 +1,33 @@
+using System;
+using System.Web.UI.HtmlControls;
+using LorriLia.Component.Web.UI;
+
+namespace LorriLia.UserControl
+{
+    /// <summary>
+    /// An info icon that shows its title and text (html) in a tooltip when clicked.
+    /// </summary>
+    public class ToolTip : System.Web.UI.UserControl
+    {
+        protected HtmlImage infoImg;
+        protected OCToolTip ttInfo;
+
+        public string Text { get; set; }
+
+        public string Title { get; set; }
+
+        public void SetInformation(string title, string html)
+        {
+            Title = title;
+            Text = html;
+        }
+
+        protected override void OnPreRender(EventArgs e)
+        {
+            ttInfo.TargetControlID = infoImg.ClientID;
+            ttInfo.Text = Text;
+            ttInfo.Title = Title;
+            base.OnPreRender(e);
+        }
+    }
+}
