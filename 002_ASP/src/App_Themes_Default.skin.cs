@@ -95,9 +95,9 @@ namespace ASP {
             this.__controlSkins[__BuildControl__control22_skinKey] = new System.Web.UI.ControlSkin(typeof(System.Web.UI.WebControls.TextBox), new System.Web.UI.ControlSkinDelegate(__BuildControl__control22));
             this.__controlSkins[__BuildControl__control23_skinKey] = new System.Web.UI.ControlSkin(typeof(System.Web.UI.WebControls.DropDownList), new System.Web.UI.ControlSkinDelegate(__BuildControl__control23));
             this.__controlSkins[__BuildControl__control24_skinKey] = new System.Web.UI.ControlSkin(typeof(System.Web.UI.WebControls.Calendar), new System.Web.UI.ControlSkinDelegate(__BuildControl__control24));
-            this.__controlSkins[__BuildControl__control25_skinKey] = new System.Web.UI.ControlSkin(typeof(System.Web.UI.WebControls.WebParts.WebPartZone), new System.Web.UI.ControlSkinDelegate(__BuildControl__control25));
-            this.__controlSkins[__BuildControl__control27_skinKey] = new System.Web.UI.ControlSkin(typeof(System.Web.UI.WebControls.WebParts.EditorZone), new System.Web.UI.ControlSkinDelegate(__BuildControl__control27));
-            this.__controlSkins[__BuildControl__control28_skinKey] = new System.Web.UI.ControlSkin(typeof(System.Web.UI.WebControls.WebParts.CatalogZone), new System.Web.UI.ControlSkinDelegate(__BuildControl__control28));
+            this.__controlSkins[__BuildControl__control25_skinKey] = new System.Web.UI.ControlSkin(WebPartType("WebPartZone"), new System.Web.UI.ControlSkinDelegate(__BuildControl__control25));
+            this.__controlSkins[__BuildControl__control27_skinKey] = new System.Web.UI.ControlSkin(WebPartType("EditorZone"), new System.Web.UI.ControlSkinDelegate(__BuildControl__control27));
+            this.__controlSkins[__BuildControl__control28_skinKey] = new System.Web.UI.ControlSkin(WebPartType("CatalogZone"), new System.Web.UI.ControlSkinDelegate(__BuildControl__control28));
             this.__controlSkins[__BuildControl__control29_skinKey] = new System.Web.UI.ControlSkin(typeof(System.Web.UI.DataVisualization.Charting.Chart), new System.Web.UI.ControlSkinDelegate(__BuildControl__control29));
             this.__controlSkins[__BuildControl__control30_skinKey] = new System.Web.UI.ControlSkin(typeof(System.Web.UI.WebControls.Menu), new System.Web.UI.ControlSkinDelegate(__BuildControl__control30));
             this.__controlSkins[__BuildControl__control31_skinKey] = new System.Web.UI.ControlSkin(typeof(System.Web.UI.WebControls.Wizard), new System.Web.UI.ControlSkinDelegate(__BuildControl__control31));
@@ -1323,9 +1323,9 @@ namespace ASP {
             __BuildControl__control22_skinKey = System.Web.UI.PageTheme.CreateSkinKey(typeof(System.Web.UI.WebControls.TextBox), "small");
             __BuildControl__control23_skinKey = System.Web.UI.PageTheme.CreateSkinKey(typeof(System.Web.UI.WebControls.DropDownList), "small");
             __BuildControl__control24_skinKey = System.Web.UI.PageTheme.CreateSkinKey(typeof(System.Web.UI.WebControls.Calendar), "");
-            __BuildControl__control25_skinKey = System.Web.UI.PageTheme.CreateSkinKey(typeof(System.Web.UI.WebControls.WebParts.WebPartZone), "");
-            __BuildControl__control27_skinKey = System.Web.UI.PageTheme.CreateSkinKey(typeof(System.Web.UI.WebControls.WebParts.EditorZone), "");
-            __BuildControl__control28_skinKey = System.Web.UI.PageTheme.CreateSkinKey(typeof(System.Web.UI.WebControls.WebParts.CatalogZone), "");
+            __BuildControl__control25_skinKey = System.Web.UI.PageTheme.CreateSkinKey(WebPartType("WebPartZone"), "");
+            __BuildControl__control27_skinKey = System.Web.UI.PageTheme.CreateSkinKey(WebPartType("EditorZone"), "");
+            __BuildControl__control28_skinKey = System.Web.UI.PageTheme.CreateSkinKey(WebPartType("CatalogZone"), "");
             __BuildControl__control29_skinKey = System.Web.UI.PageTheme.CreateSkinKey(typeof(System.Web.UI.DataVisualization.Charting.Chart), "");
             __BuildControl__control30_skinKey = System.Web.UI.PageTheme.CreateSkinKey(typeof(System.Web.UI.WebControls.Menu), "");
             // This skin applies only to Wizard controls whose SkinID is "ReportWizard".
@@ -1412,6 +1412,12 @@ namespace ASP {
         private static object __BuildControl__control24_skinKey;
 
         private static object __BuildControl__control25_skinKey;
+
+        // Mono's System.Web has no WebParts zones: there their skins go under a type no control has.
+        private static System.Type WebPartType(string name)
+        {
+            return System.Type.GetType("System.Web.UI.WebControls.WebParts." + name + ", System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a") ?? typeof(System.Web.UI.WebControls.WebParts.IWebPart);
+        }
 
         private static object __BuildControl__control27_skinKey;
 

@@ -93,6 +93,7 @@ namespace Telerik.Web.UI
         public RadToolBarButton() { }
         public RadToolBarButton(string text) { Text = text; }
         public RadToolBarButton(string text, bool isChecked, string group) { Text = text; Checked = isChecked; Group = group; }
+        public new string DisabledCssClass { get; set; }
     }
     public class RadToolBarButtonCollection : ItemList<RadToolBarButton> { public RadToolBarButton FindButtonByValue(string value) => FindItemByValue(value); }
     public class RadToolBarDropDown : RadToolBarItem

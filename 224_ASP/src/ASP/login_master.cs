@@ -259,13 +259,12 @@ namespace ASP {
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
 
 #line 30 "F:\LorriLia.Pro\login.master"
-            // The ScriptManager is the first control inside the form, ahead of the literals and
-            // the content placeholder, so it exists before any content control that needs one.
+            // Not added to the form: each page on this master (default.aspx, disable2fa.aspx)
+            // brings its own script manager, and a page may hold only one.
             global::System.Web.UI.ScriptManager @__ctrl2 = this.__BuildControlsm1();
 
 #line default
 #line hidden
-            __parser.AddParsedSubObject(@__ctrl2);
 
 #line 30 "F:\LorriLia.Pro\login.master"
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));

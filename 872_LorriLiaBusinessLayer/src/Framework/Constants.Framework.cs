@@ -23,6 +23,14 @@ namespace LorriLia.BusinessLayer.Framework
         }
 
         /// <summary>
+        /// The left bar items that are no module of their own: they take free numbers.
+        /// </summary>
+        public enum LeftbarType
+        {
+            Resources = 34, Reports = 35
+        }
+
+        /// <summary>
         /// The menu items (mId of the framework configuration) that have a fixed name.
         /// </summary>
         public enum MenubarType

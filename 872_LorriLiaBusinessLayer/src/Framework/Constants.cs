@@ -40,7 +40,7 @@ namespace LorriLia.BusinessLayer.Framework
             Account = AccountManager, Accounts = AccountManager, Campaign = Campaigns,
             Opportunity = Opportunities, Project = Projects, PROJECTS = Projects, Invoice = Invoices,
             Timeoff = TimeOff, TimeOffAdmin = TimeOff, Scheduler = TimeOff, Competitors = Competitor,
-            Settings = Setup, SETTINGS = Setup, GENERAL = Org, Unknown = None, NoApp = None, TeamCalendar = Calendar,
+            Settings = Setup, SETTINGS = Setup, AdminTools = Setup, GENERAL = Org, Unknown = None, NoApp = None, TeamCalendar = Calendar,
             Events = Calendar, NoteBook = Notes, ISSUETRACKER = Tracker, IssueTracker = Tracker, PHOTO = Photos,
             PHOTOGALLERY = Photos, e_Expense = ExpenseReport, TimeSheets = Timesheet, TS = Timesheet,
             TimeSheetMobile = Timesheet, BB = BulletinBoard, FileManager = DocumentManagement, Call = CallLog,

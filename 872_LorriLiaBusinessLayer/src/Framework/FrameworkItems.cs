@@ -43,22 +43,32 @@ namespace LorriLia.BusinessLayer.Framework
         public ToolbarItem(int id, int appId, string name, string skinId, string alternateSkinId, string url, string toolTip,
             List<LeftbarItem> lis, string imageUrl, string fontIconCss)
         {
-            Id = id; AppId = appId; Name = name; SkinId = skinId; AlternateSkinId = alternateSkinId; Url = url;
+            Id = id; AppId = appId; Name = name; SkinID = skinId; AlternateSkinId = alternateSkinId; Url = url;
             ToolTip = toolTip; Lis = lis ?? new List<LeftbarItem>(); ImageUrl = imageUrl; FontIconCss = fontIconCss;
         }
 
         public int Id { get; private set; }
         public int AppId { get; private set; }
         public string Name { get; set; }
-        public string SkinId { get; private set; }
+        public string SkinID { get; private set; }
         public string AlternateSkinId { get; private set; }
-        public string Url { get; private set; }
+        public string Url { get; set; }
         public string ToolTip { get; set; }
         public List<LeftbarItem> Lis { get; private set; }
         public string ImageUrl { get; private set; }
         public string FontIconCss { get; private set; }
         /// <summary>True when every module of its left bar is also in another toolbar.</summary>
         public bool IsRedundant { get; set; }
+        public bool IsSelected { get; set; }
+
+        /// <summary>
+        /// Shown when it belongs to no module or to one of the given modules, or when one of its
+        /// left bar items is shown.
+        /// </summary>
+        public bool IsVisible(byte[] authApps)
+        {
+            return AppId < 0 || new ApplicationAccess(authApps).IsAllowed((Constants.ApplicationType)AppId) || Lis.Exists(li => li.IsVisible(authApps));
+        }
 
         public bool IsApplicationInLeftbar(int appId)
         {
@@ -84,6 +94,22 @@ namespace LorriLia.BusinessLayer.Framework
         public string ToolTip { get; set; }
         public string FontIconCss { get; private set; }
         public bool IsSelected { get; set; }
+
+        /// <summary>Shown when it belongs to no module or to one of the given modules.</summary>
+        public bool IsVisible(byte[] authApps)
+        {
+            return Id < 0 || new ApplicationAccess(authApps).IsAllowed((Constants.ApplicationType)Id);
+        }
+    }
+
+    /// <summary>The settable texts of the sign-in page (header, footer and three messages).</summary>
+    public class LoginSetupInfo
+    {
+        public string HeaderHtml { get; set; } = string.Empty;
+        public string FooterHtml { get; set; } = string.Empty;
+        public string Message { get; set; } = string.Empty;
+        public string Message2 { get; set; } = string.Empty;
+        public string Message3 { get; set; } = string.Empty;
     }
 
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using LorriLia.BusinessLayer.Account;
+using LorriLia.BusinessLayer.Framework;
 using LorriLia.Utils;
 
 namespace LorriLia.DBLayer.Oem
@@ -125,6 +126,29 @@ namespace LorriLia.DBLayer.Oem
             AddOutputParameter("@return_value", SqlDbType.Int, 4);
             ExecuteNonQuery();
             return Convert.ToInt32(GetParameterValue("@return_value"));
+        }
+
+        /// <summary>The sign-in page's texts of an account; empty texts where it has none.</summary>
+        public void GetLoginParameters(ref LoginSetupInfo info, int accountId)
+        {
+            SetSPDataAdapter("GetOemLoginParametersSP");
+            AddParameter("@accountId", accountId);
+            DataTable table = Fill().Tables[0];
+            info = new LoginSetupInfo();
+            if (table.Rows.Count == 0) return;
+            DataRow row = table.Rows[0];
+            info.HeaderHtml = OCConvert.ReplaceDBNull(row["header_html"], string.Empty);
+            info.FooterHtml = OCConvert.ReplaceDBNull(row["footer_html"], string.Empty);
+            info.Message = OCConvert.ReplaceDBNull(row["message"], string.Empty);
+            info.Message2 = OCConvert.ReplaceDBNull(row["message2"], string.Empty);
+            info.Message3 = OCConvert.ReplaceDBNull(row["message3"], string.Empty);
+        }
+
+        /// <summary>The URL template of the support link, with {Name}, {Email} and {Version}.</summary>
+        public string GetSupportStringTemplate()
+        {
+            SetSPCommand("GetOemSupportStringTemplateSP");
+            return Convert.ToString(ExecuteScalar());
         }
     }
 }

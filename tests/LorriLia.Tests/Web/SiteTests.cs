@@ -11,7 +11,7 @@ namespace LorriLia.Tests.Web
 
         public SiteTests(SiteFixture site) { this.site = site; }
 
-        [Fact(Skip = "default.aspx is pending: login.master needs LoginSetupInfo and OemDB.GetLoginParameters, the Default theme LeftbarItem.IsVisible")]
+        [Fact(Skip = "default.aspx and login.master run, but without a SQL Server login.master's Page_Init stops at the database (Controller.IsUpgradeFrom9xOrHigher reads OemDB.GetDatabaseVersionNumber)")]
         public void RootIsTheSignInPage()
         {
             string body = site.Get("", out var status, out _);
@@ -29,7 +29,7 @@ namespace LorriLia.Tests.Web
             Assert.Contains("Database and LorriLia Version do not match", body);
         }
 
-        [Fact(Skip = "OCPage is pending: needs Constants.ApplicationType.AdminTools and ToolbarItem.IsVisible; OCBase pages need the Default theme (LeftbarItem.IsVisible)")]
+        [Fact(Skip = "OCPage is pending: its ProcessQuickHelp calls QuickHelp.ToggleQuickHelp, which needs QuickHelpConstants.GetHelpHtml, whose help texts are not in the first commit")]
         public void PageOfSignedInUserSendsStrangersToSessionOver()
         {
             string body = site.Get("QuickHelp/Contacts.aspx", out var status, out _);
