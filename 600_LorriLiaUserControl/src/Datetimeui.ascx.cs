@@ -7,6 +7,7 @@ namespace LorriLia.UserControl
 	using System.Web.UI;
     using LorriLia.Utils;
 	using Component.Web.Utils;
+	using OCHtmlProperties = LorriLia.Component.Web.Utils.OCHtmlProperties;
 
     /// <summary>
     /// Date and time picker built from month, day, year, hour, minute and AM/PM dropdowns, with an

@@ -6,6 +6,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
 using LorriLia.Component.Web.Utils;
+using OCHtmlProperties = LorriLia.Component.Web.Utils.OCHtmlProperties;
 
 namespace LorriLia.UserControl
 {

@@ -47,7 +47,7 @@ namespace LorriLia.Projects
 		{
             ocr = new OCResources();
             SetLastVisitedApplicationId(BusinessLayer.Framework.Constants.ApplicationType.PROJECTS);
-            btnList.Visible = SessionSettings.IsAllowed((int)AccessFunction.CREATE_ACCOUNT);
+            btnList.Visible = SessionSettings.IsAllowed(AccessFunction.CREATE_ACCOUNT);
         }
 
         protected void Page_Load(object sender, EventArgs e)
@@ -137,7 +137,7 @@ namespace LorriLia.Projects
 		{
 		    var imagePath = string.Empty;
 
-            if (!SessionSettings.IsAllowed((int)AccessFunction.ACCOUNT_PERMISSION)) return imagePath;
+            if (!SessionSettings.IsAllowed(AccessFunction.ACCOUNT_PERMISSION)) return imagePath;
 
             switch (type.ToString())
             {

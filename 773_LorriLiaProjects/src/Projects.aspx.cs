@@ -49,7 +49,7 @@ namespace LorriLia.Projects
         {
             ocr = new OCResources();
 
-            btnList.Visible = SessionSettings.IsAllowed((int)AccessFunction.CREATE_PROJECT);
+            btnList.Visible = SessionSettings.IsAllowed(AccessFunction.CREATE_PROJECT);
             projectGroupProfile = new ProfileDB().GetProjectGroupProfile(SessionSettings.GroupId);
             if (Request.QueryString["id"] != null && Request.QueryString["id"] != string.Empty)
             {

@@ -13,6 +13,7 @@ using LorriLia.DBLayer;
 using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Account;
 using System.IO;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General
 {

@@ -16,6 +16,7 @@ using LorriLia.General;
 using System.Data.SqlClient;
 using LorriLia.General.Calendar;
 using Telerik.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Desktop.Calendar
 {

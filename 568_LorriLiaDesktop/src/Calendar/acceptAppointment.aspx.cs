@@ -12,6 +12,7 @@ using System.Globalization;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.Utils;
 using LorriLia.Tools.Utility;
+using Constants = LorriLia.Utils.Constants;
 
 
 namespace LorriLia.Desktop.Calendar

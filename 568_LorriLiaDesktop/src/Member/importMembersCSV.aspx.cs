@@ -102,7 +102,7 @@ namespace LorriLia.Desktop.Member
                 btnImport.Visible = false;
                 hypCancel.Visible = false;
             }
-            if (!SessionSettings.IsAllowed((int)AccessFunction.ImportOption))
+            if (!SessionSettings.IsAllowed(AccessFunction.ImportOption))
             {
                 notifyMsg.Text = "You are not allowed to import users";
                 notifyMsg.Visible = true;

@@ -9,6 +9,7 @@ using LorriLia.DBLayer.Extranet;
 using Telerik.Web.UI;
 using LorriLia.General;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.CustomerPortal.Admin
 {

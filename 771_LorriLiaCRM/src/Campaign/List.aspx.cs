@@ -74,7 +74,7 @@ namespace LorriLia.CRM.Campaign
 
             SetLastVisitedApplicationId(Constants.ApplicationType.Crm);
             // The New/Import button appears only for users who may create campaigns.
-            btnList.Visible = SessionSettings.IsAllowed((int)AccessFunction.CreateCampaign);
+            btnList.Visible = SessionSettings.IsAllowed(AccessFunction.CreateCampaign);
           
 		}
 
@@ -221,7 +221,7 @@ namespace LorriLia.CRM.Campaign
         {
             notFound.ButtonText = "New Campaign";
             notFound.NotFoundTitle = "Enter your first Campaign";
-            notFound.NotFoundDescription = SessionSettings.IsAllowed((int)AccessFunction.CreateCampaign)
+            notFound.NotFoundDescription = SessionSettings.IsAllowed(AccessFunction.CreateCampaign)
                                                ? "Campaigns can be leads, prospects or anyone who you do business with."
                                                : "You do not have permission to create Campaign. Please contact your System Administrator";
             notFound.RedirectUrl = ocr.AppPath(mqs.ToStringForNew("crm/campaign/new.aspx"));
@@ -240,7 +240,7 @@ namespace LorriLia.CRM.Campaign
                 grdData.Visible = false;
                 barSticky.Visible = false;
                 notFound.Visible= true;
-                if (SessionSettings.IsAllowed((int)AccessFunction.CreateCampaign))
+                if (SessionSettings.IsAllowed(AccessFunction.CreateCampaign))
                 {
                     notFound.ShowButton = true;
                     

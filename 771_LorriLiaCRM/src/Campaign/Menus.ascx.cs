@@ -69,7 +69,7 @@ namespace LorriLia.CRM.Campaign
 		protected void Page_Load(object sender, EventArgs e)
 		{
 
-            if (SessionSettings.IsAllowed((int)AccessFunction.ManageTagsOrSavedSearch))
+            if (SessionSettings.IsAllowed(AccessFunction.ManageTagsOrSavedSearch))
                 buttonBar.Show(5);
             else
                 buttonBar.Hide(5);
@@ -79,7 +79,7 @@ namespace LorriLia.CRM.Campaign
             else
                 this.Show(6);
 
-            if (!SessionSettings.IsAllowed((int)AccessFunction.CreateCampaign))
+            if (!SessionSettings.IsAllowed(AccessFunction.CreateCampaign))
                 this.buttonBar.Hide(4);
             else
                 this.buttonBar.Show(4);

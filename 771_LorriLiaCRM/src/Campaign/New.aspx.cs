@@ -42,7 +42,7 @@ namespace LorriLia.CRM.Campaign
 		{
 			ocr = new OCResources();
 			// The permission check runs first in Init, before the form or menu is set up.
-			OCAccessSecurity.ProtectAccess((int)AccessFunction.CreateCampaign, ocr["You do not have permission to create campaign. Please contact your System Administrator"]);
+			OCAccessSecurity.ProtectAccess(AccessFunction.CreateCampaign, ocr["You do not have permission to create campaign. Please contact your System Administrator"]);
             mqs = new MetaQueryString(this, SessionSettings.GroupId);
 			
 			if(mqs.PrimaryKey > 0)

@@ -15,6 +15,7 @@ using LorriLia.DBLayer.Framework;
 using LorriLia.Component.Web.UI;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.CRM.Publish
 {

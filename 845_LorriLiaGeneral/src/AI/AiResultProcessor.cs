@@ -7,6 +7,7 @@ using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.Utils;
+using TaskInfo = LorriLia.BusinessLayer.Desktop.Tasks.TaskInfo;
 
 namespace LorriLia.General.AI
 {

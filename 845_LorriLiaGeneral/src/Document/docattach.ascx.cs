@@ -10,6 +10,7 @@ using LorriLia.DBLayer.Security;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.Component.Web.Utils;
 using LorriLia.CustomControl;
+using OCHtmlProperties = LorriLia.Component.Web.Utils.OCHtmlProperties;
 
 namespace LorriLia.General.Document
 {

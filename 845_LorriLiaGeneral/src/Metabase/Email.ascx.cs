@@ -15,6 +15,7 @@ using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Metabase
 {

@@ -11,6 +11,7 @@ using System.Web.UI;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.DBLayer.Metabase;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.QuickCreate
 {

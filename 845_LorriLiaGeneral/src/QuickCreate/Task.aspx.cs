@@ -13,6 +13,7 @@ using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.UserControl;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.QuickCreate
 {

@@ -4,6 +4,7 @@ using LorriLia.Utils;
 using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.Framework;
 using LorriLia.BusinessLayer.Framework;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Tag
 {

@@ -8,6 +8,7 @@ using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.Extranet;
 using LorriLia.DBLayer.Account;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Extranet.Admin
 {

@@ -15,6 +15,8 @@ using LorriLia.DBLayer.Tracker;
 using LorriLia.BusinessLayer.Tracker;
 
 using LorriLia.Component.Web.UI;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Extranet.Users
 {

@@ -9,6 +9,8 @@ using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.TE;
 using LorriLia.Utils;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.TE.Timesheet.Import
 {

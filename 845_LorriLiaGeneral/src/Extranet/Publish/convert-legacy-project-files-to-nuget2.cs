@@ -9,6 +9,8 @@ using LorriLia.DBLayer.Template;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.General.Extranet;
 using LorriLia.Utils;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Extranet.Publish {
     public class TrackerInputFormGenerator {

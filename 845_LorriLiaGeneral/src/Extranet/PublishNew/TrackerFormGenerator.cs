@@ -6,6 +6,7 @@ using LorriLia.BusinessLayer.Extranet;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Extranet.Xml;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 
 namespace LorriLia.General.Extranet.PublishNew
 {

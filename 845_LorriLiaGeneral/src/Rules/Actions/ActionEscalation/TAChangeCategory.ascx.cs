@@ -12,6 +12,8 @@ using LorriLia.DBLayer.Rules;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Rules;
 using LorriLia.BusinessLayer.Tracker;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Rules.Actions.ActionEscalation
 {

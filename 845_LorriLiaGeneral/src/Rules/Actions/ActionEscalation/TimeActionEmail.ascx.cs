@@ -15,6 +15,7 @@ using LorriLia.BusinessLayer.Rules;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Component.EMail;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Rules.Actions.ActionEscalation
 {

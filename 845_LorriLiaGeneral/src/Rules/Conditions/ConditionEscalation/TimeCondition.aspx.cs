@@ -8,6 +8,8 @@ using LorriLia.BusinessLayer.Rules;
 using System.Collections;
 using LorriLia.General.Rules;
 using System.Web.UI.WebControls;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Rules.Conditions.ConditionEscalation
 {

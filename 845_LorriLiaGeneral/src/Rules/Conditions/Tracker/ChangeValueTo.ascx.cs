@@ -10,6 +10,8 @@ using LorriLia.Utils;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.BusinessLayer.Rules;
 using LorriLia.DBLayer.Tracker;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Rules.Conditions.Tracker
 {
