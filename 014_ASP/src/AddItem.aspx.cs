@@ -483,8 +483,6 @@ namespace ASP {
             // The shared resource and dependency list are loaded only by the first instance. Later
             // instances reuse the static fields.
             if ((global::ASP.extranet_admin_additem_aspx.@__initialized == false)) {
-                // This must run before __initialized is set. Otherwise instances that skip this
-                // block would call SetStringResourcePointer with a null resource.
                 string[] dependencies;
                 // There are five entries: the page itself and the user controls it depends on.
                 // Keep the array size equal to the number of paths.

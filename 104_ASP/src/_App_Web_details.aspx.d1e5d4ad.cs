@@ -41,9 +41,6 @@ namespace ASP {
             // flag is set only after both are assigned, so a later constructor never sees it set
             // while those fields are still null.
             if ((global::ASP.mobile_tasks_details_aspx.@__initialized == false)) {
-                // The string resource must be loaded before FrameworkInitialize runs, because that
-                // method passes it to SetStringResourcePointer and the control tree reads markup
-                // chunks from it.
                 // These are the markup and user control files this page depends on. A change to
                 // any of them invalidates the built page, so this list must match the controls
                 // built below: footer, header, logout and headpart.

@@ -23,9 +23,6 @@ namespace ASP {
             // control's own folder.
             this.AppRelativeVirtualPath = "~/general/docattach.ascx";
             if ((global::ASP.docattach.__initialized == false)) {
-                // The resource is read once per type and cached in a static field; the check is
-                // not locked, so two first requests may both read it, which only repeats the same
-                // assignment.
                 global::ASP.docattach.__initialized = true;
             }
         }

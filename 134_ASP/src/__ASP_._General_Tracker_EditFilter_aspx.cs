@@ -27,8 +27,6 @@ namespace ASP {
             // There is no lock, so two first requests may both run this block; each writes the
             // same values, which is harmless.
             if ((general_tracker_editfilter_aspx.@__initialized == false)) {
-                // The string resource is read once and shared by all instances.
-                // FrameworkInitialize and the render method read it through fixed offsets.
                 string[] dependencies;
                 dependencies = new string[4];
                 dependencies[0] = "~/General/Tracker/EditFilter.aspx";

@@ -37,8 +37,6 @@ public class te_timesheet_admin_editpayroll_aspx : LorriLia.TE.Timesheet.Admin.E
         this.AppRelativeVirtualPath = "~/TE/Timesheet/Admin/editPayroll.aspx";
         if ((te_timesheet_admin_editpayroll_aspx.@__initialized == false))
         {
-            // Later calls to WriteUTF8ResourceString read from this resource by offset and length.
-            // It has to be loaded before any instance renders.
             // If any of these page or user-control files changes, the cached page is invalidated.
             // Any new user control added to the markup belongs in this list.
             string[] dependencies;

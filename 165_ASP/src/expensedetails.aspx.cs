@@ -38,7 +38,6 @@ namespace ASP
             // instance is built. Every later instance reuses the static values. There is no lock,
             // so two first requests that arrive together can both run this block.
             if ((ASP.mobile_expense_expensedetails_aspx.@__initialized == false)) {
-                // This resource holds the large static markup chunks sliced out at 387 and 621.
                 string[] dependencies;
                 dependencies = new string [5];
                 dependencies[0] = "~/Mobile/Expense/ExpenseDetails.aspx";

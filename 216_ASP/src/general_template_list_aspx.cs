@@ -730,8 +730,6 @@ namespace ASP {
             // The string resource and the dependency list are static. They are read on the first
             // construction only and then shared by every later instance of the page.
             if ((general_template_list_aspx.@__initialized == false)) {
-                // The literal offsets used when building contHome (0, 354, 611) are positions in
-                // this one resource block.
                 string[] dependencies;
                 dependencies = new string[7];
                 dependencies[0] = "~/General/Template/List.aspx";

@@ -28,8 +28,6 @@ namespace ASP {
             // These three fields are static, so every request shares them. The first instance
             // reads the string resource and the dependency list, and later instances reuse both.
             if ((global::ASP.desktop_email_options_mailinglist_aspx.@__initialized == false)) {
-                // The resource read here holds the long static markup chunks.
-                // CreateResourceBasedLiteralControl later cuts them out by offset and length.
                 // An edit to any of these four files (the page, the menus control, the button bar,
                 // the notify control) invalidates this page. The button bar is listed even though
                 // the tree below never places it.

@@ -128,8 +128,6 @@ namespace ASP {
             // dependency list. Later instances reuse the static fields, so these values must not
             // depend on the request.
             if ((global::ASP.officeportal_alert_newalert_aspx.@__initialized == false)) {
-                // FrameworkInitialize passes this resource to SetStringResourcePointer, and the
-                // resource-based literal controls read their markup from it.
                 // The array size must equal the number of entries below. A change to the page, the
                 // menu control or the button bar then invalidates the cached page.
                 dependencies = new string[3];

@@ -32,9 +32,6 @@ namespace ASP {
             // block. Each run stores equivalent values, so the later write only replaces the
             // earlier one.
             if ((ASP.general_ocsocialnetworking_aspx.__initialized == false)) {
-                // This string resource holds the static markup text. Every
-                // CreateResourceBasedLiteralControl call below reads a slice of it by offset and
-                // length.
                 string[] dependencies;
                 dependencies = new string[] {
                         "~/General/OCSocialNetworking.aspx"};

@@ -29,9 +29,6 @@ namespace ASP {
             // instances reuse the cached string resource and dependency list held in the static
             // fields.
             if ((global::ASP.setup_settings_personal_aspx.@__initialized == false)) {
-                // The resource holds the static HTML chunks. They are later cut by offset and
-                // length: 0 to 343 for the head, then 404 characters starting at 343, so the
-                // second chunk ends at offset 747.
                 // Editing any of these three files invalidates the cached page. A file added to
                 // the markup must also be added here, and the array size raised to match.
                 dependencies = new string[3];

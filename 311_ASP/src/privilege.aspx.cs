@@ -26,9 +26,6 @@ namespace ASP {
             // is no lock, so two first requests may both run this block, which only repeats the
             // same reads.
             if ((ASP.setup_site_privilege_aspx.__initialized == false)) {
-                // The string resource holds the larger static markup blocks; the offset and length
-                // pairs passed to CreateResourceBasedLiteralControl index into it, so they must
-                // stay matched to this resource.
                 // The page, its master page and the menu user control are tracked as dependencies,
                 // so a change to any of the three files invalidates the compiled page.
                 dependencies = new string[3];

@@ -30,9 +30,6 @@ namespace ASP
             // Only the first instance reads the string resource and wraps the dependency list.
             // Later instances skip this block and use the static values set here.
             if ((global::ASP.desktop_docmgmt_searchresults_aspx.@__initialized == false)) {
-                // FrameworkInitialize points the page at this resource. The two
-                // WriteUTF8ResourceString calls in __Renderocform then read their markup slices
-                // from it.
                 string[] dependencies;
                 // The size must match the number of paths set below. A new user control added to
                 // the markup needs its own slot here, or edits to it will not be tracked.

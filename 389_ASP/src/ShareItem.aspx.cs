@@ -24,9 +24,6 @@ namespace ASP {
             // reuses the same string resource and file dependency list, so they must not depend on
             // the request.
             if ((global::ASP.extranet_admin_shareitem_aspx.@__initialized == false)) {
-                // This fills the string resource before FrameworkInitialize runs.
-                // FrameworkInitialize points the page at it before any WriteUTF8ResourceString or
-                // CreateResourceBasedLiteralControl call.
                 dependencies = new string[4];
                 dependencies[0] = "~/Extranet/Admin/ShareItem.aspx";
                 dependencies[1] = "~/UserControl/ToolTip.ascx";

@@ -67,8 +67,6 @@ namespace ASP {
             // check is not locked, so two first requests may both read the resource; each run
             // assigns equal values, so either result serves.
             if ((global::ASP.te_expense_sync_aspx.__initialized == false)) {
-                // The resource text read here is the source of the offset and length slices used
-                // when the form is built.
                 string[] dependencies;
                 dependencies = new string[3];
                 dependencies[0] = "~/TE/Expense/sync.aspx";

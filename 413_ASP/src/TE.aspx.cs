@@ -36,8 +36,6 @@ namespace ASP
             this.AppRelativeVirtualPath = "~/QuickHelp/TE.aspx";
             if ((global::ASP.quickhelp_te_aspx.@__initialized == false))
             {
-                // Must be loaded before FrameworkInitialize calls SetStringResourcePointer;
-                // otherwise the resource-based literals have nothing to read from.
                 string[] files = new string[2];
                 files[0] = "~/QuickHelp/TE.aspx";
                 files[1] = "~/UserControl/PopupTutorial.ascx";

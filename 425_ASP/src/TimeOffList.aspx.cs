@@ -24,8 +24,6 @@ namespace ASP
             AppRelativeVirtualPath = "~/TE/TimeOff/TimeOffList.aspx";
             if (!_initialized)
             {
-                // The resource is read once and kept in static fields, so every later instance of
-                // the page in the same application domain reuses it instead of reading it again.
                 _initialized = true;
             }
         }

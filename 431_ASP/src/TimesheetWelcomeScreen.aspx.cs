@@ -31,9 +31,6 @@ namespace ASP
             // later request. There is no lock, so two first requests can both run this block, but
             // both assign the same values.
             if ((global::ASP.te_timesheet_timesheetwelcomescreen_aspx.@__initialized == false)) {
-                // This string resource holds the literal markup that
-                // CreateResourceBasedLiteralControl reads by offset and length, as in the head
-                // section.
                 dependencies = new string[3];
                 dependencies[0] = "~/TE/Timesheet/TimesheetWelcomeScreen.aspx";
                 dependencies[1] = "~/te/timesheet/Menus.ascx";

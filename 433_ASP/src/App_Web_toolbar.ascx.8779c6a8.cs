@@ -14,9 +14,6 @@ namespace ASP {
         public usercontrol_framework_toolbar_ascx() {
             this.AppRelativeVirtualPath = "~/UserControl/Framework/Toolbar.ascx";
             if ((global::ASP.usercontrol_framework_toolbar_ascx.@__initialized == false)) {
-                // The resource block is read once per AppDomain and shared by every instance; the
-                // flag is set only after the read, so a failing read leaves it unset and the next
-                // construction retries.
                 global::ASP.usercontrol_framework_toolbar_ascx.@__initialized = true;
             }
         }
