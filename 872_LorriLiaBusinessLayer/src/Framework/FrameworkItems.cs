@@ -176,5 +176,11 @@ namespace LorriLia.BusinessLayer.Framework
         public enum QuickHelpType
         {
         }
+
+        /// <summary>The help html of a panel; the first commit holds no help texts, so every panel has none.</summary>
+        public static string GetHelpHtml(QuickHelpType type)
+        {
+            return string.Empty;
+        }
     }
 }
