@@ -11,13 +11,16 @@ namespace LorriLia.Tests.Web
 
         public SiteTests(SiteFixture site) { this.site = site; }
 
-        [Fact(Skip = "default.aspx and login.master run, but without a SQL Server login.master's Page_Init stops at the database (Controller.IsUpgradeFrom9xOrHigher reads OemDB.GetDatabaseVersionNumber)")]
-        public void RootIsTheSignInPage()
+        [Fact]
+        public void RootRunsTheSignInPageUpToTheDatabase()
         {
+            // No SQL Server here: default.aspx's master (login.master) reads the database version
+            // first, so the request ends where the program opens its connection.
             string body = site.Get("", out var status, out _);
-            Assert.Equal(HttpStatusCode.OK, status);
-            Assert.Contains("Ver: " + LorriLia.Utils.Constants.productVersion, body);
-            Assert.Contains("txtPassword", body);
+            Assert.Equal(HttpStatusCode.InternalServerError, status);
+            Assert.Contains("SqlException", body);
+            Assert.Contains("LorriLia.DBLayer.Oem.OemDB.GetDatabaseVersionNumber", body);
+            Assert.Contains("LorriLia.LoginMaster.Page_Init", body);
         }
 
         [Fact]
@@ -29,7 +32,7 @@ namespace LorriLia.Tests.Web
             Assert.Contains("Database and LorriLia Version do not match", body);
         }
 
-        [Fact(Skip = "OCPage is pending: its ProcessQuickHelp calls QuickHelp.ToggleQuickHelp, which needs QuickHelpConstants.GetHelpHtml, whose help texts are not in the first commit")]
+        [Fact]
         public void PageOfSignedInUserSendsStrangersToSessionOver()
         {
             string body = site.Get("QuickHelp/Contacts.aspx", out var status, out _);
