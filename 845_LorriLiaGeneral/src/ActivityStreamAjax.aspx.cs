@@ -12,6 +12,7 @@ using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Invoice;
 using LorriLia.Utils;
 using Telerik.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General
 {

@@ -15,6 +15,7 @@ using LorriLia.DBLayer.Template;
 using LorriLia.BusinessLayer.Template;
 using LorriLia.DBLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet.Utility;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General
 {
@@ -330,7 +331,7 @@ namespace LorriLia.General
                 // generated, or it was typed in and "send by email" is checked.
                 if (retVal > -1 && (!changePassword.IsManualPasswordChangeChecked || (changePassword.IsManualPasswordChangeChecked && changePassword.IsPasswordSendByEmail)))
                 {
-                    imdb.SendInvitationEMail((short)TemplateNameId.Invite, OCConvert.ToFullName(
+                    imdb.SendInvitationEMail((int)Constants.MemberStatus.Active, OCConvert.ToFullName(
                         txtLastName.Text.Trim(), txtFirstName.Text.Trim()), txtEmailAddr.Text.Trim(), txtLdapAccountName.Text.Trim(), 
                         randomPassword,
                         SessionSettings.GetConfigureInfo());

@@ -164,7 +164,7 @@ namespace LorriLia.General
             // The -2 argument is passed through as it stands; view, upload and delete all point at
             // the same group folder.
             string applicationAbsolutePath = Utils.Constants.GetUploadApplicationPath(SessionSettings.GroupId,
-                (int)Utils.ApplicationList.Application.Extranet, -2);
+                (int)BusinessLayer.Framework.Constants.ApplicationType.ExtranetSite, -2);
 
             ocEditor.ImageManager.ViewPaths = new string[] { OCConvert.ToUploadGroupPath(applicationAbsolutePath) };
             ocEditor.ImageManager.UploadPaths = new string[] { OCConvert.ToUploadGroupPath(applicationAbsolutePath) };

@@ -92,7 +92,7 @@ namespace LorriLia.General
 				{
 					btnLogOff.Visible = true;
 					btnLogOff.ImageUrl = ocr.ImagePath("icons/small/logoff.gif");
-					btnLogOff.NavigateUrl = ocr.AppPath(LorriLia.Utils.Constants.ApplicationEndingProgram);
+					btnLogOff.NavigateUrl = ocr.AppPath(AppSettings.ApplicationEndingProgram);
 				}
 				else if (r.Type == "Help") 
 				{
@@ -192,9 +192,9 @@ namespace LorriLia.General
 					if (ti.AppId == (int)ApplicationType.MyLorriLiaHomepage)
 					{
 						if (pending == true)
-							tb.SetAlternateSkin(ti);
+							ti.SetAlternateSkin();
 						else
-							tb.ResetSkinID(ti);
+							ti.ResetSkinID();
 						break;
 					}
 				}

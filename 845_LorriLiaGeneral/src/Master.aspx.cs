@@ -188,7 +188,7 @@ namespace LorriLia.General
 
         private List<ToolbarItem> SetLeftBar()
         {
-            this.toolBar.AuthApps = ApplicationAccess.AppIdByteArray;
+            this.toolBar.AuthApps = FrameworkConstants.ApplicationAccess.AppIdByteArray;
             this.frameworkDB.SetRedundantToolbarItems(this.toolBar.AuthApps);
             var deviceDetection = new DeviceDetection(this.Request);
             this.RadSlidingZone1.DockedPaneId = (SessionSettings.IsLeftBarMinimized || deviceDetection.IsMobileBrowser) ? string.Empty : this.RadSlidingPane1.ID;
@@ -306,7 +306,7 @@ namespace LorriLia.General
             
             var lblOverlay = (HtmlGenericControl)this.topMenu.FindItemByText("btnUser").FindControl("lblOverlay");
             var lblName = (HtmlGenericControl)this.topMenu.FindItemByText("btnUser").FindControl("lblName");
-            lblOverlay.Style.Add("background-color", OCHtmlProperties.GetBackgroundColorCodeForUserInitials(SessionSettings.UserId));
+            lblOverlay.Style.Add("background-color", LorriLia.Component.Web.Utils.OCHtmlProperties.GetBackgroundColorCodeForUserInitials(SessionSettings.UserId));
             lblName.InnerText = OCString.GetInitialsFromName(SessionSettings.Name);
 
             if (docIdlist == "null")
@@ -479,7 +479,7 @@ namespace LorriLia.General
                 }
                 else if (menu.Type == "History")
                 {
-                    if (ApplicationAccess.IsAllowed(ApplicationType.ActivityStream))
+                    if (FrameworkConstants.ApplicationAccess.IsAllowed(ApplicationType.ActivityStream))
                         SetAlertButton();
                     else
                     {
@@ -557,7 +557,7 @@ namespace LorriLia.General
 
             if (generalUserProfile.LastVisitedApplicationId != Constants.NotAvailable)
             {
-                bool allowed = ApplicationAccess.IsAllowed((ApplicationType)generalUserProfile.LastVisitedApplicationId);
+                bool allowed = FrameworkConstants.ApplicationAccess.IsAllowed((ApplicationType)generalUserProfile.LastVisitedApplicationId);
                 if (allowed)
                 {
                     selectedApplicationId = generalUserProfile.LastVisitedApplicationId;
@@ -677,7 +677,7 @@ namespace LorriLia.General
             if (!SessionSettings.IsAdmin && af != AccessFunction.View && !SessionSettings.RoleAccess[(int)af])
                 return;
 
-            var appIdList = ApplicationAccess.AppIdByteArray;
+            var appIdList = FrameworkConstants.ApplicationAccess.AppIdByteArray;
             bool isAppIdOk = false;
             foreach (byte appId in appIdList)
             {
@@ -744,11 +744,11 @@ namespace LorriLia.General
             var toolbarItems = this.frameworkDB.GetNonRedundantToolbar();
             foreach (ToolbarItem toolbarItem in toolbarItems)
             {
-                if (toolbarItem.Id == (int)tt && toolbarItem.IsVisible(ApplicationAccess.AppIdByteArray))
+                if (toolbarItem.Id == (int)tt && toolbarItem.IsVisible(FrameworkConstants.ApplicationAccess.AppIdByteArray))
                 {
                     if (aType != (int)ApplicationType.Unknown)
                     {
-                        var appIds = ApplicationAccess.AppIdByteArray;
+                        var appIds = FrameworkConstants.ApplicationAccess.AppIdByteArray;
                         foreach (var id in appIds)
                         {
                             if (id == aType)

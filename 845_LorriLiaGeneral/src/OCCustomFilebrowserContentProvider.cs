@@ -58,7 +58,7 @@ namespace LorriLia.General
         /// </summary>
         /// <param name="path">The path to be resolved</param>
         /// <returns>Full Structure DirectoryItem instance representing the directory structure provided</returns>
-        public override DirectoryItem RetaldaLixotDirectoryAsTree(string path)
+        public override DirectoryItem ResolveRootDirectoryAsTree(string path)
         {
             string backSlashPath;
             string alias = String.Empty;

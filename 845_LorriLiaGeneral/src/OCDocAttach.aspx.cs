@@ -154,7 +154,7 @@ namespace LorriLia.General
             else
             {
                 notFound.Visible = true;
-                notFound.setText(ocr["No Documents Attached"]);
+                notFound.NotFoundTitle = ocr["No Documents Attached"];
             }
         }
 

@@ -10,6 +10,7 @@ using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Framework;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Framework.Version;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General
 {

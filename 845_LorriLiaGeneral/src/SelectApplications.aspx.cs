@@ -85,7 +85,7 @@ namespace LorriLia.General
         /// </summary>
         private List<ToolbarItem> SetLeftBar()
         {
-            var hideApplicationList = ApplicationAccess.AppIdByteArray;
+            var hideApplicationList = LorriLia.BusinessLayer.Framework.Constants.ApplicationAccess.AppIdByteArray;
             FrameworkDB frameDb = (FrameworkDB)this.ocr.FrameworkResource;
             List<ToolbarItem> toolbarItemList = frameDb.GetNonRedundantToolbar();
 

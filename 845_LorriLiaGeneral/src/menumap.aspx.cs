@@ -67,7 +67,7 @@ namespace LorriLia.General
 
         protected void GetHtml(MenuItem mi, StringBuilder sb, int level)
         {
-            if (!mi.IsVisible(LorriLia.BusinessLayer.Framework.Constants.ApplicationAccess.AppIdByteArray))
+            if (!mi.IsVisible())
                 return;
 
             sb.Append(new string(' ', level * 4).Replace(" ", "&nbsp;"));

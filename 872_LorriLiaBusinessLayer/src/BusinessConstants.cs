@@ -203,7 +203,8 @@ namespace LorriLia.BusinessLayer
             Invalid = None, Issue = TrackerCase, Cases = TrackerCase, Notes = Note, NOTE = Note, COMPETITOR = Competitor,
             OPPORTUNITY = Opportunity, CrmOpportunity = Opportunity, TimeOff = Timeoff, PROJECT = Projects, DOCUMENT = Document,
             Appointment = Event, Relationship = Relation, Forum = BBForum, Report = Reports, Call = CallLog,
-            IfrmTimesheet = TimeSheet, Incident = TrackerCase, TimeOffIndex = Timeoff, Meetingtask = Task, EntityTask = Task, OTNote = Note
+            IfrmTimesheet = TimeSheet, Incident = TrackerCase, TimeOffIndex = Timeoff, Meetingtask = Task, EntityTask = Task, OTNote = Note,
+            DocumentShortcut = Shortcut, ProjectIssue = TrackerCase, Customer = Contact
         }
 
         /// <summary>

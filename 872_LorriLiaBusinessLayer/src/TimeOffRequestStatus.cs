@@ -13,6 +13,9 @@ namespace LorriLia.BusinessLayer. TE.TimeOff{
 		Cancelled=4,
 		Submitted=5,
 		Saved=6,
-		CancelRequestRejected=7
+		CancelRequestRejected=7,
+		// Other names of the statuses above.
+		Decline=Reject,
+		RequestCancellation=CancelRequest
 	}
 }

@@ -357,5 +357,20 @@ namespace LorriLia.Utils
 			// here.
 			return b;
 		}
+
+        /// <summary>
+        /// The image in the stream, cropped and scaled to size x size pixels, as bytes in the
+        /// image's own format.
+        /// </summary>
+        public static byte[] ResizeImage(Stream imageStream, int size)
+        {
+            using (var source = System.Drawing.Image.FromStream(imageStream))
+            using (var resized = ResizeImage(source, new Size(size, size)))
+            using (var ms = new MemoryStream())
+            {
+                resized.Save(ms, source.RawFormat);
+                return ms.ToArray();
+            }
+        }
     }
 } // end of LorriLia.Utils namespace

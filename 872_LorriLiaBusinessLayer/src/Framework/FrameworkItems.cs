@@ -43,8 +43,19 @@ namespace LorriLia.BusinessLayer.Framework
         public ToolbarItem(int id, int appId, string name, string skinId, string alternateSkinId, string url, string toolTip,
             List<LeftbarItem> lis, string imageUrl, string fontIconCss)
         {
-            Id = id; AppId = appId; Name = name; SkinID = skinId; AlternateSkinId = alternateSkinId; Url = url;
+            Id = id; AppId = appId; Name = name; SkinID = configuredSkinId = skinId; AlternateSkinId = alternateSkinId; Url = url;
             ToolTip = toolTip; Lis = lis ?? new List<LeftbarItem>(); ImageUrl = imageUrl; FontIconCss = fontIconCss;
+        }
+
+        /// <summary>
+        /// A copy with its own left bar list, so removing items from it leaves the original's list
+        /// alone.
+        /// </summary>
+        public ToolbarItem(ToolbarItem item)
+            : this(item.Id, item.AppId, item.Name, item.configuredSkinId, item.AlternateSkinId, item.Url, item.ToolTip,
+                new List<LeftbarItem>(item.Lis), item.ImageUrl, item.FontIconCss)
+        {
+            SkinID = item.SkinID; IsRedundant = item.IsRedundant; IsSelected = item.IsSelected;
         }
 
         public int Id { get; private set; }
@@ -52,6 +63,7 @@ namespace LorriLia.BusinessLayer.Framework
         public string Name { get; set; }
         public string SkinID { get; private set; }
         public string AlternateSkinId { get; private set; }
+        private readonly string configuredSkinId;
         public string Url { get; set; }
         public string ToolTip { get; set; }
         public List<LeftbarItem> Lis { get; private set; }
@@ -68,6 +80,18 @@ namespace LorriLia.BusinessLayer.Framework
         public bool IsVisible(byte[] authApps)
         {
             return AppId < 0 || new ApplicationAccess(authApps).IsAllowed((Constants.ApplicationType)AppId) || Lis.Exists(li => li.IsVisible(authApps));
+        }
+
+        /// <summary>Shows the item in its alternate skin (the homepage item while alerts are pending).</summary>
+        public void SetAlternateSkin()
+        {
+            SkinID = AlternateSkinId;
+        }
+
+        /// <summary>Shows the item in its configured skin again.</summary>
+        public void ResetSkinID()
+        {
+            SkinID = configuredSkinId;
         }
 
         public bool IsApplicationInLeftbar(int appId)
@@ -94,6 +118,11 @@ namespace LorriLia.BusinessLayer.Framework
         public string ToolTip { get; set; }
         public string FontIconCss { get; private set; }
         public bool IsSelected { get; set; }
+        /// <summary>True for an item of the configuration whose id is no known module.</summary>
+        public bool IsCustom
+        {
+            get { return Id >= 0 && !Enum.IsDefined(typeof(Constants.ApplicationType), Id); }
+        }
 
         /// <summary>Shown when it belongs to no module or to one of the given modules.</summary>
         public bool IsVisible(byte[] authApps)

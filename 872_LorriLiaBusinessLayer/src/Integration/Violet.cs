@@ -4,7 +4,8 @@ namespace LorriLia.BusinessLayer.Integration
 	{
 		none=0,
 		rest=1,
-		webhook=2
+		webhook=2,
+		CloudConnect=3
 	}
 	public enum IntegrationApps
 	{

@@ -301,7 +301,9 @@ namespace LorriLia.BusinessLayer.Metabase
             Reassigned,
             Completed,
             UpdatedTo,
-            AssignedTo
+            AssignedTo,
+            AttachmentAdded,
+            AttachmentDeleted
         }
 
         #region Public Constant

@@ -177,7 +177,8 @@ namespace LorriLia.BusinessLayer.Template
         SystemInvoiceNotePayment = InvoicePayment, InvoicePaymentNotification_48 = InvoiceAutoRecurring,
         InvoiceNoteReceipt_49 = InvoiceNewNoteNotify, SystemInvoiceNoteRefund = InvoiceNoteRefund,
         SystemTimeOffApprovedMail = TimeOffApproval, SystemTimeOffPartialApprovedMail = TimeOffPartialApproval,
-        SystemTimeOffPartialRejectedMail = TimeOffPartialRejection, Template59 = GoogleUserAddingNotification, TimeOffRequestSentInfo = NewTimeOffRequest
+        SystemTimeOffPartialRejectedMail = TimeOffPartialRejection, Template59 = GoogleUserAddingNotification, TimeOffRequestSentInfo = NewTimeOffRequest,
+        ExtranetAdminUser = NewExtranetUserCreation
     }
 
     public enum TemplateType : int

@@ -807,6 +807,25 @@ namespace LorriLia.DBLayer.Metabase
             ExecuteNonQuery ();
         }
 
+        /// <summary>
+        /// Writes one change-history entry (the fields of a HistoryInfo) for a record.
+        /// </summary>
+        public void InsMetaHistory ( BusinessConstants.ObjectType oType, int primaryKey, MetaConstants.MetaEntity childEntity,
+            MetaConstants.MetaHistoryState action, string title, string desc, int userId, DateTime timestamp )
+        {
+            SetSPCommand ( "InsMetaHistorySP" );
+
+            AddParameter ( "@objectType", ( int ) oType );
+            AddParameter ( "@primaryKey", primaryKey );
+            AddParameter ( "@childEntityId", ( int ) childEntity );
+            AddParameter ( "@action", ( int ) action );
+            AddParameter ( "@title", title );
+            AddParameter ( "@description", desc );
+            AddParameter ( "@userId", userId );
+            AddParameter ( "@timestamp", timestamp );
+            ExecuteNonQuery ();
+        }
+
         public List<BusinessConstants.ObjectType> GetMetaChildObjects ( MetaConstants.MetaEntity me,
             int metaId, ConfigureInfo session )
         {

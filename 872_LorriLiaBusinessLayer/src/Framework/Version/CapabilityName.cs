@@ -58,11 +58,13 @@ namespace LorriLia.BusinessLayer.Framework.Version
         BiWeekly_Semimonthly_MonthlyExpenses = 39,
         AccessEmailFeature = 40,
         Notes = 41,
+        EnterpriseFeature = 42,
         // Other names of the capabilities above.
         Rules = AdminRule, SMS = SmsMessaging, Sms = SmsMessaging, Security = RolesPrivileges,
         OldSystemTemplatePermission = ManageEmailTemplate, GoogleSync = GoogleSynchronization, TotalContacts = ContactLimit,
         MaxNoOfProjects = ProjectLimit, Roles = RolesPrivileges, Attachments = AttachDocuments, REST = RestSoapApi,
         TimeSheetApprovals = Approvals, TimesheetPrime = TimesheetPrimeFeatures, Reimbursement = TrackingReimbursements,
-        TimesheetBiWeeklyAndSemiMonthly = BiWeekly_Semimonthly_MonthlyTimesheets, CustomRelationships = RelationtypesEdit
+        TimesheetBiWeeklyAndSemiMonthly = BiWeekly_Semimonthly_MonthlyTimesheets, CustomRelationships = RelationtypesEdit,
+        SecurityRoles = RolesPrivileges
     }
 }
