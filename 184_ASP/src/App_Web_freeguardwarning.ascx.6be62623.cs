@@ -463,6 +463,33 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private global::System.Web.UI.WebControls.Button @__BuildControlbtnTryEnterprise() {
+            global::System.Web.UI.WebControls.Button @__ctrl = new global::System.Web.UI.WebControls.Button();
+            this.btnTryEnterprise = @__ctrl;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "btnTryEnterprise";
+            @__ctrl.Text = "Try Enterprise (30 Days)";
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private System.Web.UI.HtmlControls.HtmlGenericControl @__BuildControladminDiv() {
+            System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("div");
+            this.adminDiv = @__ctrl;
+            @__ctrl.ID = "adminDiv";
+            @__ctrl.Attributes["style"] = "padding: 6px 0px 0px 0px";
+            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            <span style=\"color: #767676; font-weight: bold; vertical-align: sub\">Actions:</span>\r\n            "));
+            @__parser.AddParsedSubObject(this.@__BuildControlddlproduct());
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            "));
+            @__parser.AddParsedSubObject(this.@__BuildControlbtnGo());
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            "));
+            @__parser.AddParsedSubObject(this.@__BuildControlbtnTryEnterprise());
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
         private System.Web.UI.HtmlControls.HtmlGenericControl @__BuildControlnotify() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
@@ -626,60 +653,12 @@ namespace ASP {
         #line hidden
 
         #line 32 "C:\inetpub\wwwroot\LorriLiaNew\UserControl\FreeGuardWarning.ascx"
+        // The Actions div is adminDiv, which the code-behind hides for non-admins; it holds the
+        // edition choice and Go of this markup and the code-behind's btnTryEnterprise.
         @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("&nbsp;&nbsp;\r\n        <br />\r\n " +
-                    "       <div style=\"padding: 6px 0px 0px 0px\">\r\n            <span style=\"c" +
-                    "olor: #767676; font-weight: bold; vertical-align: sub\">Actions:</span>\r\n      " +
-                    "      "));
-
-        #line default
-        #line hidden
-
-        #line 35 "C:\inetpub\wwwroot\LorriLiaNew\UserControl\FreeGuardWarning.ascx"
-        LorriLia.Component.Web.UI.OCCombobox @__ctrl6;
-
-        #line default
-        #line hidden
-
-        #line 35 "C:\inetpub\wwwroot\LorriLiaNew\UserControl\FreeGuardWarning.ascx"
-        @__ctrl6 = this.@__BuildControlddlproduct();
-
-        #line default
-        #line hidden
-
-        #line 35 "C:\inetpub\wwwroot\LorriLiaNew\UserControl\FreeGuardWarning.ascx"
-        @__parser.AddParsedSubObject(@__ctrl6);
-
-        #line default
-        #line hidden
-
-        #line 35 "C:\inetpub\wwwroot\LorriLiaNew\UserControl\FreeGuardWarning.ascx"
-        @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            "));
-
-        #line default
-        #line hidden
-
-        #line 36 "C:\inetpub\wwwroot\LorriLiaNew\UserControl\FreeGuardWarning.ascx"
-        LorriLia.Component.Web.UI.OcTinyButton @__ctrl7;
-
-        #line default
-        #line hidden
-
-        #line 36 "C:\inetpub\wwwroot\LorriLiaNew\UserControl\FreeGuardWarning.ascx"
-        @__ctrl7 = this.@__BuildControlbtnGo();
-
-        #line default
-        #line hidden
-
-        #line 36 "C:\inetpub\wwwroot\LorriLiaNew\UserControl\FreeGuardWarning.ascx"
-        @__parser.AddParsedSubObject(@__ctrl7);
-
-        #line default
-        #line hidden
-
-        #line 37 "C:\inetpub\wwwroot\LorriLiaNew\UserControl\FreeGuardWarning.ascx"
-        // This closes the Actions div and the right-aligned div opened in the earlier literals.
-        @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        </div>\r\n    </div>" +
-                    "\r\n"));
+                    "       "));
+        @__parser.AddParsedSubObject(this.@__BuildControladminDiv());
+        @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    </div>\r\n"));
 
         #line default
         #line hidden

@@ -23,6 +23,7 @@ namespace LorriLia.UserControl
         protected Label lblUrl;
         protected TextBox txtLink;
         protected HyperLink hypCancel;
+        protected OcMediumButton btnCopyLink;
 
         protected void Page_Load(object sender, System.EventArgs e)
         {

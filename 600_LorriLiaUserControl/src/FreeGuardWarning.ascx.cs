@@ -25,6 +25,9 @@ namespace LorriLia.UserControl
         protected Button btnTryEnterprise;
         protected HyperLink hypCompare;
         protected Literal litNote;
+        protected Label lblEdition;
+        protected LorriLia.Component.Web.UI.OCCombobox ddlproduct;
+        protected LorriLia.Component.Web.UI.OcTinyButton btnGo;
 
         #region constants
 

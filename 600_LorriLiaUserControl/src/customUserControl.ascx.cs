@@ -119,7 +119,10 @@ namespace LorriLia.UserControl
                 // 35px for the arrow and padding.
                 Font stringFont = new Font("sans-serif", 16, GraphicsUnit.Pixel);  
 
-                Size stringSize = System.Windows.Forms.TextRenderer.MeasureText(longestString, stringFont);  
+                // Measured with GDI+ on a bitmap: Mono's TextRenderer needs a display.
+                Size stringSize;
+                using (Bitmap bitmap = new Bitmap(1, 1))
+                using (Graphics graphics = Graphics.FromImage(bitmap)) stringSize = Size.Ceiling(graphics.MeasureString(longestString, stringFont));
                 int intMaxWidth = stringSize.Width + 35;  
                 ddlCustom.Width = Unit.Pixel(intMaxWidth);
                 

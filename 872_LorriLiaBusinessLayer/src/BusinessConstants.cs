@@ -193,6 +193,8 @@ namespace LorriLia.BusinessLayer
             HrJobPosting,
             WorkflowTemplate,
             Group, Workdesk, DeskDocument, IndexItem, InternalOrUntrackedContact, LEAD, PROMOTION,
+            /// <summary>The timesheet setup wizard's pages (admin pages).</summary>
+            TEWIZARD,
             // Other names of the types above.
             Undefined = None, NotAvailable = None, AllTypes = None, TE_Timesheet = TimeSheet, TIMESHEET = TimeSheet,
             TE_Expense = ExpenseReport, EXPENSE = ExpenseReport, Calendar = Event, Todo = Task, Album = Photo,

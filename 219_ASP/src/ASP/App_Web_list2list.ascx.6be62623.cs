@@ -12,7 +12,7 @@ namespace ASP {
     /// <summary>
     /// Page class for the list-to-list user control. It builds the control tree declared in the
     /// markup and assigns the protected fields inherited from LorriLia.UserControl.List2List, so
-    /// the base class finds its labels, lists and buttons already set before its own event code
+    /// the base class finds its notice and lists already set before its own event code
     /// runs.
     /// </summary>
     public class usercontrol_list2list_ascx : LorriLia.UserControl.List2List {
@@ -25,8 +25,7 @@ namespace ASP {
         
         [System.Diagnostics.DebuggerNonUserCode()]
         public usercontrol_list2list_ascx() {
-            // Ties this instance to its markup path. Relative URLs such as the
-            // "~/images/icons/..." icon paths set below resolve against this path.
+            // Ties this instance to its markup path; relative URLs resolve against this path.
             this.AppRelativeVirtualPath = "~/UserControl/list2list.ascx";
             if ((global::ASP.usercontrol_list2list_ascx.@__initialized == false)) {
                 global::ASP.usercontrol_list2list_ascx.@__initialized = true;
@@ -75,467 +74,81 @@ namespace ASP {
             return @__ctrl;
         }
         
+        // This markup came from an older List2List (ListBoxes lstLeftValues/lstRightValues moved by
+        // buttons); the code-behind now binds and transfers between two OCListBoxes, whose
+        // headers hold the titles (lblAvailable, lblAllocated), so the tree holds those.
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.TableCell __BuildControl__control6() {
-            global::System.Web.UI.WebControls.TableCell @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.TableCell();
+        private global::LorriLia.Component.Web.UI.OCListBox __BuildControloclbAvailable() {
+            global::LorriLia.Component.Web.UI.OCListBox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCListBox();
+            this.oclbAvailable = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.ColumnSpan = 4;
-            global::ASP.usercontrol_notify_ascx notifyMsg1;
-            notifyMsg1 = this.__BuildControlnotifyMsg();
+            @__ctrl.HeaderTemplate = new System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.__BuildHeaderAvailable));
+            @__ctrl.ID = "oclbAvailable";
+            @__ctrl.AllowTransfer = true;
+            // Transfers post back, so the Transferring and Transferred handlers run on the server.
+            @__ctrl.AutoPostBackOnTransfer = true;
+            @__ctrl.TransferToID = "oclbAllocated";
+            @__ctrl.SelectionMode = global::Telerik.Web.UI.ListBoxSelectionMode.Multiple;
+            @__ctrl.Width = System.Web.UI.WebControls.Unit.Pixel(300);
+            @__ctrl.Height = System.Web.UI.WebControls.Unit.Pixel(300);
+            @__ctrl.ButtonSettings.ShowTransferAll = false;
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private global::LorriLia.Component.Web.UI.OCListBox __BuildControloclbAllocated() {
+            global::LorriLia.Component.Web.UI.OCListBox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCListBox();
+            this.oclbAllocated = @__ctrl;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.HeaderTemplate = new System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.__BuildHeaderAllocated));
+            @__ctrl.ID = "oclbAllocated";
+            @__ctrl.SelectionMode = global::Telerik.Web.UI.ListBoxSelectionMode.Multiple;
+            @__ctrl.Width = System.Web.UI.WebControls.Unit.Pixel(300);
+            @__ctrl.Height = System.Web.UI.WebControls.Unit.Pixel(300);
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private void __BuildHeaderAvailable(System.Web.UI.Control @__ctrl) {
+            this.__BuildHeader(@__ctrl, "lblAvailable", "Left Title");
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private void __BuildHeaderAllocated(System.Web.UI.Control @__ctrl) {
+            this.__BuildHeader(@__ctrl, "lblAllocated", "Right Title");
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private void __BuildHeader(System.Web.UI.Control @__ctrl, string id, string text) {
+            global::System.Web.UI.WebControls.Label lbl = new global::System.Web.UI.WebControls.Label();
+            lbl.TemplateControl = this;
+            lbl.ApplyStyleSheetSkin(this.Page);
+            lbl.ID = id;
+            lbl.Text = text;
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(notifyMsg1);
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control5(System.Web.UI.WebControls.TableCellCollection @__ctrl) {
-            System.Web.UI.WebControls.TableCell @__ctl;
-            @__ctl = this.__BuildControl__control6();
-            @__ctrl.Add(@__ctl);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.TableRow __BuildControl__control4() {
-            global::System.Web.UI.WebControls.TableRow @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.TableRow();
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            this.__BuildControl__control5(@__ctrl.Cells);
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.Label __BuildControllblLeftTitle() {
-            global::System.Web.UI.WebControls.Label @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.Label();
-            this.lblLeftTitle = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.ID = "lblLeftTitle";
-            @__ctrl.Text = "Left Title";
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.TableCell __BuildControlTitleLeft() {
-            global::System.Web.UI.WebControls.TableCell @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.TableCell();
-            this.TitleLeft = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.CssClass = "gray2";
-            @__ctrl.ID = "TitleLeft";
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t<b>\r\n\t\t\t\t"));
-            global::System.Web.UI.WebControls.Label lblLeftTitle1;
-            lblLeftTitle1 = this.__BuildControllblLeftTitle();
-            @__parser.AddParsedSubObject(lblLeftTitle1);
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t</b>\r\n\t\t"));
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.TableCell __BuildControlspace() {
-            global::System.Web.UI.WebControls.TableCell @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.TableCell();
-            this.space = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.ID = "space";
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.Label __BuildControllblRightTitle() {
-            global::System.Web.UI.WebControls.Label @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.Label();
-            this.lblRightTitle = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.ID = "lblRightTitle";
-            @__ctrl.Text = "Right Title";
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.TableCell __BuildControlTitleRight() {
-            global::System.Web.UI.WebControls.TableCell @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.TableCell();
-            this.TitleRight = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.CssClass = "gray2";
-            @__ctrl.ID = "TitleRight";
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t<b>\r\n\t\t\t\t"));
-            global::System.Web.UI.WebControls.Label lblRightTitle1;
-            lblRightTitle1 = this.__BuildControllblRightTitle();
-            @__parser.AddParsedSubObject(lblRightTitle1);
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t</b>\r\n\t\t"));
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control8(System.Web.UI.WebControls.TableCellCollection @__ctrl) {
-            System.Web.UI.WebControls.TableCell @__ctl;
-            @__ctl = this.__BuildControlTitleLeft();
-            @__ctrl.Add(@__ctl);
-            @__ctl = this.__BuildControlspace();
-            @__ctrl.Add(@__ctl);
-            @__ctl = this.__BuildControlTitleRight();
-            @__ctrl.Add(@__ctl);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.TableRow __BuildControl__control7() {
-            global::System.Web.UI.WebControls.TableRow @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.TableRow();
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            this.__BuildControl__control8(@__ctrl.Cells);
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.ListBox __BuildControllstLeftValues() {
-            global::System.Web.UI.WebControls.ListBox @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.ListBox();
-            this.lstLeftValues = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.ID = "lstLeftValues";
-            @__ctrl.Rows = 20;
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("Style", "width: 300px");
-            @__ctrl.SelectionMode = System.Web.UI.WebControls.ListSelectionMode.Multiple;
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.TableCell __BuildControl__control11() {
-            global::System.Web.UI.WebControls.TableCell @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.TableCell();
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            global::System.Web.UI.WebControls.ListBox lstLeftValues1;
-            lstLeftValues1 = this.__BuildControllstLeftValues();
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(lstLeftValues1);
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::LorriLia.Component.Web.UI.OcTinyButton __BuildControlbtnLeftToRight() {
-            global::LorriLia.Component.Web.UI.OcTinyButton @__ctrl;
-            @__ctrl = new global::LorriLia.Component.Web.UI.OcTinyButton();
-            this.btnLeftToRight = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.ID = "btnLeftToRight";
-            @__ctrl.Visible = true;
-            @__ctrl.EnableViewState = false;
-            ((Telerik.Web.UI.RadButton)(@__ctrl)).Text = ">";
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("AlternateText", "Move select item(s) to right");
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.HtmlControls.HtmlTableCell __BuildControl__control17() {
-            global::System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
-            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTableCell("td");
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t"));
-            global::LorriLia.Component.Web.UI.OcTinyButton btnLeftToRight1;
-            btnLeftToRight1 = this.__BuildControlbtnLeftToRight();
-            @__parser.AddParsedSubObject(btnLeftToRight1);
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t"));
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control16(System.Web.UI.HtmlControls.HtmlTableCellCollection @__ctrl) {
-            System.Web.UI.HtmlControls.HtmlTableCell @__ctl;
-            @__ctl = this.__BuildControl__control17();
-            @__ctrl.Add(@__ctl);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.HtmlControls.HtmlTableRow __BuildControl__control15() {
-            global::System.Web.UI.HtmlControls.HtmlTableRow @__ctrl;
-            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTableRow();
-            this.__BuildControl__control16(@__ctrl.Cells);
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::LorriLia.Component.Web.UI.OcTinyButton __BuildControlbtnRightToLeft() {
-            global::LorriLia.Component.Web.UI.OcTinyButton @__ctrl;
-            @__ctrl = new global::LorriLia.Component.Web.UI.OcTinyButton();
-            this.btnRightToLeft = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.ID = "btnRightToLeft";
-            @__ctrl.Visible = true;
-            @__ctrl.EnableViewState = false;
-            ((Telerik.Web.UI.RadButton)(@__ctrl)).Text = "<";
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("AlternateText", "Move select item(s) to left");
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.HtmlControls.HtmlTableCell __BuildControl__control20() {
-            global::System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
-            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTableCell("td");
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t"));
-            global::LorriLia.Component.Web.UI.OcTinyButton btnRightToLeft1;
-            btnRightToLeft1 = this.__BuildControlbtnRightToLeft();
-            @__parser.AddParsedSubObject(btnRightToLeft1);
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t"));
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control19(System.Web.UI.HtmlControls.HtmlTableCellCollection @__ctrl) {
-            System.Web.UI.HtmlControls.HtmlTableCell @__ctl;
-            @__ctl = this.__BuildControl__control20();
-            @__ctrl.Add(@__ctl);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.HtmlControls.HtmlTableRow __BuildControl__control18() {
-            global::System.Web.UI.HtmlControls.HtmlTableRow @__ctrl;
-            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTableRow();
-            this.__BuildControl__control19(@__ctrl.Cells);
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control14(System.Web.UI.HtmlControls.HtmlTableRowCollection @__ctrl) {
-            System.Web.UI.HtmlControls.HtmlTableRow @__ctl;
-            @__ctl = this.__BuildControl__control15();
-            @__ctrl.Add(@__ctl);
-            @__ctl = this.__BuildControl__control18();
-            @__ctrl.Add(@__ctl);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.HtmlControls.HtmlTable __BuildControl__control13() {
-            global::System.Web.UI.HtmlControls.HtmlTable @__ctrl;
-            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTable();
-            @__ctrl.CellPadding = 3;
-            @__ctrl.Border = 0;
-            @__ctrl.CellSpacing = 2;
-            this.__BuildControl__control14(@__ctrl.Rows);
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.TableCell __BuildControl__control12() {
-            global::System.Web.UI.WebControls.TableCell @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.TableCell();
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.CssClass = "light1-m1";
-            System.Web.UI.HtmlControls.HtmlTable __control131;
-            __control131 = this.__BuildControl__control13();
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(__control131);
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.ListBox __BuildControllstRightValues() {
-            global::System.Web.UI.WebControls.ListBox @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.ListBox();
-            this.lstRightValues = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.ID = "lstRightValues";
-            @__ctrl.Rows = 20;
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("Style", "width: 300px");
-            @__ctrl.SelectionMode = System.Web.UI.WebControls.ListSelectionMode.Multiple;
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.TableCell __BuildControl__control21() {
-            global::System.Web.UI.WebControls.TableCell @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.TableCell();
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            global::System.Web.UI.WebControls.ListBox lstRightValues1;
-            lstRightValues1 = this.__BuildControllstRightValues();
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(lstRightValues1);
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::LorriLia.Component.Web.UI.OcSmallButton __BuildControlbtnUp() {
-            global::LorriLia.Component.Web.UI.OcSmallButton @__ctrl;
-            @__ctrl = new global::LorriLia.Component.Web.UI.OcSmallButton();
-            this.btnUp = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.ID = "btnUp";
-            @__ctrl.Visible = true;
-            @__ctrl.EnableViewState = false;
-            ((Telerik.Web.UI.RadButton)(@__ctrl)).Icon.PrimaryIconUrl = "~/images/icons/Small/up-arrow.gif";
-            ((Telerik.Web.UI.RadButton)(@__ctrl)).Text = "Up";
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("AlternateText", "Move Up");
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.HtmlControls.HtmlTableCell __BuildControl__control27() {
-            global::System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
-            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTableCell("td");
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t"));
-            global::LorriLia.Component.Web.UI.OcSmallButton btnUp1;
-            btnUp1 = this.__BuildControlbtnUp();
-            @__parser.AddParsedSubObject(btnUp1);
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t"));
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control26(System.Web.UI.HtmlControls.HtmlTableCellCollection @__ctrl) {
-            System.Web.UI.HtmlControls.HtmlTableCell @__ctl;
-            @__ctl = this.__BuildControl__control27();
-            @__ctrl.Add(@__ctl);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.HtmlControls.HtmlTableRow __BuildControl__control25() {
-            global::System.Web.UI.HtmlControls.HtmlTableRow @__ctrl;
-            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTableRow();
-            this.__BuildControl__control26(@__ctrl.Cells);
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::LorriLia.Component.Web.UI.OcSmallButton __BuildControlbtnDown() {
-            global::LorriLia.Component.Web.UI.OcSmallButton @__ctrl;
-            @__ctrl = new global::LorriLia.Component.Web.UI.OcSmallButton();
-            this.btnDown = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.ID = "btnDown";
-            @__ctrl.Visible = true;
-            @__ctrl.EnableViewState = false;
-            ((Telerik.Web.UI.RadButton)(@__ctrl)).Icon.PrimaryIconUrl = "~/images/icons/Small/down-arrow.gif";
-            ((Telerik.Web.UI.RadButton)(@__ctrl)).Text = "Down";
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("AlternateText", "Move Down");
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.HtmlControls.HtmlTableCell __BuildControl__control30() {
-            global::System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
-            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTableCell("td");
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t"));
-            global::LorriLia.Component.Web.UI.OcSmallButton btnDown1;
-            btnDown1 = this.__BuildControlbtnDown();
-            @__parser.AddParsedSubObject(btnDown1);
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t"));
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control29(System.Web.UI.HtmlControls.HtmlTableCellCollection @__ctrl) {
-            System.Web.UI.HtmlControls.HtmlTableCell @__ctl;
-            @__ctl = this.__BuildControl__control30();
-            @__ctrl.Add(@__ctl);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.HtmlControls.HtmlTableRow __BuildControl__control28() {
-            global::System.Web.UI.HtmlControls.HtmlTableRow @__ctrl;
-            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTableRow();
-            this.__BuildControl__control29(@__ctrl.Cells);
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control24(System.Web.UI.HtmlControls.HtmlTableRowCollection @__ctrl) {
-            System.Web.UI.HtmlControls.HtmlTableRow @__ctl;
-            @__ctl = this.__BuildControl__control25();
-            @__ctrl.Add(@__ctl);
-            @__ctl = this.__BuildControl__control28();
-            @__ctrl.Add(@__ctl);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.HtmlControls.HtmlTable __BuildControl__control23() {
-            global::System.Web.UI.HtmlControls.HtmlTable @__ctrl;
-            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTable();
-            @__ctrl.CellPadding = 3;
-            @__ctrl.Border = 0;
-            @__ctrl.CellSpacing = 2;
-            this.__BuildControl__control24(@__ctrl.Rows);
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.TableCell __BuildControl__control22() {
-            global::System.Web.UI.WebControls.TableCell @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.TableCell();
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.CssClass = "light1-m1";
-            System.Web.UI.HtmlControls.HtmlTable __control231;
-            __control231 = this.__BuildControl__control23();
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(__control231);
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control10(System.Web.UI.WebControls.TableCellCollection @__ctrl) {
-            System.Web.UI.WebControls.TableCell @__ctl;
-            @__ctl = this.__BuildControl__control11();
-            @__ctrl.Add(@__ctl);
-            @__ctl = this.__BuildControl__control12();
-            @__ctrl.Add(@__ctl);
-            @__ctl = this.__BuildControl__control21();
-            @__ctrl.Add(@__ctl);
-            @__ctl = this.__BuildControl__control22();
-            @__ctrl.Add(@__ctl);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.TableRow __BuildControl__control9() {
-            global::System.Web.UI.WebControls.TableRow @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.TableRow();
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            this.__BuildControl__control10(@__ctrl.Cells);
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control3(System.Web.UI.WebControls.TableRowCollection @__ctrl) {
-            System.Web.UI.WebControls.TableRow @__ctl;
-            @__ctl = this.__BuildControl__control4();
-            @__ctrl.Add(@__ctl);
-            @__ctl = this.__BuildControl__control7();
-            @__ctrl.Add(@__ctl);
-            @__ctl = this.__BuildControl__control9();
-            @__ctrl.Add(@__ctl);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.Table __BuildControl__control2() {
-            global::System.Web.UI.WebControls.Table @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.Table();
-            @__ctrl.ApplyStyleSheetSkin(this.Page);
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("Style", "height: 91px");
-            @__ctrl.CellPadding = 0;
-            @__ctrl.CellSpacing = 0;
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("border", "0");
-            this.__BuildControl__control3(@__ctrl.Rows);
-            return @__ctrl;
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("<b>"));
+            @__parser.AddParsedSubObject(lbl);
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("</b>"));
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
         private void __BuildControlTree(global::ASP.usercontrol_list2list_ascx @__ctrl) {
-            System.Web.UI.WebControls.Table __control21;
-            __control21 = this.__BuildControl__control2();
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(__control21);
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n"));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n<table border=\"0\" cellpadding=\"0\" cellspacing=\"0\">\r\n\t<tr>\r\n\t\t<td colspan=\"2\">"));
+            @__parser.AddParsedSubObject(this.__BuildControlnotifyMsg());
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("</td>\r\n\t</tr>\r\n\t<tr>\r\n\t\t<td class=\"light1-m1\">\r\n\t\t\t"));
+            @__parser.AddParsedSubObject(this.__BuildControloclbAvailable());
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t</td>\r\n\t\t<td class=\"light1-m1\">\r\n\t\t\t"));
+            @__parser.AddParsedSubObject(this.__BuildControloclbAllocated());
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t</td>\r\n\t</tr>\r\n</table>\r\n"));
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
         protected override void FrameworkInitialize() {
             // The base initialization runs first, so the control is ready before the tree is
-            // attached. The tree is then built on every request, which is why the buttons can have
-            // view state off.
+            // attached. The tree is then built on every request.
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
         }

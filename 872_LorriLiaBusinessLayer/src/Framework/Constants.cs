@@ -52,7 +52,9 @@ namespace LorriLia.BusinessLayer.Framework
             CAMPAIGN = Campaigns, OPPORTUNITY = Opportunities, CrmOpportunity = Opportunities,
             CRM_OPPORTUNITIES = Opportunities, OpportunitiesManagement = Opportunities, INVOICER = Invoices,
             TimeOffRequest = TimeOff, Toff = TimeOff, CRM_COMPETITOR = Competitor,
-            GroupImageUploadResize = Org, UserImageUploadResize = Member
+            GroupImageUploadResize = Org, UserImageUploadResize = Member,
+            // A module of older versions that this one lacks: it stands for no module.
+            CollabNet = None
         }
         /// <summary>
         /// The modules the current organization may use.

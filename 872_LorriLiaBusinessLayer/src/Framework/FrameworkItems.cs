@@ -33,6 +33,12 @@ namespace LorriLia.BusinessLayer.Framework
         {
             return AppId < 0 || Constants.ApplicationAccess.IsAllowed((Constants.ApplicationType)AppId);
         }
+
+        /// <summary>Shown when it belongs to no module or to one of the given modules.</summary>
+        public bool IsVisible(byte[] authApps)
+        {
+            return AppId < 0 || new ApplicationAccess(authApps).IsAllowed((Constants.ApplicationType)AppId);
+        }
     }
 
     /// <summary>
@@ -210,6 +216,30 @@ namespace LorriLia.BusinessLayer.Framework
         public static string GetHelpHtml(QuickHelpType type)
         {
             return string.Empty;
+        }
+    }
+
+    public static class OverlayBlockConstants
+    {
+        /// <summary>The overlays (first-visit guides) a user has seen, by number.</summary>
+        public enum OverlayBlockType
+        {
+            HomePage,
+            // Another spelling of the value above.
+            HOMEPAGE = HomePage
+        }
+
+        /// <summary>Whether the user's list of seen overlays (GeneralUserProfile.OverLayBlocks) holds the overlay.</summary>
+        public static bool IsOverLayBlocked(List<int> overlayBlocks, OverlayBlockType type)
+        {
+            return overlayBlocks != null && overlayBlocks.Contains((int)type);
+        }
+
+        /// <summary>Adds the overlay to the user's list of seen overlays (a null list is made).</summary>
+        public static void SetOverlayBlock(ref List<int> overlayBlocks, OverlayBlockType type)
+        {
+            if (overlayBlocks == null) overlayBlocks = new List<int>();
+            if (!overlayBlocks.Contains((int)type)) overlayBlocks.Add((int)type);
         }
     }
 }

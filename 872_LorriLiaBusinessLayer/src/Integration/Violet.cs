@@ -25,7 +25,8 @@ namespace LorriLia.BusinessLayer.Integration
 		Slack=10,
 		CustomSmtp=11,
 		GoogleSync=12,
-		AI=13
+		AI=13,
+		Paymate=14
 	}
 
 	/// <summary>

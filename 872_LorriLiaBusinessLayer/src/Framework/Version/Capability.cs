@@ -63,5 +63,22 @@ namespace LorriLia.BusinessLayer.Framework.Version
         {
             get { return Constants.EditionType.Enterprise; }
         }
+
+        /// <summary>
+        /// The notice shown where a user lacks the capability; it stands in script alerts too, so it
+        /// holds no quote.
+        /// </summary>
+        public string NonAdminNotification
+        {
+            get { return string.Format("This feature is available in the {0} edition. Please contact your administrator to upgrade.", MinimumRequiredEdition); }
+        }
+
+        /// <summary>
+        /// The text of an edition's row in a guard warning in place of its check mark; null (none)
+        /// for every capability.
+        /// </summary>
+        public string StandardMessage { get { return null; } }
+        public string ProfessionalMessage { get { return null; } }
+        public string EnterpriseMessage { get { return null; } }
     }
 }
