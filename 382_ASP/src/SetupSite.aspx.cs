@@ -175,18 +175,20 @@ namespace ASP
 				cv8,
 				SectionHeaderRow,
 				loc92,
-				"\r\n                            </td>\r\n                        </tr>\r\n                        <tr>\r\n                             <td class=\"gray11\" style=\"white-space: nowrap\">\r\n                                ",
-				Localize2,
-				"\r\n                            </td>\r\n                           <td  class=\"light1-m1\" style=\"white-space: nowrap\" colspan=\"3\">\r\n                             ",
-				ddlproduct,
-				"\r\n                                &nbsp;\r\n                               ",
-				hypCompare,
+				"\r\n                            </td>\r\n                        </tr>\r\n                        <tr>\r\n                           <td  class=\"light1-m1\" style=\"white-space: nowrap\" colspan=\"4\">\r\n                             ",
+				ocPackageCtrl,
+				"\r\n                             </td>\r\n                        </tr>\r\n                        <tr>\r\n                           <td  class=\"light1-m1\" style=\"white-space: nowrap\" colspan=\"4\">\r\n                             ",
+				chkDemoData,
+				lblChk,
+				"&nbsp;",
+				toolTipTag,
 				"\r\n                             </td>\r\n                        </tr>\r\n                        ",
 				BuildCaptchaRow(),
 				btnSubmit,
 				"\r\n                                    ",
 				btnCancel,
-				"\r\n                            </td>\r\n                        </tr>\r\n                    </table>\r\n                </td>\r\n            </tr>\r\n        </table>\r\n        ");
+				"\r\n                            </td>\r\n                        </tr>\r\n                    </table>\r\n                </td>\r\n            </tr>\r\n        </table>\r\n        ",
+				divTermsOfUse);
 
 			return form1;
 		}
@@ -266,10 +268,9 @@ namespace ASP
 			rfv1 = CreateRequiredValidator("rfv1", "tbOrgName", "<br />*Organization Name Required");
 
 			loc94 = CreateLocalize("loc94", "Organization Timezone:");
-			ddlTimezone = Skinned(new OCCombobox());
+			ddlTimezone = Skinned(new DropDownList());
 			ddlTimezone.ID = "ddlTimezone";
 			ddlTimezone.Width = Unit.Pixel(465);
-			ddlTimezone.Skin = "Outlook";
 
 			loc312 = CreateLocalize("loc312", "Site Administrator Information");
 
@@ -314,37 +315,19 @@ namespace ASP
 			cv8 = CreateCompareValidator("cv8", "uSaPwC", "uSaPw", "*The password and confirm password are not same");
 
 			loc92 = CreateLocalize("loc92", "Editions");
-			Localize2 = CreateLocalize("Localize2", "Edition:");
+			ocPackageCtrl = (LorriLia.General.OCPackageControl)LoadControl("~/General/OCPackageControl.ascx");
+			ocPackageCtrl.ID = "ocPackageCtrl";
 
-			ddlproduct = Skinned(new OCCombobox());
-			ddlproduct.ID = "ddlproduct";
-			ddlproduct.Width = Unit.Pixel(265);
-			ddlproduct.Skin = "Outlook";
-			// This client handler name must match a script function on the page; it is the same
-			// for every option.
-			ddlproduct.OnClientSelectedIndexChanged = "OnClientSelectedIndexChanging";
-			// Option values are the strings "0" to "9" in list order. Values "1" and "4" are
-			// disabled group headings and cannot be chosen, and "8" is hidden but still kept in
-			// the list, so the numbering does not follow what the user can see.
-			ddlproduct.Items.Add(CreateEditionItem("Premium Suite (All Applications)", "0"));
-			ddlproduct.Items.Add(CreateEditionGroupItem("Contact Manager", "1"));
-			ddlproduct.Items.Add(CreateIndentedEditionItem("Professional", "2"));
-			ddlproduct.Items.Add(CreateIndentedEditionItem("Enterprise", "3"));
-			ddlproduct.Items.Add(CreateEditionGroupItem("Timesheet & Expenses", "4"));
-			ddlproduct.Items.Add(CreateIndentedEditionItem("Professional", "5"));
-			ddlproduct.Items.Add(CreateIndentedEditionItem("Enterprise", "6"));
-			ddlproduct.Items.Add(CreateEditionItem("Issue Tracker", "7"));
-			OCComboBoxItem sharingItem = CreateEditionItem("Calendar & Document Sharing", "8");
-			sharingItem.Visible = false;
-			ddlproduct.Items.Add(sharingItem);
-			ddlproduct.Items.Add(CreateEditionItem("Free Edition (Limited)", "9"));
+			chkDemoData = Skinned(new CheckBox());
+			chkDemoData.ID = "chkDemoData";
+			lblChk = CreateLocalize("lblChk", "Add demo data");
+			toolTipTag = (LorriLia.UserControl.ToolTip)LoadControl("~/UserControl/ToolTip.ascx");
+			toolTipTag.ID = "toolTipTag";
 
-			hypCompare = Skinned(new HyperLink());
-			hypCompare.ID = "hypCompare";
-			hypCompare.Text = "Compare Editions";
-			hypCompare.Target = "_blank";
-			hypCompare.NavigateUrl = "http://www.productsite.example/web/products/compare.html";
-			hypCompare.Font.Bold = true;
+			divTermsOfUse = new HtmlGenericControl("div");
+			divTermsOfUse.ID = "divTermsOfUse";
+			divTermsOfUse.Attributes["class"] = "gray11";
+			AddParts(divTermsOfUse, "By pressing Submit you agree to the LorriLia Terms of Use.");
 
 			litCaptcha = new Literal();
 			litCaptcha.ID = "litCaptcha";
@@ -455,36 +438,6 @@ namespace ASP
 			validator.ForeColor = Color.Red;
 			validator.ValidationGroup = SubmitGroup;
 			return validator;
-		}
-
-		private OCComboBoxItem CreateEditionItem(string text, string value)
-		{
-			OCComboBoxItem item = Skinned(new OCComboBoxItem());
-			item.Text = text;
-			item.Value = value;
-			return item;
-		}
-
-		/// <summary>
-		/// A disabled, bold heading item used to group the editions listed below it.
-		/// </summary>
-		private OCComboBoxItem CreateEditionGroupItem(string text, string value)
-		{
-			OCComboBoxItem item = CreateEditionItem(text, value);
-			item.Enabled = false;
-			item.Font.Bold = true;
-			item.ForeColor = Color.Black;
-			return item;
-		}
-
-		/// <summary>
-		/// The style is set directly on the item so only the option text is indented.
-		/// </summary>
-		private OCComboBoxItem CreateIndentedEditionItem(string text, string value)
-		{
-			OCComboBoxItem item = CreateEditionItem(text, value);
-			((IAttributeAccessor)item).SetAttribute("style", "padding-left:30px");
-			return item;
 		}
 
 		/// <summary>

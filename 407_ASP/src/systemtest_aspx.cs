@@ -706,7 +706,7 @@ namespace ASP {
         }
         private void SendEmailClick(object sender, System.EventArgs e) {
             try {
-                bool emailStatus = LorriLia.DBLayer.Framework.OCEmail.SystemTestEmail(LorriLia.Utils.AppSettings.OcEmailAddress, this.txtEmail.Text.Trim(), global::ASP.systemtest_aspx.testEmailSubject, global::ASP.systemtest_aspx.testEmailSubject);
+                bool emailStatus = LorriLia.DBLayer.Framework.OCEmail.SystemTestEmail(LorriLia.Utils.AppSettings.OcEmailAddress, this.txtEmail.Text.Trim(), global::ASP.systemtest_aspx.testEmailSubject, global::ASP.systemtest_aspx.testEmailSubject, out _, out _);
                 if ((emailStatus != false)) {
                     this.dt.Rows[((int)(global::ASP.systemtest_aspx.TestType.Test5EmailResult))]["Result"] = global::ASP.systemtest_aspx.sPass;
                     this.dt.Rows[((int)(global::ASP.systemtest_aspx.TestType.Test5EmailResult))]["Comments"] = "Email Sent Successfully, Please look at the recepient\'s mailbox for the email";

@@ -72,7 +72,7 @@ namespace LorriLia
             // A missing group_id converts to 0. A non-numeric value throws a FormatException.
             string hostedSiteIdAsString = this.Context.Request.QueryString["group_id"];
             string resultCommon = Constants.GetUploadApplicationPath(Convert.ToInt32(hostedSiteIdAsString),
-                (int)ApplicationType.PHOTOGALLERY, (int)UploadType.CommonPartOnly);
+                (int)BusinessLayer.Framework.Constants.ApplicationType.PHOTOGALLERY, (int)UploadType.CommonPartOnly);
 
             this.mappedPathsInConfigFile.Add("Photo Albums", OCConvert.ToUploadGroupPath(resultCommon));
         }

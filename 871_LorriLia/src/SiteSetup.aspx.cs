@@ -106,13 +106,13 @@ namespace LorriLia
             if (!Page.IsPostBack)
             {
                 // First load defaults to the free edition with the Premium Suite package selected.
-                ocPackageCtrl.CurrentEdition = (int)Constants.Edition.Free;
+                ocPackageCtrl.CurrentEdition = (int)BusinessLayer.Account.Constants.Edition.Free;
                 ocPackageCtrl.CurrentPackage = PremiumSuiteId;
                 ocPackageCtrl.ShowHeading = false;
                 ocPackageCtrl.LoadAllPackages = true;
                 ocPackageCtrl.IsPostBackRequired = false;
                 ocPackageCtrl.LoadPackageCombo();
-                ocPackageCtrl.SelectedEdition = (int)Constants.EditionStatus.ComponentsUnlocked;
+                ocPackageCtrl.SelectedEdition = (int)BusinessLayer.Account.Constants.EditionStatus.ComponentsUnlocked;
 
                 // Query values only prefill the form. Missing values become empty text.
                 this.tbOrgName.Text = GetStringValue(Request.QueryString["orgName"]);
@@ -122,7 +122,7 @@ namespace LorriLia
 
                 if(!string.IsNullOrEmpty(Request.QueryString["isFree"]))
                 {
-                    ocPackageCtrl.CurrentEdition = (int)Constants.Edition.Free;
+                    ocPackageCtrl.CurrentEdition = (int)BusinessLayer.Account.Constants.Edition.Free;
                 }
 
                 SqlDataReader reader = new TimezoneDB().GetTimezones();
@@ -188,7 +188,7 @@ namespace LorriLia
                     this.lblErrmsg.Text = string.Empty;
                 }
 
-                _isFree = (ocPackageCtrl.SelectedEdition == (int)Constants.Edition.Free);
+                _isFree = (ocPackageCtrl.SelectedEdition == (int)BusinessLayer.Account.Constants.Edition.Free);
                 // On box installs the license is created before the site exists.
                 // CreateManualLicense logs its own failures and does not stop registration.
                 if (AppSettings.BoxVersion)
@@ -284,8 +284,8 @@ namespace LorriLia
         /// </summary>
         protected bool SaveSiteAdminInfo(out string status, out int adminUserId, out int adminGroupId)
         {
-            adminUserId = Constants.NotAvailable;
-            adminGroupId = Constants.NotAvailable;
+            adminUserId = LorriLia.Utils.Constants.NotAvailable;
+            adminGroupId = LorriLia.Utils.Constants.NotAvailable;
             var edition = ocPackageCtrl.SelectedEdition;
             string ip;
             string referrer;
@@ -320,12 +320,12 @@ namespace LorriLia
                 // depend on case or spacing.
                 ViewState["AdminEmailAddress"] = uSaEm.Text.Trim().ToLower();
                 status = ocr["Successfully created New LorriLia Site and Site Administrator"];
-                var profile = new LorriLia.DBLayer.Framework.ProfileDB().GetCRMUserProfile(adminUserId, adminGroupId, BusinessLayer.Framework.Constants.ApplicationType.ENTERPRISE);
+                var profile = new LorriLia.DBLayer.Framework.ProfileDB().GetCRMUserProfile(adminUserId, adminGroupId, BusinessLayer.Framework.Constants.ApplicationType.ContactManager);
                 // Flags the admin as a first-time user in both the contact and timesheet profiles.
-                profile.IsFirstTimeContactAccessing = 1;
-                new LorriLia.DBLayer.Framework.ProfileDB().SetCRMUserProfile(adminUserId, adminGroupId, profile, BusinessLayer.Framework.Constants.ApplicationType.ENTERPRISE);
+                profile.IsFirstTimeContactAccessing = true;
+                new LorriLia.DBLayer.Framework.ProfileDB().SetCRMUserProfile(adminUserId, adminGroupId, profile, BusinessLayer.Framework.Constants.ApplicationType.ContactManager);
                 var profileTimesheet = new LorriLia.DBLayer.Framework.ProfileDB().GetTimesheetUserProfile(adminUserId,adminGroupId);
-                profileTimesheet.IsFirstTimeTimesheetAccessing = 1;
+                profileTimesheet.IsFirstTimeTimesheetAccessing = true;
                 new LorriLia.DBLayer.Framework.ProfileDB().SetTimesheetUserProfile(adminUserId, adminGroupId, profileTimesheet);
                 // The affiliate result is ignored, so a missing or bad cookie never fails
                 // registration.
@@ -468,7 +468,7 @@ namespace LorriLia
             }
             if (ocPackageCtrl.SelectedPackage != 1)//Tracker
             {
-                pacApp.Add((int)ApplicationType.ISSUETRACKER);
+                pacApp.Add((int)BusinessLayer.Framework.Constants.ApplicationType.ISSUETRACKER);
             }
             foreach (DataRow dr in dataTable.Rows)
             {

@@ -128,23 +128,23 @@ namespace LorriLia
                 {
                     case "cont":
                         appId = 22;
-                        redirectPageUrl += Constants.GetUrl(appId);
+                        redirectPageUrl += BusinessLayer.Framework.Constants.GetUrl(appId);
                         break;
                     case "time":
                         appId = 8;
-                        redirectPageUrl += Constants.GetUrl(appId);
+                        redirectPageUrl += BusinessLayer.Framework.Constants.GetUrl(appId);
                         break;
                     case "issu":
                         appId = 5;
-                        redirectPageUrl += Constants.GetUrl(appId);
+                        redirectPageUrl += BusinessLayer.Framework.Constants.GetUrl(appId);
                         break;
                     case "grou":
                         appId = 1;
-                        redirectPageUrl += Constants.GetUrl(appId);
+                        redirectPageUrl += BusinessLayer.Framework.Constants.GetUrl(appId);
                         break;
                     case "docu":
                         appId = 10;
-                        redirectPageUrl += Constants.GetUrl(appId);
+                        redirectPageUrl += BusinessLayer.Framework.Constants.GetUrl(appId);
                         break;
                 }
                 

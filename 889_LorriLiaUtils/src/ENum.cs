@@ -464,4 +464,12 @@ namespace LorriLia.Utils
         Y = 25,
         Z = 26
     }
+
+    /// <summary>
+    /// The objectId forms Constants.GetUploadApplicationPath takes: -2 leaves the object part out.
+    /// </summary>
+    public enum UploadType
+    {
+        CommonPartOnly = -2
+    }
 }

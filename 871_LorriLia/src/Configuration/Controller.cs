@@ -55,7 +55,7 @@ namespace LorriLia.Configuration
         {
             if (IsUpgrade)
                 return ocr.AppPath("Configuration/NewInstallation.aspx");
-            return IsSiteSetupRequired ? ocr.AppPath("SiteSetup.aspx") : string.Empty;
+            return IsSiteSetupRequired ? ocr.AppPath("SetupSite.aspx") : string.Empty;
         }
     }
 

@@ -319,7 +319,7 @@ namespace LorriLia.Configuration
             string connstr;
             if (Controller.IsUpgradeFrom8x)
             {
-                connstr = WebConfig.GetValue(Controller.Parameter.SetupDir + "\\web.config.old",
+                connstr = Tools.Utility.WebConfig.GetValue(Controller.Parameter.SetupDir + "\\web.config.old",
                         Log, "DbString", "name", "connectionString");
             }
             else
@@ -371,7 +371,7 @@ namespace LorriLia.Configuration
 
             if (Controller.IsUpgradeFrom8x)
             {
-                string path = WebConfig.GetValue(ConfigFileHelper.OldWebconfigFilePath,
+                string path = Tools.Utility.WebConfig.GetValue(ConfigFileHelper.OldWebconfigFilePath,
                     Controller.Log, "uploadFolderPath", "key", "value");
                 if (!path.EndsWith("\\")) path += "\\";
                 string licenseFilepath = path + "LorriLia.lic";
@@ -904,7 +904,7 @@ namespace LorriLia.Configuration
                 bool success = true;
                 try
                 {
-                    success = Mailer.SendMessage(si, mmi, ocr.IsMediumOrLowTrust(), out message,ref stackTrace);
+                    success = DBLayer.Mailer.SendMessage(si, mmi, ocr.IsMediumOrLowTrust(), out message,ref stackTrace);
                 }
                 catch (Exception ex)
                 {

@@ -17,7 +17,7 @@ namespace LorriLia.Webhook
     /// </summary>
     public class MailJetWebHookHandler : WebHookHandler, ISmtp
     {
-        private Log log = LorriLia.Utils.AppSettings.SetNewLog(IntegrationApps.mailjet.ToString());
+        private Log log = LorriLia.Utils.AppSettings.SetNewLog(IntegrationApps.Mailjet.ToString());
 
         public MailJetWebHookHandler()
         {
@@ -58,14 +58,14 @@ namespace LorriLia.Webhook
                 foreach (dynamic entry in webHookData)
                 {
                     string status = entry["event"].ToString();
-                    SmtpStatus type = SmtpStatus.Unknown;
-                    SmtpSubStatus subType = SmtpSubStatus.Unknown;
+                    SmtpStatus type = SmtpStatus.None;
+                    SmtpSubStatus subType = SmtpSubStatus.None;
                     string description = string.Empty;
 
                     ConvertProperties(status, entry, out type, out subType, out description);
-                    // ConvertProperties maps unrecognised event names to Failed, not Unknown. Such
+                    // ConvertProperties maps unrecognised event names to Failed, not None. Such
                     // events are still recorded, carrying an "Incorrect Status" message.
-                    if (type == SmtpStatus.Unknown)
+                    if (type == SmtpStatus.None)
                         continue;
 
                     // Gets the campaign email local message id from the updates.
@@ -84,7 +84,7 @@ namespace LorriLia.Webhook
                     IntegrationDB intDB = new IntegrationDB();
                     // The name of the field holding the email history id comes from
                     // per-integration configuration (Item3), not from a fixed key.
-                    var x_header = intDB.GetCustomKey(IntegrationApps.mailjet);
+                    var x_header = intDB.GetCustomKey(IntegrationApps.Mailjet);
                     string headerKey = x_header.Item3;
                     var campaignEmailHistoryId = entry[headerKey];
                     // A value that does not convert to an int is passed on as -1.
@@ -112,7 +112,7 @@ namespace LorriLia.Webhook
             {
                 case "sent":
                     smtpStatus = SmtpStatus.Sent;
-                    smtpSubStatus = SmtpSubStatus.Unknown;
+                    smtpSubStatus = SmtpSubStatus.None;
 
                     // Response sent by the email server to Mailjet
                     var send = new
@@ -122,8 +122,8 @@ namespace LorriLia.Webhook
                     additionalInfo = JsonConvert.SerializeObject(send);
                     break;
                 case "open":
-                    smtpStatus = SmtpStatus.Open;
-                    smtpSubStatus = SmtpSubStatus.Unknown;
+                    smtpStatus = SmtpStatus.Opened;
+                    smtpSubStatus = SmtpSubStatus.None;
 
                     var open = new
                     {
@@ -133,8 +133,8 @@ namespace LorriLia.Webhook
                     additionalInfo = JsonConvert.SerializeObject(open);
                     break;
                 case "click":
-                    smtpStatus = SmtpStatus.Click;
-                    smtpSubStatus = SmtpSubStatus.Unknown;
+                    smtpStatus = SmtpStatus.Clicked;
+                    smtpSubStatus = SmtpSubStatus.None;
 
                     var click = new
                     {
@@ -157,7 +157,7 @@ namespace LorriLia.Webhook
                     additionalInfo = JsonConvert.SerializeObject(bounce);
                     break;
                 case "spam":
-                    smtpStatus = SmtpStatus.Spam;
+                    smtpStatus = SmtpStatus.Complaint;
                     smtpSubStatus = SmtpSubStatus.Spam;
 
                     var spam = new
@@ -179,8 +179,8 @@ namespace LorriLia.Webhook
                     additionalInfo = JsonConvert.SerializeObject(blocked);
                     break;
                 case "unsub":
-                    smtpStatus = SmtpStatus.Unsubscribe;
-                    smtpSubStatus = SmtpSubStatus.Unknown;
+                    smtpStatus = SmtpStatus.Unsubscribed;
+                    smtpSubStatus = SmtpSubStatus.None;
 
                     var unsub = new
                     {
@@ -190,7 +190,7 @@ namespace LorriLia.Webhook
                     break;
                 default:
                     smtpStatus = SmtpStatus.Failed;
-                    smtpSubStatus = SmtpSubStatus.Unknown;
+                    smtpSubStatus = SmtpSubStatus.None;
 
                     additionalInfo = JsonConvert.SerializeObject(new { Message = "Incorrect Status " + status});
                     log.WriteError("FromStatusString", "Incorrect status: " + status);

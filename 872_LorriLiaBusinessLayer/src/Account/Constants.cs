@@ -5,6 +5,12 @@ namespace LorriLia.BusinessLayer.Account
     /// </summary>
     public class Constants
     {
+        /// <summary>The edition code of a free site (the Standard edition, 0).</summary>
+        public enum Edition { Free = 0 }
+
+        /// <summary>The edition a new site starts in: every component unlocked (Enterprise, 3).</summary>
+        public enum EditionStatus { ComponentsUnlocked = 3 }
+
         public static string GetPackageString(int package)
         {
             switch (package)

@@ -55,6 +55,9 @@ namespace LorriLia.BusinessLayer.Integration
 		None = 0,
 		Permanent,
 		Temporary,
-		Supressed
+		Supressed,
+		Bounce,
+		Spam,
+		Blocked
 	}
 }

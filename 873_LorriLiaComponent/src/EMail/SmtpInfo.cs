@@ -4,7 +4,8 @@ namespace LorriLia.Component.EMail
 {
     /// <summary>
     /// The settings of one SMTP server. Its string form, "host[:port];login;password;ssl;starttls;timeout",
-    /// is what the site stores; a bare host name is read with the other fields at their defaults.
+    /// is what the site stores; a bare host name is read with the other fields at their defaults, and
+    /// the web installer's "key=value;..." form is read too.
     /// </summary>
     public class SmtpInfo
     {
@@ -14,6 +15,20 @@ namespace LorriLia.Component.EMail
 
         public SmtpInfo(string smtpString)
         {
+            // The web installer stores "server=..;user=..;password=..;port=..;timeout=..;ssl=Yes|No;starttls=Yes|No".
+            if ((smtpString ?? string.Empty).StartsWith("server=", StringComparison.OrdinalIgnoreCase))
+            {
+                var values = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = smtpString };
+                Func<string, string> value = key => values.ContainsKey(key) ? Convert.ToString(values[key]) : string.Empty;
+                Host = value("server");
+                if (value("port") != string.Empty) Port = Convert.ToInt32(value("port"));
+                LogonName = value("user");
+                LogonPassword = value("password");
+                Ssl = value("ssl") == "Yes";
+                StartTLS = value("starttls") == "Yes";
+                if (value("timeout") != string.Empty) ConnectTimeout = Convert.ToInt32(value("timeout"));
+                return;
+            }
             string[] parts = (smtpString ?? string.Empty).Split(';');
             string[] hostPort = parts[0].Trim().Split(':');
             Host = hostPort[0];

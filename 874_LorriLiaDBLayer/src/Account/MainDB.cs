@@ -651,6 +651,35 @@ namespace LorriLia.DBLayer.Account
 			ExecuteNonQuery();
 		}
 
+		/// <summary>
+		/// Logs in the demo user of the email address (no password), showing only the given
+		/// applications (comma-separated ids); the session keeps IsDemoAccount.
+		/// </summary>
+		public bool SetDemoUserLogin(String emailAddress, String showApps, out String message)
+		{
+			message = string.Empty;
+			if ((new OemDB().Ddiff() < 0) && (!AppSettings.BoxVersion))
+			{
+				message = "Error: Site License Expired. Please Contact LorriLia";
+				return false;
+			}
+			SetSPCommand("UpdMainDemoUserLoginSP");
+			AddParameter("@emailAddress", emailAddress ?? string.Empty, 255);
+			AddParameter("@showApps", showApps, 255);
+			AddOutputParameter("@userId", SqlDbType.Int, 4);
+			ExecuteNonQuery();
+			int userId = OCConvert.ReplaceDBNull(GetParameterValue("@userId"), Constants.NotAvailable);
+			if (userId <= 0)
+			{
+				message = "Invalid Login credentials.";
+				return false;
+			}
+			ConfigureInfo cin = new ProfileDB().GetLoginSession(userId);
+			cin.IsDemoAccount = true;
+			HttpContext.Current.Session[Constants.LorriLiaSessionName] = cin;
+			return true;
+		}
+
 		#endregion
 
 		/// <summary>

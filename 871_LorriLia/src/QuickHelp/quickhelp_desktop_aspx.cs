@@ -1,0 +1,79 @@
+namespace ASP
+{
+    using System.Web.UI;
+    using System.Web.UI.HtmlControls;
+    using System.Web.UI.WebControls;
+    using global::LorriLia.Component.Web.UI;
+
+    /// <summary>
+    /// Page class for ~/QuickHelp/Desktop.aspx, which the first commit does not hold: it builds the
+    /// controls its Desktop base class uses, laid out like the other quick help pages.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class quickhelp_desktop_aspx : global::LorriLia.QuickHelp.Desktop, System.Web.SessionState.IRequiresSessionState
+    {
+        public quickhelp_desktop_aspx()
+        {
+            AppRelativeVirtualPath = "~/QuickHelp/Desktop.aspx";
+        }
+
+        /// <summary>The base class wires its handlers itself.</summary>
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        private static Localize Loc(string id, string text)
+        {
+            return new Localize { ID = id, Text = text };
+        }
+
+        /// <summary>Adds text (as literals) and controls to a parent, in order.</summary>
+        private static void Add(Control parent, params object[] parts)
+        {
+            foreach (object part in parts)
+                ((IParserAccessor)parent).AddParsedSubObject(part as Control ?? new LiteralControl((string)part));
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            head = new HtmlHead("head") { ID = "head" };
+            Add(head, new HtmlTitle());
+            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
+            loc21 = Loc("loc21", "What is in LorriLia Desktop:");
+            loc22 = Loc("loc22", "<b>Email:</b> Send, receive and file your email.");
+            loc41 = Loc("loc41", "<b>Calendar:</b> Personal and group appointments and events.");
+            loc55 = Loc("loc55", "<b>Tasks:</b> Assign and track tasks.");
+            loc42 = Loc("loc42", "<b>Documents:</b> Store and share documents.");
+            loc44 = Loc("loc44", "<b>Notes:</b> Personal and shared notes.");
+            loc46 = Loc("loc46", "<b>Members:</b> The members of your organization.");
+            loc47 = Loc("loc47", "<b>Bookmarks:</b> Bookmarks shared with your group.");
+            loc48 = Loc("loc48", "<b>Note:</b> Only allowed applications may be visible to you (as determined by the site administrator).");
+            HyperLink1 = new HyperLink { ID = "HyperLink1", Target = "_blank", CssClass = "heading", Text = "Video Tours", NavigateUrl = "http://www.vendor.example/web/help/home.html" };
+            lnk = new OcMediumButton { ID = "lnk", Text = "Next", EnableViewState = false };
+            lnk.Icon.PrimaryIconUrl = "~/images/icons/Small/next.gif";
+            lit31 = new Literal { ID = "lit31", Text = "(To see this screen again click on Support - Quick Help - Desktop)" };
+            ocform = new HtmlForm { ID = "ocform" };
+            Add(ocform, "\r\n", ScriptManager1, "\r\n    <table class=\"matter\">\r\n        <tr>\r\n            <td><span class=\"heading\">", loc21, "</span></td>\r\n        </tr>\r\n        <tr>\r\n            <td>\r\n                <ul>\r\n",
+                "                    <li>", loc22, "</li>\r\n",
+                "                    <li>", loc41, "</li>\r\n",
+                "                    <li>", loc55, "</li>\r\n",
+                "                    <li>", loc42, "</li>\r\n",
+                "                    <li>", loc44, "</li>\r\n",
+                "                    <li>", loc46, "</li>\r\n",
+                "                    <li>", loc47, "</li>\r\n",
+                "                </ul>\r\n                ", loc48, "\r\n            </td>\r\n        </tr>\r\n",
+                "        <tr>\r\n            <td><span class=\"heading\">&gt;&gt;</span> ", HyperLink1, "</td>\r\n        </tr>\r\n        <tr>\r\n            <td>\r\n                <div>", lnk, "<br /><br /><span class=\"clear-m1\">", lit31, "</span></div>\r\n            </td>\r\n        </tr>\r\n    </table>\r\n");
+            Body = new HtmlGenericControl("body") { ID = "Body" };
+            Add(Body, "\r\n", ocform, "\r\n");
+            Add(this, "<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.1//EN\" \"http://www.w3.org/TR/xhtml11/DTD/xhtml11.dtd\">\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+        }
+
+        public override int GetTypeHashCode()
+        {
+            return 1650823917;
+        }
+    }
+}
