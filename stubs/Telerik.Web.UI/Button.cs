@@ -100,7 +100,9 @@ namespace Telerik.Web.UI
         {
             if (CausesValidation) Page?.Validate(ValidationGroup);
             Click?.Invoke(this, EventArgs.Empty);
-            Command?.Invoke(this, new CommandEventArgs(CommandName, CommandArgument));
+            var args = new CommandEventArgs(CommandName, CommandArgument);
+            Command?.Invoke(this, args);
+            RaiseBubbleEvent(this, args);
         }
     }
 
