@@ -10,7 +10,7 @@ namespace ASP {
     /// Auto-generated class.
     /// </remarks>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class customerportal_users_control_extranettrackersearch_aspx : LorriLia.CustomerPortal.Users.ExtranetTrackerSearch, global::System.Web.SessionState.IRequiresSessionState, global::System.Web.IHttpHandler {
+    public class customerportal_users_control_extranettrackersearch_aspx : LorriLia.Extranet.Users.ExtranetTrackerSearch, global::System.Web.SessionState.IRequiresSessionState, global::System.Web.IHttpHandler {
         
         protected global::LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
         

@@ -179,9 +179,9 @@ namespace ASP {
         /// __BuildControl__control5 构建控件树。
         /// </summary>
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::PhotoPartClass @__BuildControl__control5() {
-            global::PhotoPartClass @__ctrl;
-            @__ctrl = new global::PhotoPartClass();
+        private global::ASP.PhotoPartClass @__BuildControl__control5() {
+            global::ASP.PhotoPartClass @__ctrl;
+            @__ctrl = new global::ASP.PhotoPartClass();
             // Every photo part is initialised against the page in the same way before binding sets
             // its heading.
             @__ctrl.InitializeAsUserControl(this.Page);
@@ -194,8 +194,8 @@ namespace ASP {
         /// __DataBinding__control5 方法。
         /// </summary>
         public void @__DataBinding__control5(object sender, System.EventArgs e) {
-            global::PhotoPartClass target;
-            target = ((global::PhotoPartClass)(sender));
+            global::ASP.PhotoPartClass target;
+            target = ((global::ASP.PhotoPartClass)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
             // This runs once per repeater item. pHeading is passed as a plain attribute string,
             // not a typed property, and carries the same "name" value shown above the part.
@@ -213,7 +213,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(@__ctrl2);
             // The photo part is added after the heading literal, so each entry renders its title
             // row and then its upload section.
-            global::PhotoPartClass @__ctrl3 = this.@__BuildControl__control5();
+            global::ASP.PhotoPartClass @__ctrl3 = this.@__BuildControl__control5();
             @__parser.AddParsedSubObject(@__ctrl3);
             System.Web.UI.LiteralControl @__ctrl5 = new System.Web.UI.LiteralControl();
             @__parser.AddParsedSubObject(@__ctrl5);

@@ -4,7 +4,7 @@ using System.Web.UI.WebControls;
 
 namespace ASP
 {
-    public class customerportal_users_control_timesheetitemdetails_ascx : LorriLia.CustomerPortal.Users.TimesheetItemDetails
+    public class customerportal_users_control_timesheetitemdetails_ascx : LorriLia.Extranet.Users.TimesheetItemDetails
     {
         public customerportal_users_control_timesheetitemdetails_ascx()
         {

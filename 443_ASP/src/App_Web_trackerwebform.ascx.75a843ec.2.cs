@@ -8,7 +8,7 @@ namespace ASP {
     /// member there.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class customerportal_admin_component_trackerwebform_ascx : LorriLia.CustomerPortal.Admin.Component.TrackerWebForm {
+    public class customerportal_admin_component_trackerwebform_ascx : LorriLia.Extranet.Admin.Component.TrackerWebForm {
         
         /// <summary>
         /// Shared by every instance of this control; it is set on first construction and nothing

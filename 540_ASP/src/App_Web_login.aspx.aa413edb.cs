@@ -15,7 +15,7 @@ namespace ASP {
     /// customerportal_users_login_aspx
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class customerportal_users_login_aspx : LorriLia.CustomerPortal.Users.Login, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
+    public class customerportal_users_login_aspx : LorriLia.Extranet.Users.Login, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
         
         /// <summary>
         /// The dependency list is built once per AppDomain, on the first instance. The flag is not

@@ -25,7 +25,7 @@ namespace ASP {
     /// its own HTTP handler.
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class customerportal_admin_getloginhtml_aspx : LorriLia.CustomerPortal.Admin.GetLoginHTML, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
+    public class customerportal_admin_getloginhtml_aspx : LorriLia.Extranet.Admin.GetLoginHTML, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
 
         private static bool @__initialized;
 
@@ -47,10 +47,10 @@ namespace ASP {
                 dependencies[2] = "~/general/popup.master";
                 dependencies[3] = "~/UserControl/FloMenu.ascx";
                 dependencies[4] = "~/UserControl/Framework/Buttonbar.ascx";
-                global::ASP.customerportal_admin_getloginhtml_aspx.@__fileDependencies = ((global::System.Web.UI.Page)(this)).GetWrappedFileDependencies(dependencies);
+                global::ASP.customerportal_admin_getloginhtml_aspx.@__fileDependencies = this.GetWrappedFileDependencies(dependencies);
                 global::ASP.customerportal_admin_getloginhtml_aspx.@__initialized = true;
             }
-            ((global::System.Web.UI.TemplateControl)(this)).Server.ScriptTimeout = 30000000;
+            this.Server.ScriptTimeout = 30000000;
         }
 
         protected global::System.Web.Profile.DefaultProfile Profile {

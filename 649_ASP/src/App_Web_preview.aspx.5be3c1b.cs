@@ -14,7 +14,7 @@ namespace ASP {
     
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class customerportal_admin_preview_aspx : LorriLia.CustomerPortal.Admin.Preview, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
+    public class customerportal_admin_preview_aspx : LorriLia.Extranet.Admin.Preview, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
         
         private static bool @__initialized;
         

@@ -1741,7 +1741,7 @@ namespace ASP {
             #line hidden
             
             #line 182 "c:\websites\mockup\OfficePortal\Alert\alertlist.aspx"
-            ((LorriLia.General.OCPage)(this)).Body = @__ctrl;
+            this.Body = @__ctrl;
             
             #line default
             #line hidden

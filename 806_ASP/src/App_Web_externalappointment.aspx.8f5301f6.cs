@@ -22,7 +22,7 @@ namespace ASP {
     /// this page read-write session access.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class customerportal_users_control_externalappointment_aspx : LorriLia.CustomerPortal.Users.Control.ExternalAppointment, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
+    public class customerportal_users_control_externalappointment_aspx : LorriLia.Extranet.Users.Control.ExternalAppointment, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
         
         /// <summary>
         /// This flag and the dependency list below are static, so they are shared by every instance

@@ -157,7 +157,7 @@ namespace Telerik.Web.UI
     /// <summary>The DataItem of an item in insert mode.</summary>
     public class GridInsertionObject { }
     public class GridDataItemCollection : GridItemCollection { public new GridDataItem this[int index] => (GridDataItem)base[index]; }
-    public class GridIndexCollection : List<string> { }
+    public class GridIndexCollection : List<string> { public void Add(params int[] indexHierarchy) { Add(string.Join(":", indexHierarchy)); } }
 
     public class DataKey : IEnumerable
     {
@@ -393,7 +393,7 @@ namespace Telerik.Web.UI
         public string RefreshImageUrl { get; set; }
     }
 
-    public class GridScrolling { public bool AllowScroll { get; set; } public bool UseStaticHeaders { get; set; } public string ScrollHeight { get; set; } }
+    public class GridScrolling { public bool AllowScroll { get; set; } public bool UseStaticHeaders { get; set; } public Unit ScrollHeight { get; set; } }
     public class GridSelecting { public bool AllowRowSelect { get; set; } public bool EnableDragToSelectRows { get; set; } public bool UseClientSelectColumnOnly { get; set; } }
     public class GridResizing { }
     public class GridClientEvents

@@ -134,8 +134,8 @@ namespace Telerik.Web.UI
         public CultureInfo Culture { get; set; }
         public RenderMode RenderMode { get; set; }
         public string Skin { get; set; }
-        public Style TimeStyle { get; } = new Style();
-        public Style AlternatingTimeStyle { get; } = new Style();
+        public TableItemStyle TimeStyle { get; } = new TableItemStyle();
+        public TableItemStyle AlternatingTimeStyle { get; } = new TableItemStyle();
         public Style HeaderStyle { get; } = new Style();
         public Style FooterStyle { get; } = new Style();
         public IList<TimeSpan> CustomTimeValues { get; set; }

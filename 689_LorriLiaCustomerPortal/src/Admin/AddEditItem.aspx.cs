@@ -6,7 +6,7 @@ namespace LorriLia.CustomerPortal.Admin
 {
     public class AddEditItem : LorriLia.General.OCPage
     {
-        protected ExtranetItemWiz wiz;
+        protected LorriLia.Extranet.Admin.ExtranetItemWiz wiz;
         protected OCResources ocr;
         protected System.Web.UI.HtmlControls.HtmlForm form1;
         public LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;

@@ -3,7 +3,7 @@ using System.Data;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using LorriLia.DBLayer.Extranet;
-using QSF = LorriLia.BusinessLayer.Framework.Constants.ApplicationAccess;
+using Menus = LorriLia.Extranet.Admin.Menus;
 using LorriLia.CustomerPortal;
 using LorriLia.Utils;
 using System.Collections.Generic;
@@ -52,7 +52,7 @@ namespace LorriLia.CustomerPortal.Admin
 
             List<string> dict = new List<string>();
             List<string> appList = new List<string>();
-            byte[] AppIds = QSF.AppIdByteArray;
+            byte[] AppIds = BLF.ApplicationAccess.AppIdByteArray;
             foreach (DataRow dr in dt.Rows)
             {
                 if (Array.IndexOf(AppIds, Convert.ToByte(dr["appId"])) == -1)

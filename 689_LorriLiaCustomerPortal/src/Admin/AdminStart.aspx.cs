@@ -25,7 +25,7 @@ namespace LorriLia.CustomerPortal.Admin
        protected System.Web.UI.HtmlControls.HtmlHead head;
        protected System.Web.UI.HtmlControls.HtmlForm ocform;
        protected ZenreNoResource ZenreNoResource1;
-       protected Component.Web.UI.OCScriptManager ScriptManager1;
+       protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
 
         protected string Helpurl = String.Empty;
         protected bool IsActive = true;
@@ -42,7 +42,7 @@ namespace LorriLia.CustomerPortal.Admin
         protected System.Web.UI.WebControls.TextBox txtEMailAddr;
         protected System.Web.UI.WebControls.RequiredFieldValidator valTxtEMailAddrReq;
         protected System.Web.UI.WebControls.Localize loc5;
-        protected Component.Web.UI.OcButton btnSend;
+        protected LorriLia.Component.Web.UI.OcButton btnSend;
         protected System.Web.UI.WebControls.HyperLink hypCancel;
         protected readonly OCResources ocr = new OCResources();
         public string LoginUrl = string.Empty;

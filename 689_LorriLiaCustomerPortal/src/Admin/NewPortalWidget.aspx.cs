@@ -10,6 +10,7 @@ using LorriLia.BusinessLayer.Extranet;
 using LorriLia.DBLayer.Reports;
 using LorriLia.CustomerPortal.Setup;
 using System.Linq;
+using Menus = LorriLia.Extranet.Admin.Menus;
 
 namespace LorriLia.CustomerPortal.Admin
 {
@@ -40,7 +41,7 @@ namespace LorriLia.CustomerPortal.Admin
         protected System.Web.UI.HtmlControls.HtmlGenericControl divReportsSetup;
         protected System.Web.UI.WebControls.DropDownList ddlReportCategories;
         protected System.Web.UI.WebControls.RadioButtonList radReports;
-        protected Component.Web.UI.OcButton btnNext;
+        protected LorriLia.Component.Web.UI.OcButton btnNext;
         protected System.Web.UI.WebControls.HyperLink hypCancel;
 
         #endregion

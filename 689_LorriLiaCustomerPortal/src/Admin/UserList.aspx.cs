@@ -15,6 +15,7 @@ using LorriLia.DBLayer.Extranet;
 using LorriLia.General;
 using LorriLia.UserControl;
 using LorriLia.Utils;
+using Menus = LorriLia.Extranet.Admin.Menus;
 
 namespace LorriLia.CustomerPortal.Admin
 {

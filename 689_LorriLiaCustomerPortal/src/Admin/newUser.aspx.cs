@@ -6,6 +6,7 @@ using LorriLia.General;
 using LorriLia.DBLayer.Account;
 using LorriLia.General.Users;
 using LorriLia.BusinessLayer.Extranet;
+using Menus = LorriLia.Extranet.Admin.Menus;
 
 namespace LorriLia.CustomerPortal.Admin
 {

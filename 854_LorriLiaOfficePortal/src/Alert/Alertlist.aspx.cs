@@ -9,6 +9,7 @@ using System.Web.UI.WebControls;
 using System.Text;
 using System.Web.UI.HtmlControls;
 using System.Web.UI;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.OfficePortal.Alert
 {

@@ -9,6 +9,7 @@ using LorriLia.DBLayer.Integration;
 using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl;
 using System.Web.UI.WebControls;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.OfficePortal.Alert
 { 

@@ -51,7 +51,7 @@ namespace LorriLia.OfficePortal.Announcement
             grdAnnounce.Columns[6].HeaderText = ocr["Action"]; // Action
 
             // Menu highlight
-            SetLastVisitedApplicationId(Constants.ApplicationType.OfficePortal);
+            SetLastVisitedApplicationId(Constants.ApplicationType.Announcements);
             btnList.Visible = SessionSettings.IsAllowed(AccessFunction.OfficePortal_Average);
         }
 
@@ -65,7 +65,7 @@ namespace LorriLia.OfficePortal.Announcement
             menuup.Select((int)Menus.groups.List);
             
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("announcements.using_announcements.html#announcements.using_announcements");
-            SetFramework(true, (int)Constants.ApplicationType.OfficePortal, menuup.GetMenuItem((int)Menus.groups.List).Text, helpurl);
+            SetFramework(true, (int)Constants.ApplicationType.Announcements, menuup.GetMenuItem((int)Menus.groups.List).Text, helpurl);
             btnList.AddNavigateUrl = ocr.AppPath(string.Format("OfficePortal/Announcement/newAnnounce.aspx?orgid={0}&isNew=", orgId));
             btnList.ImportNavigateUrl = ocr.AppPath(string.Format("Desktop/Calendar/ImportExport.aspx?orgid={0}&isNew=", orgId));
         }

@@ -13,6 +13,7 @@ using LorriLia.BusinessLayer.Template;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Framework;
 using LorriLia.BusinessLayer.Account;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.OfficePortal.BB
 {
@@ -106,7 +107,7 @@ namespace LorriLia.OfficePortal.BB
 			menuup.Select(3); // New topic
 			menuup.Hide(2); // remove edit option			
 			helpurl = Constants.GetHelpUrl("forums.using_forums.html#forums.using_forums");
-			SetFramework(false, ModuleIds.BullentinBoard, menuup.GetMenuItem(3).Text,helpurl,"");
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.BulletinBoard, menuup.GetMenuItem(3).Text,helpurl,"");
 		}		
 		#endregion
 		

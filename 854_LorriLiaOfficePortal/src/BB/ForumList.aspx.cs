@@ -8,6 +8,7 @@ using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.BusinessLayer.Framework;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.OfficePortal.BB
 {
@@ -55,7 +56,7 @@ namespace LorriLia.OfficePortal.BB
 			menuup.Select(1); // Select Forum List
 			menuup.Hide(3); // hide new topic option
 			helpurl = Constants.GetHelpUrl("forums.using_forums.html#forums.using_forums.access_forums");
-			SetFramework(true, ModuleIds.BullentinBoard, menuup.GetMenuItem(1).Text,helpurl, ""); 
+			SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.BulletinBoard, menuup.GetMenuItem(1).Text,helpurl, ""); 
 
 			btnList.AddNavigateUrl=ocr.AppPath(string.Format("Officeportal/bb/newForum.aspx?orgid={0}&isNew=", orgId)); 
 			btnList.ImportNavigateUrl=ocr.AppPath(string.Format("Desktop/Calendar/ImportExport.aspx?orgid={0}&isNew=", orgId)); 						

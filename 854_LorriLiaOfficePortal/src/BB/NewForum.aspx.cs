@@ -13,6 +13,7 @@ using LorriLia.DBLayer.Template;
 using LorriLia.BusinessLayer.Template;
 using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Account;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.OfficePortal.BB
 {
@@ -89,7 +90,7 @@ namespace LorriLia.OfficePortal.BB
 			menuup.Select(2); // new forum
 			menuup.Hide(3); // hide post reply option
 			helpurl = Constants.GetHelpUrl("forums.using_forums.html#forums.using_forums.create_a_forum");
-			SetFramework(false, ModuleIds.BullentinBoard, menuup.GetMenuItem(2).Text,helpurl, ""); 
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.BulletinBoard, menuup.GetMenuItem(2).Text,helpurl, ""); 
 		}
 		#endregion
 		

@@ -13,6 +13,7 @@ using LorriLia.DBLayer.Template;
 using LorriLia.BusinessLayer.Template;
 using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Account;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.OfficePortal.BB
 {
@@ -35,7 +36,7 @@ namespace LorriLia.OfficePortal.BB
 		protected RequiredFieldValidator valReplyDescReq;
 		protected CustomValidator valReplyDescCustom;
 		protected LorriLia.Component.Web.UI.OcButton btnPostReply;
-		protected HyperLink hypCancel;
+		protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
 		protected string helpurl = string.Empty;
 		private int topicID = 0;
 		private int rid = 0;
@@ -113,7 +114,7 @@ namespace LorriLia.OfficePortal.BB
 			menuup.SetText(3, ocr["Post Reply"]);
 			menuup.Hide(2); // remove edit option			
 			helpurl = Constants.GetHelpUrl("forums.using_forums.html#forums.using_forums.reply_to_a_topic");
-			SetFramework(false, ModuleIds.BullentinBoard, menuup.GetMenuItem(3).Text,helpurl,"");
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.BulletinBoard, menuup.GetMenuItem(3).Text,helpurl,"");
 		}		
 		#endregion
 		

@@ -83,7 +83,7 @@ namespace LorriLia.OfficePortal.BB
 		{
 			BbDB forumDB = new BbDB ();
 			int topicCount =0;
-			forumDB.GetForumDetail ( id, out forumName , out forumDesc , out topicCount );
+			forumDB.GetForumDetail ( id, ref forumName , ref forumDesc , ref topicCount );
 			
 			txtForumName.Text = forumName;
 			txtForumDesc.Text = forumDesc;

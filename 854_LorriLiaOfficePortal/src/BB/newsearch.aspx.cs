@@ -17,6 +17,8 @@ using LorriLia.DBLayer;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Template;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
+using ApplicationIds = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 #endregion
 
 namespace LorriLia.OfficePortal.BB

@@ -24,6 +24,7 @@ using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Template;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 #endregion
 
 namespace LorriLia.OfficePortal.BB

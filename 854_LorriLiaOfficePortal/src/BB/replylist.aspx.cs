@@ -18,6 +18,7 @@ using LorriLia.DBLayer;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Template;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 #endregion
 
 namespace LorriLia.OfficePortal.BB

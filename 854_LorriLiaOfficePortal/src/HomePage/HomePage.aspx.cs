@@ -8,6 +8,7 @@ using LorriLia.DBLayer.Framework;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Framework;
 using Telerik.Web.UI;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.OfficePortal.HomePage
 {

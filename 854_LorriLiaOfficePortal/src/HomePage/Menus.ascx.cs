@@ -4,6 +4,7 @@ using LorriLia.Component.Web.UI;
 using LorriLia.Utils;
 using LorriLia.UserControl.Framework;
 using LorriLia.BusinessLayer.Framework;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.OfficePortal.HomePage
 {

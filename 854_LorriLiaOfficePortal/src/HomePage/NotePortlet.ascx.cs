@@ -20,7 +20,7 @@ namespace LorriLia.OfficePortal.HomePage
         {
             NotesDB         objNotesDb  = new NotesDB();
 
-            DataSet         ds          = objNotesDb.GetNotesForDashboard(SessionSettings.GroupId,  SessionSettings.UserId);
+            var             ds          = objNotesDb.GetNotesForDashboard(SessionSettings.GroupId,  SessionSettings.UserId);
 
             rptNotes.DataSource         = ds;
             rptNotes.DataBind();

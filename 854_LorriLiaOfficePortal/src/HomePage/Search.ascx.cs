@@ -101,7 +101,7 @@ namespace LorriLia.OfficePortal.HomePage
                                                                     1, 
                                                                     0, 
                                                                     string.Empty,
-                                                                    false );
+                                                                    false, string.Empty );
 
                     Response.Redirect( metaQueryString.ToString( b.AppPath("CRM/Contacts/list.aspx") ) );
                     break;
@@ -118,7 +118,7 @@ namespace LorriLia.OfficePortal.HomePage
                                                 1, 
                                                 0, 
                                                 string.Empty,
-                                                false );
+                                                false, string.Empty );
 
                     Response.Redirect( metaQueryString.ToString( b.AppPath("CRM/Accounts/list.aspx") ) );
                     break;

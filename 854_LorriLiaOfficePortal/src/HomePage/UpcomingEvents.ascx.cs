@@ -20,6 +20,7 @@ namespace LorriLia.OfficePortal.HomePage
         protected Literal litNothing;
         protected Repeater ruc;
         protected HyperLink hypNewEvent;
+        protected OCResources ocr;
 
         protected void Page_Init(object sender, EventArgs e)
         {

@@ -20,6 +20,7 @@ namespace LorriLia.OfficePortal.HomePage
     {
         protected LorriLia.UserControl.Notfound notFound;
         protected Repeater rptNew;
+        protected OCResources ocr;
 
         protected void Page_Init(object sender, EventArgs e)
         {

@@ -11,6 +11,7 @@ using UC = LorriLia.UserControl.Framework;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Utils;
 using LorriLia.UserControl.Framework;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.OfficePortal.Notes
 {

@@ -23,13 +23,13 @@ namespace LorriLia.OfficePortal.Photo
 
         protected LorriLia.UserControl.Notify notifyMsg;
 
-        protected TextBox inpNewAlbumName;
+        protected System.Web.UI.HtmlControls.HtmlInputText inpNewAlbumName;
 		protected System.Web.UI.HtmlControls.HtmlHead head;
 		protected System.Web.UI.HtmlControls.HtmlForm ocform;
 		protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
 		protected System.Web.UI.WebControls.RequiredFieldValidator valInpNewAlbumNameReq;
 		protected LorriLia.Component.Web.UI.OcButton btnCreate;
-		protected System.Web.UI.WebControls.HyperLink hypCancel;
+		protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
 
 		protected void Page_Init(Object sender, EventArgs e)
 		{
@@ -67,7 +67,7 @@ namespace LorriLia.OfficePortal.Photo
 			{
                 notifyMsg.Text="";
 				PhotoDB c = new PhotoDB();
-				int i = c.InsertAlbum(inpNewAlbumName.Text,SessionSettings.UserId,SessionSettings.GroupId ); 
+				int i = c.InsertAlbum(inpNewAlbumName.Value,SessionSettings.UserId,SessionSettings.GroupId ); 
 
 				if (i ==0)
 				{

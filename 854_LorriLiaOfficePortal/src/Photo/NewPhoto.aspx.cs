@@ -27,7 +27,7 @@ namespace LorriLia.OfficePortal.Photo
         protected System.Web.UI.WebControls.Label lblErrorMsg;
         protected System.Web.UI.WebControls.Repeater rptImgCapture;
         protected LorriLia.Component.Web.UI.OcButton btnUpload;
-        protected System.Web.UI.WebControls.HyperLink hypCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
 
         DataTable dt;
         string inpFolderId;

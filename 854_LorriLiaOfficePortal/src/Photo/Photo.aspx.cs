@@ -15,6 +15,7 @@ using UC = LorriLia.UserControl.Framework;
 using System.Collections.Generic;
 using Telerik.Web.UI;
 using LorriLia.Component.Web.UI;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 
 namespace LorriLia.OfficePortal.Photo

@@ -13,6 +13,7 @@ using LorriLia.Component.Web.Utils;
 using LorriLia.UserControl;
 using LorriLia.UserControl.Framework;
 using Constants = LorriLia.BusinessLayer.Framework.Constants;
+using OCHtmlProperties = LorriLia.Component.Web.Utils.OCHtmlProperties;
 
 namespace LorriLia.OfficePortal.Photo
 {

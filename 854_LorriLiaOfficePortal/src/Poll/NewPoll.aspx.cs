@@ -15,10 +15,12 @@ namespace LorriLia.OfficePortal.Poll
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
+    using Constants = LorriLia.BusinessLayer.Framework.Constants;
+    using AppType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
     public class NewPoll : OCPage
     {
-        protected docattach documentAttachment;
+        protected LorriLia.General.docattach documentAttachment;
 
         protected Menus menuup;
 
@@ -68,7 +70,7 @@ namespace LorriLia.OfficePortal.Poll
 
         protected OcButton btnCreate;
 
-        protected HyperLink hypCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
 
         protected void Page_Init(object sender, EventArgs e)
         {
@@ -94,7 +96,7 @@ namespace LorriLia.OfficePortal.Poll
             this.menuup.Select(2);
 
             helpurl = Constants.GetHelpUrl("Polls.Using_Polls.Adding_a_Poll.html");
-            SetFramework(false, (Constants.ApplicationType)AppType.Poll, this.menuup.GetMenuItem(2).Text, helpurl, "");
+            SetFramework(false, (int)AppType.Poll, this.menuup.GetMenuItem(2).Text, helpurl, "");
         }
 
         protected void sLenDescription(Object Sender, ServerValidateEventArgs args)

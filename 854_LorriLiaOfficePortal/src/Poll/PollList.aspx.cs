@@ -11,6 +11,7 @@ using LorriLia.DBLayer.OfficePortal;
 using LorriLia.General;
 using LorriLia.Utils;
 using Telerik.Web.UI;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.OfficePortal.Poll
 {

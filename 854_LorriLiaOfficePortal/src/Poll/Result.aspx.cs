@@ -11,6 +11,7 @@ using LorriLia.General;
 using LorriLia.General.Document;
 using LorriLia.UserControl;
 using LorriLia.Utils;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.OfficePortal.Poll
 {
@@ -19,8 +20,7 @@ namespace LorriLia.OfficePortal.Poll
     /// </summary>
     public class Result : OCPage
     {
-        protected OCStatusBar bar;
-        protected docattach documentAttachment;
+        protected LorriLia.General.docattach documentAttachment;
         protected Menus menuup;
         private int totalUsers;
         protected OCResources ocr;

@@ -7,7 +7,6 @@ using Telerik.Web.UI;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Structure.Peoplestructure;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.UserControl;

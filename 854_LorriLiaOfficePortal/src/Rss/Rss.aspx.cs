@@ -19,6 +19,8 @@ namespace LorriLia.OfficePortal.Rss
     using System.Web.UI.WebControls;
     using System.Xml;
     using System.Xml.XPath;
+    using Constants = LorriLia.BusinessLayer.Framework.Constants;
+    using AppType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
     public class Rss : OCPage
     {
@@ -92,7 +94,7 @@ namespace LorriLia.OfficePortal.Rss
             }
 
             helpurl = Constants.GetHelpUrl("Newsfeeds.html");
-            SetFramework(true, (Constants.ApplicationType)AppType.Rss, this.menuup.GetMenuItem(1).Text, helpurl, "");
+            SetFramework(true, (int)AppType.Rss, this.menuup.GetMenuItem(1).Text, helpurl, "");
             SetLastVisitedApplicationId((Constants.ApplicationType)AppType.Rss);
         }
 

@@ -14,6 +14,8 @@ namespace LorriLia.OfficePortal.Rss
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
+    using Constants = LorriLia.BusinessLayer.Framework.Constants;
+    using AppType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
     public class RssConfig : OCPage
     {
@@ -58,7 +60,7 @@ namespace LorriLia.OfficePortal.Rss
             }
 
             helpurl = Constants.GetHelpUrl("Newsfeeds.Using_Newsfeeds.Edit_a_Newsfeed.html");
-            SetFramework(false, (Constants.ApplicationType)AppType.Rss, this.menuup.GetMenuItem(2).Text, helpurl, "");
+            SetFramework(false, (int)AppType.Rss, this.menuup.GetMenuItem(2).Text, helpurl, "");
         }
 
         private void BindData()

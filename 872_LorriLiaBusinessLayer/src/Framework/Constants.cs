@@ -53,6 +53,7 @@ namespace LorriLia.BusinessLayer.Framework
             CRM_OPPORTUNITIES = Opportunities, OpportunitiesManagement = Opportunities, INVOICER = Invoices,
             TimeOffRequest = TimeOff, Toff = TimeOff, CRM_COMPETITOR = Competitor,
             GroupImageUploadResize = Org, UserImageUploadResize = Member,
+            Customers = AccountManager, Rss = Newsfeed,
             // A module of older versions that this one lacks: it stands for no module.
             CollabNet = None
         }

@@ -178,7 +178,9 @@ namespace LorriLia.BusinessLayer.Template
         InvoiceNoteReceipt_49 = InvoiceNewNoteNotify, SystemInvoiceNoteRefund = InvoiceNoteRefund,
         SystemTimeOffApprovedMail = TimeOffApproval, SystemTimeOffPartialApprovedMail = TimeOffPartialApproval,
         SystemTimeOffPartialRejectedMail = TimeOffPartialRejection, Template59 = GoogleUserAddingNotification, TimeOffRequestSentInfo = NewTimeOffRequest,
-        ExtranetAdminUser = NewExtranetUserCreation
+        ExtranetAdminUser = NewExtranetUserCreation,
+        NewForumPostInBBToBeNotified = ForumIsCreated, NewReplyPostInBBToBeNotified = NotifyReplyPosted, EmailBB_Forum = ForumIsEdited,
+        ExtranetCalendarRequest = ExtranetCalendarRequestEvent, CalendarRequestEvent = ExtranetCalendarRequestEvent
     }
 
     public enum TemplateType : int

@@ -38,7 +38,7 @@ namespace LorriLia.Extranet.Admin
 
             menuup.Select(3);
             string helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("extranet.understanding_extranet.html#extranet.understanding_extranet.creating_extranet_shares");
-            SetFramework(false, (int)ModuleDetection.Extranet,
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ExtranetSite,
                 menuup.GetMenuItem(3).Text, helpurl, "");
 
             // With an "aid" query value only that application is listed and the top menu is

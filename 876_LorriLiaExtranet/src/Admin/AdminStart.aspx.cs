@@ -48,7 +48,7 @@ namespace LorriLia.Extranet.Admin
         {
             menuup.Select(4);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("extranet.html#extranet");
-            SetFramework(true, (int)ModuleDetection.Extranet,
+            SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ExtranetSite,
                 menuup.GetMenuItem(4).Text, helpurl, "");
             // The invite panel is hidden on every load and shown again only when an address fails
             // validation, so the typed input stays visible for correction.

@@ -19,7 +19,7 @@ namespace LorriLia.Extranet.Admin
             // Back always returns to the user list.
             btnBack.NavigateUrl = ocr.AppPath("Extranet/Admin/UserList.aspx");
             String helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("lorrilia_settings.organization_settings.extranet_administration.html#lorrilia_settings.organization_settings.extranet_administration");
-            SetFramework(true, (int)ModuleDetection.Extranet, "Extranet Admin", helpurl, "");
+            SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ExtranetSite, "Extranet Admin", helpurl, "");
         }
         protected void btnSave_Click(object sender, System.EventArgs e)
         {

@@ -25,12 +25,12 @@ namespace LorriLia.Extranet.Admin
         /// </summary>
         private Utils.OCResources ocr;
 
-        protected Component.Web.UI.OCMultiPage ocMPCtrl;
-        protected Component.Web.UI.OCPageView ocMPVBody;
-        protected Component.Web.UI.OCPageView ocMPVWelcome;
-        protected Component.Web.UI.OCPageView ocMPVTitle;
-        protected Component.Web.UI.OCTabStrip tsCtrl;
-        protected Component.Web.UI.OcButton btnSave;
+        protected LorriLia.Component.Web.UI.OCMultiPage ocMPCtrl;
+        protected LorriLia.Component.Web.UI.OCPageView ocMPVBody;
+        protected LorriLia.Component.Web.UI.OCPageView ocMPVWelcome;
+        protected LorriLia.Component.Web.UI.OCPageView ocMPVTitle;
+        protected LorriLia.Component.Web.UI.OCTabStrip tsCtrl;
+        protected LorriLia.Component.Web.UI.OcButton btnSave;
         protected UserControl.Notify notifyMsg;
 
         /// <summary>
@@ -367,7 +367,7 @@ namespace LorriLia.Extranet.Admin
             for (int i = 0; i < styles.Length - 1; i++)
             {
                 string[] parts = styles[i].Split(':');
-                Control ctrl = null;
+                System.Web.UI.Control ctrl = null;
                 switch (parts[0])
                 {
                     case "background":

@@ -17,6 +17,7 @@ using LorriLia.Utils;
 using LorriLia.CustomControl;
 using Telerik.Web.UI;
 using LorriLia.BusinessLayer.Framework;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Extranet.Admin
 {

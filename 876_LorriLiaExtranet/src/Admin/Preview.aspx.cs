@@ -29,7 +29,7 @@ namespace LorriLia.Extranet.Admin
         protected UserControl.Notify notifyMsg;
         protected HtmlHead Head1;
         protected HtmlForm frmPreview;
-        protected Component.Web.UI.OCScriptManager ScriptManager1;
+        protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
         protected HtmlGenericControl divHeader;
         protected HtmlGenericControl divWelcome;
         protected Label lblCategory;

@@ -59,7 +59,7 @@ namespace LorriLia.Extranet.Admin
             activityStream.ObjectId = UserId;
 
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("users.using_users.html#users.using_users.modifying_user_details");
-            SetFramework(false, (int)ModuleDetection.Users, "User Detail", helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Users, "User Detail", helpurl, "");
         }
 
         #region Web Form Designer generated code

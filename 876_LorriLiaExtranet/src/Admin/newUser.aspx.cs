@@ -42,7 +42,7 @@ namespace LorriLia.Extranet.Admin
             menuup.Select(2);
 
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("users.users_administration.html#users.users_administration.managing_users");
-            SetFramework(true, (int)ModuleDetection.Users,
+            SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Users,
                 menuup.GetMenuItem(2).Text, helpurl, "");
             
             AccountDB db = new AccountDB();

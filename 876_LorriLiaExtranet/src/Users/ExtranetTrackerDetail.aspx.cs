@@ -18,6 +18,7 @@ using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Extranet;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.BusinessLayer.Tracker;
+using Constants = LorriLia.Utils.Constants;
 
 
 namespace LorriLia.Extranet.Users

@@ -15,6 +15,7 @@ using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Extranet;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.DBLayer.Tracker;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 
 
 namespace LorriLia.Extranet.Users

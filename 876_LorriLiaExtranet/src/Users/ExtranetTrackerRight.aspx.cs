@@ -17,6 +17,8 @@ using LorriLia.BusinessLayer.Extranet;
 using LorriLia.DBLayer.Tracker;
 
 using LorriLia.BusinessLayer.Tracker;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Extranet.Users
 {

@@ -17,6 +17,7 @@ namespace LorriLia.CustomerPortal.Users.Control
 	using LorriLia.DBLayer.OfficePortal;
 	using LorriLia.UserControl;
 	using LorriLia.Utils;
+	using Constants = LorriLia.Utils.Constants;
 
 	/// <summary>
 	///		Summary description for CaseDetails.

@@ -11,6 +11,7 @@ using LorriLia.BusinessLayer.Tracker;
 using LorriLia.General;
 using LorriLia.Utils;
 using LorriLia.Component.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.CustomerPortal.Users.Control
 {

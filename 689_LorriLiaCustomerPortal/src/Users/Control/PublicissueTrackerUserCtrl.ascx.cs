@@ -3,6 +3,8 @@ using LorriLia.BusinessLayer.Extranet.User;
 using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.BusinessLayer.Extranet.Xml;
 using LorriLia.UserControl;
+using LorriLia.Extranet.Users;
+using LorriLia.Extranet.Users.Control;
 
 namespace LorriLia.CustomerPortal.Users.Control
 {

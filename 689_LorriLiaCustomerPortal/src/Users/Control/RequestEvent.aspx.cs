@@ -26,6 +26,8 @@ using LorriLia.Utils;
 using LorriLia.Utils.Extranet;
 using TimeZoneInfo = LorriLia.Utils.TimeZoneInfo;
 using DayRenderEventArgs = Telerik.Web.UI.Calendar.DayRenderEventArgs;
+using LorriLia.General;
+using Constants = LorriLia.Utils.Constants;
 
 #endregion
 

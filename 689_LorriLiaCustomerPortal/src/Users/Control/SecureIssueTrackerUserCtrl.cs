@@ -7,6 +7,8 @@ using System.Web.UI.WebControls;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Extranet.User;
 using LorriLia.BusinessLayer.Extranet.Utility;
+using LorriLia.Extranet.Users;
+using LorriLia.Extranet.Users.Control;
 
 namespace LorriLia.CustomerPortal.Users.Control
 {

@@ -28,6 +28,8 @@ namespace LorriLia.CustomerPortal.Users.Control
 	using LorriLia.UserControl;
 	using LorriLia.Utils;
 	using Telerik.Web.UI;
+	using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+	using Constants = LorriLia.Utils.Constants;
 
 	/// <summary>
 	///		Summary description for TrackerCaseDetails.

@@ -12,6 +12,7 @@ namespace LorriLia.CustomerPortal.Users.Control
 	using LorriLia.DBLayer.Tracker;
 	using LorriLia.Utils;
 	using Telerik.Web.UI;
+	using Constants = LorriLia.Utils.Constants;
 
 	/// <summary>
 	///		Summary description for TrackerListCases.

@@ -121,8 +121,8 @@ namespace LorriLia.OfficePortal.HomePage.Charts
             if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
             {
                 Chart1.Visible = false;
-                if (IsShowSample()) litNoData.Text = EmptyData(w.ImagePath("PortletSamples/expenseAmount.png"), "expense amount chart");
-                else litNoData.Text = w["No data available"];
+                if (IsShowSample()) litNoData.Text = EmptyData(b.ImagePath("PortletSamples/expenseAmount.png"), "expense amount chart");
+                else litNoData.Text = b["No data available"];
                 return;
             }
 
@@ -186,7 +186,7 @@ namespace LorriLia.OfficePortal.HomePage.Charts
                 Chart1.Legends["Legend1"].Docking = Docking.Bottom;
                 Chart1.ChartAreas[0].Area3DStyle.Enable3D = Is3DChart;
                 Title ChartTitle;
-                ChartTitle = Chart1.Titles.Add(string.Format("{0}({1})", Period, ShowAllData == false ? w["Only My Data"] : w["Data for all Users"]));
+                ChartTitle = Chart1.Titles.Add(string.Format("{0}({1})", Period, ShowAllData == false ? b["Only My Data"] : b["Data for all Users"]));
                 ChartTitle.Alignment = System.Drawing.ContentAlignment.TopLeft;
 
                 Chart1.ChartAreas["ChartArea1"].AxisX.IsInterlaced = true;

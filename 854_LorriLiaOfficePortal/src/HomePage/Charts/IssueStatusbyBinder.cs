@@ -118,8 +118,8 @@ namespace LorriLia.OfficePortal.HomePage.Charts
             if (dsBind.Tables.Count == 0 || dsBind.Tables[0].Rows.Count == 0)
             {
                 Chart1.Visible = false;
-                if (IsShowSample()) litNoData.Text = EmptyData(w.ImagePath("PortletSamples/issueStatus.png"), "issue status chart");
-                else litNoData.Text = w["No data available"];
+                if (IsShowSample()) litNoData.Text = EmptyData(b.ImagePath("PortletSamples/issueStatus.png"), "issue status chart");
+                else litNoData.Text = b["No data available"];
 
                 return;
             }            
@@ -174,7 +174,7 @@ namespace LorriLia.OfficePortal.HomePage.Charts
                     }
 
                     // Set custom tooltip attribute
-                    tooltip = "<img src=" + w.AppPath("OfficePortal/HomePage/charts/IssueStatusbyBinderTooltip.aspx") + "?all=" + (showAllData?0:1) + "&id=" + Binder + "&status=" + drs[0]["statusId"] + " />";
+                    tooltip = "<img src=" + b.AppPath("OfficePortal/HomePage/charts/IssueStatusbyBinderTooltip.aspx") + "?all=" + (showAllData?0:1) + "&id=" + Binder + "&status=" + drs[0]["statusId"] + " />";
 
                     // This markup goes inside a double-quoted HTML attribute and a single-quoted
                     // script string, so the tooltip text must contain neither kind of quote

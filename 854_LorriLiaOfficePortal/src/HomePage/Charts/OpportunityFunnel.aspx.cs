@@ -81,8 +81,8 @@ namespace LorriLia.OfficePortal.HomePage.Charts
         private void LoadChart()
         {
             var cdb = new ChartDB();
-            // The argument is true when the user wants only their own data.
-            var data = cdb.GetOppurtunityFunnelData(!ShowAllData);
+            // The first argument is true when the user wants every user's data, not only their own.
+            var data = cdb.GetOppurtunityFunnelData(ShowAllData, Period);
             if (data.Rows.Count == 0)
             {
                 Chart1.Visible = false;

@@ -117,11 +117,11 @@ namespace LorriLia.OfficePortal.HomePage.Charts
                 Chart1.Visible = false;
                 if (IsShowSample())
                 {
-                    litNoData.Text = EmptyData(rm.ImagePath("PortletSamples/timesheetHours.png"), "timesheet hours chart");
+                    litNoData.Text = EmptyData(b.ImagePath("PortletSamples/timesheetHours.png"), "timesheet hours chart");
                 }
                 else
                 {
-                    litNoData.Text = rm["No data available"];
+                    litNoData.Text = b["No data available"];
                 }
 
             }
@@ -219,7 +219,7 @@ namespace LorriLia.OfficePortal.HomePage.Charts
 
                     Title title = Chart1.Titles.Add(string.Format("{0}({1})",
                         Period,
-                        !ShowAllData ? rm["Only My Data"] : rm["Data for all Users"]));
+                        !ShowAllData ? b["Only My Data"] : b["Data for all Users"]));
 
                     title.Alignment = ContentAlignment.TopLeft;
 

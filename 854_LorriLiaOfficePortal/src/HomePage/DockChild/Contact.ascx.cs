@@ -5,6 +5,7 @@ using System.Web.UI.WebControls;
 using LorriLia.BusinessLayer.Framework.Dock;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.Utils;
+using ModuleType = LorriLia.BusinessLayer.Metabase.MetaConstants.MetaEntity;
 
 namespace LorriLia.OfficePortal.HomePage.DockChild
 {

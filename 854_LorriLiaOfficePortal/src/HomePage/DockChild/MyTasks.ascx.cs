@@ -16,6 +16,7 @@ using LorriLia.DBLayer.OfficePortal;
 using LorriLia.General;
 using LorriLia.Utils;
 using DIO = System.IO;
+using TaskInfo = LorriLia.BusinessLayer.Desktop.Tasks.TaskInfo;
 
 namespace LorriLia.OfficePortal.HomePage.DockChild
 {

@@ -8,6 +8,7 @@ using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Framework.Dock;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Component.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 
 namespace LorriLia.OfficePortal.HomePage.DockChild
@@ -36,7 +37,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
 
         #region IsApplicationAllowed() : checks for a particular app access
 
-        private bool IsApplicationAllowed(Constants.ApplicationType applicationType)
+        private bool IsApplicationAllowed(LorriLia.BusinessLayer.Framework.Constants.ApplicationType applicationType)
         {
             byte[] apps = SessionSettings.GetConfigureInfo().Applications;
             ApplicationAccess appAccess = new ApplicationAccess(apps);
@@ -58,13 +59,13 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
 
             // Contacts and Customers are offered only when the group's configured applications
             // allow them. This means the dropdown can hold two, three or four items.
-            if (IsApplicationAllowed(Constants.ApplicationType.Contacts))
+            if (IsApplicationAllowed(LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Contacts))
             {
                 item = new ListItem(ocr["Contacts"], "2");
                 ddlSearchApp.Items.Add(item);
             }
 
-            if (IsApplicationAllowed(Constants.ApplicationType.Customers))
+            if (IsApplicationAllowed(LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Customers))
             {
                 item = new ListItem(ocr["Customers"], "3");
                 ddlSearchApp.Items.Add(item);

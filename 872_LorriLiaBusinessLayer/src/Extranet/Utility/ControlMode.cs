@@ -12,5 +12,8 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
         None = -1,
 		Add = 0,		
 		Edit = 1,
+        Create = Add, New = Add, Insert = Add, Modify = Edit,
+        // Modes the callers name that have no counterpart above.
+        View = 2, ApprovalRequested = 3,
     }
 }

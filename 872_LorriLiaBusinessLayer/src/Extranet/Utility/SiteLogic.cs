@@ -46,7 +46,10 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
         ExtranetPasswordExpired = -7,
         // Other names of the states above.
         Successful = Success, Logged = Success, Invalid = InvalidLoginPassword, InvalidUserIdOrPassword = InvalidLoginPassword,
-        TimeBombExpired = SiteLicenseExpired
+        TimeBombExpired = SiteLicenseExpired,
+        LorriLia_Has_Been_Upgraded = LorriLiaUndergoneMajorUpgrade, SoftwareUpgraded = LorriLiaUndergoneMajorUpgrade,
+        Db_Version_Mismatch = DatabaseLorriLiaVersionMismatch, InvalidDbVersion = DatabaseLorriLiaVersionMismatch,
+        EmailandPassWordInvalid = InvalidLoginPassword, InvalidUsernamePassword = InvalidLoginPassword
     }
 
     /// <summary>
@@ -76,6 +79,12 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
         ListCases = 0,
         EnterCase = 1,
         CaseDetails = 2,
-        ShowPublicMessage = 3
+        ShowPublicMessage = 3,
+        // Other names of the modes above.
+        List = ListCases, CaseList = ListCases, FullListing = ListCases, IssueList = ListCases,
+        New = EnterCase, NewCase = EnterCase, NewIssue = EnterCase, Add = EnterCase,
+        ListOne = CaseDetails, Detail = CaseDetails, ViewCase = CaseDetails, CaseListItemDetails = CaseDetails,
+        Close = ShowPublicMessage, StatusMsg = ShowPublicMessage, ThanksPanel = ShowPublicMessage,
+        Input = EnterCase, ShowStatusMessage = ShowPublicMessage
     }
 }

@@ -21,7 +21,7 @@ namespace LorriLia.Extranet.Admin.Component
 
         protected void Page_Init(object sender, EventArgs e)
         {
-            if (ControlMode == Utility.ControlMode.Insert)
+            if (ControlMode == LorriLia.BusinessLayer.Extranet.Utility.ControlMode.Insert)
             {
                 docQueryString = Utils.OcQueryString.Request(Page, "doc", string.Empty);
                 fldQueryString = Utils.OcQueryString.Request(Page, "fld", string.Empty);
@@ -47,7 +47,7 @@ namespace LorriLia.Extranet.Admin.Component
         private string GetShareName()
         {
             string f_sShareName;
-            if (ControlMode == Utility.ControlMode.Modify)
+            if (ControlMode == LorriLia.BusinessLayer.Extranet.Utility.ControlMode.Modify)
             {
                 ExtranetDB oExtranetDB = new ExtranetDB();
                 f_sShareName = oExtranetDB.GetExtranetItem(this.itemId, Utils.SessionSettings.GroupId).ItemName;
@@ -114,7 +114,7 @@ namespace LorriLia.Extranet.Admin.Component
         {
             // In Modify mode the values come only from view state; keys that are absent leave the
             // fields at their defaults.
-            if (ControlMode == Utility.ControlMode.Modify) LoadDataFromViewState();
+            if (ControlMode == LorriLia.BusinessLayer.Extranet.Utility.ControlMode.Modify) LoadDataFromViewState();
 
             FeatureItem fi = new FeatureItem(featureId, featureName);
             Details details = fi.Items.Add("Folder", "0");

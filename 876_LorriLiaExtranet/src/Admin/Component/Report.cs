@@ -18,7 +18,7 @@ namespace LorriLia.Extranet.Admin.Component {
         private int secId;
 
         private void Page_Init(object sender, EventArgs e) {
-            if (ControlMode != Utility.ControlMode.Modify) {
+            if (ControlMode != LorriLia.BusinessLayer.Extranet.Utility.ControlMode.Modify) {
                 _reportId = OcQueryString.Request(Page, "rdlid", Constants.NotAvailable);
                 SecondaryID = OcQueryString.Request(Page, "aid", string.Empty);
                 primaryId = OcQueryString.Request(Page, "pid", Constants.NotAvailable);
@@ -41,7 +41,7 @@ namespace LorriLia.Extranet.Admin.Component {
         }
 
         public override string CreateXml(int featureId, string featureName) {
-            if (ControlMode == Utility.ControlMode.Modify) LoadDataFromViewState();
+            if (ControlMode == LorriLia.BusinessLayer.Extranet.Utility.ControlMode.Modify) LoadDataFromViewState();
 
             FeatureItem fi = new FeatureItem(featureId, featureName);
             Details details = fi.Items.Add("RDLReports", "0");
@@ -94,12 +94,12 @@ namespace LorriLia.Extranet.Admin.Component {
         /// default.
         /// </summary>
         private string GetShareName() {
-            if (ControlMode == Utility.ControlMode.Modify) {
+            if (ControlMode == LorriLia.BusinessLayer.Extranet.Utility.ControlMode.Modify) {
                 ExtranetDB oExtranetDB = new ExtranetDB();
                 return oExtranetDB.GetExtranetItem(this._itemId, SessionSettings.GroupId).ItemName;
             } else {
                 RdlReportDB oRdlReportDB = new RdlReportDB();
-                LorriLia.BusinessLayer.Reports.RdlReportDetails detail = oRdlReportDB.GetReportDetails(_reportId);
+                LorriLia.BusinessLayer.Reports.ReportInfo detail = oRdlReportDB.GetReportDetails(_reportId);
                 return detail.Name;
             }
         }

@@ -14,6 +14,8 @@ using LorriLia.BusinessLayer.Tracker;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.BusinessLayer.Extranet.Xml;
 using LorriLia.BusinessLayer;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+using Constants = LorriLia.Utils.Constants;
 #region Code Region
 namespace LorriLia.Extranet.Admin.Control {
     /// <summary>

@@ -13,7 +13,7 @@ using LorriLia.BusinessLayer.Extranet.Xml;
 
 namespace LorriLia.Extranet.Admin.Control
 {
-    public class DocumentSharingDetailsCtrl : LorriLia.Extranet.Admin.Control.AdminBase
+    public class DocumentSharingDetailsCtrl : LorriLia.Extranet.Admin.AdminBase
     {
         protected string _error;
         protected OCResources ocr;

@@ -58,7 +58,7 @@ namespace LorriLia.Extranet.Users.Control
           DateTime date = Convert.ToDateTime(dbDate);
           if (!SessionSettings.IsExtranetUser)
           {
-            date = LorriLia.Utils.OCDateTime.Convert(date, SessionSettings.ServerTzInfo, SessionSettings.UserTzInfo);
+            date = LorriLia.Utils.OCDateTime.ConvertFromUtc(LorriLia.Utils.OCDateTime.ConvertToUtc(date, SessionSettings.ServerTzInfo), SessionSettings.UserTzInfo);
           }
           return date.ToString(DateTimeConst.MediumDateFormat);
         }

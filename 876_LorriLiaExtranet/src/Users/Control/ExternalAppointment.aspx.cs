@@ -321,7 +321,7 @@ namespace LorriLia.Extranet.Users.Control
             }
 
             // The chosen time is in the staff member's zone and is stored as server-zone time.
-            DateTime sltStartTimeUTC = OCDateTime.Convert(startTime, userTimeZoneInfo, serverTimeZoneInfo);
+            DateTime sltStartTimeUTC = OCDateTime.ConvertFromUtc(OCDateTime.ConvertToUtc(startTime, userTimeZoneInfo), serverTimeZoneInfo);
 
             HttpCookie cookies = new HttpCookie("ccEmailId");
             cookies["ccEId"] = EmailCc.Text;

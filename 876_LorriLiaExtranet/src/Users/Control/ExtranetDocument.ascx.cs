@@ -10,10 +10,8 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using BaseConversion = LorriLia.Utils.BaseConversion;
-using OCCommon = LorriLia.Component.Web.UI.OCCommon;
 using OCFile = LorriLia.Utils.OCFile;
 using OCSecurity = LorriLia.Utils.OCSecurity;
-using OCValidation = LorriLia.Utils.OCValidation;
 using LorriLia.BusinessLayer.Account;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Extranet;
@@ -30,6 +28,7 @@ using LorriLia.BusinessLayer.Desktop;
 using Telerik.Web.UI;
 using LorriLia.General.Document;
 using LorriLia.DBLayer.Extranet;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Extranet.Users.Control
 {

@@ -24,6 +24,7 @@ using System.Globalization;
 using LorriLia.BusinessLayer.Framework.Profile;
 using TimeZoneInfo = LorriLia.Utils.TimeZoneInfo;
 using LorriLia.UserControl;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Extranet.Users.Control
 {

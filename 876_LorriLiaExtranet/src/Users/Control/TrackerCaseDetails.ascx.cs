@@ -24,6 +24,7 @@ using LorriLia.Utils;
 using LorriLia.Utils.Extranet;
 using Telerik.Web.UI;
 using Constants = LorriLia.Utils.Constants;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 
 namespace LorriLia.Extranet.Users.Control
 {
