@@ -39,7 +39,7 @@ namespace ASP {
             get {
                 // This gives typed access to the current request's profile. It depends on Context
                 // being available, so it is usable only during a request.
-                return ((global::System.Web.Profile.DefaultProfile)(((global::System.Web.UI.TemplateControl)(this)).Context.Profile));
+                return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));
             }
         }
 
@@ -49,7 +49,7 @@ namespace ASP {
         /// </summary>
         protected global::global_asax ApplicationInstance {
             get {
-                return ((global::global_asax)(((global::System.Web.UI.TemplateControl)(this)).Context.ApplicationInstance));
+                return ((global::global_asax)(this.Context.ApplicationInstance));
             }
         }
         

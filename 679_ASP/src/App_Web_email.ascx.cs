@@ -4,7 +4,7 @@ namespace ASP {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Compilation.TemplateControlCompiler", "15.0.0.0")]
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    [System.Web.UI.FileLevelControlBuilderAttribute(typeof(System.Web.UI.SimpleFileLevelControlBuilder), "4.0")]
+    [System.Web.UI.FileLevelControlBuilderAttribute(typeof(System.Web.UI.FileLevelUserControlBuilder))]
     public class general_metabase_email_ascx : LorriLia.General.Metabase.Email {
         
         private static bool @__initialized;

@@ -66,7 +66,6 @@ namespace ASP {
     #line hidden
     
     #line 14 "..\..\General\Rules\WizardCondition.ascx"
-    using LorriLia.Component.Web.Extensions;
     
     #line default
     #line hidden

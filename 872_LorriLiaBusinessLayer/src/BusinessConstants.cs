@@ -195,6 +195,8 @@ namespace LorriLia.BusinessLayer
             Group, Workdesk, DeskDocument, IndexItem, InternalOrUntrackedContact, LEAD, PROMOTION,
             /// <summary>The timesheet setup wizard's pages (admin pages).</summary>
             TEWIZARD,
+            /// <summary>A recruiting candidate (59), a client (60) and a case page (61), which the CRM pages name.</summary>
+            Candidate, Client, CasePage,
             // Other names of the types above.
             Undefined = None, NotAvailable = None, AllTypes = None, TE_Timesheet = TimeSheet, TIMESHEET = TimeSheet,
             TE_Expense = ExpenseReport, EXPENSE = ExpenseReport, Calendar = Event, Todo = Task, Album = Photo,

@@ -61,7 +61,8 @@ namespace LorriLia.DBLayer
             AllEvents = 2,
             NonRecurring = 3,
             WithCheck = 4,
-            Task = ThisEventOnly, Series = AllEvents, PARENT_AND_SUBSEQUENT_EVENTS = AllEvents
+            Task = ThisEventOnly, Series = AllEvents, PARENT_AND_SUBSEQUENT_EVENTS = AllEvents,
+            This = ThisEventOnly
         }
     }
 }

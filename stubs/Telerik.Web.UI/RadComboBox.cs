@@ -106,10 +106,12 @@ namespace Telerik.Web.UI
         protected override void BindItems(IEnumerable data)
         {
             if (!AppendDataBoundItems) items.Clear();
+            if (HeaderTemplate != null && Header.Controls.Count == 0) HeaderTemplate.InstantiateIn(Header);
             if (data == null) return;
             foreach (object d in data)
             {
                 var item = new RadComboBoxItem(Field(d, DataTextField), Field(d, DataValueField)) { DataItem = d };
+                ItemTemplate?.InstantiateIn(item);
                 items.Add(item);
                 ItemDataBound?.Invoke(this, new RadComboBoxItemEventArgs(item));
             }

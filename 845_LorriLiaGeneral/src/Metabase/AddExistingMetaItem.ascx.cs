@@ -8,6 +8,7 @@ using Telerik.Web.UI;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.BusinessLayer.Desktop;
 
+using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.Utils;
 

@@ -51,7 +51,7 @@ namespace LorriLia.General.Metabase
 
         private void LoadInitialize()
         {
-            DataView dv = new MetaDB().GetMetaChildInfo(this.mqs.Me, (int)MetaEntityType.Competitor, this.mqs.ExternalId, this.mqs.PrimaryKey).Tables[0].DefaultView;
+            DataView dv = new MetaDB().GetMetaChildInfo(this.mqs.Me, (int)MetaConstants.MetaEntity.Competitor, this.mqs.ExternalId, this.mqs.PrimaryKey).Tables[0].DefaultView;
             this.grdCompetitors.DataSource = dv;
             this.grdCompetitors.DataBind();
 

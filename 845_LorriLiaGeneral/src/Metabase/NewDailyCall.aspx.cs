@@ -13,6 +13,7 @@ using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Security;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Component.Web.UI;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.General.Metabase
 {

@@ -10,6 +10,7 @@ using System.Web.UI.WebControls.WebParts;
 
 using LorriLia.BusinessLayer.Account;
 using LorriLia.Utils;
+using LorriLia.BusinessLayer;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Metabase;
 

@@ -60,7 +60,7 @@ namespace LorriLia.General.Metabase
 
             pObjTypeId = (int)MetaConstants.GetObjectTypeFromEntity(Mqs.Me);
             
-            List<Relation> relations = new MetaDB().GetRelations(pObjTypeId, Mqs.PrimaryKey);
+            List<BusinessLayer.Metabase.Relation> relations = new MetaDB().GetRelations(pObjTypeId, Mqs.PrimaryKey);
             
             grdRelations.DataSource = relations;
             grdRelations.DataBind();

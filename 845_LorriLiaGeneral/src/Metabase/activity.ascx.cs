@@ -16,6 +16,7 @@ using Telerik.Web.UI;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Account;
 using LorriLia.Component.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Metabase
 {

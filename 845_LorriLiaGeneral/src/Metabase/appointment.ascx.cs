@@ -11,12 +11,12 @@ using db = LorriLia.DBLayer;
 using component = LorriLia.Component;
 using customControl = LorriLia.CustomControl;
 using businessLayer = LorriLia.BusinessLayer;
-using Microsoft.Reporting.WebForms;
 using LorriLia.Tools.Utility;
 using System.Text;
 using Framework = LorriLia.BusinessLayer.Framework;
 using Metabase = LorriLia.BusinessLayer.Metabase;
 using System.Data;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Metabase
 {

@@ -26,6 +26,7 @@ public class RDLScheduler : OCBase
     protected Label ltReportName;
     protected TextBox tbReportName;
     protected RequiredFieldValidator RequiredFieldValidator1;
+    protected RegularExpressionValidator RegularExpressionValidator1;
     protected Label ltSchedule;
     protected LorriLia.Component.Web.UI.OCCombobox ddlSchedule;
     protected Label ltEmail;

@@ -203,7 +203,7 @@ namespace LorriLia.General.Rules
                     string[] controlNameAndOrder = condCtrl.ID.Split('_');
                     string controlName = controlNameAndOrder[0];
                     int orderingIndex = addedUIConditionsList.IndexOf(condFlagItem);
-                    OperatorFlag opFlag = OperatorFlag.None;
+                    OperatorFlag opFlag = OperatorFlag.NONE;
 
                     DropDownList ddlCondition = condFlagItem.GetFlagControlItem();
                     strDisplayCondition.Append("&nbsp;");

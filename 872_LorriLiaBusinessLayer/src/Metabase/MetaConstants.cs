@@ -277,6 +277,8 @@ namespace LorriLia.BusinessLayer.Metabase
             CallLog,
             // Contact groups, members and dashboards, after the others.
             ContactGroup, User, Dashboard, Address, Lead, ServiceItem, MetaPromotion,
+            // The members of a project (26), which the reassign page names.
+            PROJECTMEMBER,
             // Other names of the entities above.
             CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,
             CampaignMeta = CampaignInfo, Case = TrackerCase, Issue = TrackerCase, Tracker = TrackerCase,

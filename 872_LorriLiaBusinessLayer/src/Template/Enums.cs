@@ -180,7 +180,9 @@ namespace LorriLia.BusinessLayer.Template
         SystemTimeOffPartialRejectedMail = TimeOffPartialRejection, Template59 = GoogleUserAddingNotification, TimeOffRequestSentInfo = NewTimeOffRequest,
         ExtranetAdminUser = NewExtranetUserCreation,
         NewForumPostInBBToBeNotified = ForumIsCreated, NewReplyPostInBBToBeNotified = NotifyReplyPosted, EmailBB_Forum = ForumIsEdited,
-        ExtranetCalendarRequest = ExtranetCalendarRequestEvent, CalendarRequestEvent = ExtranetCalendarRequestEvent
+        ExtranetCalendarRequest = ExtranetCalendarRequestEvent, CalendarRequestEvent = ExtranetCalendarRequestEvent,
+        GeneralIssueEmail = TrackerEmailFromRules, tNotificationOnNewTicket = TrackerEmailFromRules, GeneralIssueEmailExt = ExtranetUserIssueTrackerPublicEmail,
+        GenericMetaEntity = NotifyObjectOwnership
     }
 
     public enum TemplateType : int

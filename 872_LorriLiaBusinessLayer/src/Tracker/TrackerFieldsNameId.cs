@@ -37,6 +37,8 @@ namespace LorriLia.BusinessLayer.Tracker {
 		CaseNumber = CaseNumName, StatusColumn = StatusName, CriticalityColumn = CriticalityName, CategoryColumn = CategoryName,
 		KindColumn = KindName, CreatedColumn = CreatedDateName, TitleColumn = TitleName, DESCRIPTION = DescriptionName,
 		DescriptionColumn = DescriptionName, ResolutionColumn = ResolutionName, CommentsColumn = CommentsName,
-		AssignedToColumn = AssignedName
+		AssignedToColumn = AssignedName,
+		// CustomSplitters is the last fixed field: ids above it are user defined.
+		CreatedOn = CreatedDateName, ModifiedOn = ModifiedDateName, CustomSplitters = AssignedName
 	}
 }

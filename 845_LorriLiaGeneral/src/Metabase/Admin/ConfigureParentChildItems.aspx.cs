@@ -165,7 +165,7 @@ namespace LorriLia.General.Metabase.Admin {
                 OldChildItems = new List<string>();
                 NewChildItems = new List<string>();
                 // The parent id is read from the grid's DataKeyValues "id" entry for the row.
-                int parentItemId = Convert.ToInt32(((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["id"]);
+                int parentItemId = Convert.ToInt32(item.OwnerTableView.DataKeyValues[item.ItemIndex]["id"]);
                 DataTable tbl = admindb.GetChildItems(fieldId);
                 DataRow[] drCrlCheck = tbl.Select("parentItemId = '" + parentItemId.ToString() + "'");
                 //Add data to old list

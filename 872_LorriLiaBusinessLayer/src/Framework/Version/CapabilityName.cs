@@ -65,6 +65,7 @@ namespace LorriLia.BusinessLayer.Framework.Version
         MaxNoOfProjects = ProjectLimit, Roles = RolesPrivileges, Attachments = AttachDocuments, REST = RestSoapApi,
         TimeSheetApprovals = Approvals, TimesheetPrime = TimesheetPrimeFeatures, Reimbursement = TrackingReimbursements,
         TimesheetBiWeeklyAndSemiMonthly = BiWeekly_Semimonthly_MonthlyTimesheets, CustomRelationships = RelationtypesEdit,
-        SecurityRoles = RolesPrivileges
+        SecurityRoles = RolesPrivileges,
+        Schedule_ReportsCanAutomaticallySendToYou = ScheduledReports, DataManagement = AdminRule
     }
 }

@@ -23,7 +23,7 @@ namespace LorriLia.General.Reports.Controls.Filters
         private const string ABS_RANGE = "1";
         LorriLia.Utils.OCResources ocr;
         private bool isedit = false;
-        protected string DATE_PATTERN = "MM/dd/yyyy";
+        protected const string DATE_PATTERN = "MM/dd/yyyy";
         #region " Form Events "
         protected override void OnInit(EventArgs e)
         {

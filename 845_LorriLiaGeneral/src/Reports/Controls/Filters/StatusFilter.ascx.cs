@@ -59,9 +59,9 @@ namespace LorriLia.General.Reports.Controls.Filters
             }
             else
             {
-                if (this.Parent.NamingContainer is LorriLia.General.Reports.Controls.Filters.FilterMain)
+                if (this.Parent.NamingContainer is LorriLia.General.Reports.Controls.FilterMain)
                 {
-                    LorriLia.General.Reports.Controls.Filters.FilterMain filterMain = (LorriLia.General.Reports.Controls.Filters.FilterMain)this.Parent.NamingContainer;
+                    LorriLia.General.Reports.Controls.FilterMain filterMain = (LorriLia.General.Reports.Controls.FilterMain)this.Parent.NamingContainer;
                     String strcategory = filterMain.fGeneral.Category;
                     if (strcategory.Trim().Equals("Timesheet"))
                         appId = 8;

@@ -33,7 +33,7 @@ namespace LorriLia.General.Reports.Controls.Filters
             {
                 if (!string.IsNullOrEmpty(Request.QueryString["file"])) this.isedit = true;
 
-                if (Convert.ToInt32(Request.QueryString["appId"]) == (int)LorriLia.Utils.ProductApplication.TIMEOFF)
+                if (Convert.ToInt32(Request.QueryString["appId"]) == (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff)
                 {
                     // Nodes are created for the integers 0..count-1 cast to the status enum, so
                     // the values must run in order from 0 without gaps.

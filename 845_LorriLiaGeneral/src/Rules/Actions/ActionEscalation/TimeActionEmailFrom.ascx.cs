@@ -16,6 +16,7 @@ using LorriLia.DBLayer.Framework;
 using LorriLia.BusinessLayer.Rules;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.Component.EMail;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 
 namespace LorriLia.General.Rules.Actions.ActionEscalation
 {

@@ -17,6 +17,7 @@ using System.Collections.Generic;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.DBLayer.Rules;
+using TaskInfo = LorriLia.BusinessLayer.Desktop.Tasks.TaskInfo;
 
 namespace LorriLia.General.Rules.Actions.ContactManager
 {

@@ -135,7 +135,7 @@ namespace LorriLia.General.Rules.Actions.ContactManager
 				int appType = Convert.ToInt32(additionalParams[0]);
 				int objectId = Convert.ToInt32(additionalParams[1]);
 
-				RuleTimeTriggerActionInfo actionTrigger = new RuleTimeTriggerActionInfo(Constants.NotAvailable,
+				RuleTimeTriggerActionInfo actionTrigger = new RuleTimeTriggerActionInfo(LorriLia.Utils.Constants.NotAvailable,
 					System.DateTime.Now.AddDays(Convert.ToInt32(arg[1])), info.ActionId,
 					BusinessConstants.GetObjectTypeFromApplicationType((LorriLia.BusinessLayer.Framework.Constants.ApplicationType) appType), objectId);
 
@@ -164,7 +164,7 @@ namespace LorriLia.General.Rules.Actions.ContactManager
 			UserInfoDB userdb = new UserInfoDB();
 			UserInfo adminInfo = userdb.GetUserInfo(userId);
 
-			List<EmailStatus> errors = tdb.SendCampaignEmails(entityType, templateId, adminInfo.FullName, adminInfo.EmailAddress, adminConfig, accId, null, null);
+			List<LorriLia.BusinessLayer.Template.EmailStatus> errors = tdb.SendCampaignEmails(entityType, templateId, adminInfo.FullName, adminInfo.EmailAddress, adminConfig, accId, null, null);
 		}
 
 		public void ExecuteAll(object appObject, ActionInfo info, object opt)

@@ -439,7 +439,7 @@ namespace LorriLia.General.Rules.Actions.ContactManager
 
             string[] argumentList = new string[4];
             argumentList[0] = ddlField.SelectedValue;
-            argumentList[1] = ((int)RuleAction.SetFixedValue).ToString();
+            argumentList[1] = ((int)RulesConstants.ActionType.Fixed).ToString();
             argumentList[2] = GetSelectedValue();
             argumentList[3] = parts[2];
 

@@ -131,7 +131,7 @@ namespace LorriLia.General.Rules.Actions.ContactManager
             string[] parts = ddlField.SelectedValue.ToString().Split(new char[] { '_' });
             string[] argumentList = new string[4];
             argumentList[0] = ddlField.SelectedValue;
-            argumentList[1] = ((int)RuleAction.SetPreviousValue).ToString();
+            argumentList[1] = ((int)RulesConstants.ActionType.Previous).ToString();
             // There is no value argument because the value comes from the previous record.
             argumentList[2] = string.Empty;
             argumentList[3] = parts[2].ToString();

@@ -39,7 +39,7 @@ namespace LorriLia.General.Rules.Actions.ContactManager
         {
 
             string1 = string.Empty;
-            string2 = ((int)RuleAction.ShowAWarning).ToString();
+            string2 = ((int)RulesConstants.ActionType.Warning).ToString();
             string3 = txtWarning.Text;
             string4 = string.Empty;
         }
@@ -73,7 +73,7 @@ namespace LorriLia.General.Rules.Actions.ContactManager
             string[] argumentList = new string[4];
 
             argumentList[0] = string.Empty;
-            argumentList[1] = ((int)RuleAction.ShowAWarning).ToString();
+            argumentList[1] = ((int)RulesConstants.ActionType.Warning).ToString();
             argumentList[2] = txtWarning.Text;
             argumentList[3] = string.Empty;
 

@@ -25,6 +25,7 @@ using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Component.EMail;
 using LorriLia.BusinessLayer.Template;
 using TrackerDB = LorriLia.DBLayer.Tracker.TrackerDB;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 #endregion
 
 namespace LorriLia.General.Rules.Actions.Tracker

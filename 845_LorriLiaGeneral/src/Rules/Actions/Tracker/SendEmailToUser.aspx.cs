@@ -59,12 +59,12 @@ namespace LorriLia.General.Rules.Actions.Tracker
                 AccountInfo mAccInfo = new AccountDB().GetAccountInfoFromUserId(caseinfo.CreatedById);
                 // The sender name and email come from the template sender of the ticket creator's
                 // account, not of the user running the rule.
-                EMail.EmailAddressInfo ObjUser = new AccountDB().GetTemplateEmailSender(mAccInfo.AccountId);
+                Component.EMail.EmailAddressInfo ObjUser = new AccountDB().GetTemplateEmailSender(mAccInfo.AccountId);
                 foreach (string address in addresses)
                 {
                     // Invalid entries are skipped silently instead of stopping the remaining
                     // sends.
-                    if (!Constants.IsValidEmailAddress(address))
+                    if (!LorriLia.Utils.Constants.IsValidEmailAddress(address))
                         continue;
                     if (address.Trim() != string.Empty)
                     {

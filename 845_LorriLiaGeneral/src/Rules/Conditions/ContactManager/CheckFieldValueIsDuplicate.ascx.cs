@@ -54,7 +54,7 @@ namespace LorriLia.General.Rules.Conditions.ContactManager
 				{
                     // HTML and multi-occurrence columns cannot be compared as one value, so they
                     // are left out of the list.
-                    if (Convert.ToInt32(row["type"]) == (int)MetaConstants.ColumnType.HTML || Convert.ToInt32(row["type"]) == (int)MetaConstants.ColumnType.MultiOccurrence)
+                    if (Convert.ToInt32(row["type"]) == (int)MetaConstants.MetaType.HTML || Convert.ToInt32(row["type"]) == (int)MetaConstants.MetaType.MultiOccurrence)
                         continue;
 					// The item value packs posId_id_type_isfixed; CheckCondition reads the id from
 					// position [1].

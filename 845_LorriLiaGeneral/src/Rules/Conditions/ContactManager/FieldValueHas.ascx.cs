@@ -54,11 +54,11 @@ namespace LorriLia.General.Rules.Conditions.ContactManager
                 DataSet dsAppInfo = new MetaDB().GetEmptyData(appEntity, SessionSettings.GroupId, false, SessionSettings.GetConfigureInfo());
 				foreach(DataRow row in dsAppInfo.Tables["metabase"].Select())
 				{
-                    if (Convert.ToInt32(row["type"]) == (int)MetaConstants.ColumnType.HTML || Convert.ToInt32(row["type"]) == (int)MetaConstants.ColumnType.MultiOccurrence)
+                    if (Convert.ToInt32(row["type"]) == (int)MetaConstants.MetaType.HTML || Convert.ToInt32(row["type"]) == (int)MetaConstants.MetaType.MultiOccurrence)
                         continue;
 
 					//Allowing only text
-					if(Convert.ToInt32(row["type"])==(int)MetaConstants.ColumnType.Text)
+					if(Convert.ToInt32(row["type"])==(int)MetaConstants.MetaType.Text)
 					ddlField.Items.Add(new ListItem((string)row["name"],string.Format("{0}_{1}",row["posId"],row["id"])));
 				}
 			}
@@ -245,7 +245,7 @@ namespace LorriLia.General.Rules.Conditions.ContactManager
                     // Finds the ItemId column so each match can be reported by its record id.
                     foreach (DataRow row in dt.Rows)
                     {
-						if (Convert.ToInt32(row["type"]) == (int)MetaConstants.ColumnType.ItemId)
+						if (Convert.ToInt32(row["type"]) == (int)MetaConstants.MetaType.ItemId)
                         {
                             caseIdName = row["id"].ToString();
                             break;
