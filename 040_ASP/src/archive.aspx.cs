@@ -243,7 +243,7 @@ namespace ASP
             global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             global::System.Web.UI.IParserAccessor @__parser;
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("body");
-            ((global::LorriLia.General.OCPage)(this)).Body = @__ctrl;
+            this.Body = @__ctrl;
             @__ctrl.ID = "Body";
             @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\n"));

@@ -1458,7 +1458,7 @@ namespace ASP
         private global::System.Web.UI.HtmlControls.HtmlGenericControl @__BuildControlBody() {
             global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("body");
-            ((global::LorriLia.General.OCPage)(this)).Body = @__ctrl;
+            this.Body = @__ctrl;
             @__ctrl.ID = "Body";
             global::System.Web.UI.HtmlControls.HtmlForm @__ctrl1;
             @__ctrl1 = this.@__BuildControlocform();

@@ -841,7 +841,7 @@ namespace ASP {
             #line default
             #line hidden
             #line 3 "/te/timesheet/reports.aspx"
-            ((global::LorriLia.General.OCPage)(this)).Body = @__ctrl;
+            this.Body = @__ctrl;
             #line 3 "/te/timesheet/reports.aspx"
             @__ctrl.ID = "Body";
             

@@ -122,9 +122,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::datetimeui @__BuildControlfromDate() {
-            global::datetimeui @__ctrl;
-            @__ctrl = new global::datetimeui();
+        private global::ASP.datetimeui @__BuildControlfromDate() {
+            global::ASP.datetimeui @__ctrl;
+            @__ctrl = new global::ASP.datetimeui();
             this.fromDate = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "fromDate";
@@ -146,9 +146,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::datetimeui @__BuildControltoDate() {
-            global::datetimeui @__ctrl;
-            @__ctrl = new global::datetimeui();
+        private global::ASP.datetimeui @__BuildControltoDate() {
+            global::ASP.datetimeui @__ctrl;
+            @__ctrl = new global::ASP.datetimeui();
             this.toDate = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "toDate";
@@ -259,13 +259,13 @@ namespace ASP {
             System.Web.UI.WebControls.Localize @__ctrl5;
             @__ctrl5 = this.@__BuildControlloc1();
             @__parser.AddParsedSubObject(@__ctrl5);
-            global::datetimeui @__ctrl6;
+            global::ASP.datetimeui @__ctrl6;
             @__ctrl6 = this.@__BuildControlfromDate();
             @__parser.AddParsedSubObject(@__ctrl6);
             System.Web.UI.WebControls.Localize @__ctrl7;
             @__ctrl7 = this.@__BuildControlloc2();
             @__parser.AddParsedSubObject(@__ctrl7);
-            global::datetimeui @__ctrl8;
+            global::ASP.datetimeui @__ctrl8;
             @__ctrl8 = this.@__BuildControltoDate();
             @__parser.AddParsedSubObject(@__ctrl8);
             LorriLia.Component.Web.UI.OcSmallButton @__ctrl9;

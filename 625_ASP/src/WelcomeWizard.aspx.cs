@@ -274,7 +274,7 @@ namespace ASP {
             
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("body");
             @__parentPage = ((global::LorriLia.General.OCPage)(this));
-            @__parentPage.Body = @__ctrl;
+            this.Body = @__ctrl;
             @__ctrl.ID = "Body";
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("onclick", "javascript:HideToolTip();");
             @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));

@@ -21,6 +21,11 @@ using LorriLia.DBLayer.Framework;
 using Telerik.Web.UI;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer;
+using Constants = LorriLia.Utils.Constants;
+using TimesheetInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetInfo;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
+using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
+using ActivityType = LorriLia.BusinessLayer.BusinessConstants.ObjectType;
 
 namespace LorriLia.TE
 {

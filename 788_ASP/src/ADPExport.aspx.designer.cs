@@ -507,7 +507,7 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl @__BuildControlBody() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("body");
-            ((global::LorriLia.General.OCPage)(this)).Body = @__ctrl;
+            this.Body = @__ctrl;
             @__ctrl.ID = "Body";
             System.Web.UI.HtmlControls.HtmlForm @__ctrl1;
             @__ctrl1 = this.@__BuildControlocform();

@@ -197,6 +197,8 @@ namespace LorriLia.BusinessLayer
             TEWIZARD,
             /// <summary>A recruiting candidate (59), a client (60) and a case page (61), which the CRM pages name.</summary>
             Candidate, Client, CasePage,
+            /// <summary>Admin pages of an application (62) and of the group (63).</summary>
+            ADMINISTRATION, GroupKey,
             // Other names of the types above.
             Undefined = None, NotAvailable = None, AllTypes = None, TE_Timesheet = TimeSheet, TIMESHEET = TimeSheet,
             TE_Expense = ExpenseReport, EXPENSE = ExpenseReport, Calendar = Event, Todo = Task, Album = Photo,
@@ -208,6 +210,7 @@ namespace LorriLia.BusinessLayer
             OPPORTUNITY = Opportunity, CrmOpportunity = Opportunity, TimeOff = Timeoff, PROJECT = Projects, DOCUMENT = Document,
             Appointment = Event, Relationship = Relation, Forum = BBForum, Report = Reports, Call = CallLog,
             IfrmTimesheet = TimeSheet, Incident = TrackerCase, TimeOffIndex = Timeoff, Meetingtask = Task, EntityTask = Task, OTNote = Note,
+            WIZARD = TEWIZARD, ApplicationAdmin = ADMINISTRATION, Application = ADMINISTRATION, TE_Profiles = ADMINISTRATION,
             DocumentShortcut = Shortcut, ProjectIssue = TrackerCase, Customer = Contact
         }
 

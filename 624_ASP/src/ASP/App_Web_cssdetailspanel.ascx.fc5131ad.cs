@@ -6,7 +6,7 @@ namespace ASP {
     /// behaviour to the CssDetailsPanel base.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class usercontrol_te_cssdetailspanel_ascx : LorriLia.UserControl.TE.CssDetailsPanel {
+    public class usercontrol_te_cssdetailspanel_ascx : LorriLia.UserControl.TE.cssDetailsPanel {
         
         private static bool @__initialized;
         

@@ -1,6 +1,7 @@
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Utils;
 using System;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.TE.Expense
 {
@@ -23,7 +24,7 @@ namespace LorriLia.TE.Expense
 		{
 			menuup.Select(5);
 			helpurl = Constants.GetHelpUrl("expenses.using_expense.html#expenses.using_expense.archiving_expenses");
-			SetFramework(false, Constants.ApplicationType.TE, menuup.GetMenuItem(5).Text, helpurl);
+			SetFramework(false, (int)Constants.ApplicationType.TE, menuup.GetMenuItem(5).Text, helpurl);
 		}
 
 		protected void Page_PreRender(object sender, EventArgs e)

@@ -27,7 +27,7 @@ namespace LorriLia.TE.Expense
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::IOBoxState iobs;
+        protected global::LorriLia.TE.IOBoxState iobs;
         
         /// <summary>
         /// menuup control.
@@ -36,7 +36,7 @@ namespace LorriLia.TE.Expense
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::Menus menuup;
+        protected global::LorriLia.TE.Expense.Menus menuup;
         
         /// <summary>
         /// notifyMsg control.
@@ -54,7 +54,7 @@ namespace LorriLia.TE.Expense
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::InboxOutbox inbox;
+        protected global::LorriLia.TE.InboxOutbox inbox;
         
         /// <summary>
         /// head control.
@@ -100,5 +100,10 @@ namespace LorriLia.TE.Expense
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
         protected global::LorriLia.Component.Web.UI.OcButton btnDelete;
+
+        /// <summary>
+        /// loc4 control (the heading the compiled page builds).
+        /// </summary>
+        protected global::System.Web.UI.WebControls.Localize loc4;
     }
 }

@@ -17,7 +17,7 @@ namespace LorriLia.TE.Expense
     public class AutoApprove : OCPage
     {
         protected OCResources ocr;
-        protected TE.Menus menuup;
+        protected Menus menuup;
         protected AutoApproveTable aTable;
         protected HtmlHead head;
         protected HtmlForm ocform;

@@ -25,7 +25,7 @@ namespace LorriLia.TE.Expense
     {
         #region Initializaion
         private OCResources ocr;
-        protected TE.Menus menuup;
+        protected Menus menuup;
         protected General.ReportMenu reports;
        
         protected String helpurl = String.Empty;        

@@ -33,7 +33,7 @@ namespace LorriLia.TE.Expense
             {
                 throw new OCException(ExceptionType.WebException, "You are not authorized to run this code");
             }
-            templateUploadPath = String.Format("{0}\\Liquid\\Expense\\expensePreview.liquid", SessionSettings.GroupId).ToUploadGroupPath();
+            templateUploadPath = OCConvert.ToUploadGroupPath(String.Format("{0}\\Liquid\\Expense\\expensePreview.liquid", SessionSettings.GroupId));
             hypClose.NavigateUrl = "javascript:{if (opener != null)opener.focus();self.close();}";
             hypCancel.NavigateUrl = "preview.aspx" + GetQueryString();
 

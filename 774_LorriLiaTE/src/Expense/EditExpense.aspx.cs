@@ -49,6 +49,7 @@ using System.Collections.Generic;
 
 #region USING Telerik
 using Telerik.Web.UI;
+using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
 #endregion
 
 

@@ -19,6 +19,7 @@ using LorriLia.Component.Web.Utils;
 using LorriLia.UserControl.TE;
 using System.Globalization;
 using JsonFormat = LorriLia.BusinessLayer.TE.Expense.Json;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.TE.Expense
 {

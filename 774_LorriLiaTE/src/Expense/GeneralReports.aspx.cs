@@ -13,7 +13,7 @@ namespace LorriLia.TE.Expense
     {
         #region Initializaion
         protected OCResources ocr;
-        protected TE.Menus menuup;
+        protected Menus menuup;
         protected General.ReportMenu reports;
         protected HtmlTable tblTop;
 

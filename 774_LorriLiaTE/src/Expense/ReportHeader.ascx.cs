@@ -31,7 +31,7 @@ namespace LorriLia.TE.Expense
             {
                 tblMenu.Visible = true;
                 menuup.Select(SelectMenuItem);
-                p.SetFramework(false, (int)Constants.AppId.Expense, menuup.GetMenuItem(SelectMenuItem).Text, HelpPageName, String.Empty);
+                p.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense, menuup.GetMenuItem(SelectMenuItem).Text, HelpPageName, String.Empty);
             }
         }
 

@@ -21,7 +21,7 @@ namespace LorriLia.TE.Expense
     public class editPayments : OCPage
     {
     	protected OCResources ocr;
-        protected TE.Menus menuup;
+        protected Menus menuup;
         protected HtmlHead head;
         protected HtmlForm ocform;
         protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;

@@ -15,6 +15,7 @@ using LorriLia.DBLayer.TE;
 using LorriLia.BusinessLayer.TE.Expense;
 using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Account;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.TE.Expense
 {
@@ -73,7 +74,7 @@ namespace LorriLia.TE.Expense
                     userItem.Selected = true;
                 }
             }
-            SetFramework(false, (int)Constants.AppId.Expense, menuup.GetMenuItem(6).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense, menuup.GetMenuItem(6).Text, helpurl, "");
         }
         #endregion
 

@@ -18,6 +18,7 @@ using LorriLia.Utils;
 using LorriLia.BusinessLayer;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Framework.Workflow;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.TE.PunchClock
 {

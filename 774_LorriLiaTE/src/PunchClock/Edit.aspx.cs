@@ -19,6 +19,7 @@ using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.TE;
 using LorriLia.BusinessLayer.TE.PunchClock;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.TE.PunchClock
 {

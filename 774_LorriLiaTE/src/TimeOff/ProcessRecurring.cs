@@ -5,6 +5,8 @@ using System.Data;
 using LorriLia.DBLayer.TE;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.TE;
+using LorriLia.BusinessLayer.TE.TimeOff;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.TE.TimeOff
 {	

@@ -24,6 +24,7 @@ using LorriLia.BusinessLayer.Template;
 using LorriLia.DBLayer.Template;
 using LorriLia.Component.EMail;
 using LorriLia.DBLayer.TE;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.TE.TimeOff
 {

@@ -20,6 +20,7 @@ using LorriLia.DBLayer.TE;
 using LorriLia.Utils;
 using LorriLia.UserControl;
 using LorriLia.General;
+using OCListBox = LorriLia.Component.Web.UI.OCListBox;
 
 namespace LorriLia.TE.Timesheet
 {

@@ -13,6 +13,7 @@ namespace LorriLia.TE.Timesheet
 	using Telerik.Web.UI;
 	using LorriLia.Component.Web.UI;
     using LorriLia.Component;
+    using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 	/// <summary>
 	///		Archive page

@@ -13,10 +13,10 @@ namespace LorriLia.TE.Timesheet
 	using LorriLia.General;
 	using LorriLia.Tools.Utility;
 	using LorriLia.Component.Web.UI;
-	using Checkbox=LorriLia.General.Checkbox;
 	using Telerik.Web.UI;
 	using System.Resources;
 	using System.Web.SessionState;
+	using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 	/// <summary>
 	/// Custom reports page.

@@ -14,6 +14,7 @@ namespace LorriLia.TE.Timesheet
 	using LorriLia.Component;
 	using LorriLia.UserControl;
 	using System.IO;
+	using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 	/// <summary>
 	///		Timesheet row template editing page.

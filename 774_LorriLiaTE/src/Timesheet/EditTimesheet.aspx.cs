@@ -33,6 +33,10 @@ using Telerik.Web.UI;
 using Constants = LorriLia.Utils.Constants;
 using FrameworkConstants = LorriLia.BusinessLayer.Framework.Constants;
 using CustomConstants = LorriLia.BusinessLayer.Framework.Custom.Constants;
+using TimesheetInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetInfo;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
+using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
+using customUserControl = LorriLia.UserControl.customUserControl;
 
 namespace LorriLia.TE.Timesheet
 {

@@ -28,6 +28,7 @@ using LorriLia.CustomControl;
 using LorriLia.UserControl;
 using LorriLia.UserControl.TE;
 using Constants = LorriLia.Utils.Constants;
+using TimesheetInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetInfo;
 
 namespace LorriLia.TE.Timesheet
 {

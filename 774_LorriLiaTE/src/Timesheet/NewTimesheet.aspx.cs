@@ -32,6 +32,9 @@ using LorriLia.Utils;
 using Telerik.Web.UI;
 using Constants = LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.Tools.Utility;
+using TimesheetInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetInfo;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
+using customUserControl = LorriLia.UserControl.customUserControl;
 
 namespace LorriLia.TE.Timesheet
 {

@@ -8,6 +8,7 @@ namespace LorriLia.TE.Timesheet
 {
     using LorriLia.Component;
     using LorriLia.CustomControl;
+    using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 	/// <summary>
 	///		Report header control.

@@ -9,6 +9,7 @@ using System;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.TE.Timesheet
 {

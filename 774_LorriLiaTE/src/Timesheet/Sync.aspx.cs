@@ -5,6 +5,7 @@ using LorriLia.Utils;
 using System;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.TE.Timesheet
 {

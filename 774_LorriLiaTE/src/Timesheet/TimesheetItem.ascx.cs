@@ -17,6 +17,9 @@ using LorriLia.DBLayer.Framework;
 
 
 using Telerik.Web.UI;
+using TimesheetInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetInfo;
+using TimesheetTaskInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetTaskInfo;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.TE.Timesheet
 {

@@ -17,6 +17,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using LorriLia.UserControl; 
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.TE.Timesheet
 {

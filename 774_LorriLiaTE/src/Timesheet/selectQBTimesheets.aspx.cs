@@ -13,6 +13,7 @@ using System.Data;
 using System.Web.UI.WebControls;
 
 using System.Web.UI.HtmlControls; 
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.TE.Timesheet
 {

@@ -16,7 +16,6 @@ namespace LorriLia.TE.Timesheet {
   using LorriLia.BusinessLayer.Template;
   using System.Data;
   using Telerik.Web.UI;
-  using Ocpr = LorriLia.BusinessLayer.Framework.Privilege;
   using OCPage = LorriLia.General.OCPage;
   using OCResources = LorriLia.Utils.OCResources;
   using SessionSettings = LorriLia.Utils.SessionSettings;

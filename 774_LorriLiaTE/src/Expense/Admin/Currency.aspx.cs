@@ -24,6 +24,7 @@ using LorriLia.Component.Web.UI;
 using Telerik.Web.UI;
 using LorriLia.UserControl;
 using LorriLia.TE;
+using ApplicationType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
 
 namespace LorriLia.TE.Expense.Admin
@@ -111,7 +112,7 @@ namespace LorriLia.TE.Expense.Admin
             }
             menuup.Select(4);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("expenses.expense_administration.setting_up_default_currency.html#expenses.expense_administration.setting_up_default_currency");
-            base.SetFramework(false, ApplicationType.Expense, menuup.GetMenuItem(5).Text, helpurl, "");
+            base.SetFramework(false, (int)ApplicationType.Expense, menuup.GetMenuItem(5).Text, helpurl, "");
 
         }
 

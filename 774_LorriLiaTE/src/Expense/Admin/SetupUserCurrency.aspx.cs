@@ -18,6 +18,7 @@ using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Component.Web.UI;
 using Telerik.Web.UI;
 using LorriLia.BusinessLayer.Security;
+using ApplicationType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
 namespace LorriLia.TE.Expense.Admin
 {
@@ -78,7 +79,7 @@ namespace LorriLia.TE.Expense.Admin
             }
             menuup.Select(5);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("expenses.expense_administration.setting_up_default_currency.html#expenses.expense_administration.setting_up_default_currency");
-            base.SetFramework(false, ApplicationType.Expense, menuup.GetMenuItem(5).Text, helpurl, "");
+            base.SetFramework(false, (int)ApplicationType.Expense, menuup.GetMenuItem(5).Text, helpurl, "");
         }
 
         #endregion

@@ -19,7 +19,7 @@ namespace LorriLia.TE.Expense.Admin {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::LorriLia.TE.Menus menuup;
+        protected global::LorriLia.TE.Expense.Admin.Menus menuup;
         
         /// <summary>
         /// wfTable control.

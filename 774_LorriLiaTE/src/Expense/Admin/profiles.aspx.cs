@@ -23,6 +23,7 @@ using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl;
 using LorriLia.UserControl;
 using Telerik.Web.UI;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.TE.Expense.Admin
 {

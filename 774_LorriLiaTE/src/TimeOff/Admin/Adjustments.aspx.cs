@@ -11,6 +11,7 @@ using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Account;
 using System.Data;
 using LorriLia.Component.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 #endregion
 

@@ -13,6 +13,7 @@ using Telerik.Web.UI;
 using LorriLia.Component.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 #endregion
 
 namespace LorriLia.TE.TimeOff.Admin

@@ -15,6 +15,7 @@ using LorriLia.BusinessLayer.Account;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.General;
 using LorriLia.BusinessLayer.Framework.Version;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.TE.TimeOff.Admin
 {

@@ -17,6 +17,7 @@ using LorriLia.BusinessLayer;
 using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.Component;
 using LorriLia.DBLayer.TE;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.TE.Timesheet.Admin
 {

@@ -6,6 +6,7 @@ using LorriLia.DBLayer.Framework;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.General;
+using ApplicationType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
 namespace LorriLia.TE.Timesheet.Admin
 {

@@ -15,6 +15,7 @@ using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Security;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.General;
+using ApplicationType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
 namespace LorriLia.TE.Timesheet.Admin
 {

@@ -7,6 +7,7 @@ using static LorriLia.BusinessLayer.BusinessConstants;
 using System.Web.UI.WebControls;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.General;
+using ApplicationType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
 namespace LorriLia.TE.Timesheet.Admin
 {

@@ -66,6 +66,7 @@ namespace LorriLia.BusinessLayer.Framework.Version
         TimeSheetApprovals = Approvals, TimesheetPrime = TimesheetPrimeFeatures, Reimbursement = TrackingReimbursements,
         TimesheetBiWeeklyAndSemiMonthly = BiWeekly_Semimonthly_MonthlyTimesheets, CustomRelationships = RelationtypesEdit,
         SecurityRoles = RolesPrivileges,
-        Schedule_ReportsCanAutomaticallySendToYou = ScheduledReports, DataManagement = AdminRule
+        Schedule_ReportsCanAutomaticallySendToYou = ScheduledReports, DataManagement = AdminRule,
+        TimeOffWorkflow = Approvals, LE = Approvals, TimeOff = ManagingVacationLeave
     }
 }

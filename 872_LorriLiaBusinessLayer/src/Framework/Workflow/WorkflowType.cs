@@ -14,7 +14,7 @@ namespace LorriLia.BusinessLayer.Framework.Workflow
 		// Other names of the types above: Automatic is the disabled (unrouted) workflow, and the three routed
 		// workflows go through one, two or three approvers.
 		NO_WORKFLOW = NoWorkflow, Automatic = Disable, ManualApproval = Manual, Sequential = SinglePerson,
-		Progressive = TwoPerson, Parallel = ThreePerson,
+		Progressive = TwoPerson, Parallel = ThreePerson, Position = Manual,
 		Disabled = Disable, OnePersonRouting = SinglePerson, TwoPersonRouting = TwoPerson, ThreePersonRouting = ThreePerson
 	}
 }

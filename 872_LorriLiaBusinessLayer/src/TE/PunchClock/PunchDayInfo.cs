@@ -72,5 +72,22 @@ namespace LorriLia.BusinessLayer.TE.PunchClock
         public PunchTimeInfo PunchTime3 { get; set; }
         public PunchTimeInfo PunchTime4 { get; set; }
         public int BreakTime { get; set; }
+
+        /// <summary>No punch at all on the day.</summary>
+        public bool IsNotPunched()
+        {
+            return (PunchTime1 == null || PunchTime1.IsNotPunched()) && (PunchTime2 == null || PunchTime2.IsNotPunched())
+                && (PunchTime3 == null || PunchTime3.IsNotPunched()) && (PunchTime4 == null || PunchTime4.IsNotPunched());
+        }
+
+        /// <summary>Minutes between the in and out of every complete punch, less the break time when set.</summary>
+        public int GetTotalPunchedTime()
+        {
+            int total = 0;
+            foreach (PunchTimeInfo p in new[] { PunchTime1, PunchTime2, PunchTime3, PunchTime4 })
+                if (p != null && p.InTime != Utils.Constants.NotAvailable && p.OutTime != Utils.Constants.NotAvailable)
+                    total += p.OutTime - p.InTime;
+            return BreakTime == Utils.Constants.NotAvailable ? total : total - BreakTime;
+        }
     }
 }

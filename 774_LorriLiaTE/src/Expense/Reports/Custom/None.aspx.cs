@@ -6,6 +6,7 @@ using LorriLia.General;
 using LorriLia.UserControl;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
+using DataExportFormat = CrystalDecisions.Shared.ExportFormatType;
 
 namespace LorriLia.TE.Expense.Reports.Custom
 {

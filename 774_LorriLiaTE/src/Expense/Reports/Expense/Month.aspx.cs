@@ -15,6 +15,7 @@ using LorriLia.Component.Web;
 using System.Globalization;
 using LorriLia.Component.Web.UI;
 using LorriLia.UserControl;
+using esExportFormat = CrystalDecisions.Shared.ExportFormatType;
 namespace LorriLia.TE.Expense.Reports.Expense {
     /// <summary>
     /// Expense report page for a chosen month and year. Data is loaded on every postback.

@@ -16,6 +16,7 @@ using LorriLia.Component.Web;
 using System.Text;
 using LorriLia.Component.Web.UI;
 using LorriLia.UserControl;
+using esExportFormat = CrystalDecisions.Shared.ExportFormatType;
 
 namespace LorriLia.TE.Timesheet.Reports.General{
 	/// <summary>

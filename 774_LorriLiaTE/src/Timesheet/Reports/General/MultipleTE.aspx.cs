@@ -10,6 +10,7 @@ using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
 using System.Web.UI.WebControls;
+using DataExportFormat = CrystalDecisions.Shared.ExportFormatType;
 
 namespace LorriLia.TE.Timesheet.Reports.General
 {

@@ -10,6 +10,7 @@ using LorriLia.UserControl;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
+using DataExportFormat = CrystalDecisions.Shared.ExportFormatType;
 
 namespace LorriLia.TE.Timesheet.Reports.TEAdmin
 {

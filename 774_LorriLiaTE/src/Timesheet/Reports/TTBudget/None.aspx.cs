@@ -14,6 +14,7 @@ using Telerik.Web.UI;
 using LorriLia.Component.Web;
 using LorriLia.Component.Web.UI;
 using LorriLia.UserControl;
+using esExportFormat = CrystalDecisions.Shared.ExportFormatType;
 
 
 namespace LorriLia.TE.Timesheet.Reports.TTBudget {
