@@ -30,7 +30,7 @@ namespace ASP {
             if ((global::ASP.general_relation_objectdetail_aspx.@__initialized == false)) {
                 // Any change to the page, the popup master or the menu user control marks this
                 // page stale, so it is rebuilt on the next request.
-                object[] dependencies = new object[] {
+                string[] dependencies = new string[] {
                         "~/General/Relation/objectDetail.aspx",
                         "~/general/popup.master",
                         "~/UserControl/FloMenu.ascx"};

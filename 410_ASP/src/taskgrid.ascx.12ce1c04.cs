@@ -138,7 +138,6 @@ namespace ASP {
     
     
     #line 23 "Ascx"
-    using LorriLia.Utils.Repository;
     
     #line default
     #line hidden

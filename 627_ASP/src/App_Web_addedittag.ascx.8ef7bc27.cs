@@ -1,7 +1,7 @@
 using System.Web;
 using System.Web.Caching;
 using System.Web.DynamicData;
-using System.Web.HtmlControls;
+using System.Web.UI.HtmlControls;
 using System.Web.Profile;
 using System.Web.Security;
 using System.Web.SessionState;

@@ -139,6 +139,7 @@ namespace LorriLia.Tools.Utility
         public void WriteInfo(string title, string message) { Write(LogState.Info, title, message); }
         public void WritePass(string title, string message) { Write(LogState.Pass, title, message); }
         public void WriteDebug(string title, string message) { Write(LogState.Debug, title, message); }
+        public void WriteDebug(string title, string message, object data) { Write(LogState.Debug, title, message, data); }
         public void WriteEvent(string title, string message) { Write(LogState.Event, title, message); }
         public void WriteSubTitle(string title, string message) { Write(LogState.SubTitle, title, message); }
         public void WriteProperty(string name, string value) { Write(LogState.Property, name, value); }

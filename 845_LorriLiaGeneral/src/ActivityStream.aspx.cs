@@ -26,6 +26,7 @@ using LorriLia.UserControl;
 
 
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General
 {

@@ -18,6 +18,7 @@ namespace LorriLia.General
         protected Label loc6;
         protected RadioButton radManual;
         protected Label loc7;
+        protected Label loc9;
         protected Label loc8;
         protected TextBox txtPassword;
         protected CheckBox chkPwEmail;

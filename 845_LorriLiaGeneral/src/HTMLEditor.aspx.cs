@@ -22,11 +22,12 @@ namespace LorriLia.General
     public class HTMLEditor : OCBase
     {
         protected System.Web.UI.WebControls.Literal litTitle;
+        protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
         protected System.Web.UI.HtmlControls.HtmlTableCell templateRow;
         protected System.Web.UI.WebControls.DropDownList ddlTemplate;
         protected OCEditor ocEditor;
         protected OcButton btnSave;
-        protected System.Web.UI.WebControls.LinkButton btnCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton btnCancel;
 
         private OCResources ocr;
         private string htmlType;

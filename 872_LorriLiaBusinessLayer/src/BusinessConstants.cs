@@ -211,7 +211,8 @@ namespace LorriLia.BusinessLayer
             Appointment = Event, Relationship = Relation, Forum = BBForum, Report = Reports, Call = CallLog,
             IfrmTimesheet = TimeSheet, Incident = TrackerCase, TimeOffIndex = Timeoff, Meetingtask = Task, EntityTask = Task, OTNote = Note,
             WIZARD = TEWIZARD, ApplicationAdmin = ADMINISTRATION, Application = ADMINISTRATION, TE_Profiles = ADMINISTRATION,
-            DocumentShortcut = Shortcut, ProjectIssue = TrackerCase, Customer = Contact
+            DocumentShortcut = Shortcut, ProjectIssue = TrackerCase, Customer = Contact,
+            enumCase = TrackerCase, enumForumTopic = BBTopic
         }
 
         /// <summary>

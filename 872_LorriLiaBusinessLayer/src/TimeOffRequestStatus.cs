@@ -16,6 +16,7 @@ namespace LorriLia.BusinessLayer. TE.TimeOff{
 		CancelRequestRejected=7,
 		// Other names of the statuses above.
 		Decline=Reject,
-		RequestCancellation=CancelRequest
+		RequestCancellation=CancelRequest,
+		Rejected=Reject, CnclPending=CancelRequest
 	}
 }

@@ -62,7 +62,7 @@ namespace LorriLia.DBLayer
             NonRecurring = 3,
             WithCheck = 4,
             Task = ThisEventOnly, Series = AllEvents, PARENT_AND_SUBSEQUENT_EVENTS = AllEvents,
-            This = ThisEventOnly
+            This = ThisEventOnly, CurrentEvent = ThisEventOnly
         }
     }
 }

@@ -9,7 +9,7 @@ using System.Resources;
 using System.Web;
 using System.Web.Caching;
 using System.Web.DynamicData;
-using System.Web.HtmlControls;
+using System.Web.UI.HtmlControls;
 using System.Web.Hosting;
 using System.Web.Profile;
 using System.Web.Security;

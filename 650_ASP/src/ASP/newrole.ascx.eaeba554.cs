@@ -6,7 +6,7 @@ namespace ASP {
     using System.Text.RegularExpressions;
     using System.Web;
     using System.Web.Caching;
-    using System.Web.HtmlControls;
+    using System.Web.UI.HtmlControls;
     using System.Web.Profile;
     using System.Web.Security;
     using System.Web.SessionState;

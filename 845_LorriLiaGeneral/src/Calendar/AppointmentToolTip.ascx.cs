@@ -99,7 +99,7 @@ namespace LorriLia.General.Calendar
             }
             else
             {
-                calendarDB.DeleteEvent(eventInfo.EventId, DBLayer.DBConstants.ProcessWhichEvent.ThisOnly, SessionSettings.GetConfigureInfo());
+                calendarDB.DeleteEvent(eventInfo.EventId, DBLayer.DBConstants.ProcessWhichEvent.ThisEventOnly, SessionSettings.GetConfigureInfo());
             }
         }
 

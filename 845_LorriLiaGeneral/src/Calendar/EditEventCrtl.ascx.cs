@@ -34,6 +34,7 @@ using LorriLia.BusinessLayer.Framework.Profile;
 #region " Including Telerik namespaces "
 
 using Telerik.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 #endregion
 

@@ -8,6 +8,7 @@ using LorriLia.DBLayer.Oem;
 using LorriLia.Tools.Utility;
 using LorriLia.UserControl;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.DeviceSync
 {

@@ -9,6 +9,7 @@ using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using static Telerik.Web.UI.GridExcelBuilder;
 using LorriLia.Tools.Utility;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.DeviceSync
 {

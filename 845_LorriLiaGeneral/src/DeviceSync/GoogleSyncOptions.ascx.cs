@@ -10,6 +10,7 @@ using LorriLia.DBLayer.DeviceSync;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.DeviceSync;
 using LorriLia.Interfaces.Driver.Google;
+using LorriLia.Interfaces.Driver.SyncBroker;
 using System.Threading;
 using Telerik.Web.UI;
 

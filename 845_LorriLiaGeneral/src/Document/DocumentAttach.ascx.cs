@@ -103,7 +103,7 @@ namespace LorriLia.General.Document{
                 var fileName = Path.GetFileName(fileFullName);
                 var destFileName = string.Format("{0}\\_thumb\\{1}", pictureFolder, fileName);
 
-                OCImage.CreateThumbnail(fileFullName, destFileName, iconFolderPath, format, imageMaxDimension);
+                OCImage.CreateThumbnail(fileFullName, destFileName, iconFolderPath, format, imageMaxDimension, true);
             }
         }
 

@@ -53,7 +53,7 @@ namespace LorriLia.General.Document
             foreach (ChooserFileInfo fi in m_webLinkInfo.Files)
             {
                 int itemType = (int)MetaConstants.GetObjectTypeFromEntity((MetaConstants.MetaEntity)(m_webLinkInfo.EntityId));
-                int linkId = new DocumentDB().InsertDocumentLink(m_webLinkInfo.GroupId, m_webLinkInfo.UserId, fi.Name, fi.Link, itemType, m_webLinkInfo.PrimaryKey);
+                new DocumentDB().InsertDocumentLink(m_webLinkInfo.GroupId, m_webLinkInfo.UserId, fi.Name, fi.Link, itemType, m_webLinkInfo.PrimaryKey);
             }
             return "Dropbox links successfully entered. You may close the window now!";
         }
@@ -66,7 +66,7 @@ namespace LorriLia.General.Document
         private void SaveWebLink(int userId, int groupId, int entityId, int primaryKey)
         {
             int itemType = (int)MetaConstants.GetObjectTypeFromEntity((MetaConstants.MetaEntity)(entityId));
-            int linkId = new DocumentDB().InsertDocumentLink(groupId, userId, txtName.Text.Trim(), txtUrl.Text.Trim(), itemType, primaryKey);
+            new DocumentDB().InsertDocumentLink(groupId, userId, txtName.Text.Trim(), txtUrl.Text.Trim(), itemType, primaryKey);
         }
 
         private void CloseRadWindow()

@@ -15,7 +15,7 @@ namespace LorriLia.General.DymoLabelWriter
     /// Page that builds a label XML for the contact shown by the query string and hands it to
     /// client script as a function returning that XML.
     /// </summary>
-    public class Card : LorriLia.Utils.OCPage
+    public class Card : LorriLia.General.OCPage
     {
         protected LorriLia.Utils.OCResources ocr;
 

@@ -144,7 +144,7 @@ namespace LorriLia.General.Email
 
         private void LoadAiConfiguration()
         {
-            var app = LorriLia.BusinessLayer.Integration.IntegrationApps.OpenAI;
+            var app = LorriLia.BusinessLayer.Integration.IntegrationApps.AI;
             var integration = new LorriLia.DBLayer.Integration.IntegrationDB().GetIntegration(SessionSettings.GroupId, default(int?), app.ToString());
 
             if (integration == null)

@@ -18,6 +18,7 @@ using LorriLia.Component.EMail;
 using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Desktop.Email;
+using EmailDB = LorriLia.DBLayer.Desktop.Email.EmailDB;
 using LorriLia.BusinessLayer.Desktop.Email;
 using LorriLia.Utils;
 using LorriLia.UserControl;
@@ -212,7 +213,7 @@ namespace LorriLia.General.Email
         }
         private void LoadAiConfiguration()
         {
-            var integrationApp = IntegrationApps.Ai;
+            var integrationApp = IntegrationApps.AI;
             var aiIntegration = new IntegrationDB().GetIntegration(SessionSettings.GroupId, null, integrationApp.ToString());
             // Only hides the button. IsAiConfigured is set separately, from whether a model exists
             // for the group.

@@ -132,7 +132,7 @@ namespace LorriLia.General.Email
                         }
                         else
                         {
-                            totalSize += msg.Size;
+                            totalSize += (int)msg.Size;
                             notBlocked.Add(mbox[i].Uidl);
                         }
                     }
@@ -733,7 +733,7 @@ namespace LorriLia.General.Email
                                 break;
                             case 1: //attachment size
                                 foreach (AttachmentInfo attachmentInfo in message.AttachmentList)
-                                    compDbl += attachmentInfo.Size / Constants.OneKB;
+                                    compDbl += attachmentInfo.Size.GetValueOrDefault() / Constants.OneKB;
                                 break;
                         }
                         switch (conditionValueId)

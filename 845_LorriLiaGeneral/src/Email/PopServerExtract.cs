@@ -15,12 +15,14 @@ using LorriLia.Component.EMail;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Desktop.Email;
+using EmailDB = LorriLia.DBLayer.Desktop.Email.EmailDB;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
 using System.Net.Mail;
 using LorriLia.Service;
 using LorriLia.Component;
 using LorriLia.Tools.Utility;
+using Constants = LorriLia.Utils.Constants;
 
 #endregion
 
@@ -295,7 +297,7 @@ namespace LorriLia.General.Email
                     ToEmailAddress = ocMailMessage.ToList[0].Email,
                     MessageId = ocMailMessage.MessageId,
                     EmailFolderId = emailFolderId,  // inbox
-                    EmailFolderTypeId = (int)FolderType.UserFolder,
+                    EmailFolderTypeId = (int)EmailFolderType.UserDefined,
                     EmailAccountId = emailAccountId,
                     UserId = userId,
                     EmailStatus = EmailStatus.Pending,

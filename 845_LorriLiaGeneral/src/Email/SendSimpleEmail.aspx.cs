@@ -24,7 +24,7 @@ namespace LorriLia.General.Email
 {
     public class SendSimpleEmail : OCBase
     {
-        public static Invoice invObj = null;
+        public static LorriLia.BusinessLayer.Invoice.Invoice invObj = null;
         private bool isInvoice;
 
         private PopupMaster master;
@@ -235,7 +235,7 @@ namespace LorriLia.General.Email
 
         #endregion
 
-        private string GetXml(int fId, string fName, Invoice invObj)
+        private string GetXml(int fId, string fName, LorriLia.BusinessLayer.Invoice.Invoice invObj)
         {
             FeatureItem itemXml = new FeatureItem(fId, fName);
             Details account = itemXml.Items.Add("Accounts", "0");
@@ -246,7 +246,7 @@ namespace LorriLia.General.Email
 
             return itemXml.ToXml();
         }
-        private Hashtable GetHashTable(string url, Invoice invObj)
+        private Hashtable GetHashTable(string url, LorriLia.BusinessLayer.Invoice.Invoice invObj)
         {
 
             Hashtable hashTable = new Hashtable();

@@ -14,10 +14,10 @@ using LorriLia.DBLayer.Metabase;
 using LorriLia.DBLayer.Template;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Extranet;
-using SkinManager=  LorriLia.Utils.SkinManager;
 using LorriLia.BusinessLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.BusinessLayer.Template;
+using Constants = LorriLia.Utils.Constants;
 using AccountDB= LorriLia.DBLayer.Account.AccountDB;
 
 namespace LorriLia.General.Extranet
@@ -124,7 +124,7 @@ namespace LorriLia.General.Extranet
                 {
                     TemplateDB tdb = new TemplateDB();
                     EmailAddressInfo fromEmail = new AccountDB().GetTemplateEmailSender(SessionSettings.AccountId);
-                   tdb.SendExtranetAdminUserEmail(TemplateNameId.ExtranetNewUser, SessionSettings.UserId, SessionSettings.GroupId, newPassword, string.Empty, litEmail.Text.Trim(), string.Empty, fromEmail.Name, fromEmail.Email, Utility.Urls.GetExtranetHomePageUrl(SessionSettings.GroupId));
+                   tdb.SendExtranetAdminUserEmail(TemplateNameId.ExtranetNewUser, SessionSettings.UserId, SessionSettings.GroupId, newPassword, string.Empty, litEmail.Text.Trim(), string.Empty, fromEmail.Name, fromEmail.Email, LorriLia.BusinessLayer.Extranet.Utility.Urls.GetExtranetHomePageUrl(SessionSettings.GroupId));
                 }
             }
             else

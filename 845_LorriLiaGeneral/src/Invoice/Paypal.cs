@@ -24,7 +24,7 @@ namespace LorriLia.General.Invoice
         {
             // Key2Name and Key3Name are empty, so only the client id, client secret and webhook id
             // are asked for.
-            GatewayName = IntegrationApps.PayPal.ToString();
+            GatewayName = IntegrationApps.Paypal.ToString();
             DisplayName = "";
             IsRecurring = false;
 
@@ -44,7 +44,7 @@ namespace LorriLia.General.Invoice
             {
                 GatewayInfo gatewayInfo = transactionInfo.Gateway;
                 Log processLog = AppSettings.SetNewLog("PaymentProcessCapture");
-                processLog.WriteInfo("Gateway", IntegrationApps.PayPal.ToString());
+                processLog.WriteInfo("Gateway", IntegrationApps.Paypal.ToString());
                 processLog.WriteInfo("Mode", AppSettings.PaymentProcessingMode.ToLower());
                 LorriLia.BusinessLayer.Invoice.Invoice invoice = transactionInfo.InvoiceObj;
                 APIContext apiContext = GetApiContext(gatewayInfo);
@@ -79,7 +79,7 @@ namespace LorriLia.General.Invoice
                     intent = "sale",
                     payer = new Payer
                     {
-                        payment_method = IntegrationApps.PayPal.ToString()
+                        payment_method = IntegrationApps.Paypal.ToString()
                     },
                     transactions = transactions,
                     redirect_urls = redirectUrls
@@ -232,8 +232,8 @@ namespace LorriLia.General.Invoice
                     SellerEmail = executedPayment.payer.payer_info.email,
                     ExternalNotifyInfo = executedPayment.transactions[0].description,
                     InvoiceID = Convert.ToInt32(executedPayment.transactions[0].invoice_number),
-                    PaymentType = IntegrationApps.PayPal.ToString(),
-                    TransactionType = IntegrationApps.PayPal.ToString(),
+                    PaymentType = IntegrationApps.Paypal.ToString(),
+                    TransactionType = IntegrationApps.Paypal.ToString(),
                     TransactionNotes = executedPayment.transactions[0].ToString(),
                     TransactionError = executedPayment.failure_reason
                 };
@@ -267,7 +267,7 @@ namespace LorriLia.General.Invoice
                     // unlike the invariant "F2" used when the payment was created.
                     genericTransactionInfo.AmountPaid = paypalTransaction.amount.ToString("N2");
                     genericTransactionInfo.TransactionID = paymentId;
-                    genericTransactionInfo.TransactionType = IntegrationApps.PayPal.ToString();
+                    genericTransactionInfo.TransactionType = IntegrationApps.Paypal.ToString();
                 }
                 return genericTransactionInfo;
             }

@@ -53,7 +53,7 @@ namespace LorriLia.General.Letterhead
 
             if (!IsPostBack)
             {
-                grdLetterhead.Columns[3].DataFormatString = "{0:" + DateTimeConst.MediumDateTimeFormat + "}";
+                ((GridBoundColumn)grdLetterhead.Columns[3]).DataFormatString = "{0:" + DateTimeConst.MediumDateTimeFormat + "}";
                 LoadLetterheadGrid();
             }
             SetHelpPage(master.flo.Level0, LorriLia.BusinessLayer.Framework.Constants.GetHelpUrlProxy("lorrilia_settings.site_management.manage_site_information.manage_site_presentation.manage_letterheads.html")); //set context help page. This can not be empty.

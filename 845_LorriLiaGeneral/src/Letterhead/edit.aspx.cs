@@ -16,6 +16,7 @@ using LorriLia.BusinessLayer.Template;
 
 using LorriLia.Component.Web.UI;
 using Telerik.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Letterhead
 {

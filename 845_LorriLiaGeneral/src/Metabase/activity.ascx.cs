@@ -133,8 +133,8 @@ namespace LorriLia.General.Metabase
 
             if (statusValue != string.Empty)
             {
-                Task.TaskStatusCategory status = (Task.TaskStatusCategory)Convert.ToInt32(statusValue);
-                strStatus = Task.GetTaskStatusCategoryName(status);
+                BusinessLayer.Desktop.Tasks.Task.TaskStatusCategory status = (BusinessLayer.Desktop.Tasks.Task.TaskStatusCategory)Convert.ToInt32(statusValue);
+                strStatus = BusinessLayer.Desktop.Tasks.Task.GetTaskStatusCategoryName(status);
             }
 
             return strStatus;
@@ -310,7 +310,7 @@ namespace LorriLia.General.Metabase
 
             if (e.CommandName == "Complete") {
 
-                new TaskDB().ChangeTaskStatus(Task.TaskStatusCategory.Completed, new List<int>() { Convert.ToInt32(e.CommandArgument) }, Utils.SessionSettings.UserId);
+                new TaskDB().ChangeTaskStatus(BusinessLayer.Desktop.Tasks.Task.TaskStatusCategory.Completed, new List<int>() { Convert.ToInt32(e.CommandArgument) }, Utils.SessionSettings.UserId);
             }
 
             this.LoadInitialize();

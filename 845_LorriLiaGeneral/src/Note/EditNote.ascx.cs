@@ -149,8 +149,8 @@ namespace LorriLia.General.Note
         private void LoadAiConfiguration()
         {
             // Check if AI integration is available for this group
-    IntegrationApps integrationApp = IntegrationApps.OpenAI;
-    var ai = new IntegrationDB().GetIntegration(SessionSettings.GroupId, appName: integrationApp.ToString());
+    IntegrationApps integrationApp = IntegrationApps.AI;
+    var ai = new IntegrationDB().GetIntegration(SessionSettings.GroupId, null, integrationApp.ToString());
 
     if (ai == null)
     {

@@ -74,7 +74,7 @@ namespace LorriLia.General.Note
         {
             NotesDB nDB = new NotesDB();
             hypNote.Visible = !IsReadOnly;
-            rptNotes.DataSource = nDB.GetAllNotes(SessionSettings.UserId, SessionSettings.GroupId, ObjectTypeId, ObjectId, false, SessionSettings.IsSessionExists(),"").Tables[0].DefaultView;
+            rptNotes.DataSource = nDB.GetAllNotes(Constants.NotAvailable, ObjectTypeId, ObjectId, SessionSettings.UserId, SessionSettings.GroupId, null).Tables[0].DefaultView;
             rptNotes.DataBind();
         }
         #endregion

@@ -8,7 +8,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 namespace LorriLia.General.OAuth2 {
-    public class Error : LorriLia.Utils.OCBase {
+    public class Error : LorriLia.General.OCBase {
         protected LorriLia.UserControl.Notify notifyMsg;
        
         protected System.Web.UI.HtmlControls.HtmlGenericControl Body;

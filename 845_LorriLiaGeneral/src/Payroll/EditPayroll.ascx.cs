@@ -15,6 +15,7 @@ using LorriLia.BusinessLayer.TE.Timesheet;
 using LorriLia.UserControl;
 using LorriLia.DBLayer.TE;
 using LorriLia.DBLayer.Account;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Payroll
 {

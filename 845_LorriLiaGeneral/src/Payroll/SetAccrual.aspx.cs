@@ -19,6 +19,7 @@ using LorriLia.DBLayer.TE;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.TE.Timesheet;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Payroll
 {

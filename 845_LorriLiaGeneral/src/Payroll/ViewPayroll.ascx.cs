@@ -18,6 +18,7 @@ using LorriLia.Utils;
 using LorriLia.Component;
 using Telerik.Web.UI;
 using LorriLia.BusinessLayer.Framework.Version;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Payroll
 {

@@ -31,9 +31,10 @@ namespace LorriLia.General.Relation
 		protected Label lblSearch;
 		protected TextBox txtSearch;
 		protected OcButton btnSearch;
-		protected System.Web.UI.HtmlControls.HtmlGenericControl loc1;
+		protected Localize loc1;
 		protected OCGrid grdItems;
-		protected HyperLink hypClose;
+		protected OcSmallButton hypClose;
+		protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
 		
 		#region Event Handler
 		protected void Page_Init(object sender, System.EventArgs e)

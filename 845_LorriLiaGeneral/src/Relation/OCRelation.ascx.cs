@@ -11,6 +11,7 @@ using LorriLia.Component.Web.Utils;
 using LorriLia.CustomControl;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.Utils;
+using OCHtmlProperties = LorriLia.Component.Web.Utils.OCHtmlProperties;
 
 namespace LorriLia.General.Relation
 {

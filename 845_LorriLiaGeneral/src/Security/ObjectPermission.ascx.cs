@@ -30,7 +30,7 @@ namespace LorriLia.General.Security
 		protected CheckBox chkAppend;
 		protected CheckBox chkDelete;
 		protected LorriLia.Component.Web.UI.OcButton butSubmit;
-		protected HyperLink hypCancel;
+		protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
 		#endregion
 
 		#region Private Member Variables

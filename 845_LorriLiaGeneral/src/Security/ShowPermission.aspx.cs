@@ -10,6 +10,7 @@ namespace LorriLia.General.Security
     public class ShowPermission : OCBase
     {
         protected OCResources ocr;
+        protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
         private int objectId;
         private int ownerId;
         private string ownerName;

@@ -13,6 +13,7 @@ using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Utils;
 using LorriLia.DBLayer.Framework;
 using Telerik.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Tag
 {

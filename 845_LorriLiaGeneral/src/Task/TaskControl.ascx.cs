@@ -21,6 +21,7 @@ using LorriLia.DBLayer.Template;
 using LorriLia.DBLayer.Desktop;
 using SecurityObject = LorriLia.BusinessLayer.Security.SecurityObject;
 using LorriLia.CustomControl;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Task
 {

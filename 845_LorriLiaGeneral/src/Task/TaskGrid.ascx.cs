@@ -23,6 +23,7 @@ using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using Newtonsoft.Json;
 using LorriLia.BusinessLayer.Account;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Task
 {
@@ -32,7 +33,7 @@ namespace LorriLia.General.Task
     {
         // Public variables and properties
         public GroupSelection selectedGroup = GroupSelection.unchecked_item;            //Specifies from which group this user wants to see the Tasks
-        public BusinessConstants.ObjectType OType = BusinessConstants.ObjectType.NotAvailable; //Tasks to be filtered from a MIlestone or project 
+        public LorriLia.BusinessLayer.BusinessConstants.ObjectType OType = LorriLia.BusinessLayer.BusinessConstants.ObjectType.NotAvailable; //Tasks to be filtered from a MIlestone or project 
         public int OId = Constants.NotAvailable;
         public bool IsMetaControl = true;
         public string EditTaskUrl = "";
@@ -493,7 +494,7 @@ namespace LorriLia.General.Task
             {
                 LinkButton btnRemove = (LinkButton)e.Item.FindControl("btnRemove");
                 btnRemove.Command += grdTasks_ItemCommand;
-                btnRemove.Attributes.Add("onclick", ocr["This operation will delete the Task. Proceed with Delete?"].ToJavascriptConfirmString());
+                btnRemove.Attributes.Add("onclick", OCConvert.ToJavascriptConfirmString(ocr["This operation will delete the Task. Proceed with Delete?"]));
             }
         }
 

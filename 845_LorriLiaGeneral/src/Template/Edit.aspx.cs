@@ -29,7 +29,6 @@ using LorriLia.UserControl;
 
 using Telerik.Web.UI.FileExplorer;
 
-using DriveFile=LorriLia.Service.Google.GoogleFile;
 using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Template

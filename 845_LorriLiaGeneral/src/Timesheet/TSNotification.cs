@@ -1,6 +1,7 @@
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.TE;
+using LorriLia.BusinessLayer.TE.Timesheet;
 using LorriLia.BusinessLayer.Template;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Framework;
@@ -72,7 +73,7 @@ namespace LorriLia.General.Timesheet
                             var account = accountDB.GetAccountInfoFromUserId(Convert.ToInt32(missedTimesheets[0].MemberId));
                             if (account.IsValidAccount && account.Edition > 0)
                             {
-                                UserInfo info = accountDB.GetTemplateEmailSender(account.AccountId);
+                                var info = accountDB.GetTemplateEmailSender(account.AccountId);
                                 foreach (MissedTimesheetInfo missedTimesheet in missedTimesheets)
                                 {
                                     var days = DateTime.Now.Subtract(missedTimesheet.SubmissionDate);
@@ -91,8 +92,8 @@ namespace LorriLia.General.Timesheet
                                                 EmailAddress = missedTimesheet.Email,
                                                 GroupName = groupInfo.GroupName,
                                                 Period = missedTimesheet.Period,
-                                                SenderEmail = info.EmailAddress,
-                                                SenderName = info.FullName,
+                                                SenderEmail = info.Email,
+                                                SenderName = info.Name,
                                                 StartDate = missedTimesheet.StartDate,
                                                 UserId = missedTimesheet.MemberId,
                                                 UserName = missedTimesheet.MemberName,
@@ -134,7 +135,7 @@ namespace LorriLia.General.Timesheet
                 TemplateNameId.TimesheetSubmission,
                 missedTimesheetEmail.UserId,
                 missedTimesheetEmail.GroupId,
-                true,
+                (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet,
                 "Saved",
                 missedTimesheetEmail.StartDate.ToString("dd MMM, yyyy"),
                 string.Empty,

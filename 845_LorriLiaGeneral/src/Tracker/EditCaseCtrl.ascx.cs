@@ -21,7 +21,9 @@ using LorriLia.General.Document;
 using LorriLia.General.Relation;
 using LorriLia.Utils;
 using Telerik.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 using FrameworkConstants = LorriLia.BusinessLayer.Framework.Constants;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 
 namespace LorriLia.General.Tracker
 {

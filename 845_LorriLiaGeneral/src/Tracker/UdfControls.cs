@@ -15,6 +15,8 @@ using Telerik.Web.UI;
 using System.Drawing;
 using System.Globalization;
 using LorriLia.Component.Web.Utils;
+using OCHtmlProperties = LorriLia.Component.Web.Utils.OCHtmlProperties;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Tracker
 {

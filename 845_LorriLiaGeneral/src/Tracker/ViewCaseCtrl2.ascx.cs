@@ -21,6 +21,7 @@ using LorriLia.Utils;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Tracker
 {
@@ -132,7 +133,7 @@ namespace LorriLia.General.Tracker
         private SecurityObject GetSecurityObject()
         {
             SecurityObjectDB securityObjectDb = new SecurityObjectDB();
-            securityObjectDb.CheckUrlSecurity(BusinessConstants.ObjectType.Binder, SessionSettings.GetConfigureInfo(), Convert.ToInt32(Request.QueryString["pNum"]));
+            securityObjectDb.CheckUrlSecurity(BusinessConstants.ObjectType.Binder, SessionSettings.GetConfigureInfo(), Convert.ToInt32(Request.QueryString["pNum"]), -1, false);
             SecurityObject securityObject = securityObjectDb.GetAccessInfo(SessionSettings.GroupId, SessionSettings.UserId, BusinessConstants.ObjectType.Binder, Convert.ToInt32(Request.QueryString["pNum"]));
             return securityObject;
         }

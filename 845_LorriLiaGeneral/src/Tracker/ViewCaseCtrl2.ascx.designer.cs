@@ -3,8 +3,8 @@ namespace LorriLia.General.Tracker
     public partial class ViewCaseCtrl2
     {
         protected global::LorriLia.General.task.TrackTimeControl trackTimectrl;
-        protected global::StarFavourite starForDetails;
-        protected global::ActivitiesStream activityStream;
+        protected global::LorriLia.General.StarFavourite starForDetails;
+        protected global::LorriLia.General.ActivitiesStream activityStream;
         protected global::LorriLia.Component.Web.UI.OcButton btnBack;
         protected global::LorriLia.Component.Web.UI.OcButton btnDelete;
         protected global::LorriLia.Component.Web.UI.OcButton btnEdit;

@@ -24,6 +24,7 @@ namespace LorriLia.General.TrackTime
 		protected System.Web.UI.WebControls.HyperLink HyperLink1;
 		protected System.Web.UI.WebControls.HyperLink HyperLink2;
 		protected OCResources ocr;
+		protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
 		protected HtmlTable tblTop;
 		protected Localize loc21;
 		protected System.Web.UI.WebControls.HyperLink hypAddNew;

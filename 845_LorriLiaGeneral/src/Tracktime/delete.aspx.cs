@@ -11,6 +11,7 @@ namespace LorriLia.General.Tracktime
 		#region PROTECTED MEMBERS
 
 		protected OCResources ocr;
+		protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
 
 		protected LorriLia.CustomControl.ZenreNoResource ZenreNoResource1;
 		protected Localize loc21;

@@ -14,6 +14,7 @@ namespace LorriLia.General.Tracktime
 		#region PROTECTED MEMBERS
 
 		protected OCResources ocr;
+		protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
 
 		protected LorriLia.UserControl.Datetimeui dtui;
 		protected TextBox txtName;
@@ -41,7 +42,7 @@ namespace LorriLia.General.Tracktime
 		protected TextBox txtNotes;
 		protected Localize loc27;
 		protected LorriLia.Component.Web.UI.OcButton btnSave;
-		protected LinkButton btnCancel;
+		protected LorriLia.Component.Web.UI.OcSmallButton btnCancel;
 
 		#endregion
 

@@ -17,6 +17,7 @@ namespace LorriLia.General.Users
 
         protected LorriLia.UserControl.ToolTip toolTipUsers;
         protected System.Web.UI.HtmlControls.HtmlGenericControl lblrgUsres;
+        protected System.Web.UI.WebControls.Label Label1;
         protected LorriLia.Component.Web.UI.OCRadButton radRegisteredUsers;
         protected LorriLia.Component.Web.UI.OCRadButton radExtranetUsers;
         

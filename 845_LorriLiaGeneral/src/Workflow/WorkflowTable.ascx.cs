@@ -14,6 +14,7 @@ using LorriLia.BusinessLayer.Framework.Version;
 using LorriLia.BusinessLayer.Framework.Workflow;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Account;
+using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
 
 namespace LorriLia.General.Workflow
 {

@@ -33,4 +33,12 @@ namespace LorriLia.BusinessLayer.DeviceSync
         public int ProviderId { get; set; }
         public int UserId { get; set; }
     }
+
+    /// <summary>
+    /// The OAuth providers a user's sign-in is stored under; a provider's name is its ProviderName.
+    /// </summary>
+    public static class OAuthProviderInfo
+    {
+        public enum OAuthProviderType { Google }
+    }
 }

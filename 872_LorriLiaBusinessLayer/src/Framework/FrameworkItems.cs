@@ -203,6 +203,11 @@ namespace LorriLia.BusinessLayer.Framework
         {
             get { return TagGroupName == "!!"; }
         }
+
+        public bool IsSystemGroup
+        {
+            get { return TagGroupName == "!"; }
+        }
     }
 
     public static class QuickHelpConstants

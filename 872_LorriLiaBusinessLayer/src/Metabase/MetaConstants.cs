@@ -286,7 +286,8 @@ namespace LorriLia.BusinessLayer.Metabase
             OPPORTUNITY = Opportunity, CAMPAIGN = CampaignInfo, CONPETITOR = Competitor, MetaTask = Task, MetaEvent = Appointment,
             Accounts = Account, account = Account, CrmAccount = Account, Opportunities = Opportunity, Notes = Note,
             DOCUMENT = Document, Cases = TrackerCase, Call = CallLog,
-            General = None, MetaObject = None, ActivityEvent = Appointment, CampaignSchema = CampaignInfo
+            General = None, MetaObject = None, ActivityEvent = Appointment, CampaignSchema = CampaignInfo,
+            MetaEntityTask = Task, Event = Appointment, Me_Contact = Contact, Me_Account = Account, Me_Opportunity = Opportunity
         }
 
         public enum MetaEntityType

@@ -25,6 +25,9 @@ namespace LorriLia.BusinessLayer.TE
         /// </summary>
         public int StageId { get; set; }
 
+        /// <summary>The stage a routed item stands at by default (the first, Submit stage).</summary>
+        public enum Stage { Active = 1 }
+
         /// <summary>
         /// WorkflowTypeId
         /// </summary>

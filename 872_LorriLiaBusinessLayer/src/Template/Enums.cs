@@ -182,7 +182,9 @@ namespace LorriLia.BusinessLayer.Template
         NewForumPostInBBToBeNotified = ForumIsCreated, NewReplyPostInBBToBeNotified = NotifyReplyPosted, EmailBB_Forum = ForumIsEdited,
         ExtranetCalendarRequest = ExtranetCalendarRequestEvent, CalendarRequestEvent = ExtranetCalendarRequestEvent,
         GeneralIssueEmail = TrackerEmailFromRules, tNotificationOnNewTicket = TrackerEmailFromRules, GeneralIssueEmailExt = ExtranetUserIssueTrackerPublicEmail,
-        GenericMetaEntity = NotifyObjectOwnership
+        GenericMetaEntity = NotifyObjectOwnership,
+        TimesheetSubmission = TimeSheetSubmissionNotification, TimesheetNotificationToMember = TimeSheetSubmissionNotification,
+        ExtranetNewUser = NewExtranetUserCreation
     }
 
     public enum TemplateType : int

@@ -15,6 +15,7 @@ using LorriLia.DBLayer.Template;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.General.Extranet;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Extranet.Publish {
     public class ProcessPublishForm {

@@ -17,6 +17,7 @@ using LorriLia.DBLayer.Rules;
 using LorriLia.DBLayer.Template;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 using User=LorriLia.BusinessLayer.Extranet.User;
 
 namespace LorriLia.General.Extranet.PublishNew

@@ -16,6 +16,7 @@ using LorriLia.Utils;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using Newtonsoft.Json;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.General.Integration.AI
 {
@@ -49,7 +50,7 @@ namespace LorriLia.General.Integration.AI
         private void Page_Init(object sender, EventArgs e)
         {
             ocr = new OCResources();
-            app = IntegrationApps.Ai;
+            app = IntegrationApps.AI;
 
             LoadEngines();
 

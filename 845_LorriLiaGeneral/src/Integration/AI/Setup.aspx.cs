@@ -20,7 +20,7 @@ using System.IO;
 
 namespace LorriLia.General.Integration.Ai
 {
-    public partial class Setup : LorriLia.Utils.OCPage
+    public partial class Setup : LorriLia.General.OCPage
     {
         protected Integration master;
         protected IntegrationApps app;
@@ -30,7 +30,7 @@ namespace LorriLia.General.Integration.Ai
 
         protected void Page_Init(object sender, EventArgs e)
         {
-            app = IntegrationApps.Ai;
+            app = IntegrationApps.AI;
             integration = integrationDb.GetIntegration(SessionSettings.GroupId, null, app.ToString());
             AiSetupCtrl.Integration = integration;
 

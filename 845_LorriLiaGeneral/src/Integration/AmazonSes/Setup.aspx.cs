@@ -12,6 +12,7 @@ using LorriLia.DBLayer.Desktop.Email;
 using LorriLia.DBLayer.Integration;
 using LorriLia.Utils;
 using System.Threading;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.General.Integration.AmazonSes
 {
@@ -82,7 +83,7 @@ namespace LorriLia.General.Integration.AmazonSes
             ocr = new OCResources();
             app = IntegrationApps.AmazonSes;
             integration = integrationDb.GetIntegration(SessionSettings.GroupId
-                , app: app.ToString());
+                , null, app.ToString());
 
             SetupMasterVariables();
             InitializeUI();

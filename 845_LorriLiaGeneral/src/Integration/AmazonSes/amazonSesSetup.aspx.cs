@@ -14,6 +14,7 @@ using System.Web.UI.HtmlControls;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using Telerik.Web.UI.Calendar;
 using Newtonsoft.Json;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.General.Integration.AmazonSes
 {

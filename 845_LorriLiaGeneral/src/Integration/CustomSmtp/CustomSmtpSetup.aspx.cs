@@ -69,7 +69,7 @@ namespace LorriLia.General.Integration.CustomSmtp
         private void Page_Init(object sender, EventArgs e)
         {
             ocr = new OCResources();
-            app = IntegrationApps.CustomSiteSmtp;
+            app = IntegrationApps.CustomSmtp;
             integration = integrationDb.GetIntegration(SessionSettings.GroupId, null, app.ToString());
             SetupMasterVariables();
             InitializeUI();

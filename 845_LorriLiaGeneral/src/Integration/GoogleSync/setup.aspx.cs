@@ -4,6 +4,7 @@ using LorriLia.BusinessLayer.Integration;
 using LorriLia.BusinessLayer.Framework;
 
 using LorriLia.Utils;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.General.Integration.GoogleSync
 {

@@ -9,6 +9,7 @@ using LorriLia.DBLayer.Desktop.Email;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.UserControl;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.General.Integration.Mailjet
 {

@@ -43,7 +43,7 @@ namespace LorriLia.General.Integration.Paypal
         private void Page_Init(object sender, EventArgs e)
         {
             ocr = new OCResources();
-            app = IntegrationApps.PayPal;
+            app = IntegrationApps.Paypal;
 
             integration = integrationDb.GetIntegration(SessionSettings.GroupId, null, app.ToString());
 

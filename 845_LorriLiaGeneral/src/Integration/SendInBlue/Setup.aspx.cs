@@ -9,6 +9,7 @@ using LorriLia.DBLayer.Desktop.Email;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.UserControl;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.General.Integration.SendInBlue
 {
@@ -56,7 +57,7 @@ namespace LorriLia.General.Integration.SendInBlue
         private void Page_Init(object sender, EventArgs e)
         {
             this.ocr = new OCResources();
-            this.app = IntegrationApps.SendInBlue;
+            this.app = IntegrationApps.Sendinblue;
             this.free.IsLimitType = false;
             this.free.ErrorType = this.ocr[this.app.ToString()];
             // Null means the integration is not installed for this group; every later step keys
@@ -185,7 +186,7 @@ namespace LorriLia.General.Integration.SendInBlue
                 OutserverSecurity = "T",
                 OutserverPortNumber = 587,
                 UserId = SessionSettings.UserId,
-                EmailAccountName = IntegrationApps.SendInBlue.ToString()
+                EmailAccountName = IntegrationApps.Sendinblue.ToString()
             };
 
             LorriLia.DBLayer.Desktop.Email.EmailDB emailDB = new LorriLia.DBLayer.Desktop.Email.EmailDB();

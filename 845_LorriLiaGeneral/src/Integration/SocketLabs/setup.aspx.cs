@@ -10,6 +10,7 @@ using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Utils;
 using LorriLia.Component.EMail;
 using LorriLia.Component.Web.UI;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.General.Integration.SocketLabs
 {
@@ -74,7 +75,7 @@ namespace LorriLia.General.Integration.SocketLabs
         private void Page_Init(object sender, EventArgs e)
         {
             ocr = new OCResources();
-             app = IntegrationApps.Socketlabs;
+             app = IntegrationApps.SocketLabs;
              // The warning control is set up on every request. Whether it shows is decided when
              // the wizard moves to the Webhook step.
              free.IsLimitType = false;

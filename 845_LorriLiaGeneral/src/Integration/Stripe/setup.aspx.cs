@@ -10,6 +10,7 @@ using LorriLia.Utils;
 using Telerik.Web.UI;
 using System.Collections.Generic;
 using LorriLia.BusinessLayer.Framework;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.General.Integration.Stripe
 {

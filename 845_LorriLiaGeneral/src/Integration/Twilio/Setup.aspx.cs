@@ -10,6 +10,7 @@ using LorriLia.DBLayer.Integration;
 using LorriLia.Utils;
 using Telerik.Web.UI;
 using LorriLia.Component.Web.UI;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 using Integrations = LorriLia.BusinessLayer.Integration;
 
 namespace LorriLia.General.Integration.Twilio
@@ -25,7 +26,7 @@ namespace LorriLia.General.Integration.Twilio
         private void Page_Init(object sender, EventArgs e)
         {
             ocr = new OCResources();
-            app = IntegrationApps.Twilio;
+            app = IntegrationApps.TwilioSms;
             //first thing is to find out if an install and configuration exist
             integration = integrationDb.GetIntegration(SessionSettings.GroupId, null, app.ToString());
             SetupMasterVariables();
@@ -167,7 +168,7 @@ namespace LorriLia.General.Integration.Twilio
                 jsonString = null;
                 return false;
             }
-            jsonString = Serialize.ToJson(twilio);
+            jsonString = Newtonsoft.Json.JsonConvert.SerializeObject(twilio);
             return true;
         }
 

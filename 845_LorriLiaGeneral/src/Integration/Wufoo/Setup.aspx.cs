@@ -11,6 +11,7 @@ using LorriLia.DBLayer.Integration;
 using Telerik.Web.UI;
 using Newtonsoft.Json;
 using LorriLia.BusinessLayer.Framework;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 using Integrations = LorriLia.BusinessLayer.Integration;
 
 namespace LorriLia.General.Integration.Wufoo

@@ -14,7 +14,7 @@ using LorriLia.BusinessLayer.Desktop;
 
 namespace LorriLia.General.Integration.Zapier
 {
-    public partial class Setup : LorriLia.Utils.OCPage
+    public partial class Setup : LorriLia.General.OCPage
     {       
         protected LorriLia.Utils.OCResources ocr;
 

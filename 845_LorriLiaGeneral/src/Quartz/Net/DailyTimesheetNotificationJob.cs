@@ -9,6 +9,7 @@ using LorriLia.Component.EMail;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Template;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 using DayOfWeek = System.DayOfWeek;
 
 namespace LorriLia.General.Quartz.Net

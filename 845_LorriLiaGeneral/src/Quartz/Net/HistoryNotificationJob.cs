@@ -16,6 +16,7 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 using static LorriLia.BusinessLayer.BusinessConstants;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Quartz.Net
 {
@@ -165,7 +166,7 @@ namespace LorriLia.General.Quartz.Net
                 // The template file is read again for every activity.
                 string templateContent = File.ReadAllText(templatepath);
 
-                Template template = new Template(details, templateContent);
+                LorriLia.BusinessLayer.Framework.Liquid.Template template = new LorriLia.BusinessLayer.Framework.Liquid.Template(details, templateContent);
                 var activity = template.Output;
 
                 htmlContent.Append(activity);

@@ -24,7 +24,7 @@ namespace LorriLia.General.Quartz.Net
         /// Each run loads the logger and the retry limit from the scheduler context, then skips the
         /// job while a database upgrade is in progress.
         /// </summary>
-        public void Execute(IJobExecutionContext context)
+        public System.Threading.Tasks.Task Execute(IJobExecutionContext context)
         {
             var schedulerContext = context.Scheduler.Context;
             log = (Log)schedulerContext.Get("Logger");
@@ -44,6 +44,7 @@ namespace LorriLia.General.Quartz.Net
                 RunJob();
                 log.WriteInfo(GetType().Name, "Quartz Job Ended");
             }
+            return System.Threading.Tasks.Task.CompletedTask;
         }
 
         /// <summary>

@@ -64,12 +64,12 @@ namespace LorriLia.General.Quartz.Net
         /// </summary>
         private void QueryPay(DataRow dr)
         {
-            var providerType = Helper.GetProviderFromString((string)dr["provider"]);
+            var providerType = GatewayProviderEx.GetProviderFromString((string)dr["provider"]);
             var groupId = Convert.ToInt32(dr["group_id"]);
             if (htGateWays[groupId] != null)
             {
                 var gateway = ((List<GatewayInfo>)htGateWays[groupId]).Find(
-                    gi => gi.Provider == Helper.GetProviderFromString((string)dr["provider"]));
+                    gi => gi.Provider == GatewayProviderEx.GetProviderFromString((string)dr["provider"]));
                 if (gateway != null)
                 {
                     var transInfo = new InvoiceTransactionInfo();

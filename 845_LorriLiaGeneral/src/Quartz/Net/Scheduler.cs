@@ -28,13 +28,13 @@ namespace LorriLia.General.Quartz.Net
             GetQuartzParameters(ref quartzParameters, ref ocParameters);
 
             ISchedulerFactory schedulerFactory = new StdSchedulerFactory(quartzParameters);
-            scheduler = schedulerFactory.GetScheduler();
+            scheduler = schedulerFactory.GetScheduler().GetAwaiter().GetResult();
             // Jobs are created by Quartz and cannot take constructor arguments, so the logger and
             // app parameters are passed through the scheduler context under these exact keys,
             // which JobBase reads back.
             scheduler.Context.Put("Logger", logger);
             scheduler.Context.Put("ocParameters", ocParameters);
-            scheduler.Start();
+            scheduler.Start().GetAwaiter().GetResult();
         }
 
         public void RunBackGroundJobs()
@@ -140,7 +140,7 @@ namespace LorriLia.General.Quartz.Net
 
         public void Shutdown()
         {
-            scheduler?.Shutdown();
+            scheduler?.Shutdown().GetAwaiter().GetResult();
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace LorriLia.General.Quartz.Net
             var ocr = new OCResources();
             // Quartz throws if a job with the same key is already scheduled, so each group name
             // must appear at most once among the active groups.
-            scheduler.ScheduleJob(job, trigger);
+            scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
         }
     }
 }

@@ -38,7 +38,7 @@ namespace LorriLia.General.Quartz.Net
                     // Emails are queued rather than sent, and the account id is used as the
                     // requesting user.
                     new EmailQueueDb().InsertEmailInQueue(null, accountId, null, null, message,
-                        false, reminderSubject: 2, requestingUserId: accountId, batchNotification: true);
+                        false, postActionType: 2, postActionId: accountId);
                 }
             }
             catch (System.Exception exp)

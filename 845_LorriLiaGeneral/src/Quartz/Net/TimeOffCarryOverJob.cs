@@ -39,9 +39,9 @@ namespace LorriLia.General.Quartz.Net
                 var _groupId = Convert.ToInt32(dr["group_id"]);
                 // Falls back to the joining date when the organization has no yearly date; if both
                 // are missing the year's date is built from 1 January.
-                DateTime _organizationYearlyDate = dr.SafeDbDateTime<DateTime>("organization_yearly_date", DateTime.MinValue);
+                DateTime _organizationYearlyDate = dr.SafeDbDateTime("organization_yearly_date", DateTime.MinValue);
                 if (_organizationYearlyDate == DateTime.MinValue) {
-                    _organizationYearlyDate = dr.SafeDbDateTime<DateTime>("joining_date", DateTime.MinValue);
+                    _organizationYearlyDate = dr.SafeDbDateTime("joining_date", DateTime.MinValue);
                 }
                 // The yearly date is moved to this year; a 29 February date throws in a non-leap
                 // year and ends the run for the remaining rows.

@@ -13,6 +13,7 @@ using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.TE.Timesheet;
 using LorriLia.DBLayer.Template;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Quartz.Net
 {

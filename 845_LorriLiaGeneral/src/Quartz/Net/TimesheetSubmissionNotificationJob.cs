@@ -112,7 +112,7 @@ namespace LorriLia.General.Quartz.Net
         {
             var templateDb = new TemplateDB();
             var isOk = templateDb.SendTimeAndExpensesSystemEmail(TemplateNameId.TimesheetNotificationToMember,
-                missedTimesheetEmail.UserId, missedTimesheetEmail.GroupId, (int)WorkflowModuleId.Timesheet,
+                missedTimesheetEmail.UserId, missedTimesheetEmail.GroupId, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet,
                 "Saved",
                 missedTimesheetEmail.StartDate.ToString("dd MMM, yyyy"),
                 string.Empty, missedTimesheetEmail.UserName, missedTimesheetEmail.EmailAddress, string.Empty,

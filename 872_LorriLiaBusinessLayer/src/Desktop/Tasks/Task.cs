@@ -23,7 +23,8 @@ namespace LorriLia.BusinessLayer.Desktop.Tasks
             // Every activity (not only tasks) and only the parent tasks, after the others.
             AllActivity, OnlyParentTask, PrivateAndAssigned,
             // Other names of the filters above.
-            AllTasks = All, IncompleteTasks = IncompleteStatus, CompletedTasks = CompletedStatus, Starred = StarredTasks, OpenTasks = IncompleteStatus
+            AllTasks = All, IncompleteTasks = IncompleteStatus, CompletedTasks = CompletedStatus, Starred = StarredTasks, OpenTasks = IncompleteStatus,
+            Completed = CompletedStatus
         }
 
 
@@ -54,7 +55,7 @@ namespace LorriLia.BusinessLayer.Desktop.Tasks
             Pending = 2,
             Cancelled = 3,
             Completed = 4,
-            Open = Active
+            Open = Active, Closed = Completed
         }
 
         /// <summary>

@@ -59,6 +59,8 @@ namespace LorriLia.BusinessLayer.Framework.Version
         AccessEmailFeature = 40,
         Notes = 41,
         EnterpriseFeature = 42,
+        Desktop_OfflineAccess = 43,
+        Tracker = 44,
         // Other names of the capabilities above.
         Rules = AdminRule, SMS = SmsMessaging, Sms = SmsMessaging, Security = RolesPrivileges,
         OldSystemTemplatePermission = ManageEmailTemplate, GoogleSync = GoogleSynchronization, TotalContacts = ContactLimit,
@@ -67,6 +69,7 @@ namespace LorriLia.BusinessLayer.Framework.Version
         TimesheetBiWeeklyAndSemiMonthly = BiWeekly_Semimonthly_MonthlyTimesheets, CustomRelationships = RelationtypesEdit,
         SecurityRoles = RolesPrivileges,
         Schedule_ReportsCanAutomaticallySendToYou = ScheduledReports, DataManagement = AdminRule,
-        TimeOffWorkflow = Approvals, LE = Approvals, TimeOff = ManagingVacationLeave
+        TimeOffWorkflow = Approvals, LE = Approvals, TimeOff = ManagingVacationLeave,
+        CreateBinder_subscription = ProjectLimit, TrackApprove = Approvals, RulesAndAutomation = AdminRule, Menu_Note = Notes
     }
 }

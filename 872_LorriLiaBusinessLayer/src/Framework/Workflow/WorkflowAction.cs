@@ -21,6 +21,7 @@ namespace LorriLia.BusinessLayer.Framework.Workflow
         // Other names of the actions above.
         None = NoAction, SAVED = Save, MODIFIED = Save, CANCELLED = Cancel, Cancelled = Cancel, SUBMITTED = Submit,
         Submitted = Submit, COMPLETED = Complete, REJECTED = Reject, APPROVED = Approve, Approved = Approve,
-        REROUTED = Reroute, ApproveCancelRequest = ApproveCancellation, RejectCancelRequest = RejectCancellation, Unknown = NoAction
+        REROUTED = Reroute, ApproveCancelRequest = ApproveCancellation, RejectCancelRequest = RejectCancellation, Unknown = NoAction,
+        Initialized = Create
     }
 }

@@ -15,6 +15,7 @@ namespace LorriLia.BusinessLayer.Framework.Workflow
 		// workflows go through one, two or three approvers.
 		NO_WORKFLOW = NoWorkflow, Automatic = Disable, ManualApproval = Manual, Sequential = SinglePerson,
 		Progressive = TwoPerson, Parallel = ThreePerson, Position = Manual,
-		Disabled = Disable, OnePersonRouting = SinglePerson, TwoPersonRouting = TwoPerson, ThreePersonRouting = ThreePerson
+		Disabled = Disable, OnePersonRouting = SinglePerson, TwoPersonRouting = TwoPerson, ThreePersonRouting = ThreePerson,
+		None = NoWorkflow
 	}
 }

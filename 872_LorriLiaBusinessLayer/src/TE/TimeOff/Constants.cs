@@ -62,7 +62,8 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
             Hourly,
             HalfDay,
             FullDay,
-            DAILY = FullDay, HALF = HalfDay
+            DAILY = FullDay, HALF = HalfDay,
+            MulitDays = 3
         }
 
         /// <summary>

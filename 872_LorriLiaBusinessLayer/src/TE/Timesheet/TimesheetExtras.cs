@@ -115,4 +115,50 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
         public DateTime StartDate { get; set; }
         public DateTime SubmissionDate { get; set; }
     }
+
+    /// <summary>
+    /// One reminder to a member who missed the timesheet of a period (timesheet submission notification).
+    /// </summary>
+    public class MissedTimesheetEmailInfo
+    {
+        public int GroupId { get; set; }
+        public string GroupName { get; set; }
+        public int UserId { get; set; }
+        public string UserName { get; set; }
+        public string EmailAddress { get; set; }
+        public BusinessConstants.TimesheetPeriod Period { get; set; }
+        public DateTime StartDate { get; set; }
+        public DateTime SubmissionDate { get; set; }
+        public string SenderName { get; set; }
+        public string SenderEmail { get; set; }
+
+        public string ToHtmlString()
+        {
+            return string.Format("{0} ({1}), {2}: timesheet {3} to {4} ({5}) not submitted.<br/>",
+                System.Web.HttpUtility.HtmlEncode(UserName), System.Web.HttpUtility.HtmlEncode(EmailAddress), System.Web.HttpUtility.HtmlEncode(GroupName),
+                StartDate.ToString("dd MMM, yyyy"), SubmissionDate.ToString("dd MMM, yyyy"), Period);
+        }
+    }
+
+    /// <summary>
+    /// The notice to a member whose open timesheet entry was checked out automatically.
+    /// </summary>
+    public class AutoCheckoutEmailInfo
+    {
+        public string EmailAddress { get; set; }
+        public string UserName { get; set; }
+        public DateTime TaskDate { get; set; }
+        public DateTime CheckoutTime { get; set; }
+        public string GroupName { get; set; }
+        public string TimeZone { get; set; }
+        public string SenderName { get; set; }
+        public string SenderEmail { get; set; }
+
+        public string ToHtmlString()
+        {
+            return string.Format("Dear {0},<br/><br/>Your timesheet entry of {1} in {2} was checked out automatically at {3} ({4}).<br/>",
+                System.Web.HttpUtility.HtmlEncode(UserName), TaskDate.ToString("dd MMM, yyyy"), System.Web.HttpUtility.HtmlEncode(GroupName),
+                CheckoutTime.ToString("dd MMM, yyyy HH:mm"), System.Web.HttpUtility.HtmlEncode(TimeZone));
+        }
+    }
 }
