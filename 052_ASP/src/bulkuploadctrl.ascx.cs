@@ -12,6 +12,7 @@ namespace ASP {
     
     
     public class desktop_docmgmt_bulkuploadctrl_ascx : LorriLia.Desktop.DocMgmt.BulkUploadCtrl {
+        protected global::System.Web.UI.WebControls.Localize loc2;
         
         /// <summary>
         /// The flag is static, so it is shared by every instance in the application domain and

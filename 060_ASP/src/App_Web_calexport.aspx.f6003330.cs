@@ -16,6 +16,9 @@ namespace ASP {
     
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class desktop_calendar_calexport_aspx : global::LorriLia.Desktop.Calendar.CalExport, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
+        protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
+        protected System.Web.UI.WebControls.Localize loc1;
+        protected System.Web.UI.WebControls.Localize loc2;
         
         #line hidden
         private static bool @__initialized;

@@ -15,6 +15,8 @@ namespace ASP {
     
     
     public class desktop_docmgmt_grouporprivatebar_ascx : LorriLia.Desktop.DocMgmt.groupOrPrivateBar {
+        protected System.Web.UI.WebControls.LinkButton btnPrivateGroup;
+        protected System.Web.UI.WebControls.LinkButton btnThisGroup;
         
         private static bool __initialized;
         

@@ -15,6 +15,17 @@ namespace ASP {
     
     
     public class desktop_email_options_mailinglist_aspx : LorriLia.Desktop.Email.options.mailingList, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
+        protected global::LorriLia.Component.Web.UI.OcShortMediumButton btnManageList;
+        protected global::System.Web.UI.WebControls.DropDownList ddlMailingList;
+        protected global::System.Web.UI.WebControls.Localize loc3;
+        protected global::System.Web.UI.WebControls.Localize loc5;
+        protected global::System.Web.UI.WebControls.Localize loc6;
+        protected global::System.Web.UI.WebControls.Localize loc7;
+        protected global::System.Web.UI.WebControls.Localize loc8;
+        protected global::System.Web.UI.WebControls.RadioButton rbOC;
+        protected global::System.Web.UI.WebControls.RadioButton rbOtherList;
+        protected global::System.Web.UI.WebControls.RadioButton rbcsv;
+        protected global::System.Web.UI.WebControls.RadioButton rbmanual;
         
         private static bool @__initialized;
         

@@ -18,6 +18,7 @@ namespace ASP
     /// </summary>
     public class desktop_email_newfolder_aspx : LorriLia.Desktop.Email.newFolder, IRequiresSessionState, IHttpHandler
     {
+        protected Localize loc2;
         /// <summary>
         /// The string resource is read once per process and shared by every instance, so later
         /// constructors skip the read.

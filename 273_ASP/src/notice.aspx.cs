@@ -19,6 +19,8 @@ namespace ASP {
     /// </remarks>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class desktop_member_notice_aspx : global::LorriLia.Desktop.Member.Notice, global::System.Web.SessionState.IRequiresSessionState, global::System.Web.IHttpHandler {
+        protected global::System.Web.UI.WebControls.Localize loc2;
+        protected global::LorriLia.Component.Web.UI.OCSpell speller;
         
         private static bool @__initialized;
 

@@ -17,6 +17,8 @@ namespace ASP {
     /// write access to session state.
     /// </summary>
     public class desktop_docmgmt_search_aspx : LorriLia.Desktop.DocMgmt.search, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
+        protected global::System.Web.UI.WebControls.Localize loc2;
+        protected global::System.Web.UI.WebControls.Localize loc8;
         
         private static bool __initialized;
         

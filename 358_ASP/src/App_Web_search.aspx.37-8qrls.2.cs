@@ -14,6 +14,8 @@ namespace ASP {
     /// desktop_email_search_aspx 的ASP.NET 应用程序核心代码
     /// </summary>
     public class desktop_email_search_aspx : LorriLia.Desktop.Email.search, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
+        protected System.Web.UI.WebControls.DropDownList ddlSearchIn;
+        protected System.Web.UI.WebControls.Localize loc3;
         
         private static bool @__initialized;
 

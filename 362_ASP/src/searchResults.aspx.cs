@@ -8,6 +8,7 @@ namespace ASP
     /// desktop_docmgmt_searchresults_aspx
     /// </summary>
     public class desktop_docmgmt_searchresults_aspx : LorriLia.Desktop.DocMgmt.searchResults, global::System.Web.SessionState.IRequiresSessionState, global::System.Web.IHttpHandler {
+        protected global::System.Web.UI.WebControls.Localize loc1;
         
         #line hidden
         

@@ -42,7 +42,7 @@ namespace LorriLia.Desktop.Member {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::LorriLia.Desktop.Member.menus menuup;
+        protected global::LorriLia.Desktop.Member.Menus menuup;
         
         /// <summary>
         /// loc1 control.

@@ -71,7 +71,7 @@ namespace LorriLia.Desktop.Member
 
             // The cast must match the type behind the user control file, or LoadControl's result
             // throws an InvalidCastException here.
-            menuup = (LorriLia.Desktop.Member.menus)LoadControl("~/desktop/member/Menus.ascx");
+            menuup = (LorriLia.Desktop.Member.Menus)LoadControl("~/desktop/member/Menus.ascx");
             menuup.ID = "menuup";
 
             loc1 = newLocalize("loc1", "The data will be exported into a VCard (VCF file) which can be opened using Microsoft Outlook (in Microsoft Office).");

@@ -43,7 +43,7 @@ namespace ASP
                 dependencies[5] = "~/UserControl/Notify.ascx";
                 // This list must name the page and every user control it includes, so that an edit
                 // to any of them is picked up.
-                global::ASP.desktop_docmgmt_extranetdocshare_aspx.@__fileDependencies = ((global::System.Web.UI.Page)(this)).GetWrappedFileDependencies(dependencies);
+                global::ASP.desktop_docmgmt_extranetdocshare_aspx.@__fileDependencies = this.GetWrappedFileDependencies(dependencies);
                 global::ASP.desktop_docmgmt_extranetdocshare_aspx.@__initialized = true;
             }
             // Async mode lets the page register asynchronous tasks. BeginProcessRequest and
@@ -674,7 +674,7 @@ namespace ASP
 
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("body");
 
-            ((LorriLia.General.OCPage)(this)).Body = @__ctrl;
+            this.Body = @__ctrl;
 
             @__ctrl.ID = "Body";
 

@@ -871,7 +871,7 @@ namespace ASP {
         private global::System.Web.UI.HtmlControls.HtmlGenericControl @__BuildControlBody() {
             global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("body");
-            ((global::LorriLia.General.OCPage)(this)).Body = @__ctrl;
+            this.Body = @__ctrl;
             @__ctrl.ID = "Body";
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));

@@ -8,7 +8,7 @@ namespace LorriLia.Desktop.Calendar
 	/// <summary>
     ///		Upcoming events
     /// </summary>
-    public partial class UpcomingEvents : MyUCtrl
+    public partial class UpcomingEvents : System.Web.UI.UserControl
     {
         #region Custom Members
 		/// <summary>

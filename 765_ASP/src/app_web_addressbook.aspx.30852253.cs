@@ -539,7 +539,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("body");
 
             #line 1 "Desktop\AddressBook\AddressBook.aspx"
-            ((LorriLia.General.OCPage)(this)).Body = @__ctrl;
+            this.Body = @__ctrl;
             @__ctrl.ID = "Body";
 
             #line default
@@ -609,7 +609,6 @@ namespace __ASP {
     using LorriLia.Component.Web.UI;
     using LorriLia.Desktop.AddressBook;
     using LorriLia.General;
-    using LorriLia.UserControl.Desktop;
     using LorriLia.UserControl.Framework;
     using System.Data.SqlClient;
 

@@ -254,8 +254,8 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode]
-        private desktop_member_memberimport_ascx __BuildControlmemImport() {
-            desktop_member_memberimport_ascx memberImport = new desktop_member_memberimport_ascx();
+        private general_memberimport_ascx __BuildControlmemImport() {
+            general_memberimport_ascx memberImport = new general_memberimport_ascx();
             this.memImport = memberImport;
             // Attached to the page for the same reason as the menu control.
             memberImport.InitializeAsUserControl(this.Page);
@@ -399,7 +399,7 @@ namespace ASP {
             parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            </td>\r\n                        </tr>\r\n                        "));
             // The import control is added straight into the table, after the grid's row, so any
             // rows it renders follow the grid.
-            desktop_member_memberimport_ascx memberImport = this.__BuildControlmemImport();
+            general_memberimport_ascx memberImport = this.__BuildControlmemImport();
             parser.AddParsedSubObject(memberImport);
             parser.AddParsedSubObject(new System.Web.UI.LiteralControl(@"
                     </table>
@@ -429,7 +429,7 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCode]
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlBody() {
             System.Web.UI.HtmlControls.HtmlGenericControl body = new System.Web.UI.HtmlControls.HtmlGenericControl("body");
-            ((LorriLia.General.OCPage)(this)).Body = body;
+            this.Body = body;
             body.ID = "Body";
             System.Web.UI.IParserAccessor parser = ((System.Web.UI.IParserAccessor)(body));
             parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));

@@ -47,6 +47,12 @@ namespace LorriLia.Tools.Utility
         {
         }
 
+        /// <summary>A log named "log", in a "log" folder beside the program.</summary>
+        public Log()
+            : this("log")
+        {
+        }
+
         /// <summary>A log in the given folder, whose files older than removeDays are deleted.</summary>
         public Log(string folder, int removeDays)
             : this(folder, "log", removeDays)

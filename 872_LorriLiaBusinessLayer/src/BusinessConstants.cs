@@ -105,7 +105,8 @@ namespace LorriLia.BusinessLayer
             ReceiveOnly = 0,
             SendOnly,
             SendAndReceive,
-            Incoming = ReceiveOnly, Outgoing = SendOnly, Both = SendAndReceive, IncomingOutgoing = SendAndReceive
+            Incoming = ReceiveOnly, Outgoing = SendOnly, Both = SendAndReceive, IncomingOutgoing = SendAndReceive,
+            InServer = ReceiveOnly, OutServer = SendOnly
         }
 
         #endregion

@@ -62,7 +62,9 @@ namespace LorriLia.DBLayer
             NonRecurring = 3,
             WithCheck = 4,
             Task = ThisEventOnly, Series = AllEvents, PARENT_AND_SUBSEQUENT_EVENTS = AllEvents,
-            This = ThisEventOnly, CurrentEvent = ThisEventOnly
+            This = ThisEventOnly, CurrentEvent = ThisEventOnly,
+            ThisAndNone = ThisEventOnly, TheseEventsOnly = ThisEventOnly, ClickedAndAllFollowing = AllFutureEvents,
+            Future = AllFutureEvents, All = AllEvents, None = NonRecurring, CURRENT_EVENT = ThisEventOnly
         }
     }
 }

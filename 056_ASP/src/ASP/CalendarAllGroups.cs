@@ -13,6 +13,7 @@ namespace ASP {
     /// current one.
     /// </summary>
     public class CalendarAllGroups : LorriLia.Desktop.Calendar.CalendarAllGroups {
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl loc2;
         
         private static bool @__initialized;
 

@@ -16,6 +16,7 @@ namespace ASP {
     /// 此类是 LorriLia.Desktop.DocMgmt.diskSpaceBox，旧控件描述:”/Desktop/DocMgmt/diskSpaceBox.ascx”的生成的继承类声明.
     /// </remarks>
     public class diskSpaceBox : global::LorriLia.Desktop.DocMgmt.diskSpaceBox {
+        protected Label labStorageDetail;
 
         [System.Diagnostics.DebuggerNonUserCode]
         public diskSpaceBox() {

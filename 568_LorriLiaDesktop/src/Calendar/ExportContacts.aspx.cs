@@ -59,7 +59,7 @@ namespace LorriLia.Desktop.Calendar
             menuup.Select(4);
 
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("calendar.accessing_and_using_calendar.import_and_export_calendar.html");
-            SetFramework(false, ApplicationAssets.Calendar, menuup.GetMenuItem(4).Text, helpurl,string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar, menuup.GetMenuItem(4).Text, helpurl,string.Empty);
         }
 
         protected void Page_PreRender(object sender, EventArgs e)
@@ -91,7 +91,7 @@ namespace LorriLia.Desktop.Calendar
                 OCGroupEvents gEventsObj = gEvents.OCGroupEvents;
                 // The download is sent only when Serialize reports success; on failure the request
                 // ends with no message.
-                if (LorriLia.Utils.Service.Serialize(gEventsObj, out xmlString))
+                if (LorriLia.Utils.Service.Serialize(gEventsObj, ref xmlString))
                 {
                     UpDownLoad.Download("OCServiceGroupEvent", xmlString.ToString());
                 }
@@ -110,7 +110,7 @@ namespace LorriLia.Desktop.Calendar
                     notifyMsg.Visible = true;
                     notifyMsg.Text = ocr["There are no private events to export."];
                 }
-                else if (LorriLia.Utils.Service.Serialize(pEventsObj, out xmlString1))
+                else if (LorriLia.Utils.Service.Serialize(pEventsObj, ref xmlString1))
                 {
                     UpDownLoad.Download("OCServicePrivateEvent", xmlString1.ToString());
                 }

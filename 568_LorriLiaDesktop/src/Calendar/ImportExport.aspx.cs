@@ -165,7 +165,7 @@ namespace LorriLia.Desktop.Calendar
             
             // The help topic key is resolved against the help base URL; the result is kept in
             // helpurl for the page markup as well as the framework header.
-            helpurl = Constants.GetHelpUrl("calendar.accessing_and_using_calendar.import_and_export_calendar.html");
+            helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("calendar.accessing_and_using_calendar.import_and_export_calendar.html");
             // The title passed here is read from menu item 3, so it must stay the same index as
             // the selection above.
             SetFramework(true, 1, menuup.GetMenuItem(3).Text, helpurl, "");

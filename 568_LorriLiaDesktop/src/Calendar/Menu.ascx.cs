@@ -7,7 +7,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Utils;
-using Constants = LorriLia.BusinessLayer.BusinessConstants.Constants;
 
 namespace LorriLia.Desktop.Calendar
 {

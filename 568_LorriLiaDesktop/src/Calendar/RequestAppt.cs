@@ -15,7 +15,6 @@ using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Desktop;
 using LorriLia.BusinessLayer.Desktop.Document;
 using LorriLia.BusinessLayer.Framework.Profile;
-using CalendarMessages = LorriLia.Utils.StringConstants.CalendarMessages;
 namespace LorriLia.Desktop.Calendar
 {
     /// <summary>

@@ -28,7 +28,7 @@ namespace LorriLia.Desktop.Calendar
 
             string helpUrl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("calendar.accessing_and_using_calendar.shared_calendar.html"); 
             
-            SetFramework(false, ApplicationAssets.Calendar, "Share Calendar", helpUrl,"");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar, "Share Calendar", helpUrl,"");
             // The item list is told which application it serves, with public sharing on and the
             // permission column hidden; it is set on every load, not only the first.
             eItemCtrl.AppId = (int)DBConstants.ApplicationCodes.CALENDAR;

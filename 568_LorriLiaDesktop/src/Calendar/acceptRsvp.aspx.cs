@@ -9,6 +9,7 @@ using System.Web.UI.HtmlControls;
 using Telerik.Web.UI;
 
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 using LorriLia.Tools.Utility;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Desktop;
@@ -63,7 +64,7 @@ namespace LorriLia.Desktop.Calendar
         protected void Page_Load(object sender, EventArgs e)
         {
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("calendar.accessing_and_using_calendar.html#calendar.accessing_and_using_calendar.creating_events");
-            SetFramework(false, (int)MenuItems.Calendar, "Accept Invitation", helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar, "Accept Invitation", helpurl, "");
 
             EventInfo ei = cdb.GetEvent(EventId, SessionSettings.UserTzInfo, SessionSettings.UserId, SessionSettings.GetConfigureInfo());
 

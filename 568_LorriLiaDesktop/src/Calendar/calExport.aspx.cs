@@ -66,9 +66,9 @@ namespace LorriLia.Desktop.Calendar
         {
             menuup.Select(3);
 
-            helpurl = Constants.GetHelpUrl("calendar.accessing_and_using_calendar.import_and_export_calendar.html#calendar.accessing_and_using_calendar.import_and_export_calendar.export_calendar");
+            helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("calendar.accessing_and_using_calendar.import_and_export_calendar.html#calendar.accessing_and_using_calendar.import_and_export_calendar.export_calendar");
 
-            base.SetFramework(false, (int)Constants.ApplicationType.Calendar, menuup.GetMenuItem(3).Text, helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar, menuup.GetMenuItem(3).Text, helpurl, "");
         }
 
         protected void Page_PreRender(object sender, System.EventArgs e)

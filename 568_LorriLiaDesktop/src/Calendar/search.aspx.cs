@@ -61,7 +61,7 @@ namespace LorriLia.Desktop.Calendar
 
             // Item 5 is selected but the title is read from item 6, so reordering the menu changes
             // these two independently.
-            SetFramework(false, ApplicationAssets.Calendar, Menuup.GetMenuItem(6).Text, helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar, Menuup.GetMenuItem(6).Text, helpurl, string.Empty);
             btnClear.NavigateUrl = ocr.AppPath("desktop/calendar/search.aspx");
             hypCancel.NavigateUrl = ocr.AppPath("desktop/calendar/calendarlist.aspx");
         }

@@ -12,7 +12,6 @@ using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Extranet;
 using LorriLia.DBLayer.Template;
 using LorriLia.Utils;
-using Constants = LorriLia.BusinessLayer.Extranet.Utility.Constants;
 
 namespace LorriLia.Desktop.DocMgmt
 {

@@ -12,7 +12,6 @@ using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.DBLayer.Extranet;
 using LorriLia.Utils;
-using Constants = LorriLia.BusinessLayer.Extranet.Utility.Constants;
 using WebUtils = LorriLia.Component.Web.Utils.OCHtmlProperties;
 using HyperLink = System.Web.UI.WebControls.HyperLink;
 using Label = System.Web.UI.WebControls.Label;

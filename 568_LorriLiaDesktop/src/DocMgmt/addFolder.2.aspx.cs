@@ -48,7 +48,7 @@ namespace LorriLia.Desktop.DocMgmt
 		{
 			menuup.Select(3);
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Documents.Using_Documents.Creating_Folders.html");
-			base.SetFramework(false, (int)ViewId.Documents, this.menuup.GetMenuItem(3).Text, helpurl,"");
+			base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Documents, this.menuup.GetMenuItem(3).Text, helpurl,"");
 			menuup.SetMenuUrl(folderId);
 		}
 

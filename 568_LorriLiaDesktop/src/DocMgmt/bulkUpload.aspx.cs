@@ -25,7 +25,7 @@ namespace LorriLia.Desktop.DocMgmt
         protected LorriLia.UserControl.Notify notifyMsg;
         protected LorriLia.Desktop.DocMgmt.BulkUploadCtrl bUpload;
         protected string helpurl = string.Empty;
-        protected LorriLia.UserControl.Menus menuup;
+        protected LorriLia.Desktop.DocMgmt.Menus menuup;
         protected LorriLia.Desktop.DocMgmt.diskSpaceBar dsBar;
         public string ErrorMessage = String.Empty;
         protected System.Web.UI.WebControls.RadioButton radRenameExist;

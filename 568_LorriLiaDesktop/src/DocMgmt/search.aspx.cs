@@ -44,7 +44,7 @@ namespace LorriLia.Desktop.DocMgmt
 		protected System.Web.UI.WebControls.Localize loc11;
 		protected LorriLia.Component.Web.UI.OCDatePicker ocdpToDate;
 		protected LorriLia.Component.Web.UI.OcButton btnSearch;
-		protected System.Web.UI.WebControls.LinkButton btnCancel;
+		protected LorriLia.Component.Web.UI.OcSmallButton btnCancel;
 
 		protected void Page_Init(object sender, System.EventArgs e)
 		{

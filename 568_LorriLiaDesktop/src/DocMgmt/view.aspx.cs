@@ -28,7 +28,7 @@ namespace LorriLia.Desktop.DocMgmt
 {
     public class View : OCPage
     {
-        protected LorriLia.Desktop.Menus  menuup;
+        protected LorriLia.Desktop.DocMgmt.Menus  menuup;
         protected LorriLia.UserControl.Notify notifyMsg;
         protected LorriLia.Desktop.DocMgmt.RevisionBar revBar;
         protected LorriLia.Desktop.DocMgmt.AddressLink addressLink;

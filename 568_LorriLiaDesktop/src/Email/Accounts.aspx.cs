@@ -5,6 +5,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 using LorriLia.General;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Desktop.Email;

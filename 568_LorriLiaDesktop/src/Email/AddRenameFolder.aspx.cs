@@ -19,7 +19,7 @@ namespace Email
         private int folderId = -1;
         private string folderName = string.Empty;
         public ImapDB imapDB = new ImapDB();
-        public EmailDB emailDB = new EmailDB();
+        public LorriLia.DBLayer.Desktop.Email.EmailDB emailDB = new LorriLia.DBLayer.Desktop.Email.EmailDB();
 
         // PAGE INIT
         protected void Page_Init(object sender, EventArgs e)

@@ -33,7 +33,7 @@ namespace LorriLia.Desktop.Email
 		public bool IsObjectStarred;
 		private Log log;
 
-		protected global::LorriLia.Desktop.Menus menuup;
+		protected global::LorriLia.Desktop.Email.Menus menuup;
 		protected global::LorriLia.UserControl.Notfound notFound;
 		public int NodeValue;
 		protected global::LorriLia.UserControl.Notify notifyMsg;

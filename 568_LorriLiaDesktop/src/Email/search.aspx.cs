@@ -98,7 +98,7 @@ namespace LorriLia.Desktop.Email
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Email.Using_Email.Searching_Email.html");
-			base.SetFramework(false, (int)ViewId.Email, this.menuup.GetMenuItem(5).Text, helpurl, "");
+			base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Email, this.menuup.GetMenuItem(5).Text, helpurl, "");
 			if (!IsPostBack)
 			{
 				ddlTimeAction.Items.Add(new ListItem(ocr["-- Select --"], "0"));

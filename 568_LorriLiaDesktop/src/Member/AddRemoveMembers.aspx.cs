@@ -44,7 +44,7 @@ namespace LorriLia.Desktop.Member
 
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("users.users_administration.html#users.users_administration.managing_users");
 
-            SetFramework(true, (int)Module.User, menuup.GetMenuItem(IsManage ? 3 : 2).Text, helpurl, "");
+            SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.User, menuup.GetMenuItem(IsManage ? 3 : 2).Text, helpurl, "");
 
             AccountDB udb = new AccountDB();
 

@@ -36,7 +36,7 @@ namespace LorriLia.Desktop.Member
 		protected void Page_Load(object sender, EventArgs e)
 		{
 			menuup.Select(4);
-			helpurl = Constants.GetHelpUrl("users.users_administration.html#users.users_administration.import_and_export.export_users_to_csv_or_vcard_file");
+			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("users.users_administration.html#users.users_administration.import_and_export.export_users_to_csv_or_vcard_file");
 
 			SetFramework(false, 13, menuup.GetMenuItem(4).Text, helpurl, "");
 			if (!IsPostBack)

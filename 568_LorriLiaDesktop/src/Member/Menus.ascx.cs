@@ -10,6 +10,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Utils;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Desktop.Member
 {

@@ -9,6 +9,7 @@ using LorriLia.Component.Web.UI;
 using LorriLia.General;
 using LorriLia.UserControl;
 using LorriLia.Utils;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 using Telerik.Web.UI;
 
 namespace LorriLia.Desktop.Member

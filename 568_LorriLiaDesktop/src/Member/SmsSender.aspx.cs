@@ -41,7 +41,7 @@ namespace LorriLia.Desktop.Member
 			{
                 // The lookup is scoped to the current group; without an installed integration the
                 // form stays hidden and the query string is ignored.
-                integration = integrationDb.GetIntegration(SessionSettings.GroupId, null, IntegrationApps.Twilio.ToString());
+                integration = integrationDb.GetIntegration(SessionSettings.GroupId, null, IntegrationApps.TwilioSms.ToString());
 
                 if (integration == null)
                 {

@@ -48,7 +48,7 @@ namespace LorriLia.Desktop.Member
         {
             menuup.Select(4);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("users.users_administration.html#users.users_administration.import_and_export.importing_users_from_csv_files");
-            SetFramework(false, (int)Module.User, ocr["Import Users - CSV File"], helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.User, ocr["Import Users - CSV File"], helpurl, "");
         }
 
         private void clickButton(object sender, CommandEventArgs e)
@@ -62,11 +62,11 @@ namespace LorriLia.Desktop.Member
                     return;
                 }
                 var fileName = OCConvert.ToUploadGroupPath(String.Format("{0}\\{0}_{1}_importUserData.csv", SessionSettings.GroupId, SessionSettings.UserId)); 
-                int uploadResult = UpDownLoad.UploadAs((FileUpload)memImport.pFile, fileName);
+                int uploadResult = UpDownLoad.UploadAs(memImport.pFile, fileName);
                 if (uploadResult == 2)
                 {
                     File.Delete(fileName);
-                    uploadResult = UpDownLoad.UploadAs((FileUpload)memImport.pFile, fileName);
+                    uploadResult = UpDownLoad.UploadAs(memImport.pFile, fileName);
                 }
                 if (uploadResult == 0)
                 {

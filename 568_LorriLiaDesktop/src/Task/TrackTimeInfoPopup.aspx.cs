@@ -220,7 +220,7 @@ namespace LorriLia.Desktop.Task
         /// </summary>
         private void ProcessRecurringTask(TaskInfo taskInfo, List<TaskInfo> tempTaskInfoList)
         {
-            if (taskInfo.StatusCategoryId == (int)TaskStatus.InProgress)
+            if (taskInfo.StatusCategoryId == (int)LorriLia.BusinessLayer.Tasks.Task.TaskStatus.InProgress)
             {
                 if (taskInfo.DueDate < DateTime.Today)
                 {

@@ -44,7 +44,10 @@ namespace LorriLia.BusinessLayer.Desktop
             AccessDenied = FileExistsNoPermission, DocumentExistAdminCheck = FileExistsNoPermission,
             ShareFileConflict = FileExistsAndShared, FileLockConflict = FileLocked, FileValidationFailed = InvalidCharactersInFileName,
             InvalidFileName = InvalidCharactersInFileName, FolderDestinationSame = MovedOrCopiedFileInSameFolder,
-            NoDocumentPermission = NoWritePermission, FolderNameNotAvailable = FolderExistsPermissionOk
+            NoDocumentPermission = NoWritePermission, FolderNameNotAvailable = FolderExistsPermissionOk,
+            SUCCESS = Success,
+            /// <summary>Only one version of the document was added (a copy counts as done).</summary>
+            ONLY_ONE_VERSION_ADDED = -12
         }
 
         /// <summary>

@@ -39,6 +39,22 @@ namespace LorriLia.BusinessLayer.Framework
         }
 
         /// <summary>
+        /// The items of the Users button bar (Desktop/Member/Menus.ascx).
+        /// </summary>
+        public enum GroupMenu
+        {
+            SummaryList = 1, NewUser = 2, SearchUser = 3, ImportExport = 4, Notice = 5
+        }
+
+        /// <summary>
+        /// The Users button bar items under the names the user list pages give them.
+        /// </summary>
+        public enum UsersMenu
+        {
+            GroupList = GroupMenu.SummaryList, NewSearch = GroupMenu.SearchUser
+        }
+
+        /// <summary>
         /// The editions, as SessionSettings.Edition holds them: 1 to 3 are all Enterprise.
         /// </summary>
         public enum EditionType

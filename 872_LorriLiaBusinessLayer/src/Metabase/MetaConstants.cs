@@ -287,7 +287,9 @@ namespace LorriLia.BusinessLayer.Metabase
             Accounts = Account, account = Account, CrmAccount = Account, Opportunities = Opportunity, Notes = Note,
             DOCUMENT = Document, Cases = TrackerCase, Call = CallLog,
             General = None, MetaObject = None, ActivityEvent = Appointment, CampaignSchema = CampaignInfo,
-            MetaEntityTask = Task, Event = Appointment, Me_Contact = Contact, Me_Account = Account, Me_Opportunity = Opportunity
+            MetaEntityTask = Task, Event = Appointment, Me_Contact = Contact, Me_Account = Account, Me_Opportunity = Opportunity,
+            // Related info of products and project estimates, after the others.
+            Product = 27, ProjectEstimate = 28
         }
 
         public enum MetaEntityType

@@ -184,7 +184,8 @@ namespace LorriLia.BusinessLayer.Template
         GeneralIssueEmail = TrackerEmailFromRules, tNotificationOnNewTicket = TrackerEmailFromRules, GeneralIssueEmailExt = ExtranetUserIssueTrackerPublicEmail,
         GenericMetaEntity = NotifyObjectOwnership,
         TimesheetSubmission = TimeSheetSubmissionNotification, TimesheetNotificationToMember = TimeSheetSubmissionNotification,
-        ExtranetNewUser = NewExtranetUserCreation
+        ExtranetNewUser = NewExtranetUserCreation,
+        ExtranetDropsiteShareCustomerEmail = EXtranetDropSiteShare
     }
 
     public enum TemplateType : int

@@ -38,7 +38,7 @@ namespace LorriLia.Desktop.Call.Admin
         public void Page_Load(Object sender, EventArgs e)
         {
             string helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("call-log.using-call-log.html#ariaid-title4");
-            SetFramework(true, (int)MenuItems.Call, menuup.GetMenuItem(3).Text, helpurl, "");
+            SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CallLog, menuup.GetMenuItem(3).Text, helpurl, "");
             
             if (Request.QueryString["mid"] != null)
             {

@@ -11,6 +11,7 @@ using System.Collections;
 using System.IO;
 using System.Linq;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 using LorriLia.General;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Account;

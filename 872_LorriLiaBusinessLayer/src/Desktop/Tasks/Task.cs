@@ -24,7 +24,8 @@ namespace LorriLia.BusinessLayer.Desktop.Tasks
             AllActivity, OnlyParentTask, PrivateAndAssigned,
             // Other names of the filters above.
             AllTasks = All, IncompleteTasks = IncompleteStatus, CompletedTasks = CompletedStatus, Starred = StarredTasks, OpenTasks = IncompleteStatus,
-            Completed = CompletedStatus
+            Completed = CompletedStatus,
+            AllOpenTasks = IncompleteStatus
         }
 
 

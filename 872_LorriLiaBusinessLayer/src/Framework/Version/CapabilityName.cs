@@ -70,6 +70,7 @@ namespace LorriLia.BusinessLayer.Framework.Version
         SecurityRoles = RolesPrivileges,
         Schedule_ReportsCanAutomaticallySendToYou = ScheduledReports, DataManagement = AdminRule,
         TimeOffWorkflow = Approvals, LE = Approvals, TimeOff = ManagingVacationLeave,
-        CreateBinder_subscription = ProjectLimit, TrackApprove = Approvals, RulesAndAutomation = AdminRule, Menu_Note = Notes
+        CreateBinder_subscription = ProjectLimit, TrackApprove = Approvals, RulesAndAutomation = AdminRule, Menu_Note = Notes,
+        LorriLiaSync = MsoutlookSynchronization, AllowLorriLiaSmsSender = SmsMessaging
     }
 }
