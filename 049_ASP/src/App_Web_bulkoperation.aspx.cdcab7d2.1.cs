@@ -506,7 +506,6 @@ namespace __ASP {
     [PermissionSet(SecurityAction.Demand, Unrestricted=true)]
     [PermissionSet(SecurityAction.InheritanceDemand, Unrestricted=true)]
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    [global::System.Runtime.CompilerServices.CompilerVisibleAttribute(true)]
     internal class FastObjectFactory_app_web_bulkoperation_aspx_6cb1ec86 {
         
         private FastObjectFactory_app_web_bulkoperation_aspx_6cb1ec86() {

@@ -11,7 +11,6 @@ namespace ASP {
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.WebControls.Expressions;
-    using System.Web.UI.WebControls.Profile;
     using LorriLia.Tracker;
     using LorriLia.Component.Web.UI;
     using System.Web.Profile;

@@ -24,7 +24,7 @@ namespace LorriLia.Tracker
         protected System.Web.UI.WebControls.Localize loc1;
         protected System.Web.UI.HtmlControls.HtmlTable tblPrint;
         protected Component.Web.UI.OcButton btnPrint;
-        protected System.Web.UI.WebControls.HyperLink hypClose;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypClose;
 
         protected void Page_Init(object sender, EventArgs e)
         {

@@ -14,6 +14,7 @@ using LorriLia.Component.Web.UI;
 using LorriLia.General;
 using LorriLia.UserControl;
 using Telerik.Web.UI;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Tracker
 {

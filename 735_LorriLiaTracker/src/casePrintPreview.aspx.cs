@@ -12,6 +12,7 @@ namespace LorriLia.Tracker {
     using LorriLia.BusinessLayer.Tracker;
     using LorriLia.DBLayer.Security;
     using static LorriLia.BusinessLayer.BusinessConstants;
+    using Constants = LorriLia.Utils.Constants;
 
     public class CasePrintPreview: CaseListState {
         protected OCResources ocr;

@@ -3,13 +3,11 @@ using System;
 using System.Data;
 using System.Linq;
 using SB = LorriLia.BusinessLayer;
-using BL = LorriLia.BusinessLayer.TimeBill;
 using LorriLia.Utils;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using LorriLia.BusinessLayer;
 using DB = LorriLia.DBLayer;
-using BO = LorriLia.BusinessLayer.BusinessObjects;
 
 namespace LorriLia.CRM
 {

@@ -10,7 +10,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using DB = LorriLia.DBLayer;
-using General;
+using LorriLia.General;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Metabase;
 

@@ -6,7 +6,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using LorriLia.Utils;
-using General;
+using LorriLia.General;
 using LorriLia.BusinessLayer.Metabase;
 using DB = LorriLia.DBLayer;
 using LorriLia.BusinessLayer;

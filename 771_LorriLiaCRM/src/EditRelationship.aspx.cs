@@ -1,7 +1,7 @@
 using System;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using General;
+using LorriLia.General;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Metabase;
 using DB = LorriLia.DBLayer;

@@ -16,6 +16,7 @@ using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Component.Web.UI;
 using LorriLia.UserControl.Reports.Generic;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 #endregion
 

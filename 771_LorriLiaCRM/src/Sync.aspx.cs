@@ -15,6 +15,7 @@ using LorriLia.General;
 using LorriLia.UserControl;
 using LorriLia.Utils;
 using LorriLia.Service;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.CRM
 {
@@ -322,7 +323,7 @@ namespace LorriLia.CRM
             switch (e.CommandName)
             {
                 case "ExportXml":
-                    Contacts ocContacts = new Contacts(SessionSettings.GetConfigureInfo());
+                    Service.Contacts ocContacts = new Service.Contacts(SessionSettings.GetConfigureInfo());
                     OCContacts objOCFormat = ocContacts.OCContacts;
                     if (LorriLia.Utils.Service.Serialize(objOCFormat, ref content))
                     {
@@ -365,7 +366,7 @@ namespace LorriLia.CRM
                                 System.CodeDom.Compiler.TempFileCollection tempFiles = new System.CodeDom.Compiler.TempFileCollection();
                                 string filename = tempFiles.AddExtension("xml");
                                 xmlUpload.PostedFile.SaveAs(filename);
-                                Contacts contacts = new Contacts(filename);
+                                Service.Contacts contacts = new Service.Contacts(filename);
                                 OCServiceReturnStatus status = OCServiceReturnStatus.Success;
                                 status = contacts.AddNewDb(SessionSettings.GetConfigureInfo());
                                 switch (status)

@@ -66,7 +66,7 @@ namespace LorriLia.Projects
 				}
 
 				// Button 3, the account list, needs write access to project entities.
-				if (!secDB.IsAllowedWriteAccess((int)EntityAccess.Project))				
+				if (!secDB.IsAllowedWriteAccess((int)BusinessLayer.BusinessConstants.ObjectType.Projects))				
 				{
                     this.buttonBar.Hide(3);
 				}
@@ -74,7 +74,7 @@ namespace LorriLia.Projects
 				// Button 4, "New" account, needs both the MetaLibrary right and project write
 				// access.
 				if (!SessionSettings.IsAllowed(AccessFunction.MetaLibrary) || 
-					!secDB.IsAllowedWriteAccess((int)EntityAccess.Project))				
+					!secDB.IsAllowedWriteAccess((int)BusinessLayer.BusinessConstants.ObjectType.Projects))				
 				{
                     this.buttonBar.Hide(4);
 				}

@@ -9,6 +9,8 @@ namespace LorriLia.Projects
     using static BusinessLayer.Framework.Constants;
     using BusinessLayer.Projects;
     using BusinessLayer.Security;
+    using BusinessLayer.Framework.Profile;
+    using BusinessLayer.Metabase;
     using Component.Web.UI;
     using CustomControl;
     using DBLayer.Desktop;

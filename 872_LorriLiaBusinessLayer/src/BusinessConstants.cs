@@ -213,7 +213,10 @@ namespace LorriLia.BusinessLayer
             IfrmTimesheet = TimeSheet, Incident = TrackerCase, TimeOffIndex = Timeoff, Meetingtask = Task, EntityTask = Task, OTNote = Note,
             WIZARD = TEWIZARD, ApplicationAdmin = ADMINISTRATION, Application = ADMINISTRATION, TE_Profiles = ADMINISTRATION,
             DocumentShortcut = Shortcut, ProjectIssue = TrackerCase, Customer = Contact,
-            enumCase = TrackerCase, enumForumTopic = BBTopic
+            enumCase = TrackerCase, enumForumTopic = BBTopic,
+            otTracker = TrackerProject, tkProjects = TrackerProject, TrackerConfig = TrackerProject, TS_QUERY = TrackerProject,
+            RPTGENERIC = Reports, ALL_OBJECTS = None, CRMContactObject = Contact, CRMOrganizationObject = Account, CRMOpportunityObject = Opportunity,
+            RESFILEWRITE = Contact, OPPORTUNITYWRITE = Opportunity, COMPANYWRITE = Account
         }
 
         /// <summary>

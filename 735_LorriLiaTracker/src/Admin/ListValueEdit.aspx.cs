@@ -10,6 +10,8 @@ using LorriLia.General;
 using LorriLia.Utils;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
+using Constants = LorriLia.Utils.Constants;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 
 
 

@@ -13,6 +13,8 @@ using LorriLia.General;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.BusinessLayer.Tracker;
 using LorriLia.BusinessLayer;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Tracker.Admin
 {

@@ -20,7 +20,8 @@ namespace LorriLia.Tracker.Admin
     public class NotifyPopup : LorriLia.General.OCBase
     {
         protected OCResources ocr;
-        protected HtmlGenericControl labNotifyMsg;
+        protected System.Web.UI.WebControls.Label labNotifyMsg;
+        protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
         protected LorriLia.Component.Web.UI.OcButton btnClose;
 
         private void Page_Init(object sender, EventArgs e)
@@ -29,7 +30,7 @@ namespace LorriLia.Tracker.Admin
             try
             {
                 SecurityObjectDB secure = new SecurityObjectDB();
-                secure.CheckUrlSecurity(Convert.ToInt32(ObjectType.otTracker), SessionSettings.GetConfigureInfo(), Convert.ToInt32(Request.QueryString["id"]), -1, true);
+                secure.CheckUrlSecurity(ObjectType.otTracker, SessionSettings.GetConfigureInfo(), Convert.ToInt32(Request.QueryString["id"]), -1, true);
             }
             catch (Exception err)
             {
@@ -38,7 +39,7 @@ namespace LorriLia.Tracker.Admin
             }
             // The message is HTML-encoded before display because it comes straight from the query
             // string; a missing "message" value throws here.
-            this.labNotifyMsg.InnerHtml = HttpUtility.HtmlEncode(Request.QueryString["message"].ToString());
+            this.labNotifyMsg.Text = HttpUtility.HtmlEncode(Request.QueryString["message"].ToString());
         }
 
         private void Page_Load(object sender, EventArgs e)

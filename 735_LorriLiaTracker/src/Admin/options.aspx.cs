@@ -13,6 +13,8 @@ using LorriLia.DBLayer.Security;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.BusinessLayer.Tracker;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+using Constants = LorriLia.Utils.Constants;
 
 #endregion
 
@@ -112,7 +114,7 @@ namespace LorriLia.Tracker.Admin
          try
          {
             SecurityObjectDB secure = new SecurityObjectDB();
-            secure.CheckUrlSecurity(Convert.ToInt32(ObjectType.otTracker), SessionSettings.GetConfigureInfo(), Convert.ToInt32(Request.QueryString["id"]), -1, true);
+            secure.CheckUrlSecurity(ObjectType.otTracker, SessionSettings.GetConfigureInfo(), Convert.ToInt32(Request.QueryString["id"]), -1, true);
          }
          catch (Exception err)
          {

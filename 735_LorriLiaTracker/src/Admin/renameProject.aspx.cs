@@ -34,7 +34,8 @@ namespace LorriLia.Tracker.Admin
         protected TextBox txtNewName;
         protected RequiredFieldValidator valBtnGoReq;
         protected OcButton btnGo;
-        protected HyperLink hypClose;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypClose;
+        protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
 
         #region SystemGeneratedCodes
 
@@ -81,7 +82,7 @@ namespace LorriLia.Tracker.Admin
                 TrackerDB trackerDB = new TrackerDB();
                 // A return of -1 means another binder already has this name; the page then stays
                 // open with a message instead of redirecting.
-                if (trackerDB.UpdateProjectName(id, txtNewName.Text) == -1)
+                if (trackerDB.UpdateProjectName(id, txtNewName.Text) == TrackerDB.UpdateProjectNameStatus.Duplicate)
                 {
                     notifyMsg.Visible = true;
                     notifyMsg.Text = ocr["A binder of same name already exist"];

@@ -17,6 +17,7 @@ using LorriLia.DBLayer.Framework;
 using LorriLia.BusinessLayer.Template;
 using LorriLia.Component.Web.UI;
 using Telerik.Web.UI;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Tracker.Reports
 {

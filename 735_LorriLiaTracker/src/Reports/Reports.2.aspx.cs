@@ -67,7 +67,7 @@ namespace LorriLia.Tracker.Reports
 				so.CheckUrlSecurity(BusinessLayer.BusinessConstants.ObjectType.RPTGENERIC,
 					SessionSettings.GetConfigureInfo(),
 					Convert.ToInt32(this.Request.QueryString["pNum"]),
-					-1);
+					-1, false);
 			}
 			catch (Exception ex)
 			{

@@ -19,6 +19,8 @@ namespace LorriLia.Tracker.Reports
 	using static LorriLia.BusinessLayer.BusinessConstants;
 	using Telerik.Web.UI;
 	using LorriLia.BusinessLayer.Tracker;
+	using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+	using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 	/// <summary>
 	///Page showing the details of the selecetd report such as the set of field, sort field field names, and the filter name selected by the user.

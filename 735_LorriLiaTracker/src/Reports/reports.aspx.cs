@@ -17,6 +17,8 @@ namespace LorriLia.Tracker.Reports
 
 	using LorriLia.DBLayer;
 	using LorriLia.DBLayer.Tracker;
+	using Constants = LorriLia.BusinessLayer.Framework.Constants;
+	using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 	
 
 	/// <summary>

@@ -43,7 +43,7 @@ namespace LorriLia.CRM.Accounts
         protected LorriLia.UserControl.Notify notifyMsg;
         protected GeneralUserProfile gup;
         private CRMUserProfile crmup;
-        protected MetaSearch metaSearch;
+        protected General.Metabase.MetaSearch metaSearch;
         protected LorriLia.UserControl.ToolTip toolTipTag;
         protected ActivitiesStream activityStream;
         public NewImportButton btnList;

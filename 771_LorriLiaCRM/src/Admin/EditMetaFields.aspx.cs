@@ -17,6 +17,7 @@ using LorriLia.General;
 using LorriLia.BusinessLayer.Framework;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Metabase;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 
 namespace LorriLia.CRM.Admin

@@ -13,6 +13,7 @@ using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.BusinessLayer.Framework;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 
 namespace LorriLia.CRM.Admin

@@ -15,6 +15,7 @@ using LorriLia.Component.Web.UI;
 using LorriLia.General;
 using LorriLia.Utils;
 using Telerik.Web.UI;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 
 namespace LorriLia.CRM.Admin

@@ -58,7 +58,7 @@ namespace LorriLia.CRM.Admin
         protected TextBox txtSection8;
         protected OcButton btnFinished;
         protected OcButton btnSubmit;
-        protected System.Web.UI.WebControls.HyperLink hypCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
 
         #endregion WebControl Definition
 

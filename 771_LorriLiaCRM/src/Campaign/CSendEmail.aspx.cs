@@ -18,6 +18,7 @@ using LorriLia.BusinessLayer.Template;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Template;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 #endregion USING DIRECTIVES
 

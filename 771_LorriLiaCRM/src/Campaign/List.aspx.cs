@@ -42,7 +42,7 @@ namespace LorriLia.CRM.Campaign
 		protected Notify notifyMsg;
         protected GeneralUserProfile gup;
         private CRMUserProfile crmup;
-        protected MetaSearch metaSearch;
+        protected General.Metabase.MetaSearch metaSearch;
 		#region WEB FORM DESIGNER CONTROLS
 
 		protected Notfound notFound;

@@ -32,7 +32,7 @@ namespace LorriLia.CRM.Contacts
 		private MetaQueryString mqs;
 		private string cancelUrl;
 		protected string helpurl = string.Empty;
-		private SecurityObject sob = null;
+		private BusinessLayer.Security.SecurityObject sob = null;
 		private DataView dv = null;
 		#endregion Member Declaration
 

@@ -25,7 +25,7 @@ namespace LorriLia.CRM.Contacts
         protected Metagrid grdData;
         protected GeneralUserProfile generalUserProfile;
         protected Menus menuup;
-        protected MetaSearch metaSearch;
+        protected General.Metabase.MetaSearch metaSearch;
         private MetaQueryString mqs;
         protected Notify notifyMsg;
         protected OCResources ocr;

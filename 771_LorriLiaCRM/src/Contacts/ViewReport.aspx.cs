@@ -29,7 +29,7 @@ namespace LorriLia.CRM.Contacts
 		protected System.Web.UI.HtmlControls.HtmlHead head;
 		protected System.Web.UI.HtmlControls.HtmlForm ocform;
 		protected LorriLia.CustomControl.ZenreNoResource ZenreNoResource1;
-		protected Component.OCScriptManager ScriptManager1;
+		protected Component.Web.UI.OCScriptManager ScriptManager1;
 
 
 

@@ -25,14 +25,14 @@ namespace LorriLia.CRM.Contacts
         protected Menus menuup;
         protected System.Web.UI.HtmlControls.HtmlForm form1;
         protected LorriLia.CustomControl.ZenreNoResource ZenreNoResource1;
-        protected Component.OCScriptManager ScriptManager1;
+        protected Component.Web.UI.OCScriptManager ScriptManager1;
         protected System.Web.UI.HtmlControls.HtmlTable tblCallList;
         protected System.Web.UI.WebControls.HyperLink hypList1;
         protected System.Web.UI.WebControls.CheckBox chkDontShow1;
         protected System.Web.UI.WebControls.ImageMap imWelcome;
         protected System.Web.UI.WebControls.Label lblMsg;
-        protected Component.OCWindow RadWindowManager1;
-        Profile.CRMUserProfile crmup = null;
+        protected Component.Web.UI.OCWindow RadWindowManager1;
+        BusinessLayer.Framework.Profile.CRMUserProfile crmup = null;
         protected LorriLia.Utils.OCResources ocr;
         LorriLia.DBLayer.Framework.FrameworkDB frameworkDb=null;
         /// <summary>

@@ -94,8 +94,8 @@ namespace LorriLia.CRM.Opportunities
 
 			menuup.Me = me;
 			menuup.ExternalId = externalId;
-            helpurl = Framework.Constants.GetHelpUrl("opportunities.using_opportunities.opportunities_reports.html#opportunities.using_opportunities.opportunities_reports.creating_reports");
-            SetFramework(false, (int)AppTab.Opportunity, menuup.GetMenuItem(4).Text, helpurl, "");
+            helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("opportunities.using_opportunities.opportunities_reports.html#opportunities.using_opportunities.opportunities_reports.creating_reports");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Opportunity, menuup.GetMenuItem(4).Text, helpurl, "");
 		}
 		
 

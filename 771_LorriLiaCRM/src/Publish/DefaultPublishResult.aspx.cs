@@ -27,7 +27,7 @@ namespace LorriLia.CRM.Publish
         protected void Page_Init(object sender, EventArgs e)
         {
             this.lblThankYouMessage.Text = string.IsNullOrEmpty(Request.Form[ThankYouMessage]) ? "Thank you for your time" : HttpUtility.HtmlEncode(Request.Form[ThankYouMessage]);
-            this.litFooter.Text = Default.Footer;
+            this.litFooter.Text = Utils.Extranet.Default.Footer;
         }
 
         protected void Page_Load(object sender, EventArgs e)

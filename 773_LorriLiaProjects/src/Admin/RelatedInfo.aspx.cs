@@ -5,6 +5,7 @@ using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl;
 using LorriLia.General;
 using LorriLia.Utils;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Projects.Admin
 {

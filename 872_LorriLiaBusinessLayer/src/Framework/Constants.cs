@@ -54,6 +54,7 @@ namespace LorriLia.BusinessLayer.Framework
             TimeOffRequest = TimeOff, Toff = TimeOff, CRM_COMPETITOR = Competitor,
             GroupImageUploadResize = Org, UserImageUploadResize = Member,
             Customers = AccountManager, Rss = Newsfeed,
+            PROJECT_LIST = Projects, PROJECT_CLIENT_LIST = Projects,
             // A module of older versions that this one lacks: it stands for no module.
             CollabNet = None
         }

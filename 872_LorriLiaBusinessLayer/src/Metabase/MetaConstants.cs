@@ -179,6 +179,8 @@ namespace LorriLia.BusinessLayer.Metabase
             /// </summary>
             UnknownType = 101,
             ContactLookUp,
+            // CRM sync's button column; no other type stands for it.
+            LinkButton,
             // Other names of the types above.
             NONE = None, DefaultList = List, DateAndTimeZ = DateTime, Integer = Number, Decimal = Float,
             Id = Identifier, Money = Currency, Lookup = ListLookup, LOOKUP = ListLookup, ListWithColor = PickList,
@@ -279,6 +281,14 @@ namespace LorriLia.BusinessLayer.Metabase
             ContactGroup, User, Dashboard, Address, Lead, ServiceItem, MetaPromotion,
             // The members of a project (26), which the reassign page names.
             PROJECTMEMBER,
+            // Entities that CRM's button bar names and no other value stands for.
+            Pipeline, Segment,
+            // Named by Projects' related info page; no other value stands for it.
+            Expense_Report,
+            // Named by CRM's admin pages (roles, suppression list, sections); no other value stands for them.
+            ProductCatelog, QuoteInvoice, DYNOBJ, POSITION,
+            // Related info of products and project estimates.
+            Product, ProjectEstimate,
             // Other names of the entities above.
             CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,
             CampaignMeta = CampaignInfo, Case = TrackerCase, Issue = TrackerCase, Tracker = TrackerCase,
@@ -288,8 +298,8 @@ namespace LorriLia.BusinessLayer.Metabase
             DOCUMENT = Document, Cases = TrackerCase, Call = CallLog,
             General = None, MetaObject = None, ActivityEvent = Appointment, CampaignSchema = CampaignInfo,
             MetaEntityTask = Task, Event = Appointment, Me_Contact = Contact, Me_Account = Account, Me_Opportunity = Opportunity,
-            // Related info of products and project estimates, after the others.
-            Product = 27, ProjectEstimate = 28
+            OPPORTUNITIES = Opportunity, Competitors = Competitor,
+            TrackerIssue = TrackerCase, Undefined = None, SalesOpportunity = Opportunity, Client = Account, Organization = Account,
         }
 
         public enum MetaEntityType

@@ -20,7 +20,9 @@ namespace LorriLia.BusinessLayer.Template
         User= 2,
         /// <summary>Document templates.</summary>
         Meta= 3,
-        Campaign = 4
+        Campaign = 4,
+        // Other names of the categories above.
+        Email = User, Document = Meta
     }
 
     /// <summary>
@@ -185,7 +187,8 @@ namespace LorriLia.BusinessLayer.Template
         GenericMetaEntity = NotifyObjectOwnership,
         TimesheetSubmission = TimeSheetSubmissionNotification, TimesheetNotificationToMember = TimeSheetSubmissionNotification,
         ExtranetNewUser = NewExtranetUserCreation,
-        ExtranetDropsiteShareCustomerEmail = EXtranetDropSiteShare
+        ExtranetDropsiteShareCustomerEmail = EXtranetDropSiteShare,
+        ProjectAllocationAlertToUser = ProjectAllocate
     }
 
     public enum TemplateType : int
@@ -227,7 +230,7 @@ namespace LorriLia.BusinessLayer.Template
         TimeOff,
         MailMerge,
         // Other names of the types above.
-        EVENT = CalendarEvent, Event = CalendarEvent, INTRANET_ANNOUNCEMENT = Announcement, GROUP = Group,
+        Undefined = None, EVENT = CalendarEvent, Event = CalendarEvent, INTRANET_ANNOUNCEMENT = Announcement, GROUP = Group,
         GroupEmail = Group, ForgotPassword = Password, BULLETIN_BOARD_FORUM = BulletinBoardForum,
         BULLETIN_BOARD_TOPIC = BulletinBoardTopic, OBJECT_AURM = GenericObject, Generic = GenericObject,
         BULLETIN_BOARD_TOPIC_REPLY = BulletinBoardReply, TIME_AND_EXPENSE = TimeAndExpenses,

@@ -39,6 +39,13 @@ namespace LorriLia.BusinessLayer.Tracker {
 		DescriptionColumn = DescriptionName, ResolutionColumn = ResolutionName, CommentsColumn = CommentsName,
 		AssignedToColumn = AssignedName,
 		// CustomSplitters is the last fixed field: ids above it are user defined.
-		CreatedOn = CreatedDateName, ModifiedOn = ModifiedDateName, CustomSplitters = AssignedName
+		CreatedOn = CreatedDateName, ModifiedOn = ModifiedDateName, CustomSplitters = AssignedName,
+		CaseTitle = TitleName, CaseDescription = DescriptionName, CaseStatus = StatusName, CaseCriticality = CriticalityName,
+		CaseCategory = CategoryName, CaseKind = KindName, CaseResolution = ResolutionName, CaseComments = CommentsName,
+		tCaseId = CaseNumName, tTitle = TitleName, tStatus = StatusName, tCriticality = CriticalityName, tCategory = CategoryName,
+		tKind = KindName, tCreatedBy = CreateUserName, tModifiedBy = ModifiedUserName, tCreatedDate = CreatedDateName,
+		tModifiedDate = ModifiedDateName, tAssignedTo = AssignedName,
+		// The extended (long text) fields: description, resolution and comments.
+		DescEx = DescriptionName, RoleEx = ResolutionName, ComEx = CommentsName
 	}
 }

@@ -53,6 +53,14 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
         {
             return TimesheetTasks != null && TimesheetTasks.Count > 0;
         }
+
+        /// <summary>True when a task with the same code and name is already in the list.</summary>
+        public bool IsTaskMatched(TimesheetTaskInfo task)
+        {
+            foreach (TimesheetTaskInfo t in TimesheetTasks)
+                if (string.Equals(t.TaskCode, task.TaskCode, StringComparison.OrdinalIgnoreCase) && string.Equals(t.TaskName, task.TaskName, StringComparison.OrdinalIgnoreCase)) return true;
+            return false;
+        }
     }
 
     /// <summary>
