@@ -876,6 +876,16 @@ namespace ASP
 		}
 		
 		private static bool @__initialized = false;
+		// Controls of the markup that the code-behind does not declare.
+		protected global::System.Web.UI.WebControls.Image img10;
+		protected global::System.Web.UI.WebControls.Image img12;
+		protected global::System.Web.UI.WebControls.Image img13;
+		protected global::System.Web.UI.WebControls.Image img16;
+		protected global::System.Web.UI.WebControls.Image img2;
+		protected global::System.Web.UI.WebControls.Image img21;
+		protected global::System.Web.UI.WebControls.Image img3;
+		protected global::System.Web.UI.WebControls.Image img8;
+		protected global::System.Web.UI.WebControls.Image img9;
 		
 		private static object @__fileDependencies = null;
 		

@@ -21,6 +21,12 @@ namespace ASP {
         /// </summary>
         private static bool @__initialized;
         
+        // Controls of the markup that the code-behind does not declare.
+        protected System.Web.UI.WebControls.Localize loc26;
+        protected System.Web.UI.HtmlControls.HtmlTableRow trHeading;
+        protected System.Web.UI.WebControls.HyperLink hypCompare;
+        protected System.Web.UI.HtmlControls.HtmlTable tblPackages;
+        
         [System.Diagnostics.DebuggerNonUserCode()]
         public general_ocpackagecontrol_ascx() {
             // Virtual paths under "~/" resolve against this path, so it must match the .ascx

@@ -29,7 +29,7 @@ namespace ASP
                 dependencies[1] = "~/Setup/master/Setting.master";
                 // Changes to either the page markup or Setting.master invalidate the compiled
                 // page.
-                global::ASP.setup_personal_preferences_aspx.@__fileDependencies = ((global::System.Web.UI.Page)(this)).GetWrappedFileDependencies(dependencies);
+                global::ASP.setup_personal_preferences_aspx.@__fileDependencies = this.GetWrappedFileDependencies(dependencies);
                 global::ASP.setup_personal_preferences_aspx.@__initialized = true;
             }
         }
@@ -706,7 +706,7 @@ namespace ASP
             // are added and before the page continues its life cycle. The master page can only be
             // assigned before PreInit ends.
             this.@__BuildControlTree(this);
-            ((global::System.Web.UI.Page)(this)).AddWrappedFileDependencies(global::ASP.setup_personal_preferences_aspx.@__fileDependencies);
+            this.AddWrappedFileDependencies(global::ASP.setup_personal_preferences_aspx.@__fileDependencies);
             // Request validation is turned off for this page. Posted values reach the page's
             // handlers without the framework's markup check.
         }

@@ -12,6 +12,11 @@ namespace ASP {
     public class setup_site_privilege_aspx : LorriLia.Setup.Site.Privilege, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
         
         static private bool __initialized;
+        // Controls of the markup that the code-behind does not declare.
+        protected System.Web.UI.WebControls.Image img2;
+        protected System.Web.UI.WebControls.Image img3;
+        protected System.Web.UI.WebControls.Image img7;
+        protected System.Web.UI.WebControls.Image img8;
         
         static private object __stringResource;
         

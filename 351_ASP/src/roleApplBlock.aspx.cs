@@ -15,6 +15,8 @@ namespace ASP
     public class setup_organization_roleapplblock_aspx : RoleApplBlock, IRequiresSessionState
     {
         private static bool initialized;
+        // A control of the markup that the code-behind does not declare.
+        protected OcSmallButton butOk;
         private static object stringResource;
 
         public setup_organization_roleapplblock_aspx()

@@ -25,7 +25,7 @@ namespace ASP {
                 // The id parameter is Base64 text whose decoded form is AppSettings.UniqueId
                 // followed by the numeric campaign email id; a missing, malformed or short value
                 // throws and is swallowed by the empty catch, so the response carries no image.
-                string qid = OCConvert.FromBase64String(Request.QueryString["id"]);
+                string qid = BaseConversion.FromBase64String(Request.QueryString["id"]);
                 // Only the part after the UniqueId prefix is parsed, so the prefix is skipped by
                 // length without checking that it matches.
                 int i = Convert.ToInt32(qid.Substring(AppSettings.UniqueId.Length ));

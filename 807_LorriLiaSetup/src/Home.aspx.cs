@@ -108,7 +108,7 @@ namespace LorriLia.Setup
 
             // The site admin table is tied to owning the account, not to the admin flag. An
             // organization admin who is not the owner sees only the organization table.
-            AccountDetails SiteUser = (new AccountDB()).GetAccountUserInfo(SessionSettings.UserId);
+            LorriLia.BusinessLayer.Account.AccountUserInfo SiteUser = (new AccountDB()).GetAccountUserInfo(SessionSettings.UserId);
             tblSiteAdmin.Visible = SiteUser.IsOwner;
             // Visibility is reapplied on every load, postbacks included, so a change in session
             // rights takes effect on the next request.

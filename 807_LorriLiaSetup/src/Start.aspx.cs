@@ -119,7 +119,7 @@ namespace LorriLia.Setup
             // Site Management is shown to the account owner only, the same rule Home.aspx uses for
             // its site admin table. The owner check costs one account lookup each time the tree is
             // built.
-            AccountDetails AccoutnInfo = (new AccountDB()).GetAccountUserInfo(SessionSettings.UserId);
+            LorriLia.BusinessLayer.Account.AccountUserInfo AccoutnInfo = (new AccountDB()).GetAccountUserInfo(SessionSettings.UserId);
             if (AccoutnInfo.IsOwner)
             {
                 //Site Management

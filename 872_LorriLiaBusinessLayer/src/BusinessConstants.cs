@@ -216,7 +216,8 @@ namespace LorriLia.BusinessLayer
             enumCase = TrackerCase, enumForumTopic = BBTopic,
             otTracker = TrackerProject, tkProjects = TrackerProject, TrackerConfig = TrackerProject, TS_QUERY = TrackerProject,
             RPTGENERIC = Reports, ALL_OBJECTS = None, CRMContactObject = Contact, CRMOrganizationObject = Account, CRMOpportunityObject = Opportunity,
-            RESFILEWRITE = Contact, OPPORTUNITYWRITE = Opportunity, COMPANYWRITE = Account
+            RESFILEWRITE = Contact, OPPORTUNITYWRITE = Opportunity, COMPANYWRITE = Account,
+            IGNORE = None, Unassigned = None
         }
 
         /// <summary>

@@ -64,7 +64,8 @@ namespace LorriLia.DBLayer
             Task = ThisEventOnly, Series = AllEvents, PARENT_AND_SUBSEQUENT_EVENTS = AllEvents,
             This = ThisEventOnly, CurrentEvent = ThisEventOnly,
             ThisAndNone = ThisEventOnly, TheseEventsOnly = ThisEventOnly, ClickedAndAllFollowing = AllFutureEvents,
-            Future = AllFutureEvents, All = AllEvents, None = NonRecurring, CURRENT_EVENT = ThisEventOnly
+            Future = AllFutureEvents, All = AllEvents, None = NonRecurring, CURRENT_EVENT = ThisEventOnly,
+            ONLY_THIS = ThisEventOnly, THIS_AND_FUTURE = AllFutureEvents, ALL_EVENTS = AllEvents
         }
     }
 }

@@ -39,7 +39,7 @@ namespace LorriLia.Mobile
         private CalendarDB cdb = null;
         private TaskDB tdb = null;
         private EventInfo eInfo = null;
-        private TaskInfo tInfo = null;
+        private LorriLia.BusinessLayer.Desktop.Tasks.TaskInfo tInfo = null;
         private OCResources ocr = null;
         private string CancelURL = String.Empty; 
 

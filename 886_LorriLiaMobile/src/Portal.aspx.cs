@@ -14,6 +14,7 @@ using LorriLia.BusinessLayer.Account;
 
 using LorriLia.DBLayer.Mobile;
 using LorriLia.BusinessLayer.Framework;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Mobile
 {

@@ -34,6 +34,9 @@ namespace ASP
         /// and dependency list.
         /// </summary>
         private static bool __initialized;
+        // Controls of the markup that the code-behind does not declare.
+        protected global::ASP.usercontrol_flomenu_ascx flo;
+        protected global::LorriLia.Component.Web.UI.OcSmallButton hypDone;
 
         private static object __stringResource;
 

@@ -13,6 +13,7 @@ using LorriLia.UserControl;
 using LorriLia.Utils;
 
 using LorriLia.BusinessLayer.Account;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 
 namespace LorriLia.Setup.Organization
@@ -152,13 +153,13 @@ namespace LorriLia.Setup.Organization
 
 						//set the first time accessing CRM flag
 						CRMUserProfile userProfile = pDB.GetCRMUserProfile(SessionSettings.UserId, SessionSettings.GroupId, Constants.ApplicationType.Contacts);
-						// A value of 1 marks Contacts as not yet opened, so the first-use flow
+						// True marks Contacts as not yet opened, so the first-use flow
 						// runs again.
-						userProfile.IsFirstTimeContactAccessing = 1;
+						userProfile.IsFirstTimeContactAccessing = true;
 						pDB.SetCRMUserProfile(SessionSettings.UserId, SessionSettings.GroupId, userProfile, Constants.ApplicationType.Contacts);
 
 						TimesheetUserProfile tsUserProfile = pDB.GetTimesheetUserProfile(SessionSettings.UserId, SessionSettings.GroupId);
-						tsUserProfile.IsFirstTimeTimesheetAccessing = 1;
+						tsUserProfile.IsFirstTimeTimesheetAccessing = true;
 						pDB.SetTimesheetUserProfile(SessionSettings.UserId, SessionSettings.GroupId, tsUserProfile);
 
 						//Loading the Demo Data if the demodata checkbox is checked

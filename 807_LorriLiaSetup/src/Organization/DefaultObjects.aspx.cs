@@ -14,6 +14,8 @@ using LorriLia.Utils;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Framework;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
+using LorriLia.BusinessLayer;
 
 namespace LorriLia.Setup.Organization
 {

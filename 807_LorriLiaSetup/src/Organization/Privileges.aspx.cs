@@ -15,6 +15,7 @@ using LorriLia.Setup.master;
 using System.Linq;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.Component.Web.UI;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Setup.Organization
 {
@@ -317,7 +318,7 @@ namespace LorriLia.Setup.Organization
             // roles follow by ascending RoleId. The header repeater and every row's cell repeater
             // are bound from this same rolePermissions list, so the column headers and checkboxes
             // stay aligned only while both use it.
-            foreach (RoleInfo role in rdb.GetRoleInfos(GroupId).OrderByDescending(o => o.RoleId == Constants.AdministratorRoleId).ThenBy(o=>o.RoleId))
+            foreach (RoleInfo role in rdb.GetRoleInfos(GroupId).OrderByDescending(o => o.RoleId == LorriLia.Utils.Constants.AdministratorRoleId).ThenBy(o=>o.RoleId))
             {
                 // SetAccessInPermissionData writes RadPerm on every item in this list. Each role's
                 // list must therefore not share PermissionData items with allPermissionForOrg or
@@ -427,7 +428,7 @@ namespace LorriLia.Setup.Organization
                     }
                     else
                     {
-                        Tuple<int, int, bool> rpData = Tuple.Create(Constants.AllUserRoleId, Convert.ToInt32(permissionValue), roleAccess);
+                        Tuple<int, int, bool> rpData = Tuple.Create(LorriLia.Utils.Constants.AllUserRoleId, Convert.ToInt32(permissionValue), roleAccess);
                         permissionParameters.Add(rpData);
                     }
                 }
@@ -480,7 +481,7 @@ namespace LorriLia.Setup.Organization
                 foreach(RoleInfo roleInfo in roleInfos)
                 {
                     // The administrator role is never written. Its column is display only.
-                    if (roleInfo.RoleId == Constants.AdministratorRoleId)
+                    if (roleInfo.RoleId == LorriLia.Utils.Constants.AdministratorRoleId)
                         continue;
                     // Roles are read again at save time rather than taken from the rendered
                     // columns. A role added after the page was rendered has no posted checkboxes,
@@ -527,12 +528,12 @@ namespace LorriLia.Setup.Organization
                     // box, so its column is never saved.
                     switch(permissionTuple.Item1)
                     {
-                        case Constants.AllUserRoleId:
+                        case LorriLia.Utils.Constants.AllUserRoleId:
                             permissionValue = permissionTuple.Item2.ToString();
                             // Only the All Users column gets this client click handler.
                             chkRoleOnOff.Attributes["onclick"] = "roleOnOffClicked(this)";
                             break;
-                        case Constants.AdministratorRoleId:
+                        case LorriLia.Utils.Constants.AdministratorRoleId:
                             chkRoleOnOff.Enabled = false;
                             break;
                         default:

@@ -13,9 +13,6 @@ namespace LorriLia.Setup.Organization {
     using Telerik.Web.UI;
 
     using Account = LorriLia.BusinessLayer.Account;
-    using Collaboration = LorriLia.BusinessLayer.Collaboration;
-    using Data = LorriLia.BusinessLayer.Data;
-    using DataConstants = LorriLia.BusinessLayer.Data.Constants;
     using Framework = LorriLia.BusinessLayer.Framework;
     
     using Logger = LorriLia.Utils.OCLogger;

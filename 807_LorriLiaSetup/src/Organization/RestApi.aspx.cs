@@ -5,6 +5,7 @@ using LorriLia.Utils;
 using LorriLia.Setup.master;
 using LorriLia.DBLayer.Account;
 using LorriLia.BusinessLayer.Framework.Version;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Setup.Organization
 {
@@ -63,7 +64,7 @@ namespace LorriLia.Setup.Organization
             var info = accDB.GetUserInfo(SessionSettings.UserId, SessionSettings.GroupId);
 
             txtApiValue.Text = info.UniqueKey;
-            txtOrgValue.Text = Service.GetSerial(OCServiceType.ApiKey, SessionSettings.GroupId, true, -1);
+            txtOrgValue.Text = Utils.Service.GetSerial(OCServiceType.ApiKey, SessionSettings.GroupId, true, -1);
         }
 
         protected void Page_Load(object sender, EventArgs e)

@@ -7,6 +7,8 @@ using LorriLia.Utils;
 using System;
 using System.Collections.Generic;
 using System.Web.UI.WebControls;
+using LorriLia.Setup.master;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Setup.Organization
 {

@@ -11,6 +11,7 @@ using LorriLia.DBLayer.Security;
 using System.Linq;
 using LorriLia.DBLayer.Framework;
 using LorriLia.BusinessLayer.Security;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Setup.Organization
 {
@@ -55,7 +56,7 @@ namespace LorriLia.Setup.Organization
         {
             UserDB accountAccessor = new UserDB();
 
-            List<UserInfo> users = accountAccessor.GetUsersByGroup(SortByName.true_, GroupId);
+            List<UserInfo> users = accountAccessor.GetUsersByGroup(SortByName.true_, GroupId, UserType.InternalUser);
 
             ddlusers.DataSource = users;
             ddlusers.DataTextField = "FullName";
@@ -209,7 +210,7 @@ namespace LorriLia.Setup.Organization
             var userDb = new UserDB();
             // The admin flag is read from the group's user list rather than from the combo item,
             // which carries only the id and name.
-            var users = userDb.GetUsersByGroup(SortByName.true_, GroupId);
+            var users = userDb.GetUsersByGroup(SortByName.true_, GroupId, UserType.InternalUser);
             var currentUser = users.FirstOrDefault(p => p.UserId == selectedUserId);
 
             dlUsers.DataSource = GetAllowedApplicationsForDisplay(selectedUserId, currentUser.IsAdmin);

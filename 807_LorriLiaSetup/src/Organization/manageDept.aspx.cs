@@ -8,6 +8,7 @@ using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Configuration;
 using LorriLia.DBLayer.Account;
 using LorriLia.General;
+using LorriLia.Setup.master;
 
 namespace LorriLia.Setup.Organization
 {

@@ -50,7 +50,7 @@ namespace LorriLia.Setup.Personal
             fdb = (FrameworkDB)ocr.FrameworkResource;
             rowMenuBar.Visible = false;
             rowToolBar.Visible = false;
-            lnkResetLink.Attributes.Add("onclick", ocr["Mobile Link will be reset, existing Link will not work anymore. Continue?"].ToJavascriptConfirmString());
+            lnkResetLink.Attributes.Add("onclick", OCConvert.ToJavascriptConfirmString(ocr["Mobile Link will be reset, existing Link will not work anymore. Continue?"]));
             
             SetHelpPage(master.Heading,  BusinessLayer.Framework.Constants.GetHelpUrl("lorrilia_settings.my_profile.personal_preferences.html#lorrilia_settings.my_profile.personal_preferences "));
         }

@@ -12,6 +12,7 @@ using LorriLia.Component.Web.UI;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Account;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Setup.Site
 {

@@ -38,7 +38,7 @@ namespace LorriLia.Setup.Site
         /// </summary>
         protected AccountingInfo aci = null;
         protected AccountDB adb = null;
-        protected AccountInfo ai = null;
+        protected LorriLia.BusinessLayer.Account.AccountInfo ai = null;
         /// <summary>
         /// MenuSelectedItem
         /// </summary>

@@ -97,7 +97,7 @@ namespace LorriLia.Setup.Site
             LorriLia.DBLayer.Desktop.DocumentDB thisDocumentDB = new DBLayer.Desktop.DocumentDB();
             AccountingInfo thisAccountingObj = new AccountingInfo();
             thisDocumentDB.GetDiskSpaceUsedForAccount(accountId, ref dDiskSpaceUsed, ref dDiskSpaceFree);
-            double iMaxUnits = Math.Ceiling((AppSettings.DiskSpaceQuota / AppSettings.DocAccountDiskSpace));
+            double iMaxUnits = Math.Ceiling(((double)AppSettings.DiskSpaceQuota / AppSettings.DocAccountDiskSpace));
             refreshDiskSpace(dDiskSpaceUsed, dDiskSpaceFree);
 
         }

@@ -115,7 +115,7 @@ namespace LorriLia.Setup.Site
 
         protected string ShowError(object error)
         {
-            return error != null ? error.ToString().ConvertHtml() : string.Empty;
+            return error != null ? OCString.ConvertHtml(error.ToString()) : string.Empty;
         }
 
         protected string DisplayError(object oStatus, object oFailureMessage)
@@ -157,7 +157,7 @@ namespace LorriLia.Setup.Site
                 emailQueueIdhdnf = (System.Web.UI.WebControls.HiddenField)e.Item.FindControl("hdnEmailQueueId");
                
                 // The queue id is Base64-encoded before being placed in the display-email link.
-                hypLink.NavigateUrl = ocr.AppPath("Desktop/email/displayemail.aspx?emailQueueId=" + emailQueueIdhdnf.Value.ToBase64String());
+                hypLink.NavigateUrl = ocr.AppPath("Desktop/email/displayemail.aspx?emailQueueId=" + BaseConversion.ToBase64String(emailQueueIdhdnf.Value));
             }
         }
         protected string GetToEmail(object toEmailAddress)

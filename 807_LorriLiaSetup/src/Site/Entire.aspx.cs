@@ -9,6 +9,7 @@ using LorriLia.Utils;
 using LorriLia.DBLayer.Oem;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.Framework;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Setup.Site
 {

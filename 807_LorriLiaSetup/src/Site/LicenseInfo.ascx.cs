@@ -12,6 +12,7 @@ using System.Web.UI.WebControls;
 using LorriLia.BusinessLayer.Account;
 using System.Data;
 using LorriLia.Component.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Setup.Site
 {
@@ -89,7 +90,7 @@ namespace LorriLia.Setup.Site
 
             
             AccountDB accountDB = new AccountDB();
-            AccountInfo ai = accountDB.GetAccountInfo(SessionSettings.AccountId, false);
+            LorriLia.BusinessLayer.Account.AccountInfo ai = accountDB.GetAccountInfo(SessionSettings.AccountId, false);
             var download = string.Format("<a href=\"{0}\" class=\"rtbWrap\" target=\"_blank\">\r\n"
                                 + "                                <span class=\"rtbOut rtbMid rtbIn rtbText\" style=\"vertical-align:text-bottom; border-bottom:0px !important;/*padding-bottom:4px;*/\">\r\n"
                                 + "                                    (what's new)\r\n"
@@ -105,7 +106,7 @@ namespace LorriLia.Setup.Site
             // accounts derive them from account data.
             if (AppSettings.BoxVersion)
             {
-                OCSysInfo lic = ocr.License;
+                OCSysInfo lic = (OCSysInfo)ocr.License;
                 lblUserLimit.Text = lic.NumberOfUsers;
                 lblTimeLimit.Text = lic.TimeLimit;
                 litProductName.Text = lic.ProductName;

@@ -170,7 +170,7 @@ namespace LorriLia.Setup.Site
                 SelectedEdition == fixednumber ? (int)ViewState["SelectedEdition"] : SelectedEdition);
             for (int packageIndex = 0; packageIndex < accountingInfo.AccountingPackages.Count; packageIndex++)
             {
-                packageInfo = accountingInfo.AccountingPackages[packageIndex];
+                packageInfo = (AccountingPackageInfo)accountingInfo.AccountingPackages[packageIndex];
                 if (packageInfo.Id == SelectedPackage)
                 {
                     for (int editionIndex = 0; editionIndex < packageInfo.EditionList.Count; editionIndex++)

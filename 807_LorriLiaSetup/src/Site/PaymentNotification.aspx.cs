@@ -98,7 +98,7 @@ namespace LorriLia.Setup.Site
         private static DateTime GetReminderDate(int accountId)
         {
             AccountDB accountDB = new AccountDB();
-            AccountInfo accInfo = accountDB.GetAccountInfo(accountId, false);
+            LorriLia.BusinessLayer.Account.AccountInfo accInfo = accountDB.GetAccountInfo(accountId, false);
             return accInfo.ValidUptoTimestamp.AddDays(-7);
         }
         protected Hashtable GetResultInHashTable(string message)

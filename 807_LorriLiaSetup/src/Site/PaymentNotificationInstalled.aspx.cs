@@ -10,6 +10,8 @@ using LorriLia.BusinessLayer.Setup.Json;
 using LorriLia.Component.EMail;
 using LorriLia.DBLayer.Framework;
 using LorriLia.Utils;
+using Constants = LorriLia.BusinessLayer.Account.Constants;
+using LorriLia.DBLayer;
 
 namespace LorriLia.Setup.Site
 {

@@ -18,7 +18,7 @@ namespace LorriLia.Setup.Site
     {
         protected Setting master;
         protected Utils.OCResources ocr;
-        protected AccountInfo aInfo;
+        protected LorriLia.BusinessLayer.Account.AccountInfo aInfo;
         protected General.RegionalSettings regional;
         protected UserControl.Toast toast;
         protected Component.Web.UI.OcButton btnUpdate;
@@ -54,12 +54,12 @@ namespace LorriLia.Setup.Site
             // aInfo available. This also sets regional.Settings from storage on each load, before
             // the click handler runs.
             aInfo = new AccountDB().GetAccountInfo(SessionSettings.AccountId, false);
-            regional.Settings = aInfo.RegionalSettings;
+            regional.Settings = new LorriLia.Utils.RegionalSettings(aInfo.RegionalSettings.ToString());
         }
 
         protected void ClickUpdate(object sender, EventArgs e)
         {
-            new AccountDB().UpdateRegionalSettings(aInfo.AccountId, regional.Settings);
+            new AccountDB().UpdateRegionalSettings(aInfo.AccountId, new LorriLia.BusinessLayer.Account.RegionalSettings(regional.Settings.ToString()));
             // The cached configuration is only updated when a session exists, which keeps the
             // current session's regional settings in line with what was saved.
             if (SessionSettings.IsSessionExists())

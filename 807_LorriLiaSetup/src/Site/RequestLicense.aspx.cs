@@ -23,7 +23,7 @@ namespace LorriLia.Setup.Site
 {
     public class RequestLicense : LorriLia.General.OCBase
     {
-        protected AccountInfo accountInfo = null;
+        protected LorriLia.BusinessLayer.Account.AccountInfo accountInfo = null;
         protected LorriLia.Setup.master.SetupMaster master;
 
         protected LorriLia.UserControl.Notify notifyMsg;

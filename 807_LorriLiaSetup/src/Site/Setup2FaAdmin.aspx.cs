@@ -27,7 +27,7 @@ namespace LorriLia.Setup.Site
         AccountDB accountDb;
         protected LorriLia.UserControl.ToolTip toolTipTag;
         protected LorriLia.UserControl.Notify notifyMsg;
-        private AccountInfo accountInfo;
+        private LorriLia.BusinessLayer.Account.AccountInfo accountInfo;
         private OCResources ocr;
         protected CheckBox chkAllow2Fa;
         protected RadioButton rbEnforceOff;

@@ -26,7 +26,7 @@ namespace LorriLia.Setup.Site
         protected OCResources ocr;
 
         int accountId = -1;
-        AccountInfo ai;
+        LorriLia.BusinessLayer.Account.AccountInfo ai;
         protected Setting master;
         protected Notify error;
         protected ToolTip toolTipTagSiteHeader;
@@ -127,7 +127,7 @@ namespace LorriLia.Setup.Site
 
         protected void loadValues()
         {
-            AccountInfo ai = new AccountDB().GetAccountInfo(accountId, false);
+            LorriLia.BusinessLayer.Account.AccountInfo ai = new AccountDB().GetAccountInfo(accountId, false);
             if (string.IsNullOrEmpty(ai.SiteHeader))
             {
                 IsHeaderSet = 0;

@@ -13,6 +13,7 @@ using LorriLia.Setup.master;
 using LorriLia.Tools.Utility;
 using LorriLia.Utils;
 using LorriLia.Component.Web.UI;
+using LorriLia.DBLayer;
 
 // Smtp
 namespace LorriLia.Setup.Site

@@ -16,6 +16,7 @@ using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Account;
 using LorriLia.Utils;
+using LorriLia.Setup.master;
 
 
 namespace LorriLia.Setup.Site

@@ -9,6 +9,9 @@ namespace LorriLia.BusinessLayer.Desktop
     /// </summary>
     public class DocumentInfo
     {
+        /// <summary>The secondary id under which an item's documents are kept (DocumentDB.GetItemDocs): 1 for attachments.</summary>
+        public enum eDocType { Attachment = 1 }
+
         /// <summary>
         /// Every property is get-only and set only by a constructor, so an instance cannot be
         /// changed after it is built; a new value needs a new instance.

@@ -56,7 +56,8 @@ namespace LorriLia.BusinessLayer.Framework
             Customers = AccountManager, Rss = Newsfeed,
             PROJECT_LIST = Projects, PROJECT_CLIENT_LIST = Projects,
             // A module of older versions that this one lacks: it stands for no module.
-            CollabNet = None
+            CollabNet = None,
+            LorriLia = Org, ExMobile = ExpenseReport, Portal = CustomerPortal
         }
         /// <summary>
         /// The modules the current organization may use.

@@ -345,7 +345,8 @@ namespace LorriLia.BusinessLayer.Invoice.Helper
 {
     public enum InvoiceStatus
     {
-        Incomplete, Pending, Partial, Success, Failed, Disputed, Declined, Void
+        Incomplete, Pending, Partial, Success, Failed, Disputed, Declined, Void,
+        AllPaymentTypes
     }
 
     /// <summary>
@@ -355,7 +356,8 @@ namespace LorriLia.BusinessLayer.Invoice.Helper
     {
         AllInvoices, ReceivedInvoices, RecurringInvoices, QuotationInvoices,
         Today, Yesterday, ThisWeek, LastWeek, NextWeek, ThisMonth, LastMonth, NextMonth, ThisYear, LastYear, NextYear,
-        Incomplete, Pending, Partial, Success, Failed, Disputed, Declined, Void
+        Incomplete, Pending, Partial, Success, Failed, Disputed, Declined, Void,
+        Everything = AllInvoices
     }
 }
 

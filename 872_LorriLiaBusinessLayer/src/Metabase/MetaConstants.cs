@@ -7,6 +7,9 @@ namespace LorriLia.BusinessLayer.Metabase
 
     public class MetaConstants
     {
+        /// <summary>Application ids of the older numbering that the mobile pages pass on (Notes is 21).</summary>
+        public enum ApplicationEntity { Notes = 21 }
+
         #region Public static readonly int
         /// <summary>
         /// Negative ids do not clash with real attribute ids; GetAttributeName and GetAttributeType

@@ -238,7 +238,7 @@ namespace LorriLia.BusinessLayer.Template
         ExtranetAdminUser = ExtranetAdmin, ExtranetIssueTracker = ExtranetUsersTracker,
         ExtranetCalendarRequest = ExtranetRequestCalendarEvent, EXTRANET_PUBLIC_USER = ExtranetPublicInformation,
         ExtranetPasswordViaSystemEmail = CustomerPortalPassword, CAMPAIGN = CampaignMail, PROJECT = Project,
-        INVOICE = Invoice, TIMEOFF = TimeOff,
+        INVOICE = Invoice, TIMEOFF = TimeOff, EMAIL_DOC = Invoice,
         /// <summary>
         /// The kind of an invoice's template, kept in the same column type: 1 received (standard)
         /// invoices, 2 recurring, 3 quotations.

@@ -53,6 +53,20 @@ namespace LorriLia.DBLayer.Oem
             return Convert.ToInt32(ExecuteScalar());
         }
 
+        public int GetGroupsCount()
+        {
+            SetSPCommand("GetOemGroupsCountSP");
+            return Convert.ToInt32(ExecuteScalar());
+        }
+
+        /// <summary>True when the password is the installation's system administrator password.</summary>
+        public bool IsOCSysAdmin(string password)
+        {
+            SetSPCommand("IsOemSysAdminSP");
+            AddParameter("@password", OCSecurity.EncryptPassword(password));
+            return Convert.ToBoolean(ExecuteScalar());
+        }
+
         public string GetDatabaseVersionNumber()
         {
             SetSPCommand("GetOemDatabaseVersionSP");
@@ -142,6 +156,27 @@ namespace LorriLia.DBLayer.Oem
             info.Message = OCConvert.ReplaceDBNull(row["message"], string.Empty);
             info.Message2 = OCConvert.ReplaceDBNull(row["message2"], string.Empty);
             info.Message3 = OCConvert.ReplaceDBNull(row["message3"], string.Empty);
+        }
+
+        public void UpdateLoginParameters(string headerHtml, string footerHtml, string message, string message2, string message3, int accountId)
+        {
+            SetSPCommand("UpdOemLoginParametersSP");
+            AddParameter("@accountId", accountId);
+            AddParameter("@header_html", headerHtml);
+            AddParameter("@footer_html", footerHtml);
+            AddParameter("@message", message);
+            AddParameter("@message2", message2);
+            AddParameter("@message3", message3);
+            ExecuteNonQuery();
+        }
+
+        /// <summary>Clears one section of the sign-in page: 0 header, 1 footer, 2 to 4 messages 1 to 3.</summary>
+        public void DeleteLoginParameters(int section, int accountId)
+        {
+            SetSPCommand("DelOemLoginParametersSP");
+            AddParameter("@section", section);
+            AddParameter("@accountId", accountId);
+            ExecuteNonQuery();
         }
 
         /// <summary>The URL template of the support link, with {Name}, {Email} and {Version}.</summary>

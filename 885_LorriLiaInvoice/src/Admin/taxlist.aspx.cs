@@ -44,7 +44,7 @@ namespace LorriLia.Invoice.Admin
 
         protected void Page_Load(object sender, EventArgs e) {
             string url = BusinessLayer.Framework.Constants.GetHelpUrl("invoices.invoice_administration.taxes.html#invoices.invoice_administration.taxes");
-            this.SetFramework(false, stateManager.MODULE3.INVOICE, menuup.GetMenuItem(2).Text, url, "");
+            this.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Invoices, menuup.GetMenuItem(2).Text, url, "");
         }
 
         protected void grdTax_DeleteCommand(object source, GridCommandEventArgs e) {

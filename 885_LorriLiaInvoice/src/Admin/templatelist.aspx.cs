@@ -101,7 +101,7 @@ namespace LorriLia.Invoice.Admin
 
         protected void Page_Load(object sender, EventArgs e) {
             string url = BusinessLayer.Framework.Constants.GetHelpUrl("invoices.invoice_administration.template.html#invoices.invoice_administration.template");
-            this.SetFramework(false, stateManager.MODULE3.INVOICE, menuup.GetMenuItem(5).Text, url, "");
+            this.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Invoices, menuup.GetMenuItem(5).Text, url, "");
         }
 
         protected void Page_PreRender(object sender, EventArgs e) {

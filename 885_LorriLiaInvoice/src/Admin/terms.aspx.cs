@@ -41,7 +41,7 @@ namespace LorriLia.Invoice.Admin
 
         protected void Page_Load(object sender, EventArgs e) {
             string url = BusinessLayer.Framework.Constants.GetHelpUrl("invoices.invoice_administration.terms.html#invoices.invoice_administration.terms");
-            this.SetFramework(false, stateManager.MODULE3.INVOICE, menuup.GetMenuItem(3).Text, url, "");
+            this.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Invoices, menuup.GetMenuItem(3).Text, url, "");
         }
         
         protected void grdTerms_DeleteCommand(object source, GridCommandEventArgs e) {

@@ -10,6 +10,7 @@ using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer.TE;
 using CheckBox = System.Web.UI.WebControls.CheckBox;
 using WizardNavigationEventArgs = System.Web.UI.WebControls.WizardNavigationEventArgs;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Invoice.Billing
 {

@@ -16,6 +16,7 @@ using LorriLia.DBLayer.Template;
 using LorriLia.General;
 using LorriLia.Tools.Utility;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Invoice.Payment
 {

@@ -16,6 +16,8 @@ using LorriLia.BusinessLayer.Framework.Workflow;
 
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.BusinessLayer.Framework.Version;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
+using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
 
 namespace LorriLia.Mobile.Expense
 {
@@ -108,7 +110,7 @@ namespace LorriLia.Mobile.Expense
         }
         protected void btnDeleteConfirm_ServerClick(object sender, System.EventArgs e)
         {
-            Response.Redirect(string.Format(_ocr.AppPath("mobile/Delete.aspx?appid={0}&{1}"), (int)AppType.Expense, Request.QueryString.ToString()));
+            Response.Redirect(string.Format(_ocr.AppPath("mobile/Delete.aspx?appid={0}&{1}"), (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense, Request.QueryString.ToString()));
         }
       
         private void ShowHideButtons()

@@ -15,7 +15,7 @@ namespace LorriLia.Mobile.Expense
     public class ExpenseList : System.Web.UI.Page
     {
         #region Member Varibales
-        private int AppType = (int)LorriLia.Utils.AppType.Expense;
+        private int AppType = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense;
         private LorriLia.Mobile.Utils.TEType Ttype = Mobile.Utils.TEType.Saved;
         protected OCResources _ocr;
         protected HtmlForm form1;

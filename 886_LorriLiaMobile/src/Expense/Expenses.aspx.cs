@@ -14,7 +14,7 @@ namespace LorriLia.Mobile.Expense
     {
         #region Member Varibales
         protected OCResources _ocr;
-        private int AppType = (int)LorriLia.Utils.AppType.Expense;
+        private int AppType = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense;
         protected HtmlForm form1;
         protected System.Web.UI.UserControl headPart;
         protected HyperLink hypSaved;

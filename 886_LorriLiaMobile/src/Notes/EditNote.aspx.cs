@@ -12,6 +12,7 @@ using LorriLia.Mobile.Utils;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Constants = LorriLia.Utils.Constants;
+using LorriLia.BusinessLayer;
 
 namespace LorriLia.Mobile.Notes
 {
@@ -50,7 +51,7 @@ namespace LorriLia.Mobile.Notes
             
                 {
                     redirectUrl = ocr.AppPath(string.Format("Mobile/Tracker/CaseDetail.aspx?cid={0}&pid={1}&pName={2}", parentpkId,pid,pName));
-                    ObjectTypeId = (int)LorriLia.BusinessLayer.Metabase.MetaConstants.ObjectType.Cases;
+                    ObjectTypeId = (int)LorriLia.BusinessLayer.BusinessConstants.ObjectType.Cases;
                     
                 }
            

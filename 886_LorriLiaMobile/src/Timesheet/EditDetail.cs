@@ -21,6 +21,8 @@ namespace LorriLia.Mobile.Timesheet
     using LorriLia.DBLayer.Service;
     using LorriLia.Mobile.Utils;
     using Newtonsoft.Json;
+    using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
+    using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
 
 
 
@@ -39,7 +41,7 @@ namespace LorriLia.Mobile.Timesheet
         static List<ParentChildInfo> pcList;
 
         private LorriLia.DBLayer.TE.TimesheetDB timesheetDb;
-        private TimesheetInfo timesheetInfo;
+        private LorriLia.BusinessLayer.TE.Timesheet.TimesheetInfo timesheetInfo;
 
 
         protected string vDirPath = AppSettings.VDirPath;

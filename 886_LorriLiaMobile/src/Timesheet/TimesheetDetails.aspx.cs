@@ -24,6 +24,8 @@ using LorriLia.TE.Timesheet;
 using LorriLia.Utils;
 using OCConstants = LorriLia.Utils.Constants;
 using OcString = LorriLia.Utils.OCString;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
+using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
 
 #endregion
 

@@ -9,6 +9,8 @@ using LorriLia.DBLayer.Mobile;
 using LorriLia.DBLayer.Rules;
 using LorriLia.DBLayer.Tracker;
 using LorriLia.Utils;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Mobile.Tracker
 {

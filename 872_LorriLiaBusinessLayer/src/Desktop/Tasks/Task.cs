@@ -6,6 +6,9 @@ namespace LorriLia.BusinessLayer.Desktop.Tasks
 {
     public class Task
     {
+        /// <summary>The Tasks application's id.</summary>
+        public enum TaskInformation { ApplicationID = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tasks }
+
         /// <summary>
         /// StarredTasks is 22, not the next number in sequence. Keep the stored values as they are.
         /// </summary>

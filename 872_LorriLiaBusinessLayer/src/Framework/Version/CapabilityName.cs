@@ -61,6 +61,7 @@ namespace LorriLia.BusinessLayer.Framework.Version
         EnterpriseFeature = 42,
         Desktop_OfflineAccess = 43,
         Tracker = 44,
+        HideDashboardLogNotifications = 45,
         // Other names of the capabilities above.
         Rules = AdminRule, SMS = SmsMessaging, Sms = SmsMessaging, Security = RolesPrivileges,
         OldSystemTemplatePermission = ManageEmailTemplate, GoogleSync = GoogleSynchronization, TotalContacts = ContactLimit,
@@ -71,6 +72,7 @@ namespace LorriLia.BusinessLayer.Framework.Version
         Schedule_ReportsCanAutomaticallySendToYou = ScheduledReports, DataManagement = AdminRule,
         TimeOffWorkflow = Approvals, LE = Approvals, TimeOff = ManagingVacationLeave,
         CreateBinder_subscription = ProjectLimit, TrackApprove = Approvals, RulesAndAutomation = AdminRule, Menu_Note = Notes,
-        LorriLiaSync = MsoutlookSynchronization, AllowLorriLiaSmsSender = SmsMessaging
+        LorriLiaSync = MsoutlookSynchronization, AllowLorriLiaSmsSender = SmsMessaging,
+        OEM = ChangingLogoBranding, Business_Promotion = ChangingLogoBranding, WFKPIApproval = Approvals
     }
 }

@@ -22,6 +22,7 @@ namespace LorriLia.BusinessLayer.Framework.Workflow
         None = NoAction, SAVED = Save, MODIFIED = Save, CANCELLED = Cancel, Cancelled = Cancel, SUBMITTED = Submit,
         Submitted = Submit, COMPLETED = Complete, REJECTED = Reject, APPROVED = Approve, Approved = Approve,
         REROUTED = Reroute, ApproveCancelRequest = ApproveCancellation, RejectCancelRequest = RejectCancellation, Unknown = NoAction,
-        Initialized = Create
+        Initialized = Create,
+        SubmitTo = Submit, ApproveTo = Approve, RejectTo = Reject, Edit = Save
     }
 }

@@ -16,6 +16,7 @@ namespace LorriLia.BusinessLayer.Framework.Workflow
 		NO_WORKFLOW = NoWorkflow, Automatic = Disable, ManualApproval = Manual, Sequential = SinglePerson,
 		Progressive = TwoPerson, Parallel = ThreePerson, Position = Manual,
 		Disabled = Disable, OnePersonRouting = SinglePerson, TwoPersonRouting = TwoPerson, ThreePersonRouting = ThreePerson,
-		None = NoWorkflow
+		None = NoWorkflow,
+		Normal = Manual
 	}
 }
