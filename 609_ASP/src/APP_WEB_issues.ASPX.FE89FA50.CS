@@ -2,7 +2,6 @@ namespace ASP {
     using System.Web;
     using System.Web.Caching;
     using System.Web.DynamicData;
-    using System.Web.HtmlControls;
     using System.Web.Instrumentation;
     using System.Web.Mobile;
     using System.Web.Profile;
@@ -23,7 +22,6 @@ namespace ASP {
     
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    [System.Web.UI.PageVirtualPathAttribute("~/QuickHelp/Issues.aspx")]
     public class quickhelp_issues_aspx : LorriLia.QuickHelp.Issues, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
         
         private static bool __initialized;
@@ -36,7 +34,6 @@ namespace ASP {
         public quickhelp_issues_aspx() {
             this.AppRelativeVirtualPath = "~/QuickHelp/Issues.aspx";
             if ((ASP.quickhelp_issues_aspx.__initialized == false)) {
-                ASP.quickhelp_issues_aspx.__stringResource = this.ReadStringResource();
                 string[] dependencies;
                 dependencies = new string[2];
                 dependencies[0] = "~/QuickHelp/Issues.aspx";
@@ -713,7 +710,6 @@ namespace __ASP {
     using System.Web;
     using System.Web.Caching;
     using System.Web.DynamicData;
-    using System.Web.HtmlControls;
     using System.Web.Instrumentation;
     using System.Web.Mobile;
     using System.Web.Profile;
