@@ -45,7 +45,7 @@ namespace LorriLia.Tracker.Admin
           try
           {
               SecurityObjectDB secure = new SecurityObjectDB();
-              secure.CheckUrlSecurity(Convert.ToInt32(ObjectType.otTracker), SessionSettings.GetConfigureInfo(), Convert.ToInt32(Request.QueryString["id"]), -1, true);
+              secure.CheckUrlSecurity(ObjectType.otTracker, SessionSettings.GetConfigureInfo(), Convert.ToInt32(Request.QueryString["id"]), -1, true);
           }
           catch (Exception)
           {

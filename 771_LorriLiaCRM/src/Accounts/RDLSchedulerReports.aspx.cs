@@ -23,7 +23,7 @@ namespace LorriLia.CRM.Accounts
 		protected HtmlHead head;
 		protected HtmlForm ocform;
 		protected global::LorriLia.CustomControl.ZenreNoResource ZenreNoResource1;
-		protected OCScriptManager ScriptManager1;
+		protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
 		protected string helpurl = string.Empty;
 
 

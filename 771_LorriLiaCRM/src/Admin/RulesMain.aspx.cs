@@ -47,6 +47,7 @@ namespace LorriLia.CRM.Admin
 
         protected HtmlTable errorDesc;
         protected System.Web.UI.WebControls.HyperLink createNewRole;
+        protected System.Web.UI.WebControls.HyperLink hypCancel;
 
         protected HtmlTable roleGroupTable;
         #endregion

@@ -9,6 +9,7 @@ using System.Web.UI.HtmlControls;
 using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.BusinessLayer.Metabase;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.CRM.Campaign
 {

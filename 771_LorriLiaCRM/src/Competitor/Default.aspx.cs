@@ -46,7 +46,7 @@ namespace LorriLia.CRM.Competitor
             menuup.Select(5);            
 
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("competitors.using_competitors.viewing_competitor_details.html#competitors.using_competitors.viewing_competitor_details.competitor_tags");
-            this.SetFramework(false, (int)ApplicationType.MArketingCompetitive, ocr["Competitor - Tags"], helpurl, "");
+            this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.MArketingCompetitive, ocr["Competitor - Tags"], helpurl, "");
         }
         /// <summary>
         /// Handlers must be attached before base.OnInit raises Init, or Page_Init never runs.

@@ -16,7 +16,7 @@ namespace LorriLia.CRM.Contacts {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::LorriLia.CRM.Menus menuup;
+        protected global::LorriLia.CRM.Contacts.Menus menuup;
         
         /// <summary>
         /// notifyMsg control.

@@ -18,7 +18,7 @@ namespace LorriLia.CRM.Opportunities
         /// <summary>
         /// OCResources object for localization
         /// </summary>
-        protected OCResources ocr;
+        protected LorriLia.Utils.OCResources ocr;
 
         // meta entity
         private MetaConstant me;

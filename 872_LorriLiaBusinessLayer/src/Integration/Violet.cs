@@ -47,6 +47,8 @@ namespace LorriLia.BusinessLayer.Integration
 		Unsubscribed,
 		Resubscribed,
 		Deferred,
+		// Named by the campaign history page; no other value stands for them.
+		All, Rejected, ReadReceipt,
 		Bounce = Bounced, Delivery = Delivered
 	}
 

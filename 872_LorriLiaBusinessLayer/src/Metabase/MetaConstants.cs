@@ -292,6 +292,8 @@ namespace LorriLia.BusinessLayer.Metabase
             ProductCatelog, QuoteInvoice, DYNOBJ, POSITION,
             // Related info of products and project estimates.
             Product, ProjectEstimate,
+            // Named by CRM's related info and relation pages; no other value stands for them.
+            Department, Employee,
             // Other names of the entities above.
             CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,
             CampaignMeta = CampaignInfo, Case = TrackerCase, Issue = TrackerCase, Tracker = TrackerCase,
@@ -302,7 +304,8 @@ namespace LorriLia.BusinessLayer.Metabase
             General = None, MetaObject = None, ActivityEvent = Appointment, CampaignSchema = CampaignInfo,
             MetaEntityTask = Task, Event = Appointment, Me_Contact = Contact, Me_Account = Account, Me_Opportunity = Opportunity,
             OPPORTUNITIES = Opportunity, Competitors = Competitor,
-            TrackerIssue = TrackerCase, Undefined = None, SalesOpportunity = Opportunity, Client = Account, Organization = Account,
+            TrackerIssue = TrackerCase, Undefined = None, SalesOpportunity = Opportunity, Client = Account, Organization = Account, Item = Projects,
+            meContacts = Contact, meAccounts = Account, meOpportunities = Opportunity,
         }
 
         public enum MetaEntityType

@@ -62,6 +62,7 @@ namespace LorriLia.BusinessLayer.Framework.Version
         Desktop_OfflineAccess = 43,
         Tracker = 44,
         HideDashboardLogNotifications = 45,
+        CustomDetailFile = 46,
         // Other names of the capabilities above.
         Rules = AdminRule, SMS = SmsMessaging, Sms = SmsMessaging, Security = RolesPrivileges,
         OldSystemTemplatePermission = ManageEmailTemplate, GoogleSync = GoogleSynchronization, TotalContacts = ContactLimit,
@@ -73,6 +74,7 @@ namespace LorriLia.BusinessLayer.Framework.Version
         TimeOffWorkflow = Approvals, LE = Approvals, TimeOff = ManagingVacationLeave,
         CreateBinder_subscription = ProjectLimit, TrackApprove = Approvals, RulesAndAutomation = AdminRule, Menu_Note = Notes,
         LorriLiaSync = MsoutlookSynchronization, AllowLorriLiaSmsSender = SmsMessaging,
-        OEM = ChangingLogoBranding, Business_Promotion = ChangingLogoBranding, WFKPIApproval = Approvals
+        OEM = ChangingLogoBranding, Business_Promotion = ChangingLogoBranding, WFKPIApproval = Approvals,
+        REPORTS = ScheduledReports, TrackerRules = AdminRule, Basic_Edition_Warning_Hide_Contacts_Features = RemoveDuplicatesWizard
     }
 }
