@@ -245,9 +245,9 @@ this.loc5 = @__ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::ChkSelectUsers __BuildControlselUsers() {
-            global::ChkSelectUsers @__ctrl;
-            @__ctrl = new global::ChkSelectUsers();
+        private global::ASP.ChkSelectUsers __BuildControlselUsers() {
+            global::ASP.ChkSelectUsers @__ctrl;
+            @__ctrl = new global::ASP.ChkSelectUsers();
 this.selUsers = @__ctrl;
 // selUsers is bound to the page here before registeredUsersOnly is set below.
 @__ctrl.InitializeAsUserControl(this.Page);
@@ -332,7 +332,7 @@ __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n              
 global::System.Web.UI.WebControls.Localize @__ctrl13 = this.__BuildControlloc5();
 __parser.AddParsedSubObject(@__ctrl13);
 __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        </td>\r\n                        <td>\r\n                            <fieldset class=\"innerForm\">\r\n                                "));
-global::ChkSelectUsers @__ctrl14 = this.__BuildControlselUsers();
+global::ASP.ChkSelectUsers @__ctrl14 = this.__BuildControlselUsers();
 __parser.AddParsedSubObject(@__ctrl14);
 // The selected users are rendered inside an inner fieldset within the input table. This literal
 // closes that structure before the lower continue button.

@@ -61,10 +61,9 @@ namespace ASP {
             control = ((System.Web.UI.DataBoundLiteralControl)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
             Container = ((System.Web.UI.WebControls.RepeaterItem)(control.BindingContainer));
-            // Each repeater row's text comes from GetComment applied to that row's "comment" and
-            // "userName" fields, converted with the current culture; Container is assigned but not
-            // read.
-            control.SetDataBoundString(0, System.Convert.ToString(this.GetComment(this.Eval("comment"), this.Eval("userName")), System.Globalization.CultureInfo.CurrentCulture));
+            // Each repeater row's text comes from GetComment applied to that row's "comment" field,
+            // converted with the current culture; Container is assigned but not read.
+            control.SetDataBoundString(0, System.Convert.ToString(this.GetComment(this.Eval("comment")), System.Globalization.CultureInfo.CurrentCulture));
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -119,12 +119,12 @@ namespace ASP
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::Manage __BuildControlmanageCtrl() {
-            // This is the global Manage type, the user control from ~/TE/Manage.ascx. It is
+        private global::ASP.Manage __BuildControlmanageCtrl() {
+            // This is the ASP.Manage type, the user control from ~/TE/Manage.ascx. It is
             // distinct from the LorriLia.TE.TimeOff.Admin.Manage page base class despite the
             // shared name.
-            global::Manage @__ctrl;
-            @__ctrl = new global::Manage();
+            global::ASP.Manage @__ctrl;
+            @__ctrl = new global::ASP.Manage();
             this.manageCtrl = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "manageCtrl";
@@ -141,7 +141,7 @@ namespace ASP
             global::System.Web.UI.LiteralControl __ctrl5;
             global::ASP.te_timeoff_admin_menus_ascx __ctrl6;
             global::System.Web.UI.LiteralControl __ctrl7;
-            global::Manage __ctrl8;
+            global::ASP.Manage __ctrl8;
             global::System.Web.UI.LiteralControl __ctrl9;
             global::System.Web.UI.IParserAccessor __parser;
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlForm();

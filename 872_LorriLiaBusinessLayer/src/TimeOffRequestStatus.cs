@@ -17,6 +17,6 @@ namespace LorriLia.BusinessLayer. TE.TimeOff{
 		// Other names of the statuses above.
 		Decline=Reject,
 		RequestCancellation=CancelRequest,
-		Rejected=Reject, CnclPending=CancelRequest
+		Rejected=Reject, CnclPending=CancelRequest, ApprovedCancelRequested=CancelRequest
 	}
 }

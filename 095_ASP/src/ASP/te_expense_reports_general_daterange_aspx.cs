@@ -320,9 +320,9 @@ namespace ASP {
         /// The generated control.
         /// </returns>
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        private global::LorriLia.CustomControl.Framework.UI.OcButton __BuildControlbutContinue() {
-            global::LorriLia.CustomControl.Framework.UI.OcButton @__ctrl;
-            @__ctrl = new global::LorriLia.CustomControl.Framework.UI.OcButton();
+        private global::LorriLia.Component.Web.UI.OcSmallButton __BuildControlbutContinue() {
+            global::LorriLia.Component.Web.UI.OcSmallButton @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OcSmallButton();
             this.butContinue = @__ctrl;
             // SkinID must be set before ApplyStyleSheetSkin. The skin is chosen by SkinID at the
             // moment it is applied.
@@ -352,9 +352,9 @@ namespace ASP {
         /// The generated control.
         /// </returns>
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        private global::LorriLia.CustomControl.Framework.UI.OcButton __BuildControlbutCancel() {
-            global::LorriLia.CustomControl.Framework.UI.OcButton @__ctrl;
-            @__ctrl = new global::LorriLia.CustomControl.Framework.UI.OcButton();
+        private global::LorriLia.Component.Web.UI.OcSmallButton __BuildControlbutCancel() {
+            global::LorriLia.Component.Web.UI.OcSmallButton @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OcSmallButton();
             this.butCancel = @__ctrl;
             @__ctrl.SkinID = "smallbutton";
             @__ctrl.ApplyStyleSheetSkin(this);
@@ -396,9 +396,9 @@ namespace ASP {
         /// The generated control.
         /// </returns>
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        private global::LorriLia.CustomControl.Framework.UI.OcButton __BuildControlbutExport() {
-            global::LorriLia.CustomControl.Framework.UI.OcButton @__ctrl;
-            @__ctrl = new global::LorriLia.CustomControl.Framework.UI.OcButton();
+        private global::LorriLia.Component.Web.UI.OcSmallButton __BuildControlbutExport() {
+            global::LorriLia.Component.Web.UI.OcSmallButton @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OcSmallButton();
             this.butExport = @__ctrl;
             @__ctrl.SkinID = "smallbutton";
             @__ctrl.ApplyStyleSheetSkin(this);
@@ -483,16 +483,16 @@ namespace ASP {
             System.Web.UI.WebControls.Label @__ctrl11;
             @__ctrl11 = this.__BuildControllblUserName();
             @__parser.AddParsedSubObject(@__ctrl11);
-            global::LorriLia.CustomControl.Framework.UI.OcButton @__ctrl12;
+            global::LorriLia.Component.Web.UI.OcSmallButton @__ctrl12;
             @__ctrl12 = this.__BuildControlbutContinue();
             @__parser.AddParsedSubObject(@__ctrl12);
-            global::LorriLia.CustomControl.Framework.UI.OcButton @__ctrl13;
+            global::LorriLia.Component.Web.UI.OcSmallButton @__ctrl13;
             @__ctrl13 = this.__BuildControlbutCancel();
             @__parser.AddParsedSubObject(@__ctrl13);
             System.Web.UI.WebControls.DropDownList @__ctrl14;
             @__ctrl14 = this.__BuildControlddlExport();
             @__parser.AddParsedSubObject(@__ctrl14);
-            global::LorriLia.CustomControl.Framework.UI.OcButton @__ctrl15;
+            global::LorriLia.Component.Web.UI.OcSmallButton @__ctrl15;
             @__ctrl15 = this.__BuildControlbutExport();
             @__parser.AddParsedSubObject(@__ctrl15);
             ASP.usercontrol_reports_reportscrystal_ascx @__ctrl16;

@@ -79,9 +79,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlGenericControl @__BuildControldetImg() {
-            System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
-            @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("div");
+        private System.Web.UI.HtmlControls.HtmlImage @__BuildControldetImg() {
+            System.Web.UI.HtmlControls.HtmlImage @__ctrl;
+            @__ctrl = new System.Web.UI.HtmlControls.HtmlImage();
             this.detImg = @__ctrl;
             @__ctrl.ID = "detImg";
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("class", "cssTickImg");
@@ -120,7 +120,7 @@ namespace ASP {
             System.Web.UI.WebControls.HyperLink @__ctrl2 = this.@__BuildControlbtnDetails();
             @__parser.AddParsedSubObject(@__ctrl2);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));
-            System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl3 = this.@__BuildControldetImg();
+            System.Web.UI.HtmlControls.HtmlImage @__ctrl3 = this.@__BuildControldetImg();
             @__parser.AddParsedSubObject(@__ctrl3);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl4 = this.@__BuildControlhdnOcCssTEDetail();

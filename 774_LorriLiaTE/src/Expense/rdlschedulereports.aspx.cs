@@ -19,8 +19,8 @@ namespace LorriLia.TE.Expense
             menuup.Select(4);
             ocr = new OCResources();
             
-            helpurl = Constants.GetHelpUrl("expenses.generating_expense_reports.html#expenses.generating_expense_reports.scheduled_reports");
-            SetFramework(false, (int)Constants.AppId.Expense, "Scheduled Reports", helpurl,"");
+            helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("expenses.generating_expense_reports.html#expenses.generating_expense_reports.scheduled_reports");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense, "Scheduled Reports", helpurl,"");
             hypCancel.NavigateUrl = ocr.AppPath("te/expense/reports/rdlreports.aspx");            
         }
         #endregion Events

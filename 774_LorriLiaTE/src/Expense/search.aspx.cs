@@ -38,8 +38,8 @@ namespace LorriLia.TE.Expense
         {
             menuup.Select(8);
 
-            helpurl = Constants.GetHelpUrl("expenses.using_expense.searching_expenses.html#expenses.using_expense.searching_expenses");
-            SetFramework(false, (int)Constants.AppId.Expense, menuup.GetMenuItem(8).Text, helpurl,"");
+            helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("expenses.using_expense.searching_expenses.html#expenses.using_expense.searching_expenses");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense, menuup.GetMenuItem(8).Text, helpurl,"");
         }
         #endregion
         #region Private Variables

@@ -19,7 +19,7 @@ namespace LorriLia.TE.PunchClock
         protected string helpurl = string.Empty;
         protected OCResources ocr;
         protected LorriLia.UserControl.Datetimeui fromDate;
-        protected ChkSelectUsers selUsers;
+        protected LorriLia.General.ChkSelectUsers selUsers;
         protected LorriLia.UserControl.Datetimeui toDate;
         protected LorriLia.UserControl.Notify error;
         protected System.Web.UI.HtmlControls.HtmlHead head;

@@ -18,6 +18,7 @@ using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.Framework;
 using LorriLia.General.Timesheet;
 using LorriLia.Component.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.TE.Timesheet
 {

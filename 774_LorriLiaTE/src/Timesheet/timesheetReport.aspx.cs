@@ -21,6 +21,7 @@ namespace LorriLia.TE.Timesheet
   using Telerik.Web.UI;
   using System.Data;
   using OCPage = LorriLia.General.OCPage;
+  using Constants = LorriLia.Utils.Constants;
 
   #endregion
 
@@ -105,8 +106,8 @@ namespace LorriLia.TE.Timesheet
       {
         menuup.Select(6);
 
-        helpurl = Constants.GetHelpUrl("timesheet.timesheet_reports.html#timesheet.timesheet_reports");
-        SetFramework(false, (int)Constants.ApplicationType.Timesheet, menuup.GetMenuItem(1).Text, helpurl, "");
+        helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_reports.html#timesheet.timesheet_reports");
+        SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuup.GetMenuItem(1).Text, helpurl, "");
 
         // The header dates come from the strings stored on first load, so they must stay parseable
         // by Convert.ToDateTime in the current culture.
@@ -116,8 +117,8 @@ namespace LorriLia.TE.Timesheet
       {
         menuup.Select(4);
 
-        helpurl = Constants.GetHelpUrl("timesheet.timesheet_reports.html#timesheet.timesheet_reports");
-        SetFramework(false, (int)Constants.ApplicationType.Timesheet, menuup.GetMenuItem(1).Text, helpurl, "");
+        helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_reports.html#timesheet.timesheet_reports");
+        SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuup.GetMenuItem(1).Text, helpurl, "");
 
         lblHdrMsg.Text = ocr["Individual Timesheet Export"];
       }
@@ -197,7 +198,7 @@ namespace LorriLia.TE.Timesheet
         foreach (DataRow dr in dt.Rows)
         {
           string[] attachments = null;
-          string att = ddb.GetItemDocs(Convert.ToInt32(dr["timesheetId"]), (int)Constants.ApplicationType.Timesheet, 1);
+          string att = ddb.GetItemDocs(Convert.ToInt32(dr["timesheetId"]), (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, 1);
           // GetItemDocs returns the text "null" when there are no documents; otherwise a comma
           // list, so "12,15,20" gives 3.
           if (att.Equals("null"))

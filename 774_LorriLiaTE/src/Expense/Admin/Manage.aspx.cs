@@ -45,7 +45,7 @@ namespace LorriLia.TE.Expense.Admin
 		{
 			menuup.Select(5);
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("expenses.expense_administration.managing_users_expense_sheets.html#expenses.expense_administration.managing_users_expense_sheets");
-            base.SetFramework(false, ApplicationType.Expense, menuup.GetMenuItem(6).Text, helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense, menuup.GetMenuItem(6).Text, helpurl, "");
 		}
 		#endregion
 		#region Web Form Designer generated code

@@ -73,7 +73,7 @@ namespace LorriLia.TE.TimeOff.Admin
                     navigateUrl = ocr.AppPath(string.Format("TE/TimeOff/Admin/NewAccrualPolicy.aspx?id={0}&isClient=true&CategoryId={1}&categoryName={2}&isFromAccrualList=true", accrualId.ToString(), categoryId.ToString(), categoryName));
                     break;
                 case "Assign":
-                    navigateUrl = ocr.AppPath(string.Format("TE/TimeOff/Admin/SetUserAccrual.aspx?id={0}&categoryType={1}&categoryName={2}&isFromAccrualList=true", categoryId.ToString(), ApplicationType.TimeOff, categoryName.ToString()));
+                    navigateUrl = ocr.AppPath(string.Format("TE/TimeOff/Admin/SetUserAccrual.aspx?id={0}&categoryType={1}&categoryName={2}&isFromAccrualList=true", categoryId.ToString(), LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, categoryName.ToString()));
                     break;
             }
             return navigateUrl;

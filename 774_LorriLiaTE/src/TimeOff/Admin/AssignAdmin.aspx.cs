@@ -30,7 +30,7 @@ namespace LorriLia.TE.TimeOff.Admin
                 LoadData();
             }
             string helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("time_off.time_off_administration.html#time_off.time_off_administration.assign_approver");
-            SetFramework(false, menus.TIMEOFFBOOK, "Assign Approver", helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, "Assign Approver", helpurl, string.Empty);
         }
         public void LoadData()
         {

@@ -55,7 +55,7 @@ namespace LorriLia.TE.TimeOff.Admin
 
             string helpUrl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.time_off_administration.category.html#time_off.time_off_administration.category.adjustments");
 
-            SetFramework(false, (int)TimeOffModule.Admin, menuup.GetMenuItem((int)TimeOffMenu.Admin).Text, helpUrl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOffAdmin, menuup.GetMenuItem((int)TimeOffMenu.Admin).Text, helpUrl, "");
 
             timeOffGroupProfile = new ProfileDB().GetTimeOffGroupProfile(SessionSettings.GroupId);
             isTimeOffDay = timeOffGroupProfile.IsTimeOffDay;

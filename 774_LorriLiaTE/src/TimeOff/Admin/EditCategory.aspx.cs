@@ -58,7 +58,7 @@ namespace LorriLia.TE.TimeOff.Admin
                 hypCancel.NavigateUrl = redirectURL;
                 btnBack.NavigateUrl = redirectURL;
             }
-            SetFramework(false, ApplicationConstants.WebTimeOffAdmin, "Category", string.Empty, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOffAdmin, "Category", string.Empty, string.Empty);
         }
 
         protected void btnSave_Command(object sender, CommandEventArgs e)

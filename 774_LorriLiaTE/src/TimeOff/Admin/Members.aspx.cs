@@ -73,7 +73,7 @@ namespace LorriLia.TE.TimeOff.Admin
         {
             menuup.Select(4);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.time_off_administration.users.html#time_off.time_off_administration.users");
-            SetFramework(false, TabTypes.TIMEOFF, "Manage Users", helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, "Manage Users", helpurl, string.Empty);
         }
 
         protected override void OnInit(EventArgs e)

@@ -109,7 +109,7 @@ namespace LorriLia.TE.TimeOff.Admin
                 }
             }
             string helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("time_off.time_off_administration.category.html#time_off.time_off_administration.category");
-            SetFramework(false, menus.TIMEOFFBOOK, menuup.GetMenuItem(2).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, menuup.GetMenuItem(2).Text, helpurl, "");
             if (!capability.IsAllowed)
             {
                 free.Capability = capability;

@@ -42,7 +42,7 @@ namespace LorriLia.TE.TimeOff.Admin
             ocr = new LorriLia.Utils.OCResources();
             menuup.Select(5);
             string helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("time_off");
-            SetFramework(false, ApplicationConstants.WebTimeOffAdmin, "Profile", helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOffAdmin, "Profile", helpurl, string.Empty);
 
             if (!IsPostBack)
             {

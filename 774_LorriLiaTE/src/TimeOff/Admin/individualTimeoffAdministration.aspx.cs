@@ -29,7 +29,7 @@ namespace LorriLia.TE.TimeOff.Admin
         protected void Page_Init(object sender, EventArgs e)
         {
             ocr = new LorriLia.Utils.OCResources();
-            this.manageItemsResultsCtrl.ApplicationId = ApplicationConstants.WebTimeOffAdmin;
+            this.manageItemsResultsCtrl.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOffAdmin;
             this.BusyBoxActivate = false;
 
         }
@@ -41,7 +41,7 @@ namespace LorriLia.TE.TimeOff.Admin
             #region SetFrameWork
 
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_administration.manage_users.html#timesheet.timesheet_administration.manage_users");
-            SetFramework(false, TabTypes.TIMEOFF, "Manage Individual Timesheet", helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, "Manage Individual Timesheet", helpurl, string.Empty);
             #endregion
 
         }

@@ -20,7 +20,7 @@ namespace LorriLia.TE.TimeOff.Admin
         protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
         protected void Page_Init(object sender, EventArgs e)
         {
-            manageCtrl.ApplicationId = ApplicationConstants.WebTimeOffAdmin;
+            manageCtrl.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOffAdmin;
         }
 
         protected void Page_Load(object sender, EventArgs e)
@@ -28,7 +28,7 @@ namespace LorriLia.TE.TimeOff.Admin
             menuup.Select(6);
 
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_administration.managing_users_timesheets.html#timesheet.timesheet_administration.managing_users_timesheets");
-            SetFramework(false, TabTypes.TIMEOFF, "Manage Individual Timesheet", helpurl, string.Empty); 
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, "Manage Individual Timesheet", helpurl, string.Empty); 
         }
 
         protected override void OnInit(EventArgs e)

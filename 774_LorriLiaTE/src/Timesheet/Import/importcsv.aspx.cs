@@ -288,7 +288,7 @@ namespace LorriLia.TE.Timesheet.Import
             this.isshowperiodicTimesheet = timesheetGroupProfile.IsshowperiodicTimesheet;
             // The periodic flag picks the timesheet kind: DURATION for periodic groups,
             // CHECK_IN_OUT otherwise.
-            kindOfTimesheet = this.isshowperiodicTimesheet ? AppConfig.DURATION : AppConfig.CHECK_IN_OUT ;
+            kindOfTimesheet = this.isshowperiodicTimesheet ? (int)LorriLia.BusinessLayer.TE.Constants.KindOfTimesheet.Periodic : (int)LorriLia.BusinessLayer.TE.Constants.KindOfTimesheet.InOutEntry ;
 
             var writer = new TimesheetDbWriter(
                 SessionSettings.UserId,

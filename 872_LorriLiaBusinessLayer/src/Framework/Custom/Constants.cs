@@ -11,7 +11,9 @@ namespace LorriLia.BusinessLayer.Framework.Custom
             TimesheetRow = 1,
             TimesheetDetail = 2,
             Timesheet = 3,
-            TimesheetEntry = Timesheet, Task = TimesheetRow, Detail = TimesheetDetail
+            TimesheetEntry = Timesheet, Task = TimesheetRow, Detail = TimesheetDetail,
+            // Categories the expense and the timesheet preview pages read; no counterpart above.
+            Expense = 4, TimesheetDetailProjectTask = 5
         }
     }
 }

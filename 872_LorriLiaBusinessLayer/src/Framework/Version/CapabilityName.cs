@@ -75,6 +75,8 @@ namespace LorriLia.BusinessLayer.Framework.Version
         CreateBinder_subscription = ProjectLimit, TrackApprove = Approvals, RulesAndAutomation = AdminRule, Menu_Note = Notes,
         LorriLiaSync = MsoutlookSynchronization, AllowLorriLiaSmsSender = SmsMessaging,
         OEM = ChangingLogoBranding, Business_Promotion = ChangingLogoBranding, WFKPIApproval = Approvals,
-        REPORTS = ScheduledReports, TrackerRules = AdminRule, Basic_Edition_Warning_Hide_Contacts_Features = RemoveDuplicatesWizard
+        REPORTS = ScheduledReports, TrackerRules = AdminRule, Basic_Edition_Warning_Hide_Contacts_Features = RemoveDuplicatesWizard,
+        Timeoff = ManagingVacationLeave, TimeOffPolicy = ManagingTimeoffAccruals, TimeOffAdjustmentsSetup = ManagingTimeoffAccruals,
+        CustomFields = Customfields
     }
 }

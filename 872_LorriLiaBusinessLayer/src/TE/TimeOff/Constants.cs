@@ -54,7 +54,9 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
             Daily,
             Weekly,
             Monthly,
-            Yearly
+            Yearly,
+            // Accrues once each pay period (NewAccrualPolicy); no counterpart above.
+            PerPayPeriod
         }
 
         public enum RequestPeriod
@@ -63,7 +65,7 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
             HalfDay,
             FullDay,
             DAILY = FullDay, HALF = HalfDay,
-            MulitDays = 3
+            MulitDays = 3, Range = MulitDays, Multiple = MulitDays
         }
 
         /// <summary>
@@ -73,7 +75,8 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
         public enum AccrualAvailabilty
         {
             BeginOfThePeriod = 1,
-            EndOfThePeriod = 2
+            EndOfThePeriod = 2,
+            Beginning = BeginOfThePeriod, End = EndOfThePeriod
         }
 
         /// <summary>

@@ -85,10 +85,10 @@ namespace LorriLia.TE.Expense.Reports.General
 		//*************************************************************************
 		protected void loadExportList()
 		{
-			ddlExport.Items.Add(new ListItem(ocr["Adobe PDF (.pdf)"], ((int)LorriLia.General.Constants.reportFormat.pdf).ToString()));
-			ddlExport.Items.Add(new ListItem(ocr["Microsoft Word (.doc)"], ((int)LorriLia.General.Constants.reportFormat.doc).ToString()));
-			ddlExport.Items.Add(new ListItem(ocr["RTF File (.rtf)"], ((int)LorriLia.General.Constants.reportFormat.rtf).ToString()));
-			ddlExport.Items.Add(new ListItem(ocr["Microsoft Excel (.xls)"], ((int)LorriLia.General.Constants.reportFormat.xls).ToString()));
+			ddlExport.Items.Add(new ListItem(ocr["Adobe PDF (.pdf)"], ((int)LorriLia.Utils.ReportExportFormat.PDF).ToString()));
+			ddlExport.Items.Add(new ListItem(ocr["Microsoft Word (.doc)"], ((int)LorriLia.Utils.ReportExportFormat.WORD).ToString()));
+			ddlExport.Items.Add(new ListItem(ocr["RTF File (.rtf)"], ((int)LorriLia.Utils.ReportExportFormat.RTF).ToString()));
+			ddlExport.Items.Add(new ListItem(ocr["Microsoft Excel (.xls)"], ((int)LorriLia.Utils.ReportExportFormat.EXCEL).ToString()));
 		}
 
 		/// <summary>

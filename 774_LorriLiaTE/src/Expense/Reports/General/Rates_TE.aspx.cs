@@ -110,10 +110,10 @@ namespace LorriLia.TE.Expense.Reports.General
 		{
 			// Item texts here are not passed through the resource lookup, unlike the other report
 			// pages.
-			ddlExport.Items.Add(new ListItem("Adobe PDF (.pdf)", ((int)LorriLia.General.Constants.reportFormat.pdf).ToString()));
-			ddlExport.Items.Add(new ListItem("Microsoft Word (.doc)", ((int)LorriLia.General.Constants.reportFormat.doc).ToString()));
-			ddlExport.Items.Add(new ListItem("RTF File (.rtf)", ((int)LorriLia.General.Constants.reportFormat.rtf).ToString()));
-			ddlExport.Items.Add(new ListItem("Microsoft Excel (.xls)", ((int)LorriLia.General.Constants.reportFormat.xls).ToString()));
+			ddlExport.Items.Add(new ListItem("Adobe PDF (.pdf)", ((int)LorriLia.Utils.ReportExportFormat.PDF).ToString()));
+			ddlExport.Items.Add(new ListItem("Microsoft Word (.doc)", ((int)LorriLia.Utils.ReportExportFormat.WORD).ToString()));
+			ddlExport.Items.Add(new ListItem("RTF File (.rtf)", ((int)LorriLia.Utils.ReportExportFormat.RTF).ToString()));
+			ddlExport.Items.Add(new ListItem("Microsoft Excel (.xls)", ((int)LorriLia.Utils.ReportExportFormat.EXCEL).ToString()));
 		}
 
 		/// <summary>

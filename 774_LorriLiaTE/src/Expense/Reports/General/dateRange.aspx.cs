@@ -40,7 +40,7 @@ namespace LorriLia.TE.Expense.Reports.General
         protected Localize loc3;
         protected Datetimeui toDate;
         protected Localize loc4;
-        protected ChkSelectUsers selUsers;
+        protected LorriLia.General.ChkSelectUsers selUsers;
         protected Label lblUserName;
         protected OcSmallButton butContinue;
         protected OcSmallButton butCancel;

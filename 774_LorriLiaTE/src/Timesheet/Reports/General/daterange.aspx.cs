@@ -89,10 +89,10 @@ namespace LorriLia.TE.Timesheet.Reports.General
         /// </summary>
         protected void loadExportList()
         {
-            ddlExport.Items.Add(new ListItem("Adobe PDF (.pdf)", ((int)ExportType.PDFFile).ToString()));
-            ddlExport.Items.Add(new ListItem("Microsoft Word (.doc)", ((int)ExportType.WordDocument).ToString()));
-            ddlExport.Items.Add(new ListItem("RTF File (.rtf)", ((int)ExportType.RichTextFormat).ToString()));
-            ddlExport.Items.Add(new ListItem("Microsoft Excel (.xls)", ((int)ExportType.Excel).ToString()));
+            ddlExport.Items.Add(new ListItem("Adobe PDF (.pdf)", ((int)LorriLia.Utils.ReportExportFormat.PDF).ToString()));
+            ddlExport.Items.Add(new ListItem("Microsoft Word (.doc)", ((int)LorriLia.Utils.ReportExportFormat.WORD).ToString()));
+            ddlExport.Items.Add(new ListItem("RTF File (.rtf)", ((int)LorriLia.Utils.ReportExportFormat.RTF).ToString()));
+            ddlExport.Items.Add(new ListItem("Microsoft Excel (.xls)", ((int)LorriLia.Utils.ReportExportFormat.EXCEL).ToString()));
         }
 
         #endregion
