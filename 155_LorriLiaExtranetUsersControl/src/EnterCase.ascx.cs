@@ -121,7 +121,7 @@ namespace LorriLia.Extranet.Users.Control
 		private usercontrol_exdocattach_ascx BuildDocumentAttach()
 		{
 			usercontrol_exdocattach_ascx attach = new usercontrol_exdocattach_ascx();
-			docatch = attach;
+			docatch1 = attach;
 			attach.InitializeAsUserControl(Page);
 			attach.ID = "docatch";
 			return attach;

@@ -22,6 +22,7 @@ using System.Net.Mail;
 using LorriLia.CustomControl;
 using System.Web.Script.Serialization;
 using LorriLia.Component.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.OfficePortal.Notes
 {
@@ -42,7 +43,7 @@ namespace LorriLia.OfficePortal.Notes
         {
             base.BusyBoxActivate = false;
             ocr = new LorriLia.Utils.OCResources();
-            noteCtrl.appID = (int)Constants.ApplicationType.NOTES;
+            noteCtrl.appID = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.NOTES;
             mode = Request.QueryString["cmode"];
             noteCtrl.IsNew = (mode == "new");
             noteCtrl.ReturnUrl = string.IsNullOrEmpty(Request.QueryString["retUrl"]) ? ocr.AppPath("officeportal/notes/notelist.aspx") : Utils.BaseConversion.FromBase64String(Request.QueryString["retUrl"]);
@@ -118,8 +119,8 @@ namespace LorriLia.OfficePortal.Notes
             activityStream.ApplicationType = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.NOTE;
             activityStream.ObjectId = oId;
 
-            helpurl = Constants.GetHelpUrl("notes.using_notes.html#notes.using_notes");
-            base.SetFramework(false, (int)Constants.ApplicationType.NOTES, menuup.GetMenuItem(1).Text, helpurl, "");
+            helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("notes.using_notes.html#notes.using_notes");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.NOTES, menuup.GetMenuItem(1).Text, helpurl, "");
         }
 
         protected override void OnInit(EventArgs e)

@@ -42,6 +42,16 @@ namespace LorriLia.BusinessLayer.Extranet.User
             get { return string.IsNullOrEmpty(ItemXml) ? null : new FeatureItem(ItemXml); }
         }
 
+        /// <summary>The item lets cases carry attachments (its attachments detail, id 1000 of step 2, is displayed).</summary>
+        public bool Attachments
+        {
+            get
+            {
+                var detail = FeatureItem?.Items.Get("step", "2")?.Items.Get(1000);
+                return detail != null && detail.Items.Get("Display")?.Value == "1";
+            }
+        }
+
         /// <summary>
         /// Takes the item, and the binder, address and issue of a tracking link ("projectId,email,caseId",
         /// as TrackerEmailDB.CreateTrackingUrl writes it), from the link's encrypted id.

@@ -87,6 +87,8 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
         New = EnterCase, NewCase = EnterCase, NewIssue = EnterCase, Add = EnterCase,
         ListOne = CaseDetails, Detail = CaseDetails, ViewCase = CaseDetails, CaseListItemDetails = CaseDetails,
         Close = ShowPublicMessage, StatusMsg = ShowPublicMessage, ThanksPanel = ShowPublicMessage,
-        Input = EnterCase, ShowStatusMessage = ShowPublicMessage
+        Input = EnterCase, ShowStatusMessage = ShowPublicMessage,
+        Listing = ListCases, CasesView = ListCases, AddCase = EnterCase, InputMode = EnterCase, Details = CaseDetails,
+        SubmissionCompleted = ShowPublicMessage, Success = ShowPublicMessage
     }
 }

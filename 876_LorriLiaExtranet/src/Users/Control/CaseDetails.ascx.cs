@@ -163,6 +163,7 @@ namespace LorriLia.Extranet.Users.Control
                 trackerCaseId,
                 LorriLia.Utils.OCString.ConvertFromHtml(Request.Form[tbNote.UniqueID]),
                 tbTitle.Text,
+                string.Empty,
                 LorriLia.Utils.Constants.NotAvailable,
                 string.Empty,
                 LorriLia.Utils.SessionSettings.GroupId

@@ -20,14 +20,14 @@ using LorriLia.General.Extranet.Publish;
 
 namespace LorriLia.Extranet.Users.Control
 {
-	public class EnterCase : System.Web.UI.UserControl
+	public partial class EnterCase : System.Web.UI.UserControl
 	{
 		#region UI display controls
 
 		protected Notify ecNotifyMsg;
 		protected ExDocAttach docatch1;
 		protected OcButton btnSubmit;
-		protected LinkButton btnCancel;
+		protected OcSmallButton btnCancel;
 		protected Panel pnlMenu;
 		protected LinkButton lnkCaseList;
 		protected Literal inputForm;

@@ -179,7 +179,7 @@ namespace LorriLia.Extranet.Users.Control
             documentDb = new DocumentDB();
 
             // A note id of zero or less passes the literal "null" as the document id list.
-            string docIds = noteId > 0 ? documentDb.GetItemDocs(noteId, (int)ItemTypes.Note, 1) : "null";
+            string docIds = noteId > 0 ? documentDb.GetItemDocs(noteId, (int)LorriLia.BusinessLayer.Metabase.MetaConstants.ApplicationEntity.Notes, 1) : "null";
             DataSet dsAttachments = documentDb.GetAttachedDocs(docIds, true, configureInfo);
             // Hides the attachment repeater when the note has no documents.
             if (dsAttachments.Tables[0].Rows.Count == 0)
