@@ -28,7 +28,6 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
-    using System.Web.UI.WebControls.DataVisualization.Charting;
     using System.Xml.Serialization;
     using System.Drawing;
     using System.ServiceModel;

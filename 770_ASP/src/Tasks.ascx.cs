@@ -10,13 +10,9 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
-    using System.Web.UI.WebControls.DataVisualization;
-    using System.Web.UI.WebControls.DataVisualization.Charting;
     using System.Web.Routing;
     using System.ComponentModel.DataAnnotations;
-    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Data.SqlClient;
-    using System.Data.Entity;
     using System.Net.Mail;
     
     

@@ -9,7 +9,7 @@ using System.Web.UI.HtmlControls;
 
 namespace ASP {
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class mobile_logout_ascx : LorriLia.Mobile.logout {
+    public class mobile_logout_ascx : LorriLia.Mobile.control.logout {
         
         
         private static bool __initialized;

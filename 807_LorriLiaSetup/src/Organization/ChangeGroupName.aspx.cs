@@ -22,6 +22,7 @@ namespace LorriLia.Setup.Organization
       protected Setting master;
       protected OCResources ocr;
       protected System.Web.UI.UserControl notifyMsg;
+      protected System.Web.UI.UserControl flo;
       protected Localize loc2;
       protected HtmlGenericControl lblOldName;
       protected Label lblGroupName;
@@ -30,7 +31,7 @@ namespace LorriLia.Setup.Organization
       protected RequiredFieldValidator valInpGrpNameReq;
       protected CompareValidator valGrpNameSameValComp;
       protected OcButton btnSubmit;
-      protected HyperLink hypCancel;
+      protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
 
       private void Page_Init(object sender, EventArgs e)
       {

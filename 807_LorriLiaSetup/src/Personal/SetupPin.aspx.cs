@@ -32,7 +32,7 @@ namespace LorriLia.Setup.Personal
         protected HtmlInputPassword inpReEnPin;
         protected CustomValidator valInpReEnPinCust;
         protected OcButton btnSubmit;
-        protected HyperLink hypCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
 
         protected void Page_Init(object sender, EventArgs e)
         {

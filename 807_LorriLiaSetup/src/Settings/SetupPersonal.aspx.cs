@@ -22,6 +22,7 @@ namespace LorriLia.Setup.Settings
         protected HyperLink hypSkinChooser;
         protected HyperLink hypActivityNotifications;
         protected Telerik.Web.UI.RadWindow skinPopup;
+        protected LorriLia.Setup.Settings.Menus menuup;
 
         protected void Page_Load(object sender, System.EventArgs e)
         {

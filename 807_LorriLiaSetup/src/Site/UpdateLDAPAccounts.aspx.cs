@@ -24,9 +24,10 @@ namespace LorriLia.Setup.Site
         protected Setting master;
         protected OCResources ocr;
         protected LorriLia.UserControl.Notify notifyMsg;
+        protected System.Web.UI.UserControl flo;
         protected OCGrid grdUserList;
         protected OcButton btnSubmit;
-        protected System.Web.UI.WebControls.LinkButton btnCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton btnCancel;
 
         /// <summary>
         /// The master page is available from PreInit on. Hooking its primary button here routes its

@@ -57,7 +57,8 @@ namespace LorriLia.BusinessLayer.Framework
             PROJECT_LIST = Projects, PROJECT_CLIENT_LIST = Projects,
             // A module of older versions that this one lacks: it stands for no module.
             CollabNet = None,
-            LorriLia = Org, ExMobile = ExpenseReport, Portal = CustomerPortal, MArketingCompetitive = Competitor
+            LorriLia = Org, ExMobile = ExpenseReport, Portal = CustomerPortal, MArketingCompetitive = Competitor,
+            Prospect = AccountManager, MetaBase = Campaigns
         }
         /// <summary>
         /// The modules the current organization may use.
