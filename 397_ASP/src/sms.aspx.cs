@@ -5,6 +5,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using LorriLia.General.QuickCreate;
+using LorriLia.General;
 
 namespace ASP
 {

@@ -217,7 +217,8 @@ namespace LorriLia.BusinessLayer
             otTracker = TrackerProject, tkProjects = TrackerProject, TrackerConfig = TrackerProject, TS_QUERY = TrackerProject,
             RPTGENERIC = Reports, ALL_OBJECTS = None, CRMContactObject = Contact, CRMOrganizationObject = Account, CRMOpportunityObject = Opportunity,
             RESFILEWRITE = Contact, OPPORTUNITYWRITE = Opportunity, COMPANYWRITE = Account,
-            IGNORE = None, Unassigned = None, ExpenseInfo = ExpenseReport
+            IGNORE = None, Unassigned = None, ExpenseInfo = ExpenseReport,
+            Employee = User
         }
 
         /// <summary>

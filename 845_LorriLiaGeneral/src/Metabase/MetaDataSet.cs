@@ -16,7 +16,7 @@ namespace LorriLia.General.Metabase
             {
                 DataSet dsValue = new MetaDB().GetMetaListValue(mqs.Me, mqs.ExternalId);
                 searchWhereClause = mqs.SearchStr.Replace("'", "''");
-                searchWhereClause = MetaSearch.GetSearchWhereClause(ref dsValue,
+                searchWhereClause = BusinessLayer.Metabase.MetaSearch.GetSearchWhereClause(ref dsValue,
                                                                         searchWhereClause,
                                                                         mqs.SearchId,
                                                                         (int)AttributeDataTypes.SqlVariant,

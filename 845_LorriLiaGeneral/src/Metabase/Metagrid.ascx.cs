@@ -23,6 +23,7 @@ using System.Web.UI.WebControls;
 using LorriLia.General.Metabase;
 using System.Drawing;
 using System.Web.UI.HtmlControls;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Metabase
 {

@@ -126,7 +126,7 @@ namespace LorriLia.General.Metabase
             hypSmsPopUpIcon.Visible = false;
             // A null result means the group has no Twilio integration, and then no SMS link is
             // rendered for phone fields.
-            integration = integrationDb.GetIntegration(SessionSettings.GroupId, null, LorriLia.BusinessLayer.Integration.IntegrationApps.Twilio.ToString());
+            integration = integrationDb.GetIntegration(SessionSettings.GroupId, null, LorriLia.BusinessLayer.Integration.IntegrationApps.TwilioSms.ToString());
             // Loaded here so that CaptureValues can read the account selection from it when it
             // meets a Panel field.
             _ocAcc = (AddingAccount)LoadControl("~/general/metabase/AddingAccount.ascx");
@@ -1468,7 +1468,7 @@ namespace LorriLia.General.Metabase
                     // NotAvailable, and the rest is skipped.
                     if (Convert.ToInt32(comboParent.SelectedValue) != Constants.NotAvailable)
                     {
-                        ((StateManagedCollection)comboBox.Items).Clear();
+                        comboBox.Items.Clear();
                         if (comboBox != null)
                         {
                             // Rebinds the child list before inserting, so the new item is appended
@@ -1497,7 +1497,7 @@ namespace LorriLia.General.Metabase
                     SetDataSourceToChildComboByItem(attrId, insertedValue.ToString());
                 }
 
-                comboBox.Items.Insert(((StateManagedCollection)comboBox.Items).Count, new RadComboBoxItem(txtAccountName.Text, insertedValue.ToString()));
+                comboBox.Items.Insert(comboBox.Items.Count, new RadComboBoxItem(txtAccountName.Text, insertedValue.ToString()));
                 comboBox.Items.FindItemByValue(insertedValue.ToString()).Selected = true;
                 txtAccountName.Text = "";
 

@@ -58,7 +58,8 @@ namespace LorriLia.BusinessLayer.Framework
             // A module of older versions that this one lacks: it stands for no module.
             CollabNet = None,
             LorriLia = Org, ExMobile = ExpenseReport, Portal = CustomerPortal, MArketingCompetitive = Competitor,
-            Prospect = AccountManager, MetaBase = Campaigns
+            Prospect = AccountManager, MetaBase = Campaigns,
+            CRM = ContactManager, NinjaCrm = ContactManager, NinjaCrmLight = SimpleContactsApp
         }
         /// <summary>
         /// The modules the current organization may use.

@@ -184,6 +184,8 @@ namespace LorriLia.BusinessLayer.Metabase
             ContactLookUp,
             // CRM sync's button column; no other type stands for it.
             LinkButton,
+            // A column whose click does not open the record (104); named by the meta grid.
+            HIDEMETAENTITYLINK,
             // Other names of the types above.
             NONE = None, DefaultList = List, DateAndTimeZ = DateTime, Integer = Number, Decimal = Float,
             Id = Identifier, Money = Currency, Lookup = ListLookup, LOOKUP = ListLookup, ListWithColor = PickList,
@@ -194,7 +196,15 @@ namespace LorriLia.BusinessLayer.Metabase
             DATE = Date, DATETIME = DateTime, EMAIL = Email, INTEGER = Number, FLOAT = Float, TEXT = Text, PICKLIST = PickList,
             HYPERLINK = Hyperlink, CURRENCY = Currency, Tags = Tag, MultiSelect = MultiSelectList, MULTISELECTLIST = MultiSelectList,
             // The column type names of other callers (ColumnType, MetaAttributeDetails.Datatype).
-            VarChar = Text, String = Text, Int = Number, HTML = HugeText, ItemId = Identifier, MultiOccurrence = MultiSelectList, User = UserList
+            VarChar = Text, String = Text, Int = Number, HTML = HugeText, ItemId = Identifier, MultiOccurrence = MultiSelectList, User = UserList,
+            // The names of the grid's columns and the meta controls (845 Metabase/MetaColumn.cs, MetaControl.cs).
+            Logical = Boolean, Percentage = Percent, DateTimeAllTime = DateTime, DecimalAll = Float, NumericAll = Number,
+            SingleLineTextAll = Text, MultiLineText = LongText, KEYATTRIBUTE = Identifier,
+            // The field editor's names (845 Metabase/widgets.ascx.cs).
+            Name = ShortText, LargeName = Text, ReadOnlyName = FullName, AutoCompleteText = ContactLookUp, LargeDropDown = List,
+            SmallDropDown = PickList, ProductSubProductDropdown = ParentChildList, MultiSelectDropDown = MultiSelectList,
+            UserListNoOwnerReassigned = OwnerList, Bool = Boolean, DateTimeObsolete = Date, ShortEmail = Email, HyperLink = Hyperlink,
+            Key = Identifier, ExtKey = ForeignKey
         }
         
         public enum MetaBasicType
@@ -212,8 +222,13 @@ namespace LorriLia.BusinessLayer.Metabase
             ParentChildList,
             // Lookup lists and questions, after the others.
             Lookup, LookupList, Question, MultiSelectList,
+            // Kinds of conditions that the meta filter's clause builder names and no type above stands for (15-17).
+            Part, Range, ComboX,
             // Other names of the types above.
-            LIST = List, Cascading = ParentChildList, Money = Float, YesNo = Boolean
+            LIST = List, Cascading = ParentChildList, Money = Float, YesNo = Boolean, Numeric = Number,
+            // The meta filter's names (845 Metabase/MetaFilter).
+            String = Text, Flag = Boolean, Combo = List, MetaString = Text, MetaInteger = Number, MetaDouble = Float, MetaBool = Boolean,
+            MetaReferenceField = Lookup, MetaForeignKey = Ids, MetaDateTime = Date, ListInt = List, ListVarchar = LookupList
         }
         
         public enum DateInterval
@@ -294,6 +309,8 @@ namespace LorriLia.BusinessLayer.Metabase
             Product, ProjectEstimate,
             // Named by CRM's related info and relation pages; no other value stands for them.
             Department, Employee,
+            // A record's attachments, which the meta grid names beside documents.
+            ATTACHMENT,
             // Other names of the entities above.
             CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,
             CampaignMeta = CampaignInfo, Case = TrackerCase, Issue = TrackerCase, Tracker = TrackerCase,
@@ -306,6 +323,7 @@ namespace LorriLia.BusinessLayer.Metabase
             OPPORTUNITIES = Opportunity, Competitors = Competitor,
             TrackerIssue = TrackerCase, Undefined = None, SalesOpportunity = Opportunity, Client = Account, Organization = Account, Item = Projects,
             meContacts = Contact, meAccounts = Account, meOpportunities = Opportunity,
+            DEAL = Opportunity, LEAD = Lead, TASK = Task, Ticket = TrackerCase,
         }
 
         public enum MetaEntityType
@@ -686,6 +704,12 @@ namespace LorriLia.BusinessLayer.Metabase
         /// TrackerCase is shown as "Issue" and CampaignInfo as "Campaign"; these strings also feed
         /// the import CSV file name.
         /// </summary>
+        /// <summary>The entity's caption, its name (the field editor's default section).</summary>
+        public static string GetCaption(MetaEntity me)
+        {
+            return GetMetaEntityName(me);
+        }
+
         public static string GetMetaEntityName(MetaEntity me)
         {
             string entityName = string.Empty;
@@ -1502,5 +1526,17 @@ namespace LorriLia.BusinessLayer.Metabase
             return inputString;
         }
         #endregion
+    }
+
+    /// <summary>The columns of a meta list's data table (the record's id comes first).</summary>
+    public enum MetaDataFields
+    {
+        DataID
+    }
+
+    /// <summary>SQL Server's type ids of attribute values (sys.types).</summary>
+    public enum AttributeDataTypes
+    {
+        SqlVariant = 98
     }
 }

@@ -16,6 +16,7 @@ using LorriLia.DBLayer.Tracker;
 using LorriLia.General.Extranet;
 using LorriLia.Utils;
 using Constants = LorriLia.Utils.Constants;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 
 namespace LorriLia.General.Extranet.Publish {
     public class ProcessPublishForm {

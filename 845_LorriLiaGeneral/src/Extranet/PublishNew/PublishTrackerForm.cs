@@ -19,6 +19,7 @@ using LorriLia.DBLayer.Tracker;
 using LorriLia.Utils;
 using Constants = LorriLia.Utils.Constants;
 using User=LorriLia.BusinessLayer.Extranet.User;
+using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 
 namespace LorriLia.General.Extranet.PublishNew
 {

@@ -63,6 +63,8 @@ namespace LorriLia.BusinessLayer.Framework.Version
         Tracker = 44,
         HideDashboardLogNotifications = 45,
         CustomDetailFile = 46,
+        // Named by the field editor (845 Metabase/widgets.ascx.cs); no capability above stands for it.
+        ValidationForDropdown = 47,
         // Other names of the capabilities above.
         Rules = AdminRule, SMS = SmsMessaging, Sms = SmsMessaging, Security = RolesPrivileges,
         OldSystemTemplatePermission = ManageEmailTemplate, GoogleSync = GoogleSynchronization, TotalContacts = ContactLimit,
@@ -77,6 +79,7 @@ namespace LorriLia.BusinessLayer.Framework.Version
         OEM = ChangingLogoBranding, Business_Promotion = ChangingLogoBranding, WFKPIApproval = Approvals,
         REPORTS = ScheduledReports, TrackerRules = AdminRule, Basic_Edition_Warning_Hide_Contacts_Features = RemoveDuplicatesWizard,
         Timeoff = ManagingVacationLeave, TimeOffPolicy = ManagingTimeoffAccruals, TimeOffAdjustmentsSetup = ManagingTimeoffAccruals,
-        CustomFields = Customfields
+        CustomFields = Customfields,
+        Workflow = Approvals, AllowDisplayTemplates = ManageEmailTemplate, CanRunOrScheduleReport = ScheduledReports
     }
 }
