@@ -117,7 +117,7 @@ namespace LorriLia.Projects
             menuup.SetImageUrl(3, ocr.ImagePath("buttonbar/view.png"));
             menuup.SetNavigateUrl(3, string.Empty);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("projects.using_projects.viewing_account_details.html#projects.using_projects.viewing_account_details");
-            SetFramework(false, (int)MetaConstants.MetaArea.Project, menuup.GetMenuItem(3).Text, helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Projects, menuup.GetMenuItem(3).Text, helpurl, string.Empty);
             lblAccountName.Text = pgep.AccountAlias;
         }
 

@@ -12,6 +12,7 @@ using LorriLia.General;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 
 namespace LorriLia.CRM.Accounts

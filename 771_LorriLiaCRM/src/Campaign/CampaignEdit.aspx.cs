@@ -108,7 +108,7 @@ namespace LorriLia.CRM.Campaign
         {
 			btnBack.NavigateUrl = cancelUrl;
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("campaigns.using_campaigns.html#campaigns.using_campaigns.editing_campaigns");
-			SetFramework(false, Convert.ToInt32(AppMenu.ModuleIds.CRM), ocr["Edit Campaign"], helpurl, "");
+			SetFramework(false, Convert.ToInt32(LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CRM), ocr["Edit Campaign"], helpurl, "");
 		}
 
 		private void btnSave_Click(object sender, System.EventArgs e)

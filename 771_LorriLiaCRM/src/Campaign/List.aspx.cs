@@ -21,6 +21,7 @@ using LorriLia.General.Metabase;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.DBLayer.Security;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 #endregion USING DIRECTIVES
 
@@ -135,7 +136,7 @@ namespace LorriLia.CRM.Campaign
                 mqs.FilterId = crmup.LastVisitedFilterFieldId;
                 // Storing NotAvailable here also clears the saved sort a few lines down, so a
                 // changed filter starts without a remembered order.
-                mqs.OrderId = Constants.NotAvailable;
+                mqs.OrderId = LorriLia.Utils.Constants.NotAvailable;
                 mqs.IsDescending = true;
             }
 
@@ -329,7 +330,7 @@ namespace LorriLia.CRM.Campaign
         private void SetupSortField(MetaQueryString mqs)
         {
             // The saved sort is used only when the query string gave none.
-            if (mqs.OrderId == Constants.NotAvailable)
+            if (mqs.OrderId == LorriLia.Utils.Constants.NotAvailable)
             {
                 mqs.OrderId = crmup.LastVisitedSortingName;
                 mqs.IsDescending = crmup.LastVisitedSortIsDescending;

@@ -11,6 +11,7 @@ using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.Metabase;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 
 namespace LorriLia.CRM.Campaign

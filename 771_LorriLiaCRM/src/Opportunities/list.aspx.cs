@@ -116,7 +116,7 @@ namespace LorriLia.CRM.Opportunities
             if (crmup.LastVisitedFilterFieldId != mqs.FilterId)
             {
                 mqs.FilterId = crmup.LastVisitedFilterFieldId;
-                mqs.OrderId = Constants.NotAvailable;
+                mqs.OrderId = LorriLia.Utils.Constants.NotAvailable;
                 mqs.IsDescending = true;
             }
 
@@ -134,7 +134,7 @@ namespace LorriLia.CRM.Opportunities
             menuup.ExternalId = mqs.ExternalId;
 
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("opportunities.using_opportunities.opportunities_list.html#opportunities.using_opportunities.opportunities_list");
-            SetFramework(true, ((int)DBLayer.Framework.ApplicationConstant.CRMAPPLICATION), menuup.GetMenuItem(1).Text, helpurl, string.Empty);
+            SetFramework(true, ((int)BusinessLayer.Framework.Constants.ApplicationType.CRM), menuup.GetMenuItem(1).Text, helpurl, string.Empty);
 
             // The add and import links carry the current query state; import appends its mode to
             // the built URL.
@@ -316,7 +316,7 @@ namespace LorriLia.CRM.Opportunities
         /// </summary>
         private void SetupSortField(MetaQueryString mqs)
         {
-            if (mqs.OrderId == Constants.NotAvailable)
+            if (mqs.OrderId == LorriLia.Utils.Constants.NotAvailable)
             {
                 mqs.OrderId = crmup.LastVisitedSortingName;
                 mqs.IsDescending = crmup.LastVisitedSortIsDescending;

@@ -17,6 +17,7 @@ using Telerik.Web.UI;
 using LorriLia.UserControl;
 using LorriLia.CustomControl;
 using LorriLia.Component.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.OfficePortal.Notes
 {
@@ -95,11 +96,11 @@ namespace LorriLia.OfficePortal.Notes
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            menuup.Select((int)Constants.OfficePortal.Notes.MenuType.List);
-            helpurl = Constants.GetHelpUrl("notes.using_notebook.html#notes.using_notebook");
-            base.SetFramework(true, (int)Constants.ApplicationType.NOTES, menuup.GetMenuItem(1).Text, helpurl, "");
+            menuup.Select((int)LorriLia.BusinessLayer.Framework.Constants.OfficePortal.Notes.MenuType.List);
+            helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("notes.using_notebook.html#notes.using_notebook");
+            base.SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.NOTES, menuup.GetMenuItem(1).Text, helpurl, "");
 
-            SetLastVisitedApplicationId(Constants.ApplicationType.NOTES);
+            SetLastVisitedApplicationId(LorriLia.BusinessLayer.Framework.Constants.ApplicationType.NOTES);
 
             profileDb = new ProfileDB();
             notesProfile = profileDb.GetNotesUserProfile(SessionSettings.UserId);

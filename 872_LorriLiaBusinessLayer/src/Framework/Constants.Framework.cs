@@ -93,6 +93,12 @@ namespace LorriLia.BusinessLayer.Framework
             get { return IsProfessionalEdition || IsEnterpriseEdition; }
         }
 
+        /// <summary>The most CRM records (accounts, competitors) an edition with a data limit may hold.</summary>
+        public static readonly int CRMDataLimit = 100;
+
+        /// <summary>The application ids that templates and rules are keyed by.</summary>
+        public static class AppTemplate { public const int ACCOUNT = (int)ApplicationType.AccountManager; }
+
         /// <summary>
         /// The address of a help topic (a page of the help site, with its anchor).
         /// </summary>

@@ -28,7 +28,7 @@ namespace LorriLia.BusinessLayer.Framework
             CustomerPortal = 23, AccountManager = 24, Monitor = 25, AddressBook = 26, Campaigns = 27,
             Opportunities = 28, Projects = 29, PunchClock = 30, Invoices = 31, TimeOff = 32,
             Competitor = 33, ActivityStream = 34, SMS = 35, SimpleContactsApp = 36, OCTicket = 37, OCDesk = 38,
-            Omnidesk = 39, ChatNoDeskNet = 40, Setup = 998,
+            Omnidesk = 39, ChatNoDeskNet = 40, CompetitorTransactions = 46, RecurringCampaign = 47, Setup = 998,
             General = Org, TimedEvent = Calendar, Note = Notes, NOTE = Notes, NOTES = Notes, PostIt = Notes,
             Issue = Tracker, Issues = Tracker, ISSUE_TRACKER = Tracker, ISSUEMASTERVTS = Tracker,
             Photoalbum = Photos, Expense = ExpenseReport, TE = ExpenseReport, Expenses = ExpenseReport, EXPENSE = ExpenseReport,
@@ -59,7 +59,8 @@ namespace LorriLia.BusinessLayer.Framework
             CollabNet = None,
             LorriLia = Org, ExMobile = ExpenseReport, Portal = CustomerPortal, MArketingCompetitive = Competitor,
             Prospect = AccountManager, MetaBase = Campaigns,
-            CRM = ContactManager, NinjaCrm = ContactManager, NinjaCrmLight = SimpleContactsApp
+            CRM = ContactManager, NinjaCrm = ContactManager, NinjaCrmLight = SimpleContactsApp,
+            Crm = ContactManager
         }
         /// <summary>
         /// The modules the current organization may use.

@@ -170,7 +170,7 @@ namespace LorriLia.CustomerPortal.Users.Control
                 GeneralUserProfile.UserTimezoneId,
                 UserTimeZoneInfo.StandardId, dr);
 
-            poweredBy.Text = Default.PoweredByFooter("Calendar Customer Portal", "calendar", 750);
+            poweredBy.Text = LorriLia.Utils.Extranet.Default.PoweredByFooter("Calendar Customer Portal", "calendar", 750);
 
             var cookie = new System.Web.HttpCookie("USerCookieValues");
             cookie = Request.Cookies["UserDetails"];

@@ -329,7 +329,7 @@ namespace LorriLia.BusinessLayer.Framework.Profile
         public string LastVisitedSearchField { get; set; } = string.Empty;
         public int LastVisitedPageSize { get; set; } = LorriLia.Utils.Constants.NotAvailable;
         public int LastVisitedFilterFieldId { get; set; } = LorriLia.Utils.Constants.NotAvailable;
-        public string LastVisitedSortingName { get; set; } = string.Empty;
+        public int LastVisitedSortingName { get; set; } = LorriLia.Utils.Constants.NotAvailable;
         public bool LastVisitedSortIsDescending { get; set; }
         public bool ShowWelcomeScreen { get; set; } = true;
         public bool IsFirstTimeContactAccessing { get; set; } = true;

@@ -107,7 +107,7 @@ namespace LorriLia.Extranet.Users.Control
              OcCaptcha1.CaptchaImage.AudioFilesPath = "~/sounds/RadCaptcha";
              GeneralUserProfile = new ProfileDB().GetGeneralUserProfile(requestToUserId);
              UserTimeZoneInfo = new TimezoneDB().GetTimeZoneFromId(GeneralUserProfile.UserTimezoneId);
-             IDataReader timeZoneReader = new TimezoneDB().GetTimezones();
+             var timeZoneReader = new TimezoneDB().GetTimezones();
              lblStartTimezone.Text = TimeZoneInfo.GetTimezoneWithGMTValue(GeneralUserProfile.UserTimezoneId, UserTimeZoneInfo.StandardId, timeZoneReader);             
              poweredBy.Text = LorriLia.Utils.Extranet.Default.PoweredByFooter("Calendar Extranet", "calendar",750);
              
@@ -124,7 +124,7 @@ namespace LorriLia.Extranet.Users.Control
 
         protected void ValidateEmail(object sender, ServerValidateEventArgs e)
         {
-            e.IsValid = OCString.IsValidEmailAddress(e.Value.Trim());
+            e.IsValid = Constants.IsValidEmailAddress(e.Value.Trim());
         }
         #region Methods.
         protected void Calendar_OnStartDayRender(object sender, Telerik.Web.UI.Calendar.DayRenderEventArgs e) 
@@ -253,7 +253,7 @@ namespace LorriLia.Extranet.Users.Control
                 ErrorMsg.Text = "Please enter the email address";
                 ErrorMsg.Visible = true;
             }
-            else if (txtFromEmail.Text.Trim().Length > 0 && !OCString.IsValidEmailAddress(txtFromEmail.Text.Trim()))
+            else if (txtFromEmail.Text.Trim().Length > 0 && !Constants.IsValidEmailAddress(txtFromEmail.Text.Trim()))
             {
                 ErrorMsg.Text = "Error: The email address you have entered is not valid";
                 ErrorMsg.Visible = true;
@@ -273,7 +273,7 @@ namespace LorriLia.Extranet.Users.Control
 
                 DateTime dtStart = getDateTime(ocdpStart, octpStart);
                                
-                templateDB.SendExtranetCalendarRequestEventEmail(TemplateNameId.RequestCalendarEvent, requestToUserId, GroupId,
+                templateDB.SendExtranetCalendarRequestEventEmail(TemplateNameId.CalendarRequestEvent, requestToUserId, GroupId,
                     "Appointment for " + txtFromName.Text, txtDescription.Text, dtStart.ToString(DateTimeConst.MediumDateTimeFormat), lblDuration.Text, requestToUserName, requestToUserEmail,
                     string.Empty, txtFromName.Text, fromEmailAddressInfo.Email, AddToCalendarUrl(), txtFromEmail.Text, txtFromName.Text);
 
