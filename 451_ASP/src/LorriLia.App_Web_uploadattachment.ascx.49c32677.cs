@@ -12,6 +12,12 @@ namespace ASP {
     
     public class general_document_uploadattachment_ascx : UploadAttachment {
         
+        protected System.Web.UI.HtmlControls.HtmlImage imgDocument;
+        
+        protected System.Web.UI.HtmlControls.HtmlGenericControl attachOption;
+        
+        protected System.Web.UI.HtmlControls.HtmlImage imgUpload;
+        
         private static bool @__initialized;
         
         private static object @__stringResource;

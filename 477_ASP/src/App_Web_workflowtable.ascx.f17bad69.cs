@@ -16,6 +16,10 @@ namespace ASP {
     
     public class general_workflow_workflowtable_ascx : LorriLia.General.Workflow.WorkflowTable {
         
+        protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
+        
+        protected System.Web.UI.WebControls.Label lblInstruction;
+        
         private static bool @__initialized;
         
         private static object @__stringResource;

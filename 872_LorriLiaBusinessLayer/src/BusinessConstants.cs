@@ -106,7 +106,7 @@ namespace LorriLia.BusinessLayer
             SendOnly,
             SendAndReceive,
             Incoming = ReceiveOnly, Outgoing = SendOnly, Both = SendAndReceive, IncomingOutgoing = SendAndReceive,
-            InServer = ReceiveOnly, OutServer = SendOnly
+            InServer = ReceiveOnly, OutServer = SendOnly, Sending = SendOnly
         }
 
         #endregion
@@ -211,7 +211,7 @@ namespace LorriLia.BusinessLayer
             OPPORTUNITY = Opportunity, CrmOpportunity = Opportunity, TimeOff = Timeoff, PROJECT = Projects, DOCUMENT = Document,
             Appointment = Event, Relationship = Relation, Forum = BBForum, Report = Reports, Call = CallLog,
             IfrmTimesheet = TimeSheet, Incident = TrackerCase, TimeOffIndex = Timeoff, Meetingtask = Task, EntityTask = Task, OTNote = Note,
-            WIZARD = TEWIZARD, ApplicationAdmin = ADMINISTRATION, Application = ADMINISTRATION, TE_Profiles = ADMINISTRATION,
+            WIZARD = TEWIZARD, ApplicationAdmin = ADMINISTRATION, Application = ADMINISTRATION, LorriLia = ADMINISTRATION, PayrollCategoryManager = ADMINISTRATION, TE_Profiles = ADMINISTRATION,
             DocumentShortcut = Shortcut, ProjectIssue = TrackerCase, Customer = Contact,
             enumCase = TrackerCase, enumForumTopic = BBTopic,
             otTracker = TrackerProject, tkProjects = TrackerProject, TrackerConfig = TrackerProject, TS_QUERY = TrackerProject,

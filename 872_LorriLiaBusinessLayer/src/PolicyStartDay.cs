@@ -6,6 +6,7 @@ namespace LorriLia.BusinessLayer.TE. TimeOff
 	public enum PolicyStartDay
 	{
 		BeginningOfPeriod = 0,
-		JoiningDate = 1
+		JoiningDate = 1,
+		UserStartDate = 2
 	}
 }

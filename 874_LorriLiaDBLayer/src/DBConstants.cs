@@ -65,7 +65,8 @@ namespace LorriLia.DBLayer
             This = ThisEventOnly, CurrentEvent = ThisEventOnly,
             ThisAndNone = ThisEventOnly, TheseEventsOnly = ThisEventOnly, ClickedAndAllFollowing = AllFutureEvents,
             Future = AllFutureEvents, All = AllEvents, None = NonRecurring, CURRENT_EVENT = ThisEventOnly,
-            ONLY_THIS = ThisEventOnly, THIS_AND_FUTURE = AllFutureEvents, ALL_EVENTS = AllEvents
+            ONLY_THIS = ThisEventOnly, THIS_AND_FUTURE = AllFutureEvents, ALL_EVENTS = AllEvents,
+            ThisInstanceOnly = ThisEventOnly, ForwardFromThisOne = AllFutureEvents, AllTasks = AllEvents
         }
     }
 }

@@ -126,7 +126,7 @@ namespace LorriLia.General.Email
 
             _emailPreferenceInfo = _emailDb.GetEmailPreference(SessionSettings.UserId);
 
-            documentAttachment.ApplicationId = (int) Constants.TransactionType.Email;
+            documentAttachment.ApplicationId = (int) LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Email;
             documentAttachment.ApplicationSecondaryId = 1;
             documentAttachment.UserId = SessionSettings.UserId;
             documentAttachment.ShowFileNotes = false;
@@ -303,7 +303,7 @@ namespace LorriLia.General.Email
 
         private void LoadImageManager()
         {
-            var serverPath = Constants.GetUploadApplicationPath(SessionSettings.GroupId, 17);
+            var serverPath = Constants.GetUploadApplicationPath(SessionSettings.GroupId, 17, -2);
 
             txtRichTextMessage.ImageManager.ViewPaths = new[] {OCConvert.ToUploadGroupPath(serverPath)};
             txtRichTextMessage.ImageManager.UploadPaths = new[] {OCConvert.ToUploadGroupPath(serverPath)};
@@ -457,7 +457,7 @@ namespace LorriLia.General.Email
                 var documentDB = new DocumentDB();
 
                 documentDB.InsertFileAndDocument(SessionSettings.GroupId, mm.FileName, ms, 0, "", "",
-                                                 "N", (int)Constants.TransactionType.Email, 1, objectId, "", 
+                                                 "N", (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Email, 1, objectId, "", 
                                                  SessionSettings.UserId, string.Empty, SessionSettings.GroupName, 
                                                  SessionSettings.Name, true);
             }

@@ -5,6 +5,7 @@ using System.Web.UI.WebControls;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.DBLayer.Desktop;
+using static LorriLia.DBLayer.DBConstants;
 
 namespace LorriLia.General.Task
 {
@@ -62,7 +63,7 @@ namespace LorriLia.General.Task
         protected void Page_Load(object sender, EventArgs e)
         {
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("tasks.using_tasks.html#tasks.using_tasks");
-			SetFramework(false, SiteItem.CALENDAR, "Confirm Delete", helpurl, "");
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar, "Confirm Delete", helpurl, "");
         }
         #endregion PAGE_LOAD
 

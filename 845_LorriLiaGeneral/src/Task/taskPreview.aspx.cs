@@ -75,7 +75,7 @@ namespace LorriLia.General.task
 
 		protected void itemClicked(object sender, System.EventArgs e)
 		{
-			var jump = ocr.AppPath(OCResources.AddSignature(string.Format("Desktop/task/EditTask.aspx?task_id={0}&mid={1}&eid={2}&pkey={3}&show=", TaskId, (int)LorriLia.BusinessLayer.Desktop.Entities.objectTypeId.TaskId, SessionSettings.GroupId, TaskId), false));
+			var jump = ocr.AppPath(OCResources.AddSignature(string.Format("Desktop/task/EditTask.aspx?task_id={0}&mid={1}&eid={2}&pkey={3}&show=", TaskId, (int)LorriLia.BusinessLayer.Metabase.MetaConstants.MetaEntity.Task, SessionSettings.GroupId, TaskId), false));
 			hdnTaskId.Value = jump;
 			string s = "<script type='text/javascript'>onTaskWindowClose();</script>";
 			ClientScript.RegisterStartupScript(GetType(), "close", s);

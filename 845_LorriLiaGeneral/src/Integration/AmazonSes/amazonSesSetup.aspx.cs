@@ -219,7 +219,7 @@ namespace LorriLia.General.Integration.AmazonSes
         {
             BusinessLayer.Integration.Integration integration = new BusinessLayer.Integration.Integration
             {
-                IntegrationType = IntegrationType.WebHooks,
+                IntegrationType = IntegrationType.webhook,
                 OrgId = SessionSettings.GroupId,
                 UserId = null,
                 ProductType = IntegrationApps.AmazonSes

@@ -17,6 +17,6 @@ namespace LorriLia.BusinessLayer.Framework.Workflow
 		Progressive = TwoPerson, Parallel = ThreePerson, Position = Manual,
 		Disabled = Disable, OnePersonRouting = SinglePerson, TwoPersonRouting = TwoPerson, ThreePersonRouting = ThreePerson,
 		None = NoWorkflow,
-		Normal = Manual
+		Normal = Manual, ManualSubmission = Manual
 	}
 }

@@ -181,6 +181,37 @@ namespace LorriLia.General.Rules.Conditions.ContactManager
             }
         }
 
+        /// <summary>
+        /// Batch version: collects the item ids of the app's records whose field is empty.
+        /// </summary>
+        public RuleBaseConditionRet CheckConditionsExecuteAll(object appObject, object appObjectOldValues, ConditionInfo conditionInfo, object additionalParameter)
+        {
+            try
+            {
+                RulesInfo ruleInfo = (RulesInfo)additionalParameter;
+                DataSet ds = new MetaDB().GetDataAll(RulesUtils.GetMetaEntityFromAppId(ruleInfo.ApplicationId), SessionSettings.GroupId, SessionSettings.GetConfigureInfo(), null);
+                string colName = conditionInfo.ArgumentList[0].Split('_')[1];
+                ArrayList arList = new ArrayList();
+                if (ds.Tables.Count > 1)
+                {
+                    string caseIdName = string.Empty;
+                    foreach (DataRow row in ds.Tables[0].Rows)
+                        if (Convert.ToInt32(row["type"]) == (int)MetaType.ItemId) { caseIdName = row["id"].ToString(); break; }
+                    foreach (DataRow row in ds.Tables[1].Rows)
+                    {
+                        string val = Convert.ToString(row[colName]);
+                        if (val.Equals(string.Empty) || val == Constants.NotAvailable.ToString())
+                            arList.Add(row[caseIdName]);
+                    }
+                }
+                return new RuleBaseConditionRet(arList.Count > 0, new RuleTimeActionItem(arList, ruleInfo));
+            }
+            catch (Exception ex)
+            {
+                throw new OCException("Rules-FieldValueIs:Error Checking the Rule", ex);
+            }
+        }
+
         #endregion
     }
 }
