@@ -147,13 +147,13 @@ namespace LorriLia.Tests.Tools
         [Fact]
         public void RaldaVex_WizardStaysOpenUnderXvfb()
         {
-            var info = new ProcessStartInfo("timeout", "6 xvfb-run -a mono \"" + CopyOf(Exe("888_LorriLiaToolsRaldaVex", "LorriLia.Tools.RaldaVex")) + "\"") { UseShellExecute = false, RedirectStandardError = true };
+            var info = new ProcessStartInfo("timeout", "-k 5 6 xvfb-run -a mono \"" + CopyOf(Exe("888_LorriLiaToolsRaldaVex", "LorriLia.Tools.RaldaVex")) + "\"") { UseShellExecute = false, RedirectStandardError = true };
             using (var p = Process.Start(info))
             {
                 string errors = p.StandardError.ReadToEnd();
                 p.WaitForExit();
-                // 124: the window was still open when the time ran out.
-                Assert.True(p.ExitCode == 124, errors);
+                // 124 (137 when it had to be killed): the window was still open when the time ran out.
+                Assert.True(p.ExitCode == 124 || p.ExitCode == 137, errors);
             }
         }
     }
