@@ -157,9 +157,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlInputGenericControl @__BuildControlinpPhone() {
-            System.Web.UI.HtmlControls.HtmlInputGenericControl @__ctrl;
-            @__ctrl = new System.Web.UI.HtmlControls.HtmlInputGenericControl();
+        private System.Web.UI.HtmlControls.HtmlInputText @__BuildControlinpPhone() {
+            System.Web.UI.HtmlControls.HtmlInputText @__ctrl;
+            @__ctrl = new System.Web.UI.HtmlControls.HtmlInputText();
             this.inpPhone = @__ctrl;
             @__ctrl.ID = "inpPhone";
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("style", "width: 200px");
@@ -203,7 +203,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    <table>\r\n                        <tr>\r\n                " +
                         "            <td>\r\n                                <div>Mobile #:</div>\r\n    " +
                         "                            <div>\r\n                                    "));
-            System.Web.UI.HtmlControls.HtmlInputGenericControl @__ctrl1 = this.@__BuildControlinpPhone();
+            System.Web.UI.HtmlControls.HtmlInputText @__ctrl1 = this.@__BuildControlinpPhone();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    "));
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl2 = this.@__BuildControlhdnPhone();

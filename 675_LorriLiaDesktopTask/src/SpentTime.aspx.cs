@@ -50,8 +50,8 @@ namespace LorriLia.Desktop.Task
         /// <summary>
         /// The onblur handler is passed 99 as the upper bound for hours; txtMins is passed 59.
         /// </summary>
-        protected global::System.Web.UI.HtmlControls.HtmlInputGenericControl txtHrs;
-        protected global::System.Web.UI.HtmlControls.HtmlInputGenericControl txtMins;
+        protected global::System.Web.UI.HtmlControls.HtmlInputText txtHrs;
+        protected global::System.Web.UI.HtmlControls.HtmlInputText txtMins;
         protected global::System.Web.UI.WebControls.Label Label1;
         protected global::Telerik.Web.UI.RadTextBox RadTextBox1;
         protected global::System.Web.UI.WebControls.Label Label2;

@@ -73,7 +73,7 @@ namespace LorriLia.Desktop.Member {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::System.Web.UI.HtmlControls.HtmlInputGenericControl inpPhone;
+        protected global::System.Web.UI.HtmlControls.HtmlInputText inpPhone;
         
         /// <summary>
         /// hdnPhone control.

@@ -47,9 +47,9 @@ namespace LorriLia.General.Metabase
         protected System.Web.UI.WebControls.Label lblStartTime;
         protected OCDateTimePicker startDateTime;
         protected System.Web.UI.WebControls.Label lblDuration;
-        protected System.Web.UI.HtmlControls.HtmlInputGenericControl txtHrs;
-        protected System.Web.UI.HtmlControls.HtmlInputGenericControl txtMins;
-        protected System.Web.UI.HtmlControls.HtmlInputGenericControl txtSecs;
+        protected System.Web.UI.HtmlControls.HtmlInputText txtHrs;
+        protected System.Web.UI.HtmlControls.HtmlInputText txtMins;
+        protected System.Web.UI.HtmlControls.HtmlInputText txtSecs;
         protected System.Web.UI.WebControls.Label lblStatus;
         protected OCCombobox cmbStatus;
         protected System.Web.UI.WebControls.HyperLink hypStatusAdd;
