@@ -11,10 +11,7 @@ namespace CrystalDecisions.Shared
 
     public class HTMLFormatOptions { }
 
-    public class DiskFileDestinationOptions
-    {
-        public string DiskFileName { get; set; }
-    }
+    public class DiskFileDestinationOptions { }
 
     public class ExportOptions
     {

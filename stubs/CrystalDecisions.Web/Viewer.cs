@@ -10,8 +10,6 @@ namespace CrystalDecisions.Web
 {
     public class NavigateEventArgs : EventArgs
     {
-        public NavigateEventArgs(int currentPageNumber, int newPageNumber) { CurrentPageNumber = currentPageNumber; NewPageNumber = newPageNumber; }
-        public int CurrentPageNumber { get; private set; }
         public int NewPageNumber { get; set; }
         public bool Handled { get; set; }
     }

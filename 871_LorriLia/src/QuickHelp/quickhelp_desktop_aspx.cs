@@ -23,13 +23,13 @@ namespace ASP
             get { return false; }
         }
 
-        private static Localize Loc(string id, string text)
+        internal static Localize Loc(string id, string text)
         {
             return new Localize { ID = id, Text = text };
         }
 
         /// <summary>Adds text (as literals) and controls to a parent, in order.</summary>
-        private static void Add(Control parent, params object[] parts)
+        internal static void Add(Control parent, params object[] parts)
         {
             foreach (object part in parts)
                 ((IParserAccessor)parent).AddParsedSubObject(part as Control ?? new LiteralControl((string)part));
