@@ -26,17 +26,17 @@ namespace LorriLia.Tests.Web
             info.EnvironmentVariables["PORT"] = port.ToString();
             start = Process.Start(info);
             Client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = new Uri("http://127.0.0.1:" + port + "/"), Timeout = TimeSpan.FromMinutes(2) };
-            // The first request loads the application; wait until fastcgi-mono-server4 answers
-            // behind nginx (a 502 while it starts).
-            for (int i = 0; ; i++)
+            // The first request loads the application; wait (three minutes at most) until
+            // fastcgi-mono-server4 answers behind nginx (a 502 while it starts).
+            var waited = Stopwatch.StartNew();
+            while (waited.Elapsed < TimeSpan.FromMinutes(3))
             {
                 try
                 {
-                    using (var probe = Client.GetAsync("web-start-probe").Result)
+                    using (var probe = Client.GetAsync("web-start-probe", new CancellationTokenSource(TimeSpan.FromSeconds(20)).Token).Result)
                         if (probe.StatusCode != HttpStatusCode.BadGateway) break;
                 }
-                catch (Exception) when (i < 120) { }
-                if (i >= 120) break;
+                catch (Exception) { }
                 Thread.Sleep(1000);
             }
         }
