@@ -26,6 +26,15 @@ namespace ASP {
             ((IParserAccessor)(__ctrl)).AddParsedSubObject(this.radToolBar1);
         }
 
+        /// <summary>Adds the button bar, which is all that a menus control holds, to the control.</summary>
+        internal static usercontrol_framework_buttonbar_ascx AddTo(TemplateControl owner) {
+            var bar = new usercontrol_framework_buttonbar_ascx();
+            bar.InitializeAsUserControl(owner.Page);
+            bar.ID = "buttonBar";
+            ((IParserAccessor)owner).AddParsedSubObject(bar);
+            return bar;
+        }
+
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
             this.__BuildControlTree(this);

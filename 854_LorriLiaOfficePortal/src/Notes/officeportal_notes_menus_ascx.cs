@@ -1,36 +1,18 @@
 namespace ASP {
-    using System.Web.UI;
-
-    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    /// <remarks>The compiled markup of /OfficePortal/Notes/Menus.ascx: the button bar its code behind fills.</remarks>
     public class officeportal_notes_menus_ascx : LorriLia.OfficePortal.Notes.Menus {
 
         public officeportal_notes_menus_ascx() {
             this.AppRelativeVirtualPath = "~/OfficePortal/Notes/Menus.ascx";
         }
 
-        protected System.Web.Profile.DefaultProfile Profile {
-            get { return ((System.Web.Profile.DefaultProfile)(this.Context.Profile)); }
-        }
-
         protected override bool SupportAutoEvents {
             get { return false; }
         }
 
-        protected global::ASP.global_asax ApplicationInstance {
-            get { return ((global::ASP.global_asax)(this.Context.ApplicationInstance)); }
-        }
-
-        private void __BuildControlTree(officeportal_notes_menus_ascx __ctrl) {
-            global::ASP.usercontrol_framework_buttonbar_ascx @__ctrl1 = new global::ASP.usercontrol_framework_buttonbar_ascx();
-            this.buttonBar = @__ctrl1;
-            @__ctrl1.InitializeAsUserControl(this.Page);
-            @__ctrl1.ID = "buttonBar";
-            ((IParserAccessor)(__ctrl)).AddParsedSubObject(@__ctrl1);
-        }
-
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            this.__BuildControlTree(this);
+            this.buttonBar = global::ASP.usercontrol_framework_buttonbar_ascx.AddTo(this);
         }
     }
 }
