@@ -39,5 +39,14 @@ namespace LorriLia.Tests.Web
             Assert.Contains("top.location.href='", body);
             Assert.Contains("sessionover.aspx", body);
         }
+
+        [Fact]
+        public void SetupPageFindsItsMasterAndSendsStrangersToSessionOver()
+        {
+            // Setup pages name ~/Setup/setup.master, which the compiled master of ~/Setup/master/ serves.
+            site.Get("Setup/Home.aspx", out var status, out var location);
+            Assert.Equal(HttpStatusCode.Found, status);
+            Assert.Contains("sessionover.aspx", location.ToString());
+        }
     }
 }
