@@ -146,8 +146,8 @@ namespace ASP
             ((System.Web.UI.UserControl)(@__ctrl)).InitializeAsUserControl(this.Page);
             @__ctrl.ID = "itmIndividualTimesheetSearch";
             
-            ((LorriLia.TE.ReportsItem)@__ctrl).Name = "Individual Timesheet Search";
-            ((LorriLia.TE.ReportsItem)@__ctrl).Description = "Search timesheets for a given user for a given time period. The user can select " +
+            ((LorriLia.UserControl.ReportsItem)@__ctrl).Name = "Individual Timesheet Search";
+            ((LorriLia.UserControl.ReportsItem)@__ctrl).Description = "Search timesheets for a given user for a given time period. The user can select " +
                 "the details to be included in the search results.";
             return @__ctrl;
         }
@@ -161,8 +161,8 @@ namespace ASP
             ((System.Web.UI.UserControl)(@__ctrl)).InitializeAsUserControl(this.Page);
             @__ctrl.ID = "itmTimesheetSubmissionStatus";
             
-            ((LorriLia.TE.ReportsItem)@__ctrl).Name = "Timesheet Submission Status";
-            ((LorriLia.TE.ReportsItem)@__ctrl).Description = "Search for a timesheet submission status.";
+            ((LorriLia.UserControl.ReportsItem)@__ctrl).Name = "Timesheet Submission Status";
+            ((LorriLia.UserControl.ReportsItem)@__ctrl).Description = "Search for a timesheet submission status.";
             return @__ctrl;
         }
         
@@ -216,7 +216,7 @@ namespace ASP
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("body");
-            ((LorriLia.General.OCPage)(this)).Body = ((System.Web.UI.HtmlControls.HtmlGenericControl)(@__ctrl));
+            this.Body = @__ctrl;
             @__ctrl.ID = "Body";
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));

@@ -178,7 +178,7 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlBody() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("body");
-            ((LorriLia.General.OCPage)(this)).Body = @__ctrl;
+            this.Body = @__ctrl;
             System.Web.UI.HtmlControls.HtmlForm __ctrl1;
             @__ctrl.ID = "Body";
             // The form is built before it is attached, so all of its children exist when the body

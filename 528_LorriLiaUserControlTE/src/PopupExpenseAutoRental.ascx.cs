@@ -2,13 +2,12 @@ using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using TE = LorriLia.Entities.TE;
 using System.Web;
 using System.Resources;
 
 namespace LorriLia.UserControl.TE
 {
-    public class PopupExpenseAutoRental : System.Web.UI.UserControl
+    public class PopupExpenseAutoRental : ExpenseParentPopup
     {
         /// <summary>
         /// These fragments close one cell and open the next inside the fieldset table. Their

@@ -5,7 +5,7 @@ using LorriLia;
 
 namespace LorriLia.UserControl.TE
 {
-    public partial class PopupExpenseHotel : System.Web.UI.UserControl
+    public partial class PopupExpenseHotel : ExpenseParentPopup
     {
         protected void Page_Load(object sender, EventArgs e)
         {

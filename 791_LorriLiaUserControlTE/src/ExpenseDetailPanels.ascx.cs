@@ -23,9 +23,9 @@ namespace LorriLia.UserControl.TE
 
             switch (Cat)
             {
-                case (int)WBDB.Lib.WbLib.ExExpenseCAT.AirTravel:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Airfare:
                     defPanel = "divAirTravel"; break;
-                case (int)WBDB.Lib.WbLib.ExExpenseCAT.Telephone:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Telephone:
                     defPanel = "divPhone"; break;
             }
 

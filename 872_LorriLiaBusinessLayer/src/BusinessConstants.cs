@@ -212,6 +212,7 @@ namespace LorriLia.BusinessLayer
             Appointment = Event, Relationship = Relation, Forum = BBForum, Report = Reports, Call = CallLog,
             IfrmTimesheet = TimeSheet, Incident = TrackerCase, TimeOffIndex = Timeoff, Meetingtask = Task, EntityTask = Task, OTNote = Note,
             WIZARD = TEWIZARD, ApplicationAdmin = ADMINISTRATION, Application = ADMINISTRATION, LorriLia = ADMINISTRATION, PayrollCategoryManager = ADMINISTRATION, TE_Profiles = ADMINISTRATION,
+            Admin_Time_Off = ADMINISTRATION, Administration = ADMINISTRATION, SETUP_DEFAULT = ADMINISTRATION, WEP = ADMINISTRATION,
             DocumentShortcut = Shortcut, ProjectIssue = TrackerCase, Customer = Contact,
             enumCase = TrackerCase, enumForumTopic = BBTopic,
             otTracker = TrackerProject, tkProjects = TrackerProject, TrackerConfig = TrackerProject, TS_QUERY = TrackerProject,

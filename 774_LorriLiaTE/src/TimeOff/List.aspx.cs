@@ -88,7 +88,7 @@ namespace LorriLia.TE.TimeOff
             archievedList.ListType = "archiveList";
             
             string appTitle = string.Empty;
-            menuup.Select(EnumMenuType.TimeManagement);
+            menuup.Select((int)TimeOffMenu.List);
             SetLastVisitedApplicationId(ApplicationType.TimeOff);
             notifyMsg.Visible = false;
             // Messages from query flags appear only on the first load, so a later postback clears
@@ -150,7 +150,7 @@ namespace LorriLia.TE.TimeOff
                 myRequests.ajaxManagerList = ajaxManagerList;
 
                 appTitle = "My Time Off List";
-                helpurl = Constants.GetHelpUrl("time_off.using_time_off.html#time_off.using_time_off");
+                helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.using_time_off.html#time_off.using_time_off");
                 btnArchive.Visible = true;
                 btnList.Visible = true;
             }
@@ -171,7 +171,7 @@ namespace LorriLia.TE.TimeOff
                 archievedList.loadingPanel = loadingPanel;
 
                 appTitle = "Archived Time Off List";
-                helpurl = Constants.GetHelpUrl("time_off.using_time_off.html#time_off.using_time_off.archiving_time_off_requests");
+                helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.using_time_off.html#time_off.using_time_off.archiving_time_off_requests");
             }
 
             // On the first load, if the loaded tab reports pending items, the view moves to the
@@ -208,7 +208,7 @@ namespace LorriLia.TE.TimeOff
             myApprovalList.loadingPanel = loadingPanel;
 
             string appTitle = "Approve Time Off List";
-            helpurl = Constants.GetHelpUrl("time_off.using_time_off.html#time_off.using_time_off.approving_time_off_requests");
+            helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.using_time_off.html#time_off.using_time_off.approving_time_off_requests");
 
 
             return appTitle;

@@ -33,6 +33,7 @@ using Telerik.Web.UI;
 using Newtonsoft.Json;
 using System.Web.Services;
 using static LorriLia.BusinessLayer.TE.TimeOff.Constants;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
 
 namespace LorriLia.TE.TimeOff
 {
@@ -151,7 +152,7 @@ namespace LorriLia.TE.TimeOff
                 requestPeriod = timeoffInfo.RequestPeriod;
                 timeOffUserId = timeoffInfo.UserId;
                 lblTitle.Text = "Edit Request";
-                menuup.SetText((int)MenuItems.New, "Edit");
+                menuup.SetText((int)TimeOffMenu.New, "Edit");
                 IsInputModeDates = !string.IsNullOrEmpty(timeoffInfo.DatesRequested);
             }
             else
@@ -165,7 +166,7 @@ namespace LorriLia.TE.TimeOff
         #region Page_Load
         protected void Page_Load(object obj, EventArgs e)
         {
-            menuup.Select((int)MenuItems.New);
+            menuup.Select((int)TimeOffMenu.New);
             workflowDb = new WorkflowDB();
             userWorkflowDefinition = workflowDb.GetWorkflowDefinitionInfo(SessionSettings.GroupId, SessionSettings.UserId, (int)BusinessLayer.Framework.Constants.ApplicationType.TimeOff);
             if (!Page.IsPostBack)

@@ -51,7 +51,7 @@ namespace LorriLia.BusinessLayer.Framework
             AccountsManagement = AccountManager, Account_Management = AccountManager, ADDRESS_BOOK = AddressBook,
             CAMPAIGN = Campaigns, OPPORTUNITY = Opportunities, CrmOpportunity = Opportunities,
             CRM_OPPORTUNITIES = Opportunities, OpportunitiesManagement = Opportunities, INVOICER = Invoices,
-            TimeOffRequest = TimeOff, Toff = TimeOff, CRM_COMPETITOR = Competitor,
+            TimeOffRequest = TimeOff, Toff = TimeOff, TimeOffSummary = TimeOff, CRM_COMPETITOR = Competitor,
             GroupImageUploadResize = Org, UserImageUploadResize = Member,
             Customers = AccountManager, Rss = Newsfeed,
             PROJECT_LIST = Projects, PROJECT_CLIENT_LIST = Projects,

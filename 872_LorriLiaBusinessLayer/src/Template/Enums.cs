@@ -165,6 +165,7 @@ namespace LorriLia.BusinessLayer.Template
         // Partly approved and partly rejected time off, and an invoice refund note, after the others.
         TimeOffPartialApproval, TimeOffPartialRejection, InvoiceNoteRefund,
         // Other names of the templates above.
+        AdminChangeInProfileSettings = TimeExpenseProfileChange,
         Nothing = None, GroupEventCreated = NotifyNewGroupEvent, GroupEventUpdated = NotifyUpdateGroupEvent,
         OrgCreation = CreateAnotherGroup, ApproveReject = TimeExpenseApproveReject, Submitted = TimeExpenseNotifySubmitted,
         PasswordRequest = ExternalForgotPassword, GroupAdminGranted = GrantAdminPrivelege, GroupAdminRevoked = RevokeAdminPrivelege,

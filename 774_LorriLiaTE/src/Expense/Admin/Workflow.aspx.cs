@@ -60,7 +60,7 @@ namespace LorriLia.TE.Expense.Admin
         {
             menuup.Select(3);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("expenses.expense_administration.setting_up_expense_workflow.html#expenses.expense_administration.setting_up_expense_workflow");
-            base.SetFramework(false, ApplicationType.Expense, menuup.GetMenuItem(4).Text, helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense, menuup.GetMenuItem(4).Text, helpurl, "");
 
         }
 

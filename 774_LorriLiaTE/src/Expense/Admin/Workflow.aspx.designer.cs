@@ -29,6 +29,7 @@ namespace LorriLia.TE.Expense.Admin {
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
         protected global::LorriLia.General.Workflow.WorkflowTable wfTable;
+        protected global::System.Web.UI.WebControls.Label lblCreateUpdate;
         
         /// <summary>
         /// head control.

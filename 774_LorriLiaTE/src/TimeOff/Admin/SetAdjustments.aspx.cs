@@ -73,7 +73,7 @@ namespace LorriLia.TE.TimeOff.Admin
             try
             {
                 LorriLia.DBLayer.Security.SecurityObjectDB secObjDB = new LorriLia.DBLayer.Security.SecurityObjectDB();
-                System.Collections.Hashtable htbl = SessionSettings.GetConfigureInfo();
+                ConfigureInfo htbl = SessionSettings.GetConfigureInfo();
                 // The page-level security check runs before any query-string value is read or any
                 // data is loaded.
                 secObjDB.CheckUrlSecurity(ObjectType.Admin_Time_Off, htbl, -1, -1, true);

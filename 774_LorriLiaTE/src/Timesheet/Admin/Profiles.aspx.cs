@@ -341,7 +341,7 @@ namespace LorriLia.TE.Timesheet.Admin
             ddlRelax.Enabled = ddlConfirmationRequired.Enabled = isDCAA;
             menuup.Select(2);
             helpurl = Constants.GetHelpUrl("timesheet.timesheet_administration.setting_up_the_timesheet_profiles.html#timesheet.timesheet_administration.setting_up_the_timesheet_profiles");
-            base.SetFramework(false, (int)ModuleWebSite.TE, this.menuup.GetMenuItem(3).Text, helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TE, this.menuup.GetMenuItem(3).Text, helpurl, "");
             // Runs last so edition limits override the enabling done above; for example, bulk
             // approve stays disabled on the standard edition even without DCAA.
             SetControlsState();
@@ -767,7 +767,7 @@ namespace LorriLia.TE.Timesheet.Admin
                 new TemplateDB().SendTimeAndExpensesSystemEmail(TemplateNameId.AdminChangeInProfileSettings,
                     SessionSettings.UserId,
                     SessionSettings.GroupId,
-                    (int)ModuleWebSite.TE,
+                    (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TE,
                     string.Empty, string.Empty, string.Empty,
                     OCConvert.ToFullName(admin.FirstName, admin.LastName, SortByName.FirstName),
                     admin.EmailAddress, string.Empty,

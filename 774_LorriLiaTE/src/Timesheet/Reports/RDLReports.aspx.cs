@@ -27,7 +27,7 @@ namespace LorriLia.TE.Timesheet.Reports {
         private BusinessLayer.Metabase.MetaQueryString mqs;
 
         protected OCResources ocr;
-        protected General.Reports.ReportCategories repGrids;
+        protected LorriLia.General.Reports.ReportCategories repGrids;
         protected HtmlHead head;
         protected HtmlForm ocform;
         protected ZenreNoResource ZenreNoResource1;

@@ -13,7 +13,9 @@ namespace LorriLia.BusinessLayer.Framework.Custom
             Timesheet = 3,
             TimesheetEntry = Timesheet, Task = TimesheetRow, Detail = TimesheetDetail,
             // Categories the expense and the timesheet preview pages read; no counterpart above.
-            Expense = 4, TimesheetDetailProjectTask = 5
+            Expense = 4, TimesheetDetailProjectTask = 5,
+            // The time off custom field categories the timesheet admin custom fields page reads.
+            PTOAccruals = 6, PTOTransactions = 7
         }
     }
 }

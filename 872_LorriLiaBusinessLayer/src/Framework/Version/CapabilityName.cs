@@ -73,7 +73,7 @@ namespace LorriLia.BusinessLayer.Framework.Version
         TimesheetBiWeeklyAndSemiMonthly = BiWeekly_Semimonthly_MonthlyTimesheets, CustomRelationships = RelationtypesEdit,
         SecurityRoles = RolesPrivileges,
         Schedule_ReportsCanAutomaticallySendToYou = ScheduledReports, DataManagement = AdminRule,
-        TimeOffWorkflow = Approvals, LE = Approvals, TimeOff = ManagingVacationLeave,
+        TimeOffWorkflow = Approvals, ApprovalAutomation = Approvals, LE = Approvals, TimeOff = ManagingVacationLeave,
         CreateBinder_subscription = ProjectLimit, TrackApprove = Approvals, RulesAndAutomation = AdminRule, Menu_Note = Notes,
         LorriLiaSync = MsoutlookSynchronization, AllowLorriLiaSmsSender = SmsMessaging,
         OEM = ChangingLogoBranding, Business_Promotion = ChangingLogoBranding, WFKPIApproval = Approvals,

@@ -1,0 +1,16 @@
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+
+namespace LorriLia.UserControl.TE
+{
+    /// <summary>
+    /// Popup for telephone expenses: the common expense fields.
+    /// </summary>
+    public class PopupExpenseTelephone : ExpenseParentPopup
+    {
+        protected Label lblExpenseDate, lblExpenseType;
+        protected DropDownList ddlBillable, ddlPaymentMethod;
+        protected TextBox txtDescription, txtTax;
+        protected HtmlGenericControl tdSave, ExpDetPanelTelephone;
+    }
+}
