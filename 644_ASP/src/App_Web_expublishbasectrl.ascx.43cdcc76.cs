@@ -1,5 +1,5 @@
 namespace ASP {
-    using LorriLia.CustomerPortal.Admin.Control;
+    using LorriLia.Extranet.Admin.Control;
     using System;
     using System.Diagnostics;
     using System.Web;
@@ -212,7 +212,7 @@ namespace ASP {
 }
 
 namespace __ASP {
-    using LorriLia.CustomerPortal.Admin.Control;
+    using LorriLia.Extranet.Admin.Control;
     using System;
     using System.Diagnostics;
     using System.Web;

@@ -10,7 +10,7 @@ namespace ASP {
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     using LorriLia.CustomControl;
-    using LorriLia.CustomerPortal.Users.Control;
+    using LorriLia.Extranet.Users.Control;
     using LorriLia.General;
     using System.Runtime.CompilerServices;
 
@@ -289,7 +289,7 @@ namespace __ASP {
     using System.Web.UI.HtmlControls;
     using System.Web.Profile;
     using LorriLia.CustomControl;
-    using LorriLia.CustomerPortal.Users.Control;
+    using LorriLia.Extranet.Users.Control;
     using LorriLia.General;
     
     

@@ -1,5 +1,5 @@
 namespace ASP {
-    using LorriLia.CustomerPortal.Users.Control;
+    using LorriLia.Extranet.Users.Control;
     using LorriLia.CustomControl;
     using LorriLia.General;
     using System.Web;
@@ -17,7 +17,7 @@ namespace ASP {
     /// with those controls by position.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class customerportal_users_control_calendarpublish_ascx : CalendarPublish {
+    public class customerportal_users_control_calendarpublish_ascx : CalendarPublishItem {
         
         #line hidden
         /// <summary>
@@ -419,7 +419,7 @@ namespace ASP {
 }
 
 namespace __ASP {
-    using LorriLia.CustomerPortal.Users.Control;
+    using LorriLia.Extranet.Users.Control;
     using System.Web.UI;
     using System.Web;
     using System.Web.Profile;

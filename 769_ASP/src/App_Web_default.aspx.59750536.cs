@@ -21,7 +21,7 @@ namespace ASP {
     /// form for the password-reset link, and the inline script that ties them together.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class customerportal_default_aspx : LorriLia.CustomerPortal.Default, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
+    public class customerportal_default_aspx : LorriLia.Extranet.Default, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
         
         private static bool @__initialized;
         

@@ -14,5 +14,21 @@ namespace LorriLia.Mobile
         {
 
         }
+
+        /// <summary>Shows the new-item link of the head part (built from ~/Mobile/control/headpart.ascx's markup).</summary>
+        public bool IsShowNew
+        {
+            set { FindControl("hypNew").Visible = value; }
+        }
+
+        /// <summary>Shows the home button, as the control version does: on OS X browsers only.</summary>
+        public bool ShowHomeButton
+        {
+            set
+            {
+                if ((Request.UserAgent ?? string.Empty).ToLower().Contains("os x"))
+                    FindControl("homeButton").Visible = value;
+            }
+        }
     }
 }

@@ -31,6 +31,7 @@ namespace LorriLia.Extranet
 		protected HtmlInputSubmit btnSubmit;
 		protected CheckBox chkSaveEmailCookie;
 		protected Label lbl3;
+		protected HtmlGenericControl lblShowPassword;
 
 		protected void Page_Load(object sender, EventArgs e)
 		{

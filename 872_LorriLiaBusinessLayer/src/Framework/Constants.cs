@@ -60,7 +60,14 @@ namespace LorriLia.BusinessLayer.Framework
             LorriLia = Org, ExMobile = ExpenseReport, Portal = CustomerPortal, MArketingCompetitive = Competitor,
             Prospect = AccountManager, MetaBase = Campaigns,
             CRM = ContactManager, NinjaCrm = ContactManager, NinjaCrmLight = SimpleContactsApp,
-            Crm = ContactManager
+            Crm = ContactManager,
+            // Shared reports and forms of customer portal items (ExtranetItemWiz): no counterpart, free numbers;
+            // Admin, the framework id of its admin page, is Setup (AdminTools).
+            Report = 48, RichReports = 49, Forms = 50, Admin = Setup,
+            // The mobile portal's names (886 Portal.aspx.cs, by its comments); meeting minutes, inventory and
+            // quotes are modules of other versions that this one lacks: like CollabNet, they stand for no module.
+            ArtSheet = Timesheet, LorriLiaForum = BulletinBoard, Business = ContactManager, RecentActivities = ActivityStream,
+            SmartForm = Forms, ChatNDiscussion = None, ITInventory = None, Quote = None
         }
         /// <summary>
         /// The modules the current organization may use.

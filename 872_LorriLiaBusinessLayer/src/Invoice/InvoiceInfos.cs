@@ -357,7 +357,11 @@ namespace LorriLia.BusinessLayer.Invoice.Helper
         AllInvoices, ReceivedInvoices, RecurringInvoices, QuotationInvoices,
         Today, Yesterday, ThisWeek, LastWeek, NextWeek, ThisMonth, LastMonth, NextMonth, ThisYear, LastYear, NextYear,
         Incomplete, Pending, Partial, Success, Failed, Disputed, Declined, Void,
-        Everything = AllInvoices
+        Everything = AllInvoices,
+        // The names the customer portal's invoice lists use.
+        All = AllInvoices, DueToday = Today, DueYesterday = Yesterday, DueThisWeek = ThisWeek, DueLastWeek = LastWeek,
+        DueNextWeek = NextWeek, DueThisMonth = ThisMonth, DueLastMonth = LastMonth, DueNextMonth = NextMonth,
+        DueThisYear = ThisYear, DueLastYear = LastYear, DueNextYear = NextYear, Save = Incomplete
     }
 }
 

@@ -204,7 +204,9 @@ namespace LorriLia.BusinessLayer.Metabase
             Name = ShortText, LargeName = Text, ReadOnlyName = FullName, AutoCompleteText = ContactLookUp, LargeDropDown = List,
             SmallDropDown = PickList, ProductSubProductDropdown = ParentChildList, MultiSelectDropDown = MultiSelectList,
             UserListNoOwnerReassigned = OwnerList, Bool = Boolean, DateTimeObsolete = Date, ShortEmail = Email, HyperLink = Hyperlink,
-            Key = Identifier, ExtKey = ForeignKey
+            Key = Identifier, ExtKey = ForeignKey,
+            // The lookup list types of the mobile pages (886 Utils/MetaMobile.cs).
+            DrpDwn = List, PopUp = ListLookup, RadioList = PickList, CheckList = MultiSelectList
         }
         
         public enum MetaBasicType
@@ -324,7 +326,7 @@ namespace LorriLia.BusinessLayer.Metabase
             TrackerIssue = TrackerCase, Undefined = None, SalesOpportunity = Opportunity, Client = Account, Organization = Account, Item = Projects,
             meContacts = Contact, meAccounts = Account, meOpportunities = Opportunity,
             DEAL = Opportunity, LEAD = Lead, TASK = Task, Ticket = TrackerCase,
-            ObjectNote = Note,
+            ObjectNote = Note, LeadMaster = Lead,
         }
 
         public enum MetaEntityType

@@ -188,7 +188,7 @@ namespace LorriLia.Extranet.Admin
         public static void HandleQuickHelp(bool show)
         {
             // Popup QuickHelp Window
-            QuickHelp.ToggleQuickHelp(show);
+            LorriLia.General.QuickHelp.ToggleQuickHelp(show);
         }
 
         private void LoppedAddItem()

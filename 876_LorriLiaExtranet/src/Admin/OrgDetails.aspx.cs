@@ -124,7 +124,7 @@ namespace LorriLia.Extranet.Admin
         {
             //hideToolTip javascript call must be appened to the attribute in order to work properly
             Page.Form.Attributes.Add("onclick", "HideToolTip();");
-            menuup.Select(LorriLia.UserControl.Navigation.MainLabels.Extranet);
+            menuup.Select(5);
             
             if (!IsPostBack)
                 LoadData();
@@ -210,21 +210,21 @@ namespace LorriLia.Extranet.Admin
             txtStylesheet.Text = data;
 
             if ((txtHeader.Content == String.Empty) && (eInfo.HeaderHtml == String.Empty))
-                divHeader.InnerHtml = Default.Header;
+                divHeader.InnerHtml = LorriLia.Utils.Extranet.Default.Header;
             else if (txtHeader.Content != String.Empty)
                 divHeader.InnerHtml = txtHeader.Content;
             else
                 divHeader.InnerHtml = eInfo.HeaderHtml;
 
             if ((txtFooter.Content == String.Empty) && (eInfo.FooterHtml == String.Empty))
-                divFooter.InnerHtml = Default.Footer;
+                divFooter.InnerHtml = LorriLia.Utils.Extranet.Default.Footer;
             else if (txtFooter.Content != String.Empty)
                 divFooter.InnerHtml = txtFooter.Content;
             else
                 divFooter.InnerHtml = eInfo.FooterHtml;
 
             if ((txtWelcome.Content == String.Empty) && (eInfo.PageTitle == String.Empty))
-                divWelcome.InnerHtml = Default.PageTitle;
+                divWelcome.InnerHtml = LorriLia.Utils.Extranet.Default.PageTitle;
             else if (txtWelcome.Content != String.Empty)
                 divWelcome.InnerHtml = txtWelcome.Content;
             else

@@ -9,6 +9,7 @@ using System.Web.UI.WebControls;
 using LorriLia.DBLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet;
 using LorriLia.UserControl;
+using LorriLia.Extranet.Users.UserControl;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.General;

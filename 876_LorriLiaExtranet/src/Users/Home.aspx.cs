@@ -2,6 +2,7 @@ using System;
 using System.Web.Security;
 using System.Web.UI.HtmlControls;
 using LorriLia.UserControl;
+using LorriLia.Extranet.Users.UserControl;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Extranet;
 using LorriLia.DBLayer.Extranet;

@@ -38,6 +38,10 @@ namespace LorriLia.Extranet.Users
         protected CheckBox chkSaveEmailCookie;
         protected HtmlGenericControl divForgotPassword;
        protected Label lbl3;
+        protected Localize loc1, loc3;
+        protected Label lbl2;
+        protected System.Web.UI.HtmlControls.HtmlImage imgEmail, imgPW;
+        protected RequiredFieldValidator reqLogin, valPassword;
         protected System.Web.UI.HtmlControls.HtmlGenericControl divFooter;
 
         #endregion

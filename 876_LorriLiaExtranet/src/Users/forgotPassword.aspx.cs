@@ -109,7 +109,7 @@ namespace LorriLia.Extranet.Users
 
         protected int ResetPassword()
         {
-            String appPath = ExAppSettings.GetExtranetHomePageUrl((int)this.ViewState["groupId"]);
+            String appPath = Urls.GetExtranetHomePageUrl((int)this.ViewState["groupId"]);
 
             MainDB mWebMD = new MainDB();
             return mWebMD.ResetCustomerPortalPassword(Email.Value, appPath, (int)this.ViewState["groupId"]);
@@ -121,9 +121,9 @@ namespace LorriLia.Extranet.Users
             OrgInfo extran = extranetDB.GetExtranetOrg((int)this.ViewState["groupId"]);
 
             String header = ((extran.IsLicenseValid) && (!String.IsNullOrEmpty(extran.HeaderHtml))) ?
-                extran.HeaderHtml : Default.Header;
+                extran.HeaderHtml : LorriLia.Utils.Extranet.Default.Header;
             String footer = ((extran.IsLicenseValid) && (!String.IsNullOrEmpty(extran.FooterHtml))) ?
-                extran.FooterHtml : Default.Footer;
+                extran.FooterHtml : LorriLia.Utils.Extranet.Default.Footer;
 
             this.header.InnerHtml = header;
             this.footer.InnerHtml = footer;            

@@ -11,6 +11,7 @@ using LorriLia.Utils;
 using LorriLia.DBLayer;
 using LorriLia.DBLayer.Mobile;
 using LorriLia.BusinessLayer;
+using MetaTables = LorriLia.BusinessLayer.Metabase.MetaConstants.MetaEntity;
 
 namespace LorriLia.Mobile.MetaBase
 {
@@ -20,7 +21,7 @@ namespace LorriLia.Mobile.MetaBase
         protected OCResources ocr = null;
         protected string _error;
         MobileDB mdb = null;
-        protected control.headpart headPart;
+        protected LorriLia.Mobile.headpart headPart;
         HyperLink hypNew;
         Label lblheader;
         protected HtmlForm form1;

@@ -22,6 +22,7 @@ using LorriLia.Mobile.Utils;
 using LorriLia.Utils;
 using System.Web.Services;
 using Newtonsoft.Json;
+using TimesheetInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetInfo;
 
 namespace LorriLia.Mobile.Timesheet
 {
@@ -93,7 +94,7 @@ namespace LorriLia.Mobile.Timesheet
             lblTask.InnerText = pInfos.ServiceItemAlias;
             pcList = tdb.GetParentChildNodes(SessionSettings.GroupId, SessionSettings.UserId, LorriLia.Utils.Constants.NotAvailable);
 
-            userWorkflowDefinition = workflowDb.GetWorkflowDefinitionInfo(SessionSettings.GroupId, SessionSettings.UserId, (Int32)BusinessLayer.Framework.AppModule.TimesheetApproval);
+            userWorkflowDefinition = workflowDb.GetWorkflowDefinitionInfo(SessionSettings.GroupId, SessionSettings.UserId, (Int32)BusinessLayer.Framework.Constants.ApplicationType.Timesheet);
             if (userWorkflowDefinition == null || LorriLia.BusinessLayer.Framework.Constants.IsProfessionalEdition)
             {
                 SetupManualWorkFlow();
@@ -272,7 +273,7 @@ namespace LorriLia.Mobile.Timesheet
 
                     ti = tdb.GetTimesheetInfo(timeSheetId, null, true);
 
-                    Response.Redirect(string.Format(_ocr.AppPath("Mobile/Timesheet/TimesheetDetails.aspx?id={0}&Ttype={1}&stageId=1&wid={2}"), timeSheetId, (int)TimesheetType.Actual, ti.WorkflowTypeId));
+                    Response.Redirect(string.Format(_ocr.AppPath("Mobile/Timesheet/TimesheetDetails.aspx?id={0}&Ttype={1}&stageId=1&wid={2}"), timeSheetId, (int)TEType.Submitted, ti.WorkflowTypeId));
 
                 }
 
@@ -384,14 +385,14 @@ namespace LorriLia.Mobile.Timesheet
             ArrayList wfUsersList = new ArrayList();
             wfUsersList.Add(SessionSettings.UserId.ToString());
 
-            workflowDb.SetupWorkflowDefinition((Int32)BusinessLayer.Framework.AppModule.TimesheetApproval,
+            workflowDb.SetupWorkflowDefinition((Int32)BusinessLayer.Framework.Constants.ApplicationType.Timesheet,
                                                         BusinessLayer.Framework.Workflow.WorkflowType.Manual,
                                                         wfUsersList,
                                                         new ArrayList(),
                                                         userWorkflowDefinition == null ? new ArrayList() : userWorkflowDefinition.WorkflowInboxNotifications,
                                                        SessionSettings.GroupId);
 
-            userWorkflowDefinition = workflowDb.GetWorkflowDefinitionInfo(SessionSettings.GroupId, SessionSettings.UserId, (Int32)BusinessLayer.Framework.AppModule.TimesheetApproval);
+            userWorkflowDefinition = workflowDb.GetWorkflowDefinitionInfo(SessionSettings.GroupId, SessionSettings.UserId, (Int32)BusinessLayer.Framework.Constants.ApplicationType.Timesheet);
         }
 
         protected override void OnInit(EventArgs e)

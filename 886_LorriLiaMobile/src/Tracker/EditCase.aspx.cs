@@ -22,8 +22,8 @@ namespace LorriLia.Mobile.Tracker
         protected HtmlForm form1;
         protected System.Web.UI.UserControl headPart;
         protected HtmlGenericControl content;
-        protected HtmlButton btnSave;
-        protected HtmlButton btnCancel;
+        protected HtmlInputButton btnSave;
+        protected HtmlInputButton btnCancel;
         protected Label litError;
         protected Label binName;
         protected Label ldlCaseId;
@@ -46,8 +46,8 @@ namespace LorriLia.Mobile.Tracker
         protected TextBox txtResolution;
         protected Literal lblCommentsInner;
         protected TextBox txtComments;
-        protected HtmlButton btnBtmSave;
-        protected HtmlButton btnBtmCancel;
+        protected HtmlInputButton btnBtmSave;
+        protected HtmlInputButton btnBtmCancel;
         
 
         int cid = LorriLia.Mobile.Utils.Constants.NotAvailable;

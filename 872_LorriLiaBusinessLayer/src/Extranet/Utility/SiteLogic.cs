@@ -16,7 +16,7 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
         SelectedExtranetUsers = 2,
         // Other names of the permissions above.
         Everyone = Public, PublicAccessOnly = Public, AllUsersLoginRequired = AllExtranetUsers, Secured = AllExtranetUsers,
-        OtherUsersLoginRequired = SelectedExtranetUsers, Both = SelectedExtranetUsers,
+        OtherUsersLoginRequired = SelectedExtranetUsers, Both = SelectedExtranetUsers, Private = SelectedExtranetUsers,
         // No permission found: the item is shown to nobody.
         Invalid = -1, NoAccess = Invalid
     }

@@ -33,6 +33,8 @@ namespace LorriLia.Extranet.Admin.Control
 
         protected Notify notifyMsg;
         protected RevisionBar revBar;
+        protected LorriLia.Desktop.DocMgmt.groupOrPrivateBar grpBar;
+        protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
 
         protected OCResources ocr;
 

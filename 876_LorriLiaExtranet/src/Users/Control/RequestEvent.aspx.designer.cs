@@ -19,6 +19,7 @@ namespace LorriLia.Extranet.Users.Control
         protected global::System.Web.UI.WebControls.Localize loc4;
         protected global::System.Web.UI.WebControls.TextBox txtFromEmail;
         protected global::System.Web.UI.WebControls.RequiredFieldValidator rfvTxtFromEmail;
+        protected global::System.Web.UI.WebControls.RegularExpressionValidator revTxtFromEmail;
         protected global::System.Web.UI.WebControls.Localize loc9;
         protected global::System.Web.UI.WebControls.TextBox txtTelephone;
         protected global::System.Web.UI.WebControls.Localize loc12;
