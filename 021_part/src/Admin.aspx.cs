@@ -68,7 +68,7 @@ public class desktop_docmgmt_admin_aspx : LorriLia.Desktop.DocMgmt.Admin, System
 
     private HtmlGenericControl BuildBody() {
         HtmlGenericControl body = new HtmlGenericControl("body");
-        ((OCPage)this).Body = body;
+        Body = body;
         body.ID = "Body";
         AddText(body, "\r\n    ");
         AddChild(body, BuildForm());

@@ -165,9 +165,9 @@ namespace ASP {
         }
         
         [DebuggerNonUserCode()]
-        private ASP.desktop_docmgmt_appsgrid_ascx @__BuildControl__control5() {
-            ASP.desktop_docmgmt_appsgrid_ascx @__ctrl;
-            @__ctrl = new ASP.desktop_docmgmt_appsgrid_ascx();
+        private ASP.appsGrid @__BuildControl__control5() {
+            ASP.appsGrid @__ctrl;
+            @__ctrl = new ASP.appsGrid();
             ((System.Web.UI.UserControl)(@__ctrl)).InitializeAsUserControl(this.Page);
             ((System.Web.UI.Control)(@__ctrl)).ID = "aGrid";
             ((System.Web.UI.Control)(@__ctrl)).DataBinding += new System.EventHandler(this.@__DataBinding__control5);
@@ -198,7 +198,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(@__ctrl2);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>\r\n                <tr>\r\n  " +
                         "                  <td>\r\n                        "));
-            ASP.desktop_docmgmt_appsgrid_ascx @__ctrl3;
+            ASP.appsGrid @__ctrl3;
             @__ctrl3 = this.@__BuildControl__control5();
             @__parser.AddParsedSubObject(@__ctrl3);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>\r\n                <tr>\r\n  " +
@@ -341,7 +341,7 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl @__BuildControlBody() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("body");
-            ((global::LorriLia.General.OCPage)(this)).Body = @__ctrl;
+            this.Body = @__ctrl;
             @__ctrl.ID = "Body";
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));

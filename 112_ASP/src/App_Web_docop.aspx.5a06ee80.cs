@@ -9,8 +9,6 @@ namespace ASP {
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
     using LorriLia.Component.Web.UI;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
     using System.Net.Configuration;
     using System.Globalization;
     using LorriLia.Desktop.DocMgmt;

@@ -3044,7 +3044,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("body");
             
             #line 8 "~/Desktop/Email/emailList.aspx"
-            ((LorriLia.General.OCPage)(this)).Body = @__ctrl;
+            this.Body = @__ctrl;
 
             #line default
             #line hidden

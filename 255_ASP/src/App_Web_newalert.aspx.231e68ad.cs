@@ -52,7 +52,6 @@ namespace ASP {
     #line hidden
     
     #line 7 "c:\inetpub\wwwroot\OfficeSafetyPortal\OfficePortal\Alert\newAlert.aspx"
-    using LorriLia.Component.Crypt;
     
     #line default
     #line hidden
@@ -76,7 +75,6 @@ namespace ASP {
     #line hidden
     
     #line 11 "c:\inetpub\wwwroot\OfficeSafetyPortal\OfficePortal\Alert\newAlert.aspx"
-    using LorriLia.Database;
     
     #line default
     #line hidden
@@ -100,7 +98,6 @@ namespace ASP {
     #line hidden
     
     #line 14 "c:\inetpub\wwwroot\OfficeSafetyPortal\OfficePortal\Alert\newAlert.aspx"
-    using LorriLia.Email;
     
     #line default
     #line hidden

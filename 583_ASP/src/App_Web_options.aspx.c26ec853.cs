@@ -24,27 +24,6 @@ namespace ASP {
     /// base type works with, so any control ID renamed here must also be renamed there.
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    [global::System.Runtime.CompilerServices.CompilationMappingAttribute("hash", new byte[] {
-            85,
-            222,
-            253,
-            235,
-            197,
-            241,
-            33,
-            72,
-            151,
-            34,
-            137,
-            185,
-            175,
-            234,
-            188,
-            71,
-            162,
-            100,
-            143,
-            181})]
     public class setup_site_options_aspx : LorriLia.Setup.Site.Options, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
         
         // Set once per application domain by the first instance. Later instances reuse the shared
@@ -1177,27 +1156,6 @@ namespace __ASP {
     /// class name.
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    [global::System.Runtime.CompilerServices.CompilationMappingAttribute("hash", new byte[] {
-            85,
-            222,
-            253,
-            235,
-            197,
-            241,
-            33,
-            72,
-            151,
-            34,
-            137,
-            185,
-            175,
-            234,
-            188,
-            71,
-            162,
-            100,
-            143,
-            181})]
     internal class FastObjectFactory_app_web_options_aspx_c26ec853 {
         
         // Private constructor: only the static Create method is ever used, so no instance of the

@@ -106,7 +106,9 @@ namespace LorriLia.BusinessLayer
             SendOnly,
             SendAndReceive,
             Incoming = ReceiveOnly, Outgoing = SendOnly, Both = SendAndReceive, IncomingOutgoing = SendAndReceive,
-            InServer = ReceiveOnly, OutServer = SendOnly, Sending = SendOnly
+            InServer = ReceiveOnly, OutServer = SendOnly, Sending = SendOnly,
+            // Named by the email list and no part defines it: a value of its own.
+            Any = 3
         }
 
         #endregion
@@ -206,7 +208,7 @@ namespace LorriLia.BusinessLayer
             BinderType = TrackerProject, Tracker = TrackerCase, CONTACT = Contact, Company = Account,
             Activity = ActivityTabForCrm, CONTACT_GROUP = SubscriberType,
             Unknown = None, Timesheet = TimeSheet, Expense = ExpenseReport, EVENT = Event, TASK = Task, ACCOUNT = Account,
-            Project = Projects, EntityProject = Projects, Binder = TrackerProject, Case = TrackerCase, EntityCase = TrackerCase,
+            Project = Projects, EntityProject = Projects, ProjectCollab = Projects, Binder = TrackerProject, Case = TrackerCase, EntityCase = TrackerCase,
             Invalid = None, Issue = TrackerCase, Cases = TrackerCase, Notes = Note, NOTE = Note, COMPETITOR = Competitor,
             OPPORTUNITY = Opportunity, CrmOpportunity = Opportunity, TimeOff = Timeoff, PROJECT = Projects, DOCUMENT = Document,
             Appointment = Event, Relationship = Relation, Forum = BBForum, Report = Reports, Call = CallLog,

@@ -95,7 +95,7 @@ namespace ASP
         {
             System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlTableCell("td");
-            @__ctrl.Attributes.SetAttribute("class", "clear-l1 bold");
+            @__ctrl.Attributes.Add("class", "clear-l1 bold");
             @__ctrl.ColSpan = 2;
             System.Web.UI.WebControls.Localize __ctrl1 = this.__BuildControlLocalize1();
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
@@ -125,7 +125,7 @@ namespace ASP
         {
             System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlTableCell("td");
-            @__ctrl.Attributes.SetAttribute("style", "width: 10px");
+            @__ctrl.Attributes.Add("style", "width: 10px");
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t "));
             return @__ctrl;
@@ -149,7 +149,7 @@ namespace ASP
         {
             System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlTableCell("td");
-            @__ctrl.Attributes.SetAttribute("class", "clear-s1");
+            @__ctrl.Attributes.Add("class", "clear-s1");
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t"));
             System.Web.UI.WebControls.Localize __ctrl1 = this.__BuildControlloc1();
@@ -210,7 +210,7 @@ namespace ASP
         {
             System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlTableCell("td");
-            @__ctrl.Attributes.SetAttribute("class", "clear-s1");
+            @__ctrl.Attributes.Add("class", "clear-s1");
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t "));
             System.Web.UI.WebControls.Localize __ctrl1 = this.__BuildControlloc2();
@@ -244,7 +244,7 @@ namespace ASP
         {
             System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlTableCell("td");
-            @__ctrl.Attributes.SetAttribute("style", "width: 10px");
+            @__ctrl.Attributes.Add("style", "width: 10px");
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t "));
             return @__ctrl;
@@ -541,7 +541,7 @@ namespace ASP
             this.tblTop = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ID = "tblTop";
-            @__ctrl.Attributes.SetAttribute("class", "topgap");
+            @__ctrl.Attributes.Add("class", "topgap");
             this.__BuildControl__control2(@__ctrl.Rows);
             return @__ctrl;
         }

@@ -24,7 +24,7 @@ namespace LorriLia.Desktop.AddressBook
         /// Declaring the controls used 
         /// </summary>
         protected OCResources ocr;
-        protected MemberImportLDAP memImportLDAP;
+        protected LorriLia.Desktop.Member.MemberImportLDAP memImportLDAP;
         protected LorriLia.UserControl.Notify notifyMsg;
         protected ListMenus menuup;
         protected System.Web.UI.HtmlControls.HtmlHead head;

@@ -21,6 +21,9 @@ namespace LorriLia.Desktop.DocMgmt
 		protected System.Web.UI.WebControls.Image imgGear;
 		protected Localize Localize1;
 		protected HyperLink Apps;
+		protected System.Web.UI.WebControls.Image Image2, Image3;
+		protected HyperLink Bulk;
+		protected System.Web.UI.HtmlControls.HtmlTableRow trBulkUpload;
 
 		protected void Page_Init(object sender, EventArgs e)
 		{

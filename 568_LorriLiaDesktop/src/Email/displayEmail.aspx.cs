@@ -55,7 +55,7 @@ namespace LorriLia.Desktop.Email
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("email.using_email.html#email.using_email.accessing_email");
             // The page title is taken from the text of menu item 1, so renaming that button also
             // renames this page.
-            base.SetFramework(false, AppId.EMAIL, menuup.GetMenuItem(1).Text, helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Email, menuup.GetMenuItem(1).Text, helpurl, "");
 
             // getEmailFromServer=false makes the list page show what is already loaded instead of
             // fetching mail again on close.

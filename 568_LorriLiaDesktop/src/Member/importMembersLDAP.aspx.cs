@@ -46,7 +46,7 @@ namespace LorriLia.Desktop.Member
         {
             menuup.Select(4);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("users.users_administration.html#users.users_administration.import_and_export.importing_users_from_ldap_files");
-            SetFramework(false, (int)Module.User, ocr["Import Users - LDAP"], helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.User, ocr["Import Users - LDAP"], helpurl, "");
             ClientScript.RegisterOnSubmitStatement(GetType(), "onclick", "return checkPassword();");
         }
 

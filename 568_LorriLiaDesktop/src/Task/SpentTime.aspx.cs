@@ -28,6 +28,7 @@ using ObjectType = LorriLia.BusinessLayer.BusinessConstants.ObjectType;
 using KindOfTimesheet = LorriLia.BusinessLayer.TE.Constants.KindOfTimesheet;
 using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
 using Constants = LorriLia.Utils.Constants;
+using TimesheetInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetInfo;
 
 namespace LorriLia.Desktop.Task
 {

@@ -32,7 +32,7 @@ namespace LorriLia.Desktop.Task
             menuup.Select(4);
             ocr = new OCResources();
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("tasks.using_tasks.reports.html#tasks.using_tasks.reports.scheduled_reports");
-            SetFramework(false, (int)OCTabs.TASKS, "Scheduled Reports", helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tasks, "Scheduled Reports", helpurl, "");
             // Cancel returns to the Tasks report categories page.
             hypCancel.NavigateUrl = ocr.AppPath("desktop/task/rdlreports.aspx");
 

@@ -26,6 +26,8 @@ namespace LorriLia.Setup.Organization
 		protected Setting master;
 		protected System.Web.UI.HtmlControls.HtmlTable tblTop;
 		protected OCGrid grdDefaultSecurity;
+		protected System.Web.UI.WebControls.Localize Localize1, loc1, loc2;
+		protected LorriLia.Component.Web.UI.OcSmallButton hypDone;
 
 		#region Web Form Designer generated code
 		override protected void OnInit(EventArgs e)

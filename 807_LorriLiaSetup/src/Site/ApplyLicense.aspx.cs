@@ -26,7 +26,7 @@ namespace LorriLia.Setup.Site
         protected System.Web.UI.WebControls.FileUpload UploadLicense;
         protected System.Web.UI.WebControls.RequiredFieldValidator @file;
         protected LorriLia.Component.Web.UI.OcButton btnSubmit;
-        protected System.Web.UI.WebControls.LinkButton btnCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton btnCancel;
 
         #region PageEvents
 

@@ -19,5 +19,6 @@ namespace LorriLia.Setup.Site
         protected global::System.Web.UI.WebControls.HyperLink hypLogin;
         protected global::System.Web.UI.WebControls.HyperLink hypLetterhead;
         protected global::System.Web.UI.WebControls.HyperLink hypTemplate;
+        protected global::System.Web.UI.WebControls.Image img3, img4, img5, img22, img33, img41, img43, img44, Image4;
     }
 }

@@ -42,7 +42,7 @@ namespace LorriLia.OfficePortal.Alert
 		protected CustomValidator valAlMessageCust;
 		protected OCSpell speller;
 		protected OcButton btnSend;
-		protected HyperLink hypCancel;
+		protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
 
 		#region Page Init
 		protected void Page_Init(object sender, System.EventArgs e)

@@ -45,7 +45,7 @@ namespace LorriLia.OfficePortal.BB
         protected CustomValidator valForumDescCustom;
         protected CheckBox chkForumNotify;
         protected OcButton btnUpdate;
-        protected HyperLink hypCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
 
         protected void Page_Init(Object sender, EventArgs e)
         {

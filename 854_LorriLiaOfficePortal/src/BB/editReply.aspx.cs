@@ -63,12 +63,12 @@ namespace LorriLia.OfficePortal.BB
 			replyID = Convert.ToInt32 ( Request.QueryString ["id"] );
 			
 			BbDB forumSystem = new BbDB();
-			forumSystem.GetReplyDetail ( replyID, out  topicID, out forumName, out topicName, out replyDesc );
-			forumSystem.GetTopicDetail( topicID, out forumID, 
-				out topicName,  out topicDesc, out newReplyNotify, out topicCreator,
-				out topicCreatorUserId, out topicCreatedTimestamp, out topicStatus );
+			forumSystem.GetReplyDetail ( replyID, ref  topicID, ref forumName, ref topicName, ref replyDesc );
+			forumSystem.GetTopicDetail( topicID, ref forumID, 
+				ref topicName,  ref topicDesc, ref newReplyNotify, ref topicCreator,
+				ref topicCreatorUserId, ref topicCreatedTimestamp, ref topicStatus );
 
-			forumSystem.GetForumDetail( forumID, out forumName, out forumDesc, out forumCreatorUserId );
+			forumSystem.GetForumDetail( forumID, ref forumName, ref forumDesc, ref forumCreatorUserId );
 
 			hypFormName.NavigateUrl = ocr.AppPath("officeportal/bb/topicList.aspx") + "?id=" + forumID.ToString();
 			hypFormName.Text = forumName;

@@ -109,7 +109,7 @@ namespace LorriLia.OfficePortal.BB
 			loadForumData();
 
 			documentAttachment.ObjectId = topicID;
-			documentAttachment.ApplicationId = (int)ApplicationIds.BB;
+			documentAttachment.ApplicationId = (int)Constants.ApplicationType.BB;
 			documentAttachment.ApplicationSecondaryId = (int)BBAppSecondaryCodes.Topics;
 			documentAttachment.UserId = SessionSettings.UserId;
 			documentAttachment.IsEditable = false;
@@ -138,7 +138,7 @@ namespace LorriLia.OfficePortal.BB
 			menuup.SetText((int)BBMenus.LastReply, ocr["Post Reply"]);
 
 			helpurl = Constants.GetHelpUrl("forums.using_forums.html#forums.using_forums.reply_to_a_topic");
-			this.SetFramework(false, (int)ApplicationIds.BB,  menuup.GetMenuItem((int)BBMenus.LastReply).Text,helpurl,"");
+			this.SetFramework(false, (int)Constants.ApplicationType.BB,  menuup.GetMenuItem((int)BBMenus.LastReply).Text,helpurl,"");
 
 			processStatus(topicStatus);
 		}

@@ -39,9 +39,9 @@ namespace LorriLia.OfficePortal.HomePage
         {
             menuup.Select( 1 );
 
-            helpurl = Constants.GetHelpUrl( "about_lorrilia.html#about_lorrilia.the_lorrilia_components" );
+            helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl( "about_lorrilia.html#about_lorrilia.the_lorrilia_components" );
 
-            base.SetFramework( false, (int)ApplicationTab.AboutLorriLia, ocr["Business Links"], helpurl, "" );
+            base.SetFramework( false, (int)ApplicationType.HomePage, ocr["Business Links"], helpurl, "" );
             
             StringBuilder sb = new StringBuilder();
             PortletDB ptlDb = new PortletDB();

@@ -27,6 +27,7 @@ namespace LorriLia.OfficePortal.HomePage
         protected HyperLink hypTaskViewAll;
         protected Label lblSeparator;
         protected HyperLink hypTaskNew;
+        protected OCResources ocr;
 
         public GroupSelection selectedGroup = GroupSelection.NotAvailable;
 
@@ -68,7 +69,7 @@ namespace LorriLia.OfficePortal.HomePage
             TaskDB tDB = new TaskDB();
             // Asks for due tasks in the user's groups, limited to 5 rows; the remaining flags and
             // filters are passed through to TaskDB as they stand.
-            O.TaskInfo[] taskCollection = tDB.GetTasks(O.Task.TaskFilter.DueTask, GroupSelection.MyGroups, BusinessConstants.ObjectType.NotAvailable, Constants.NotAvailable, false, true, false, true, 5, SessionSettings.GetConfigureInfo());
+            O.TaskInfo[] taskCollection = tDB.GetTasks(O.Task.TaskFilter.IncompleteStatus, GroupSelection.MyGroups, BusinessConstants.ObjectType.NotAvailable, Constants.NotAvailable, false, true, false, true, 5, SessionSettings.GetConfigureInfo());
             // With no tasks, "view all" and the separator are hidden; the sample image replaces
             // the grid only when IsShowSample allows it, otherwise the grid shows its no-records
             // text.

@@ -46,6 +46,10 @@ namespace LorriLia.BusinessLayer.Desktop
             InvalidFileName = InvalidCharactersInFileName, FolderDestinationSame = MovedOrCopiedFileInSameFolder,
             NoDocumentPermission = NoWritePermission, FolderNameNotAvailable = FolderExistsPermissionOk,
             SUCCESS = Success,
+            // The names the upload page gives them.
+            Successful = Success, InvalidFile = Failure, NotEnoughSpaceAvailable = NoSpaceAvailable, FileExistsOverwriteWarningOn = FileExistsPermissionOk,
+            FileExistsButNoPermissionToOverwrite = FileExistsNoPermission, FileExistsIsShared = FileExistsAndShared, FileExistsButLocked = FileLocked,
+            FileNameEmpty = InvalidCharactersInFileName,
             /// <summary>Only one version of the document was added (a copy counts as done).</summary>
             ONLY_ONE_VERSION_ADDED = -12
         }

@@ -8,7 +8,9 @@ namespace LorriLia.BusinessLayer.TE
         public enum KindOfTimesheet
         {
             Periodic = 1,
-            InOutEntry = 2
+            InOutEntry = 2,
+            // The time log (non periodic) timesheet under the name the task pages give it.
+            Logtime = InOutEntry
         }
 
 

@@ -58,7 +58,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
         {
             TaskDB taskDB = new TaskDB();
             // Asks for due tasks in the selected group, capped at 5 rows.
-            TaskInfo[] tasks = taskDB.GetTasks(Task.TaskFilter.DueTasksFilter, GroupSelection.Selected,
+            TaskInfo[] tasks = taskDB.GetTasks(Task.TaskFilter.IncompleteStatus, GroupSelection.Selected,
                                                BusinessConstants.ObjectType.NotAvailable, Constants.NotAvailable, false, true, false, true, 5,
                                                SessionSettings.GetConfigureInfo());
 

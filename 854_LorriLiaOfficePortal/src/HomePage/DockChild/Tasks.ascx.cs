@@ -78,7 +78,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
 			TaskDB objTaskDB	= new TaskDB();
             // Fetches at most 5 of the user's own tasks across all groups. An empty result hides
             // the grid links and shows a sample image instead.
-            TaskInfo[] infoArray = objTaskDB.GetTasks(Task.TaskFilter.MyTasks, GroupSelection.AllGroups, BusinessConstants.ObjectType.NotAvailable
+            TaskInfo[] infoArray = objTaskDB.GetTasks(Task.TaskFilter.IncompleteStatus, GroupSelection.AllGroups, BusinessConstants.ObjectType.NotAvailable
                                                                      , Constants.NotAvailable, false, true, false, true, 5, SessionSettings.GetConfigureInfo());
             
             if(infoArray.Length == 0)

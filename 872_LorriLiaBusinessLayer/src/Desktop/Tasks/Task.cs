@@ -59,7 +59,7 @@ namespace LorriLia.BusinessLayer.Desktop.Tasks
             Pending = 2,
             Cancelled = 3,
             Completed = 4,
-            Open = Active, Closed = Completed
+            Open = Active, Closed = Completed, Close = Completed, Complete = Completed, InProgress = Active, New = Pending
         }
 
         /// <summary>

@@ -80,6 +80,7 @@ namespace LorriLia.BusinessLayer.Framework.Version
         REPORTS = ScheduledReports, TrackerRules = AdminRule, Basic_Edition_Warning_Hide_Contacts_Features = RemoveDuplicatesWizard,
         Timeoff = ManagingVacationLeave, TimeOffPolicy = ManagingTimeoffAccruals, TimeOffAdjustmentsSetup = ManagingTimeoffAccruals,
         CustomFields = Customfields,
-        Workflow = Approvals, AllowDisplayTemplates = ManageEmailTemplate, CanRunOrScheduleReport = ScheduledReports
+        Workflow = Approvals, AllowDisplayTemplates = ManageEmailTemplate, CanRunOrScheduleReport = ScheduledReports,
+        ManageUploadConfigurationOptions = DocumentVersion
     }
 }
