@@ -54,7 +54,7 @@ namespace LorriLia.Tracker.Admin
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </summary>
-        protected global::LorriLia.UserControl.Framework.GuardWarning free;
+        protected global::LorriLia.UserControl.GuardWarning free;
 
         /// <summary>
         /// Auto-generated field.

@@ -26,7 +26,7 @@ namespace LorriLia.Tracker.Reports
 		#region WebControls & HTML Control Refference
         protected LorriLia.Utils.OCResources ocr;
         protected LorriLia.UserControl.Reports.Generic.ReportGeneric genReport;
-        protected LorriLia.Tracker.Reports.Menus menuup;
+        protected LorriLia.Tracker.Menus menuup;
 		protected System.Web.UI.HtmlControls.HtmlHead head;
 		protected System.Web.UI.HtmlControls.HtmlForm ocform;
 		protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
@@ -83,10 +83,10 @@ namespace LorriLia.Tracker.Reports
 
         private void LoadExportList()
         {
-            ddlExport.Items.Add(new ListItem(ocr["Adobe PDF (.pdf)"], ((int)Constants.ExportOption.PDF).ToString()));
-            ddlExport.Items.Add(new ListItem(ocr["Microsoft Word (.doc)"], ((int)Constants.ExportOption.WORD).ToString()));
-            ddlExport.Items.Add(new ListItem(ocr["RTF File (.rtf)"], ((int)Constants.ExportOption.RTF).ToString()));
-            ddlExport.Items.Add(new ListItem(ocr["Microsoft Excel (.xls)"], ((int)Constants.ExportOption.EXCEL).ToString()));
+            ddlExport.Items.Add(new ListItem(ocr["Adobe PDF (.pdf)"], ((int)ReportExportFormat.PDF).ToString()));
+            ddlExport.Items.Add(new ListItem(ocr["Microsoft Word (.doc)"], ((int)ReportExportFormat.WORD).ToString()));
+            ddlExport.Items.Add(new ListItem(ocr["RTF File (.rtf)"], ((int)ReportExportFormat.RTF).ToString()));
+            ddlExport.Items.Add(new ListItem(ocr["Microsoft Excel (.xls)"], ((int)ReportExportFormat.EXCEL).ToString()));
 
         }
 

@@ -18,6 +18,7 @@ using LorriLia.BusinessLayer.Framework;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Metabase;
 using Constants = LorriLia.BusinessLayer.Framework.Constants;
+using QuickHelpID = LorriLia.BusinessLayer.Framework.QuickHelpConstants.QuickHelpType;
 
 
 namespace LorriLia.CRM.Admin

@@ -16,6 +16,7 @@ using LorriLia.General;
 using LorriLia.Utils;
 using Telerik.Web.UI;
 using Constants = LorriLia.BusinessLayer.Framework.Constants;
+using QuickHelpID = LorriLia.BusinessLayer.Framework.QuickHelpConstants.QuickHelpType;
 
 
 namespace LorriLia.CRM.Admin

@@ -50,7 +50,7 @@ namespace LorriLia.Projects.Admin
             lblSuccess.Visible = false;
             // Users and the full client/project list are fetched on every request, including
             // postbacks, because later handlers read them from fields.
-            uis = new UserDB().GetUsersByGroup(SortByName.LAST_FIRST,SessionSettings.GroupId, UserType.Normal);
+            uis = new UserDB().GetUsersByGroup(SortByName.LastFirst,SessionSettings.GroupId, UserType.Normal);
             ds = new ProjectDB().GetClientAndProjectList(SessionSettings.GroupId);
         }
 
@@ -64,7 +64,7 @@ namespace LorriLia.Projects.Admin
             }
             menuup.Select(2);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("projects.using_projects.html#projects.using_projects.allocating_projects");
-            SetFramework(false, (int)MetaConstants.MetaArea.Project, menuup.GetMenuItem(2).Text, helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Projects, menuup.GetMenuItem(2).Text, helpurl, string.Empty);
             list2List.LeftTitle = "Available Projects";
             list2List.RightTitle = "Allocated Projects";
         }
@@ -233,7 +233,7 @@ namespace LorriLia.Projects.Admin
                 // The sender comes from the account's template settings, not from the logged-in
                 // administrator.
                 EmailAddressInfo FromEmail = new AccountDB().GetTemplateEmailSender(SessionSettings.AccountId);
-                tRestrictMail.ToName = OCConvert.ToFullName(ui.FirstName, ui.LastName, SortByName.FIRST_LAST);
+                tRestrictMail.ToName = OCConvert.ToFullName(ui.FirstName, ui.LastName, SortByName.FirstLast);
                 tRestrictMail.ToEmail = ui.EmailAddress;
                 tRestrictMail.FromName = FromEmail.Name;
                 tRestrictMail.FromEmail = FromEmail.Email;
@@ -241,7 +241,7 @@ namespace LorriLia.Projects.Admin
                 tRestrictMail.ProjectId = projectId;
 
                 tRestrictMail.attachments = null;
-                tRestrictMail.StandardTemplateNameId = TemplateNameId.ProjectAllocation;
+                tRestrictMail.StandardTemplateNameId = TemplateNameId.ProjectAllocate;
 
                 new TemplateDB().SendProjectSystemEmail(tRestrictMail);
             }

@@ -215,6 +215,9 @@ namespace LorriLia.BusinessLayer.Framework
         /// <summary>The quick help panels, by number.</summary>
         public enum QuickHelpType
         {
+            // Named by the CRM admin pages (771 Admin/RelationTypesEdit, EditMetaFields as QuickHelpID).
+            RelationManagement,
+            EditMetaFields
         }
 
         /// <summary>The help html of a panel; the first commit holds no help texts, so every panel has none.</summary>
