@@ -48,9 +48,9 @@ namespace ASP {
         /// <summary>
         /// This cast throws if the running application class is not LorriLia.global_asax.
         /// </summary>
-        protected global::LorriLia.global_asax ApplicationInstance {
+        protected global::ASP.global_asax ApplicationInstance {
             get {
-                return ((global::LorriLia.global_asax)(this.Context.ApplicationInstance));
+                return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
             }
         }
         

@@ -10,7 +10,7 @@ using ASP;
 
 namespace LorriLia.General
 {
-    public class UserFilter : System.Web.UI.UserControl
+    public partial class UserFilter : System.Web.UI.UserControl
     {
         protected DefaultProfile Profile
         {

@@ -6,18 +6,12 @@ using Telerik.Web.UI;
 
 namespace LorriLia.General.TrackTime
 {
-    public class TrackTimeWorkNotes : System.Web.UI.UserControl
+    /// <summary>
+    /// The markup half of the partial class: it builds the control tree; the fields and the
+    /// behaviour are in the code behind (845_LorriLiaGeneral/src/Tracktime/TrackTimeWorkNotes.ascx.cs).
+    /// </summary>
+    public partial class TrackTimeWorkNotes : System.Web.UI.UserControl
     {
-        protected HtmlGenericControl divWorkNotes;
-        protected HtmlTable tblWorkNotes;
-        protected Localize locheading;
-        protected HyperLink hypAdd;
-        protected HyperLink hypEstimate;
-        protected Repeater rptWorkNotes;
-        protected Literal litEmptyNotes;
-        protected LinkButton lnkShowAll;
-        protected LinkButton lnkShowLess;
-        protected RadWindow radTrackTime;
 
         /// <summary>
         /// Returning false turns off automatic wiring of Page_Load-style handlers, so any such

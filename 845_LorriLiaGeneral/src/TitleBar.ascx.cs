@@ -11,7 +11,7 @@ using LorriLia.Component.Web.UI;
 
 namespace LorriLia.General
 {
-    public abstract class titleBar : System.Web.UI.UserControl
+    public abstract partial class titleBar : System.Web.UI.UserControl
     {
         protected OCResources ocr;
         public string barName = "name";

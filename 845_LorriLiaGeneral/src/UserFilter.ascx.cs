@@ -7,7 +7,7 @@ using System.Web.UI;
 
 namespace LorriLia.General
 {
-    public partial class UserFilter : UserControl
+    public partial class UserFilter : System.Web.UI.UserControl
     {
         private readonly UserDB userDb = new UserDB();
         public bool IsRegisteredUser = true;

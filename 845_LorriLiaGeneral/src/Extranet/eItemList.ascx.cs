@@ -8,11 +8,12 @@ using Telerik.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using BaseConversion= LorriLia.Utils.BaseConversion;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.General.Extranet {
     public class eItemList : System.Web.UI.UserControl { 
         #region Public Variables
-        public int AppId = (int)Constants.MetaApplicationType.None;
+        public int AppId = (int)Constants.ApplicationType.None;
         protected List<ItemInfo> itemList;
         public string SecondaryId = string.Empty;
         public bool IsPublicEnabled { get; set; } = true;
@@ -86,7 +87,7 @@ namespace LorriLia.General.Extranet {
         }
 
 		public void LoadData() {
-			itemList = edb.GetExtranetItemsForAppId(SessionSettings.GroupId, rbAppSpecific.Checked ? AppId : Constants.NotAvailable, (rbAll.Checked && AppId == (int)Constants.ApplicationType.Reports) ? string.Empty : SecondaryId, this.IsPublicEnabled);
+			itemList = edb.GetExtranetItemsForAppId(SessionSettings.GroupId, rbAppSpecific.Checked ? AppId : LorriLia.Utils.Constants.NotAvailable, (rbAll.Checked && AppId == (int)Constants.ApplicationType.Reports) ? string.Empty : SecondaryId, this.IsPublicEnabled);
 			grdItems.DataSource = itemList;
 			grdItems.DataBind();
 			switch((Constants.ApplicationType)AppId) {

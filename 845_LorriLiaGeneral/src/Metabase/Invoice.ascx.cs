@@ -366,7 +366,7 @@ namespace LorriLia.General.Metabase
             this.Init += new System.EventHandler(this.Page_Init);
             this.PreRender += new System.EventHandler(this.InvoiceList_PreRender);
             this.grdNonRecInvoices.ItemDataBound += new GridItemEventHandler(this.grdInvoices_ItemDataBound);
-            this.grdTopRecInvoices.ItemDataBound += new GridItemEventHandler(this.grdTopRecInvoices_ItemDataBound);
+            this.grdTopRecInvoices.ItemDataBound += new GridItemEventHandler(this.grdRecInvoices_ItemDataBound);
             this.grdTopRecInvoices.ItemCommand += new GridCommandEventHandler(this.grdTopRecInvoices_ItemCommand);
             this.grdNonRecInvoices.PageIndexChanged += new GridPageChangedEventHandler(this.NewCaseListPage);
             this.grdTopRecInvoices.PageIndexChanged += new GridPageChangedEventHandler(this.NewCaseListPage);

@@ -11,7 +11,7 @@ using Telerik.Web.UI;
 
 namespace LorriLia.General.Metabase
 {
-    public class MetaSearch : System.Web.UI.UserControl
+    public partial class MetaSearch : System.Web.UI.UserControl
     {
         protected RadSearchBox RadSearchBox1;
         public bool IsSearchClicked = false;

@@ -9,7 +9,7 @@ using System.Web.UI.WebControls;
 
 namespace LorriLia.General.TrackTime
 {
-	public class TrackTimeWorkNotes : System.Web.UI.UserControl
+	public partial class TrackTimeWorkNotes : System.Web.UI.UserControl
 	{
 		private const int MinWorkNotes = 3;
 		private const int MaximumWorkNotesToFetch = 100;

@@ -1,0 +1,11 @@
+namespace ASP {
+    /// <remarks>The compiled markup of /General/UserFilter.ascx; its control tree is built by the
+    /// markup half of the code behind (454_LorriLiaGeneral/src/UserFilter.ascx.cs).</remarks>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class general_userfilter_ascx : LorriLia.General.UserFilter {
+
+        public general_userfilter_ascx() {
+            this.AppRelativeVirtualPath = "~/General/UserFilter.ascx";
+        }
+    }
+}
