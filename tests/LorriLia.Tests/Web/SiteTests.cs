@@ -48,5 +48,13 @@ namespace LorriLia.Tests.Web
             Assert.Equal(HttpStatusCode.Found, status);
             Assert.Contains("sessionover.aspx", location.ToString());
         }
+
+        [Fact]
+        public void UploadControlOffersTheExtensionsOfItsDataFile()
+        {
+            string body = site.Get("General/Document/Upload.aspx", out var status, out _);
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.Contains("var varFormatAllowed = '.pdf, .png, .csv", body);
+        }
     }
 }
