@@ -127,7 +127,7 @@ namespace ASP
         private HtmlGenericControl BuildBody()
         {
             HtmlGenericControl body = new HtmlGenericControl("body");
-            ((global::LorriLia.General.OCPage)this).Body = body;
+            this.Body = body;
             body.ID = "Body";
             AddText(body, "\r\n    <style>\r\n        .lower-workflow-control .RadButton{\r\n            margin-top: 0px !important;\r\n        }\r\n    </style>\r\n    ");
             AddChild(body, BuildForm());

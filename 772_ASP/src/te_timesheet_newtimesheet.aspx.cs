@@ -4,7 +4,6 @@ namespace ASP {
     using System.Web.SessionState;
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
-    using System.Web.WebPages;
     using System.Web.Profile;
     using Microsoft.VisualBasic;
     using System.Diagnostics;

@@ -215,6 +215,7 @@ namespace LorriLia.BusinessLayer
             IfrmTimesheet = TimeSheet, Incident = TrackerCase, TimeOffIndex = Timeoff, Meetingtask = Task, EntityTask = Task, OTNote = Note,
             WIZARD = TEWIZARD, ApplicationAdmin = ADMINISTRATION, Application = ADMINISTRATION, LorriLia = ADMINISTRATION, PayrollCategoryManager = ADMINISTRATION, TE_Profiles = ADMINISTRATION,
             Admin_Time_Off = ADMINISTRATION, Administration = ADMINISTRATION, SETUP_DEFAULT = ADMINISTRATION, WEP = ADMINISTRATION,
+            General = ADMINISTRATION, Approval_Setting = ADMINISTRATION,
             DocumentShortcut = Shortcut, ProjectIssue = TrackerCase, Customer = Contact,
             enumCase = TrackerCase, enumForumTopic = BBTopic,
             otTracker = TrackerProject, tkProjects = TrackerProject, TrackerConfig = TrackerProject, TS_QUERY = TrackerProject,

@@ -19,9 +19,7 @@ namespace ASP {
     using System.Web.UI.WebControls.Adapters;
     using System.Web.UI.WebControls.Expressions;
     using System.Web.UI.DataVisualization.Charting;
-    using System.Web.UI.HtmlControls.Adapters;
     using System.Web.UI.WebControls.Adapters;
-    using System.Web.UI.WebControls.WebParts.Adapters;
     using System.Xml.XPath;
     using System.Xml.Xsl;
     using LorriLia.General.Security;

@@ -355,6 +355,21 @@ namespace LorriLia.UserControl.TE
             set { _showTick = value; }
             get { return _showTick; }
         }
+        /// <summary>The detail value the browser posted in the hidden tag (empty when none was posted).</summary>
+        public string PostbackHiddenFieldValue
+        {
+            get { return Request.Form[hdnOcCssTEDetail.UniqueID] ?? string.Empty; }
+        }
+        /// <summary>The value the browser posted in the text tag (empty when none was posted).</summary>
+        public string PostbackFieldValue
+        {
+            get { return Request.Form[teVal.UniqueID] ?? string.Empty; }
+        }
+        /// <summary>Sets the tick from timesheet detail data, as Load does: field 2 of the '~' fields after the '^' is "y".</summary>
+        public void SetShowTick(string detailValue)
+        {
+            this._showTick = !string.IsNullOrEmpty(detailValue) && detailValue.Split('^')[1].Split('~')[2].ToLower().Equals("y");
+        }
         #endregion
 
         public string row;

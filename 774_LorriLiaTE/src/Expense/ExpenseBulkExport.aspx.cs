@@ -19,6 +19,7 @@ using LorriLia.TE.Timesheet;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.TE.Expense;
 using System.Globalization;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 namespace LorriLia.TE.Expense
 {
     public partial class ExpenseBulkExport : OCPage
@@ -53,7 +54,7 @@ namespace LorriLia.TE.Expense
         {
             menuup.Select(3);
             helpurl = Constants.GetHelpUrl("expenses.exporting_expenses.html#expenses.exporting_expenses.csv_bulk_expense");
-            this.SetFramework(false, (int)Constants.AppId.Expense, menuup.GetMenuItem(1).Text, helpurl, "");
+            this.SetFramework(false, (int)Constants.ApplicationType.Expense, menuup.GetMenuItem(1).Text, helpurl, "");
             lblHdrMsg.Text = ocr["Bulk Expense Export"];
             //Process Back Link
             csvMapping.CancelUrl = ocr.AppPath(@"te/expense/selectExpenses.aspx") + "?type=B";
@@ -69,7 +70,7 @@ namespace LorriLia.TE.Expense
                 else
                 {
                     csvMapping.CsvDataTable = finalTable;
-                    csvMapping.AppId = (int)Constants.AppId.Expense;
+                    csvMapping.AppId = (int)Constants.ApplicationType.Expense;
                 }
             }
             else

@@ -300,9 +300,9 @@ namespace LorriLia.TE.Expense
 
             if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem)
             {
-                CssDetailsPanel teDet = (CssDetailsPanel)e.Item.FindControl("teDet");
+                cssDetailsPanel teDet = (cssDetailsPanel)e.Item.FindControl("teDet");
                 teDet.ShowDetailLink = IsShowDetail;
-                teDet.AppId = 7;
+                teDet.AppID = 7;
                 teDet.IsReadOnly = ReadOnly;
                 // GetIsMandatory reads columnNumber. ItemCreated for a day fires before its
                 // ItemDataBound increments the counter, so during binding this matches the cell
@@ -439,7 +439,7 @@ namespace LorriLia.TE.Expense
                 case ListItemType.AlternatingItem:
                 case ListItemType.Item:
                     DateTime date = Convert.ToDateTime(DataBinder.Eval(e.Item.DataItem, "Dt"));
-                    CssDetailsPanel teDet = e.Item.FindControl("teDet") as CssDetailsPanel;
+                    cssDetailsPanel teDet = e.Item.FindControl("teDet") as cssDetailsPanel;
                     // row and column go to the detail panel as strings and identify the cell on
                     // the client side.
                     teDet.row = rowNumber.ToString();
@@ -549,8 +549,8 @@ namespace LorriLia.TE.Expense
             DataTable dtAccountProject = getParentInfo();
             foreach (DataRow accountProject in dtAccountProject.Rows)
             {
-                int width = accountProject["Account"].ToString().GetTextWidth()
-                            + accountProject["Project"].ToString().GetTextWidth() + 25;
+                int width = OCString.GetTextWidth(accountProject["Account"].ToString())
+                            + OCString.GetTextWidth(accountProject["Project"].ToString()) + 25;
                 if (width > combowidth)
                 {
                     combowidth = width;
@@ -1063,7 +1063,7 @@ namespace LorriLia.TE.Expense
                     // Counted before the empty check so skipped days still advance. daycount
                     // always equals the day's position, which the dates and error keys rely on.
                     daycount++;
-                    CssDetailsPanel teDet = item.FindControl("teDet") as CssDetailsPanel;
+                    cssDetailsPanel teDet = item.FindControl("teDet") as cssDetailsPanel;
                     String detailValues = teDet.DetailValue;
                     if (teDet.Value.Trim().Equals(string.Empty)) continue;
 

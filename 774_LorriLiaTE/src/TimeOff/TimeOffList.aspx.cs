@@ -530,12 +530,12 @@ namespace LorriLia.TE.TimeOff
                 // Assumes the address lookup returned a row for each id; dr[0] throws when no row
                 // matches.
                 var dr = dsTimeOffRequestEmail.Tables[0].Select("id = " + requestId);
-                TimeOffRequest timeOffRequestObj = null;
+                TimeOffRequestInfo timeOffRequestObj = null;
                 // The category name is attached only when the caller asks for the accrual balance
                 // to be included.
                 if (isUpdateAccrualBalance)
                 {
-                    timeOffRequestObj = new TimeOffRequest()
+                    timeOffRequestObj = new TimeOffRequestInfo()
                     {
                         TimeOffCategoryName = dr[0]["payroll_full_name"].ToString(),
                     };
@@ -825,7 +825,7 @@ namespace LorriLia.TE.TimeOff
             double balance = 0;
             if (categoryId.ToString() != "0" && !string.IsNullOrEmpty(categoryId.ToString()))
             {
-                List<UserAccrualInfo> list = db.GetAccrualHistory(Convert.ToInt32(categoryId), Convert.ToInt32(userId), Convert.ToInt32(groupId), SessionSettings.AccountId, true, ref balance);
+                List<UserAccrualInfo> list = db.GetAccrualHistory(Convert.ToInt32(categoryId), Convert.ToInt32(userId), Convert.ToInt32(groupId), ref balance);
 
                 foreach (var item in list)
                 {

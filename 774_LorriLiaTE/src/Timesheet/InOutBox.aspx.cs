@@ -22,7 +22,7 @@ namespace LorriLia.TE.Timesheet
     public partial class InOutBox : OCPage
     {
         protected string helpurl = string.Empty;
-        protected int ObjectId = Constants.NotAvailable;
+        protected int ObjectId = LorriLia.Utils.Constants.NotAvailable;
         protected bool showBulkApproval = true;
 
         private int timesheetId = -1;
@@ -102,7 +102,7 @@ namespace LorriLia.TE.Timesheet
             imgShowAdm.InnerHtml = "<i class=\"icon-oc-right ImgIcon\"></i>";
 
             //let's see if this is the first visit to TimesheetWelcomeScreen
-            if (timesheetUserProfile.IsFirstTimeTimesheetAccessing == 1)
+            if (timesheetUserProfile.IsFirstTimeTimesheetAccessing)
             {
                 Response.Redirect("Admin/WelcomeWizard.aspx?isWizard=true");
             }
@@ -110,7 +110,7 @@ namespace LorriLia.TE.Timesheet
             //there might be users who already visited TS welcome screen, but did not use the wizard
             if (SessionSettings.UserId == UserId)
             {
-                if (((timesheetUserProfile.IsFirstTimeTimesheetAccessing == 1) || (timesheetUserProfile.IsFirstTimeTimesheetAccessing == -1))
+                if ((timesheetUserProfile.IsFirstTimeTimesheetAccessing)
                      || (timesheetUserProfile.ShowWelcomeScreen && !string.IsNullOrEmpty(Request.QueryString["isWelcomeScreen"]) && Convert.ToBoolean(Request.QueryString["isWelcomeScreen"])))
                 {
                     Response.Redirect("TimesheetWelcomeScreen.aspx");
@@ -152,7 +152,7 @@ namespace LorriLia.TE.Timesheet
 
             btnList.Visible = SessionSettings.IsAllowed(AccessFunction.TIMESHEET_UPLOAD_AND_IMPORT);
             capabilityApprovals = new Capability(SessionSettings.GetConfigureInfo(), CapabilityName.TimeSheetApprovals);
-            GroupTimesheetTaskInfo gtTaskInfo = new TimesheetDB().GetTimesheetTasksInfo(SessionSettings.GroupId, profileInfos, Constants.NotAvailable);
+            GroupTimesheetTaskInfo gtTaskInfo = new TimesheetDB().GetTimesheetTasksInfo(SessionSettings.GroupId, profileInfos, LorriLia.Utils.Constants.NotAvailable);
 
             if (gtTaskInfo == null || gtTaskInfo.TimesheetTasks.Count == 0 || UserId != SessionSettings.UserId)
             {

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.TE.Timesheet
 {

@@ -225,11 +225,11 @@ namespace LorriLia.TE.Timesheet
                     DataRowView lineItemDataRow = (DataRowView)e.Item.DataItem;
                     if (lineItemDataRow != null)
                     {
-                        UserControl.TE.CssDetailsPanel DetailPanelCtrl = (UserControl.TE.CssDetailsPanel)e.Item.FindControl("teDet");
+                        UserControl.TE.cssDetailsPanel DetailPanelCtrl = (UserControl.TE.cssDetailsPanel)e.Item.FindControl("teDet");
                         DetailPanelCtrl.ShowDetailLink = IsShowDetail;
                         DetailPanelCtrl.IsMandatory = getIsMandatory();
                         DetailPanelCtrl.IsReadOnly = ReadOnly;
-                        DetailPanelCtrl.AppId = (int)Application.Timesheet;
+                        DetailPanelCtrl.AppID = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet;
 
                         var tdDate = (DateTime)lineItemDataRow.Row["Dt"];
 
@@ -352,7 +352,7 @@ namespace LorriLia.TE.Timesheet
                 case System.Web.UI.WebControls.ListItemType.AlternatingItem:
                     // Row Handler
 
-                    UserControl.TE.CssDetailsPanel teDetails = (UserControl.TE.CssDetailsPanel)e.Item.FindControl("teDet") as UserControl.TE.CssDetailsPanel;
+                    UserControl.TE.cssDetailsPanel teDetails = (UserControl.TE.cssDetailsPanel)e.Item.FindControl("teDet") as UserControl.TE.cssDetailsPanel;
                     DateTime selectedDate = Convert.ToDateTime(System.Web.UI.DataBinder.Eval(e.Item.DataItem, "Dt"));
                     teDetails.row = rowNumber.ToString();
                     teDetails.column = columnNumber.ToString();
@@ -1089,7 +1089,7 @@ namespace LorriLia.TE.Timesheet
                     // WeekStartDate plus n-1 days.
                     currentRow++;
                     var rowItem = (System.Web.UI.WebControls.RepeaterItem)item;
-                    UserControl.TE.CssDetailsPanel teDetails = rowItem.FindControl("teDet") as UserControl.TE.CssDetailsPanel;
+                    UserControl.TE.cssDetailsPanel teDetails = rowItem.FindControl("teDet") as UserControl.TE.cssDetailsPanel;
                     // Day cells with a blank duration produce no record. A duration that does not
                     // parse aborts the whole row with an exception.
                     if (!teDetails.Value.Trim().Equals(string.Empty))

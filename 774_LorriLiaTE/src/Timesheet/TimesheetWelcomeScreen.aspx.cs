@@ -53,10 +53,9 @@ namespace LorriLia.TE.Timesheet {
                 prodb.SetTimesheetUserProfile(SessionSettings.UserId, SessionSettings.GroupId, this.tup);
 
                 // set to not first time
-                if (this.tup.IsFirstTimeTimesheetAccessing == 1 || this.tup.IsFirstTimeTimesheetAccessing == -1) {
-                    // Both 1 and -1 count as a first visit; either is reset to 0 and saved a
-                    // second time.
-                    this.tup.IsFirstTimeTimesheetAccessing = 0;
+                if (this.tup.IsFirstTimeTimesheetAccessing) {
+                    // A first visit is reset and saved a second time.
+                    this.tup.IsFirstTimeTimesheetAccessing = false;
                     prodb.SetTimesheetUserProfile(SessionSettings.UserId, SessionSettings.GroupId, this.tup);
                 }
 

@@ -12,11 +12,11 @@ namespace  LorriLia.TE.Timesheet
 	using  LorriLia.BusinessLayer.Framework;
 	using  LorriLia.General;
 	using  LorriLia.Tools.Utility;
-	using  Checkbox=LorriLia.General.Checkbox;
 	using  Telerik.Web.UI;
 	using  System.Resources;
 	using  LorriLia.Component;
 	using LorriLia.CustomControl;
+	using Constants = LorriLia.BusinessLayer.Framework.Constants;
 	
 	/// <summary>
     ///		Scheduled reports page.

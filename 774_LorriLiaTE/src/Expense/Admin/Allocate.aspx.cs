@@ -8,7 +8,6 @@ namespace LorriLia.TE.Expense.Admin
     using LorriLia.BusinessLayer.Security;
     using LorriLia.BusinessLayer.TE;
 
-    using Access = LorriLia.General.AccessCheck;
 
     public class Allocate : LorriLia.General.OCPage
     {

@@ -14,7 +14,6 @@ namespace LorriLia.TE.Expense.Admin
     using LorriLia.BusinessLayer.Account;
     using LorriLia.DBLayer.Account;																			   
 
-    using AccessCheck = LorriLia.General.AccessCheck;
 
 
     /// <summary>
@@ -84,8 +83,8 @@ namespace LorriLia.TE.Expense.Admin
 
             foreach (UserInfo ui in UserList)
             {
-                Component.Web.UI.OCComboBoxItem item =
-                    new Component.Web.UI.OCComboBoxItem(
+                LorriLia.Component.Web.UI.OCComboBoxItem item =
+                    new LorriLia.Component.Web.UI.OCComboBoxItem(
                     ui.FullNameWithEmail,
                     ui.UserId.ToString());
                 // The signed-in user is preselected to match the details shown by default.

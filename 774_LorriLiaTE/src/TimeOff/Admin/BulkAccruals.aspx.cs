@@ -66,7 +66,7 @@ namespace LorriLia.TE.TimeOff.Admin
             if (string.IsNullOrEmpty(categoryType))
             {
                 menuup.Visible = false;
-                menuTimesheet.Select((int)LorriLia.TE.Timesheet.Admin.Menu.PayrollAdmin_SetUp_TimeOff);
+                menuTimesheet.Select(6);  // index of the Payroll menu
             }
             else
             {

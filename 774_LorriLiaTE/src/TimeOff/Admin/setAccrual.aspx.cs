@@ -38,7 +38,7 @@ namespace LorriLia.TE.TimeOff.Admin
     public class SetAccrual : OCPage
     {
         protected menus menuup;
-        protected Menus menuTimesheet;
+        protected LorriLia.TE.Timesheet.Admin.Menus menuTimesheet;
         protected Notify notifyMsg;
         protected OCResources ocr;
         protected LorriLia.General.Payroll.SetAccrual Accrual;
@@ -60,12 +60,12 @@ namespace LorriLia.TE.TimeOff.Admin
             {
                 btnCancel.NavigateUrl = ocr.AppPath(string.Format("te/timesheet/admin/viewpayroll.aspx?id={0}", id.ToString()));
                 menuup.Visible = false;
-                menuTimesheet.Select(Menus.Selections.AddPolicy);
+                menuTimesheet.Select(6);  // index of the Payroll menu
                 activeMenu = 8;
             }
             else
             {
-                menuup.Select(menus.Selections.Payroll);
+                menuup.Select(2);  // index of the Category & Accruals menu
                 menuTimesheet.Visible = false;
                 btnCancel.NavigateUrl = ocr.AppPath(string.Format("te/timesheet/admin/viewpayroll.aspx?categoryType={0}&id={1}", Request.QueryString["categoryType"].ToString(), id.ToString()));
             }

@@ -3,7 +3,7 @@ using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Framework;
-using LorriLia.BusinessLayer.Framework.Constants;
+using static LorriLia.BusinessLayer.Framework.Constants;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Security;

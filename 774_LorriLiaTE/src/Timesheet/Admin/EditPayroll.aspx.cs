@@ -160,7 +160,7 @@ namespace LorriLia.TE.Timesheet.Admin
             }
             // The type check reads the combo box after the loop, so with no rows it tests the
             // first enum name, which is the default selection.
-            if (ddlType.SelectedValue == PayrollCategoryType.Paid.ToString())
+            if (ddlType.SelectedValue == PayrollCategoryType.Overtime.ToString())
             {
                 pnlOverTime.Style.Add("display", "");
             }
@@ -204,9 +204,9 @@ namespace LorriLia.TE.Timesheet.Admin
                 pci.IsActive = chkEnabled.Checked;
                 pci.Type = ddlType.SelectedValue;
 
-                // The multiplier is read only for Paid; text that cannot be parsed is saved as 0
+                // The multiplier is read only for Overtime; text that cannot be parsed is saved as 0
                 // rather than rejected.
-                if (pci.Type == PayrollCategoryType.Paid.ToString())
+                if (pci.Type == PayrollCategoryType.Overtime.ToString())
                 {
                     try
                     {
@@ -299,7 +299,7 @@ namespace LorriLia.TE.Timesheet.Admin
             {
                 // On a validation failure the overtime row is shown again, because postback does
                 // not restore a style added on the server.
-                if (ddlType.SelectedValue == PayrollCategoryType.Paid.ToString())
+                if (ddlType.SelectedValue == PayrollCategoryType.Overtime.ToString())
                 {
                     pnlOverTime.Style.Add("display", "block");
                 }

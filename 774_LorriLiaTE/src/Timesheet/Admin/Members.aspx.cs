@@ -83,7 +83,7 @@ namespace LorriLia.TE.Timesheet.Admin
             // Help Url Binding
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_administration.manage_users.html#timesheet.timesheet_administration.manage_users");
             // Page Framework Starts from here
-            SetFramework(false, (int)ApplicationType.Timesheet, "Manage Users", helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, "Manage Users", helpurl, "");
         }
 
         protected override void OnInit(EventArgs e)

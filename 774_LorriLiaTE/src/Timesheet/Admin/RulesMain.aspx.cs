@@ -46,7 +46,7 @@ namespace LorriLia.TE.Timesheet.Admin
                 throw err;
             }
             // done the rule id checks in other page
-            appId = (int)Constants.PostBack.Timesheet;
+            appId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet;
             btnBack.NavigateUrl = ocr.AppPath("te/timesheet/inoutbox.aspx");
             //#7644 - Timesheet: Admin shows two choices to navigate payroll.
             // for payment in page Rules
@@ -61,7 +61,7 @@ namespace LorriLia.TE.Timesheet.Admin
         }
         private void Page_Load(object sender, System.EventArgs e)
         {
-            menuup.Select((int)Constants.PostBack.Administration);
+            menuup.Select(5);  // index of the Rules menu
 
             // Standard and Professional editions see the warning with Enterprise as the required
             // edition; any other edition hides it.
@@ -77,9 +77,8 @@ namespace LorriLia.TE.Timesheet.Admin
 
             //Help Url
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_administration.defining_rules_for_timesheet.html#timesheet.timesheet_administration.defining_rules_for_timesheet");
-            // The title comes from the TEAdmin menu item even though the menu selection is
-            // Administration.
-            SetFramework(false, appId, menuup.GetMenuItem((int)Constants.PostBack.TEAdmin).Text, helpurl, "");
+            // The title comes from the selected Rules menu item.
+            SetFramework(false, appId, menuup.GetMenuItem(5).Text, helpurl, "");
         }
 
         override protected void OnInit(EventArgs e)

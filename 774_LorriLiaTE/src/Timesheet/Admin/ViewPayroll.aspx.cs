@@ -30,12 +30,12 @@ namespace LorriLia.TE.Timesheet.Admin
             if (categoryType != null)
             {
                 menuTimeOff.Visible = true;
-                menuTimeOff.Select((int)Constants.PostBack.Payroll);
+                menuTimeOff.Select(2);  // index of the Category & Accruals menu
             }
             else
             {
                 menuup.Visible = true;
-                menuup.Select((int)Constants.PostBack.ViewPayroll);
+                menuup.Select(6);  // index of the Payroll menu
             }
             OCBase.SetBodyStyle(Body);
         }

@@ -279,6 +279,14 @@ namespace LorriLia.BusinessLayer.TE.Expense
                 if (type.ExpenseTypeId == expenseTypeId && type.ExpenseTypeUniqueId == expenseTypeUniqueId) return type.IsDetailMandatory == "Y";
             return false;
         }
+
+        /// <summary>The IsBillable flag ("Y" or "N") of the given type; empty when the type is not in the list.</summary>
+        public string IsBillable(int expenseTypeId)
+        {
+            foreach (ExpenseTypeInfo type in ExpenseTypes)
+                if (type.ExpenseTypeId == expenseTypeId) return type.IsBillable;
+            return string.Empty;
+        }
     }
 
     /// <summary>

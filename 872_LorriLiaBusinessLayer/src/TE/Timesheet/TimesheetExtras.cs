@@ -61,6 +61,22 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
                 if (string.Equals(t.TaskCode, task.TaskCode, StringComparison.OrdinalIgnoreCase) && string.Equals(t.TaskName, task.TaskName, StringComparison.OrdinalIgnoreCase)) return true;
             return false;
         }
+
+        /// <summary>The task's IsBillable flag ("Y" or "N"); empty when the task is not in the list.</summary>
+        public string IsBillable(int taskId)
+        {
+            foreach (TimesheetTaskInfo t in TimesheetTasks)
+                if (t.TaskId == taskId) return t.IsBillable;
+            return string.Empty;
+        }
+
+        /// <summary>The task's AllowBillableModify flag ("Y" or "N"); empty when the task is not in the list.</summary>
+        public string IsAllowBillable(int taskId)
+        {
+            foreach (TimesheetTaskInfo t in TimesheetTasks)
+                if (t.TaskId == taskId) return t.AllowBillableModify;
+            return string.Empty;
+        }
     }
 
     /// <summary>
