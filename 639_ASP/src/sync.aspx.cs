@@ -131,7 +131,7 @@ namespace ASP
         {
             HtmlGenericControl body = new HtmlGenericControl("body");
             LorriLia.General.OCPage page = this;
-            page.Body = body;
+            this.Body = body;
             body.ID = "Body";
             ((IAttributeAccessor)body).SetAttribute("onclick", "javascript:HideToolTip();");
             AddContent(body,

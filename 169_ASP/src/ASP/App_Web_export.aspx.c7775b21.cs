@@ -233,7 +233,7 @@ namespace ASP {
             System.Web.UI.LiteralControl __literal2;
             System.Web.UI.WebControls.Image __ctrl3;
             System.Web.UI.WebControls.Literal __ctrl4;
-            LorriLia.Component.LiteralControlBasedOnResource __ctrl5;
+            System.Web.UI.LiteralControl __ctrl5;
             ASP.general_importexportitem_ascx __ctrl6;
             System.Web.UI.IParserAccessor __parser1 = __parser0;
             __literal2 = new System.Web.UI.LiteralControl("\r\n            </td>\r\n        </tr>\r\n    </table>\r\n       <table style=\"width:100%; margin:20px 10px\">\r\n        <tr>\r\n            <td class=\"clear-l1 bold\" style=\"vertical-align: bottom; padding-left: 5px\">\r\n                ");

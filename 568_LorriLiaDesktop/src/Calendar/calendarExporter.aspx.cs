@@ -15,6 +15,7 @@ using LorriLia.DBLayer.Account;
 
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Account;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Desktop.Calendar
 {

@@ -69,6 +69,7 @@ namespace LorriLia.Desktop.DocMgmt
         protected LorriLia.Component.Web.UI.OcButton btnCopyDown, btnMoveDown, btnDeleteDown, btnQuickShareDown;
         protected LorriLia.Component.Web.UI.OCWindowManager radWindowManager;
         protected LorriLia.Component.Web.UI.OCWindow radWindow;
+        protected LorriLia.Component.Web.UI.OCCombobox occombogrporpvt;
         protected Telerik.Web.UI.RadCodeBlock RadCodeBlock1;
 
         protected void Page_Init(object sender, EventArgs e)

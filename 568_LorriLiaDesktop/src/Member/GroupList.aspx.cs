@@ -16,6 +16,7 @@ using LorriLia.General;
 using LorriLia.UserControl;
 using LorriLia.Utils;
 using Telerik.Web.UI;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Desktop.Member
 {

@@ -12,6 +12,7 @@ using LorriLia.DBLayer.Account;
 using LorriLia.General;
 using LorriLia.UserControl;
 using LorriLia.Utils;
+using Module = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
 namespace LorriLia.Desktop.Member
 

@@ -8,6 +8,7 @@ using LorriLia.Utils;
 using LorriLia.BusinessLayer.Reports;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Metabase;
+using OCTabs = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
 namespace LorriLia.Desktop.Task
 {

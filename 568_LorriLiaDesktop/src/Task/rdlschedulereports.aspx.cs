@@ -19,7 +19,7 @@ namespace LorriLia.Desktop.Task
         protected HtmlForm ocform;
         protected LorriLia.CustomControl.ZenreNoResource ZenreNoResource1;
         protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
-        protected System.Web.UI.WebControls.HyperLink hypCancel;
+        protected LorriLia.Component.Web.UI.OcMediumButton hypCancel;
 
         #endregion
 

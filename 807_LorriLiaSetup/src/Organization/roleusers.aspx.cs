@@ -452,6 +452,10 @@ namespace LorriLia.Setup.Organization
         protected RolesDB rdb;
         protected System.Web.UI.HtmlControls.HtmlTable tblTop;
         protected LorriLia.Component.Web.UI.OCGrid grdRoles;
+        protected LorriLia.UserControl.FloMenu flo;
+        protected System.Web.UI.HtmlControls.HtmlImage imgAddrole;
+        protected System.Web.UI.WebControls.HyperLink hypAddNew;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypDone;
 
         protected override void OnPreInit(EventArgs e)
         {

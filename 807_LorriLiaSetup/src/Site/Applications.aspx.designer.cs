@@ -3,6 +3,7 @@ namespace LorriLia.Setup.Site
     public partial class Applications
     {
         protected global::LorriLia.Component.Web.UI.OcButton butSave;
-        protected global::System.Web.UI.WebControls.HyperLink hypCancel;
+        protected global::LorriLia.Component.Web.UI.OcSmallButton hypCancel;
+        protected global::System.Web.UI.WebControls.Localize loc1;
     }
 }

@@ -23,6 +23,7 @@ using LorriLia.DBLayer;
 using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.OfficePortal;
 using LorriLia.DBLayer.Framework;
+using ApplicationIds = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 using LorriLia.DBLayer.Template;
 using Constants = LorriLia.BusinessLayer.Framework.Constants;
 #endregion

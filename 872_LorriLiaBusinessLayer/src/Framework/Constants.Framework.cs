@@ -55,6 +55,14 @@ namespace LorriLia.BusinessLayer.Framework
         }
 
         /// <summary>
+        /// The Users button bar items under the name the address book pages give them.
+        /// </summary>
+        public enum AddressBookMenu
+        {
+            New = GroupMenu.NewUser
+        }
+
+        /// <summary>
         /// The editions, as SessionSettings.Edition holds them: 1 to 3 are all Enterprise.
         /// </summary>
         public enum EditionType

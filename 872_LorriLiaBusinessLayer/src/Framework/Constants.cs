@@ -36,7 +36,7 @@ namespace LorriLia.BusinessLayer.Framework
             EmpTimesheet = Timesheet, TimeAttendance = Timesheet, TimeExpense = Timesheet, BulletinB = BulletinBoard,
             Discussion = BulletinBoard, Document = DocumentManagement, Documents = DocumentManagement,
             User = Member, Users = Member, Announcement = Announcements, Poll = Polls, Mail = Email,
-            Task = Tasks, TASKMANAGER = Tasks, ToDo = Tasks, Contact = ContactManager,
+            Task = Tasks, TASKMANAGER = Tasks, TASKS = Tasks, ToDo = Tasks, Contact = ContactManager,
             Contacts = ContactManager, ContactPeople = ContactManager, CRMContacts = ContactManager,
             Account = AccountManager, Accounts = AccountManager, Campaign = Campaigns,
             Opportunity = Opportunities, Project = Projects, PROJECTS = Projects, Invoice = Invoices,

@@ -313,6 +313,8 @@ namespace LorriLia.BusinessLayer.Metabase
             Department, Employee,
             // A record's attachments, which the meta grid names beside documents.
             ATTACHMENT,
+            // The members of an e-mail mailing list (39), which the mailing list import names.
+            EmailMailingList,
             // Other names of the entities above.
             CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,
             CampaignMeta = CampaignInfo, Case = TrackerCase, Issue = TrackerCase, Tracker = TrackerCase,

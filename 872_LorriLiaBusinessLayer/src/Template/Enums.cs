@@ -189,7 +189,10 @@ namespace LorriLia.BusinessLayer.Template
         TimesheetSubmission = TimeSheetSubmissionNotification, TimesheetNotificationToMember = TimeSheetSubmissionNotification,
         ExtranetNewUser = NewExtranetUserCreation,
         ExtranetDropsiteShareCustomerEmail = EXtranetDropSiteShare,
-        ProjectAllocationAlertToUser = ProjectAllocate
+        ProjectAllocationAlertToUser = ProjectAllocate,
+        ConfigGrantSuperuserAsAdmin = GrantAdminPrivelege, ConfigRevokeSuperuserAsAdmin = RevokeAdminPrivelege,
+        TASK_NOTIFICATION = NotifyObjectAssignment, BulletingBoardNew = NewTopic,
+        LetterType_UserAnnouncements_Notification = AnnounceCreation, LetterType_UserAnnouncementsUpdated_Notification = AnnounceEdit
     }
 
     public enum TemplateType : int

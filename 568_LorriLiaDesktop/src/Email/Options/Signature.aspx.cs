@@ -18,6 +18,7 @@ using LorriLia.BusinessLayer.Framework;
 using LorriLia.Component.Web.UI;
 using LorriLia.DBLayer.Desktop.Email;
 using LorriLia.BusinessLayer.Desktop.Email;
+using Sections = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
 
 namespace LorriLia.Desktop.Email.Options
@@ -44,7 +45,7 @@ namespace LorriLia.Desktop.Email.Options
         protected TextBox plainTextContent;
         protected CheckBox chkRichTextEdit;
         protected OcButton btnSave;
-        protected LinkButton hypCancel;
+        protected OcSmallButton hypCancel;
 
         protected void Page_Init(object sender, EventArgs e)
         {
