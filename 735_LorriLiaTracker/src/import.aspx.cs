@@ -14,6 +14,7 @@ using LorriLia.BusinessLayer.Tracker;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Component.Web.UI;
 using Telerik.Web.UI;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.Tracker
 {

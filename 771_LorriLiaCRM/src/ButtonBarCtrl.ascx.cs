@@ -38,6 +38,10 @@ namespace LorriLia.CRM
         /// </summary>
         public string HelpUrl = string.Empty;
         public int ActiveMenuItem = 5;
+        /// <summary>
+        /// The import/export item of the entity menus: 6 on the contacts' menu, 5 on the others'.
+        /// </summary>
+        public enum BAR { ImportExport = 5, ContactSync = 6 }
         #region Events
 
         /// <summary>

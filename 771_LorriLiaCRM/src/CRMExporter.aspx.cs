@@ -61,10 +61,10 @@ namespace LorriLia.CRM
             menuup.Url = ocr.AppPath("CRM/crmexporter.aspx");
             if (mqs.Me == LorriLia.BusinessLayer.Metabase.MetaConstants.MetaEntity.Contacts)
             {
-                menuup.ActiveMenuItem = (int)MenuItem.ContactsImport;
+                menuup.ActiveMenuItem = (int)ButtonBarCtrl.BAR.ContactSync;
             }
             else {
-                menuup.ActiveMenuItem = (int)MenuItem.ContactsExport;
+                menuup.ActiveMenuItem = (int)ButtonBarCtrl.BAR.ImportExport;
             }
             BusyBoxActivate = false;
 
@@ -94,34 +94,34 @@ namespace LorriLia.CRM
         protected void Page_Load(object sender, EventArgs e)
         {
             String title = string.Empty;
-            BusinessConstants.Application appId = 0;
+            BusinessLayer.Framework.Constants.ApplicationType appId = 0;
             string helpId = string.Empty;
             switch (me)
             {
                 case MetaConstants.MetaEntity.Contacts:
                     title = ocr["Contact Sync"];
                     helpId = "contacts.using_contacts.syncing_contacts.html#contacts.using_contacts.syncing_contacts.exporting_contacts";
-                    appId = BusinessConstants.Application.Contacts;
+                    appId = BusinessLayer.Framework.Constants.ApplicationType.Contacts;
                     break;
                 case MetaConstants.MetaEntity.Accounts:
                     title = ocr["Account Sync"];
                     helpId = "accounts.using_accounts.importexport_accounts.html#accounts.using_accounts.importexport_accounts.exporting_accounts";
-                    appId = BusinessConstants.Application.Accounts;
+                    appId = BusinessLayer.Framework.Constants.ApplicationType.Accounts;
                     break;
                 case MetaConstants.MetaEntity.Opportunities:
                     title = ocr["Opportunity Sync"];
                     helpId = "opportunities.using_opportunities.importexport_opportunities.html#opportunities.using_opportunities.importexport_opportunities.exporting_opportunities";
-                    appId = BusinessConstants.Application.Opportunities;
+                    appId = BusinessLayer.Framework.Constants.ApplicationType.Opportunities;
                     break;
                 case MetaConstants.MetaEntity.Campaign:
                     title = ocr["Campaign Export"];
                     helpId = "campaigns.using_campaigns.export_c.html";
-                    appId = BusinessConstants.Application.Campaigns;
+                    appId = BusinessLayer.Framework.Constants.ApplicationType.Campaigns;
                     break;
                 case MetaConstants.MetaEntity.Competitor:
                     title = ocr["Competitor Export"];
                     helpId = "competitors.using_competitors.html#competitors.using_competitors.export_competitors";
-                    appId = BusinessConstants.Application.Competitors;
+                    appId = BusinessLayer.Framework.Constants.ApplicationType.Competitors;
                     break;
 
             }

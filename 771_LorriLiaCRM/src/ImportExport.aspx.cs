@@ -86,11 +86,11 @@ namespace LorriLia.CRM
             // import/export tab.
             if (me == MetaConstants.MetaEntity.Contact)
             {
-                menuup.ActiveMenuItem = ButtonBarCtrl.BAR.ContactSync;
+                menuup.ActiveMenuItem = (int)ButtonBarCtrl.BAR.ContactSync;
             }
             else
             {
-                menuup.ActiveMenuItem = ButtonBarCtrl.BAR.ImportExport;
+                menuup.ActiveMenuItem = (int)ButtonBarCtrl.BAR.ImportExport;
             }
             base.BusyBoxActivate = false;
         }
@@ -118,7 +118,7 @@ namespace LorriLia.CRM
             }
 
             quickhelp1.Title = "Contact Sync";
-            quickhelp1.QuickHelpID = (int)QuickHelp.HELPKEY.KLB_HELP_CRM_CONTACT_SETTINGS;
+            quickhelp1.QuickHelpID = (int)LorriLia.BusinessLayer.Framework.QuickHelpConstants.QuickHelpType.ContactSettings;
             quickhelp1.IsTitleAlignRight = true;
             quickhelp1.IsFancyBoxUsed = true;
 
@@ -225,7 +225,7 @@ namespace LorriLia.CRM
         protected void ExportCommand(Object sender, CommandEventArgs e)
         {
             StringBuilder s = new StringBuilder();
-            var objService = new Contacts(SessionSettings.GetConfigureInfo());
+            var objService = new LorriLia.Service.Contacts(SessionSettings.GetConfigureInfo());
             OCContacts contacts = objService.OCContacts;
             if (LorriLia.Utils.Service.Serialize(contacts, ref s))
             {

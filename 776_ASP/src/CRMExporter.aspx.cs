@@ -93,7 +93,7 @@ namespace ASP
         private HtmlGenericControl BuildBody()
         {
             HtmlGenericControl pageBody = new HtmlGenericControl("body");
-            ((OCPage)this).Body = pageBody;
+            this.Body = pageBody;
             pageBody.ID = "Body";
 
             IParserAccessor bodyParser = pageBody;

@@ -135,7 +135,7 @@ namespace ASP
         private HtmlGenericControl BuildBody()
         {
             HtmlGenericControl body = new HtmlGenericControl("body");
-            ((OCPage)this).Body = body;
+            this.Body = body;
             body.ID = "Body";
 
             IParserAccessor parent = body;

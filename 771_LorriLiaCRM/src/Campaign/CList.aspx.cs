@@ -155,7 +155,7 @@ namespace LorriLia.CRM.Campaign
 
             try
             {
-                string strDocIds = documentDB.GetItemDocs(templateId, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CAMPAIGN, (int)DocumentInfo.DataSourceFlag.Campaign);
+                string strDocIds = documentDB.GetItemDocs(templateId, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CAMPAIGN, (int)DocumentInfo.eDocType.Attachment);
                 string[] strIds = strDocIds.Split(",".ToCharArray());
                 string docId = strIds[0];
                 info = documentDB.GetDocumentInfo(Convert.ToInt32(docId));
@@ -193,7 +193,7 @@ namespace LorriLia.CRM.Campaign
 
                         if (info != null)
                         {
-                            if (documentDB.RemoveAttachment(info.DocumentId) == -1)
+                            if (documentDB.RemoveAttachment(info.DocumentId) == ReturnStatus.Failure)
                             {
                                 notifyMsg.Text = ocr["Mail Merge document could not be removed. Please recreate this campaign: "] + info.DocumentPath;
                                 notifyMsg.Visible = true;
@@ -210,7 +210,7 @@ namespace LorriLia.CRM.Campaign
                         info = GetMailMergeDocumentInfo(id);
                         if (info != null)
                         {
-                            if (UpDownLoad.DownloadFile(info.DocumentName, info.DocumentPath) == -1)
+                            if (UpDownLoad.DownloadFile(info.DocumentName, info.DocumentPath) == ReturnStatus.Failure)
                             {
                                 notifyMsg.Text = ocr["Mail Merge document could not be downloaded. Please recreate this campaign: "] + info.DocumentPath;
                                 notifyMsg.Visible = true;

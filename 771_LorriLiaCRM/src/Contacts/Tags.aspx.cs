@@ -40,7 +40,7 @@ namespace LorriLia.CRM.Contacts
 
             quickhelp1.Title = "Tags";
             quickhelp1.IsFancyBoxUsed = true;
-            quickhelp1.QuickHelpID = (int)Constants.HelpModule.ConfigCRMTags;
+            quickhelp1.QuickHelpID = (int)QuickHelpConstants.QuickHelpType.ConfigCRMTags;
             helpurl = Constants.GetHelpUrl("contacts.using_contacts.viewing_contact_details.html#contacts.using_contacts.viewing_contact_details.tags");
             SetFramework(false, (int)Constants.ApplicationType.CRMContacts, ocr["Contacts - Tags"], helpurl);
 

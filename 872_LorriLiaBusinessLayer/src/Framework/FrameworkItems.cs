@@ -217,7 +217,10 @@ namespace LorriLia.BusinessLayer.Framework
         {
             // Named by the CRM admin pages (771 Admin/RelationTypesEdit, EditMetaFields as QuickHelpID).
             RelationManagement,
-            EditMetaFields
+            EditMetaFields,
+            // The contact import/export page's panel (771 ImportExport.aspx.cs): 2; the contact tags page's (771 Contacts/Tags.aspx.cs): 3.
+            ContactSettings,
+            ConfigCRMTags
         }
 
         /// <summary>The help html of a panel; the first commit holds no help texts, so every panel has none.</summary>

@@ -186,6 +186,8 @@ namespace LorriLia.BusinessLayer.Metabase
             LinkButton,
             // A column whose click does not open the record (104); named by the meta grid.
             HIDEMETAENTITYLINK,
+            // A tree column (105); the CRM exporter keeps its column name.
+            Treeview,
             // Other names of the types above.
             NONE = None, DefaultList = List, DateAndTimeZ = DateTime, Integer = Number, Decimal = Float,
             Id = Identifier, Money = Currency, Lookup = ListLookup, LOOKUP = ListLookup, ListWithColor = PickList,
@@ -206,7 +208,9 @@ namespace LorriLia.BusinessLayer.Metabase
             UserListNoOwnerReassigned = OwnerList, Bool = Boolean, DateTimeObsolete = Date, ShortEmail = Email, HyperLink = Hyperlink,
             Key = Identifier, ExtKey = ForeignKey,
             // The lookup list types of the mobile pages (886 Utils/MetaMobile.cs).
-            DrpDwn = List, PopUp = ListLookup, RadioList = PickList, CheckList = MultiSelectList
+            DrpDwn = List, PopUp = ListLookup, RadioList = PickList, CheckList = MultiSelectList,
+            // The import pages' names (771 import.aspx.cs, 773 Import.aspx.cs).
+            Radio = PickList, Checkbox = Boolean, Table = DataGrid, ImgThumb = Image
         }
         
         public enum MetaBasicType

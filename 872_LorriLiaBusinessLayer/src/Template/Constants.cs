@@ -50,5 +50,13 @@ namespace LorriLia.BusinessLayer.Template
         {
             return new OCResources()[Regex.Replace(LorriLia.BusinessLayer.Framework.Constants.FirstName(templateType), "(\\B[A-Z])", " $1")];
         }
+
+        /// <summary>
+        /// A system template's name: its id's name split into words, looked up in the resources.
+        /// </summary>
+        public static string GetSystemTemplateName(TemplateNameId templateNameId)
+        {
+            return new OCResources()[Regex.Replace(LorriLia.BusinessLayer.Framework.Constants.FirstName(templateNameId), "(\\B[A-Z])", " $1")];
+        }
     }
 }
