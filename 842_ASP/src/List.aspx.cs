@@ -776,7 +776,6 @@ namespace __ASP {
     
     [System.Runtime.CompilerServices.CompilerGlobalScope()]
     [System.Runtime.CompilerServices.CompilationRelaxations(8)]
-    [System.Runtime.CompilerServices.RuntimeCompatibility(WrapNonExceptionThrows=true)]
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
     internal class FastObjectFactory_app_web_list_aspx_31c475a3 {
         

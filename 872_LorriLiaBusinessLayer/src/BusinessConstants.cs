@@ -202,6 +202,8 @@ namespace LorriLia.BusinessLayer
             Candidate, Client, CasePage,
             /// <summary>Admin pages of an application (62) and of the group (63).</summary>
             ADMINISTRATION, GroupKey,
+            /// <summary>A category child of a meta entity (64), which the metabase children list names.</summary>
+            Category,
             // Other names of the types above.
             Undefined = None, NotAvailable = None, AllTypes = None, TE_Timesheet = TimeSheet, TIMESHEET = TimeSheet,
             TE_Expense = ExpenseReport, EXPENSE = ExpenseReport, Calendar = Event, Todo = Task, Album = Photo,
@@ -222,7 +224,7 @@ namespace LorriLia.BusinessLayer
             RPTGENERIC = Reports, ALL_OBJECTS = None, CRMContactObject = Contact, CRMOrganizationObject = Account, CRMOpportunityObject = Opportunity,
             RESFILEWRITE = Contact, OPPORTUNITYWRITE = Opportunity, COMPANYWRITE = Account,
             IGNORE = None, Unassigned = None, ExpenseInfo = ExpenseReport,
-            Employee = User
+            Employee = User, IssueTracker = TrackerCase
         }
 
         /// <summary>

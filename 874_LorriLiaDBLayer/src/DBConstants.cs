@@ -27,6 +27,7 @@ namespace LorriLia.DBLayer
             Failure = -1,
             DuplicateValue = -2,
             RegisteredUsersOnly = -3,
+            DBERROR = Failure,
         }
 
 

@@ -26,6 +26,8 @@ namespace ASP {
         /// </summary>
         private static bool @__initialized;
         
+        protected global::System.Web.UI.WebControls.Localize statusLabel;
+        
         /// <summary>
         /// Shared by every instance of this control in the application domain. The resource
         /// literals in the note popup are read from it by offset.

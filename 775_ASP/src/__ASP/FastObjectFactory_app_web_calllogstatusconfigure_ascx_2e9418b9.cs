@@ -15,8 +15,8 @@ namespace __ASP {
     /// </summary>
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    [System.Security.Permissions.AspNetHostingPermissionAttribute(System.Security.Permissions.SecurityAction.Demand, Level=System.Security.Permissions.AspNetHostingPermissionLevel.Minimal)]
-    [System.Security.Permissions.AspNetHostingPermissionAttribute(System.Security.Permissions.SecurityAction.InheritanceDemand, Level=System.Security.Permissions.AspNetHostingPermissionLevel.Minimal)]
+    [System.Web.AspNetHostingPermissionAttribute(System.Security.Permissions.SecurityAction.Demand, Level=System.Web.AspNetHostingPermissionLevel.Minimal)]
+    [System.Web.AspNetHostingPermissionAttribute(System.Security.Permissions.SecurityAction.InheritanceDemand, Level=System.Web.AspNetHostingPermissionLevel.Minimal)]
     internal class FastObjectFactory_app_web_calllogstatusconfigure_ascx_2e9418b9 {
         
         /// <summary>

@@ -6,7 +6,6 @@ namespace __ASP {
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
     using System.Web.Profile;
-    using Microsoft.AspNet.FriendlyUrls.Resolvers;
     using Telerik.Web.UI;
     using System.Net.Mail;
     using System.Web.DynamicData;

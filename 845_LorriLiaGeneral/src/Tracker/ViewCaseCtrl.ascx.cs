@@ -27,6 +27,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using LorriLia.Component.Web.UI;
 using static LorriLia.BusinessLayer.BusinessConstants;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Tracker
 {
@@ -181,7 +182,7 @@ namespace LorriLia.General.Tracker
 
 			children.Mqs = tagLinks.Mqs = metaQueryString;
 			children.FormName = "crmForm";
-			children.ApplicationId = (int)MetaConstants.AppId.Tracker;
+			children.ApplicationId = (int)BusinessLayer.Framework.Constants.ApplicationType.Tracker;
 			children.ParentObject = MetaConstants.GetObjectTypeFromEntity(MetaConstants.MetaEntity.Tracker);
 
 			if (show == "summary")
@@ -203,7 +204,7 @@ namespace LorriLia.General.Tracker
 		private SecurityObject GetSecurityObject()
 		{
 			SecurityObjectDB securityObjectDB = new SecurityObjectDB();
-			securityObjectDB.CheckUrlSecurity(ObjectType.TrackerProject, SessionSettings.GetConfigureInfo(), Convert.ToInt32(Request.QueryString["pNum"]));
+			securityObjectDB.CheckUrlSecurity(ObjectType.TrackerProject, SessionSettings.GetConfigureInfo(), Convert.ToInt32(Request.QueryString["pNum"]), -1, false);
 			SecurityObject securityObject = securityObjectDB.GetAccessInfo(SessionSettings.GroupId, SessionSettings.UserId, ObjectType.TrackerProject, Convert.ToInt32(Request.QueryString["pNum"]));
 			return securityObject;
 		}
@@ -237,7 +238,7 @@ namespace LorriLia.General.Tracker
 			if (trackerCaseInfo.Comments.Trim() != string.Empty)
 			{
 				string comments = (string)dataSetFieldList.Tables["fieldOptions"].Rows[13]["name"];
-				string commentsValue = trackerCaseInfo.Comments.JustTidy();
+				string commentsValue = TidyHtml.JustTidy(trackerCaseInfo.Comments);
 				fieldCollection.Add(comments, commentsValue);
 			}
 		}
@@ -247,7 +248,7 @@ namespace LorriLia.General.Tracker
 			if (trackerCaseInfo.Resolution.Trim() != string.Empty)
 			{
 				string resolution = (string)dataSetFieldList.Tables["fieldOptions"].Rows[12]["name"];
-				string resolutionValue = trackerCaseInfo.Resolution.JustTidy();
+				string resolutionValue = TidyHtml.JustTidy(trackerCaseInfo.Resolution);
 				fieldCollection.Add(resolution, resolutionValue);
 			}
 		}
@@ -338,7 +339,7 @@ namespace LorriLia.General.Tracker
 		private void LoadIssueFieldDescription(Dictionary<string, string> fieldCollection)
 		{
 			string description = (string)dataSetFieldList.Tables["fieldOptions"].Rows[11]["name"];
-			string descriptionValue = trackerCaseInfo.Description.JustTidy();
+			string descriptionValue = TidyHtml.JustTidy(trackerCaseInfo.Description);
 			fieldCollection.Add(description, descriptionValue);
 		}
 
@@ -567,7 +568,7 @@ namespace LorriLia.General.Tracker
 
 			object[] results;
 			List<string> errors = new List<string>();
-			RuleBaseDB.RunRule((int)MetaConstants.AppId.Tracker, "SAVEORUPDATE", trackerCaseInfo, oldCaseInfo, out results, errors, "IssueTrackerNotifications", "POST",
+			RuleBaseDB.RunRule((int)BusinessLayer.Framework.Constants.ApplicationType.Tracker, "SAVEORUPDATE", trackerCaseInfo, oldCaseInfo, out results, errors, "IssueTrackerNotifications", "POST",
 				trackerCaseInfo.ProjectId, dataTable, SessionSettings.GetConfigureInfo());
 		}
 

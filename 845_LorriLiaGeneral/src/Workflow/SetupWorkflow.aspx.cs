@@ -14,6 +14,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
+using TeApplication = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
 namespace LorriLia.General.Workflow
 {

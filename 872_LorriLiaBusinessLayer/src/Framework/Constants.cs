@@ -23,7 +23,7 @@ namespace LorriLia.BusinessLayer.Framework
         {
             None = -1, Org = 0, Calendar = 1, Notes = 2, GroupBookmark = 3, Tracker = 5, Photos = 6,
             ExpenseReport = 7, Timesheet = 8, BulletinBoard = 9, DocumentManagement = 10, Newsfeed = 11,
-            CallLog = 12, Member = 13, HomePage = 14, Alerts = 15, Polls = 16, CustomMessage = 17,
+            CallLog = 12, Member = 13, Report = 14, Alerts = 15, Polls = 16, CustomMessage = 17,
             Announcements = 18, Email = 19, Tasks = 20, EditorTemplate = 21, ContactManager = 22,
             CustomerPortal = 23, AccountManager = 24, Monitor = 25, AddressBook = 26, Campaigns = 27,
             Opportunities = 28, Projects = 29, PunchClock = 30, Invoices = 31, TimeOff = 32,
@@ -61,13 +61,18 @@ namespace LorriLia.BusinessLayer.Framework
             Prospect = AccountManager, MetaBase = Campaigns,
             CRM = ContactManager, NinjaCrm = ContactManager, NinjaCrmLight = SimpleContactsApp,
             Crm = ContactManager,
-            // Shared reports and forms of customer portal items (ExtranetItemWiz): no counterpart, free numbers;
+            // Report is 14, the id the shared-report pages give the item list; the home page and the rich reports
+            // and forms of customer portal items (ExtranetItemWiz) have no counterpart: free numbers;
             // Admin, the framework id of its admin page, is Setup (AdminTools).
-            Report = 48, RichReports = 49, Forms = 50, Admin = Setup,
+            HomePage = 48, RichReports = 49, Forms = 50, Admin = Setup,
             // The mobile portal's names (886 Portal.aspx.cs, by its comments); meeting minutes, inventory and
             // quotes are modules of other versions that this one lacks: like CollabNet, they stand for no module.
             ArtSheet = Timesheet, LorriLiaForum = BulletinBoard, Business = ContactManager, RecentActivities = ActivityStream,
-            SmartForm = Forms, ChatNDiscussion = None, ITInventory = None, Quote = None
+            SmartForm = Forms, ChatNDiscussion = None, ITInventory = None, Quote = None,
+            // eItemList: Reports lists shared reports; Dashboard shares portal widgets (NewPortalWidget), the customer portal's.
+            Reports = Report, Dashboard = CustomerPortal,
+            // The metabase children's issue list (issue.ascx): the issue tracker.
+            Talkback = Tracker
         }
         /// <summary>
         /// The modules the current organization may use.

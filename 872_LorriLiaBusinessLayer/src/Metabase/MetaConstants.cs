@@ -319,6 +319,8 @@ namespace LorriLia.BusinessLayer.Metabase
             ATTACHMENT,
             // The members of an e-mail mailing list (39), which the mailing list import names.
             EmailMailingList,
+            // Named by the entity children admin page (845 entityChildren.aspx.cs), 40 to 44; no other value stands for them.
+            Entity, Form, DocumentTemplate, ProcessingMethod, IssueLayout,
             // Other names of the entities above.
             CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,
             CampaignMeta = CampaignInfo, Case = TrackerCase, Issue = TrackerCase, Tracker = TrackerCase,

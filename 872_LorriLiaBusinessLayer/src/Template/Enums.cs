@@ -192,7 +192,10 @@ namespace LorriLia.BusinessLayer.Template
         ProjectAllocationAlertToUser = ProjectAllocate,
         ConfigGrantSuperuserAsAdmin = GrantAdminPrivelege, ConfigRevokeSuperuserAsAdmin = RevokeAdminPrivelege,
         TASK_NOTIFICATION = NotifyObjectAssignment, BulletingBoardNew = NewTopic,
-        LetterType_UserAnnouncements_Notification = AnnounceCreation, LetterType_UserAnnouncementsUpdated_Notification = AnnounceEdit
+        LetterType_UserAnnouncements_Notification = AnnounceCreation, LetterType_UserAnnouncementsUpdated_Notification = AnnounceEdit,
+        // The template preview's starting value, before it reads the template's own id.
+        Test = None,
+        TrackerNoteNotification = IssueTrackerExtranetNoteNotification, IssueTackerEmailForUser = IssueTrackerExtranetNoteNotification
     }
 
     public enum TemplateType : int

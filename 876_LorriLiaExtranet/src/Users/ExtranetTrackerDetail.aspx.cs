@@ -182,7 +182,7 @@ HtmlControls.HtmlHead Head1;
 			sb.Append(getFieldName(fieldId));
 			sb.Append("</b>");
 			sb.Append(": ");
-			sb.Append(processText(tci.GetFieldValue((TrackerFieldsNameId)fieldId)));
+			sb.Append(processText(tci.GetFieldValue((LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId)fieldId)));
 			sb.Append("<br /><br />");
 		}
 
@@ -211,7 +211,7 @@ HtmlControls.HtmlHead Head1;
 			else
 			{
 				TypeId = Convert.ToInt32(tkbi.FilterTypeId);
-				string typeTxt = tci.GetFieldValue((TrackerFieldsNameId)TypeId);
+				string typeTxt = tci.GetFieldValue((LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId)TypeId);
 				valid = (typeTxt.IndexOf(tkbi.FilterString) == -1 ? false : true);
 			}
 
@@ -224,7 +224,7 @@ HtmlControls.HtmlHead Head1;
 			dtContent.Columns.Add(new DataColumn("text", Type.GetType("System.String")));
 			dtContent.Columns.Add(new DataColumn("path", Type.GetType("System.String")));
 			DocumentDB docDB = new DocumentDB();
-			string scope = docDB.GetItemDocs(tci.CaseId, (int)LorriLiaItemId.TrackerItem, 1);
+			string scope = docDB.GetItemDocs(tci.CaseId, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, 1);
 			if (scope.Trim() == string.Empty)
 			{
 				return;

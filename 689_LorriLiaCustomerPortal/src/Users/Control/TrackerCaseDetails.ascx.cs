@@ -28,6 +28,7 @@ namespace LorriLia.CustomerPortal.Users.Control
 	using LorriLia.UserControl;
 	using LorriLia.Utils;
 	using Telerik.Web.UI;
+	using TrackerUserWebForm = LorriLia.Extranet.Users.Control.TrackerUserWebForm;
 	using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 	using Constants = LorriLia.Utils.Constants;
 

@@ -12,6 +12,7 @@ namespace LorriLia.CustomerPortal.Users.Control
 	using LorriLia.DBLayer.Tracker;
 	using LorriLia.Utils;
 	using Telerik.Web.UI;
+	using TrackerUserWebForm = LorriLia.Extranet.Users.Control.TrackerUserWebForm;
 	using Constants = LorriLia.Utils.Constants;
 
 	/// <summary>

@@ -52,6 +52,16 @@ namespace LorriLia.BusinessLayer.Extranet.User
             }
         }
 
+        /// <summary>Visitors may add notes to a case (step 6's AllowNotes detail is required; items older than it allow none).</summary>
+        public bool AllowNotes
+        {
+            get
+            {
+                var detail = FeatureItem?.Items.Get("step", "6")?.Items.Get("AllowNotes");
+                return detail != null && detail.Items.Get("Required")?.Value == "1";
+            }
+        }
+
         /// <summary>
         /// Takes the item, and the binder, address and issue of a tracking link ("projectId,email,caseId",
         /// as TrackerEmailDB.CreateTrackingUrl writes it), from the link's encrypted id.

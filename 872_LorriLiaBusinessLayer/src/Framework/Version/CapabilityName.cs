@@ -81,6 +81,10 @@ namespace LorriLia.BusinessLayer.Framework.Version
         Timeoff = ManagingVacationLeave, TimeOffPolicy = ManagingTimeoffAccruals, TimeOffAdjustmentsSetup = ManagingTimeoffAccruals,
         CustomFields = Customfields,
         Workflow = Approvals, AllowDisplayTemplates = ManageEmailTemplate, CanRunOrScheduleReport = ScheduledReports,
-        ManageUploadConfigurationOptions = DocumentVersion
+        ManageUploadConfigurationOptions = DocumentVersion,
+        // The entity children page; its CRM sibling (771 Admin/EntityChildren.aspx.cs) checks CustomDetailFile.
+        Metabase = CustomDetailFile,
+        // The issue view (845 Tracker/ViewCaseCtrl); its other version (ViewCaseCtrl2) checks Tracker.
+        OnlineForms = Tracker
     }
 }

@@ -102,7 +102,7 @@ namespace LorriLia.Extranet.Users.Control
 							try
 							{
 								Int32 docID = Constants.NotAvailable;
-								docID = (new DocumentDB()).InsertFileAndDocument(_settings.GroupID, fl.FileName, fl.FileContent, 0, String.Empty, "N", 5, 1, _caseId, String.Empty, _settings.UserID, String.Empty, "***", "***", true);
+								docID = (new DocumentDB()).InsertFileAndDocument(_settings.GroupID, fl.FileName, fl.FileContent, 0, String.Empty, String.Empty, "N", 5, 1, _caseId, String.Empty, _settings.UserID, String.Empty, "***", "***", true);
 								if (docID > 0)
 								{
 									// all okay...

@@ -266,6 +266,7 @@ namespace LorriLia.Extranet.Users.Control
                 trackerCaseId,
                 tbNote.Text.Trim(),
                 noteTitle,
+                string.Empty,
                 Constants.NotAvailable,
                 externalEmailAddress,
                 groupId

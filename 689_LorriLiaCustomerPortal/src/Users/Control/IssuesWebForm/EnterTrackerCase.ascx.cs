@@ -10,6 +10,7 @@ using LorriLia.DBLayer.Extranet;
 using LorriLia.Utils;
 using System.Collections;
 using Telerik.Web.UI;
+using TrackerUserWebForm = LorriLia.Extranet.Users.Control.TrackerUserWebForm;
 
 namespace LorriLia.CustomerPortal.Users.Control.IssuesWebForm
 {
