@@ -28,6 +28,25 @@ namespace LorriLia.UserControl
 
         public string WhoToRemind() { return ddlWhoToRemind.SelectedValue; }
 
+        /// <summary>How long before the item the reminder goes ("h:2" is two hours; "0" is none).</summary>
+        public TimeSpan WhenToRemindTimeSpan
+        {
+            get
+            {
+                string v = WhenToRemind();
+                int i = v.IndexOf(':');
+                if (i < 0) return TimeSpan.Zero;
+                int n = Convert.ToInt32(v.Substring(i + 1));
+                switch (v[0])
+                {
+                    case 'm': return TimeSpan.FromMinutes(n);
+                    case 'h': return TimeSpan.FromHours(n);
+                    case 'd': return TimeSpan.FromDays(n);
+                    default: return TimeSpan.Zero;
+                }
+            }
+        }
+
         public bool IsReminderSelected { get { return ddlWhenToRemind.SelectedValue != "0"; } }
 
         public bool IsWhenToRemindChanged { get { return WhenToRemind() != setWhen; } }

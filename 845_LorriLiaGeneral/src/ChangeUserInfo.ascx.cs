@@ -153,6 +153,8 @@ namespace LorriLia.General
         public bool IsExtranet;
         public string CancelUrl = string.Empty;
         public string ReturnUrl = string.Empty;
+        /// <summary>Whether the control shows its own Update/Cancel/OK buttons (pages with a button bar call OnUpdateCommand).</summary>
+        public bool ButtonsVisible = true;
         /// <summary>The user and group ids the markup writes into its hidden inputs.</summary>
         protected string hdnuserIdStr { get { return uid.ToString(); } }
         protected string hdngroupIdStr { get { return gid.ToString(); } }
@@ -178,6 +180,7 @@ namespace LorriLia.General
             hypOk.NavigateUrl = ReturnUrl;
             lblEmailRequired.Visible = emailAddrVal.Enabled = IsEmailRequired;
             tbPayroll.Visible = !IsExtranet;
+            btnUpdate.Visible = hypCancel.Visible = hypOk.Visible = ButtonsVisible;
             if (!IsPostBack)
                 ReBind();
         }
@@ -281,6 +284,9 @@ namespace LorriLia.General
                 txtPayFld5.Text = upi.Field5;
             }
         }
+
+        /// <summary>Saves the form, as the Update button does.</summary>
+        public void OnUpdateCommand(object sender, EventArgs e) { OnUpdateClick(sender, e); }
 
         private void OnUpdateClick(object sender, EventArgs e)
         {

@@ -214,7 +214,7 @@ namespace LorriLia.BusinessLayer
             Invalid = None, Issue = TrackerCase, Cases = TrackerCase, Notes = Note, NOTE = Note, COMPETITOR = Competitor,
             OPPORTUNITY = Opportunity, CrmOpportunity = Opportunity, TimeOff = Timeoff, PROJECT = Projects, DOCUMENT = Document,
             Appointment = Event, Relationship = Relation, Forum = BBForum, Report = Reports, Call = CallLog,
-            IfrmTimesheet = TimeSheet, Incident = TrackerCase, TimeOffIndex = Timeoff, Meetingtask = Task, EntityTask = Task, OTNote = Note,
+            IfrmTimesheet = TimeSheet, Incident = TrackerCase, TimeOffIndex = Timeoff, Meetingtask = Task, EntityTask = Task, DesktopTask = Task, OTNote = Note,
             WIZARD = TEWIZARD, ApplicationAdmin = ADMINISTRATION, Application = ADMINISTRATION, LorriLia = ADMINISTRATION, PayrollCategoryManager = ADMINISTRATION, TE_Profiles = ADMINISTRATION,
             Admin_Time_Off = ADMINISTRATION, Administration = ADMINISTRATION, SETUP_DEFAULT = ADMINISTRATION, WEP = ADMINISTRATION,
             General = ADMINISTRATION, Approval_Setting = ADMINISTRATION,

@@ -67,7 +67,7 @@ namespace LorriLia.DBLayer
             ThisAndNone = ThisEventOnly, TheseEventsOnly = ThisEventOnly, ClickedAndAllFollowing = AllFutureEvents,
             Future = AllFutureEvents, All = AllEvents, None = NonRecurring, CURRENT_EVENT = ThisEventOnly,
             ONLY_THIS = ThisEventOnly, THIS_AND_FUTURE = AllFutureEvents, ALL_EVENTS = AllEvents,
-            ThisInstanceOnly = ThisEventOnly, ForwardFromThisOne = AllFutureEvents, AllTasks = AllEvents
+            ThisInstanceOnly = ThisEventOnly, ForwardFromThisOne = AllFutureEvents, AllTasks = AllEvents, DeleteThisEvent = ThisEventOnly
         }
     }
 }

@@ -31,7 +31,7 @@ namespace LorriLia.Desktop.Calendar
             SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar, "Share Calendar", helpUrl,"");
             // The item list is told which application it serves, with public sharing on and the
             // permission column hidden; it is set on every load, not only the first.
-            eItemCtrl.AppId = (int)DBConstants.ApplicationCodes.CALENDAR;
+            eItemCtrl.AppId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar;
             eItemCtrl.CancelUrl = ocr.AppPath("Desktop/Calendar/CalendarList.aspx");
             eItemCtrl.IsPublicEnabled = true;
             eItemCtrl.IsShowPermission = false;

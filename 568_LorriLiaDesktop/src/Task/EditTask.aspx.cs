@@ -25,6 +25,8 @@ using LorriLia.General;
 using LorriLia.General.Relation;
 using LorriLia.Utils;
 using Telerik.Web.UI;
+using OCHtmlProperties = LorriLia.Component.Web.Utils.OCHtmlProperties;
+using TagInfo = LorriLia.BusinessLayer.Framework.TagInfo;
 
 namespace LorriLia.Desktop.Task
 {

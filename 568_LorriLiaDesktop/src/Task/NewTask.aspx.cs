@@ -52,12 +52,12 @@ namespace LorriLia.Desktop.Task
         protected HtmlTableCell tdDesc;
         protected HtmlGenericControl spnDesc;
         protected HtmlGenericControl divStartDate;
-        protected HtmlGenericControl spnStartDate;
+        protected HtmlGenericControl lblStart;
         protected HtmlGenericControl lblDue;
         protected System.Web.UI.WebControls.RequiredFieldValidator rangeValidator;
         protected HtmlGenericControl divAssign;
         protected HtmlGenericControl lblAssignedto;
-        protected RadAutoCompleteBox racbAssignee;
+        protected OCAutoCompleteBox autoCompleteAssignTo;
         protected HtmlTableCell tdTaskType;
         protected HtmlGenericControl lblTaskType;
         protected RadComboBox rcbType;
@@ -179,7 +179,7 @@ namespace LorriLia.Desktop.Task
             // the filtered users.
             if (IsCallback)
             {
-                racbAssignee.DataSource = "";
+                autoCompleteAssignTo.DataSource = "";
             }
         }
 
@@ -236,12 +236,12 @@ namespace LorriLia.Desktop.Task
             // "ANN".
             if (e.FilterString == "ShowAllRecords")
             {
-                racbAssignee.DataSource = UserInfos;
+                autoCompleteAssignTo.DataSource = UserInfos;
             }
             else
             {
                 var xusers = UserInfos.Where(x => x.FullName.IndexOf(e.FilterString, StringComparison.OrdinalIgnoreCase) >= 0);
-                racbAssignee.DataSource = xusers;
+                autoCompleteAssignTo.DataSource = xusers;
             }
         }
 
@@ -320,12 +320,12 @@ namespace LorriLia.Desktop.Task
 
             if (fld.StartDate.Mandatory)
             {
-                spnStartDate.Attributes.Add("class", "required");
-                spnStartDate.InnerText = "* Start Date";
+                lblStart.Attributes.Add("class", "required");
+                lblStart.InnerText = "* Start Date";
             }
             else
             {
-                spnStartDate.InnerText = "Start Date";
+                lblStart.InnerText = "Start Date";
             }
 
             if (fld.TaskType.Mandatory) lblTaskType.Attributes.Add("class", "required");
@@ -351,7 +351,7 @@ namespace LorriLia.Desktop.Task
         private string GetSelectedUsersIds()
         {
             var ids = new StringBuilder();
-            foreach (AutoCompleteBoxEntry entry in racbAssignee.Entries)
+            foreach (AutoCompleteBoxEntry entry in autoCompleteAssignTo.Entries)
             {
                 // Produces ids joined by comma and space, e.g. "12, 57". The later Split(',')
                 // yields " 57", which Convert.ToInt32 still parses because surrounding whitespace
@@ -478,7 +478,7 @@ namespace LorriLia.Desktop.Task
                 return false;
             }
 
-            if (fld.AssignedTo.Mandatory && racbAssignee.Text == string.Empty)
+            if (fld.AssignedTo.Mandatory && autoCompleteAssignTo.Text == string.Empty)
             {
                 ErrorMessageString = "Please select a Assignee ";
                 return false;
@@ -698,7 +698,7 @@ namespace LorriLia.Desktop.Task
             btncancel.Click += new EventHandler(Btncancel_Click);
             btnShowall.Click += new EventHandler(BtnShowall_Click);
             btnTopShowall.Click += new EventHandler(BtnShowall_Click);
-            racbAssignee.DataSourceSelect += new AutoCompleteBoxDataSourceSelectEventHandler(RacbAssignee_DataSourceSelect);
+            autoCompleteAssignTo.DataSourceSelect += new AutoCompleteBoxDataSourceSelectEventHandler(RacbAssignee_DataSourceSelect);
         }
     }
 }

@@ -191,7 +191,7 @@ namespace LorriLia.BusinessLayer.Template
         ExtranetDropsiteShareCustomerEmail = EXtranetDropSiteShare,
         ProjectAllocationAlertToUser = ProjectAllocate,
         ConfigGrantSuperuserAsAdmin = GrantAdminPrivelege, ConfigRevokeSuperuserAsAdmin = RevokeAdminPrivelege,
-        TASK_NOTIFICATION = NotifyObjectAssignment, BulletingBoardNew = NewTopic,
+        TASK_NOTIFICATION = NotifyObjectAssignment, TaskAssignedToYou = NotifyObjectAssignment, AssignedTask = NotifyObjectAssignment, BulletingBoardNew = NewTopic,
         LetterType_UserAnnouncements_Notification = AnnounceCreation, LetterType_UserAnnouncementsUpdated_Notification = AnnounceEdit,
         // The template preview's starting value, before it reads the template's own id.
         Test = None,

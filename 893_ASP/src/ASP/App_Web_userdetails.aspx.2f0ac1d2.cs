@@ -70,9 +70,9 @@ namespace ASP {
         /// <summary>
         /// Strongly typed master; the cast fails if MasterPageFile points at a different master.
         /// </summary>
-        public ASP.setup_setting_master Master {
+        public ASP.setup_master_setting_master Master {
             get {
-                return ((ASP.setup_setting_master)(base.Master));
+                return ((ASP.setup_master_setting_master)(base.Master));
             }
         }
         
@@ -116,7 +116,7 @@ namespace ASP {
             this.userDetailInfo = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             // Passed through as a plain attribute; the control reads "formName" itself.
-            @__ctrl.SetAttribute("formName", "userDetailForm");
+            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("formName", "userDetailForm");
             @__ctrl.ID = "userDetailInfo";
             return @__ctrl;
         }
