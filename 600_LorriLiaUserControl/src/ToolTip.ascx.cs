@@ -22,6 +22,12 @@ namespace LorriLia.UserControl
             Text = html;
         }
 
+        /// <summary>The text ends with a link to the help topic.</summary>
+        public void SetInformation(string title, string html, string helpTopic, string linkText)
+        {
+            SetInformation(title, html + "<a target=\"_blank\" href=\"" + LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl(helpTopic) + "\">" + linkText + "</a>");
+        }
+
         protected override void OnPreRender(EventArgs e)
         {
             ttInfo.TargetControlID = infoImg.ClientID;

@@ -58,14 +58,14 @@ namespace LorriLia.CRM
            
             photoAttachment.isEditable = false;
             photoAttachment.DA_Id = Convert.ToInt32(Request.QueryString["pkey"]);
-            photoAttachment.DA_applicationId = (int)LorriLia.BusinessLayer.BusinessConstants.Application.CRM;
+            photoAttachment.DA_applicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CRM;
             photoAttachment.DA_applicationSecondaryId = (int)mqs.Me;
             photoAttachment.DA_UserId = LorriLia.Utils.SessionSettings.UserId;
             photoAttachment.DA_isPrivate = LorriLia.BusinessLayer.Photo.AttachTypeName.N.ToString();
             photoAttachment.DA_isdepend = false;
             children.Mqs = mqs;
             children.FormName = "crmForm";
-            children.ApplicationId = (int)LorriLia.BusinessLayer.BusinessConstants.Application.CRM;
+            children.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CRM;
             children.ParentObject=MetaConstants.GetObjectTypeFromEntity(mqs.Me);
             children.ObjectTypes = new LorriLia.DBLayer.Metabase.MetaDB().GetMetaChildObjects(mqs.Me, mqs.ExternalId, SessionSettings.GetConfigureInfo());
             children.ReadOnly = true;

@@ -224,7 +224,8 @@ namespace LorriLia.BusinessLayer
             RPTGENERIC = Reports, ALL_OBJECTS = None, CRMContactObject = Contact, CRMOrganizationObject = Account, CRMOpportunityObject = Opportunity,
             RESFILEWRITE = Contact, OPPORTUNITYWRITE = Opportunity, COMPANYWRITE = Account,
             IGNORE = None, Unassigned = None, ExpenseInfo = ExpenseReport,
-            Employee = User, IssueTracker = TrackerCase
+            Employee = User, IssueTracker = TrackerCase,
+            ORGANIZATION = Account, TASK_CALENDAR = Event, RELATIONSHIP = Relation, Relationships = Relation, DailyCallList = CallLog
         }
 
         /// <summary>

@@ -24,6 +24,8 @@ using LorriLia.General.Metabase;
 using LorriLia.Component.Web.UI;
 using Telerik.Web.UI;
 using static LorriLia.BusinessLayer.BusinessConstants;
+using static LorriLia.BusinessLayer.Metabase.MetaConstants;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.CRM.Campaign
 {
@@ -133,7 +135,7 @@ namespace LorriLia.CRM.Campaign
 			children.Mqs = mqs;
 			tagLinks.Mqs = mqs;
 			children.FormName = "crmForm";
-			children.ApplicationId = Convert.ToInt32(AppMenu.ModuleIds.CRM);
+			children.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CRM;
 			children.ParentObject = MetaConstants.GetObjectTypeFromEntity(mqs.Me);
 
 			menuup.Show(3);
@@ -308,7 +310,7 @@ namespace LorriLia.CRM.Campaign
 
 			menuup.ExternalId = mqs.ExternalId;
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("campaigns.using_campaigns.viewing_campaigns.html#campaigns.using_campaigns.viewing_campaigns");
-			SetFramework(false, Convert.ToInt32(AppMenu.ModuleIds.CRM), menuup.GetMenuItem(3).Text, helpurl, "");
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CRM, menuup.GetMenuItem(3).Text, helpurl, "");
 		}
 
 		/// <summary>
@@ -512,7 +514,7 @@ namespace LorriLia.CRM.Campaign
 		{
 			return ocr.AppPath(String.Format("general/Document/Upload.aspx?pKey={0}&appId={1}&appSecId={2}",
 				mqs.PrimaryKey,
-				Convert.ToInt32(AppMenu.ModuleIds.CRM),
+				(int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CRM,
 				(int)mqs.Me));
 		}
 

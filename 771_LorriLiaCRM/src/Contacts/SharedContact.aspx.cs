@@ -33,7 +33,7 @@ namespace LorriLia.CRM.Contacts
             String helpurl = Constants.GetHelpUrl("contacts.using_contacts.contact_reports.html#contacts.using_contacts.contact_reports.shared_reports");
             SetFramework(false, (int)Constants.ApplicationType.Contact, menuup.GetMenuItem(7).Text, helpurl, "");
 
-            eItemCtrl.AppId = (int)Constants.AppId.Contact;
+            eItemCtrl.AppId = (int)Constants.ApplicationType.Report;
             eItemCtrl.SecondaryId = ((int)Constants.ApplicationType.Contact).ToString();
             eItemCtrl.IsPublicEnabled = true;
             eItemCtrl.CancelUrl = ocr.AppPath("crm/contacts/rdlreports.aspx?mid=2&eid=" + SessionSettings.GroupId.ToString());

@@ -334,7 +334,7 @@ namespace LorriLia.BusinessLayer.Metabase
             TrackerIssue = TrackerCase, Undefined = None, SalesOpportunity = Opportunity, Client = Account, Organization = Account, Item = Projects,
             meContacts = Contact, meAccounts = Account, meOpportunities = Opportunity,
             DEAL = Opportunity, LEAD = Lead, TASK = Task, Ticket = TrackerCase,
-            ObjectNote = Note, LeadMaster = Lead,
+            ObjectNote = Note, LeadMaster = Lead, Compititor = Competitor,
         }
 
         public enum MetaEntityType

@@ -22,7 +22,7 @@ namespace LorriLia.BusinessLayer.Template
         Meta= 3,
         Campaign = 4,
         // Other names of the categories above.
-        Email = User, Document = Meta
+        Email = User, Document = Meta, CampaignDesign = Campaign
     }
 
     /// <summary>
