@@ -7,6 +7,7 @@ using System.Web.UI.WebControls;
 using System.IO;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 
 namespace LorriLia.General.Extranet {
@@ -88,7 +89,7 @@ namespace LorriLia.General.Extranet {
         }
 
         protected void btnRemove_Click(object sender, EventArgs e) {
-            string coreFolderPath = Constants.GetUploadApplicationPath(SessionSettings.GroupId, (int)Constants.ApplicationType.Core, (int)Constants.CoreFolderType.Logo);
+            string coreFolderPath = LorriLia.Utils.Constants.GetUploadApplicationPath(SessionSettings.GroupId, (int)Constants.ApplicationType.Core, (int)Constants.CoreFolderType.Logo);
             string destFilePath = OCConvert.ToUploadGroupPath(coreFolderPath) + @"\" + "logo.gif";
             if (File.Exists(destFilePath))
                 File.Delete(destFilePath);
@@ -114,7 +115,7 @@ namespace LorriLia.General.Extranet {
             int newWidth = 0;
             int newHeight = 115;
 
-            string coreFolderPath = Constants.GetUploadApplicationPath(SessionSettings.GroupId, (int)Constants.ApplicationType.Core, (int)Constants.CoreFolderType.Logo);
+            string coreFolderPath = LorriLia.Utils.Constants.GetUploadApplicationPath(SessionSettings.GroupId, (int)Constants.ApplicationType.Core, (int)Constants.CoreFolderType.Logo);
             string destFilePath = OCConvert.ToUploadGroupPath(coreFolderPath) + @"\" + "logo.gif";
 
             System.Drawing.Bitmap srcPhoto = (System.Drawing.Bitmap)System.Drawing.Image.FromStream(inpPhotoName.PostedFile.InputStream);
@@ -183,7 +184,7 @@ namespace LorriLia.General.Extranet {
         #region Protected Methods
 
         private void Page_PreRender(object sender, EventArgs e) {
-            string coreFolderPath = Constants.GetUploadApplicationPath(SessionSettings.GroupId, (int)Constants.ApplicationType.Core, (int)Constants.CoreFolderType.Logo);
+            string coreFolderPath = LorriLia.Utils.Constants.GetUploadApplicationPath(SessionSettings.GroupId, (int)Constants.ApplicationType.Core, (int)Constants.CoreFolderType.Logo);
             string logoPath = coreFolderPath + @"\" + "logo.gif";
             if (!File.Exists(OCConvert.ToUploadGroupPath(logoPath))) {
                 tblLogo.Visible = false;

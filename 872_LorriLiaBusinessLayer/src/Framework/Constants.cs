@@ -72,8 +72,14 @@ namespace LorriLia.BusinessLayer.Framework
             // eItemList: Reports lists shared reports; Dashboard shares portal widgets (NewPortalWidget), the customer portal's.
             Reports = Report, Dashboard = CustomerPortal,
             // The metabase children's issue list (issue.ascx): the issue tracker.
-            Talkback = Tracker
+            Talkback = Tracker,
+            // The organization's own files (the customer portal logo of ExtranetAdminCtrl), as GroupImageUploadResize.
+            Core = Org
         }
+        /// <summary>
+        /// Folders of the organization's own files (ApplicationType.Core); no other part names them: a free number.
+        /// </summary>
+        public enum CoreFolderType { Logo = 1 }
         /// <summary>
         /// The modules the current organization may use.
         /// </summary>

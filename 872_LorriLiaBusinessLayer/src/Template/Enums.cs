@@ -176,6 +176,8 @@ namespace LorriLia.BusinessLayer.Template
         InternalForwardedTicketToUser = TrackerEmailForward, CpSendPassword = UpdateExtranetPassword,
         ExtranetAddEditTrackingIssue = ExtranetUserIssueTrackerPublicEmail,
         PortalIssueTrackerIssueNotification = ExtranetUserIssueTrackerSecuredEmail,
+        Extranet_IssueTracker_IssueAdded_Trigger = ExtranetUserIssueTrackerSecuredEmail, Extranet_IssueTracker_Create_Issue_Registration = ExtranetUserIssueTrackerPublicEmail,
+        CPConfirm_NTI_EInputForm_SubmitConfirm = ExtranetUserIssueTrackerSecuredEmail, CP_NTI_EInputForm_SubmitConfirm = ExtranetUserIssueTrackerPublicEmail,
         CustomerPortalPasswordReset = CustomerPortalResetPassword, SystemProfileBatchApprovedMail = TimeExpenseProfileChange,
         SystemInvoiceNotePayment = InvoicePayment, InvoicePaymentNotification_48 = InvoiceAutoRecurring,
         InvoiceNoteReceipt_49 = InvoiceNewNoteNotify, SystemInvoiceNoteRefund = InvoiceNoteRefund,

@@ -94,7 +94,7 @@ namespace LorriLia.Extranet.Admin
             foreach (String emailName in txtEMailAddr.Text.Split(delimiters))
             {
                 // Validation of email and name format
-                if (!OCString.IsValidEmailAddress(emailName.Trim()))
+                if (!LorriLia.Utils.Constants.IsValidEmailAddress(emailName.Trim()))
                 {
                     notifyMsg.Text = ocr["Error - Incorrect email Syntax"];
                     notifyMsg.Visible = true;

@@ -3,6 +3,7 @@ using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Extranet.Utility;
+using LorriLia.General;
 
 namespace LorriLia.Extranet.Admin
 {

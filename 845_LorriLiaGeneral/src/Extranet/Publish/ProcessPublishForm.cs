@@ -17,6 +17,7 @@ using LorriLia.General.Extranet;
 using LorriLia.Utils;
 using Constants = LorriLia.Utils.Constants;
 using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+using RuleType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
 namespace LorriLia.General.Extranet.Publish {
     public class ProcessPublishForm {

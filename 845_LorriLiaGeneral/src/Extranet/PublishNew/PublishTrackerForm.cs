@@ -20,6 +20,8 @@ using LorriLia.Utils;
 using Constants = LorriLia.Utils.Constants;
 using User=LorriLia.BusinessLayer.Extranet.User;
 using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
+using AppFeatureCodeId = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
+using Details = LorriLia.BusinessLayer.Extranet.Xml.Details;
 
 namespace LorriLia.General.Extranet.PublishNew
 {
