@@ -366,5 +366,6 @@ namespace LorriLia.Utils
         public static DateTime ConvertToServerTz(this DateTime dt, ConfigureInfo configureInfo = null) { return OCDateTime.ConvertToServerTz(dt, configureInfo); }
         public static DateTime ConvertToUtc(this DateTime dt, TimeZoneInfo tz) { return OCDateTime.ConvertToUtc(dt, tz); }
         public static DateTime GetDatePart(this DateTime dt) { return OCDateTime.GetDatePart(dt); }
+        public static string ToBase32String(this string s) { return BaseConversion.ToBase32String(s); }
     }
 }

@@ -170,20 +170,20 @@ namespace LorriLia.General.Metabase
 
                 // Full operator list for the first load. SelectTypeGUI then adds or removes the
                 // empty-check and date-range items to suit the chosen field's type.
-                ddlOps.Items.Add(new ListItem(ocr["Equals"], ((int)MetaConstants.ConditionType.Equal).ToString()));
-                ddlOps.Items.Add(new ListItem(ocr["Greater Than"], ((int)MetaConstants.ConditionType.Greater_Then).ToString()));
-                ddlOps.Items.Add(new ListItem(ocr["Less Than"], ((int)MetaConstants.ConditionType.Less_Then).ToString()));
-                ddlOps.Items.Add(new ListItem(ocr["Greater or Equal"], ((int)MetaConstants.ConditionType.Greater_Equal).ToString()));
-                ddlOps.Items.Add(new ListItem(ocr["Less or Equal"], ((int)MetaConstants.ConditionType.Less_Equal).ToString()));
-                ddlOps.Items.Add(new ListItem(ocr["Not Equal"], ((int)MetaConstants.ConditionType.Not_Equal).ToString()));
-                ddlOps.Items.Add(new ListItem(txtIn + ocr["Last Week"], ((int)MetaConstants.ConditionType.In_LAST_WEEK).ToString()));
-                ddlOps.Items.Add(new ListItem(txtIn + ocr["Last Month"], ((int)MetaConstants.ConditionType.In_LAST_MONTH).ToString()));
-                ddlOps.Items.Add(new ListItem(txtIn + ocr["This Week"], ((int)MetaConstants.ConditionType.In_THIS_WEEK).ToString()));
-                ddlOps.Items.Add(new ListItem(txtIn + ocr["This Month (This year)"], ((int)MetaConstants.ConditionType.In_THIS_MONTH_THIS_YEAR).ToString()));
-                ddlOps.Items.Add(new ListItem(txtIn + ocr["This Quarter"], ((int)MetaConstants.ConditionType.In_THIS_QUARTER).ToString()));
-                ddlOps.Items.Add(new ListItem(txtIn + ocr["This Year"], ((int)MetaConstants.ConditionType.In_THIS_YEAR).ToString()));
-                ddlOps.Items.Add(new ListItem(txtIn + ocr["This Month (Any year)"], ((int)MetaConstants.ConditionType.In_THIS_MONTH).ToString()));
-                ddlOps.Items.Add(new ListItem(txtIn + ocr["Next Month (Any year)"], ((int)MetaConstants.ConditionType.In_NEXT_MONTH).ToString()));
+                ddlOps.Items.Add(new ListItem(ocr["Equals"], ((int)MetaConstants.FilterFunction.Equal).ToString()));
+                ddlOps.Items.Add(new ListItem(ocr["Greater Than"], ((int)MetaConstants.FilterFunction.Greater_Then).ToString()));
+                ddlOps.Items.Add(new ListItem(ocr["Less Than"], ((int)MetaConstants.FilterFunction.Less_Then).ToString()));
+                ddlOps.Items.Add(new ListItem(ocr["Greater or Equal"], ((int)MetaConstants.FilterFunction.Greater_Equal).ToString()));
+                ddlOps.Items.Add(new ListItem(ocr["Less or Equal"], ((int)MetaConstants.FilterFunction.Less_Equal).ToString()));
+                ddlOps.Items.Add(new ListItem(ocr["Not Equal"], ((int)MetaConstants.FilterFunction.Not_Equal).ToString()));
+                ddlOps.Items.Add(new ListItem(txtIn + ocr["Last Week"], ((int)MetaConstants.FilterFunction.In_LAST_WEEK).ToString()));
+                ddlOps.Items.Add(new ListItem(txtIn + ocr["Last Month"], ((int)MetaConstants.FilterFunction.In_LAST_MONTH).ToString()));
+                ddlOps.Items.Add(new ListItem(txtIn + ocr["This Week"], ((int)MetaConstants.FilterFunction.In_THIS_WEEK).ToString()));
+                ddlOps.Items.Add(new ListItem(txtIn + ocr["This Month (This year)"], ((int)MetaConstants.FilterFunction.In_THIS_MONTH_THIS_YEAR).ToString()));
+                ddlOps.Items.Add(new ListItem(txtIn + ocr["This Quarter"], ((int)MetaConstants.FilterFunction.In_THIS_QUARTER).ToString()));
+                ddlOps.Items.Add(new ListItem(txtIn + ocr["This Year"], ((int)MetaConstants.FilterFunction.In_THIS_YEAR).ToString()));
+                ddlOps.Items.Add(new ListItem(txtIn + ocr["This Month (Any year)"], ((int)MetaConstants.FilterFunction.In_THIS_MONTH).ToString()));
+                ddlOps.Items.Add(new ListItem(txtIn + ocr["Next Month (Any year)"], ((int)MetaConstants.FilterFunction.In_NEXT_MONTH).ToString()));
                 // Preselects the field and operator passed by the opener. FindByValue returns null
                 // if the value is not in the list, so the opener must pass an id that exists in
                 // the field source.
@@ -200,7 +200,7 @@ namespace LorriLia.General.Metabase
                     int tmpVal = Convert.ToInt32(ddlOps.SelectedItem.Value);
                     // Empty checks take no value, and relative date ranges take no explicit date,
                     // so their inputs stay hidden.
-                    if (tmpVal == (int)MetaConstants.ConditionType.Is_Empty || tmpVal == (int)MetaConstants.ConditionType.Not_Is_Empty)
+                    if (tmpVal == (int)MetaConstants.FilterFunction.Is_Empty || tmpVal == (int)MetaConstants.FilterFunction.Not_Is_Empty)
                         tabText.Visible = false;
                     if (dateRangeList.Contains(tmpVal))
                         tabDate.Visible = false;
@@ -267,22 +267,22 @@ namespace LorriLia.General.Metabase
 
             // The lookups come before any Add or Remove, so each null check reflects the list as
             // it was on entry. The branches below can run repeatedly without creating duplicates.
-            ListItem li3 = ddlOps.Items.FindByValue(((int)MetaConstants.ConditionType.Is_Empty).ToString());
-            ListItem li4 = ddlOps.Items.FindByValue(((int)MetaConstants.ConditionType.Not_Is_Empty).ToString());
-            ListItem li5 = ddlOps.Items.FindByValue(((int)MetaConstants.ConditionType.In_LAST_WEEK).ToString());
-            ListItem li6 = ddlOps.Items.FindByValue(((int)MetaConstants.ConditionType.In_LAST_MONTH).ToString());
-            ListItem li7 = ddlOps.Items.FindByValue(((int)MetaConstants.ConditionType.In_THIS_WEEK).ToString());
-            ListItem li8 = ddlOps.Items.FindByValue(((int)MetaConstants.ConditionType.In_THIS_MONTH_THIS_YEAR).ToString());
-            ListItem li9 = ddlOps.Items.FindByValue(((int)MetaConstants.ConditionType.In_THIS_QUARTER).ToString());
-            ListItem li10 = ddlOps.Items.FindByValue(((int)MetaConstants.ConditionType.In_THIS_YEAR).ToString());
-            ListItem li11 = ddlOps.Items.FindByValue(((int)MetaConstants.ConditionType.In_THIS_MONTH).ToString());
-            ListItem li12 = ddlOps.Items.FindByValue(((int)MetaConstants.ConditionType.In_NEXT_MONTH).ToString());
+            ListItem li3 = ddlOps.Items.FindByValue(((int)MetaConstants.FilterFunction.Is_Empty).ToString());
+            ListItem li4 = ddlOps.Items.FindByValue(((int)MetaConstants.FilterFunction.Not_Is_Empty).ToString());
+            ListItem li5 = ddlOps.Items.FindByValue(((int)MetaConstants.FilterFunction.In_LAST_WEEK).ToString());
+            ListItem li6 = ddlOps.Items.FindByValue(((int)MetaConstants.FilterFunction.In_LAST_MONTH).ToString());
+            ListItem li7 = ddlOps.Items.FindByValue(((int)MetaConstants.FilterFunction.In_THIS_WEEK).ToString());
+            ListItem li8 = ddlOps.Items.FindByValue(((int)MetaConstants.FilterFunction.In_THIS_MONTH_THIS_YEAR).ToString());
+            ListItem li9 = ddlOps.Items.FindByValue(((int)MetaConstants.FilterFunction.In_THIS_QUARTER).ToString());
+            ListItem li10 = ddlOps.Items.FindByValue(((int)MetaConstants.FilterFunction.In_THIS_YEAR).ToString());
+            ListItem li11 = ddlOps.Items.FindByValue(((int)MetaConstants.FilterFunction.In_THIS_MONTH).ToString());
+            ListItem li12 = ddlOps.Items.FindByValue(((int)MetaConstants.FilterFunction.In_NEXT_MONTH).ToString());
 
             // Empty and not-empty checks are offered only for Blob fields.
             if (MetaConstants.GetBasicType(type).Equals(MetaBasicType.Blob))
             {
-                if (li3 == null) ddlOps.Items.Add(new ListItem(ocr["Is Empty"], ((int)MetaConstants.ConditionType.Is_Empty).ToString()));
-                if (li4 == null) ddlOps.Items.Add(new ListItem(ocr["Is Not Empty"], ((int)MetaConstants.ConditionType.Not_Is_Empty).ToString()));
+                if (li3 == null) ddlOps.Items.Add(new ListItem(ocr["Is Empty"], ((int)MetaConstants.FilterFunction.Is_Empty).ToString()));
+                if (li4 == null) ddlOps.Items.Add(new ListItem(ocr["Is Not Empty"], ((int)MetaConstants.FilterFunction.Not_Is_Empty).ToString()));
             }
             else
             {
@@ -295,14 +295,14 @@ namespace LorriLia.General.Metabase
             // Relative date-range operators are offered only for DateTime fields.
             if (MetaConstants.GetBasicType(type).Equals(MetaConstants.MetaBasicType.DateTime))
             {
-                if (li5 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["Last Week"], ((int)MetaConstants.ConditionType.In_LAST_WEEK).ToString()));
-                if (li6 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["Last Month"], ((int)MetaConstants.ConditionType.In_LAST_MONTH).ToString()));
-                if (li7 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["This Week"], ((int)MetaConstants.ConditionType.In_THIS_WEEK).ToString()));
-                if (li8 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["This Month (This year)"], ((int)MetaConstants.ConditionType.In_THIS_MONTH_THIS_YEAR).ToString()));
-                if (li9 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["This Quarter"], ((int)MetaConstants.ConditionType.In_THIS_QUARTER).ToString()));
-                if (li10 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["This Year"], ((int)MetaConstants.ConditionType.In_THIS_YEAR).ToString()));
-                if (li11 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["This Month (Any year)"], ((int)MetaConstants.ConditionType.In_THIS_MONTH).ToString()));
-                if (li12 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["Next Month (Any year)"], ((int)MetaConstants.ConditionType.In_NEXT_MONTH).ToString()));
+                if (li5 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["Last Week"], ((int)MetaConstants.FilterFunction.In_LAST_WEEK).ToString()));
+                if (li6 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["Last Month"], ((int)MetaConstants.FilterFunction.In_LAST_MONTH).ToString()));
+                if (li7 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["This Week"], ((int)MetaConstants.FilterFunction.In_THIS_WEEK).ToString()));
+                if (li8 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["This Month (This year)"], ((int)MetaConstants.FilterFunction.In_THIS_MONTH_THIS_YEAR).ToString()));
+                if (li9 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["This Quarter"], ((int)MetaConstants.FilterFunction.In_THIS_QUARTER).ToString()));
+                if (li10 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["This Year"], ((int)MetaConstants.FilterFunction.In_THIS_YEAR).ToString()));
+                if (li11 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["This Month (Any year)"], ((int)MetaConstants.FilterFunction.In_THIS_MONTH).ToString()));
+                if (li12 == null) ddlOps.Items.Add(new ListItem(txtIn + ocr["Next Month (Any year)"], ((int)MetaConstants.FilterFunction.In_NEXT_MONTH).ToString()));
             }
             else
             {
@@ -529,8 +529,8 @@ namespace LorriLia.General.Metabase
         protected void ddlOps_SelectedIndexChanged(object sender, EventArgs e)
         {
             DropDownList ddl = (DropDownList)sender;
-            if (ddl.SelectedItem.Value.Equals(((int)MetaConstants.ConditionType.Is_Empty).ToString()) ||
-                ddl.SelectedItem.Value.Equals(((int)MetaConstants.ConditionType.Not_Is_Empty).ToString()))
+            if (ddl.SelectedItem.Value.Equals(((int)MetaConstants.FilterFunction.Is_Empty).ToString()) ||
+                ddl.SelectedItem.Value.Equals(((int)MetaConstants.FilterFunction.Not_Is_Empty).ToString()))
             {
                 tabText.Visible = false;
             }

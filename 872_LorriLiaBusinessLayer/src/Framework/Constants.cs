@@ -14,7 +14,7 @@ namespace LorriLia.BusinessLayer.Framework
         /// <summary>
         /// Numbers as the callers use them: profile rows (0 general, 1 calendar, 5 tracker, 7 expense,
         /// 8 timesheet, 9 bulletin board, 10 documents, 19 email, 20 tasks, 22/24/27/28/33 CRM, 30 punch
-        /// clock, 998 settings), workflows (7, 8, 32) and the pages' SetFramework ids. Notes, Photos,
+        /// clock, 17 the common upload folder, 998 settings), workflows (7, 8, 32) and the pages' SetFramework ids. Notes, Photos,
         /// HomePage, Newsfeed, CallLog, CustomMessage, EditorTemplate and Monitor have no number in
         /// the callers: they take free ones. Later names with a number already taken are other
         /// names of the same module.
@@ -23,7 +23,7 @@ namespace LorriLia.BusinessLayer.Framework
         {
             None = -1, Org = 0, Calendar = 1, Notes = 2, GroupBookmark = 3, Tracker = 5, Photos = 6,
             ExpenseReport = 7, Timesheet = 8, BulletinBoard = 9, DocumentManagement = 10, Newsfeed = 11,
-            CallLog = 12, Member = 13, Report = 14, Alerts = 15, Polls = 16, CustomMessage = 17,
+            CallLog = 12, Member = 13, Report = 14, Alerts = 15, Polls = 16, Core = 17,
             Announcements = 18, Email = 19, Tasks = 20, EditorTemplate = 21, ContactManager = 22,
             CustomerPortal = 23, AccountManager = 24, Monitor = 25, AddressBook = 26, Campaigns = 27,
             Opportunities = 28, Projects = 29, PunchClock = 30, Invoices = 31, TimeOff = 32,
@@ -73,13 +73,17 @@ namespace LorriLia.BusinessLayer.Framework
             Reports = Report, Dashboard = CustomerPortal,
             // The metabase children's issue list (issue.ascx): the issue tracker.
             Talkback = Tracker,
-            // The organization's own files (the customer portal logo of ExtranetAdminCtrl), as GroupImageUploadResize.
-            Core = Org
+            // Core (17) is the organization's common upload folder (photo albums, editor images, logo: APP\17);
+            // CustomMessage, which no caller numbers, takes a free one.
+            CustomMessage = 51
         }
         /// <summary>
-        /// Folders of the organization's own files (ApplicationType.Core); no other part names them: a free number.
+        /// Sub-folders of the Core upload folder; Logo (-2) is the folder itself.
         /// </summary>
-        public enum CoreFolderType { Logo = 1 }
+        public enum CoreFolderType
+        {
+            Logo = -2
+        }
         /// <summary>
         /// The modules the current organization may use.
         /// </summary>

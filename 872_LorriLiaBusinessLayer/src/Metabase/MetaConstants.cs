@@ -188,6 +188,9 @@ namespace LorriLia.BusinessLayer.Metabase
             HIDEMETAENTITYLINK,
             // A tree column (105); the CRM exporter keeps its column name.
             Treeview,
+            // The name and favourite attributes the report options leave out (845 Metabase/ReportOptions.ascx.cs), 106 and 107;
+            // no type above stands for them.
+            ObjName, FavAttrib,
             // Other names of the types above.
             NONE = None, DefaultList = List, DateAndTimeZ = DateTime, Integer = Number, Decimal = Float,
             Id = Identifier, Money = Currency, Lookup = ListLookup, LOOKUP = ListLookup, ListWithColor = PickList,
@@ -234,7 +237,9 @@ namespace LorriLia.BusinessLayer.Metabase
             LIST = List, Cascading = ParentChildList, Money = Float, YesNo = Boolean, Numeric = Number,
             // The meta filter's names (845 Metabase/MetaFilter).
             String = Text, Flag = Boolean, Combo = List, MetaString = Text, MetaInteger = Number, MetaDouble = Float, MetaBool = Boolean,
-            MetaReferenceField = Lookup, MetaForeignKey = Ids, MetaDateTime = Date, ListInt = List, ListVarchar = LookupList
+            MetaReferenceField = Lookup, MetaForeignKey = Ids, MetaDateTime = Date, ListInt = List, ListVarchar = LookupList,
+            // The report options' names (845 Metabase/ReportOptions.ascx.cs).
+            TypeInteger = Number, TypeDecimal = Float
         }
         
         public enum DateInterval
@@ -321,6 +326,8 @@ namespace LorriLia.BusinessLayer.Metabase
             EmailMailingList,
             // Named by the entity children admin page (845 entityChildren.aspx.cs), 40 to 44; no other value stands for them.
             Entity, Form, DocumentTemplate, ProcessingMethod, IssueLayout,
+            // The template editor's image folder (845 Template/Edit.aspx.cs), 45; no other value stands for it.
+            Template,
             // Other names of the entities above.
             CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,
             CampaignMeta = CampaignInfo, Case = TrackerCase, Issue = TrackerCase, Tracker = TrackerCase,

@@ -22,7 +22,7 @@ namespace LorriLia.BusinessLayer.Template
         Meta= 3,
         Campaign = 4,
         // Other names of the categories above.
-        Email = User, Document = Meta, CampaignDesign = Campaign
+        Email = User, Document = Meta, CampaignDesign = Campaign, SystemMessages = System, Template = User
     }
 
     /// <summary>
@@ -238,6 +238,8 @@ namespace LorriLia.BusinessLayer.Template
         Invoice,
         TimeOff,
         MailMerge,
+        // The template list's (845 Template/List.ascx.cs) plain text templates; no type above stands for it.
+        PlainText,
         // Other names of the types above.
         Undefined = None, EVENT = CalendarEvent, Event = CalendarEvent, INTRANET_ANNOUNCEMENT = Announcement, GROUP = Group,
         GroupEmail = Group, ForgotPassword = Password, BULLETIN_BOARD_FORUM = BulletinBoardForum,

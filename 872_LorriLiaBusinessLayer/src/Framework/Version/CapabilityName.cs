@@ -66,6 +66,7 @@ namespace LorriLia.BusinessLayer.Framework.Version
         // Named by the field editor (845 Metabase/widgets.ascx.cs); no capability above stands for it.
         ValidationForDropdown = 47,
         // Other names of the capabilities above.
+        Template = ManageEmailTemplate, Campaigns = AllowCampaignTemplate,
         Rules = AdminRule, SMS = SmsMessaging, Sms = SmsMessaging, Security = RolesPrivileges,
         OldSystemTemplatePermission = ManageEmailTemplate, GoogleSync = GoogleSynchronization, TotalContacts = ContactLimit,
         MaxNoOfProjects = ProjectLimit, Roles = RolesPrivileges, Attachments = AttachDocuments, REST = RestSoapApi,
