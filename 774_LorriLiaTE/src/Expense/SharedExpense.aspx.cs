@@ -7,6 +7,7 @@ using LorriLia.BusinessLayer.Security;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Framework.Workflow;
 using LorriLia.BusinessLayer.Account;
+using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.TE.Expense
 {
@@ -21,9 +22,9 @@ namespace LorriLia.TE.Expense
             menuup.Select(4);
 
             string helpurl = Constants.GetHelpUrl("expenses.generating_expense_reports.html#expenses.generating_expense_reports.shared_reports");
-            this.SetFramework(false, (int)Constants.AppId.Expense, menuup.GetMenuItem(9).Text, helpurl, "");
-            eItemCtrl.AppId = (int)Constants.AppId.ReportExpense;
-            eItemCtrl.SecondaryId = ((int)Constants.ObjectType.SharedExpense).ToString();
+            this.SetFramework(false, (int)Constants.ApplicationType.Expense, menuup.GetMenuItem(9).Text, helpurl, "");
+            eItemCtrl.AppId = (int)Constants.ApplicationType.Report;
+            eItemCtrl.SecondaryId = ((int)Constants.ApplicationType.Expense).ToString();
             eItemCtrl.CancelUrl = ocr.AppPath(@"TE/Expense/reports/rdlreports.aspx");
         }
         #endregion Web form Events

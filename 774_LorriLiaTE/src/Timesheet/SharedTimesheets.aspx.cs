@@ -25,9 +25,9 @@ namespace LorriLia.TE.Timesheet
         {
             ocr = new OCResources();
             menuup.Select(5);
-            var helpurl = Constants.GetHelpUrl("timesheet.timesheet_reports.html#timesheet.timesheet_reports.shared_reports");
+            var helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_reports.html#timesheet.timesheet_reports.shared_reports");
             // The page title comes from menu item 9 while menu item 5 is the one selected.
-            SetFramework(false, (int)Constants.ApplicationType.Timesheet, menuup.GetMenuItem(9).Text, helpurl);
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuup.GetMenuItem(9).Text, helpurl);
             // AppId and SecondaryId pick which shared items eItemCtrl lists; they are set on every
             // load, postbacks included.
             eItemCtrl.AppId = 14;
