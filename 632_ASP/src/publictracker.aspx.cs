@@ -8,7 +8,7 @@ using LorriLia.Utils;
 namespace ASP
 {
     public class customerportal_users_control_publictracker_aspx
-        : LorriLia.CustomerPortal.Users.Control.PublicTracker, IRequiresSessionState, IHttpHandler
+        : LorriLia.Extranet.Users.Control.PublicTracker, IRequiresSessionState, IHttpHandler
     {
         public customerportal_users_control_publictracker_aspx()
         {

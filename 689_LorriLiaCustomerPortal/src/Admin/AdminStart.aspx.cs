@@ -14,6 +14,7 @@ using LorriLia.General;
 using LorriLia.Utils;
 using LorriLia.UserControl;
 using LorriLia.General.Extranet;
+using Menus = LorriLia.Extranet.Admin.Menus;
 namespace LorriLia.CustomerPortal.Admin
 {
 	public class AdminStart : OCPage

@@ -7,6 +7,7 @@ using LorriLia.Utils;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.General.Extranet;
 using LorriLia.Component.Web.UI;
+using Menus = LorriLia.Extranet.Admin.Menus;
 namespace LorriLia.CustomerPortal.Admin
 {
 	/// <summary>

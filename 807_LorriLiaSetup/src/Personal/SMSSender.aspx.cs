@@ -20,7 +20,8 @@ namespace LorriLia.Setup.Personal
         private OCResources ocr;
         protected ZenreNoResource ZenreNoResource1;
         protected OcButton btnSend;
-        protected HyperLink hypClose;
+        protected OcButton btnCancel;
+        protected OCScriptManager ScriptManager1;
 
         private string mobileLink = string.Empty;
 
@@ -28,7 +29,7 @@ namespace LorriLia.Setup.Personal
         {
             ocr = new OCResources();
 
-            hypClose.NavigateUrl = "javascript:{if (opener != null)opener.focus();self.close();}";
+            btnCancel.NavigateUrl = "javascript:{if (opener != null)opener.focus();self.close();}";
             MobileDB mobileDB = new MobileDB();
             mobileLink = mobileDB.GetMobileUrl(SessionSettings.UserId);
 

@@ -27,12 +27,12 @@ namespace LorriLia.Invoice.Admin
         protected System.Web.UI.HtmlControls.HtmlForm ocform;
         protected CustomControl.ZenreNoResource ZenreNoResource1;
         protected OCScriptManager ScriptManager1;
-        protected OcButton btnBack;
+        protected OcButton hypCancel;
         protected Label lblError;
         protected HyperLink hypQuickSetup;
         protected System.Web.UI.HtmlControls.HtmlTable tblTemplate;
         protected Label lbTemplate;
-        protected OCCombobox ddlRDLC;
+        protected DropDownList ddlRDLC;
         protected Panel pnPreview;
         protected System.Web.UI.WebControls.Image imgPreview;
         protected HyperLink hyNewInv;
@@ -48,7 +48,7 @@ namespace LorriLia.Invoice.Admin
             ocr = new OCResources();
             idb = new InvoiceDB();
 
-            // The combobox is cleared and rebound on every Init, including postbacks, before the
+            // The drop-down list is cleared and rebound on every Init, including postbacks, before the
             // stored layout is selected below.
             ddlRDLC.Items.Clear();
             System.Data.DataSet ds = idb.GetInvoiceOrganizationTemplates(SessionSettings.GroupId);
@@ -96,7 +96,7 @@ namespace LorriLia.Invoice.Admin
             litRecurring.Text = templatesArr[2].Description;
             hypNewNote.NavigateUrl = GetNavigateUrl(templatesArr[3].TemplateId, hypNewNote.Text, "49");
             litNewNote.Text = templatesArr[3].Description;
-            btnBack.NavigateUrl = ocr.AppPath("Invoice/InvoiceList.aspx");
+            hypCancel.NavigateUrl = ocr.AppPath("Invoice/InvoiceList.aspx");
         }
 
         protected void Page_Load(object sender, EventArgs e) {
@@ -148,7 +148,7 @@ namespace LorriLia.Invoice.Admin
             this.Load += new EventHandler(Page_Load);
             this.Init += new EventHandler(Page_Init);
             this.PreRender += new EventHandler(Page_PreRender);
-            ddlRDLC.SelectedIndexChanged += new RadComboBoxSelectedIndexChangedEventHandler(ddlRDLC_SelectedIndexChanged);
+            ddlRDLC.SelectedIndexChanged += new EventHandler(ddlRDLC_SelectedIndexChanged);
         }
 
     }
