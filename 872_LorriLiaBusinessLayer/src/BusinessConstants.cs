@@ -225,7 +225,9 @@ namespace LorriLia.BusinessLayer
             RESFILEWRITE = Contact, OPPORTUNITYWRITE = Opportunity, COMPANYWRITE = Account,
             IGNORE = None, Unassigned = None, ExpenseInfo = ExpenseReport,
             Employee = User, IssueTracker = TrackerCase,
-            ORGANIZATION = Account, TASK_CALENDAR = Event, RELATIONSHIP = Relation, Relationships = Relation, DailyCallList = CallLog
+            ORGANIZATION = Account, TASK_CALENDAR = Event, RELATIONSHIP = Relation, Relationships = Relation, DailyCallList = CallLog,
+            // The web forms of an entity (771 CRM/Admin/publish.aspx.cs).
+            Contact_WebForms = Contact, Opportunity_WebForms = Opportunity, Account_WebForms = Account
         }
 
         /// <summary>

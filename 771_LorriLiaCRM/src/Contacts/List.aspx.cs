@@ -61,8 +61,7 @@ namespace LorriLia.CRM.Contacts
             crmUserProfile = profileDb.GetCRMUserProfile(SessionSettings.UserId, SessionSettings.GroupId,
                 BusinessLayer.Framework.Constants.ApplicationType.CRMContacts);
 
-            if (crmUserProfile.IsFirstTimeContactAccessing == (int)CommonTriggers.Yes ||
-                crmUserProfile.IsFirstTimeContactAccessing == (int)CommonTriggers.NA ||
+            if (crmUserProfile.IsFirstTimeContactAccessing ||
                 (crmUserProfile.ShowWelcomeScreen && !string.IsNullOrEmpty(Request.QueryString["isWelcomeScreen"]) &&
                  Convert.ToBoolean(Request.QueryString["isWelcomeScreen"])))
             {

@@ -62,14 +62,14 @@ namespace LorriLia.CRM.Contacts
                 // hidden next time.
                 chkDontShow1.Checked = !crmup.ShowWelcomeScreen;
 
-                // A flag of 1 or -1 marks a first visit. The screen is shown this once, the stored
-                // preference becomes "don't show", and the flag is reset to 0, so this branch runs
+                // A set flag marks a first visit. The screen is shown this once, the stored
+                // preference becomes "don't show", and the flag is cleared, so this branch runs
                 // once per user and group.
-                if (crmup.IsFirstTimeContactAccessing == 1 || crmup.IsFirstTimeContactAccessing == -1)
+                if (crmup.IsFirstTimeContactAccessing)
                 {
                     chkDontShow1.Checked = true;
                     crmup.ShowWelcomeScreen = !chkDontShow1.Checked;
-                    crmup.IsFirstTimeContactAccessing = 0;
+                    crmup.IsFirstTimeContactAccessing = false;
                     LorriLia.DBLayer.Framework.ProfileDB db = new LorriLia.DBLayer.Framework.ProfileDB();
                     db.SetCRMUserProfile(SessionSettings.UserId, SessionSettings.GroupId, crmup, LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CRM);
                 }

@@ -38,7 +38,7 @@ namespace LorriLia.BusinessLayer.Framework
             User = Member, Users = Member, Announcement = Announcements, Poll = Polls, Mail = Email,
             Task = Tasks, TASKMANAGER = Tasks, TASKS = Tasks, ToDo = Tasks, Contact = ContactManager,
             Contacts = ContactManager, ContactPeople = ContactManager, CRMContacts = ContactManager,
-            Account = AccountManager, Accounts = AccountManager, Campaign = Campaigns,
+            Account = AccountManager, Accounts = AccountManager, Campaign = Campaigns, WORDCAMPAIGN = Campaigns,
             Opportunity = Opportunities, Project = Projects, PROJECTS = Projects, Invoice = Invoices,
             Timeoff = TimeOff, TimeOffAdmin = TimeOff, Scheduler = TimeOff, Competitors = Competitor,
             Settings = Setup, SETTINGS = Setup, AdminTools = Setup, GENERAL = Org, Unknown = None, NoApp = None, TeamCalendar = Calendar,

@@ -233,6 +233,8 @@ namespace LorriLia.BusinessLayer.Metabase
             Lookup, LookupList, Question, MultiSelectList,
             // Kinds of conditions that the meta filter's clause builder names and no type above stands for (15-17).
             Part, Range, ComboX,
+            // A grid field (18), which the CRM publish pages leave out; no type above stands for it.
+            Grid,
             // Other names of the types above.
             LIST = List, Cascading = ParentChildList, Money = Float, YesNo = Boolean, Numeric = Number,
             // The meta filter's names (845 Metabase/MetaFilter).
