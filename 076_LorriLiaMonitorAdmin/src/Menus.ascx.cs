@@ -22,10 +22,6 @@ namespace LorriLia.Monitor.Admin
             base.OnInit(e);
         }
 
-        public void Show(int item) { buttonBar.Show(item); }
-
-        public void Hide(int item) { buttonBar.Hide(item); }
-
         public void Select(int item) { buttonBar.Select(item); }
     }
 }

@@ -33,17 +33,8 @@ namespace LorriLia.UserControl
         {
             get
             {
-                string v = WhenToRemind();
-                int i = v.IndexOf(':');
-                if (i < 0) return TimeSpan.Zero;
-                int n = Convert.ToInt32(v.Substring(i + 1));
-                switch (v[0])
-                {
-                    case 'm': return TimeSpan.FromMinutes(n);
-                    case 'h': return TimeSpan.FromHours(n);
-                    case 'd': return TimeSpan.FromDays(n);
-                    default: return TimeSpan.Zero;
-                }
+                DateTime today = DateTime.Today, remindAt = OCConvert.ToReminderDateTime(today, WhenToRemind());
+                return remindAt == DateTime.MinValue ? TimeSpan.Zero : today - remindAt;
             }
         }
 

@@ -130,7 +130,6 @@ namespace ASP
         private HtmlGenericControl BuildBody()
         {
             HtmlGenericControl body = new HtmlGenericControl("body");
-            LorriLia.General.OCPage page = this;
             this.Body = body;
             body.ID = "Body";
             ((IAttributeAccessor)body).SetAttribute("onclick", "javascript:HideToolTip();");

@@ -21,10 +21,6 @@ namespace LorriLia.Monitor
             base.OnInit(e);
         }
 
-        public void Show(int item) { buttonBar.Show(item); }
-
-        public void Hide(int item) { buttonBar.Hide(item); }
-
         public void Select(int item) { buttonBar.Select(item); }
     }
 }

@@ -3,6 +3,7 @@ namespace ASP
     using System;
     using System.Web;
     using System.Web.UI;
+    using static global::ASP.ParsedContent;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
@@ -25,12 +26,6 @@ namespace ASP
             get { return false; }
         }
 
-        /// <summary>Adds text (as literals) and controls to a parent, in order.</summary>
-        private static void Add(Control parent, params object[] parts)
-        {
-            foreach (object part in parts)
-                ((IParserAccessor)parent).AddParsedSubObject(part as Control ?? new LiteralControl((string)part));
-        }
 
         private static OcButton Button(string id, string content)
         {

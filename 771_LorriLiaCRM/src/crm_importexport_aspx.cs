@@ -1,6 +1,7 @@
 namespace ASP
 {
     using System.Web.UI;
+    using static global::ASP.ParsedContent;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
@@ -25,11 +26,6 @@ namespace ASP
             get { return false; }
         }
 
-        private static void Add(Control parent, params object[] parts)
-        {
-            foreach (object part in parts)
-                ((IParserAccessor)parent).AddParsedSubObject(part as Control ?? new LiteralControl((string)part));
-        }
 
         private general_importexportitem_ascx Item(string id)
         {

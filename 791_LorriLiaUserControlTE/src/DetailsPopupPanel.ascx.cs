@@ -48,11 +48,8 @@ namespace LorriLia.UserControl.TE
         {
             base.OnInit(e);
             // The script maps a 'Y' billable value to index 0 and any other to index 1.
-            if (ddlBillable.Items.Count == 0)
-            {
-                ddlBillable.Items.Add(new ListItem("Yes", "Y"));
-                ddlBillable.Items.Add(new ListItem("No", "N"));
-            }
+            ddlBillable.Items.Add(new ListItem("Yes", "Y"));
+            ddlBillable.Items.Add(new ListItem("No", "N"));
             var defs = new CustomFieldsDB().GetCustomFields(LorriLia.BusinessLayer.Framework.Custom.Constants.CategoryId.TimesheetDetail, SessionSettings.GroupId, SessionSettings.UserId, LorriLia.BusinessLayer.Framework.Constants.IsStandardEdition);
             custom_4Type = SetupCustom(defs.Find(d => d.SourceColumnName == "custom_4"), trCustom_4, lclCustom_4, custom_4Ctrl);
             custom_5Type = SetupCustom(defs.Find(d => d.SourceColumnName == "custom_5"), trCustom_5, lclCustom_5, custom_5Ctrl);

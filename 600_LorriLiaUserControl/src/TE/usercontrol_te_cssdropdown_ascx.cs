@@ -4,29 +4,14 @@ namespace ASP {
     /// the cssDropdown code-behind.
     /// </summary>
     public class usercontrol_te_cssdropdown_ascx : global::LorriLia.UserControl.TE.cssDropdown {
-        private static bool @__initialized;
-
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public usercontrol_te_cssdropdown_ascx() {
             this.AppRelativeVirtualPath = "~/UserControl/TE/cssDropdown.ascx";
-            if ((global::ASP.usercontrol_te_cssdropdown_ascx.@__initialized == false)) {
-                global::ASP.usercontrol_te_cssdropdown_ascx.@__initialized = true;
-            }
-        }
-
-        protected System.Web.Profile.DefaultProfile Profile {
-            get { return ((System.Web.Profile.DefaultProfile)(this.Context.Profile)); }
         }
 
         protected override bool SupportAutoEvents {
             get { return false; }
         }
 
-        protected global::global_asax ApplicationInstance {
-            get { return ((global::global_asax)(this.Context.ApplicationInstance)); }
-        }
-
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControlTree(global::ASP.usercontrol_te_cssdropdown_ascx @__ctrl) {
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             System.Web.UI.HtmlControls.HtmlInputText @__txt = new System.Web.UI.HtmlControls.HtmlInputText();
@@ -40,7 +25,6 @@ namespace ASP {
             @__parser.AddParsedSubObject(@__hdn);
         }
 
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);

@@ -1,35 +1,26 @@
 using System;
-using LorriLia.BusinessLayer.Extranet;
-using LorriLia.DBLayer.Extranet;
-using LorriLia.Utils;
 
 namespace LorriLia.CustomerPortal.Users
 {
     /// <summary>
-    /// Code-behind of ~/CustomerPortal/Users/Home.aspx, which no part holds: the customer portal's home
-    /// page, as the extranet's one (876 Users/Home.aspx.cs): the portal's page title as its welcome,
-    /// and the user's secured links.
+    /// Code-behind of ~/CustomerPortal/Users/Home.aspx, which no part holds: the extranet's home page
+    /// (876 Users/Home.aspx.cs) with the customer portal's secured links. The compiled page wires no
+    /// events, so the extranet home's handlers run from here.
     /// </summary>
-    public class Home : LorriLia.Extranet.EBase
+    public class Home : LorriLia.Extranet.Users.Home
     {
-        protected LorriLia.CustomerPortal.Users.Control.SecuredLinks shareLinks;
-        protected LorriLia.UserControl.Notify ErrorMsg;
-        protected System.Web.UI.HtmlControls.HtmlForm form1;
-        protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
-        protected LorriLia.Extranet.Users.UserControl.Header header;
-        protected System.Web.UI.HtmlControls.HtmlGenericControl divWelcome;
+        protected new LorriLia.CustomerPortal.Users.Control.SecuredLinks shareLinks;
 
         protected override void OnInit(EventArgs e)
         {
-            groupId = SessionSettings.ExtranetOrgId;
+            Page_Init(this, e);
             base.OnInit(e);
         }
 
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            OrgInfo extranetOrg = new ExtranetDB().GetExtranetOrg(groupId);
-            divWelcome.InnerHtml = extranetOrg.IsLicenseValid && !string.IsNullOrEmpty(extranetOrg.PageTitle) ? extranetOrg.PageTitle : LorriLia.Utils.Extranet.Default.PageTitle;
+            Page_Load(this, e);
         }
     }
 }

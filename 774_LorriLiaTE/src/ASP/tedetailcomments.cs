@@ -4,29 +4,14 @@ namespace ASP {
     /// repeater writing one line per comment (Comment, UserName, CommentDate) through GetCommentText.
     /// </summary>
     public class tedetailcomments : global::LorriLia.TE.TEDetailComments {
-        private static bool @__initialized;
-
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public tedetailcomments() {
             this.AppRelativeVirtualPath = "~/te/tedetailcomments.ascx";
-            if ((global::ASP.tedetailcomments.@__initialized == false)) {
-                global::ASP.tedetailcomments.@__initialized = true;
-            }
-        }
-
-        protected System.Web.Profile.DefaultProfile Profile {
-            get { return ((System.Web.Profile.DefaultProfile)(this.Context.Profile)); }
         }
 
         protected override bool SupportAutoEvents {
             get { return false; }
         }
 
-        protected global::global_asax ApplicationInstance {
-            get { return ((global::global_asax)(this.Context.ApplicationInstance)); }
-        }
-
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control2(System.Web.UI.Control @__ctrl) {
             System.Web.UI.DataBoundLiteralControl @__lit = new System.Web.UI.DataBoundLiteralControl(0, 1);
             @__lit.TemplateControl = this;
@@ -39,7 +24,6 @@ namespace ASP {
             @__lit.SetDataBoundString(0, System.Convert.ToString(this.GetCommentText(this.Eval("Comment"), this.Eval("UserName"), this.Eval("CommentDate")), System.Globalization.CultureInfo.CurrentCulture));
         }
 
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.Repeater @__BuildControlrptCommentsList() {
             System.Web.UI.WebControls.Repeater @__ctrl = new System.Web.UI.WebControls.Repeater();
             this.rptCommentsList = @__ctrl;
@@ -48,7 +32,6 @@ namespace ASP {
             return @__ctrl;
         }
 
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.HtmlControls.HtmlGenericControl @__BuildControldivPastComments() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("div");
             this.divPastComments = @__ctrl;
@@ -60,13 +43,11 @@ namespace ASP {
             return @__ctrl;
         }
 
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControlTree(global::ASP.tedetailcomments @__ctrl) {
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(this.@__BuildControldivPastComments());
         }
 
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);

@@ -24,7 +24,6 @@ namespace LorriLia.TE.Expense
         protected OCResources ocr;
         protected Menus menuup;
         protected ExpenseDB edb;
-        protected string backUrl = string.Empty;
         protected string type = string.Empty;
 
         protected System.Web.UI.HtmlControls.HtmlHead head;
@@ -42,7 +41,6 @@ namespace LorriLia.TE.Expense
             ocr = new OCResources();
             edb = new ExpenseDB();
             type = Request.QueryString["type"];
-            backUrl = Request.RawUrl;
             WriteClientScript();
             BusyBoxActivate = false;
         }
@@ -122,7 +120,7 @@ namespace LorriLia.TE.Expense
             foreach (DataRow dr in dt.Rows)
             {
                 // The documents of an expense come as a comma separated list, "null" when none.
-                string att = ddb.GetItemDocs(Convert.ToInt32(dr["expenseId"]), (int)FrameworkConstants.ApplicationType.Expense, 1);
+                string att = ddb.GetItemDocs(Convert.ToInt32(dr["expenseId"]), (int)FrameworkConstants.ApplicationType.Expense, (int)ItemDocStatus.Attached);
                 dr["Attachments"] = att.Equals("null") ? 0 : att.Split(',').Length;
             }
             grdExpensesList.DataSource = dt.DefaultView;

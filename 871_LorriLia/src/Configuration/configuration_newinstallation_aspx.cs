@@ -1,6 +1,7 @@
 namespace ASP
 {
     using System.Web.UI;
+    using static global::ASP.ParsedContent;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::Telerik.Web.UI;
@@ -24,12 +25,6 @@ namespace ASP
             get { return false; }
         }
 
-        /// <summary>Adds text (as literals) and controls to a parent, in order.</summary>
-        private static void Add(Control parent, params object[] parts)
-        {
-            foreach (object part in parts)
-                ((IParserAccessor)parent).AddParsedSubObject(part as Control ?? new LiteralControl((string)part));
-        }
 
         /// <summary>A table of label/field rows: each row's parts go in its cells, one a cell.</summary>
         private static HtmlTable Table(string id, params object[][] rows)

@@ -1,6 +1,7 @@
 namespace ASP
 {
     using System.Web.UI;
+    using static global::ASP.ParsedContent;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
@@ -28,12 +29,6 @@ namespace ASP
             return new Localize { ID = id, Text = text };
         }
 
-        /// <summary>Adds text (as literals) and controls to a parent, in order.</summary>
-        internal static void Add(Control parent, params object[] parts)
-        {
-            foreach (object part in parts)
-                ((IParserAccessor)parent).AddParsedSubObject(part as Control ?? new LiteralControl((string)part));
-        }
 
         protected override void FrameworkInitialize()
         {

@@ -1,6 +1,7 @@
 namespace ASP
 {
     using System.Web.UI;
+    using static global::ASP.ParsedContent;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
@@ -28,7 +29,7 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             head = new HtmlHead("head") { ID = "head" };
-            quickhelp_desktop_aspx.Add(head, new HtmlTitle());
+            Add(head, new HtmlTitle());
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             loc21 = quickhelp_desktop_aspx.Loc("loc21", "What is in LorriLia Setup:");
             loc22 = quickhelp_desktop_aspx.Loc("loc22", "<b>Setup:</b> Manage your organization, its members, roles and application settings.");
@@ -38,13 +39,13 @@ namespace ASP
             lnk.Icon.PrimaryIconUrl = "~/images/icons/Small/next.gif";
             lit31 = new Literal { ID = "lit31", Text = "(To see this screen again click on Support - Quick Help - Setup)" };
             ocform = new HtmlForm { ID = "ocform" };
-            quickhelp_desktop_aspx.Add(ocform, "\r\n", ScriptManager1, "\r\n    <table class=\"matter\">\r\n        <tr>\r\n            <td><span class=\"heading\">", loc21, "</span></td>\r\n        </tr>\r\n        <tr>\r\n            <td>\r\n                <ul>\r\n",
+            Add(ocform, "\r\n", ScriptManager1, "\r\n    <table class=\"matter\">\r\n        <tr>\r\n            <td><span class=\"heading\">", loc21, "</span></td>\r\n        </tr>\r\n        <tr>\r\n            <td>\r\n                <ul>\r\n",
                 "                    <li>", loc22, "</li>\r\n",
                 "                </ul>\r\n                ", loc25, "\r\n            </td>\r\n        </tr>\r\n",
                 "        <tr>\r\n            <td><span class=\"heading\">&gt;&gt;</span> ", HyperLink1, "</td>\r\n        </tr>\r\n        <tr>\r\n            <td>\r\n                <div>", lnk, "<br /><br /><span class=\"clear-m1\">", lit31, "</span></div>\r\n            </td>\r\n        </tr>\r\n    </table>\r\n");
             Body = new HtmlGenericControl("body") { ID = "Body" };
-            quickhelp_desktop_aspx.Add(Body, "\r\n", ocform, "\r\n");
-            quickhelp_desktop_aspx.Add(this, "<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.1//EN\" \"http://www.w3.org/TR/xhtml11/DTD/xhtml11.dtd\">\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            Add(Body, "\r\n", ocform, "\r\n");
+            Add(this, "<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.1//EN\" \"http://www.w3.org/TR/xhtml11/DTD/xhtml11.dtd\">\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
         }
 
         public override int GetTypeHashCode()

@@ -48,7 +48,12 @@ namespace LorriLia.BusinessLayer.Template
         /// </summary>
         public static string GetTemplateTypeName(TemplateType templateType)
         {
-            return new OCResources()[Regex.Replace(LorriLia.BusinessLayer.Framework.Constants.FirstName(templateType), "(\\B[A-Z])", " $1")];
+            return NameInWords(templateType);
+        }
+
+        private static string NameInWords(System.Enum value)
+        {
+            return new OCResources()[Regex.Replace(LorriLia.BusinessLayer.Framework.Constants.FirstName(value), "(\\B[A-Z])", " $1")];
         }
 
         /// <summary>
@@ -56,7 +61,7 @@ namespace LorriLia.BusinessLayer.Template
         /// </summary>
         public static string GetSystemTemplateName(TemplateNameId templateNameId)
         {
-            return new OCResources()[Regex.Replace(LorriLia.BusinessLayer.Framework.Constants.FirstName(templateNameId), "(\\B[A-Z])", " $1")];
+            return NameInWords(templateNameId);
         }
     }
 }

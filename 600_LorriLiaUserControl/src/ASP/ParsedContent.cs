@@ -1,0 +1,29 @@
+namespace ASP
+{
+    using System.Web.UI;
+    using System.Web.UI.HtmlControls;
+
+    /// <summary>The builder steps of the compiled markup written for pages no part holds.</summary>
+    internal static class ParsedContent
+    {
+        /// <summary>Adds text (as literals) and controls to a parent, in order.</summary>
+        internal static void Add(Control parent, params object[] parts)
+        {
+            foreach (object part in parts)
+                ((IParserAccessor)parent).AddParsedSubObject(part as Control ?? new LiteralControl((string)part));
+        }
+
+        /// <summary>A table row with one cell for each control.</summary>
+        internal static HtmlTableRow Row(params Control[] cells)
+        {
+            var row = new HtmlTableRow();
+            foreach (Control content in cells)
+            {
+                var cell = new HtmlTableCell();
+                cell.Controls.Add(content);
+                row.Cells.Add(cell);
+            }
+            return row;
+        }
+    }
+}
