@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Framework;
+using LorriLia.DBLayer.Account;
 using LorriLia.Utils;
 
 namespace LorriLia.DBLayer.Oem
@@ -16,7 +17,16 @@ namespace LorriLia.DBLayer.Oem
         public OemDB() : base(false) { }
         public OemDB(string connectionString) : base(connectionString) { }
 
-        private static OCSysInfo License { get { return (OCSysInfo)new OCResources().License; } }
+        // Only the site set-up and the licence page put the licence in application state; after a
+        // restart the first reader loads it from the database, where both store it.
+        private static OCSysInfo License
+        {
+            get
+            {
+                var ocr = new OCResources();
+                return (OCSysInfo)(ocr.License ?? (ocr.License = new AccountDB().GetLicenseInformationFromDatabase()));
+            }
+        }
 
         /// <summary>Days left until the licence expires; negative once it has expired.</summary>
         public int Ddiff()
