@@ -1,11 +1,15 @@
 using System;
+using System.Data;
+using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Web.Services.Protocols;
 using LorriLia.Interfaces.Driver.LorriLia;
 using LorriLia.Interfaces.Driver.LorriLia.Service;
+using LorriLia.Interfaces.TE.Quickbooks;
 using LorriLia.Tools.Utility;
+using System.Xml;
 using Xunit;
 
 namespace LorriLia.Tests.Web
@@ -52,6 +56,22 @@ namespace LorriLia.Tests.Web
             driver.Url = site.Client.BaseAddress.ToString().TrimEnd('/') + "/service/web/driver.asmx";
             var fault = Assert.Throws<SoapException>(() => driver.ValidateUser("admin@localhost", "secret"));
             Assert.Contains("Fill Error: ", fault.Message);
+        }
+
+        [Fact]
+        public void ReturnSchemaOfTheServiceHoldsTheQuickBooksAnswers()
+        {
+            // The wizard reads every export's answer into the service's return schema (type 25).
+            var driver = new OCDriver { Url = site.Client.BaseAddress + "service/web/driver.asmx" };
+            var answers = new DataSet();
+            answers.ReadXmlSchema(new StringReader(driver.GetXmlSchema(25)));
+            var doc = new XmlDocument();
+            doc.LoadXml("<QBXML><QBXMLMsgsRs><EmployeeAddRs statusCode=\"3100\" statusMessage=\"The name is in use\"><EmployeeRet><ListID>80-1</ListID></EmployeeRet></EmployeeAddRs></QBXMLMsgsRs></QBXML>");
+            QBUtil.ResponseDocumentProcessor(doc, ref answers, "EmployeeAddRs", "ListID");
+            DataRow row = answers.Tables[0].Rows[0];
+            Assert.Equal("80-1", row["sid"]);
+            Assert.Equal(3100, row["errorNumber"]);
+            Assert.Equal("The name is in use", row["errorDescription"]);
         }
     }
 }
