@@ -1,0 +1,25 @@
+namespace ASP
+{
+    using System.Web.UI.HtmlControls;
+    using static global::ASP.ParsedContent;
+
+    /// <summary>
+    /// Page class for ~/General/Metabase/GetMetaInDetail.aspx, which the first commit does not hold: an empty
+    /// form for its page methods GetData and GetDataForRule.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class general_metabase_getmetaindetail_aspx : global::LorriLia.General.Metabase.WidgetsAjax, System.Web.SessionState.IRequiresSessionState
+    {
+        public general_metabase_getmetaindetail_aspx()
+        {
+            AppRelativeVirtualPath = "~/General/Metabase/GetMetaInDetail.aspx";
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            form1 = new HtmlForm { ID = "form1" };
+            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n<head><title></title></head>\r\n<body>\r\n", form1, "\r\n</body>\r\n</html>\r\n");
+        }
+    }
+}
