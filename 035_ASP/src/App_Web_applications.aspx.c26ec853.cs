@@ -152,7 +152,7 @@ namespace ASP {
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             // The master page must be set before the content template is added, because
             // "detailContent" must match a content placeholder in that master.
-            @__ctrl.MasterPageFile = "~/Setup/setup.master";
+            @__ctrl.MasterPageFile = "~/Setup/master/Setting.master";
             // Culture is set before any child control is built, so controls created afterwards use
             // it.
             this.InitializeCulture();

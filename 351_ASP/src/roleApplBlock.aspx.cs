@@ -45,7 +45,7 @@ namespace ASP
             SetStringResourcePointer(stringResource, 0);
             // The master page can only be set here, before the content templates are added and
             // before PreInit finishes.
-            MasterPageFile = "~/Setup/setup.master";
+            MasterPageFile = "~/Setup/master/Setting.master";
             InitializeCulture();
             // "detailContent" has to match a ContentPlaceHolder ID in setup.master, otherwise the
             // page fails at run time.

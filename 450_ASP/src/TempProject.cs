@@ -325,7 +325,7 @@ namespace ASP {
         private void @__BuildControlTree(global::ASP.setup_site_updateldapaccounts_aspx @__ctrl) {
             // The master page must be set before the content template is added and before the
             // master is loaded; assigning it later in the life cycle throws.
-            @__ctrl.MasterPageFile = "~/Setup/setup.master";
+            @__ctrl.MasterPageFile = "~/Setup/master/Setting.master";
             this.InitializeCulture();
             // The page content fills the placeholder named detailContent in the master; the name
             // must match the master's ContentPlaceHolder ID or the page fails to build.

@@ -16,6 +16,7 @@ namespace ASP {
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class customerportal_users_login_aspx : LorriLia.Extranet.Users.Login, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
+        // The controls are set on the fields of the base Login, whose code reads them.
         
         /// <summary>
         /// The dependency list is built once per AppDomain, on the first instance. The flag is not
@@ -110,8 +111,6 @@ namespace ASP {
             return @__ctrl;
         }
         
-        protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
-        
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::System.Web.UI.HtmlControls.HtmlHead @__BuildControlHead1() {
             global::System.Web.UI.HtmlControls.HtmlHead @__ctrl;
@@ -129,8 +128,6 @@ namespace ASP {
             return @__ctrl;
         }
         
-        protected global::LorriLia.CustomControl.ZenreNoResource webRes1;
-        
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::LorriLia.CustomControl.ZenreNoResource @__BuildControlwebRes1() {
             global::LorriLia.CustomControl.ZenreNoResource @__ctrl;
@@ -144,8 +141,6 @@ namespace ASP {
             return @__ctrl;
         }
         
-        protected global::System.Web.UI.HtmlControls.HtmlGenericControl divHeader;
-        
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::System.Web.UI.HtmlControls.HtmlGenericControl @__BuildControldivHeader() {
             global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
@@ -155,8 +150,6 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("style", "position: relative; top: 0px; left: 0px; width: 100%;");
             return @__ctrl;
         }
-        
-        protected global::ASP.usercontrol_notify_ascx error;
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::ASP.usercontrol_notify_ascx @__BuildControlerror() {
@@ -170,8 +163,6 @@ namespace ASP {
             return @__ctrl;
         }
         
-        protected global::ASP.usercontrol_occookiedetecter_ascx cookieDetect1;
-        
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::ASP.usercontrol_occookiedetecter_ascx @__BuildControlcookieDetect1() {
             global::ASP.usercontrol_occookiedetecter_ascx @__ctrl;
@@ -182,8 +173,6 @@ namespace ASP {
             return @__ctrl;
         }
         
-        protected global::System.Web.UI.WebControls.Image Image1;
-        
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::System.Web.UI.WebControls.Image @__BuildControlImage1() {
             global::System.Web.UI.WebControls.Image @__ctrl;
@@ -193,8 +182,6 @@ namespace ASP {
             @__ctrl.ID = "Image1";
             return @__ctrl;
         }
-        
-        protected global::System.Web.UI.HtmlControls.HtmlInputText txtLogin;
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::System.Web.UI.HtmlControls.HtmlInputText @__BuildControltxtLogin() {
@@ -212,8 +199,6 @@ namespace ASP {
             return @__ctrl;
         }
         
-        protected global::System.Web.UI.HtmlControls.HtmlInputPassword txtPassword;
-        
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::System.Web.UI.HtmlControls.HtmlInputPassword @__BuildControltxtPassword() {
             global::System.Web.UI.HtmlControls.HtmlInputPassword @__ctrl;
@@ -227,8 +212,6 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("class", "login_input_box");
             return @__ctrl;
         }
-        
-        protected global::System.Web.UI.HtmlControls.HtmlInputSubmit btnSubmit;
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::System.Web.UI.HtmlControls.HtmlInputSubmit @__BuildControlbtnSubmit() {
@@ -247,8 +230,6 @@ namespace ASP {
             return @__ctrl;
         }
         
-        protected global::System.Web.UI.WebControls.CheckBox chkSaveEmailCookie;
-        
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::System.Web.UI.WebControls.CheckBox @__BuildControlchkSaveEmailCookie() {
             global::System.Web.UI.WebControls.CheckBox @__ctrl;
@@ -261,8 +242,6 @@ namespace ASP {
             @__ctrl.Text = "Remember my Login Id";
             return @__ctrl;
         }
-        
-        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::System.Web.UI.HtmlControls.HtmlForm @__BuildControlform1() {
@@ -324,8 +303,6 @@ namespace ASP {
             return @__ctrl;
         }
         
-        protected global::System.Web.UI.WebControls.Label lbl3;
-        
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::System.Web.UI.WebControls.Label @__BuildControllbl3() {
             global::System.Web.UI.WebControls.Label @__ctrl;
@@ -341,8 +318,6 @@ namespace ASP {
             
             return @__ctrl;
         }
-        
-        protected global::System.Web.UI.HtmlControls.HtmlGenericControl divForgotPassword;
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::System.Web.UI.HtmlControls.HtmlGenericControl @__BuildControldivForgotPassword() {
@@ -368,8 +343,6 @@ namespace ASP {
             
             return @__ctrl;
         }
-        
-        protected global::System.Web.UI.HtmlControls.HtmlGenericControl divFooter;
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::System.Web.UI.HtmlControls.HtmlGenericControl @__BuildControldivFooter() {

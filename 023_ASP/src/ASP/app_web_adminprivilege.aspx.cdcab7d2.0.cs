@@ -607,7 +607,7 @@ namespace ASP
         /// </summary>
         [System.Diagnostics.DebuggerNonUserCode()]
         private void __BuildControlTree(setup_site_adminprivilege_aspx __ctrl) {
-            __ctrl.MasterPageFile = "~/Setup/setup.master";
+            __ctrl.MasterPageFile = "~/Setup/master/Setting.master";
             // Sets the culture before any control is built, so the current-culture formatting in
             // the bindings uses the request's culture.
             this.InitializeCulture();

@@ -1159,7 +1159,7 @@ namespace ASP {
         private void __BuildControlTree(global::ASP.setup_organization_showroles_aspx @__ctrl) {
             
             #line 8 "/Setup/Setup/Organization/showroles.aspx"
-            @__ctrl.MasterPageFile = "~/Setup/setup.master";
+            @__ctrl.MasterPageFile = "~/Setup/master/Setting.master";
             
             #line default
             #line hidden

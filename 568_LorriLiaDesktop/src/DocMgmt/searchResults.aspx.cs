@@ -142,7 +142,9 @@ namespace LorriLia.Desktop.DocMgmt
 			this.Init += new System.EventHandler(this.Page_Init);
 			this.Load += new System.EventHandler(this.Page_Load);
 			btnOk.Command += new System.Web.UI.WebControls.CommandEventHandler(this.butCommand); 
-			btnBack.Command += new System.Web.UI.WebControls.CommandEventHandler(this.butCommand); 
+			// The page's markup has no back button.
+			if (btnBack != null)
+				btnBack.Command += new System.Web.UI.WebControls.CommandEventHandler(this.butCommand); 
 			grdSearch.PageIndexChanged += new Telerik.Web.UI.GridPageChangedEventHandler(OnSearchPageIndexChanged);
 		}
 		

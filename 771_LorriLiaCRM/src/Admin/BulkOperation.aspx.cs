@@ -29,8 +29,8 @@ namespace LorriLia.CRM.Admin
        {
            this.ocr = new OCResources();
 
-           this.lnkBulkAllDelete.Attributes.Add("onclick", OCConvert.ToJavascriptConfirmString(this.ocr["Delete all items for the filter?"]));
-           this.lnkBulkAllReassign.Attributes.Add("onclick", OCConvert.ToJavascriptConfirmString(this.ocr["Reassign all items for the filter?"]));
+           this.lnkBulkDelete.Attributes.Add("onclick", OCConvert.ToJavascriptConfirmString(this.ocr["Delete all items for the filter?"]));
+           this.lnkBulkReassign.Attributes.Add("onclick", OCConvert.ToJavascriptConfirmString(this.ocr["Reassign all items for the filter?"]));
            #region Get meta-entity type
            try
            {
@@ -87,11 +87,11 @@ namespace LorriLia.CRM.Admin
                 this.ddlFilters.DataBind();
 
                 //User
-                this.ddlBulkAllReassign.DataSource = new DBLayer.Account.UserDB().GetUsersByGroup(SortByName.LastName, SessionSettings.GroupId, UserType.AllUsers, null);
-                this.ddlBulkAllReassign.DataTextField = "FullNameWithEmail";
-                this.ddlBulkAllReassign.DataValueField = "UserId";
-                this.ddlBulkAllReassign.DataBind();
-                this.ddlBulkAllReassign.Items.Insert(0, new System.Web.UI.WebControls.ListItem(ocr["-- Select a User --"], string.Empty));
+                this.ddlBulkReassign.DataSource = new DBLayer.Account.UserDB().GetUsersByGroup(SortByName.LastName, SessionSettings.GroupId, UserType.AllUsers, null);
+                this.ddlBulkReassign.DataTextField = "FullNameWithEmail";
+                this.ddlBulkReassign.DataValueField = "UserId";
+                this.ddlBulkReassign.DataBind();
+                this.ddlBulkReassign.Items.Insert(0, new System.Web.UI.WebControls.ListItem(ocr["-- Select a User --"], string.Empty));
 
             } 
         }
@@ -169,7 +169,7 @@ namespace LorriLia.CRM.Admin
                 this.lblResult.ForeColor = System.Drawing.Color.Red;
                 return;
             }
-            if (this.ddlBulkAllReassign.SelectedIndex == 0)
+            if (this.ddlBulkReassign.SelectedIndex == 0)
             {
                 this.lblResult.Text = this.ocr["Error: Please select an user to reassign"];
                 this.lblResult.ForeColor = System.Drawing.Color.Red;
@@ -182,7 +182,7 @@ namespace LorriLia.CRM.Admin
 
                 foreach (DataRow dr in dtData.Rows)
                 {
-                    new MetaDB().SetMetaOwner(entityType, SessionSettings.GroupId, (int)dr[0], Convert.ToInt32(this.ddlBulkAllReassign.SelectedValue), -1, "Owner", this.ddlBulkAllReassign.SelectedItem.Text, SessionSettings.UserId, SessionSettings.GroupId);
+                    new MetaDB().SetMetaOwner(entityType, SessionSettings.GroupId, (int)dr[0], Convert.ToInt32(this.ddlBulkReassign.SelectedValue), -1, "Owner", this.ddlBulkReassign.SelectedItem.Text, SessionSettings.UserId, SessionSettings.GroupId);
                     this.lblResult.Text = this.ocr["Error: All Items Successfully Reassigned"];
                     this.lblResult.ForeColor = System.Drawing.Color.Green;
                 }
@@ -248,8 +248,8 @@ namespace LorriLia.CRM.Admin
             this.Init += new EventHandler(this.Page_Init);
             this.Load += new System.EventHandler(this.Page_Load);
 
-            this.lnkBulkAllDelete.Click += new EventHandler(this.lnkBulkAllDelete_Click);
-            this.lnkBulkAllReassign.Click += new EventHandler(this.lnkBulkAllReassign_Click);
+            this.lnkBulkDelete.Click += new EventHandler(this.lnkBulkAllDelete_Click);
+            this.lnkBulkReassign.Click += new EventHandler(this.lnkBulkAllReassign_Click);
         }
 		#endregion
     }

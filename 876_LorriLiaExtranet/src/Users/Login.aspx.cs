@@ -55,7 +55,10 @@ namespace LorriLia.Extranet.Users
         private void ShowInvalidUrlMessage(string message)
         {
             this.form1.Visible = false;
-            this.divForgotPassword.Visible = false;
+            // The extranet page's markup holds its forgot-password form as plain markup, with no
+            // such div; the customer portal's markup has it.
+            if (this.divForgotPassword != null)
+                this.divForgotPassword.Visible = false;
 
             Response.Write(@"<p style='color:red; padding:10px; font-weight:bold;'>
                     " + message + @"
