@@ -33,10 +33,10 @@ namespace LorriLia.Desktop.DocMgmt
 			{
 				RadComboBoxItem groupItem = new RadComboBoxItem();
 				groupItem.Text = ocr["This Organization"];
-				occombogrporpvt.Items.Add(groupItem);
+				occombogrporpvt?.Items.Add(groupItem);
 				RadComboBoxItem privateItem = new RadComboBoxItem();
 				privateItem.Text = ocr["Private"];
-				occombogrporpvt.Items.Add(privateItem);
+				occombogrporpvt?.Items.Add(privateItem);
 
 				// The session value takes priority over ViewState, so a choice made on another
 				// page is applied here.
@@ -107,7 +107,9 @@ namespace LorriLia.Desktop.DocMgmt
 		{
 			this.Init += new System.EventHandler(this.Page_Init);
 			this.Load += new System.EventHandler(this.Page_Load);
-			this.occombogrporpvt.SelectedIndexChanged += new RadComboBoxSelectedIndexChangedEventHandler(this.occombogrporpvt_SelectedIndexChanged);
+			// The older markup (DocumentSharingPopUp's) shows two links in place of the combo box.
+			if (this.occombogrporpvt != null)
+				this.occombogrporpvt.SelectedIndexChanged += new RadComboBoxSelectedIndexChangedEventHandler(this.occombogrporpvt_SelectedIndexChanged);
 		}
 		#endregion
 	}

@@ -63,7 +63,9 @@ namespace LorriLia.OfficePortal.Photo
 
             lblAlbName.Text = HttpUtility.HtmlEncode(AlbumName);
 
-            lblAlbum.InnerHtml = ocr["Album"];
+            // The page's markup writes the "Album" caption itself, with no such label.
+            if (lblAlbum != null)
+                lblAlbum.InnerHtml = ocr["Album"];
         }
 
         protected void Page_Load(object sender, EventArgs e)

@@ -16,6 +16,9 @@ namespace LorriLia.BusinessLayer.Integration
             Detail = Text(row, "Detail");
             LogoUrl = Text(row, "logoUrl");
             Edition = Text(row, "Edition");
+            UIName = Text(row, "UIName");
+            Description = Text(row, "Description");
+            DetailUrl = Text(row, "DetailUrl");
         }
 
         private static string Text(DataRow row, string column)
@@ -29,6 +32,11 @@ namespace LorriLia.BusinessLayer.Integration
         public string LogoUrl { get; private set; }
         /// <summary>"Yes" when only the Enterprise edition may use it.</summary>
         public string Edition { get; private set; }
+        /// <summary>The name the integrations page shows.</summary>
+        public string UIName { get; private set; }
+        public string Description { get; private set; }
+        /// <summary>The application path of the integration's setup page.</summary>
+        public string DetailUrl { get; private set; }
         public bool IsInstalled { get; set; }
         public int IntegrationId { get; set; } = LorriLia.Utils.Constants.NotAvailable;
     }
