@@ -11,29 +11,6 @@ namespace ASP {
     #line default
     #line hidden
     
-    #line 27 "E:\LorriLia\Branch275\Backup\2_2\LorriLia\General\DeviceSync\GoogleLogin.ascx"
-    using LorriLia.OnPremises.AccessLimitation;
-    
-    #line default
-    #line hidden
-    
-    #line 28 "E:\LorriLia\Branch275\Backup\2_2\LorriLia\General\DeviceSync\GoogleLogin.ascx"
-    using LorriLia.Components.ExtenderControls;
-    
-    #line default
-    #line hidden
-    
-    #line 31 "E:\LorriLia\Branch275\Backup\2_2\LorriLia\General\DeviceSync\GoogleLogin.ascx"
-    using LorriLia.Component.Properties;
-    
-    #line default
-    #line hidden
-    
-    #line 25 "E:\LorriLia\Branch275\Backup\2_2\LorriLia\General\DeviceSync\GoogleLogin.ascx"
-    using LorriLia.General.Controls;
-    
-    #line default
-    #line hidden
     using System.Web;
     using System.Web.Caching;
     using System.Web.DynamicData;

@@ -12,7 +12,6 @@ namespace LorriLia.General.Metabase.Admin
     using LorriLia.DBLayer.Metabase;
     using LorriLia.UserControl;
     using LorriLia.Utils;
-    using LorriLia.General.Common;
     using Telerik.Web.UI;
 
     public class MetaListValueEdit : OCBase
