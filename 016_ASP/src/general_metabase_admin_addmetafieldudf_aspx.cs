@@ -245,9 +245,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlTypes() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlTypes() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             this.ddlTypes = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
@@ -296,9 +296,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlParents() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlParents() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             this.ddlParents = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlParents";
@@ -317,7 +317,7 @@ namespace ASP {
             __ctrl2 = this.__BuildControllblParentName();
             @__parser.AddParsedSubObject(__ctrl2);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            "));
-            System.Web.UI.WebControls.DropDownList __ctrl3;
+            LorriLia.Component.Web.UI.OCCombobox __ctrl3;
             __ctrl3 = this.__BuildControlddlParents();
             @__parser.AddParsedSubObject(__ctrl3);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        "));
@@ -374,9 +374,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlFormula() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlFormula() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             this.ddlFormula = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlFormula";
@@ -387,9 +387,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlArgument1() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlArgument1() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             this.ddlArgument1 = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlArgument1";
@@ -427,9 +427,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlArgument2() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlArgument2() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             this.ddlArgument2 = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlArgument2";
@@ -443,11 +443,11 @@ namespace ASP {
             global::System.Web.UI.IParserAccessor @__parser;
             @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            "));
-            System.Web.UI.WebControls.DropDownList __ctrl4;
+            LorriLia.Component.Web.UI.OCCombobox __ctrl4;
             __ctrl4 = this.__BuildControlddlFormula();
             @__parser.AddParsedSubObject(__ctrl4);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\r\n                            "));
-            System.Web.UI.WebControls.DropDownList __ctrl5;
+            LorriLia.Component.Web.UI.OCCombobox __ctrl5;
             __ctrl5 = this.__BuildControlddlArgument1();
             @__parser.AddParsedSubObject(__ctrl5);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            "));
@@ -455,7 +455,7 @@ namespace ASP {
             __ctrl6 = this.__BuildControltxtPercent();
             @__parser.AddParsedSubObject(__ctrl6);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\r\n                            "));
-            System.Web.UI.WebControls.DropDownList __ctrl7;
+            LorriLia.Component.Web.UI.OCCombobox __ctrl7;
             __ctrl7 = this.__BuildControlddlArgument2();
             @__parser.AddParsedSubObject(__ctrl7);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\r\n\r\n                        "));
@@ -680,9 +680,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlSectionNames() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlSectionNames() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             this.ddlSectionNames = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
@@ -759,9 +759,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlVisible() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlVisible() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             this.ddlVisible = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlVisible";
@@ -782,7 +782,7 @@ namespace ASP {
             global::System.Web.UI.IParserAccessor @__parser;
             @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                        "));
-            System.Web.UI.WebControls.DropDownList __ctrl15;
+            LorriLia.Component.Web.UI.OCCombobox __ctrl15;
             __ctrl15 = this.__BuildControlddlVisible();
             @__parser.AddParsedSubObject(__ctrl15);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    "));
@@ -836,9 +836,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlNewEntry() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlNewEntry() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             this.ddlNewEntry = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlNewEntry";
@@ -853,7 +853,7 @@ namespace ASP {
             global::System.Web.UI.IParserAccessor @__parser;
             @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                        "));
-            System.Web.UI.WebControls.DropDownList __ctrl17;
+            LorriLia.Component.Web.UI.OCCombobox __ctrl17;
             __ctrl17 = this.__BuildControlddlNewEntry();
             @__parser.AddParsedSubObject(__ctrl17);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    "));
@@ -907,9 +907,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlEditable() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlEditable() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             this.ddlEditable = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlEditable";
@@ -924,7 +924,7 @@ namespace ASP {
             global::System.Web.UI.IParserAccessor @__parser;
             @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                        "));
-            System.Web.UI.WebControls.DropDownList __ctrl19;
+            LorriLia.Component.Web.UI.OCCombobox __ctrl19;
             __ctrl19 = this.__BuildControlddlEditable();
             @__parser.AddParsedSubObject(__ctrl19);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    "));
@@ -1161,7 +1161,7 @@ namespace ASP {
             __ctrl11 = this.__BuildControllblType();
             @__parser.AddParsedSubObject(__ctrl11);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            "));
-            global::System.Web.UI.WebControls.DropDownList __ctrl12;
+            global::LorriLia.Component.Web.UI.OCCombobox __ctrl12;
             __ctrl12 = this.__BuildControlddlTypes();
             @__parser.AddParsedSubObject(__ctrl12);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        </td>\r\n                    </tr>\r\n                    "));
@@ -1193,7 +1193,7 @@ namespace ASP {
             __ctrl19 = this.__BuildControlloc6();
             @__parser.AddParsedSubObject(__ctrl19);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        </td>\r\n                        <td valign=\"middle\">\r\n                            "));
-            global::System.Web.UI.WebControls.DropDownList __ctrl20;
+            global::LorriLia.Component.Web.UI.OCCombobox __ctrl20;
             __ctrl20 = this.__BuildControlddlSectionNames();
             @__parser.AddParsedSubObject(__ctrl20);
             // This literal closes the inner settings table and opens the cell on the right for

@@ -100,9 +100,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.DropDownList @__BuildControlddlFirst() {
-            System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.DropDownList();
+        private LorriLia.Component.Web.UI.OCCombobox @__BuildControlddlFirst() {
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCCombobox();
             this.@ddlFirst = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlFirst";
@@ -114,9 +114,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.DropDownList @__BuildControlddlSecond() {
-            System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.DropDownList();
+        private LorriLia.Component.Web.UI.OCCombobox @__BuildControlddlSecond() {
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCCombobox();
             this.@ddlSecond = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlSecond";
@@ -126,9 +126,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.DropDownList @__BuildControlddlThird() {
-            System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.DropDownList();
+        private LorriLia.Component.Web.UI.OCCombobox @__BuildControlddlThird() {
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCCombobox();
             this.@ddlThird = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlThird";
@@ -138,9 +138,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.DropDownList @__BuildControlddlFourth() {
-            System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.DropDownList();
+        private LorriLia.Component.Web.UI.OCCombobox @__BuildControlddlFourth() {
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCCombobox();
             this.@ddlFourth = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlFourth";
@@ -189,16 +189,16 @@ namespace ASP {
             System.Web.UI.WebControls.Label @__ctrl4;
             @__ctrl4 = this.@__BuildControllbMerge();
             @__parser.AddParsedSubObject(@__ctrl4);
-            System.Web.UI.WebControls.DropDownList @__ctrl5;
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl5;
             @__ctrl5 = this.@__BuildControlddlFirst();
             @__parser.AddParsedSubObject(@__ctrl5);
-            System.Web.UI.WebControls.DropDownList @__ctrl6;
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl6;
             @__ctrl6 = this.@__BuildControlddlSecond();
             @__parser.AddParsedSubObject(@__ctrl6);
-            System.Web.UI.WebControls.DropDownList @__ctrl7;
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl7;
             @__ctrl7 = this.@__BuildControlddlThird();
             @__parser.AddParsedSubObject(@__ctrl7);
-            System.Web.UI.WebControls.DropDownList @__ctrl8;
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl8;
             @__ctrl8 = this.@__BuildControlddlFourth();
             @__parser.AddParsedSubObject(@__ctrl8);
             System.Web.UI.WebControls.RadioButton @__ctrl9;

@@ -91,9 +91,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private usercontrol_freeguardwarning_ascx __BuildControlfree() {
-            usercontrol_freeguardwarning_ascx __ctrl;
-            __ctrl = new usercontrol_freeguardwarning_ascx();
+        private usercontrol_guardwarning_ascx __BuildControlfree() {
+            usercontrol_guardwarning_ascx __ctrl;
+            __ctrl = new usercontrol_guardwarning_ascx();
             this.free = __ctrl;
             // The nested user control is initialized against this page before its ID is set and
             // before it is added to the tree.
@@ -166,7 +166,7 @@ namespace ASP {
             __parser.AddParsedSubObject(@__ctrl1);
             LorriLia.Component.Web.UI.OCScriptManager @__ctrl2 = this.__BuildControlScriptManager1();
             __parser.AddParsedSubObject(@__ctrl2);
-            usercontrol_freeguardwarning_ascx @__ctrl3 = this.__BuildControlfree();
+            usercontrol_guardwarning_ascx @__ctrl3 = this.__BuildControlfree();
             __parser.AddParsedSubObject(@__ctrl3);
             usercontrol_notify_ascx @__ctrl4 = this.__BuildControlnotifyMsg();
             __parser.AddParsedSubObject(@__ctrl4);

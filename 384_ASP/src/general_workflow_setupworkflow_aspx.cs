@@ -495,9 +495,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlFirstLevelSubmit() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlFirstLevelSubmit() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             
             # line 84 "C:\Backups\RendarexFeatureBranch2945\Sprint7.0 Build 7.0.29454.31299\Web\General\Workflow\setupWorkflow.aspx"
             // This list holds the first-step approver and is filled from code. Its entries are not
@@ -544,7 +544,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            "));
             
             # line 84 "C:\Backups\RendarexFeatureBranch2945\Sprint7.0 Build 7.0.29454.31299\Web\General\Workflow\setupWorkflow.aspx"
-            global::System.Web.UI.WebControls.DropDownList __ctrl1 = this.__BuildControlddlFirstLevelSubmit();
+            global::LorriLia.Component.Web.UI.OCCombobox __ctrl1 = this.__BuildControlddlFirstLevelSubmit();
             
             # line 84 "C:\Backups\RendarexFeatureBranch2945\Sprint7.0 Build 7.0.29454.31299\Web\General\Workflow\setupWorkflow.aspx"
             @__parser.AddParsedSubObject(__ctrl1);
@@ -632,9 +632,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlSecondLevelSubmit() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlSecondLevelSubmit() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             
             # line 101 "C:\Backups\RendarexFeatureBranch2945\Sprint7.0 Build 7.0.29454.31299\Web\General\Workflow\setupWorkflow.aspx"
             // This list holds the second-step approver and is filled from code.
@@ -683,7 +683,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            "));
             
             # line 101 "C:\Backups\RendarexFeatureBranch2945\Sprint7.0 Build 7.0.29454.31299\Web\General\Workflow\setupWorkflow.aspx"
-            global::System.Web.UI.WebControls.DropDownList __ctrl1 = this.__BuildControlddlSecondLevelSubmit();
+            global::LorriLia.Component.Web.UI.OCCombobox __ctrl1 = this.__BuildControlddlSecondLevelSubmit();
             
             # line 101 "C:\Backups\RendarexFeatureBranch2945\Sprint7.0 Build 7.0.29454.31299\Web\General\Workflow\setupWorkflow.aspx"
             @__parser.AddParsedSubObject(__ctrl1);
@@ -770,9 +770,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlFinalSubmit() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlFinalSubmit() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             
             # line 118 "C:\Backups\RendarexFeatureBranch2945\Sprint7.0 Build 7.0.29454.31299\Web\General\Workflow\setupWorkflow.aspx"
             // This list holds the last approver in the chain, labelled as final approval, and is
@@ -822,7 +822,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            "));
             
             # line 118 "C:\Backups\RendarexFeatureBranch2945\Sprint7.0 Build 7.0.29454.31299\Web\General\Workflow\setupWorkflow.aspx"
-            global::System.Web.UI.WebControls.DropDownList __ctrl1 = this.__BuildControlddlFinalSubmit();
+            global::LorriLia.Component.Web.UI.OCCombobox __ctrl1 = this.__BuildControlddlFinalSubmit();
             
             # line 118 "C:\Backups\RendarexFeatureBranch2945\Sprint7.0 Build 7.0.29454.31299\Web\General\Workflow\setupWorkflow.aspx"
             @__parser.AddParsedSubObject(__ctrl1);

@@ -16,6 +16,9 @@ namespace LorriLia.UserControl
 
         public string Title { get; set; }
 
+        /// <summary>The width of the tooltip; empty leaves the tooltip's own.</summary>
+        public System.Web.UI.WebControls.Unit Width { get; set; }
+
         public void SetInformation(string title, string html)
         {
             Title = title;
@@ -33,6 +36,7 @@ namespace LorriLia.UserControl
             ttInfo.TargetControlID = infoImg.ClientID;
             ttInfo.Text = Text;
             ttInfo.Title = Title;
+            if (!Width.IsEmpty) ttInfo.Width = Width;
             base.OnPreRender(e);
         }
     }

@@ -100,4 +100,13 @@ namespace LorriLia.General
         }
         #endregion
     }
+
+    /// <summary>The popup master's menu items (1 to 4, the items DisableMenuUp hides).</summary>
+    public enum Forms
+    {
+        frmFavourites = 1,
+        frmHistory = 2,
+        frmSetting = 3,
+        frmHelp = 4
+    }
 }

@@ -204,6 +204,10 @@ namespace LorriLia.BusinessLayer
             ADMINISTRATION, GroupKey,
             /// <summary>A category child of a meta entity (64), which the metabase children list names.</summary>
             Category,
+            /// <summary>A meta entity record of any entity (65), which the relationship editor names; the
+            /// desktop application settings (66), a guest login (67) and a timed rule (68), which the
+            /// history digest names.</summary>
+            MetaBase, DesktopAppSettings, GuestLogin, TimedRule,
             // Other names of the types above.
             Undefined = None, NotAvailable = None, AllTypes = None, TE_Timesheet = TimeSheet, TIMESHEET = TimeSheet,
             TE_Expense = ExpenseReport, EXPENSE = ExpenseReport, Calendar = Event, Todo = Task, Album = Photo,

@@ -15,6 +15,7 @@ namespace LorriLia.General.DeviceSync
 {
     public class GoogleGroupSelection : System.Web.UI.UserControl
     {
+        protected LorriLia.Component.Web.UI.OcSmallButton btnPrevious;
         protected UserControl.Notify notifyMsg;
         protected OCResources ocResources;
 
@@ -94,7 +95,7 @@ namespace LorriLia.General.DeviceSync
                 cmbContactFolder.DataSource = oDsGoogleContancts;
                 cmbContactFolder.DataBind();
 
-                int iContactSyncTypeId = (int)SyncTypeInfo.SyncType.Outlook_Google_Contacts;
+                int iContactSyncTypeId = (int)OCServiceType.Contact;
                 if (dsDeviceInfo.Tables.Count > 1)
                 {
                     var iContactSyncFolderInfo =
@@ -138,7 +139,7 @@ namespace LorriLia.General.DeviceSync
 
             if (dsDeviceInfo.Tables.Count > 1)
             {
-                int iCalendarSyncTypeId = (int)SyncTypeInfo.SyncType.Outlook_Google_Calendar;
+                int iCalendarSyncTypeId = (int)OCServiceType.Events;
                 var iCalendarSyncFolderInfo =
                     dsDeviceInfo.Tables[1].Select("sync_type_id  = " + iCalendarSyncTypeId.ToString());
                 if (iCalendarSyncFolderInfo.Length == 0)
@@ -218,13 +219,13 @@ namespace LorriLia.General.DeviceSync
 
             if (cmbContactFolder.SelectedValue != Constants.NotAvailable.ToString() && cmbContactFolder.SelectedValue != String.Empty)
             {
-                deviceSyncDb.InsertOrUpdateSyncFolder(iSyncId, (int)SyncTypeInfo.SyncType.Outlook_Google_Contacts,
+                deviceSyncDb.InsertOrUpdateSyncFolder(iSyncId, (int)OCServiceType.Contact,
                                                       cmbContactFolder.SelectedValue, SessionSettings.UserId,
                                                       DateTime.Now);
             }
             if (cmbCalendarFolder.SelectedValue != Constants.NotAvailable.ToString() && cmbCalendarFolder.SelectedValue != String.Empty)
             {
-                deviceSyncDb.InsertOrUpdateSyncFolder(iSyncId, (int)SyncTypeInfo.SyncType.Outlook_Google_Calendar,
+                deviceSyncDb.InsertOrUpdateSyncFolder(iSyncId, (int)OCServiceType.Events,
                                                       cmbCalendarFolder.SelectedValue, SessionSettings.UserId,
                                                       DateTime.Now);
             }

@@ -14,6 +14,7 @@ namespace LorriLia.General.DeviceSync
 {
     public class GoogleLogin : System.Web.UI.UserControl
     {
+        protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
         #region "Declaration"
         protected UserControl.Notify notifyMsg;
         protected OCResources ocResources;
@@ -33,7 +34,7 @@ namespace LorriLia.General.DeviceSync
 
         protected System.Web.UI.HtmlControls.HtmlInputHidden hdnStopper;
         protected Telerik.Web.UI.RadButton btnNext;
-        protected System.Web.UI.WebControls.LinkButton btnCancel;
+        protected Telerik.Web.UI.RadButton btnCancel;
 
         #endregion
 

@@ -2,6 +2,9 @@ namespace LorriLia.General.Metabase
 {
     public partial class Document
     {
+        protected System.Web.UI.WebControls.HyperLink hypImageUpload;
+        protected System.Web.UI.WebControls.HyperLink hypImageShortcut;
+        protected System.Web.UI.WebControls.HyperLink hypImageWebLink;
         protected global::LorriLia.General.Document.DocumentAttachment documentAttachment;
         protected global::LorriLia.UserControl.ToolTip toolTipUpload;
         protected global::LorriLia.UserControl.ToolTip toolTipShortcut;

@@ -17,6 +17,8 @@ namespace LorriLia.General.Metabase
 {
     public class DuplicateColumns : System.Web.UI.UserControl
     {
+        protected System.Web.UI.WebControls.Label lbSkp;
+        protected System.Web.UI.WebControls.Label lbMerge;
         private string noSelection;
         protected OCResources ocr;
         private DataTable dtDropdowns = null;

@@ -20,6 +20,10 @@ namespace LorriLia.General.Metabase
     /// </summary>
     public class EditContact : OCPage
     {
+        protected LorriLia.Component.Web.UI.OcSmallButton btnCancel1;
+        protected System.Web.UI.HtmlControls.HtmlTable Table2;
+        protected LorriLia.Component.Web.UI.OcSmallButton btnDelete;
+        protected System.Web.UI.HtmlControls.HtmlTable Table1;
         LorriLia.BusinessLayer.Metabase.MetaQueryString mqs;
         protected string helpurl = string.Empty;
         private string entityName = string.Empty;
@@ -36,7 +40,7 @@ namespace LorriLia.General.Metabase
         protected OcButton btnSave1;
         protected OcButton btnDelete1;
         protected OcButton btnSave;
-        protected LinkButton btnCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton btnCancel;
         DataView dv = null;
         private bool canWrite = true;
         private bool canDelete = true;

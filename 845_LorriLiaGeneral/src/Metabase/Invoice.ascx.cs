@@ -54,6 +54,8 @@ namespace LorriLia.General.Metabase
         protected Label lblNewRecurring;
         protected LinkButton btnView;
         protected LinkButton btnEdit;
+        protected LinkButton btnNonRecurring;
+        protected LinkButton btnRecurring;
         protected OCGrid grdNonRecInvoices;
         protected Label lblNewNonRecInvoice;
 
@@ -172,6 +174,11 @@ namespace LorriLia.General.Metabase
 
             string name = dr.Length <= 0 ? string.Empty : Convert.ToString(dr[0]["name"]);
             return name;
+        }
+        /// <summary>The total of a row bound without a discount column.</summary>
+        protected string GetTotal(object dbtot, object dbCur)
+        {
+            return GetTotal(dbtot, dbCur, 0);
         }
         protected string GetTotal(object dbtot, object dbCur, object discount)
         {

@@ -14,6 +14,7 @@ namespace LorriLia.General.Metabase
 {
     public class Lookup : OCBase
     {
+        protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
         protected string attributeName = "Pick List";
         protected bool noLink = false;
         private PopupMaster master;
@@ -28,7 +29,7 @@ namespace LorriLia.General.Metabase
         protected System.Web.UI.WebControls.Localize loc3;
         protected System.Web.UI.WebControls.TextBox txtSearch;
         protected OcButton btnGo;
-        protected System.Web.UI.WebControls.LinkButton btnCancel;
+        protected LorriLia.Component.Web.UI.OcMediumButton btnCancel;
         protected OcButton hypClose;
         protected System.Web.UI.WebControls.Label lblMessage;
         protected OCGrid grdLookup;

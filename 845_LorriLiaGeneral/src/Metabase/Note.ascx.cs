@@ -77,7 +77,7 @@ namespace LorriLia.General.Metabase
         protected void LoadNotes()
         {
             NotesDB nDB = new NotesDB();
-            grdNotes.DataSource = nDB.GetAllNotes(SessionSettings.UserId, SessionSettings.GroupId, (int)MetaConstants.GetObjectTypeFromEntity(Mqs.Me), Mqs.PrimaryKey, false, SessionSettings.IsSessionExists(),"").Tables[0].DefaultView;
+            grdNotes.DataSource = nDB.GetAllNotes(Constants.NotAvailable, (int)MetaConstants.GetObjectTypeFromEntity(Mqs.Me), Mqs.PrimaryKey, SessionSettings.UserId, SessionSettings.GroupId, SessionSettings.GetConfigureInfo()).Tables[0].DefaultView;
             grdNotes.DataBind();
 
             hypNote.Visible =
@@ -171,7 +171,7 @@ namespace LorriLia.General.Metabase
         protected void grdNotes_NeedDataSource(object sender, GridNeedDataSourceEventArgs e)
         {
             NotesDB nDB = new NotesDB();
-            grdNotes.DataSource = nDB.GetAllNotes(SessionSettings.UserId, SessionSettings.GroupId, (int)MetaConstants.GetObjectTypeFromEntity(Mqs.Me), Mqs.PrimaryKey, false, SessionSettings.IsSessionExists(),"").Tables[0].DefaultView;
+            grdNotes.DataSource = nDB.GetAllNotes(Constants.NotAvailable, (int)MetaConstants.GetObjectTypeFromEntity(Mqs.Me), Mqs.PrimaryKey, SessionSettings.UserId, SessionSettings.GroupId, SessionSettings.GetConfigureInfo()).Tables[0].DefaultView;
         }
 
         private void grdNotes_SortCommand(object source, GridSortCommandEventArgs e)

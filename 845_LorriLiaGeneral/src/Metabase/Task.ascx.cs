@@ -9,6 +9,7 @@ namespace LorriLia.General.Metabase
 {
     public class Task : System.Web.UI.UserControl
     {
+        protected System.Web.UI.WebControls.HyperLink hypImageTags;
         protected LorriLia.General.Task.TaskGrid taskgrid;
         protected OCResources ocr;
         protected System.Web.UI.HtmlControls.HtmlGenericControl divTask;

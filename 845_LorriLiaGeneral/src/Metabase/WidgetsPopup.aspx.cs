@@ -10,6 +10,8 @@ namespace LorriLia.General.Metabase {
     /// shown without inline editing.
     /// </summary>
     public class WidgetsPopup : OCBase {
+        protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypClose;
         protected Widgets main;
         protected OCResources ocr;
         protected ZenreNoResource ZenreNoResource1;

@@ -16,6 +16,8 @@ namespace LorriLia.General.Metabase
 {
     public class newOpportunity : OCPage
     {
+        protected System.Web.UI.WebControls.Label lblEntity;
+        protected System.Web.UI.WebControls.Label lblName;
         #region private members
         private MetaQueryString mqs;//this is the pk of the parent - eg account
         #endregion
@@ -31,7 +33,7 @@ namespace LorriLia.General.Metabase
         protected PlaceHolder menuup;
         protected HtmlTable Table1;
         protected OcButton btnSave;
-        protected LinkButton btnCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton btnCancel;
         #endregion
 
         #region Event Handlers

@@ -15,6 +15,7 @@ namespace LorriLia.General.Publish
     /// </summary>
     public class PublishBaseCtrl : System.Web.UI.UserControl
     {
+        protected System.Web.UI.WebControls.Localize loc2;
         #region Members
 
         /// <summary>

@@ -16,6 +16,7 @@ namespace LorriLia.General.QuickCreate
 {
     public class Sms : OCBase
     {
+        protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
         protected LorriLia.UserControl.Notify error;
         protected OCResources ocr;
         protected ChkSelectUsers selUsers;
@@ -28,7 +29,7 @@ namespace LorriLia.General.QuickCreate
         protected Localize loc5;
         protected Localize loc41;
         protected LorriLia.Component.Web.UI.OcButton btnSubmit;
-        protected LinkButton hypCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
 
         #region Page Load
         protected void Page_Init(object sender, EventArgs e)

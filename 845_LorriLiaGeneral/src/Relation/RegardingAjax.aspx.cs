@@ -57,7 +57,7 @@ namespace LorriLia.General.Relation
       var jsPhoneInfos = phoneInfos.Select(p => p.PhoneNumber).ToArray();
       // The regarding link is written only for call activities with a real task id; zero or
       // negative ids skip the update but still return the URLs.
-      if (cType == (int)ActivityTask.ActivityTypes.Call && cObjId > 0)
+      if (cType == (int)BusinessConstants.ObjectType.Call && cObjId > 0)
       {
         var taskDB = new TaskDB();
         taskDB.UpdateTaskRegardingField(cObjId, objType, objId, SessionSettings.UserId, SessionSettings.GroupId);

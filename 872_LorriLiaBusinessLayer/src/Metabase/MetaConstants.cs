@@ -210,6 +210,8 @@ namespace LorriLia.BusinessLayer.Metabase
             SmallDropDown = PickList, ProductSubProductDropdown = ParentChildList, MultiSelectDropDown = MultiSelectList,
             UserListNoOwnerReassigned = OwnerList, Bool = Boolean, DateTimeObsolete = Date, ShortEmail = Email, HyperLink = Hyperlink,
             Key = Identifier, ExtKey = ForeignKey,
+            // The list types that the field editor offers as parents (845 Metabase/Admin/AddMetaFieldUDF.aspx.cs).
+            ListArray = PickList, ListAccount = AccountList, ListUser = UserList,
             // The lookup list types of the mobile pages (886 Utils/MetaMobile.cs).
             DrpDwn = List, PopUp = ListLookup, RadioList = PickList, CheckList = MultiSelectList,
             // The import pages' names (771 import.aspx.cs, 773 Import.aspx.cs).
@@ -235,8 +237,10 @@ namespace LorriLia.BusinessLayer.Metabase
             Part, Range, ComboX,
             // A grid field (18), which the CRM publish pages leave out; no type above stands for it.
             Grid,
+            // A user-defined field's basic type (19), which the field editor passes over; no type above stands for it.
+            UDF,
             // Other names of the types above.
-            LIST = List, Cascading = ParentChildList, Money = Float, YesNo = Boolean, Numeric = Number,
+            Invalid = None, LIST = List, Cascading = ParentChildList, Money = Float, YesNo = Boolean, Numeric = Number,
             // The meta filter's names (845 Metabase/MetaFilter).
             String = Text, Flag = Boolean, Combo = List, MetaString = Text, MetaInteger = Number, MetaDouble = Float, MetaBool = Boolean,
             MetaReferenceField = Lookup, MetaForeignKey = Ids, MetaDateTime = Date, ListInt = List, ListVarchar = LookupList,

@@ -30,6 +30,7 @@ namespace LorriLia.General.Metabase.Admin
 	/// </summary>
 	public partial class AddMetaFieldUDF : OCBase
 	{
+        protected OcSmallButton btnClose;
         protected OCResources ocr;
 
         protected Label labUnspecified;
@@ -68,7 +69,7 @@ namespace LorriLia.General.Metabase.Admin
         protected Notify notifyMsg;
         protected ToolTip toolTipTag;
         protected ToolTip toolTipTagForAllowNewEntry;
-        protected GuardWarning free;
+        protected FreeGuardWarning free;
         #region Private Methods
 
         protected LorriLia.CustomControl.ZenreNoResource ZenreNoResource1;
@@ -1082,7 +1083,7 @@ namespace LorriLia.General.Metabase.Admin
                                 case 0:
                                     MetaSqlDB metaSqlDB = new MetaSqlDB();
                                     metaSqlDB.RefreshSqls((MetaConstants.MetaEntity) this.entityType,
-                                                          SessionSettings.GroupId, false, MetaConstants.MetaSqlTypes.All);
+                                                          SessionSettings.GroupId);
                                     break;
                                 case -2:
                                     notifyMsg.Text = ocr["Error: Name already exists."];

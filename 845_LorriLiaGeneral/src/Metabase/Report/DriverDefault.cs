@@ -133,7 +133,7 @@ namespace LorriLia.General.Metabase.Report {
             // One slot more than the field limit, because index 0 holds the identifier heading and
             // fields use 1 to ReportFieldsLimit.
             _genReport.FieldHeading = new string[MetaConstants.ReportFieldsLimit+1];
-            OCMetaImpl mdb = new MetaDB();
+            MetaDB mdb = new MetaDB();
             DataSet ds = mdb.GetDataByFilter(me, externalKeyId, reportId, -1, true, true, 
                 LorriLia.Utils.SessionSettings.GetConfigureInfo(), false);
             // Criteria must be loaded before the margin ratio and the dataset are built, since
@@ -182,7 +182,7 @@ namespace LorriLia.General.Metabase.Report {
                 CriteriaPosition cpos;
                 switch ((MetaConstants.MetaType) ((short) dr["type"])) {
                     case MetaConstants.MetaType.Identifier:
-                    case MetaConstants.MetaType.CheckBoxList_Multivalue:
+                    case MetaConstants.MetaType.MultiSelectList:
                         break;
                     default:
                         // Group attributes already have their columns from AddGroupHeaderColumn
@@ -240,7 +240,7 @@ namespace LorriLia.General.Metabase.Report {
                 mt = (MetaConstants.MetaType) (short) dr["type"];
                 switch (mt) {
                     case MetaConstants.MetaType.Identifier:
-                    case MetaConstants.MetaType.CheckBoxList_Multivalue:
+                    case MetaConstants.MetaType.MultiSelectList:
                         break;
                     default:
                         // More than one metadata row with the same id would take several columns.
@@ -401,11 +401,9 @@ namespace LorriLia.General.Metabase.Report {
                     case MetaConstants.MetaType.Time:
                         value = ((System.DateTime)obj).ToString("g");
                         break;
-                    case MetaConstants.MetaType.DropDownList:
-                    case MetaConstants.MetaType.RadioButtonList:
-                    case MetaConstants.MetaType.CheckBoxList_ParentChild:                                              
-                    case MetaConstants.MetaType.DropDownList_ParentChild:   
-                    case MetaConstants.MetaType.RadioButtonList_ParentChild:
+                    case MetaConstants.MetaType.List:
+                    case MetaConstants.MetaType.PickList:
+                    case MetaConstants.MetaType.ParentChildList:
                         // colId indexes a row in table 0, and that row's lookUpId names the
                         // dataset table that holds the lookup values.
                         lkId = (int) ds.Tables[0].Rows[colId]["lookUpId"];
@@ -451,7 +449,7 @@ namespace LorriLia.General.Metabase.Report {
             foreach (DataRow dr in ds.Tables[0].Rows) {
                 switch ((MetaConstants.MetaType) ((short) dr["type"])) {
                     case MetaConstants.MetaType.Identifier:
-                    case MetaConstants.MetaType.CheckBoxList_Multivalue:
+                    case MetaConstants.MetaType.MultiSelectList:
                         break;
                     default:
                         if ((int) dr["id"] != ReportCriteria.Groups[0]
