@@ -11,29 +11,6 @@ namespace ASP {
     #line default
     #line hidden
     
-    #line 27 "E:\LorriLia\Branch275\Backup\2_2\LorriLia\General\DeviceSync\GoogleLogin.ascx"
-    using LorriLia.OnPremises.AccessLimitation;
-    
-    #line default
-    #line hidden
-    
-    #line 28 "E:\LorriLia\Branch275\Backup\2_2\LorriLia\General\DeviceSync\GoogleLogin.ascx"
-    using LorriLia.Components.ExtenderControls;
-    
-    #line default
-    #line hidden
-    
-    #line 31 "E:\LorriLia\Branch275\Backup\2_2\LorriLia\General\DeviceSync\GoogleLogin.ascx"
-    using LorriLia.Component.Properties;
-    
-    #line default
-    #line hidden
-    
-    #line 25 "E:\LorriLia\Branch275\Backup\2_2\LorriLia\General\DeviceSync\GoogleLogin.ascx"
-    using LorriLia.General.Controls;
-    
-    #line default
-    #line hidden
     using System.Web;
     using System.Web.Caching;
     using System.Web.DynamicData;
@@ -114,9 +91,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private usercontrol_freeguardwarning_ascx __BuildControlfree() {
-            usercontrol_freeguardwarning_ascx __ctrl;
-            __ctrl = new usercontrol_freeguardwarning_ascx();
+        private usercontrol_guardwarning_ascx __BuildControlfree() {
+            usercontrol_guardwarning_ascx __ctrl;
+            __ctrl = new usercontrol_guardwarning_ascx();
             this.free = __ctrl;
             // The nested user control is initialized against this page before its ID is set and
             // before it is added to the tree.
@@ -189,7 +166,7 @@ namespace ASP {
             __parser.AddParsedSubObject(@__ctrl1);
             LorriLia.Component.Web.UI.OCScriptManager @__ctrl2 = this.__BuildControlScriptManager1();
             __parser.AddParsedSubObject(@__ctrl2);
-            usercontrol_freeguardwarning_ascx @__ctrl3 = this.__BuildControlfree();
+            usercontrol_guardwarning_ascx @__ctrl3 = this.__BuildControlfree();
             __parser.AddParsedSubObject(@__ctrl3);
             usercontrol_notify_ascx @__ctrl4 = this.__BuildControlnotifyMsg();
             __parser.AddParsedSubObject(@__ctrl4);
