@@ -18,6 +18,19 @@ namespace ASP
     /// </summary>
     public class general_addmembers_ascx : LorriLia.General.AddMembers
     {
+        protected Localize loc18;
+        protected RadioButton radAuto;
+        protected Localize loc21;
+        protected RadioButton radManual;
+        protected Localize loc22;
+        protected Label errPw;
+        protected Localize loc23;
+        protected TextBox txtPassword;
+        protected CheckBox chkPwEmail;
+        protected Localize loc24;
+        protected Localize loc20;
+        protected Literal lit21;
+
         /// <summary>
         /// Whitespace literals placed between child controls so the rendered HTML keeps its
         /// indentation; the number in each name is the count of spaces after the line break.
@@ -83,7 +96,7 @@ namespace ASP
             // the only bound value to fill.
             DataBoundLiteralControl literal = (DataBoundLiteralControl)sender;
             literal.SetDataBoundString(0, Convert.ToString(
-                FormatGridUserNameString(Eval("lastName"), Eval("firstName"), Eval("emailAddress"), Eval("isAdmin")),
+                FormatGridUserNameString(Eval("lastName") + ", " + Eval("firstName"), Eval("isAdmin")),
                 CultureInfo.CurrentCulture));
         }
 
@@ -311,7 +324,7 @@ namespace ASP
             trMem2 = CreateRow("trMem2", hintCell);
 
             HtmlTableCell listCell = CreateCell("light1-m1", 2, false);
-            DropDownList membersList = new DropDownList();
+            LorriLia.Component.Web.UI.OCCombobox membersList = new LorriLia.Component.Web.UI.OCCombobox();
             ddlMembersList = membersList;
             membersList.ApplyStyleSheetSkin(Page);
             membersList.ID = "ddlMembersList";

@@ -5,6 +5,10 @@ namespace ASP {
         
         private static bool __initialized;
 
+        protected System.Web.UI.WebControls.Label separator1;
+
+        protected System.Web.UI.WebControls.Label separator2;
+
         [System.Diagnostics.DebuggerNonUserCode()]
         public allMyGroupsControl() {
             this.AppRelativeVirtualPath = "~/general/allMyGroups.ascx";
@@ -44,9 +48,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.LinkButton __BuildControlbtnAllGroups() {
-            System.Web.UI.WebControls.LinkButton @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.LinkButton();
+        private LorriLia.Component.Web.UI.OCRadButton __BuildControlbtnAllGroups() {
+            LorriLia.Component.Web.UI.OCRadButton @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCRadButton();
             this.btnAllGroups = @__ctrl;
             // The page's theme skin is applied before the explicit settings below, so CssClass and
             // Visible set here win over any skin values.
@@ -72,9 +76,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.LinkButton __BuildControlbtnThisGroup() {
-            System.Web.UI.WebControls.LinkButton @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.LinkButton();
+        private LorriLia.Component.Web.UI.OCRadButton __BuildControlbtnThisGroup() {
+            LorriLia.Component.Web.UI.OCRadButton @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCRadButton();
             this.btnThisGroup = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "btnThisGroup";
@@ -102,9 +106,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.LinkButton __BuildControlbtnPrivate() {
-            System.Web.UI.WebControls.LinkButton @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.LinkButton();
+        private LorriLia.Component.Web.UI.OCRadButton __BuildControlbtnPrivate() {
+            LorriLia.Component.Web.UI.OCRadButton @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCRadButton();
             this.btnPrivate = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "btnPrivate";
@@ -119,11 +123,11 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCode()]
         private void __BuildControlTree(ASP.allMyGroupsControl __ctrl) {
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(__ctrl));
-            System.Web.UI.WebControls.LinkButton @__ctrl1 = this.__BuildControlbtnAllGroups();
+            LorriLia.Component.Web.UI.OCRadButton @__ctrl1 = this.__BuildControlbtnAllGroups();
             System.Web.UI.WebControls.Label @__ctrl2 = this.__BuildControlseparator1();
-            System.Web.UI.WebControls.LinkButton @__ctrl3 = this.__BuildControlbtnThisGroup();
+            LorriLia.Component.Web.UI.OCRadButton @__ctrl3 = this.__BuildControlbtnThisGroup();
             System.Web.UI.WebControls.Label @__ctrl4 = this.__BuildControlseparator2();
-            System.Web.UI.WebControls.LinkButton @__ctrl5 = this.__BuildControlbtnPrivate();
+            LorriLia.Component.Web.UI.OCRadButton @__ctrl5 = this.__BuildControlbtnPrivate();
             // The order of these additions fixes the Controls indexes that __Render__control1
             // reads, so it must stay in step with that method.
             @__parser.AddParsedSubObject(@__ctrl1);

@@ -161,19 +161,11 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private datetimeui @__BuildControlFromDate() {
-            datetimeui @__ctrl;
-            @__ctrl = new datetimeui();
+        private LorriLia.Component.Web.UI.OCDatePicker @__BuildControlFromDate() {
+            LorriLia.Component.Web.UI.OCDatePicker @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCDatePicker();
             this.FromDate = @__ctrl;
-            @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "FromDate";
-            // CrtlId and formName tie the date picker's client script to the form named
-            // exportForm; the To picker uses the same form name so both read from the same form.
-            @__ctrl.CrtlId = "FromDate";
-            // Time display is on for both pickers, so the export range carries a time of day as
-            // well as a date.
-            @__ctrl.showTime = true;
-            @__ctrl.formName = "exportForm";
             return @__ctrl;
         }
         
@@ -188,15 +180,11 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private datetimeui @__BuildControlEndDate() {
-            datetimeui @__ctrl;
-            @__ctrl = new datetimeui();
+        private LorriLia.Component.Web.UI.OCDatePicker @__BuildControlEndDate() {
+            LorriLia.Component.Web.UI.OCDatePicker @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCDatePicker();
             this.EndDate = @__ctrl;
-            @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "EndDate";
-            @__ctrl.CrtlId = "EndDate";
-            @__ctrl.showTime = true;
-            @__ctrl.formName = "exportForm";
             return @__ctrl;
         }
         
@@ -268,7 +256,7 @@ namespace ASP {
             __ctrl5 = this.@__BuildControlloc3();
             @__parser.AddParsedSubObject(__ctrl5);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl(":\r\n                        </td>\r\n                        <td class=\"light1-m1\">\r\n                            "));
-            datetimeui __ctrl6;
+            LorriLia.Component.Web.UI.OCDatePicker __ctrl6;
             __ctrl6 = this.@__BuildControlFromDate();
             @__parser.AddParsedSubObject(__ctrl6);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        </td>\r\n                    </tr>\r\n                    <tr>\r\n                        <td class=\"gray11\">\r\n                            "));
@@ -276,7 +264,7 @@ namespace ASP {
             __ctrl7 = this.@__BuildControlloc4();
             @__parser.AddParsedSubObject(__ctrl7);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl(":\r\n                        </td>\r\n                        <td class=\"light1-m1\">\r\n                            "));
-            datetimeui __ctrl8;
+            LorriLia.Component.Web.UI.OCDatePicker __ctrl8;
             __ctrl8 = this.@__BuildControlEndDate();
             @__parser.AddParsedSubObject(__ctrl8);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        </td>\r\n                    </tr>\r\n                    <tr>\r\n                        <td colspan=\"2\" class=\"light-m2\">\r\n                            "));

@@ -430,7 +430,7 @@ namespace ASP {
             
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("body");
             
-            ((LorriLia.General.OCPage)(this)).Body = @__ctrl;
+            this.Body = @__ctrl;
             
             @__ctrl.ID = "Body";
             

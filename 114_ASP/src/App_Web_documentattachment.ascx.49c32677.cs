@@ -51,31 +51,28 @@ namespace ASP {
             this.__BuildControl__control4(__ctrl.Selecting);
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.Image __BuildControl__control9() {
-            global::System.Web.UI.WebControls.Image @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.Image();
+        private global::System.Web.UI.WebControls.Label __BuildControl__control9() {
+            global::System.Web.UI.WebControls.Label @__ctrl;
+            @__ctrl = new global::System.Web.UI.WebControls.Label();
             @__ctrl.TemplateControl = this;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "imgIcon";
-            @__ctrl.Width = new System.Web.UI.WebControls.Unit(16, System.Web.UI.WebControls.UnitType.Pixel);
-            @__ctrl.Height = new System.Web.UI.WebControls.Unit(16, System.Web.UI.WebControls.UnitType.Pixel);
-            @__ctrl.BorderWidth = new System.Web.UI.WebControls.Unit(0, System.Web.UI.WebControls.UnitType.Pixel);
             @__ctrl.DataBinding += new global::System.EventHandler(this.__DataBinding__control9);
             return @__ctrl;
         }
         public void __DataBinding__control9(object sender, System.EventArgs e) {
-            System.Web.UI.WebControls.Image @__ctrl;
-            @__ctrl = ((System.Web.UI.WebControls.Image)(sender));
+            System.Web.UI.WebControls.Label @__ctrl;
+            @__ctrl = ((System.Web.UI.WebControls.Label)(sender));
             Telerik.Web.UI.GridItem Container;
             Container = ((Telerik.Web.UI.GridItem)(@__ctrl.BindingContainer));
-            @__ctrl.ImageUrl = System.Convert.ToString(this.GetImageUrl(this.Eval("documentType")), System.Globalization.CultureInfo.CurrentCulture);
+            @__ctrl.Text = System.Convert.ToString(this.GetIcon(this.Eval("documentType")), System.Globalization.CultureInfo.CurrentCulture);
             @__ctrl.ToolTip = System.Convert.ToString(this.GetTooltip(this.Eval("documentType")), System.Globalization.CultureInfo.CurrentCulture);
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void __BuildControl__control8(System.Web.UI.Control __ctrl) {
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                "));
-            global::System.Web.UI.WebControls.Image @__ctrl1 = this.__BuildControl__control9();
+            global::System.Web.UI.WebControls.Label @__ctrl1 = this.__BuildControl__control9();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            "));
         }

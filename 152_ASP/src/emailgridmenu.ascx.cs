@@ -214,9 +214,9 @@ namespace ASP {
         ///自动生成的方法。
         ///</remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlPutInFolder() {
-            global::System.Web.UI.WebControls.DropDownList __ctrl;
-            this.ddlPutInFolder = __ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlPutInFolder() {
+            global::LorriLia.Component.Web.UI.OCCombobox __ctrl;
+            this.ddlPutInFolder = __ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             __ctrl.ApplyStyleSheetSkin(this.Page);
             __ctrl.ID = "ddlPutInFolder";
             // AutoPostBack makes a selection change submit the form immediately, so picking a
@@ -232,9 +232,9 @@ namespace ASP {
         ///自动生成的方法。
         ///</remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlAccountList() {
-            global::System.Web.UI.WebControls.DropDownList __ctrl;
-            this.ddlAccountList = __ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlAccountList() {
+            global::LorriLia.Component.Web.UI.OCCombobox __ctrl;
+            this.ddlAccountList = __ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             __ctrl.ApplyStyleSheetSkin(this.Page);
             __ctrl.ID = "ddlAccountList";
             // Switching accounts also posts back at once on selection change.
@@ -259,7 +259,7 @@ namespace ASP {
             __ctrl.ID = "tdAccountList";
             global::System.Web.UI.IParserAccessor __parser = ((global::System.Web.UI.IParserAccessor)(__ctrl));
             __parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t &nbsp;"));
-            global::System.Web.UI.WebControls.DropDownList __ctrl1 = this.__BuildControlddlAccountList();
+            global::LorriLia.Component.Web.UI.OCCombobox __ctrl1 = this.__BuildControlddlAccountList();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("&nbsp;\r\n\t"));
             return __ctrl;
@@ -300,7 +300,7 @@ namespace ASP {
             global::System.Web.UI.HtmlControls.HtmlTableCell __ctrl6 = this.__BuildControltdEmptyFolder();
             __parser.AddParsedSubObject(__ctrl6);
             __parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t<td class=\"menu2\" nowrap=\"nowrap\">\r\n\t &nbsp;"));
-            global::System.Web.UI.WebControls.DropDownList __ctrl7 = this.__BuildControlddlPutInFolder();
+            global::LorriLia.Component.Web.UI.OCCombobox __ctrl7 = this.__BuildControlddlPutInFolder();
             __parser.AddParsedSubObject(__ctrl7);
             // As at line 269, the next cell is a server-side control that writes its own td, so no
             // cell is opened here.

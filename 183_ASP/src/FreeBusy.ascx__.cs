@@ -1,6 +1,11 @@
 namespace ASP {
     public class general_calendar_freebusy_ascx : LorriLia.General.Calendar.FreeBusy {
         
+        protected System.Web.UI.HtmlControls.HtmlGenericControl spnBusy;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl spnFree;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl spnTentative;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl spnOutOfOffice;
+
         private static bool __initialized;
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -442,9 +442,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.DropDownList @__BuildControlddlSelectEntity() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox @__BuildControlddlSelectEntity() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             this.ddlSelectEntity = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlSelectEntity";
@@ -455,9 +455,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.DropDownList @__BuildControlddlSelect() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox @__BuildControlddlSelect() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             this.ddlSelect = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlSelect";
@@ -495,11 +495,11 @@ namespace ASP {
             __ctrl2 = this.@__BuildControlloc7();
             @__parser.AddParsedSubObject(__ctrl2);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl(":\r\n                                    </td>\r\n                                    <td nowrap=\"nowrap\" style=\"width: 20px\">\r\n                                        "));
-            global::System.Web.UI.WebControls.DropDownList __ctrl3;
+            global::LorriLia.Component.Web.UI.OCCombobox __ctrl3;
             __ctrl3 = this.@__BuildControlddlSelectEntity();
             @__parser.AddParsedSubObject(__ctrl3);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    </td>\r\n                                    <td nowrap=\"nowrap\" style=\"width: 20px\">\r\n                                        "));
-            global::System.Web.UI.WebControls.DropDownList __ctrl4;
+            global::LorriLia.Component.Web.UI.OCCombobox __ctrl4;
             __ctrl4 = this.@__BuildControlddlSelect();
             @__parser.AddParsedSubObject(__ctrl4);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    </td>\r\n                                    <td valign=\"middle\">\r\n                                        "));
@@ -550,9 +550,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.WebControls.DropDownList @__BuildControlddlSelectMember() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox @__BuildControlddlSelectMember() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             this.ddlSelectMember = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlSelectMember";
@@ -592,7 +592,7 @@ namespace ASP {
             __ctrl2 = this.@__BuildControlloc8();
             @__parser.AddParsedSubObject(__ctrl2);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl(":\r\n                                    </td>\r\n                                    <td nowrap=\"nowrap\" style=\"width: 20px\">\r\n                                        "));
-            global::System.Web.UI.WebControls.DropDownList __ctrl3;
+            global::LorriLia.Component.Web.UI.OCCombobox __ctrl3;
             __ctrl3 = this.@__BuildControlddlSelectMember();
             @__parser.AddParsedSubObject(__ctrl3);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    </td>\r\n                                    <td valign=\"middle\">\r\n                                        "));

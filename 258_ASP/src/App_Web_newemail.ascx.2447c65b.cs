@@ -12,6 +12,14 @@ using System.Resources;
 namespace ASP {
     public class general_email_newemail_ascx : LorriLia.General.Email.NewEmail {
         
+        protected System.Web.UI.WebControls.Localize loc1;
+        protected LorriLia.Component.Web.UI.OcSmallButton btnTopSend;
+        protected LorriLia.Component.Web.UI.OcSmallButton btnTopSaveDraft;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypTopCancel;
+        protected System.Web.UI.WebControls.Label lblAttachedHtml;
+        protected System.Web.UI.WebControls.LinkButton btnMessageHtml;
+        protected System.Web.UI.WebControls.CheckBox chkCopyMessage;
+
         /// <summary>
         /// The flag and the resource below are static, so they are shared by every instance in the
         /// application domain. The flag is read and set without a lock, so two first requests may
@@ -165,9 +173,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.DropDownList __BuildControlddlAccountList() {
-            System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.DropDownList();
+        private LorriLia.Component.Web.UI.OCCombobox __BuildControlddlAccountList() {
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCCombobox();
             this.ddlAccountList = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlAccountList";
@@ -841,7 +849,7 @@ namespace ASP {
             LorriLia.Component.Web.UI.OcSmallButton @__ctrl5;
             LorriLia.Component.Web.UI.OcSmallButton @__ctrl6;
             System.Web.UI.WebControls.Localize @__ctrl7;
-            System.Web.UI.WebControls.DropDownList @__ctrl8;
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl8;
             System.Web.UI.WebControls.HyperLink @__ctrl9;
             System.Web.UI.WebControls.Label @__ctrl10;
             usercontrol_tooltip_ascx @__ctrl11;

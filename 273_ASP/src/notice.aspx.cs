@@ -243,16 +243,12 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::ASP.datetimeui @__BuildControlfromDate() {
-            global::ASP.datetimeui @__ctrl;
-            @__ctrl = new global::ASP.datetimeui();
+        private global::LorriLia.Component.Web.UI.OCDateTimePicker @__BuildControlfromDate() {
+            global::LorriLia.Component.Web.UI.OCDateTimePicker @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCDateTimePicker();
             this.fromDate = @__ctrl;
-            @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.DataBinding += new System.EventHandler(this.@__DataBindingfromDate);
             @__ctrl.ID = "fromDate";
-            @__ctrl.CrtlId = "fromDate";
-            // Both date pickers carry the same formName value.
-            @__ctrl.formName = "newNoticeForm";
             return @__ctrl;
         }
         
@@ -261,11 +257,11 @@ namespace ASP {
         /// stands at binding time, so fDate must be set before binding.
         /// </summary>
         public void @__DataBindingfromDate(object sender, System.EventArgs e) {
-            global::ASP.datetimeui @__ctrl;
-            @__ctrl = ((global::ASP.datetimeui)(sender));
+            global::LorriLia.Component.Web.UI.OCDateTimePicker @__ctrl;
+            @__ctrl = ((global::LorriLia.Component.Web.UI.OCDateTimePicker)(sender));
             global::LorriLia.Desktop.Member.Notice Container;
             Container = ((global::LorriLia.Desktop.Member.Notice)(@__ctrl.BindingContainer));
-            @__ctrl.dt = fDate;
+            @__ctrl.SelectedDate = fDate;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -279,15 +275,12 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::ASP.datetimeui @__BuildControltoDate() {
-            global::ASP.datetimeui @__ctrl;
-            @__ctrl = new global::ASP.datetimeui();
+        private global::LorriLia.Component.Web.UI.OCDateTimePicker @__BuildControltoDate() {
+            global::LorriLia.Component.Web.UI.OCDateTimePicker @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCDateTimePicker();
             this.toDate = @__ctrl;
-            @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.DataBinding += new System.EventHandler(this.@__DataBindingtoDate);
             @__ctrl.ID = "toDate";
-            @__ctrl.CrtlId = "toDate";
-            @__ctrl.formName = "newNoticeForm";
             return @__ctrl;
         }
         
@@ -295,11 +288,11 @@ namespace ASP {
         /// Same as for fromDate: toDate.dt receives tDate only when DataBind reaches this control.
         /// </summary>
         public void @__DataBindingtoDate(object sender, System.EventArgs e) {
-            global::ASP.datetimeui @__ctrl;
-            @__ctrl = ((global::ASP.datetimeui)(sender));
+            global::LorriLia.Component.Web.UI.OCDateTimePicker @__ctrl;
+            @__ctrl = ((global::LorriLia.Component.Web.UI.OCDateTimePicker)(sender));
             global::LorriLia.Desktop.Member.Notice Container;
             Container = ((global::LorriLia.Desktop.Member.Notice)(@__ctrl.BindingContainer));
-            @__ctrl.dt = tDate;
+            @__ctrl.SelectedDate = tDate;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -419,11 +412,11 @@ namespace ASP {
             @__parser.AddParsedSubObject(@__ctrl11);
             global::System.Web.UI.WebControls.Localize @__ctrl12 = this.@__BuildControlloc6();
             @__parser.AddParsedSubObject(@__ctrl12);
-            global::ASP.datetimeui @__ctrl13 = this.@__BuildControlfromDate();
+            global::LorriLia.Component.Web.UI.OCDateTimePicker @__ctrl13 = this.@__BuildControlfromDate();
             @__parser.AddParsedSubObject(@__ctrl13);
             global::System.Web.UI.WebControls.Localize @__ctrl14 = this.@__BuildControlloc7();
             @__parser.AddParsedSubObject(@__ctrl14);
-            global::ASP.datetimeui @__ctrl15 = this.@__BuildControltoDate();
+            global::LorriLia.Component.Web.UI.OCDateTimePicker @__ctrl15 = this.@__BuildControltoDate();
             @__parser.AddParsedSubObject(@__ctrl15);
             global::LorriLia.Component.Web.UI.OcSmallButton @__ctrl16 = this.@__BuildControlbtnAdd();
             @__parser.AddParsedSubObject(@__ctrl16);

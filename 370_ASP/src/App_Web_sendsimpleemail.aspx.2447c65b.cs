@@ -20,6 +20,8 @@ namespace ASP {
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_email_sendsimpleemail_aspx : LorriLia.General.Email.SendSimpleEmail, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
 
+        protected global::LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
+
         private static bool @__initialized;
 
         private static object @__fileDependencies;

@@ -11,6 +11,14 @@ namespace ASP
 {
     public class TaskControl : LorriLia.General.Task.TaskControl
     {
+        protected System.Web.UI.WebControls.Image imgGap;
+        protected Label lblActualDuration;
+        protected Localize loc18;
+        protected Literal lit222;
+        protected HtmlTableRow rowAssign2;
+        protected Localize loc20;
+        protected ListBox lstAssign;
+
         private const string Indent = "\r\n                ";
         private const string CellEnd = "\r\n            ";
 

@@ -188,7 +188,7 @@ namespace ASP
             // The colon sits in the literal rather than in the localized caption, so translations
             // of "Search By" don't include it.
             AddLiteral(formParser, ":\r\n                        </td>\r\n                        <td >\r\n                            ");
-            DropDownList criteriaList = new DropDownList();
+            LorriLia.Component.Web.UI.OCCombobox criteriaList = new LorriLia.Component.Web.UI.OCCombobox();
             ddlSearchCriteria = criteriaList;
             criteriaList.ApplyStyleSheetSkin(this);
             criteriaList.ID = "ddlSearchCriteria";

@@ -47,7 +47,7 @@ namespace LorriLia.General
         protected TextBox txtLdapAccountName;
         protected RequiredFieldValidator valLdapAccountNameReq;
         protected OcButton btnInvite;
-        protected HyperLink hypInviteCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypInviteCancel;
         protected HtmlTable tblAddUsers;
         protected HtmlTableRow trMem1;
         protected Localize loc11;
@@ -57,7 +57,7 @@ namespace LorriLia.General
         protected OCCombobox ddlMembersList;
         protected HtmlTableRow trMem4;
         protected OcButton btnAdd;
-        protected HyperLink hypAddCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypAddCancel;
         protected HtmlTableRow trMem5;
         protected HtmlTableRow trMem6;
         protected OCGrid grdMembers;

@@ -18,6 +18,8 @@ namespace ASP
     /// </summary>
     public class desktop_calendar_newevent_aspx : LorriLia.Desktop.Calendar.NewEvent, IRequiresSessionState, IHttpHandler
     {
+        protected Localize loc1;
+
         protected HtmlHead head;
         protected OCScriptManager ScriptManager1;
         protected HtmlForm ocform;
@@ -184,7 +186,7 @@ namespace ASP
         private HtmlGenericControl __BuildControlBody()
         {
             HtmlGenericControl body = new HtmlGenericControl("body");
-            ((OCPage)this).Body = body;
+            this.Body = body;
             body.ID = "Body";
             IParserAccessor parser = body;
             parser.AddParsedSubObject(new LiteralControl("\r\n    "));

@@ -44,7 +44,7 @@ namespace LorriLia.Desktop.Calendar
             ocr = new OCResources();
             
             // Recorded on every request, postbacks included.
-            base.SetLastVisitedApplicationId(Constants.ApplicationType.Calendar);
+            base.SetLastVisitedApplicationId(LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar);
 
             hypShare.NavigateUrl = ocr.AppPath("desktop/calendar/SharedCalendar.aspx");
         }
@@ -57,8 +57,8 @@ namespace LorriLia.Desktop.Calendar
             activityStream.ApplicationType = 4;
           
             menuup.Select(1);
-            helpurl = Constants.GetHelpUrl("calendar.accessing_and_using_calendar.html");
-            base.SetFramework(true, (int)Constants.ApplicationType.Calendar, menuup.GetMenuItem(1).Text, helpurl, "");
+            helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("calendar.accessing_and_using_calendar.html");
+            base.SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar, menuup.GetMenuItem(1).Text, helpurl, "");
 
             // orgId is not assigned in this class, so both links carry orgid=0.
             btnList.AddNavigateUrl = ocr.AppPath(string.Format("Desktop/Calendar/newEvent.aspx?orgid={0}&isNew=", orgId));

@@ -24,6 +24,6 @@ namespace LorriLia.Desktop.Calendar
         protected global::System.Web.UI.WebControls.Localize loc7;
         protected global::System.Web.UI.WebControls.Localize loc8;
         protected global::LorriLia.Component.Web.UI.OcButton btnSet;
-        protected global::System.Web.UI.WebControls.HyperLink hypCancel;
+        protected global::LorriLia.Component.Web.UI.OcSmallButton hypCancel;
     }
 }

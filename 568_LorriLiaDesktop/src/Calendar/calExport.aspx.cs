@@ -38,7 +38,7 @@ namespace LorriLia.Desktop.Calendar
         protected Localize loc3;
         protected Localize loc4;
         protected OcButton btnExport;
-        protected HyperLink hypExportCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypExportCancel;
         protected OCResources ocr;
         private string type;
         protected string helpurl = string.Empty;

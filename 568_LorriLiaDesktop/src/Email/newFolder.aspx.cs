@@ -72,7 +72,7 @@ namespace LorriLia.Desktop.Email
 				notifyMsg.Visible = false;
 				EmailFolderInfo efi = new EmailFolderInfo();
 				efi.EmailFolderName = txtFolderName.Text;
-				efi.EmailFolderTypeId = (int)LorriLia.Utils.FolderType.SystemFolder;
+				efi.EmailFolderTypeId = (int)LorriLia.Utils.EmailFolderType.UserDefined;
 				efi.IsEmptyAllowed = "Y";
 				efi.UserId = SessionSettings.UserId;
 

@@ -182,7 +182,7 @@ namespace LorriLia.Desktop.Email
 				lblSize1ErrMsg.Visible = lblSize2ErrMsg.Visible = false;
 			}
 
-			LorriLia.General.Email.OCMailer em = new LorriLia.General.Email.OCMailer();
+			LorriLia.General.Email.OcMailer em = new LorriLia.General.Email.OcMailer();
 			ArrayList emails = em.Search(esi);
 			if (emails == null)
 			{

@@ -32,7 +32,7 @@ namespace LorriLia.Desktop.Member
         protected Localize loc3;
         protected OCCombobox ddlSearchCriteria;
         protected OcButton btnSearch;
-        protected HyperLink hypCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
         private bool IsRegisteredUser;
         protected void Page_Init(object sender, System.EventArgs e)
         {

@@ -60,7 +60,7 @@ namespace LorriLia.Desktop.Member
         protected LorriLia.Component.Web.UI.OcButton btnUpdate;
         protected LorriLia.Component.Web.UI.OcButton btnRemove;
         protected LorriLia.Component.Web.UI.OcButton hypOk;
-        protected System.Web.UI.WebControls.HyperLink hypCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
 
         #endregion
 

@@ -88,7 +88,7 @@ namespace LorriLia.General.Email
         protected System.Web.UI.WebControls.Localize loc5;
         protected OcButton btnSend;
         protected OcButton btnSaveDraft;
-        protected System.Web.UI.WebControls.HyperLink hypCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
         protected OCWindowManager ocwm1;
         protected RadWindow AIOnboardingWindow;
 

@@ -32,7 +32,7 @@ namespace LorriLia.General.Email
         protected UserControl.Notify notify1;
         protected Utils.OCResources ocr;
         protected Component.Web.UI.OcButton btnSend;
-        protected System.Web.UI.WebControls.LinkButton hypCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
 
         protected void Page_Load(object sender, EventArgs e)
         {

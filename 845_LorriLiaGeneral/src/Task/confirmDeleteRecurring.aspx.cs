@@ -28,7 +28,7 @@ namespace LorriLia.General.Task
         protected Localize loc4;
         protected RadioButton radAllTasks;
         protected LorriLia.Component.Web.UI.OcButton btnContinue;
-        protected HyperLink hypCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
         #endregion PROTECTED MEMBERS
 
         #region PRIVATE MEMBERS

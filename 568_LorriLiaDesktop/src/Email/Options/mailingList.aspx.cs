@@ -52,23 +52,23 @@ namespace LorriLia.Desktop.Email.options
         protected Label lblMessage;
         protected HtmlTable tblMailList;
         protected RadComboBox cmbOption;
-        protected HtmlTableCell trMemberList;
+        protected HtmlTableRow trMemberList;
         protected OCTextBox txtName;
         protected OCTextBox txtEmailAddress;
         protected OcButton btnExternalAdd;
-        protected HtmlTableCell trcsv;
+        protected HtmlTableRow trcsv;
         protected HtmlInputFile fileUpload;
         protected OcButton btnImport;
-        protected HtmlTableCell trOCMemberList;
+        protected HtmlTableRow trOCMemberList;
         protected OCCombobox ddlSelectEntity;
         protected OCCombobox ddlSelect;
         protected OcButton btnExistingMember;
-        protected HtmlTableCell trOtherMemberList;
+        protected HtmlTableRow trOtherMemberList;
         protected OCCombobox ddlSelectMember;
         protected OcButton btnMemberAdd;
         protected HtmlTable tblGridMailList;
         protected OCGrid grdMailingLists;
-        protected LinkButton hypCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
         #endregion
         #region Events
         /// <summary>
