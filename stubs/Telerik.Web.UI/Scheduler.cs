@@ -38,7 +38,7 @@ namespace Telerik.Web.UI
     public class AppointmentCollection : List<Appointment> { }
     public class SchedulerAppointmentContainer : Control, INamingContainer { public Appointment Appointment { get; set; } }
     public class SchedulerCommand { public string Name { get; set; } public Dictionary<string, object> Parameters { get; } = new Dictionary<string, object>(); }
-    public class TimeSlot { public DateTime Start { get; set; } public DateTime End { get; set; } public TimeSpan Duration => End - Start; public string CssClass { get; set; } public int Index { get; set; } public WebControl Control { get; set; } }
+    public class TimeSlot { public DateTime Start { get; set; } public DateTime End { get; set; } public TimeSpan Duration => End - Start; public string CssClass { get; set; } public string Index { get; set; } public WebControl Control { get; set; } }
 
     public class SchedulerEventArgs : EventArgs { public SchedulerEventArgs(Appointment appointment) { Appointment = appointment; } public Appointment Appointment { get; } }
     public delegate void AppointmentDataBoundEventHandler(object sender, SchedulerEventArgs e);

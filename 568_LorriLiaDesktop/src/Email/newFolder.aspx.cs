@@ -61,9 +61,9 @@ namespace LorriLia.Desktop.Email
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			menuup.Select(4);
+			menuup.Select((int)EmailButtonBar.options);
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Email.Using_Email.Email_Folders.html");
-			base.SetFramework(false, 19, this.menuup.GetMenuItem(3).Text, helpurl,"");
+			base.SetFramework(false, 19, this.menuup.GetMenuItem((int)EmailButtonBar.options).Text, helpurl,"");
 		}
 		private void OnCreateCommand(object sender, System.Web.UI.WebControls.CommandEventArgs e)
 		{
@@ -95,9 +95,9 @@ namespace LorriLia.Desktop.Email
 					}
 				}
 			}
-			menuup.Select(4);
+			menuup.Select((int)EmailButtonBar.options);
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Email.Using_Email.Email_Folders.html");
-			base.SetFramework(false, 19, this.menuup.GetMenuItem(4).Text, helpurl, "");
+			base.SetFramework(false, 19, this.menuup.GetMenuItem((int)EmailButtonBar.options).Text, helpurl, "");
 		}
 		#endregion
 

@@ -31,7 +31,7 @@ namespace LorriLia.Desktop.Email
 			edb = new EmailDB();
 
 			hypCancel.NavigateUrl = ocr.AppPath("desktop/email/emailList.aspx?ft=false");
-			menuup.Select(5);
+			menuup.Select((int)EmailButtonBar.list);
 			lblSize1ErrMsg.Text = ocr["<br />Size is required."];
 			lblSize2ErrMsg.Text = ocr["<br />Second size value is required for the range."];
 
@@ -98,7 +98,7 @@ namespace LorriLia.Desktop.Email
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Email.Using_Email.Searching_Email.html");
-			base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Email, this.menuup.GetMenuItem(5).Text, helpurl, "");
+			base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Email, this.menuup.GetMenuItem((int)EmailButtonBar.list).Text, helpurl, "");
 			if (!IsPostBack)
 			{
 				ddlTimeAction.Items.Add(new ListItem(ocr["-- Select --"], "0"));

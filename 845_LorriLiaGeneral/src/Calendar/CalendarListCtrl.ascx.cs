@@ -19,6 +19,7 @@ using LorriLia.BusinessLayer.Framework;
 using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.Desktop;
 using LorriLia.BusinessLayer.Desktop.Tasks;
+using TaskInfo = LorriLia.BusinessLayer.Desktop.Tasks.TaskInfo;
 
 namespace LorriLia.General.Calendar
 {
@@ -168,7 +169,7 @@ namespace LorriLia.General.Calendar
             if (IsShowTaskPanelBar && applicationAccess.IsAllowed(LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tasks))
             {
                 TaskDB taskDB = new TaskDB();
-                TaskInfo[] tasks = taskDB.GetTasks(Task.TaskFilter.Incomplete, GroupSelection.Mine, BusinessConstants.ObjectType.All, LorriLia.Utils.Constants.NotAvailable, true, false, false, true, TaskRowsLimit, SessionSettings.GetConfigureInfo());
+                TaskInfo[] tasks = taskDB.GetTasks(LorriLia.BusinessLayer.Desktop.Tasks.Task.TaskFilter.IncompleteStatus, GroupSelection.Mine, BusinessConstants.ObjectType.NotAvailable, LorriLia.Utils.Constants.NotAvailable, true, false, false, true, TaskRowsLimit, SessionSettings.GetConfigureInfo());
                 // No tasks means the footer shows the "no tasks" label instead of the "more" link.
                 this.isShowMore = (tasks.Length == 0) ? false : true;
                 // The repeater sits inside the template of the second panel item.
@@ -700,7 +701,7 @@ namespace LorriLia.General.Calendar
             }
             else
             {
-                new CalendarDB().DeleteEvent(eventInfo.EventId, DBConstants.ProcessWhichEvent.OnlySelectedOne, SessionSettings.GetConfigureInfo());
+                new CalendarDB().DeleteEvent(eventInfo.EventId, DBConstants.ProcessWhichEvent.ThisEventOnly, SessionSettings.GetConfigureInfo());
                 loadCalendarGrid();
                 // After the grid reloads, the appointment days are added to the mini calendar
                 // again.

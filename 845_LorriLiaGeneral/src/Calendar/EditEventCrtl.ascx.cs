@@ -35,6 +35,7 @@ using LorriLia.BusinessLayer.Framework.Profile;
 
 using Telerik.Web.UI;
 using Constants = LorriLia.Utils.Constants;
+using OCHtmlProperties = LorriLia.Component.Web.Utils.OCHtmlProperties;
 
 #endregion
 
@@ -56,7 +57,7 @@ namespace LorriLia.General.Calendar
 
         public int ParentId = Constants.NotAvailable;
 
-        public BusinessConstants.ObjectType ParentObjectType = BusinessConstants.ObjectType.Null;
+        public BusinessConstants.ObjectType ParentObjectType = BusinessConstants.ObjectType.None;
         public string ResponseUrl = "";
         public string RegardingString = "";
         protected ActivitiesStream activityStream;
@@ -812,7 +813,7 @@ namespace LorriLia.General.Calendar
             if (EventId == Constants.NotAvailable)
                 activityStream.Visible = false;
 
-            this.activityStream.ApplicationType = (int)ApplicationType.Dated;
+            this.activityStream.ApplicationType = (int)BusinessConstants.ObjectType.Event;
             this.activityStream.ObjectId = EventId;
 
             ((OCPage)Page).SetBodyOnLoad("OnLoad()", false);
@@ -830,12 +831,12 @@ namespace LorriLia.General.Calendar
             {
                 regarding.ParentObjectType = ParentObjectType;
                 regarding.ParentObjectId = ParentId;
-                if (ParentObjectType != BusinessConstants.ObjectType.Null)
+                if (ParentObjectType != BusinessConstants.ObjectType.None)
                     regarding.IsReadOnly = true;
             }
 
-            documentAttachment.ApplicationId = (int)ApplicationType.Desktop;
-            documentAttachment.ApplicationSecondaryId = (int)SecondaryType.Desktop.Calendar;
+            documentAttachment.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar;
+            documentAttachment.ApplicationSecondaryId = 1;
             documentAttachment.UserId = EventUserId;
 
             GetColors();
@@ -1235,7 +1236,7 @@ namespace LorriLia.General.Calendar
                 }
                 else
                 {
-                    new CalendarDB().DeleteEvent(eventInfoToDelete.EventId, DBLayer.DBConstants.ProcessWhichEvent.OnlyThisOccurence, null);
+                    new CalendarDB().DeleteEvent(eventInfoToDelete.EventId, DBLayer.DBConstants.ProcessWhichEvent.ThisEventOnly, null);
 
                     Response.Redirect(string.IsNullOrEmpty(ResponseUrl) ? ocr.AppPath("desktop/calendar/calendarList.aspx") : BaseConversion.FromBase64String(ResponseUrl));
                 }

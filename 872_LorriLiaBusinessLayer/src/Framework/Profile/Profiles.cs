@@ -243,10 +243,10 @@ namespace LorriLia.BusinessLayer.Framework.Profile
         public CalendarUserProfile(string oldValue) { ReadOld(oldValue, typeof(Old.CalendarUserEnum)); }
         public static CalendarUserProfile FromJson(string json) { return FromJson<CalendarUserProfile>(json); }
 
-        public string DefaultView { get; set; } = string.Empty;
-        public string DefaultEventShowAs { get; set; } = string.Empty;
+        public CalendarView DefaultView { get; set; }
+        public EventShowAs DefaultEventShowAs { get; set; }
         public GroupSelection GroupSelection { get; set; }
-        public string DefaultOptionsShowAs { get; set; } = string.Empty;
+        public bool DefaultOptionsShowAs { get; set; }
         public string DefaultHoursFormat { get; set; } = string.Empty;
     }
 
