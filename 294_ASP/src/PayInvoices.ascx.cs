@@ -81,208 +81,40 @@ namespace ASP
             parser.AddParsedSubObject(rblPaymentList);
 
             parser.AddParsedSubObject(new LiteralControl("\r\n                        </td>\r\n                    </tr>\r\n                    "));
-            parser.AddParsedSubObject(BuildCreditCardDetailsRow());
+            var bluePay = new usercontrol_invoice_bluepayctrl_ascx();
+            ctrlBluePay = bluePay;
+            bluePay.InitializeAsUserControl(Page);
+            bluePay.ID = "ctrlBluePay";
+            tblBluepayCtrl = BuildCardRow("tblBluepayCtrl", bluePay);
+            parser.AddParsedSubObject(tblBluepayCtrl);
+            var stripe = new usercontrol_invoice_stripectrl_ascx();
+            ctrlStripe = stripe;
+            stripe.InitializeAsUserControl(Page);
+            stripe.ID = "ctrlStripe";
+            tblStripeCtrl = BuildCardRow("tblStripeCtrl", stripe);
+            parser.AddParsedSubObject(tblStripeCtrl);
             parser.AddParsedSubObject(new LiteralControl("\r\n                    "));
             parser.AddParsedSubObject(BuildBillingAddressRow());
             parser.AddParsedSubObject(new LiteralControl("\r\n                </table>\r\n            "));
             return tblPayInvoice;
         }
 
-        private HtmlTableRow BuildCreditCardDetailsRow()
+        // The card rows of the code-behind's markup: BluePay's and Stripe's saved cards, one shown
+        // at a time as the chosen way to pay asks.
+        private HtmlTableRow BuildCardRow(string id, UserControl cards)
         {
-            tblCreditCardDtls = new HtmlTableRow();
-            tblCreditCardDtls.ID = "tblCreditCardDtls";
-
+            HtmlTableRow row = new HtmlTableRow();
+            row.ID = id;
+            row.Style.Add("display", "none");
             HtmlTableCell cell = new HtmlTableCell("td");
-            IParserAccessor parser = cell;
-            // The resource markup opens a nested table, and the literal at the end of this cell
-            // closes it. The payment type row and both panels are rendered inside that table.
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(3356, 547, true));
-            parser.AddParsedSubObject(BuildPaymentTypeRow());
-            parser.AddParsedSubObject(new LiteralControl("\r\n                                "));
-            parser.AddParsedSubObject(BuildAchPanel());
-            parser.AddParsedSubObject(new LiteralControl("\r\n                                "));
-            parser.AddParsedSubObject(BuildCreditPanel());
-            parser.AddParsedSubObject(new LiteralControl("\r\n                            </table>\r\n                        "));
-
-            tblCreditCardDtls.Cells.Add(cell);
-            return tblCreditCardDtls;
-        }
-
-        private HtmlTableRow BuildPaymentTypeRow()
-        {
-            payTypeRow = new HtmlTableRow();
-            payTypeRow.ID = "payTypeRow";
-
-            HtmlTableCell labelCell = CreateCell("gray11");
-            IParserAccessor labelParser = labelCell;
-            labelParser.AddParsedSubObject(new LiteralControl("\r\n                                        Payment Type :\r\n                                    "));
-
-            HtmlTableCell listCell = CreateCell("clear1-l1");
-            IParserAccessor listParser = listCell;
-            listParser.AddParsedSubObject(new LiteralControl("\r\n                                        "));
-
-            rblPaymentType = new RadioButtonList();
-            rblPaymentType.ApplyStyleSheetSkin(Page);
-            rblPaymentType.ID = "rblPaymentType";
-            rblPaymentType.RepeatDirection = RepeatDirection.Horizontal;
-            // This list also posts back on change, so the server can choose between the bank
-            // account panel and the card panel.
-            rblPaymentType.AutoPostBack = true;
-            listParser.AddParsedSubObject(rblPaymentType);
-
-            listParser.AddParsedSubObject(new LiteralControl("\r\n                                    "));
-
-            payTypeRow.Cells.Add(labelCell);
-            payTypeRow.Cells.Add(listCell);
-            return payTypeRow;
-        }
-
-        private Panel BuildAchPanel()
-        {
-            pnlACH = new Panel();
-            pnlACH.ApplyStyleSheetSkin(Page);
-            pnlACH.ID = "pnlACH";
-
-            IParserAccessor parser = pnlACH;
-            // The offsets follow one after another: 0+392=392, 392+464=856, 856+453=1309. Each
-            // resource slice carries the markup that sits between two boxes. Moving or removing a
-            // box means shifting the slices next to it.
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(0, 392, true));
-            txtBankRoutingNo = CreateTextBox("txtBankRoutingNo", 300d);
-            parser.AddParsedSubObject(txtBankRoutingNo);
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(392, 464, true));
-            txtCustAcctNo = CreateTextBox("txtCustAcctNo", 300d);
-            parser.AddParsedSubObject(txtCustAcctNo);
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(856, 453, true));
-
-            rblAccountType = new RadioButtonList();
-            rblAccountType.ApplyStyleSheetSkin(Page);
-            rblAccountType.ID = "rblAccountType";
-            rblAccountType.RepeatDirection = RepeatDirection.Horizontal;
-            ListItem savings = new ListItem("Savings", "S");
-            // Savings is preselected, so the account type always posts a value of "S" or "C", even
-            // when the payer touches nothing.
-            savings.Selected = true;
-            rblAccountType.Items.Add(savings);
-            rblAccountType.Items.Add(new ListItem("Checking", "C"));
-            parser.AddParsedSubObject(rblAccountType);
-
-            parser.AddParsedSubObject(new LiteralControl("\r\n                                        </td>\r\n                                    </tr>\r\n                                "));
-            return pnlACH;
-        }
-
-        private Panel BuildCreditPanel()
-        {
-            pnlCredit = new Panel();
-            pnlCredit.ApplyStyleSheetSkin(Page);
-            pnlCredit.ID = "pnlCredit";
-
-            IParserAccessor parser = pnlCredit;
-            // This slice continues the same resource: 1633+356=1989, 1989+452=2441, 2441+453=2894,
-            // and 2894+462=3356. The month and year lists follow right after the last slice.
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(1633, 356, true));
-
-            ddlPaymentMethod = new OCCombobox();
-            ddlPaymentMethod.ApplyStyleSheetSkin(Page);
-            ddlPaymentMethod.ID = "ddlPaymentMethod";
-            // The Skin is set after ApplyStyleSheetSkin, so this value overrides any skin that the
-            // theme would apply.
-            ddlPaymentMethod.Skin = "Outlook";
-            parser.AddParsedSubObject(ddlPaymentMethod);
-
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(1989, 452, true));
-            txtCardNo = CreateTextBox("txtCardNo", 300d);
-            parser.AddParsedSubObject(txtCardNo);
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(2441, 453, true));
-            txtNameOnCard = CreateTextBox("txtNameOnCard", 300d);
-            parser.AddParsedSubObject(txtNameOnCard);
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(2894, 462, true));
-            parser.AddParsedSubObject(BuildMonthList());
-            parser.AddParsedSubObject(new LiteralControl("\r\n                                            "));
-            parser.AddParsedSubObject(BuildYearList());
-            parser.AddParsedSubObject(new LiteralControl("\r\n                                        </td>\r\n                                    </tr>\r\n                                    "));
-            parser.AddParsedSubObject(BuildCvvRow());
-            parser.AddParsedSubObject(new LiteralControl("\r\n                                "));
-            return pnlCredit;
-        }
-
-        private DropDownList BuildMonthList()
-        {
-            string[] monthNames = { "January", "February", "March", "April", "May", "June", "July", "August", "September", "October", "November", "December" };
-
-            ddlMonth = new DropDownList();
-            ddlMonth.ApplyStyleSheetSkin(Page);
-            ddlMonth.ID = "ddlMonth";
-            for (int month = 1; month <= monthNames.Length; month++)
-                ddlMonth.Items.Add(new ListItem(monthNames[month - 1], month.ToString("00")));
-            return ddlMonth;
-        }
-
-        private DropDownList BuildYearList()
-        {
-            ddlYear = new DropDownList();
-            ddlYear.ApplyStyleSheetSkin(Page);
-            ddlYear.ID = "ddlYear";
-            for (int year = 2010; year <= 2021; year++)
-                ddlYear.Items.Add(new ListItem(year.ToString(), (year % 100).ToString("00")));
-            return ddlYear;
-        }
-
-        private HtmlTableRow BuildCvvRow()
-        {
-            tblCvv = new HtmlTableRow();
-            tblCvv.ID = "tblCvv";
-            // The row starts hidden and is rendered only if code elsewhere sets Visible to true.
-            // While it is hidden, neither its markup nor the CVV box is sent to the browser.
-            tblCvv.Visible = false;
-
-            HtmlTableCell labelCell = CreateCell("gray11");
-            IParserAccessor labelParser = labelCell;
-            labelParser.AddParsedSubObject(new LiteralControl("\r\n                                            <span class=\"required\">*</span>CVV2/CVC2 Number :\r\n                                        "));
-
-            HtmlTableCell valueCell = CreateCell("clear1-l1");
-            // The cell spans three columns so it lines up under the wider rows above, which hold
-            // more than one field.
-            valueCell.ColSpan = 3;
-            IParserAccessor valueParser = valueCell;
-            valueParser.AddParsedSubObject(new LiteralControl("\r\n                                            "));
-            txtCvv = CreateTextBox("txtCvv", 50d);
-            valueParser.AddParsedSubObject(txtCvv);
-            // The image is given the fixed id "infoImg12" in plain markup. The tooltip below
-            // targets that id as a client ID, so the two must stay the same.
-            valueParser.AddParsedSubObject(new LiteralControl("\r\n                                            &nbsp;&nbsp;<img src=\"../images/icons/small/help1.gif\" id=\"infoImg12\" style=\"cursor: pointer;\" />\r\n                                            "));
-            valueParser.AddParsedSubObject(BuildCvvToolTip());
-            valueParser.AddParsedSubObject(new LiteralControl("\r\n                                        "));
-
-            tblCvv.Cells.Add(labelCell);
-            tblCvv.Cells.Add(valueCell);
-            return tblCvv;
-        }
-
-        private OCToolTip BuildCvvToolTip()
-        {
-            OCToolTip3 = new OCToolTip();
-            OCToolTip3.ApplyStyleSheetSkin(Page);
-            OCToolTip3.ID = "OCToolTip3";
-            OCToolTip3.TargetControlID = "infoImg12";
-            // With IsClientID set, TargetControlID is read as the HTML id "infoImg12" rather than
-            // as a server control ID. The image is not a server control.
-            OCToolTip3.IsClientID = true;
-            OCToolTip3.ShowEvent = ToolTipShowEvent.OnClick;
-            // The client function ShowToolTip must exist on the page, because it runs before the
-            // tooltip is shown on click.
-            OCToolTip3.OnClientBeforeShow = "ShowToolTip";
-
-            IParserAccessor parser = OCToolTip3;
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(1309, 324, true));
-            return OCToolTip3;
+            cell.Controls.Add(cards);
+            row.Cells.Add(cell);
+            return row;
         }
 
         private HtmlTableRow BuildBillingAddressRow()
         {
-            tblBillingAddress = new HtmlTableRow();
-            tblBillingAddress.ID = "tblBillingAddress";
+            HtmlTableRow tblBillingAddress = new HtmlTableRow();
 
             HtmlTableCell cell = new HtmlTableCell("td");
             IParserAccessor parser = cell;
@@ -292,6 +124,9 @@ namespace ASP
             parser.AddParsedSubObject(CreateResourceBasedLiteralControl(3903, 1054, true));
             txtAddress1 = CreateTextBox("txtAddress1", 140d);
             parser.AddParsedSubObject(txtAddress1);
+            hdnAddressId = new HiddenField();
+            hdnAddressId.ID = "hdnAddressId";
+            parser.AddParsedSubObject(hdnAddressId);
             parser.AddParsedSubObject(CreateResourceBasedLiteralControl(4957, 320, true));
             txtAddress2 = CreateTextBox("txtAddress2", 140d);
             parser.AddParsedSubObject(txtAddress2);
@@ -306,7 +141,7 @@ namespace ASP
             parser.AddParsedSubObject(txtZip);
             parser.AddParsedSubObject(CreateResourceBasedLiteralControl(6437, 416, true));
 
-            ddlCountry = new DropDownList();
+            ddlCountry = new OCCombobox();
             ddlCountry.ApplyStyleSheetSkin(Page);
             ddlCountry.ID = "ddlCountry";
             parser.AddParsedSubObject(ddlCountry);

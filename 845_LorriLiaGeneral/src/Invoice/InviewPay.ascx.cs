@@ -12,6 +12,7 @@ using LorriLia.BusinessLayer.Invoice.Helper;
 using LorriLia.BusinessLayer.Extranet.Utility;
 using System.Text;
 using System.Security.Cryptography;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.Invoice
 {

@@ -285,9 +285,9 @@ namespace LorriLia.General.Invoice
             var subscriptionService = new SubscriptionService();
             var subscription = subscriptionService.Get(subscriptionId);
 
-            var newItems = new List<InvoiceSubscriptionItemOptions>
+            var newItems = new List<InvoiceSubscriptionDetailsItemOptions>
             {
-                new InvoiceSubscriptionItemOptions
+                new InvoiceSubscriptionDetailsItemOptions
                 {
                     Id = subscription.Items.Data[0].Id,
                     Price = subscription.Items.Data[0].Price.Id,
@@ -295,16 +295,20 @@ namespace LorriLia.General.Invoice
                 },
             };
 
-            var upcomingInvoiceOptions = new UpcomingInvoiceOptions
+            // Stripe.net 50 (the oldest served) previews the invoice with CreatePreview in place of Upcoming.
+            var upcomingInvoiceOptions = new InvoiceCreatePreviewOptions
             {
                 Subscription = subscriptionId,
-                SubscriptionItems = newItems,
-                SubscriptionProrationDate = prorationDate,
-                SubscriptionProrationBehavior = "always_invoice"
+                SubscriptionDetails = new InvoiceSubscriptionDetailsOptions
+                {
+                    Items = newItems,
+                    ProrationDate = prorationDate,
+                    ProrationBehavior = "always_invoice"
+                }
             };
 
             var invoiceService = new InvoiceService();
-            global::Stripe.Invoice upcomingInvoice = invoiceService.Upcoming(upcomingInvoiceOptions);
+            global::Stripe.Invoice upcomingInvoice = invoiceService.CreatePreview(upcomingInvoiceOptions);
 
             var amount = Convert.ToDouble((double)upcomingInvoice.AmountDue / 100);
 

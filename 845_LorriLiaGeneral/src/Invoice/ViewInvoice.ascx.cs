@@ -3,6 +3,8 @@ namespace LorriLia.General.Invoice
     using LorriLia.BusinessLayer.Group;
     using LorriLia.BusinessLayer.Invoice;
     using LorriLia.BusinessLayer.Invoice.Helper;
+    using LorriLia.BusinessLayer.Template;
+    using Constants = LorriLia.Utils.Constants;
     using LorriLia.DBLayer.Desktop;
     using LorriLia.DBLayer.Invoice;
     using LorriLia.Utils;

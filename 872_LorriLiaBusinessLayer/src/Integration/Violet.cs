@@ -26,7 +26,9 @@ namespace LorriLia.BusinessLayer.Integration
 		CustomSmtp=11,
 		GoogleSync=12,
 		AI=13,
-		Paymate=14
+		Paymate=14,
+		// The program's own invoice payment (no outside gateway), the payment status page's default provider.
+		LorriLia=15
 	}
 
 	/// <summary>

@@ -165,9 +165,11 @@ namespace LorriLia.BusinessLayer.Invoice
         /// <summary>The buyer's customer id at the payment provider.</summary>
         public string Id { get; set; } = string.Empty;
         public string Company { get; set; } = string.Empty;
-        /// <summary>The saved card to charge.</summary>
-        public string InternalCardId { get; set; } = string.Empty;
+        /// <summary>The id of the saved card to charge (0: none).</summary>
+        public int InternalCardId { get; set; }
         public bool ChargeNewCard { get; set; }
+        /// <summary>The card token the provider's script gave for a new card.</summary>
+        public string AccessKey { get; set; } = string.Empty;
         public string PaymentType { get; set; } = string.Empty;
     }
 
@@ -346,7 +348,9 @@ namespace LorriLia.BusinessLayer.Invoice.Helper
     public enum InvoiceStatus
     {
         Incomplete, Pending, Partial, Success, Failed, Disputed, Declined, Void,
-        AllPaymentTypes
+        AllPaymentTypes,
+        // Other names of the statuses above.
+        Paid = Success, Save = Incomplete, Draft = Incomplete, Sent = Pending, PaymentProcessingError = Failed
     }
 
     /// <summary>

@@ -332,7 +332,7 @@ namespace LorriLia.BusinessLayer.Metabase
             Template,
             // Other names of the entities above.
             CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,
-            CampaignMeta = CampaignInfo, Case = TrackerCase, Issue = TrackerCase, Tracker = TrackerCase,
+            CampaignMeta = CampaignInfo, Invoice = QuoteInvoice, Case = TrackerCase, Issue = TrackerCase, Tracker = TrackerCase,
             Unknown = None, Invalid = None, Contacts = Contact, MetaContact = Contact, ACCOUNT = Account, MetaAccount = Account,
             OPPORTUNITY = Opportunity, CAMPAIGN = CampaignInfo, CONPETITOR = Competitor, MetaTask = Task, MetaEvent = Appointment,
             Accounts = Account, account = Account, CrmAccount = Account, Opportunities = Opportunity, Notes = Note,

@@ -197,7 +197,9 @@ namespace LorriLia.BusinessLayer.Template
         LetterType_UserAnnouncements_Notification = AnnounceCreation, LetterType_UserAnnouncementsUpdated_Notification = AnnounceEdit,
         // The template preview's starting value, before it reads the template's own id.
         Test = None,
-        TrackerNoteNotification = IssueTrackerExtranetNoteNotification, IssueTackerEmailForUser = IssueTrackerExtranetNoteNotification
+        TrackerNoteNotification = IssueTrackerExtranetNoteNotification, IssueTackerEmailForUser = IssueTrackerExtranetNoteNotification,
+        // The payment status and notification pages' names for the invoice payment template.
+        InlineInvoicePayment = InvoicePayment, PayEmail = InvoicePayment
     }
 
     public enum TemplateType : int
@@ -254,6 +256,8 @@ namespace LorriLia.BusinessLayer.Template
         /// The kind of an invoice's template, kept in the same column type: 1 received (standard)
         /// invoices, 2 recurring, 3 quotations.
         /// </summary>
-        ReceivedInvoice = 1
+        ReceivedInvoice = 1,
+        // The invoice view's name for the standard (online) invoice template.
+        Online = ReceivedInvoice
     }
 }

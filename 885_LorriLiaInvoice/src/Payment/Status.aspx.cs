@@ -18,6 +18,7 @@ using LorriLia.Utils;
 using LorriLia.General;
 using LorriLia.General.Invoice;
 using LorriLia.BusinessLayer.Setup.Json;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.Invoice.Payment
 {

@@ -85,7 +85,7 @@ namespace LorriLia.Invoice.Payment
 		private void ValidateResponse()
 		{
 			string url = AppSettings.PaymentProcessingMode.ToLower() == "demo" ? "https://www.sandbox.paypal.com/cgi-bin/webscr?" : "https://www.paypal.com/cgi-bin/webscr?";
-			WebRequest webReq1 = WebRequest.Create(url);
+			System.Net.WebRequest webReq1 = System.Net.WebRequest.Create(url);
 			webReq1.Method = "POST";
 			webReq1.ContentType = "application/x-www-form-urlencoded";
 

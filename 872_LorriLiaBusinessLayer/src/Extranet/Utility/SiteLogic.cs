@@ -73,7 +73,9 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
         InvoiceList = 0,
         ArchiveList = 1,
         InvoicePreview = 2,
-        PayInvoice = 3
+        PayInvoice = 3,
+        // The names the invoice view and pay control uses.
+        View = InvoicePreview, Pay = PayInvoice, New = InvoiceList
     }
 
     public enum IssueTrackerInputMode

@@ -86,6 +86,9 @@ namespace LorriLia.BusinessLayer.Framework.Version
         // The entity children page; its CRM sibling (771 Admin/EntityChildren.aspx.cs) checks CustomDetailFile.
         Metabase = CustomDetailFile,
         // The issue view (845 Tracker/ViewCaseCtrl); its other version (ViewCaseCtrl2) checks Tracker.
-        OnlineForms = Tracker
+        OnlineForms = Tracker,
+        // The invoice pages: paying and gateways.
+        Gateways = AcceptingOnlinePayments, Isp_SupportOnlineBilling = AcceptingOnlinePayments,
+        Invoice = AcceptingOnlinePayments, Invoices = AcceptingOnlinePayments
     }
 }

@@ -1,0 +1,50 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Web;
+using System.Web.UI.WebControls;
+using LorriLia.BusinessLayer.Invoice;
+using LorriLia.DBLayer.Invoice;
+
+namespace LorriLia.UserControl.Invoice
+{
+    /// <summary>
+    /// The BluePay card choice of an invoice payment, as StripeCtrl is Stripe's: "New Card" (radio
+    /// value 0) and the account's saved BluePay cards (radios named "savedCards", in litCard).
+    /// </summary>
+    public class BluepayCtrl : System.Web.UI.UserControl
+    {
+        protected Literal litCard;
+
+        /// <summary>
+        /// The id of the saved card chosen on the posted form; 0 for a new card.
+        /// </summary>
+        public int SelectedCard
+        {
+            get
+            {
+                int id;
+                return int.TryParse(Request.Form["savedCards"], out id) ? id : 0;
+            }
+        }
+
+        /// <summary>
+        /// Lists the saved BluePay cards of the account (of the user when loginId is given).
+        /// </summary>
+        public void LoadCards(int accountId, int? loginId)
+        {
+            var ds = new InvoiceDB().GetSavedCards(accountId, GatewayProvider.BluePay.ToString(), loginId);
+            var sb = new StringBuilder("<input type=\"radio\" value=\"0\" name=\"savedCards\" checked /><span>New Card</span>");
+            foreach (DataRow dr in ds.Tables[0].Rows)
+            {
+                sb.AppendFormat("<div><input type=\"radio\" value=\"{0}\" name=\"savedCards\" />"
+                    + "<span>{1} ending {2} ({3}/{4}) {5}</span>"
+                    + " <a href=\"javascript:__doPostBack('deleteSavedCard','{0}')\">Delete</a></div>",
+                    dr["id"], HttpUtility.HtmlEncode(dr["brand"]), HttpUtility.HtmlEncode(dr["last4"]), HttpUtility.HtmlEncode(dr["expMonth"]),
+                    HttpUtility.HtmlEncode(dr["expYear"]), HttpUtility.HtmlEncode(dr["name_on_card"]));
+            }
+            if (ds.Tables[0].Rows.Count > 0) Page.ClientScript.GetPostBackEventReference(this, string.Empty); // registers __doPostBack
+            litCard.Text = sb.ToString();
+        }
+    }
+}

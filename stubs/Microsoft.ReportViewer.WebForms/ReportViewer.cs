@@ -1,0 +1,70 @@
+// Stand-in for the Microsoft report viewer for Web Forms (a report renderer, not served as a
+// package): the members the program sets. A local report keeps its definition and data sources;
+// the viewer renders an empty block of its size and no report is laid out.
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace Microsoft.Reporting.WebForms
+{
+    public enum ProcessingMode { Local, Remote }
+
+    public enum ContentDisposition { OnlyHtmlInline, AlwaysAttachment, AlwaysInline }
+
+    public class ReportDataSource
+    {
+        public ReportDataSource(string name, object value)
+        {
+            Name = name;
+            Value = value;
+        }
+
+        public string Name { get; set; }
+        public object Value { get; set; }
+    }
+
+    public sealed class ReportDataSourceCollection : Collection<ReportDataSource>
+    {
+    }
+
+    public class LocalReport
+    {
+        public LocalReport()
+        {
+            DataSources = new ReportDataSourceCollection();
+        }
+
+        public ReportDataSourceCollection DataSources { get; private set; }
+        public bool EnableExternalImages { get; set; }
+        /// <summary>The report definition (RDLC) last loaded.</summary>
+        public string ReportDefinition { get; private set; }
+
+        public void LoadReportDefinition(Stream report)
+        {
+            ReportDefinition = new StreamReader(report).ReadToEnd();
+        }
+
+        public void Refresh()
+        {
+        }
+    }
+
+    public class ReportViewer : WebControl
+    {
+        public ReportViewer() : base(HtmlTextWriterTag.Div)
+        {
+            LocalReport = new LocalReport();
+        }
+
+        public ProcessingMode ProcessingMode { get; set; }
+        public LocalReport LocalReport { get; private set; }
+        public bool AsyncRendering { get; set; }
+        public bool SizeToReportContent { get; set; }
+        public bool ShowPrintButton { get; set; }
+        public bool ShowRefreshButton { get; set; }
+        public bool ShowZoomControl { get; set; }
+        public int ZoomPercent { get; set; }
+        public ContentDisposition ExportContentDisposition { get; set; }
+    }
+}
