@@ -262,6 +262,17 @@ namespace ASP {
             System.Web.UI.WebControls.Localize @__ctrl4 = this.@__BuildControlloc51();
             @__parser.AddParsedSubObject(@__ctrl4);
 			@__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        <br />\r\n                        <br />\r\n                    </li>\r\n                    <li>\r\n                        "));
+            // The allocation links that the code-behind points at the shared projects pages.
+            this.hypAllocatePrjct = new System.Web.UI.WebControls.HyperLink();
+            this.hypAllocatePrjct.ID = "hypAllocatePrjct";
+            this.hypAllocatePrjct.Text = "Allocate Projects to Users";
+            @__parser.AddParsedSubObject(this.hypAllocatePrjct);
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("&nbsp;|&nbsp;"));
+            this.hypAllocateUser = new System.Web.UI.WebControls.HyperLink();
+            this.hypAllocateUser.ID = "hypAllocateUser";
+            this.hypAllocateUser.Text = "Allocate Users to Projects";
+            @__parser.AddParsedSubObject(this.hypAllocateUser);
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    </li>\r\n                    <li>\r\n                        "));
             System.Web.UI.WebControls.Localize @__ctrl5 = this.@__BuildControlloc52();
             @__parser.AddParsedSubObject(@__ctrl5);
 			@__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        <br />\r\n                        <br />\r\n                    </li>\r\n                    <li>\r\n                        "));

@@ -181,10 +181,10 @@ public class te_timesheet_admin_editpayroll_aspx : LorriLia.TE.Timesheet.Admin.E
     /// Changing the type is handled only in the browser. With AutoPostBack off, the client function
     /// changeType shows or hides the overtime and time-off rows without a round trip.
     /// </summary>
-    private System.Web.UI.WebControls.DropDownList @__BuildControlddlType()
+    private LorriLia.Component.Web.UI.OCCombobox @__BuildControlddlType()
     {
-        System.Web.UI.WebControls.DropDownList @__ctrl;
-        @__ctrl = new System.Web.UI.WebControls.DropDownList();
+        LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+        @__ctrl = new LorriLia.Component.Web.UI.OCCombobox();
         this.ddlType = @__ctrl;
         @__ctrl.ApplyStyleSheetSkin(this.Page);
         @__ctrl.ID = "ddlType";
@@ -210,7 +210,7 @@ public class te_timesheet_admin_editpayroll_aspx : LorriLia.TE.Timesheet.Admin.E
         @__parser.AddParsedSubObject(@__ctrl1);
         @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                </td>\r\n                                <td class=\"ligh" +
                     "t1-m1\">\r\n                                    "));
-        System.Web.UI.WebControls.DropDownList @__ctrl2 = this.@__BuildControlddlType();
+        LorriLia.Component.Web.UI.OCCombobox @__ctrl2 = this.@__BuildControlddlType();
         @__parser.AddParsedSubObject(@__ctrl2);
         @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                </td>\r\n                            </tr>\r\n       " +
                     "                 "));
@@ -385,10 +385,10 @@ public class te_timesheet_admin_editpayroll_aspx : LorriLia.TE.Timesheet.Admin.E
         return @__ctrl;
     }
     
-    private System.Web.UI.WebControls.TextBox @__BuildControltxtRateMultiplier()
+    private LorriLia.Component.Web.UI.OCNumericTextBox @__BuildControltxtRateMultiplier()
     {
-        System.Web.UI.WebControls.TextBox @__ctrl;
-        @__ctrl = new System.Web.UI.WebControls.TextBox();
+        LorriLia.Component.Web.UI.OCNumericTextBox @__ctrl;
+        @__ctrl = new LorriLia.Component.Web.UI.OCNumericTextBox();
         this.txtRateMultiplier = @__ctrl;
         @__ctrl.ApplyStyleSheetSkin(this.Page);
         @__ctrl.ID = "txtRateMultiplier";
@@ -424,7 +424,7 @@ public class te_timesheet_admin_editpayroll_aspx : LorriLia.TE.Timesheet.Admin.E
         System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
         @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                 " +
                     "               "));
-        System.Web.UI.WebControls.TextBox @__ctrl1 = this.@__BuildControltxtRateMultiplier();
+        LorriLia.Component.Web.UI.OCNumericTextBox @__ctrl1 = this.@__BuildControltxtRateMultiplier();
         @__parser.AddParsedSubObject(@__ctrl1);
         @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                 "));
         System.Web.UI.WebControls.RegularExpressionValidator @__ctrl2 = this.@__BuildControlRegularExpressionValidator1();

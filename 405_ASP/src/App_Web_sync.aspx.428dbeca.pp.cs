@@ -255,6 +255,14 @@ namespace ASP {
         /// are added alternately, so their order is the rendered order of the page's markup.
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private global::ASP.general_importexportitem_ascx @__BuildImportExportItem(string id, System.Web.UI.IParserAccessor @__parser) {
+            global::ASP.general_importexportitem_ascx @__item = new global::ASP.general_importexportitem_ascx();
+            @__item.InitializeAsUserControl(this.Page);
+            @__item.ID = id;
+            @__parser.AddParsedSubObject(@__item);
+            return @__item;
+        }
+
         private global::System.Web.UI.HtmlControls.HtmlForm __BuildControlocform() {
             global::System.Web.UI.HtmlControls.HtmlForm @__ctrl;
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlForm();
@@ -274,6 +282,13 @@ namespace ASP {
             // The menu user control is added before the table of the three links.
             __ctrl2 = this.__BuildControlmenuup();
             @__parser.AddParsedSubObject(__ctrl2);
+            // The export items that the code-behind fills (individual and bulk export, offline
+            // time, the QuickBooks export wizard and the QuickBooks add-in download).
+            this.eiIndividual = this.@__BuildImportExportItem("eiIndividual", @__parser);
+            this.eiBulkExport = this.@__BuildImportExportItem("eiBulkExport", @__parser);
+            this.eiDownloadOfflineTime = this.@__BuildImportExportItem("eiDownloadOfflineTime", @__parser);
+            this.eiQBExportWizard = this.@__BuildImportExportItem("eiQBExportWizard", @__parser);
+            this.eiDownloadQB = this.@__BuildImportExportItem("eiDownloadQB", @__parser);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl(@"
     <table class=""topgap"">
         <tr>

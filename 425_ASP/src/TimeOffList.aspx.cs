@@ -501,7 +501,7 @@ namespace ASP
         {
             // The row's own user_id is passed here, so in the requests grid the balance shown next
             // to a category belongs to the request's owner.
-            SetBoundText(sender, GetCategoryNameAndBalance(Eval("category_id"), Eval("category"), Eval("user_id")));
+            SetBoundText(sender, GetCategoryNameAndBalance(Eval("category_id"), Eval("category"), Eval("user_id"), Eval("group_id")));
         }
 
         public void BindDescription(object sender, EventArgs e)
@@ -557,7 +557,7 @@ namespace ASP
         {
             // Balances come from the session user, not from the row, so this pop-up always shows
             // the signed-in user's categories whatever the requests grid lists.
-            SetBoundText(sender, GetPayrollDetails(Eval("payroll_category_id"), LorriLia.Utils.SessionSettings.UserId));
+            SetBoundText(sender, GetPayrollDetails(Eval("payroll_category_id"), LorriLia.Utils.SessionSettings.UserId, LorriLia.Utils.SessionSettings.GroupId));
         }
 
         #endregion

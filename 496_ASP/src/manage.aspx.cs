@@ -366,6 +366,12 @@ namespace ASP {
             @__lc.Text = "\r\n        ";
             ASP.te_timesheet_admin_menus_ascx @__ctrl3 = this.@__BuildControlmenuup();
             @__parser.AddParsedSubObject(@__ctrl3);
+            // The individual timesheet list that the code-behind drives (as on the time-off manage page).
+            global::ASP.Manage @__manage = new global::ASP.Manage();
+            this.manageCtrl = @__manage;
+            @__manage.InitializeAsUserControl(this.Page);
+            @__manage.ID = "manageCtrl";
+            @__parser.AddParsedSubObject(@__manage);
             @__lc = new global::System.Web.UI.LiteralControl();
             @__parser.AddParsedSubObject(@__lc);
             @__lc.Text = "\r\n        <fieldset class=\"stickyBar\">\r\n            <div>\r\n " +

@@ -72,7 +72,7 @@ namespace ASP {
             combo.TemplateControl = this;
             combo.ApplyStyleSheetSkin(Page);
             combo.ItemTemplate = new System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(__BuildControl__control4));
-            combo.ID = "cmbAccount";
+            combo.ID = "cmbParent";
             combo.HighlightTemplatedItems = true;
             combo.OnClientSelectedIndexChanging = "SetCustomerComboTextAndWidth";
             combo.OnClientLoad = "OnParentClientLoad";
@@ -90,7 +90,7 @@ namespace ASP {
             LorriLia.Component.Web.UI.OCCombobox combo = new LorriLia.Component.Web.UI.OCCombobox();
             combo.TemplateControl = this;
             combo.ApplyStyleSheetSkin(Page);
-            combo.ID = "ddlETList";
+            combo.ID = "cmbChild";
             combo.AutoPostBack = false;
             combo.AllowCustomText = true;
             combo.Filter = Telerik.Web.UI.RadComboBoxFilter.Contains;
@@ -101,7 +101,6 @@ namespace ASP {
         public void __DataBinding__control6(object sender, System.EventArgs e) {
             LorriLia.Component.Web.UI.OCCombobox combo = (LorriLia.Component.Web.UI.OCCombobox)sender;
             System.Web.UI.WebControls.RepeaterItem container = (System.Web.UI.WebControls.RepeaterItem)combo.BindingContainer;
-            combo.CssClass = System.Convert.ToString(getExpenseTypeClass(), System.Globalization.CultureInfo.CurrentCulture);
             ((System.Web.UI.IAttributeAccessor)combo).SetAttribute("onchange", System.Convert.ToString(getOnSelChangeStr(), System.Globalization.CultureInfo.CurrentCulture));
         }
         
@@ -188,11 +187,11 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCode]
         private System.Web.UI.WebControls.Repeater __BuildControlrptEI() {
             System.Web.UI.WebControls.Repeater repeater = new System.Web.UI.WebControls.Repeater();
-            rptEI = repeater;
+            rpt = repeater;
             repeater.HeaderTemplate = new System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(__BuildControl__control2));
             repeater.ItemTemplate = new System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(__BuildControl__control7));
             repeater.FooterTemplate = new System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(__BuildControl__control10));
-            repeater.ID = "rptEI";
+            repeater.ID = "rpt";
             repeater.EnableViewState = false;
             return repeater;
         }

@@ -30,6 +30,15 @@ namespace LorriLia.TE.Expense
         protected System.Web.UI.WebControls.Localize loc1;
         protected System.Web.UI.WebControls.Image imgExport2;
         protected System.Web.UI.WebControls.Localize Localize2;
+        protected System.Web.UI.WebControls.HyperLink HyperLink1;
+        protected System.Web.UI.WebControls.Localize Localize1;
+        protected System.Web.UI.WebControls.HyperLink hypBulkExpenseReport;
+        protected System.Web.UI.WebControls.HyperLink hypIndividualExpenseReport;
+        protected System.Web.UI.WebControls.Image img1;
+        protected System.Web.UI.WebControls.Image img2;
+        protected System.Web.UI.WebControls.Image img8;
+        protected System.Web.UI.WebControls.Localize loc2;
+        protected System.Web.UI.WebControls.Localize loc3;
 
 
     #region Event Methods

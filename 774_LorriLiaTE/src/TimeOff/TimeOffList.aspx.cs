@@ -47,7 +47,11 @@ namespace LorriLia.TE.TimeOff
         protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
         protected LorriLia.Component.Web.UI.OCAjaxManager RadAjaxManager1;
         protected LorriLia.Component.Web.UI.OCAjaxLoadingPanel OcAjaxLoadingPanel1;
-        protected LorriLia.Component.Web.UI.OcButton btnMyTimeOff;
+        protected System.Web.UI.WebControls.Button btnMyTimeOff;
+        protected LorriLia.Component.Web.UI.OcSmallButton btnApprove;
+        protected LorriLia.Component.Web.UI.OcSmallButton btnReject;
+        protected LorriLia.Component.Web.UI.OcMediumButton btnCancel;
+        protected LorriLia.Component.Web.UI.OcMediumButton btnCancelRequest;
         protected LorriLia.Component.Web.UI.OCGrid grdRequests;
         protected LorriLia.Component.Web.UI.OcButton btnArchive;
         protected LorriLia.Component.Web.UI.OcButton btnRestore;

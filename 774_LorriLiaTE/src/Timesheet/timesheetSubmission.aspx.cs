@@ -19,6 +19,7 @@ namespace LorriLia.TE.Timesheet {
   using OCPage = LorriLia.General.OCPage;
   using OCResources = LorriLia.Utils.OCResources;
   using SessionSettings = LorriLia.Utils.SessionSettings;
+  using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
   #endregion
 
@@ -243,7 +244,7 @@ namespace LorriLia.TE.Timesheet {
         // is passed separately further down.
         senderInfo = _accountDB.GetTemplateEmailSender(SessionSettings.AccountId);        
         
-        int retStatus = tempDB.SendTimeAndExpensesSystemEmail((int)TemplateNameId.TimeAndExpenses,
+        int retStatus = tempDB.SendTimeAndExpensesSystemEmail(TemplateNameId.TimeAndExpenses,
             SessionSettings.UserId, SessionSettings.GroupId, (int)Constants.ApplicationType.Timesheet, 
             status, startDate,
             toName, toName, toEmail,  string.Empty,

@@ -166,6 +166,8 @@ namespace LorriLia.BusinessLayer.Template
         TimeOffPartialApproval, TimeOffPartialRejection, InvoiceNoteRefund,
         // Other names of the templates above.
         AdminChangeInProfileSettings = TimeExpenseProfileChange,
+        // The timesheet submission page's reminder to users whose timesheet is missing.
+        TimeAndExpenses = TimeSheetSubmissionNotification,
         Nothing = None, GroupEventCreated = NotifyNewGroupEvent, GroupEventUpdated = NotifyUpdateGroupEvent,
         OrgCreation = CreateAnotherGroup, ApproveReject = TimeExpenseApproveReject, Submitted = TimeExpenseNotifySubmitted,
         PasswordRequest = ExternalForgotPassword, GroupAdminGranted = GrantAdminPrivelege, GroupAdminRevoked = RevokeAdminPrivelege,

@@ -40,7 +40,7 @@ namespace LorriLia.TE.Expense.Admin
             ocr = new LorriLia.Utils.OCResources();
             try
             {
-                hypCancel.NavigateUrl = ocr.AppPath("te/expense/admin/currency.aspx");
+                btnCancel.NavigateUrl = ocr.AppPath("te/expense/admin/currency.aspx");
                 SecurityObjectDB dbObj = new SecurityObjectDB();
                 dbObj.CheckUrlSecurity(ObjectType.Application, SessionSettings.GetConfigureInfo(), -1, -1, true);
             }

@@ -100,7 +100,7 @@ namespace LorriLia.TE.Expense.Admin {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::System.Web.UI.HtmlControls.HtmlGenericControl lblCreateUpdate;
+        protected global::System.Web.UI.WebControls.Label lblCreateUpdate;
         
         /// <summary>
         /// grdMembersList control.
@@ -137,5 +137,7 @@ namespace LorriLia.TE.Expense.Admin {
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
         protected global::System.Web.UI.WebControls.HyperLink hypCancel;
+
+        protected global::LorriLia.Component.Web.UI.OcSmallButton btnCancel;
     }
 }

@@ -47,6 +47,8 @@ namespace LorriLia.TE.TimeOff.Admin
         protected OCScriptManager ScriptManager1;
         protected OcSmallButton btnSave;
         protected OcSmallButton btnCancel;
+        protected OcMediumButton btnAddAccrualPolicy;
+        protected OcMediumButton btnEditAccrualPolicy;
 
         protected void Page_Load(object sender, System.EventArgs e)
         {            

@@ -41,7 +41,10 @@ namespace LorriLia.TE.Timesheet.Admin
         protected HyperLink hypAllocatePrjct;
         protected HyperLink hypAllocateUser;
         protected LorriLia.Component.Web.UI.OcButton btnNext;
-        protected HyperLink hypCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
+        protected Localize loc51;
+        protected Localize loc52;
+        protected Localize loc53;
 
         protected void Page_Init(object sender, EventArgs e)
         {

@@ -10,7 +10,14 @@ namespace LorriLia.TE.Timesheet.Admin
         protected global::LorriLia.CustomControl.ZenreNoResource ZenreNoResource1;
         protected global::LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
         protected global::System.Web.UI.WebControls.Localize Localize2;
-        protected global::System.Web.UI.HtmlControls.HtmlGenericControl loc6;
+        protected global::System.Web.UI.WebControls.RegularExpressionValidator RegularExpressionValidator1;
+        protected global::System.Web.UI.WebControls.CheckBox chkApproval;
+        protected global::LorriLia.Component.Web.UI.OCGrid grdOverhead;
+        protected global::System.Web.UI.WebControls.Localize loc1;
+        protected global::System.Web.UI.WebControls.Localize loc5;
+        protected global::System.Web.UI.WebControls.Localize loc7;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow payrolltracking;
+        protected global::System.Web.UI.WebControls.Localize loc6;
         protected global::System.Web.UI.WebControls.Panel pnlType;
         protected global::System.Web.UI.WebControls.Localize loc20;
         protected global::LorriLia.Component.Web.UI.OCCombobox ddlType;
@@ -31,6 +38,6 @@ namespace LorriLia.TE.Timesheet.Admin
         protected global::System.Web.UI.WebControls.CheckBox chkCalendar;
         protected global::System.Web.UI.WebControls.CheckBox chkTimesheet;
         protected global::LorriLia.Component.Web.UI.OcButton btnSave;
-        protected global::System.Web.UI.WebControls.HyperLink btnCancel;
+        protected global::LorriLia.Component.Web.UI.OcSmallButton btnCancel;
     }
 }

@@ -24,6 +24,19 @@ namespace LorriLia.TE.Timesheet.Admin
 		protected System.Web.UI.HtmlControls.HtmlForm ocform;
 		protected LorriLia.CustomControl.ZenreNoResource ZenreNoResource1;
 		protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
+        protected LorriLia.Component.Web.UI.OcButton btnBack;
+        protected System.Web.UI.WebControls.HyperLink btnCancel;
+        protected LorriLia.Component.Web.UI.OcButton btnContinue;
+        protected LorriLia.Component.Web.UI.OcButton btnNext;
+        protected LorriLia.Component.Web.UI.OcButton btnTopContinue;
+        protected System.Web.UI.WebControls.Label lblGroupName;
+        protected System.Web.UI.WebControls.Localize loc3;
+        protected System.Web.UI.WebControls.Localize loc4;
+        protected System.Web.UI.WebControls.Localize loc5;
+        protected LorriLia.UserControl.Notify notifyMsg;
+        protected LorriLia.Component.Web.UI.OCDatePicker ocdpFromDate;
+        protected LorriLia.Component.Web.UI.OCDatePicker ocdpToDate;
+        protected LorriLia.General.ChkSelectUsers selUsers;
 
         protected void Page_Init(object sender, System.EventArgs e)
         {

@@ -14,5 +14,15 @@ namespace LorriLia.BusinessLayer.Framework.Custom
             if (!string.IsNullOrEmpty(selectedValue) && !choices.Contains(selectedValue)) choices.Add(selectedValue);
             return choices;
         }
+
+        /// <summary>
+        /// The definition of the custom field stored in the given column ("custom_1" ...); a field
+        /// that is not defined comes back as an inactive definition of that column.
+        /// </summary>
+        public static CustomDefinitionInfo GetMatchingCustomDefinition(string sourceColumnName, List<CustomDefinitionInfo> customDefinitionInfoList)
+        {
+            return customDefinitionInfoList?.Find(d => d.SourceColumnName == sourceColumnName)
+                   ?? new CustomDefinitionInfo { SourceColumnName = sourceColumnName };
+        }
     }
 }

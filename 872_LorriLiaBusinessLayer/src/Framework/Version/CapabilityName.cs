@@ -86,6 +86,12 @@ namespace LorriLia.BusinessLayer.Framework.Version
         // The entity children page; its CRM sibling (771 Admin/EntityChildren.aspx.cs) checks CustomDetailFile.
         Metabase = CustomDetailFile,
         // The issue view (845 Tracker/ViewCaseCtrl); its other version (ViewCaseCtrl2) checks Tracker.
-        OnlineForms = Tracker
+        OnlineForms = Tracker,
+        // Names the TE pages use: the timesheet submission tracker, the expense period, attachments,
+        // mileage cost, track-time import and time-off withdrawal.
+        TEXwms = TrackingMissingTimesheets, ExpensePeriod = BiWeekly_Semimonthly_MonthlyExpenses,
+        E_USEFORDAILYEXPENSEENTRY = BiWeekly_Semimonthly_MonthlyExpenses, C_ADDATTACHMENTS = AttachDocuments,
+        C_CUSTOMERALIAS = MileageCalculation, IMPORT_EXPORT_TRACKTIME = TrackingProjectTime,
+        Timeoff_Withdraw = ManagingVacationLeave
     }
 }

@@ -18,6 +18,8 @@ namespace LorriLia.BusinessLayer.Framework.Workflow
         RejectCancellation = 9,
         ApproveCancellation = 10,
         Create, ReSubmit, SET_FIRST_STAGE_ASSIGNEE,
+        // The submitter takes a submitted report back (the expense entry page's workflow buttons).
+        Recall,
         // Other names of the actions above.
         None = NoAction, SAVED = Save, MODIFIED = Save, CANCELLED = Cancel, Cancelled = Cancel, SUBMITTED = Submit,
         Submitted = Submit, COMPLETED = Complete, REJECTED = Reject, APPROVED = Approve, Approved = Approve,

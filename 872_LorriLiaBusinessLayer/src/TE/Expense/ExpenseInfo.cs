@@ -330,5 +330,10 @@ namespace LorriLia.BusinessLayer.TE.Expense
         public string IsDetailMandatory { get; set; } = "N";
         /// <summary>The name of the organization's type this one was made from; empty for its own.</summary>
         public string TemplateExpenseTypeName { get; set; } = string.Empty;
+        /// <summary>"typeId:uniqueId", the key the expense pages match types on.</summary>
+        public string ExpenseTypeKey => ExpenseTypeId + ":" + ExpenseTypeUniqueId;
+        /// <summary>"typeId:uniqueId:billable|allowBillableModify", the value of the expense type
+        /// lists (the empty choice is "0:0:N|N").</summary>
+        public string ExpenseTypeAndBillable => ExpenseTypeKey + ":" + IsBillable + "|" + AllowBillableModify;
     }
 }
