@@ -100,7 +100,7 @@ namespace ASP {
             Telerik.Web.UI.RadCodeBlock __ctrl;
             
             #line 27 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.radCodeBlock2 = new Telerik.Web.UI.RadCodeBlock();
+            __ctrl = new Telerik.Web.UI.RadCodeBlock(); this.radCodeBlock2 = __ctrl;
             
             #line default
             #line hidden
@@ -154,7 +154,7 @@ namespace ASP {
             LorriLia.Component.Web.UI.OCScriptManager __ctrl;
             
             #line 137 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.ScriptManager1 = new LorriLia.Component.Web.UI.OCScriptManager();
+            __ctrl = new LorriLia.Component.Web.UI.OCScriptManager(); this.ScriptManager1 = __ctrl;
             
             #line default
             #line hidden
@@ -167,7 +167,7 @@ namespace ASP {
             Telerik.Web.UI.RadCodeBlock __ctrl;
             
             #line 139 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.radCodeBlock1 = new Telerik.Web.UI.RadCodeBlock();
+            __ctrl = new Telerik.Web.UI.RadCodeBlock(); this.radCodeBlock1 = __ctrl;
             
             #line default
             #line hidden
@@ -199,7 +199,7 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlInputHidden __ctrl;
             
             #line 133 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.hdnOcCssDetails = new System.Web.UI.HtmlControls.HtmlInputHidden();
+            __ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden(); this.hdnOcCssDetails = __ctrl;
             
             #line default
             #line hidden
@@ -325,7 +325,7 @@ namespace ASP {
             LorriLia.CustomControl.ZenreNoResource __ctrl;
             
             #line 186 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.zenrenoResources1 = new LorriLia.CustomControl.ZenreNoResource();
+            __ctrl = new LorriLia.CustomControl.ZenreNoResource(); this.zenrenoResources1 = __ctrl;
             
             #line default
             #line hidden
@@ -345,7 +345,7 @@ namespace ASP {
             te_timesheet_menus_ascx __ctrl;
             
             #line 187 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.menuup = new te_timesheet_menus_ascx();
+            __ctrl = new te_timesheet_menus_ascx(); this.menuup = __ctrl;
             
             #line default
             #line hidden
@@ -365,7 +365,7 @@ namespace ASP {
             Telerik.Web.UI.RadButton __ctrl;
             
             #line 219 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.btnBack = new Telerik.Web.UI.RadButton();
+            __ctrl = new Telerik.Web.UI.RadButton(); this.btnBack = __ctrl;
             
             #line default
             #line hidden
@@ -398,7 +398,7 @@ namespace ASP {
             LorriLia.General.Workflow.WorkflowRoutingControl __ctrl;
             
             #line 239 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.workflowRoute1 = new LorriLia.General.Workflow.WorkflowRoutingControl();
+            __ctrl = new LorriLia.General.Workflow.WorkflowRoutingControl(); this.workflowRoute1 = __ctrl;
             
             #line default
             #line hidden
@@ -412,7 +412,7 @@ namespace ASP {
             System.Web.UI.WebControls.HiddenField __ctrl;
             
             #line 248 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.hdnClientTimeZone = new System.Web.UI.WebControls.HiddenField();
+            __ctrl = new System.Web.UI.WebControls.HiddenField(); this.hdnClientTimeZone = __ctrl;
             
             #line default
             #line hidden
@@ -438,7 +438,7 @@ namespace ASP {
             System.Web.UI.WebControls.Label __ctrl;
             
             #line 260 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.lblHeaderText = new System.Web.UI.WebControls.Label();
+            __ctrl = new System.Web.UI.WebControls.Label(); this.lblHeaderText = __ctrl;
             
             #line default
             #line hidden
@@ -496,7 +496,7 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlTableRow __ctrl;
             
             #line 262 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.trHeaderText = new System.Web.UI.HtmlControls.HtmlTableRow();
+            __ctrl = new System.Web.UI.HtmlControls.HtmlTableRow(); this.trHeaderText = __ctrl;
             
             #line default
             #line hidden
@@ -516,7 +516,7 @@ namespace ASP {
             System.Web.UI.WebControls.Label __ctrl;
             
             #line 275 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.LabelUserName = new System.Web.UI.WebControls.Label();
+            __ctrl = new System.Web.UI.WebControls.Label(); this.LabelUserName = __ctrl;
             
             #line default
             #line hidden
@@ -544,7 +544,7 @@ namespace ASP {
             System.Web.UI.WebControls.Label __ctrl;
             
             #line 277 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.lblUserName = new System.Web.UI.WebControls.Label();
+            __ctrl = new System.Web.UI.WebControls.Label(); this.lblUserName = __ctrl;
             
             #line default
             #line hidden
@@ -570,7 +570,7 @@ namespace ASP {
             System.Web.UI.WebControls.Localize __ctrl;
             
             #line 293 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.loc2 = new System.Web.UI.WebControls.Localize();
+            __ctrl = new System.Web.UI.WebControls.Localize(); this.loc2 = __ctrl;
             
             #line default
             #line hidden
@@ -593,7 +593,7 @@ namespace ASP {
             LorriLia.Component.Web.UI.OCCombobox __ctrl;
             
             #line 295 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.ddlWeekStarting = new LorriLia.Component.Web.UI.OCCombobox();
+            __ctrl = new LorriLia.Component.Web.UI.OCCombobox(); this.ddlWeekStarting = __ctrl;
             
             #line default
             #line hidden
@@ -614,7 +614,7 @@ namespace ASP {
             System.Web.UI.WebControls.Localize __ctrl;
             
             #line 306 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.lclCustom_1Name = new System.Web.UI.WebControls.Localize();
+            __ctrl = new System.Web.UI.WebControls.Localize(); this.lclCustom_1Name = __ctrl;
             
             #line default
             #line hidden
@@ -627,7 +627,7 @@ namespace ASP {
             usercontrol_customusercontrol_ascx __ctrl;
             
             #line 308 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.custom_1Ctrl = new usercontrol_customusercontrol_ascx();
+            __ctrl = new usercontrol_customusercontrol_ascx(); this.custom_1Ctrl = __ctrl;
             
             #line default
             #line hidden
@@ -674,7 +674,7 @@ namespace ASP {
             System.Web.UI.WebControls.Localize __ctrl;
             
             #line 316 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.lclCustom_2Name = new System.Web.UI.WebControls.Localize();
+            __ctrl = new System.Web.UI.WebControls.Localize(); this.lclCustom_2Name = __ctrl;
             
             #line default
             #line hidden
@@ -687,7 +687,7 @@ namespace ASP {
             usercontrol_customusercontrol_ascx __ctrl;
             
             #line 318 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.custom_2Ctrl = new usercontrol_customusercontrol_ascx();
+            __ctrl = new usercontrol_customusercontrol_ascx(); this.custom_2Ctrl = __ctrl;
             
             #line default
             #line hidden
@@ -730,7 +730,7 @@ namespace ASP {
             System.Web.UI.WebControls.Localize __ctrl;
             
             #line 326 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.lclCustom_3Name = new System.Web.UI.WebControls.Localize();
+            __ctrl = new System.Web.UI.WebControls.Localize(); this.lclCustom_3Name = __ctrl;
             
             #line default
             #line hidden
@@ -743,7 +743,7 @@ namespace ASP {
             usercontrol_customusercontrol_ascx __ctrl;
             
             #line 328 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.custom_3Ctrl = new usercontrol_customusercontrol_ascx();
+            __ctrl = new usercontrol_customusercontrol_ascx(); this.custom_3Ctrl = __ctrl;
             
             #line default
             #line hidden
@@ -786,7 +786,7 @@ namespace ASP {
             usercontrol_notify_ascx __ctrl;
             
             #line 350 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.notifyMsg = new usercontrol_notify_ascx();
+            __ctrl = new usercontrol_notify_ascx(); this.notifyMsg = __ctrl;
             
             #line default
             #line hidden
@@ -803,7 +803,7 @@ namespace ASP {
             System.Web.UI.WebControls.CheckBox __ctrl;
             
             #line 354 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.chkSkipWarning = new System.Web.UI.WebControls.CheckBox();
+            __ctrl = new System.Web.UI.WebControls.CheckBox(); this.chkSkipWarning = __ctrl;
             
             #line default
             #line hidden
@@ -919,7 +919,7 @@ namespace ASP {
             System.Web.UI.WebControls.Repeater __ctrl;
             
             #line 370 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.rpt = new System.Web.UI.WebControls.Repeater();
+            __ctrl = new System.Web.UI.WebControls.Repeater(); this.rpt = __ctrl;
             
             #line default
             #line hidden
@@ -1000,7 +1000,7 @@ namespace ASP {
             System.Web.UI.WebControls.LinkButton __ctrl;
             
             #line 399 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.btnAddOneMoreRow = new System.Web.UI.WebControls.LinkButton();
+            __ctrl = new System.Web.UI.WebControls.LinkButton(); this.btnAddOneMoreRow = __ctrl;
             
             #line default
             #line hidden
@@ -1085,7 +1085,7 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlTable __ctrl;
             
             #line 366 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.tbltimesheet = new System.Web.UI.HtmlControls.HtmlTable();
+            __ctrl = new System.Web.UI.HtmlControls.HtmlTable(); this.tbltimesheet = __ctrl;
             
             #line default
             #line hidden
@@ -1105,7 +1105,7 @@ namespace ASP {
             general_timesheet_timeofflist_ascx __ctrl;
             
             #line 414 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.ctrlTimeOffList = new general_timesheet_timeofflist_ascx();
+            __ctrl = new general_timesheet_timeofflist_ascx(); this.ctrlTimeOffList = __ctrl;
             
             #line default
             #line hidden
@@ -1143,7 +1143,7 @@ namespace ASP {
             System.Web.UI.WebControls.Localize __ctrl;
             
             #line 446 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.loc4 = new System.Web.UI.WebControls.Localize();
+            __ctrl = new System.Web.UI.WebControls.Localize(); this.loc4 = __ctrl;
             
             #line default
             #line hidden
@@ -1166,7 +1166,7 @@ namespace ASP {
             LorriLia.Component.Web.UI.OCSpell __ctrl;
             
             #line 454 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.speller = new LorriLia.Component.Web.UI.OCSpell();
+            __ctrl = new LorriLia.Component.Web.UI.OCSpell(); this.speller = __ctrl;
             
             #line default
             #line hidden
@@ -1248,7 +1248,7 @@ namespace ASP {
             System.Web.UI.WebControls.TextBox __ctrl;
             
             #line 458 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.txtComments = new System.Web.UI.WebControls.TextBox();
+            __ctrl = new System.Web.UI.WebControls.TextBox(); this.txtComments = __ctrl;
             
             #line default
             #line hidden
@@ -1268,7 +1268,7 @@ namespace ASP {
             usercontrol_textboxlimit_ascx __ctrl;
             
             #line 467 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.limitLabel = new usercontrol_textboxlimit_ascx();
+            __ctrl = new usercontrol_textboxlimit_ascx(); this.limitLabel = __ctrl;
             
             #line default
             #line hidden
@@ -1286,7 +1286,7 @@ namespace ASP {
             System.Web.UI.WebControls.CustomValidator __ctrl;
             
             #line 469 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.valCommentsCustom = new System.Web.UI.WebControls.CustomValidator();
+            __ctrl = new System.Web.UI.WebControls.CustomValidator(); this.valCommentsCustom = __ctrl;
             
             #line default
             #line hidden
@@ -1373,7 +1373,7 @@ namespace ASP {
             System.Web.UI.WebControls.Localize __ctrl;
             
             #line 476 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.loc5 = new System.Web.UI.WebControls.Localize();
+            __ctrl = new System.Web.UI.WebControls.Localize(); this.loc5 = __ctrl;
             
             #line default
             #line hidden
@@ -1413,7 +1413,7 @@ namespace ASP {
             general_document_documentattach_ascx __ctrl;
             
             #line 479 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.documentAttachment = new general_document_documentattach_ascx();
+            __ctrl = new general_document_documentattach_ascx(); this.documentAttachment = __ctrl;
             
             #line default
             #line hidden
@@ -1461,7 +1461,7 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlTableRow __ctrl;
             
             #line 472 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.trDocuments = new System.Web.UI.HtmlControls.HtmlTableRow();
+            __ctrl = new System.Web.UI.HtmlControls.HtmlTableRow(); this.trDocuments = __ctrl;
             
             #line default
             #line hidden
@@ -1494,7 +1494,7 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlTable __ctrl;
             
             #line 438 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.tblAdditionalInfo = new System.Web.UI.HtmlControls.HtmlTable();
+            __ctrl = new System.Web.UI.HtmlControls.HtmlTable(); this.tblAdditionalInfo = __ctrl;
             
             #line default
             #line hidden
@@ -1556,7 +1556,7 @@ namespace ASP {
             LorriLia.General.Workflow.WorkflowRoutingControl __ctrl;
             
             #line 520 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.workflowRoute = new LorriLia.General.Workflow.WorkflowRoutingControl();
+            __ctrl = new LorriLia.General.Workflow.WorkflowRoutingControl(); this.workflowRoute = __ctrl;
             
             #line default
             #line hidden
@@ -1570,7 +1570,7 @@ namespace ASP {
             System.Web.UI.WebControls.HyperLink __ctrl;
             
             #line 529 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.btnCancel = new System.Web.UI.WebControls.HyperLink();
+            __ctrl = new System.Web.UI.WebControls.HyperLink(); this.btnCancel = __ctrl;
             
             #line default
             #line hidden
@@ -1591,7 +1591,7 @@ namespace ASP {
             System.Web.UI.WebControls.Label __ctrl;
             
             #line 540 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.lblFooterText = new System.Web.UI.WebControls.Label();
+            __ctrl = new System.Web.UI.WebControls.Label(); this.lblFooterText = __ctrl;
             
             #line default
             #line hidden
@@ -1647,7 +1647,7 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlTableRow __ctrl;
             
             #line 542 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.trFooterText = new System.Web.UI.HtmlControls.HtmlTableRow();
+            __ctrl = new System.Web.UI.HtmlControls.HtmlTableRow(); this.trFooterText = __ctrl;
             
             #line default
             #line hidden
@@ -1676,7 +1676,7 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlTable __ctrl;
             
             #line 539 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.tblFooterText = new System.Web.UI.HtmlControls.HtmlTable();
+            __ctrl = new System.Web.UI.HtmlControls.HtmlTable(); this.tblFooterText = __ctrl;
             
             #line default
             #line hidden
@@ -1706,7 +1706,7 @@ namespace ASP {
             usercontrol_notify_ascx __ctrl;
             
             #line 591 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.Error1 = new usercontrol_notify_ascx();
+            __ctrl = new usercontrol_notify_ascx(); this.Error1 = __ctrl;
             
             #line default
             #line hidden
@@ -1732,7 +1732,7 @@ namespace ASP {
             System.Web.UI.WebControls.Literal __ctrl;
             
             #line 603 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.litConfirmation = new System.Web.UI.WebControls.Literal();
+            __ctrl = new System.Web.UI.WebControls.Literal(); this.litConfirmation = __ctrl;
             
             #line default
             #line hidden
@@ -1750,7 +1750,7 @@ namespace ASP {
             Telerik.Web.UI.RadTextBox __ctrl;
             
             #line 610 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.rtbPassword = new Telerik.Web.UI.RadTextBox();
+            __ctrl = new Telerik.Web.UI.RadTextBox(); this.rtbPassword = __ctrl;
             
             #line default
             #line hidden
@@ -1776,7 +1776,7 @@ namespace ASP {
             System.Web.UI.WebControls.RequiredFieldValidator __ctrl;
             
             #line 616 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.rfvCheckBox = new System.Web.UI.WebControls.RequiredFieldValidator();
+            __ctrl = new System.Web.UI.WebControls.RequiredFieldValidator(); this.rfvCheckBox = __ctrl;
             
             #line default
             #line hidden
@@ -1807,7 +1807,7 @@ namespace ASP {
             LorriLia.Component.Web.UI.OcButton __ctrl;
             
             #line 629 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.btnConfirm = new LorriLia.Component.Web.UI.OcButton();
+            __ctrl = new LorriLia.Component.Web.UI.OcButton(); this.btnConfirm = __ctrl;
             
             #line default
             #line hidden
@@ -1840,7 +1840,7 @@ namespace ASP {
             LorriLia.Component.Web.UI.OcButton __ctrl;
             
             #line 633 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.OcSmallButton1 = new LorriLia.Component.Web.UI.OcButton();
+            __ctrl = new LorriLia.Component.Web.UI.OcButton(); this.OcSmallButton1 = __ctrl;
             
             #line default
             #line hidden
@@ -1901,7 +1901,7 @@ namespace ASP {
             LorriLia.Component.Web.UI.OCWindow __ctrl;
             
             #line 588 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.ocwConfirmWindow = new LorriLia.Component.Web.UI.OCWindow();
+            __ctrl = new LorriLia.Component.Web.UI.OCWindow(); this.ocwConfirmWindow = __ctrl;
             
             #line default
             #line hidden
@@ -1930,7 +1930,7 @@ namespace ASP {
             System.Web.UI.WebControls.Panel __ctrl;
             
             #line 159 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.pnlTimesheet = new System.Web.UI.WebControls.Panel();
+            __ctrl = new System.Web.UI.WebControls.Panel(); this.pnlTimesheet = __ctrl;
             
             #line default
             #line hidden
@@ -2058,7 +2058,7 @@ namespace ASP {
             System.Web.UI.WebControls.Label __ctrl;
             
             #line 689 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.lblTimesheetMsg = new System.Web.UI.WebControls.Label();
+            __ctrl = new System.Web.UI.WebControls.Label(); this.lblTimesheetMsg = __ctrl;
             
             #line default
             #line hidden
@@ -2075,7 +2075,7 @@ namespace ASP {
             usercontrol_te_detailspopuppanel_ascx __ctrl;
             
             #line 703 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.detpopup = new usercontrol_te_detailspopuppanel_ascx();
+            __ctrl = new usercontrol_te_detailspopuppanel_ascx(); this.detpopup = __ctrl;
             
             #line default
             #line hidden
@@ -2106,7 +2106,7 @@ namespace ASP {
             Telerik.Web.UI.RadWindow __ctrl;
             
             #line 683 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.radWindow1 = new Telerik.Web.UI.RadWindow();
+            __ctrl = new Telerik.Web.UI.RadWindow(); this.radWindow1 = __ctrl;
             
             #line default
             #line hidden
@@ -2133,7 +2133,7 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlForm __ctrl;
             
             #line 129 "C:\Projects\Activity\LorriLia.Root\Clip.TE\TE\Timesheet\newTimesheet.aspx"
-            __ctrl = this.ocform = new System.Web.UI.HtmlControls.HtmlForm();
+            __ctrl = new System.Web.UI.HtmlControls.HtmlForm(); this.ocform = __ctrl;
             
             #line default
             #line hidden

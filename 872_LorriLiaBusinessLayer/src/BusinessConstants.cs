@@ -707,6 +707,16 @@ namespace LorriLia.BusinessLayer
         /// Daily is 5, after Monthly at 4, so the numbers do not sort by period length. New members
         /// go at the end so existing numbers keep their meaning.
         /// </summary>
+        /// <summary>
+        /// A timesheet's KindOfTimesheet: 1 periodic (hours a day), 2 entered by checking in and out
+        /// (the new timesheet page sets 1 or 2, the preview reads 2 as in/out).
+        /// </summary>
+        public enum TimesheetType
+        {
+            Periodic = 1,
+            TimeHub = 2
+        }
+
         public enum TimesheetPeriod
         {
             None = 0,
@@ -715,7 +725,9 @@ namespace LorriLia.BusinessLayer
             SemiMonthly,
             Monthly,
             Daily,
-            Biweekly = BiWeekly, Semimonthly = SemiMonthly
+            Biweekly = BiWeekly, Semimonthly = SemiMonthly,
+            // The period the standard edition keeps the new timesheet page to.
+            WeekDaily = Weekly
         }
 
         public static string GetTimesheetPeriodName(TimesheetPeriod tp)

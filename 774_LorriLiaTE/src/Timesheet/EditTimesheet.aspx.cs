@@ -37,6 +37,8 @@ using TimesheetInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetInfo;
 using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
 using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
 using customUserControl = LorriLia.UserControl.customUserControl;
+using TimesheetTaskInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetTaskInfo;
+using OCHtmlProperties = LorriLia.Utils.OCHtmlProperties;
 
 namespace LorriLia.TE.Timesheet
 {

@@ -35,6 +35,8 @@ using LorriLia.Tools.Utility;
 using TimesheetInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetInfo;
 using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
 using customUserControl = LorriLia.UserControl.customUserControl;
+using TimesheetTaskInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetTaskInfo;
+using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
 
 namespace LorriLia.TE.Timesheet
 {

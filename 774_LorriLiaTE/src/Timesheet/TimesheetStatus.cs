@@ -11,3 +11,14 @@ namespace LorriLia.TE.Timesheet
         Approved = 2
     }
 }
+
+namespace LorriLia.TE.Timesheet
+{
+    /// <summary>
+    /// The secondary application id of a timesheet's attachments (the edit page passes 1).
+    /// </summary>
+    public enum TimesheetApplicationSecondaryId
+    {
+        Timesheet = 1
+    }
+}

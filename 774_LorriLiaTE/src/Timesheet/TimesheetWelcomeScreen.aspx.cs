@@ -34,6 +34,27 @@ namespace LorriLia.TE.Timesheet {
         protected HyperLink hypList2;
         protected OCWindow RadWindowManager1;
         protected Label lblMsg;
+        protected System.Web.UI.WebControls.CheckBox chkDontShow;
+        protected System.Web.UI.WebControls.CheckBox chkDontShow1;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypAddExpenses;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypAddReprots;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypAddRules;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypAddTimesheet;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypAllocateProjects;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypApprovals;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypCalculateAccruals;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypCustomizingTimesheet;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypExport;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypGetPaid;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypInvoice;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypLorriLiaIntroVideo;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypManageRoles;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypPeachTree;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypQuickBooks;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypShareReports;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypTimeOff;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypTimesheetIntroVideo;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl hypUsingTimesheet;
 
         protected void Page_Load(object sender, System.EventArgs e) {
             this.ocr = new OCResources();

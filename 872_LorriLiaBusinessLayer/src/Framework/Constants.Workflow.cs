@@ -10,7 +10,7 @@ namespace LorriLia.BusinessLayer.Framework
         /// <summary>
         /// Stage ids of a workflow: stage 1 is the submitter's.
         /// </summary>
-        public enum WorkflowStage { Submit = 1 }
+        public enum WorkflowStage { Submit = 1, Pending = Submit }
 
         public enum WorkflowState { Submitted = WorkflowStage.Submit }
     }

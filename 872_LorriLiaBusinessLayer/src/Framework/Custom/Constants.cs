@@ -15,7 +15,11 @@ namespace LorriLia.BusinessLayer.Framework.Custom
             // Categories the expense and the timesheet preview pages read; no counterpart above.
             Expense = 4, TimesheetDetailProjectTask = 5,
             // The time off custom field categories the timesheet admin custom fields page reads.
-            PTOAccruals = 6, PTOTransactions = 7
+            PTOAccruals = 6, PTOTransactions = 7,
+            // The timesheet's own fields above (top) and below (bottom) the grid, which the new and
+            // edit timesheet pages read; the row fields are the entry category.
+            TimesheetTop = 8, TimesheetBottom = 9,
+            Timesheet_Custom1 = TimesheetTop, Timesheet_Custom2 = TimesheetBottom, TimesheetTask = Timesheet
         }
     }
 }

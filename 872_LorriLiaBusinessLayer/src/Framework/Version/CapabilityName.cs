@@ -92,6 +92,6 @@ namespace LorriLia.BusinessLayer.Framework.Version
         TEXwms = TrackingMissingTimesheets, ExpensePeriod = BiWeekly_Semimonthly_MonthlyExpenses,
         E_USEFORDAILYEXPENSEENTRY = BiWeekly_Semimonthly_MonthlyExpenses, C_ADDATTACHMENTS = AttachDocuments,
         C_CUSTOMERALIAS = MileageCalculation, IMPORT_EXPORT_TRACKTIME = TrackingProjectTime,
-        Timeoff_Withdraw = ManagingVacationLeave
+        Timeoff_Withdraw = ManagingVacationLeave, TimesheetPeriod = BiWeekly_Semimonthly_MonthlyTimesheets
     }
 }
