@@ -89,6 +89,12 @@ namespace LorriLia.BusinessLayer.Framework.Version
         OnlineForms = Tracker,
         // The invoice pages: paying and gateways.
         Gateways = AcceptingOnlinePayments, Isp_SupportOnlineBilling = AcceptingOnlinePayments,
-        Invoice = AcceptingOnlinePayments, Invoices = AcceptingOnlinePayments
+        Invoice = AcceptingOnlinePayments, Invoices = AcceptingOnlinePayments,
+        // Names the TE pages use: the timesheet submission tracker, the expense period, attachments,
+        // mileage cost, track-time import and time-off withdrawal.
+        TEXwms = TrackingMissingTimesheets, ExpensePeriod = BiWeekly_Semimonthly_MonthlyExpenses,
+        E_USEFORDAILYEXPENSEENTRY = BiWeekly_Semimonthly_MonthlyExpenses, C_ADDATTACHMENTS = AttachDocuments,
+        C_CUSTOMERALIAS = MileageCalculation, IMPORT_EXPORT_TRACKTIME = TrackingProjectTime,
+        Timeoff_Withdraw = ManagingVacationLeave, TimesheetPeriod = BiWeekly_Semimonthly_MonthlyTimesheets
     }
 }
