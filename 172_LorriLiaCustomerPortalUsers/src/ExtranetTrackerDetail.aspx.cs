@@ -8,21 +8,9 @@ using LorriLia.Component.Web.UI;
 
 namespace LorriLia.CustomerPortal.Users
 {
-    public partial class ExtranetTrackerDetail : LorriLia.CustomerPortal.MainPage
+    public partial class ExtranetTrackerDetail : LorriLia.Extranet.Users.ExtranetTrackerDetail
     {
         protected HtmlHead Head1;
-        protected Localize loc21;
-        protected OCScriptManager ScriptManager1;
-        protected HtmlGenericControl errorMsg;
-        protected HtmlTable tblContent;
-        protected Literal litOutput;
-        protected Localize loc22;
-        protected Repeater rptAttachment;
-        protected Label lblNoAttachment;
-        protected HtmlTableRow trEmailOption;
-        protected Localize loc24;
-        protected HtmlForm form1;
-        protected HtmlGenericControl Body;
 
         protected override bool SupportAutoEvents
         {
@@ -95,7 +83,7 @@ namespace LorriLia.CustomerPortal.Users
         private HtmlForm BuildForm()
         {
             ScriptManager1 = new OCScriptManager();
-            ((Control)ScriptManager1).ID = "ScriptManager1";
+            ((System.Web.UI.Control)ScriptManager1).ID = "ScriptManager1";
 
             errorMsg = new HtmlGenericControl("div");
             errorMsg.ID = "errorMsg";

@@ -13,12 +13,12 @@ namespace ASP {
     
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class latestDocuments : LorriLia.OfficePortal.HomePage.DockChild.LatestDocuments {
+    public class officeportal_homepage_dockchild_latestdocuments_ascx : LorriLia.OfficePortal.HomePage.DockChild.LatestDocuments {
         
         private static bool __initialized;
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        public latestDocuments() {
+        public officeportal_homepage_dockchild_latestdocuments_ascx() {
             // Sets the virtual path the runtime uses to resolve relative URLs and to match this
             // class to its markup file.
             this.AppRelativeVirtualPath = "~/OfficePortal/HomePage/DockChild/LatestDocuments.ascx";
@@ -279,7 +279,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private void __BuildControlTree(global::ASP.latestDocuments __ctrl) {
+        private void __BuildControlTree(global::ASP.officeportal_homepage_dockchild_latestdocuments_ascx __ctrl) {
             
             #line 1 "Z:\\Projects\\LorriLia\\Documentation\\LorriLia.Web\\OfficePortal\\HomePage\\DockChild\\LatestDocuments.ascx"
             // View state is off for the whole control, so the repeater and the placeholder literal
@@ -363,7 +363,7 @@ namespace __ASP {
         
         private static object Create_ASP_latestDocuments() {
             // Creates the control directly with new, without going through reflection.
-            return new ASP.latestDocuments();
+            return new ASP.officeportal_homepage_dockchild_latestdocuments_ascx();
         }
     }
 }

@@ -276,6 +276,9 @@ namespace ASP {
             @__ctrl7 = this.@__BuildControlloc3();
             @__parser.AddParsedSubObject(@__ctrl7);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t </td>\r\n\t</tr>\r\n </tbody>\r\n</table>\r\n"));
+            // The code behind points this link at the new event page.
+            this.hypNewEvent = new global::System.Web.UI.WebControls.HyperLink { ID = "hypNewEvent", Text = "New Event" };
+            @__parser.AddParsedSubObject(this.hypNewEvent);
         }
         
         [DebuggerNonUserCode()]

@@ -1,5 +1,5 @@
 namespace LorriLia.CustomerPortal.Admin{
-	public partial class EditItem : LorriLia.CustomerPortal.BasePage
+	public partial class EditItem : LorriLia.General.OCPage
 	{
 	}
 }

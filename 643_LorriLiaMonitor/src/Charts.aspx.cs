@@ -17,13 +17,13 @@ namespace LorriLia.Monitor
 
         protected RadScriptManager ScriptManager1;
 
-        protected menus menuup;
+        protected Menus menuup;
 
         protected OcButton btnBack;
 
         /// <summary>
         /// Field names must match control IDs in the markup, or these stay null.
         /// </summary>
-        protected graphcontrol graphControl;
+        protected System.Web.UI.UserControl graphControl;
     }
 }

@@ -42,7 +42,7 @@ namespace LorriLia.CustomerPortal.Admin
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::LorriLia.CustomerPortal.Admin.menus menuup;
+        protected global::LorriLia.Extranet.Admin.Menus menuup;
         
         /// <summary>
         /// notifyMsg control.
@@ -51,7 +51,7 @@ namespace LorriLia.CustomerPortal.Admin
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::LorriLia.UserControl.Framework.notify notifyMsg;
+        protected global::LorriLia.UserControl.Notify notifyMsg;
         
         /// <summary>
         /// loc1 control.

@@ -9,7 +9,7 @@ namespace LorriLia.CustomerPortal.Admin
     /// <summary>
     /// Page layout of the customer portal settings page.
     /// </summary>
-    public partial class EorgDetails : IRequiresSessionState
+    public partial class EorgDetails : LorriLia.Extranet.Admin.EorgDetails, IRequiresSessionState
     {
         /// <summary>
         /// Creates the page and extends the script timeout.
@@ -93,10 +93,10 @@ namespace LorriLia.CustomerPortal.Admin
 
             // User controls are loaded through LoadControl so their .ascx markup is compiled and
             // attached.
-            menuup = (global::LorriLia.CustomerPortal.Admin.menus)LoadControl("~/CustomerPortal/Admin/Menus.ascx");
+            menuup = (global::LorriLia.Extranet.Admin.Menus)LoadControl("~/CustomerPortal/Admin/Menus.ascx");
             menuup.ID = "menuup";
 
-            notifyMsg = (global::LorriLia.UserControl.Framework.notify)LoadControl("~/UserControl/Notify.ascx");
+            notifyMsg = (global::LorriLia.UserControl.Notify)LoadControl("~/UserControl/Notify.ascx");
             notifyMsg.ID = "notifyMsg";
 
             loc1 = CreateLocalize("loc1", "General Setup");
@@ -272,7 +272,7 @@ namespace LorriLia.CustomerPortal.Admin
         {
             foreach (object part in parts)
             {
-                Control control = part as Control;
+                System.Web.UI.Control control = part as System.Web.UI.Control;
                 // Any part that is not a Control must be a string, because the cast throws
                 // InvalidCastException on other types; a null part becomes an empty literal.
                 parent.Controls.Add(control ?? new LiteralControl((string)part));

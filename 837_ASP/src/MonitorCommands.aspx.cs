@@ -124,7 +124,7 @@ namespace ASP
         {
             // The base OCPage exposes the body element so code there can alter it.
             HtmlGenericControl body = new HtmlGenericControl("body");
-            ((OCPage)this).Body = body;
+            this.Body = body;
             body.ID = "Body";
             AddText(body, "\r\n    ");
             AddControl(body, BuildForm());

@@ -816,7 +816,7 @@ namespace LorriLia.CustomerPortal.Admin
         #region User controls
 
         protected OcButton btnBack;
-        protected Label litHeading;
+        protected Literal litHeading;
 
         #region Share Name
 
@@ -833,7 +833,7 @@ namespace LorriLia.CustomerPortal.Admin
 
         #region PermissionModule
         protected HtmlGenericControl divPermissionModule;
-        protected Label litShareWith;
+        protected Literal litShareWith;
         protected OCRadButton radEveryone;
         protected OCRadButton radExtranet;
         protected HtmlGenericControl divRadioSecuredUsers;
@@ -854,7 +854,7 @@ namespace LorriLia.CustomerPortal.Admin
         protected HtmlTableRow trAddToContacts;
         protected CheckBox chkAddToContact;
         protected OcButton btnSave;
-        protected LinkButton hypAddUserCancel;
+        protected HyperLink hypAddUserCancel;
 
         #endregion color customer portal user window
 

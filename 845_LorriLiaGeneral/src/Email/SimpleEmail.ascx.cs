@@ -50,6 +50,27 @@ namespace LorriLia.General.Email
             set { tbEmailIds.Text = value; }
         }
 
+        /// <summary>Whether the recipients' row shows; pages that gather the addresses themselves hide it.</summary>
+        public bool ShowToAddress
+        {
+            get { return emailIds.Visible; }
+            set { emailIds.Visible = value; }
+        }
+
+        /// <summary>Whether the sender, recipients, subject and body can be edited.</summary>
+        public bool Enabled
+        {
+            get { return tbSubject.Enabled; }
+            set { txtfrom.Enabled = tbEmailIds.Enabled = tbSubject.Enabled = tbBody.Enabled = htmlEditor.Enabled = value; }
+        }
+
+        /// <summary>Whether the captcha rows show.</summary>
+        public bool ShowCaptcha
+        {
+            get { return trCaptcha.Visible; }
+            set { captcha.Visible = trCaptcha.Visible = value; }
+        }
+
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack && string.IsNullOrEmpty(txtfrom.Text))

@@ -43,6 +43,28 @@ namespace LorriLia.OfficePortal.HomePage
         protected RadDockZone Right;
         protected System.Web.UI.UpdatePanel UpdatePanel1;
 
+        // The web-part form of the page (its compiled markup): the manager, zones, catalog and
+        // editor parts, the sample row and the portlets it names.
+        protected System.Web.UI.WebControls.WebParts.WebPartManager wpm;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl litSample;
+        protected LorriLia.Component.Web.UI.OcButton btnHideSample;
+        protected System.Web.UI.HtmlControls.HtmlTableRow rowShowSample;
+        protected System.Web.UI.WebControls.WebParts.CatalogZone cz1;
+        protected System.Web.UI.WebControls.WebParts.PageCatalogPart pcp1;
+        protected System.Web.UI.WebControls.WebParts.DeclarativeCatalogPart dcp1;
+        protected System.Web.UI.WebControls.WebParts.EditorZone ez1;
+        protected System.Web.UI.WebControls.WebParts.LayoutEditorPart LayoutEditor1;
+        protected System.Web.UI.WebControls.WebParts.AppearanceEditorPart AppearanceEditorPart1;
+        protected System.Web.UI.WebControls.WebParts.BehaviorEditorPart BehaviorEditorPart1;
+        protected System.Web.UI.WebControls.WebParts.PropertyGridEditorPart PropertyGridEditorPart1;
+        protected System.Web.UI.WebControls.WebParts.WebPartZone leftZone;
+        protected System.Web.UI.WebControls.WebParts.WebPartZone rightZone;
+        protected System.Web.UI.HtmlControls.HtmlTableCell LeftPane;
+        protected System.Web.UI.HtmlControls.HtmlTableCell RightPane;
+        protected System.Web.UI.HtmlControls.HtmlTable tblPortlets;
+        protected System.Web.UI.WebControls.LinkButton btnCancel2;
+        protected ZenreNoPartBase nm, ann, tp, thp, ocp, Search, ue, np, eap, icp;
+
         protected void Page_Init(object sender, EventArgs e)
         {
             stickyFieldSet.Visible = false;
@@ -325,6 +347,26 @@ namespace LorriLia.OfficePortal.HomePage
         }
 
         #region Web Form Designer generated code
+
+        /// <summary>
+        /// A portlet's authorization filter is its application id, with "~ADMIN" when only
+        /// administrators may see it; an empty filter lets every user see it.
+        /// </summary>
+        public static bool IsPortletAllowed(string authorizationFilter, Func<Constants.ApplicationType, bool> isAllowed, bool isAdmin)
+        {
+            if (string.IsNullOrEmpty(authorizationFilter))
+                return true;
+            string[] parts = authorizationFilter.Split('~');
+            int applicationId;
+            if (!int.TryParse(parts[0], out applicationId) || !isAllowed((Constants.ApplicationType)applicationId))
+                return false;
+            return parts.Length < 2 || !string.Equals(parts[1], "ADMIN", StringComparison.OrdinalIgnoreCase) || isAdmin;
+        }
+
+        protected void AuthorizeWebPart(object sender, System.Web.UI.WebControls.WebParts.WebPartAuthorizationEventArgs e)
+        {
+            e.IsAuthorized = IsPortletAllowed(e.AuthorizationFilter, Constants.ApplicationAccess.IsAllowed, SessionSettings.IsAdmin);
+        }
 
         protected override void OnInit(EventArgs e)
         {

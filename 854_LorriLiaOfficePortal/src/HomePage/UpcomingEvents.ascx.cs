@@ -17,7 +17,9 @@ namespace LorriLia.OfficePortal.HomePage
     /// </summary>
     public class UpcomingEvents : ZenreNoPartBase
     {
-        protected Literal litNothing;
+        protected Label lblNothing;
+        protected Localize loc1, loc2, loc3;
+        protected Image imgPrv, imgMeet;
         protected Repeater ruc;
         protected HyperLink hypNewEvent;
         protected OCResources ocr;
@@ -31,6 +33,8 @@ namespace LorriLia.OfficePortal.HomePage
         {
             string url = string.Format("{0}?returnUrl={1}", ocr.AppPath("desktop/calendar/newEvent.aspx"), ocr.AppPath("OfficePortal/homepage/homepage.aspx"));
             hypNewEvent.NavigateUrl = url;
+            imgPrv.ImageUrl = getImage("Y");
+            imgMeet.ImageUrl = getImage("M");
             CalendarDB cDB = new CalendarDB();
             DataTable dt = cDB.GetUpcomingEvents(SessionSettings.UserId, SessionSettings.GroupId, GroupSelection.MyGroups, string.Empty).Tables[0];
 
@@ -53,7 +57,7 @@ namespace LorriLia.OfficePortal.HomePage
             // The empty placeholder is decided by the bound item count, that is, after filtering.
             if (ruc.Items.Count == 0)
             {
-                litNothing.Text = EmptyData(ocr.ImagePath("PortletSamples/agenda.png"), "events");
+                lblNothing.Text = EmptyData(ocr.ImagePath("PortletSamples/agenda.png"), "events");
             }
         }
 
@@ -70,6 +74,20 @@ namespace LorriLia.OfficePortal.HomePage
                     return "<i class=\"icon-oc-lock ImgIcon\"></i>";
                 default:
                     return "<i class=\"icon-oc-blank ImgIcon\"></i>";
+            }
+        }
+
+        /// <summary>The icon of a row (and of the legend): "M" a meeting, "Y" a private event.</summary>
+        protected string getImage(Object ostx)
+        {
+            switch (((string)ostx).Trim())
+            {
+                case "M":
+                    return ocr.ImagePath("icons/small/meeting.gif");
+                case "Y":
+                    return ocr.ImagePath("icons/small/lock.gif");
+                default:
+                    return ocr.ImagePath("icons/small/blank.gif");
             }
         }
 

@@ -65,6 +65,9 @@ namespace LorriLia.BusinessLayer.Framework
             // and forms of customer portal items (ExtranetItemWiz) have no counterpart: free numbers;
             // Admin, the framework id of its admin page, is Setup (AdminTools).
             HomePage = 48, RichReports = 49, Forms = 50, Admin = Setup,
+            // Names the announcement editor uses: its header belongs to the office portal (the home page) and
+            // its images to the organization's common upload folder.
+            OfficePortal = HomePage, Desktop = Core,
             // The mobile portal's names (886 Portal.aspx.cs, by its comments); meeting minutes, inventory and
             // quotes are modules of other versions that this one lacks: like CollabNet, they stand for no module.
             ArtSheet = Timesheet, LorriLiaForum = BulletinBoard, Business = ContactManager, RecentActivities = ActivityStream,
@@ -90,6 +93,17 @@ namespace LorriLia.BusinessLayer.Framework
         public static ApplicationAccess ApplicationAccess
         {
             get { return new ApplicationAccess(SessionSettings.Applications); }
+        }
+
+        /// <summary>The date and time formats of the user's culture, under the names older pages read them here.</summary>
+        public static string MediumDateFormat
+        {
+            get { return DateTimeConst.MediumDateFormat; }
+        }
+
+        public static string ShortTimeFormat
+        {
+            get { return DateTimeConst.MediumTimeFormat; }
         }
 
         /// <summary>

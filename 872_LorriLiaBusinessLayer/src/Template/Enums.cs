@@ -22,7 +22,9 @@ namespace LorriLia.BusinessLayer.Template
         Meta= 3,
         Campaign = 4,
         // Other names of the categories above.
-        Email = User, Document = Meta, CampaignDesign = Campaign, SystemMessages = System, Template = User
+        Email = User, Document = Meta, CampaignDesign = Campaign, SystemMessages = System, Template = User,
+        // Names the extranet share pages use: the share notification is a notification template.
+        Extranet = System, Mail = User
     }
 
     /// <summary>
@@ -184,6 +186,8 @@ namespace LorriLia.BusinessLayer.Template
         SystemTimeOffApprovedMail = TimeOffApproval, SystemTimeOffPartialApprovedMail = TimeOffPartialApproval,
         SystemTimeOffPartialRejectedMail = TimeOffPartialRejection, Template59 = GoogleUserAddingNotification, TimeOffRequestSentInfo = NewTimeOffRequest,
         ExtranetAdminUser = NewExtranetUserCreation,
+        // Names the extranet share pages use: the notice of a new share, the password mail to a user they add.
+        ShareItem = NewExtranetPublicNotification, ExtranetAdminUserPassword = NewExtranetUserCreation,
         NewForumPostInBBToBeNotified = ForumIsCreated, NewReplyPostInBBToBeNotified = NotifyReplyPosted, EmailBB_Forum = ForumIsEdited,
         ExtranetCalendarRequest = ExtranetCalendarRequestEvent, CalendarRequestEvent = ExtranetCalendarRequestEvent,
         GeneralIssueEmail = TrackerEmailFromRules, tNotificationOnNewTicket = TrackerEmailFromRules, GeneralIssueEmailExt = ExtranetUserIssueTrackerPublicEmail,

@@ -18,7 +18,7 @@ namespace LorriLia.OfficePortal.HomePage.Charts
     /// </summary>
     public class ExpenseAmount : ZenreNoPartBase, IWebEditable
     {
-        protected Literal litNoData;
+        protected Label lblNoData;
         protected System.Web.UI.DataVisualization.Charting.Chart Chart1;
 
         /// <summary>
@@ -121,8 +121,9 @@ namespace LorriLia.OfficePortal.HomePage.Charts
             if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
             {
                 Chart1.Visible = false;
-                if (IsShowSample()) litNoData.Text = EmptyData(b.ImagePath("PortletSamples/expenseAmount.png"), "expense amount chart");
-                else litNoData.Text = b["No data available"];
+                lblNoData.Visible = true;
+                if (IsShowSample()) lblNoData.Text = EmptyData(b.ImagePath("PortletSamples/expenseAmount.png"), "expense amount chart");
+                else lblNoData.Text = b["No data available"];
                 return;
             }
 

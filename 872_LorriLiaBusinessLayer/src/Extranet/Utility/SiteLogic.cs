@@ -62,7 +62,9 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
         None = 0,
         PublicOnly = 1,
         SecureOnly = 2,
-        SecuredOnly = SecureOnly
+        SecuredOnly = SecureOnly,
+        // Other names the share pages use.
+        Public = PublicOnly, Secured = SecureOnly
     }
 
     /// <summary>

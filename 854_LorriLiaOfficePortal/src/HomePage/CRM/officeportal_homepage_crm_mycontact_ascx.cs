@@ -1,0 +1,24 @@
+namespace ASP {
+    using System.Web.UI.WebControls;
+
+    /// <remarks>The compiled markup of /OfficePortal/HomePage/CRM/MyContact.ascx: the list its code behind fills.</remarks>
+    public class officeportal_homepage_crm_mycontact_ascx : LorriLia.OfficePortal.HomePage.CRM.MyContact {
+
+        public officeportal_homepage_crm_mycontact_ascx() {
+            this.AppRelativeVirtualPath = "~/OfficePortal/HomePage/CRM/MyContact.ascx";
+        }
+
+        protected override bool SupportAutoEvents {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize() {
+            base.FrameworkInitialize();
+            this.litNothing = new Literal { ID = "litNothing" };
+            this.rpt = PortletMarkup.Repeater("rpt", c => "<tr>" + PortletMarkup.LinkCell(GetUrl(c("contactId")), GetName(c("lastName"), c("firstName"))) + PortletMarkup.Cell(c("phone")) + PortletMarkup.Cell(c("emailAddress")) + PortletMarkup.Cell(GetCreatedDate(c("createdTimestamp"))) + "</tr>");
+            this.hypViewAll = new HyperLink { ID = "hypViewAll" };
+            this.litNoEntry = new Literal { ID = "litNoEntry" };
+            PortletMarkup.List(this, "<td>Name</td><td>Phone</td><td>E-mail</td><td>Entered</td>", this.litNothing, this.rpt, this.hypViewAll, this.litNoEntry);
+        }
+    }
+}

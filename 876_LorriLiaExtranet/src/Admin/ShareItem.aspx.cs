@@ -1,0 +1,33 @@
+using System;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using LorriLia.General.Email;
+using LorriLia.UserControl;
+
+namespace LorriLia.Extranet.Admin
+{
+    /// <summary>
+    /// The extranet's share page: the customer portal's ShareItem, whose compiled page names the
+    /// e-mail sender, notice and tooltips in lower camel case and adds the share link and label row.
+    /// </summary>
+    public class ShareItem : LorriLia.CustomerPortal.Admin.ShareItem
+    {
+        protected SimpleEmail emailSender;
+        protected Notify notify;
+        protected ToolTip toolTipContacts;
+        protected ToolTip toolTipUrl;
+        protected ToolTip tooltipSendEmail;
+        protected Literal litShareLink;
+        protected HtmlTableRow rowShareWithLabel;
+
+        protected override void OnInit(EventArgs e)
+        {
+            EmailSender = emailSender;
+            Notify = notify;
+            ToolTipContacts = toolTipContacts;
+            ToolTipUrl = toolTipUrl;
+            TooltipSendEmail = tooltipSendEmail;
+            base.OnInit(e);
+        }
+    }
+}
