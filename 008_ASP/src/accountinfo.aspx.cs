@@ -23,6 +23,30 @@ namespace ASP {
         private static object @__stringResource;
         
         private static object @__fileDependencies;
+
+        // Controls of the markup that the code-behind does not declare.
+        protected usercontrol_flomenu_ascx flo;
+        protected System.Web.UI.WebControls.Localize loc2;
+        protected System.Web.UI.WebControls.Localize loc3;
+        protected System.Web.UI.WebControls.Localize loc4;
+        protected System.Web.UI.WebControls.Label lblNumUsersIncluded;
+        protected System.Web.UI.WebControls.Localize loc21;
+        protected System.Web.UI.WebControls.Localize loc91;
+        protected System.Web.UI.WebControls.Literal lblFreeDiskSpace;
+        protected System.Web.UI.WebControls.Literal lblPurchasedDiskSpace;
+        protected System.Web.UI.WebControls.Label lblDiskSpace;
+        protected System.Web.UI.WebControls.Localize loc92;
+        protected System.Web.UI.WebControls.Localize loc5;
+        protected System.Web.UI.WebControls.Label lblNumUsersUsed;
+        protected System.Web.UI.WebControls.Localize loc22;
+        protected System.Web.UI.WebControls.Label lblPackage;
+        protected System.Web.UI.WebControls.Localize Localize1;
+        protected System.Web.UI.WebControls.Label lblEdition;
+        protected System.Web.UI.WebControls.Localize loc23;
+        protected System.Web.UI.WebControls.Localize loc11;
+        protected System.Web.UI.HtmlControls.HtmlTableRow trAdditionalSpace;
+        protected System.Web.UI.WebControls.Localize loc13;
+        protected System.Web.UI.HtmlControls.HtmlTableRow trDiscountHeader;
         
         [DebuggerNonUserCode()]
         public setup_site_accountinfo_aspx() {
@@ -150,13 +174,13 @@ namespace ASP {
         }
         
         [DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.Label @__BuildControllblExpiresDate() {
+        private System.Web.UI.WebControls.Label @__BuildControllblValidUptoDate() {
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Label();
-            this.lblExpiresDate = @__ctrl;
+            this.lblValidUptoDate = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.ID = "lblExpiresDate";
+            @__ctrl.ID = "lblValidUptoDate";
             @__ctrl.Font.Bold = true;
             return @__ctrl;
         }
@@ -409,12 +433,12 @@ namespace ASP {
         }
         
         [DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.DropDownList @__BuildControlddlNumUsers() {
-            System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.DropDownList();
-            this.ddlNumUsers = @__ctrl;
+        private LorriLia.Component.Web.UI.OCCombobox @__BuildControlcmbNumUsers() {
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCCombobox();
+            this.cmbNumUsers = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.ID = "ddlNumUsers";
+            @__ctrl.ID = "cmbNumUsers";
             // AutoPostBack makes every change of user count post back at once, so the order
             // summary can be recalculated. The days and disk space lists below do the same.
             @__ctrl.AutoPostBack = true;
@@ -439,7 +463,7 @@ namespace ASP {
             @__ctrl.ColSpan = 2;
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            "));
-            System.Web.UI.WebControls.DropDownList @__ctrl1 = this.__BuildControlddlNumUsers();
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl1 = this.__BuildControlcmbNumUsers();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            "));
             System.Web.UI.WebControls.Localize @__ctrl2 = this.__BuildControlloc8();
@@ -449,12 +473,12 @@ namespace ASP {
         }
         
         [DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.DropDownList @__BuildControlddlNumDays() {
-            System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.DropDownList();
-            this.ddlNumDays = @__ctrl;
+        private LorriLia.Component.Web.UI.OCCombobox @__BuildControlcmbNumDays() {
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCCombobox();
+            this.cmbNumDays = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.ID = "ddlNumDays";
+            @__ctrl.ID = "cmbNumDays";
             // A change in the number of days posts back immediately, just like the user and disk
             // space lists.
             @__ctrl.AutoPostBack = true;
@@ -479,7 +503,7 @@ namespace ASP {
             @__ctrl.ColSpan = 2;
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            "));
-            System.Web.UI.WebControls.DropDownList @__ctrl1 = this.__BuildControlddlNumDays();
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl1 = this.__BuildControlcmbNumDays();
             @__parser.AddParsedSubObject(@__ctrl1);
             // The non-breaking space keeps the days list and its label apart on one line. NoWrap
             // on the cell keeps them from wrapping.
@@ -584,12 +608,12 @@ namespace ASP {
         }
         
         [DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.DropDownList @__BuildControlddlAccountSpace() {
-            System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.DropDownList();
-            this.ddlAccountSpace = @__ctrl;
+        private LorriLia.Component.Web.UI.OCCombobox @__BuildControlcmbDiskSpace() {
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCCombobox();
+            this.cmbDiskSpace = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
-            @__ctrl.ID = "ddlAccountSpace";
+            @__ctrl.ID = "cmbDiskSpace";
             // A change in extra disk space posts back immediately so the total can be refreshed.
             @__ctrl.AutoPostBack = true;
             return @__ctrl;
@@ -604,7 +628,7 @@ namespace ASP {
             @__ctrl.ColSpan = 3;
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            "));
-            System.Web.UI.WebControls.DropDownList @__ctrl1 = this.__BuildControlddlAccountSpace();
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl1 = this.__BuildControlcmbDiskSpace();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        "));
             return @__ctrl;
@@ -786,9 +810,9 @@ namespace ASP {
         private orderSummary @__BuildControlorderdet() {
             orderSummary @__ctrl;
             @__ctrl = new orderSummary();
-            this.orderdet = @__ctrl;
+            this.orderDetails = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
-            @__ctrl.ID = "orderdet";
+            @__ctrl.ID = "orderDetails";
             return @__ctrl;
         }
         
@@ -928,6 +952,10 @@ namespace ASP {
             @__parser.AddParsedSubObject(@__ctrl2);
             usercontrol_flomenu_ascx @__ctrl3 = this.__BuildControlflo();
             @__parser.AddParsedSubObject(@__ctrl3);
+            // The help link that the code-behind points at the licence help page.
+            this.imgHelp = new System.Web.UI.WebControls.LinkButton();
+            this.imgHelp.ID = "imgHelp";
+            @__parser.AddParsedSubObject(this.imgHelp);
             // This markup closes a cell and row that were opened inside the first resource slice.
             // It only stays balanced while that slice stays unchanged.
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("<br/>\r\n            </td>\r\n        </tr>\r\n        <tr>\r\n            <td>\r\n            " +
@@ -945,7 +973,7 @@ namespace ASP {
             System.Web.UI.WebControls.Localize @__ctrl7 = this.__BuildControlloc3();
             @__parser.AddParsedSubObject(@__ctrl7);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            "));
-            System.Web.UI.WebControls.Label @__ctrl8 = this.__BuildControllblExpiresDate();
+            System.Web.UI.WebControls.Label @__ctrl8 = this.__BuildControllblValidUptoDate();
             @__parser.AddParsedSubObject(@__ctrl8);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            "));
             System.Web.UI.WebControls.Localize @__ctrl9 = this.__BuildControlloc4();

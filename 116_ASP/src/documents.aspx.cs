@@ -19,6 +19,11 @@ namespace ASP
         private static bool __initialized;
         
         private static object __fileDependencies;
+
+        // Controls of the markup that the code-behind does not declare.
+        protected global::System.Web.UI.WebControls.Label totalSpaceText;
+        protected global::System.Web.UI.WebControls.Label addStorageSpace;
+        protected global::System.Web.UI.WebControls.DropDownList lstAddReduce;
         
         [System.Diagnostics.DebuggerNonUserCode()]
         public setup_site_documents_aspx()
@@ -318,10 +323,10 @@ namespace ASP
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::System.Web.UI.HtmlControls.HtmlSelect __BuildControlDropdownAddStorage()
+        private global::System.Web.UI.WebControls.DropDownList __BuildControlDropdownAddStorage()
         {
-            global::System.Web.UI.HtmlControls.HtmlSelect __ctrl;
-            this.DropdownAddStorage = new global::System.Web.UI.HtmlControls.HtmlSelect();
+            global::System.Web.UI.WebControls.DropDownList __ctrl;
+            this.DropdownAddStorage = new global::System.Web.UI.WebControls.DropDownList();
             __ctrl = this.DropdownAddStorage;
             __ctrl.TemplateControl = this;
             ((global::System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("class", "clear-m1");
@@ -431,7 +436,7 @@ namespace ASP
             // The mode list and the size list share one cell, so the choice reads as one action,
             // for example "Add" with "50MB".
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    &nbsp;\r\n                    "));
-            global::System.Web.UI.HtmlControls.HtmlSelect __ctrl11 = this.__BuildControlDropdownAddStorage();
+            global::System.Web.UI.WebControls.DropDownList __ctrl11 = this.__BuildControlDropdownAddStorage();
             __parser.AddParsedSubObject(__ctrl11);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                </td>\r\n            </tr>\r\n        </table>\r\n        <br" +
                         " />\r\n        "));

@@ -30,6 +30,14 @@ namespace ASP {
         
         private static object @__fileDependencies;
 
+        // Controls of the markup that the code-behind does not declare.
+        protected global::System.Web.UI.WebControls.Localize loc2;
+        protected global::System.Web.UI.WebControls.Localize Localize1;
+        protected global::System.Web.UI.WebControls.HyperLink hypEdit;
+        protected global::System.Web.UI.WebControls.HyperLink hypClear;
+        protected global::LorriLia.Component.Web.UI.OcMediumButton btnSaveSearch;
+        protected global::System.Web.UI.WebControls.Localize Localize2;
+
         #endregion
 
         [System.Diagnostics.DebuggerNonUserCode()]
@@ -504,7 +512,7 @@ namespace ASP {
         private global::System.Web.UI.HtmlControls.HtmlGenericControl @__BuildControlBody() {
             global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("body");
-            ((global::LorriLia.General.OCPage)(this)).Body = @__ctrl;
+            this.Body = @__ctrl;
             @__ctrl.ID = "Body";
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));

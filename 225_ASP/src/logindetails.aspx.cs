@@ -26,6 +26,25 @@ namespace ASP
         private static object stringResource;
         private static object fileDependencies;
 
+        // Controls of the markup that the code-behind does not declare.
+        protected Label lblHeader;
+        protected Label lblWelcome2;
+        protected Label lblWelcome3;
+        protected Label lblFooter;
+        protected HtmlImage imgHeader;
+        protected HtmlImage imgWelcome;
+        protected HtmlImage imgWelcome2;
+        protected HtmlImage imgWelcome3;
+        protected HtmlImage imgFooter;
+        protected HtmlImage imgLoginUrl;
+        protected OCToolTip OCTTHeader;
+        protected OCToolTip OCTTWelcome;
+        protected OCToolTip OCTTWelcome2;
+        protected OCToolTip OCTTWelcome3;
+        protected OCToolTip OCTTFooter;
+        protected OCToolTip OCIUHeader;
+        protected Localize loc51;
+
         public setup_site_logindetails_aspx()
         {
             AppRelativeVirtualPath = PagePath;
@@ -37,7 +56,7 @@ namespace ASP
                     MasterPath,
                     "~/UserControl/FloMenu.ascx",
                     "~/UserControl/Notify.ascx",
-                    "~/UserControl/FreeGuardWarning.ascx"
+                    "~/UserControl/GuardWarning.ascx"
                 });
                 initialized = true;
             }
@@ -82,7 +101,8 @@ namespace ASP
         private void BuildContent(Control container)
         {
             // Children must keep this order, because RenderContent reads them back by position.
-            usercontrol_freeguardwarning_ascx warning = new usercontrol_freeguardwarning_ascx();
+            // The code-behind hands this warning a Capability, which only GuardWarning takes.
+            usercontrol_guardwarning_ascx warning = new usercontrol_guardwarning_ascx();
             free = warning;
             warning.InitializeAsUserControl(Page);
             warning.ID = "free";

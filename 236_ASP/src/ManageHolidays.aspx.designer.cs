@@ -14,6 +14,9 @@ namespace ASP {
         
         private static object __fileDependencies;
         
+        // A control of the markup that the code-behind does not declare.
+        protected global::LorriLia.Component.Web.UI.OcSmallButton btnCancel;
+        
         public setup_site_manageholidays_aspx() {
             this.AppRelativeVirtualPath = "~/Setup/Site/ManageHolidays.aspx";
             if (!__initialized) {
@@ -67,8 +70,8 @@ namespace ASP {
             return notify;
         }
         
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlSelectedYear() {
-            global::System.Web.UI.WebControls.DropDownList yearList = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlSelectedYear() {
+            global::LorriLia.Component.Web.UI.OCCombobox yearList = new global::LorriLia.Component.Web.UI.OCCombobox();
             ddlSelectedYear = yearList;
             yearList.TemplateControl = this;
             yearList.ApplyStyleSheetSkin(this);
@@ -84,8 +87,8 @@ namespace ASP {
             return cell;
         }
         
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlCountry() {
-            global::System.Web.UI.WebControls.DropDownList countryList = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlCountry() {
+            global::LorriLia.Component.Web.UI.OCCombobox countryList = new global::LorriLia.Component.Web.UI.OCCombobox();
             ddlCountry = countryList;
             countryList.ApplyStyleSheetSkin(this);
             countryList.ID = "ddlCountry";
@@ -160,27 +163,18 @@ namespace ASP {
             return table;
         }
         
-        private global::System.Web.UI.HtmlControls.HtmlImage __BuildControlhypImageAdd() {
-            global::System.Web.UI.HtmlControls.HtmlImage image = new global::System.Web.UI.HtmlControls.HtmlImage();
-            hypImageAdd = image;
-            image.ID = "hypImageAdd";
-            global::System.Web.UI.IAttributeAccessor attributes = image;
-            attributes.SetAttribute("style", "vertical-align: -3px;padding-right: 10px");
-            return image;
-        }
-        
-        private global::System.Web.UI.WebControls.HyperLink __BuildControlhypAddNew() {
-            global::System.Web.UI.WebControls.HyperLink link = new global::System.Web.UI.WebControls.HyperLink();
-            hypAddNew = link;
-            link.TemplateControl = this;
-            link.ApplyStyleSheetSkin(this);
-            link.ID = "hypAddNew";
-            link.CssClass = "rfdLoginControl";
-            global::System.Web.UI.HtmlControls.HtmlImage image = __BuildControlhypImageAdd();
-            global::System.Web.UI.IParserAccessor parser = link;
-            parser.AddParsedSubObject(image);
-            parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("Add Holiday"));
-            return link;
+        private global::LorriLia.Component.Web.UI.OcSmallButton __BuildControlbtnAddHoliday() {
+            // The code-behind's add button (its Click opens the holiday editor for the chosen year)
+            // stands where the older markup had a bare "Add Holiday" link.
+            global::LorriLia.Component.Web.UI.OcSmallButton button = new global::LorriLia.Component.Web.UI.OcSmallButton();
+            btnAddHoliday = button;
+            button.TemplateControl = this;
+            button.ApplyStyleSheetSkin(this);
+            button.ID = "btnAddHoliday";
+            button.EnableViewState = false;
+            button.Icon.PrimaryIconUrl = "~/images/icons/Small/add.png";
+            button.Text = "Add Holiday";
+            return button;
         }
         
         private global::System.Web.UI.WebControls.Label __BuildControlDateLabel() {
@@ -310,7 +304,7 @@ namespace ASP {
             parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                    </h6>\r\n                    \r\n                </div>\r\n               \r\n            </td>\r\n        </tr>\r\n        <tr>\r\n            <td>\r\n                "));
             parser.AddParsedSubObject(__BuildControltblSetDefault());
             parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n            </td>\r\n        </tr>\r\n        <tr>\r\n            <td style=\"padding: 15px 0 5px 0\">\r\n                    "));
-            parser.AddParsedSubObject(__BuildControlhypAddNew());
+            parser.AddParsedSubObject(__BuildControlbtnAddHoliday());
             parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                </td>\r\n        </tr>\r\n        <tr>\r\n            <td style=\"width: 550px;\">\r\n                "));
             parser.AddParsedSubObject(__BuildControlgvHolidays());
             parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n            </td>\r\n        </tr>\r\n        <tr>\r\n            <td>\r\n                "));

@@ -35,6 +35,11 @@ namespace ASP
         private static object stringResource;
         private static object fileDependencies;
 
+        // Controls of the markup that the code-behind does not declare.
+        protected HtmlGenericControl loc24;
+        protected Label loc2;
+        protected OcMediumButton btnNew;
+
         protected DefaultProfile Profile
         {
             get { return ((DefaultProfile)Context.Profile); }

@@ -80,22 +80,15 @@ namespace ASP
             txtAdditionalUsers.ApplyStyleSheetSkin(this);
             txtAdditionalUsers.ID = "txtAdditionalUsers";
 
-            loc24 = NewLocalize("loc24", "Package");
+            ocPackageCtrl = new general_ocpackagecontrol_ascx();
+            ((general_ocpackagecontrol_ascx)ocPackageCtrl).InitializeAsUserControl(Page);
+            ocPackageCtrl.ID = "ocPackageCtrl";
 
-            ddlPackage = new DropDownList();
-            ddlPackage.ApplyStyleSheetSkin(this);
-            ddlPackage.ID = "ddlPackage";
-            ddlPackage.Width = Unit.Percentage(100);
-            // The placeholder carries the value "-1". The other values are not in list order, so
-            // look up a package by its value, never by its index.
-            ddlPackage.Items.Add(new ListItem("-- Select a Package --", "-1"));
-            ddlPackage.Items.Add(new ListItem("LorriLia Premium Suite", "5"));
-            ddlPackage.Items.Add(new ListItem("LorriLia Time and Expenses", "3"));
-            ddlPackage.Items.Add(new ListItem("LorriLia Time and Expenses Enterprise Edition", "9"));
-            ddlPackage.Items.Add(new ListItem("LorriLia Issue Tracker", "4"));
-            ddlPackage.Items.Add(new ListItem("LorriLia Contact Manager", "2"));
-            ddlPackage.Items.Add(new ListItem("LorriLia Contact Manager Enterprise Edition", "8"));
-            ddlPackage.Items.Add(new ListItem("LorriLia Collaboration Suite", "1"));
+            // The additional users row is a server row of its own, which the code-behind hides
+            // until an edition is chosen in the package control.
+            trAdditionalUsers = NewRow(null, Localize1, ValueCell("width: 25px; height: 25px"), txtAdditionalUsers);
+            trAdditionalUsers.ID = "trAdditionalUsers";
+            SetAttribute(trAdditionalUsers.Cells[0], "class", "gray11");
 
             // The parts must alternate: DetailTableStart or DetailRowBreak, label, ValueCell,
             // value control, and end with DetailTableEnd. Dropping or reordering one string leaves
@@ -109,10 +102,8 @@ namespace ASP
                 ValueCell("width: 210px; height: 25px"), litPackage,
                 DetailRowBreak, Localize8,
                 ValueCell("width: 210px; height: 25px"), litedition,
-                DetailRowBreak, Localize1,
-                ValueCell("width: 25px; height: 25px"), txtAdditionalUsers,
-                DetailRowBreak, loc24,
-                ValueCell("width: ; height: 25px; height: 25px"), ddlPackage,
+                "\r\n                        </td>\r\n                    </tr>\r\n                    ", trAdditionalUsers,
+                "\r\n                    <tr>\r\n                        <td colspan=\"2\">\r\n                            ", ocPackageCtrl,
                 DetailTableEnd));
 
             btnSubmit = NewButton(new OcLargeButton(), "btnSubmit", "~/images/icons/Small/license.png", "Request License", "Request the License from LorriLia");
@@ -168,8 +159,8 @@ namespace ASP
 
             btnPay = NewButton(new OcSmallButton(), "btnPay", "~/images/icons/Small/Pay.gif", "Pay", "Pay");
             btnEmail = NewButton(new OcMediumButton(), "btnEmail", "~/images/icons/Small/Email.gif", "Email Request", "Email");
-            OcButton2 = NewButton(new OcSmallButton(), "OcButton2", "~/images/icons/Small/cancel.gif", "Cancel", "Cancel");
-            cnflic.Rows.Add(NewRow(null, CellStart, btnPay, CellStart, btnEmail, CellStart, OcButton2, CellEnd));
+            btnCancel1 = NewButton(new OcSmallButton(), "btnCancel1", "~/images/icons/Small/cancel.gif", "Cancel", "Cancel");
+            cnflic.Rows.Add(NewRow(null, CellStart, btnPay, CellStart, btnEmail, CellStart, btnCancel1, CellEnd));
 
             cnflic.Rows.Add(NewRow(null, "\r\n                &nbsp;\r\n            "));
 

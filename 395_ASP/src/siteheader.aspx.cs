@@ -7,6 +7,9 @@ namespace ASP {
         
         private static object @__fileDependencies;
 
+        // A control of the markup that the code-behind does not declare.
+        protected global::ASP.usercontrol_flomenu_ascx flo;
+
         [global::System.Diagnostics.DebuggerNonUserCode()]
         public setup_site_siteheader_aspx() {
             this.AppRelativeVirtualPath = "~/Setup/Site/SiteHeader.aspx";
@@ -17,7 +20,7 @@ namespace ASP {
                 // The array size must match the number of paths assigned below, or an index will
                 // fall outside the array.
                 dependencies = new string[8];
-                dependencies[0] = "~/UserControl/FreeGuardWarning.ascx";
+                dependencies[0] = "~/UserControl/GuardWarning.ascx";
                 dependencies[1] = "~/UserControl/FloMenu.ascx";
                 dependencies[2] = "~/Setup/setup.master";
                 dependencies[3] = "~/UserControl/Notify.ascx";
@@ -76,9 +79,10 @@ namespace ASP {
         }
 
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        private global::ASP.usercontrol_freeguardwarning_ascx @__BuildControlfree() {
-            global::ASP.usercontrol_freeguardwarning_ascx @__ctrl;
-            @__ctrl = new global::ASP.usercontrol_freeguardwarning_ascx();
+        private global::ASP.usercontrol_guardwarning_ascx @__BuildControlfree() {
+            // The code-behind hands this warning a Capability, which only GuardWarning takes.
+            global::ASP.usercontrol_guardwarning_ascx @__ctrl;
+            @__ctrl = new global::ASP.usercontrol_guardwarning_ascx();
             this.@free = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "free";
@@ -101,7 +105,7 @@ namespace ASP {
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlTableCell("td");
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                "));
-            global::ASP.usercontrol_freeguardwarning_ascx @__ctrl1;
+            global::ASP.usercontrol_guardwarning_ascx @__ctrl1;
             @__ctrl1 = this.@__BuildControlfree();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                "));

@@ -27,7 +27,7 @@ namespace LorriLia.Tracker {
         protected CustomControl.ZenreNoResource ZenreNoResource1;
         protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
         protected OcButton btnBack;
-        protected Label loc1;
+        protected Localize loc1;
         protected Label projectName;
         protected HtmlGenericControl tbDisplayString;
         protected HtmlInputHidden hdnDisplayString;
@@ -35,11 +35,11 @@ namespace LorriLia.Tracker {
         protected OcButton OcSetFilter;
         protected OcButton OcClearFilter;
         protected HtmlGenericControl imgDetails;
-        protected HtmlGenericControl loc22;
+        protected Localize loc22;
         protected OCToolTip OCToolTip1;
         protected HtmlInputText inpFilName;
         protected OcButton btnSearch2;
-        protected HyperLink hypCancel2;
+        protected OcSmallButton hypCancel2;
 
         private void Page_Init(object sender, System.EventArgs e) {
             this.ocr = new OCResources();

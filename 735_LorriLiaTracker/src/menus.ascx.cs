@@ -20,6 +20,13 @@ namespace LorriLia.Tracker
     public string Mode = "new";
     public bool ShowNewProjectMenu = false;
     #endregion
+    /// <summary>
+    /// The older main-menu names that the binder list and the shared reports page pass: each
+    /// module is the issue tracker bar's button of that page.
+    /// </summary>
+    public enum Module { ISSUE_TRACKER = (int)OCProducts.IssuesMenu.Binder, SHARED_PROJECTS = (int)OCProducts.IssuesMenu.SharedReports }
+    /// <summary>The main menu's entries of other applications, which the issue tracker bar does not hold.</summary>
+    public enum Main { INDIVISION_AUDIT_TASK, TIMESLIP, LITLINKS, BILLING_INVOICE, ADMINISTRATIONS, CSS }
     #region Page event handlers
     #region Page_Init handler - Adds the default menu buttons and page specific menu buttons
     protected void Page_Init(object sender, EventArgs e)
@@ -104,6 +111,21 @@ namespace LorriLia.Tracker
 		public void Show(int item)
 		{
 			buttonBar.Show(item);
+		}
+
+		public void Select(Module item)
+		{
+			Select((int)item);
+		}
+
+		public LorriLia.BusinessLayer.Framework.ButtonbarItem GetMenuItem(Module item)
+		{
+			return GetMenuItem((int)item);
+		}
+
+		/// <summary>The bar holds none of the main menu's entries, so there is none to hide.</summary>
+		public void Hide(Main item)
+		{
 		}
 
 		public void Hide(int item)

@@ -75,7 +75,7 @@ namespace LorriLia.Tracker
 			helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.using_issue_tracker.html#issue_tracker.using_issue_tracker.binders.viewing_binders");
 			mFilterId = filterId;
 			quickhelp1.Title = "Issue List";
-			quickhelp1.QuickHelpID = (int)LorriLia.BusinessLayer.E_QuickHelp.IssueList;
+			quickhelp1.QuickHelpID = (int)LorriLia.BusinessLayer.Framework.QuickHelpConstants.QuickHelpType.IssueList;
 			SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ISSUE_TRACKER, menuup.GetMenuItem(Menus.Module.ISSUE_TRACKER).Text, helpurl, string.Empty);
 			quickhelp1.IsFancyBoxUsed = true;
 			btnList.AddNavigateUrl = ocr.AppPath(string.Format("Tracker/Admin/newProject.aspx?orgid={0}&isNew=", orgId));

@@ -7,6 +7,16 @@ using System.Xml;
 
 namespace LorriLia.Utils
 {
+	/// <summary>
+	/// The pages that the new project page names: the projects application (its id,
+	/// ApplicationType.Projects) and the project view's overview, which opens first.
+	/// </summary>
+	public enum LorriLiaPages
+	{
+		projects = 29,
+		projectsOverview = projects
+	}
+
 	public enum GroupSelection
 	{
 		None = -1,

@@ -24,8 +24,8 @@ namespace LorriLia.Setup.Site
         protected Label freeSpaceText;
         protected Label totalSpaceLabel;
         protected DropDownList DropdownAddStorage;
-        protected LorriLia.Component.Web.UI.OcButton butSubmit;
-        protected LorriLia.Component.Web.UI.OcButton butCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton butSubmit;
+        protected LorriLia.Component.Web.UI.OcSmallButton butCancel;
 
         protected void Page_Init(object sender, EventArgs e)
         {

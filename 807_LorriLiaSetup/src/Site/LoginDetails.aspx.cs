@@ -59,7 +59,7 @@ namespace LorriLia.Setup.Site
         protected Component.Web.UI.OCEditor txtFooter;
         protected HtmlGenericControl divFooter;
         protected Component.Web.UI.OcButton btnUpdate;
-        protected HyperLink hypCancel;
+        protected Component.Web.UI.OcSmallButton hypCancel;
 
         protected void Page_Init(object sender, EventArgs e)
         {

@@ -28,7 +28,7 @@ namespace LorriLia.Setup.Site
         protected OcButton btnAddHoliday;
         protected OcButton btnDeleteList;
         protected OCCombobox ddlSelectedYear;
-        protected HtmlTableCell tblSetDefault;
+        protected HtmlTable tblSetDefault;
         protected OCCombobox ddlCountry;
         protected OcButton btnset;
         protected OCGrid gvHolidays;

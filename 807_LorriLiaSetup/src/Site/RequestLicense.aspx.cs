@@ -37,7 +37,7 @@ namespace LorriLia.Setup.Site
 
         protected System.Web.UI.UserControl flo;
         protected HtmlTable rqslic;
-        protected HtmlGenericControl loc21;
+        protected Localize loc21;
         protected Localize loc22;
         protected Literal litSerial;
         protected Localize loc23;
@@ -51,9 +51,9 @@ namespace LorriLia.Setup.Site
         protected TextBox txtAdditionalUsers;
         protected LorriLia.Component.Web.UI.OcButton btnSubmit;
         protected LorriLia.Component.Web.UI.OcButton OcButton1;
-        protected LinkButton btnCancel;
+        protected LorriLia.Component.Web.UI.OcSmallButton btnCancel;
         protected HtmlTable cnflic;
-        protected HtmlGenericControl Localize3;
+        protected Localize Localize3;
         protected Localize Localize4;
         protected Literal litcnfSerial;
         protected Localize Localize5;
@@ -65,7 +65,7 @@ namespace LorriLia.Setup.Site
         protected Literal litAmount;
         protected LorriLia.Component.Web.UI.OcButton btnPay;
         protected LorriLia.Component.Web.UI.OcButton btnEmail;
-        protected LinkButton btnCancel1;
+        protected LorriLia.Component.Web.UI.OcSmallButton btnCancel1;
 
         protected void Page_Init(object sender, EventArgs e)
         {

@@ -47,7 +47,10 @@ namespace LorriLia.Setup.Site
         protected OCEditor txtHeader;
         protected HtmlGenericControl divHeader;
         protected OcButton btnUpdate;
-        protected HyperLink hypCancel;
+        protected OcSmallButton hypCancel;
+        protected OcSmallButton btnUpdateTop;
+        protected OcSmallButton hypCancelTop;
+        protected LinkButton lbHeaderReset;
 
         protected void Page_Init(object sender, EventArgs e)
         {
@@ -64,6 +67,7 @@ namespace LorriLia.Setup.Site
             accountId = ai.AccountId;
 
             hypCancel.NavigateUrl = ocr.AppPath("Setup/Settings/AllSettings.aspx");
+            hypCancelTop.NavigateUrl = hypCancel.NavigateUrl;
 
             string htmlEditorUrl = ocr.AppPath("General/HTMLEditor.aspx");
             lbHeaderEdit.Attributes.Add("onclick", string.Format("openPopup('{0}?type=HeaderSite&id=1&cId={1}', 'height=625,width=925');return false;",
@@ -86,6 +90,7 @@ namespace LorriLia.Setup.Site
                 free.Visible = true;
                 btnsave.Enabled = false;
                 btnUpdate.Enabled = false;
+                btnUpdateTop.Enabled = false;
             }
 
             LorriLiaHeaderText = OCHtmlControls.SiteHeader(ocr.ImagePath("logo1.gif"));
@@ -350,6 +355,8 @@ namespace LorriLia.Setup.Site
             this.Load += new System.EventHandler(this.Page_Load);
 
             btnUpdate.Command += new CommandEventHandler(this.OnButtonCommand);
+            btnUpdateTop.Command += new CommandEventHandler(this.OnButtonCommand);
+            lbHeaderReset.Command += new CommandEventHandler(this.OnButtonCommand);
 
             this.btnsave.Click += new EventHandler(this.btnSave_Click);
         }

@@ -220,7 +220,9 @@ namespace LorriLia.BusinessLayer.Framework
             EditMetaFields,
             // The contact import/export page's panel (771 ImportExport.aspx.cs): 2; the contact tags page's (771 Contacts/Tags.aspx.cs): 3.
             ContactSettings,
-            ConfigCRMTags
+            ConfigCRMTags,
+            // The tracker's binder list (735 projects.aspx.cs).
+            IssueList
         }
 
         /// <summary>The help html of a panel; the first commit holds no help texts, so every panel has none.</summary>

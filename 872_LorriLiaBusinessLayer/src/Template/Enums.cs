@@ -191,7 +191,7 @@ namespace LorriLia.BusinessLayer.Template
         TimesheetSubmission = TimeSheetSubmissionNotification, TimesheetNotificationToMember = TimeSheetSubmissionNotification,
         ExtranetNewUser = NewExtranetUserCreation,
         ExtranetDropsiteShareCustomerEmail = EXtranetDropSiteShare,
-        ProjectAllocationAlertToUser = ProjectAllocate,
+        ProjectAllocationAlertToUser = ProjectAllocate, ProjectAllocationMail = ProjectAllocate,
         ConfigGrantSuperuserAsAdmin = GrantAdminPrivelege, ConfigRevokeSuperuserAsAdmin = RevokeAdminPrivelege,
         TASK_NOTIFICATION = NotifyObjectAssignment, TaskAssignedToYou = NotifyObjectAssignment, AssignedTask = NotifyObjectAssignment, BulletingBoardNew = NewTopic,
         LetterType_UserAnnouncements_Notification = AnnounceCreation, LetterType_UserAnnouncementsUpdated_Notification = AnnounceEdit,
