@@ -70,7 +70,7 @@ namespace ASP {
                 dependencies[4] = "~/Desktop/DocMgmt/diskSpaceBar.ascx";
                 dependencies[5] = "~/setup/site/orderSummary.ascx";
                 dependencies[6] = "~/Setup/Site/accountInfo.aspx";
-                dependencies[7] = "~/Setup/setup.master";
+                dependencies[7] = "~/Setup/master/Setting.master";
                 dependencies[8] = "~/UserControl/Framework/Buttonbar.ascx";
                 // When any of these files changes, the compiled page becomes stale and is rebuilt.
                 // That includes the master page, the page itself and each user control it embeds.
@@ -1073,7 +1073,8 @@ namespace ASP {
         private void @__BuildControlTree(setup_site_accountinfo_aspx @__ctrl) {
             // The master page must be assigned before content templates are added, because the
             // templates are matched to the master's placeholders by name.
-            @__ctrl.MasterPageFile = "~/Setup/setup.master";
+            // The code-behind works with the Setting master (its heading and buttons).
+            @__ctrl.MasterPageFile = "~/Setup/master/Setting.master";
             this.InitializeCulture();
             // All visible content is built through this template and placed into the master page's
             // "detailContent" placeholder. If the master page renames that placeholder, page

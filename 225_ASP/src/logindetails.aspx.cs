@@ -12,7 +12,8 @@ namespace ASP
     public class setup_site_logindetails_aspx : LorriLia.Setup.Site.LoginDetails, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler
     {
         private const string PagePath = "~/Setup/Site/LoginDetails.aspx";
-        private const string MasterPath = "~/Setup/setup.master";
+        // The code-behind works with the Setting master (its heading and buttons).
+        private const string MasterPath = "~/Setup/master/Setting.master";
 
         private const string CellSeparator = "\r\n                                ";
 
@@ -47,7 +48,7 @@ namespace ASP
 
         public setup_site_logindetails_aspx()
         {
-            AppRelativeVirtualPath = PagePath;
+            AppRelativeVirtualPath = "~/Setup/Site/LoginDetails.aspx";
             if (!initialized)
             {
                 fileDependencies = GetWrappedFileDependencies(new string[]

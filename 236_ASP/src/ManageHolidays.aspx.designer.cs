@@ -23,7 +23,7 @@ namespace ASP {
                 string[] dependencies = new string[] {
                     "~/Setup/Site/ManageHolidays.aspx",
                     "~/Setup/Settings/menus.ascx",
-                    "~/Setup/setup.master",
+                    "~/Setup/master/Setting.master",
                     "~/UserControl/FloMenu.ascx",
                     "~/UserControl/Framework/Buttonbar.ascx",
                     "~/UserControl/Notify.ascx"
@@ -313,7 +313,8 @@ namespace ASP {
         }
         
         private void __BuildControlTree(setup_site_manageholidays_aspx page) {
-            page.MasterPageFile = "~/Setup/setup.master";
+            // The code-behind works with the Setting master (its heading and buttons).
+            page.MasterPageFile = "~/Setup/master/Setting.master";
             page.EnableEventValidation = false;
             this.InitializeCulture();
             this.AddContentTemplate("detailContent", new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(__BuildControlcontHome)));

@@ -22,7 +22,7 @@ namespace ASP {
                 dependencies = new string[8];
                 dependencies[0] = "~/UserControl/GuardWarning.ascx";
                 dependencies[1] = "~/UserControl/FloMenu.ascx";
-                dependencies[2] = "~/Setup/setup.master";
+                dependencies[2] = "~/Setup/master/Setting.master";
                 dependencies[3] = "~/UserControl/Notify.ascx";
                 dependencies[4] = "~/UserControl/Framework/Buttonbar.ascx";
                 // The page's own markup is in its dependency list, so a change to it, to the
@@ -618,7 +618,8 @@ namespace ASP {
         private void @__BuildControlTree(global::ASP.setup_site_siteheader_aspx @__ctrl) {
             // The master page must be set before the content template is added, because
             // "detailContent" has to match a placeholder in that master.
-            @__ctrl.MasterPageFile = "~/Setup/setup.master";
+            // The code-behind works with the Setting master (its heading and buttons).
+            @__ctrl.MasterPageFile = "~/Setup/master/Setting.master";
             this.InitializeCulture();
             // The content is built only when the master page instantiates the template.
             this.AddContentTemplate(@"detailContent", new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControlcont)));
