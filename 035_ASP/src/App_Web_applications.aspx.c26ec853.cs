@@ -152,6 +152,7 @@ namespace ASP {
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             // The master page must be set before the content template is added, because
             // "detailContent" must match a content placeholder in that master.
+            // The Setting master, to which the code-behind casts its master (heading and buttons).
             @__ctrl.MasterPageFile = "~/Setup/master/Setting.master";
             // Culture is set before any child control is built, so controls created afterwards use
             // it.

@@ -45,9 +45,10 @@ namespace ASP
             SetStringResourcePointer(stringResource, 0);
             // The master page can only be set here, before the content templates are added and
             // before PreInit finishes.
+            // The Setting master, to which the code-behind casts its master (heading and buttons).
             MasterPageFile = "~/Setup/master/Setting.master";
             InitializeCulture();
-            // "detailContent" has to match a ContentPlaceHolder ID in setup.master, otherwise the
+            // "detailContent" has to match a ContentPlaceHolder ID in the master, otherwise the
             // page fails at run time.
             AddContentTemplate("detailContent", new CompiledTemplateBuilder(BuildDetailContent));
             AddParsedSubObject(new LiteralControl("\r\n"));

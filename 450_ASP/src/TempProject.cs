@@ -325,6 +325,7 @@ namespace ASP {
         private void @__BuildControlTree(global::ASP.setup_site_updateldapaccounts_aspx @__ctrl) {
             // The master page must be set before the content template is added and before the
             // master is loaded; assigning it later in the life cycle throws.
+            // The Setting master, to which the code-behind casts its master (heading and buttons).
             @__ctrl.MasterPageFile = "~/Setup/master/Setting.master";
             this.InitializeCulture();
             // The page content fills the placeholder named detailContent in the master; the name

@@ -603,10 +603,11 @@ namespace ASP
         
         /// <summary>
         /// Sets the master page and culture before adding content. "detailContent" must match a
-        /// placeholder ID in setup.master, or the content has nowhere to go.
+        /// placeholder ID in the master, or the content has nowhere to go.
         /// </summary>
         [System.Diagnostics.DebuggerNonUserCode()]
         private void __BuildControlTree(setup_site_adminprivilege_aspx __ctrl) {
+            // The Setting master, to which the code-behind casts its master (heading and buttons).
             __ctrl.MasterPageFile = "~/Setup/master/Setting.master";
             // Sets the culture before any control is built, so the current-culture formatting in
             // the bindings uses the request's culture.

@@ -1159,6 +1159,7 @@ namespace ASP {
         private void __BuildControlTree(global::ASP.setup_organization_showroles_aspx @__ctrl) {
             
             #line 8 "/Setup/Setup/Organization/showroles.aspx"
+            // The Setting master, to which the code-behind casts its master (heading and buttons).
             @__ctrl.MasterPageFile = "~/Setup/master/Setting.master";
             
             #line default
