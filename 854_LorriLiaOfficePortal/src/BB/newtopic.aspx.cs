@@ -34,14 +34,14 @@ namespace LorriLia.OfficePortal.BB
 	{
 		#region 'Global Variables'
 		protected Menus menuup;
-		protected DocumentAttach documentAttachment;
+		protected LorriLia.General.docattach documentAttachment;
 		protected const int maxDescLen = 4000;
 		protected OCResources ocr;
 		protected HtmlHead head;
 		protected HtmlForm ocform;
 		protected ZenreNoResource ZenreNoResource1;
 		protected OCScriptManager ScriptManager1;
-		protected HtmlGenericControl loc21;
+		protected Localize loc21;
 		protected Label lblErrorMsg;
 		protected Localize loc22;
 		protected HyperLink hypForumName;
@@ -63,7 +63,7 @@ namespace LorriLia.OfficePortal.BB
 		protected HtmlInputCheckBox chkTopicNotify;
 		protected Localize loc30;
 		protected OcButton btnAdd;
-		protected LinkButton hypCancel;
+		protected LorriLia.Component.Web.UI.OcButton hypCancel;
 
 		protected string helpurl = string.Empty;
 
@@ -103,9 +103,9 @@ namespace LorriLia.OfficePortal.BB
 		protected void Page_Load(object sender, EventArgs e)
 		{
 			lblErrorMsg.Text = "";
-			documentAttachment.ApplicationId = (int)ApplicationIds.BB;
-			documentAttachment.ApplicationSecondaryId = (int)BBAppSecondaryCodes.Topics;
-			documentAttachment.UserId = SessionSettings.UserId;
+			documentAttachment.DA_applicationId = (int)ApplicationIds.BB;
+			documentAttachment.DA_applicationSecondaryId = (int)BBAppSecondaryCodes.Topics;
+			documentAttachment.DA_UserId = SessionSettings.UserId;
 
 			menuup.Select((int)BBMenus.NewTopic);
 			menuup.Hide((int)BBMenus.NewReply);
@@ -131,8 +131,7 @@ namespace LorriLia.OfficePortal.BB
                 BbDB bdb = new BbDB();
 
                 TopicId = bdb.InsertTopic(forumID, txtTopicName.Text, txtTopicDesc.Text, chkReplyNotify.Checked ? "Y" : "N", Request.Form["docIdList"], SessionSettings.UserId, SessionSettings.GroupId);
-                documentAttachment.ObjectId = TopicId;
-                documentAttachment.InsertAndRemoveAttachments(false);
+                // The attachment list posts the chosen documents as docIdList, which InsertTopic stores.
 
                 if (chkTopicNotify.Checked)
                 {

@@ -26,6 +26,12 @@ namespace LorriLia.Extranet.Admin
     public class AdminStart : OCPage
     {
         public string LoginUrl = string.Empty;
+
+        /// <summary>The login url under the name the compiled page writes it into its script.</summary>
+        protected string loginUrl
+        {
+            get { return LoginUrl; }
+        }
         protected eItemList eItemCtrl;
         protected Notify notifyMsg;
         protected String helpurl = String.Empty;
@@ -171,7 +177,9 @@ namespace LorriLia.Extranet.Admin
         protected RequiredFieldValidator valTxtEMailAddrReq;
         protected Localize loc5;
         protected LorriLia.Component.Web.UI.OcButton btnSend;
-        protected HyperLink hypCancel;
+        protected LorriLia.Component.Web.UI.OcButton hypCancel;
+        protected LinkButton btnTxtDeleteAll;
+        protected HtmlTableRow tblRowActive;
         #endregion
 
         #region Web Form Designer generated code
@@ -191,6 +199,7 @@ namespace LorriLia.Extranet.Admin
         private void InitializeComponent()
         {
             this.btnSend.Command += new System.Web.UI.WebControls.CommandEventHandler(this.itemClick);
+            this.btnTxtDeleteAll.Command += new System.Web.UI.WebControls.CommandEventHandler(this.itemClick);
             this.Load += new System.EventHandler(this.Page_Load);
             this.Init += new System.EventHandler(this.Page_Init);
         }

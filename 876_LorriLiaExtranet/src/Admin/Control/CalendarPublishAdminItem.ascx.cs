@@ -29,26 +29,27 @@ namespace LorriLia.Extranet.Admin.Control
         protected OCToolTip octtDescription;
         protected OCToolTip ocToolTipAvailableTimes;
         protected CheckBox chkShowEventDescription;
-        protected System.Web.UI.HtmlControls.HtmlGenericControl imgDetails;
+        protected System.Web.UI.HtmlControls.HtmlImage imgDetails;
+        protected Localize loc5, loc7;
         protected CheckBox chkEnableRequestFeature;
-        protected System.Web.UI.HtmlControls.HtmlGenericControl imgDetails2;
-        protected OCCombobox ddlGroupMembers;
+        protected System.Web.UI.HtmlControls.HtmlImage imgDetails2;
+        protected DropDownList ddlGroupMembers;
         protected global::System.Web.UI.WebControls.Localize Localize1;
-        protected System.Web.UI.HtmlControls.HtmlGenericControl imgDetails3;
+        protected System.Web.UI.HtmlControls.HtmlImage imgDetails3;
         protected TextBox txtDescription;
         protected Label lblEventDuration;
-        protected OCCombobox ddlEventDuration;
-        protected System.Web.UI.HtmlControls.HtmlGenericControl imgDetails4;
+        protected DropDownList ddlEventDuration;
+        protected System.Web.UI.HtmlControls.HtmlImage imgDetails4;
         protected RadComboBox rcbTimeRange;
         protected Label lblSelectedTimeRange;
         private void Page_Init(object sender, EventArgs e)
         {
             ocr = new OCResources();
-            imgDetails.InnerHtml = 
-            imgDetails2.InnerHtml =
-            imgDetails3.InnerHtml =
-            imgDetails4.InnerHtml =
-            @"<i class=""icon-oc-help ImgIcon""></i>";
+            imgDetails.Src = 
+            imgDetails2.Src =
+            imgDetails3.Src =
+            imgDetails4.Src =
+            ocr.ImagePath("icons/small/help.gif");
             ProfileDB db = new ProfileDB();
             cgp = db.GetCalendarGroupProfile(SessionSettings.GroupId);
 
@@ -64,7 +65,7 @@ namespace LorriLia.Extranet.Admin.Control
                 ddlGroupMembers.Items.Clear();
                 foreach (UserInfo item in uList)
                 {
-                    OCComboBoxItem cmbItem = new OCComboBoxItem(item.EmailAddress, item.UserId.ToString());
+                    ListItem cmbItem = new ListItem(item.EmailAddress, item.UserId.ToString());
                     if (item.UserId.ToString().Equals(uId))
                         cmbItem.Selected = true;
                     ddlGroupMembers.Items.Add(cmbItem);
