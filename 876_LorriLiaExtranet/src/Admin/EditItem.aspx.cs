@@ -95,7 +95,7 @@ namespace LorriLia.Extranet.Admin
                 lblFeature.Text = _item.FeatureName;
                 cbActive.Checked = _item.Active;
                 cbShow.Checked = _item.Show;
-                ddlPublicSecure.SelectedValue = _item.IsPublic && _item.Restrictions == Restrictions.Public ? "0" : "1";
+                ddlPublicSecure.SelectedValue = _item.Permissions.IsPublic ? "0" : "1";
                 ddlAllSelected.SelectedValue = _item.Permissions.Count > 0 ? "1" : "0";
                 _details.LoadData(_item.ItemDetailXml);
             }
