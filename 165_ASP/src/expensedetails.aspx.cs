@@ -106,10 +106,10 @@ namespace ASP
             @__ctrl.ID = "btnSubmit";
             // type=button stops the browser from submitting the form by itself, so any action has
             // to be triggered by script.
-            @__ctrl.Attributes.SetAttribute("type", "button");
+            @__ctrl.Attributes.Add("type", "button");
             @__ctrl.Value = "Submit";
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
             return @__ctrl;
         }
         
@@ -126,8 +126,8 @@ namespace ASP
             // Submit then shows either this list or lblSubmitUser depending on how the report is
             // routed.
             @__ctrl.Visible = false;
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
             return @__ctrl;
         }
         
@@ -149,9 +149,9 @@ namespace ASP
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("div");
             this.@liSubmit = @__ctrl;
-            @__ctrl.Attributes.SetAttribute("data-role", "fieldcontain");
+            @__ctrl.Attributes.Add("data-role", "fieldcontain");
             @__ctrl.ID = "liSubmit";
-            @__ctrl.Attributes.SetAttribute("style", "margin: 0px; border: 1px solid #CCC;");
+            @__ctrl.Attributes.Add("style", "margin: 0px; border: 1px solid #CCC;");
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    "));
             System.Web.UI.HtmlControls.HtmlInputButton @__ctrl1 = this.@__BuildControlbtnSubmit();
@@ -172,9 +172,9 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputButton();
             this.@btnApprove = @__ctrl;
             @__ctrl.ID = "btnApprove";
-            @__ctrl.Attributes.SetAttribute("type", "button");
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
+            @__ctrl.Attributes.Add("type", "button");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
             @__ctrl.Value = "Approve Expense";
             return @__ctrl;
         }
@@ -185,9 +185,9 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputButton();
             this.@btnReject = @__ctrl;
             @__ctrl.ID = "btnReject";
-            @__ctrl.Attributes.SetAttribute("type", "button");
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
+            @__ctrl.Attributes.Add("type", "button");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
             @__ctrl.Value = "Reject Expense";
             return @__ctrl;
         }
@@ -198,7 +198,7 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("div");
             this.@liApproveReject = @__ctrl;
             @__ctrl.ID = "liApproveReject";
-            @__ctrl.Attributes.SetAttribute("class", "btnborder");
+            @__ctrl.Attributes.Add("class", "btnborder");
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    "));
             System.Web.UI.HtmlControls.HtmlInputButton @__ctrl1 = this.@__BuildControlbtnApprove();
@@ -216,9 +216,9 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputButton();
             this.@btnDeleteConfirm = @__ctrl;
             @__ctrl.ID = "btnDeleteConfirm";
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
-            @__ctrl.Attributes.SetAttribute("type", "button");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
+            @__ctrl.Attributes.Add("type", "button");
             @__ctrl.Value = "Delete";
             return @__ctrl;
         }
@@ -229,9 +229,9 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputButton();
             this.@btnAddNew = @__ctrl;
             @__ctrl.ID = "btnAddNew";
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
-            @__ctrl.Attributes.SetAttribute("type", "button");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
+            @__ctrl.Attributes.Add("type", "button");
             @__ctrl.Value = "Add New Expense";
             return @__ctrl;
         }
@@ -242,9 +242,9 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputButton();
             this.@btnCancel = @__ctrl;
             @__ctrl.ID = "btnCancel";
-            @__ctrl.Attributes.SetAttribute("type", "button");
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
+            @__ctrl.Attributes.Add("type", "button");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
             @__ctrl.Value = "Cancel";
             return @__ctrl;
         }
@@ -311,12 +311,12 @@ namespace ASP
             // This is an icon-only edit button for the row. With no href set here, where it leads
             // is decided when the row is bound.
             @__ctrl.ID = "btnEdit";
-            @__ctrl.Attributes.SetAttribute("data-role", "button");
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
-            @__ctrl.Attributes.SetAttribute("data-icon", "edit");
-            @__ctrl.Attributes.SetAttribute("data-iconpos", "notext");
-            @__ctrl.Attributes.SetAttribute("style", "margin: -2px 0 0 0;");
+            @__ctrl.Attributes.Add("data-role", "button");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
+            @__ctrl.Attributes.Add("data-icon", "edit");
+            @__ctrl.Attributes.Add("data-iconpos", "notext");
+            @__ctrl.Attributes.Add("style", "margin: -2px 0 0 0;");
             return @__ctrl;
         }
         
@@ -327,7 +327,7 @@ namespace ASP
             @__ctrl.TemplateControl = this;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "lblCustomerProject";
-            @__ctrl.Attributes.SetAttribute("class", "name");
+            @__ctrl.Attributes.Add("class", "name");
             return @__ctrl;
         }
         
@@ -461,9 +461,9 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputButton();
             this.@btnBtmSubmit = @__ctrl;
             @__ctrl.ID = "btnBtmSubmit";
-            @__ctrl.Attributes.SetAttribute("type", "button");
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
+            @__ctrl.Attributes.Add("type", "button");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
             @__ctrl.Value = "Submit";
             return @__ctrl;
         }
@@ -476,8 +476,8 @@ namespace ASP
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlBtmRoutingList";
             @__ctrl.Visible = false;
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
             return @__ctrl;
         }
         
@@ -497,9 +497,9 @@ namespace ASP
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("div");
             this.@liBtmSubmit = @__ctrl;
-            @__ctrl.Attributes.SetAttribute("data-role", "fieldcontain");
+            @__ctrl.Attributes.Add("data-role", "fieldcontain");
             @__ctrl.ID = "liBtmSubmit";
-            @__ctrl.Attributes.SetAttribute("style", "margin: 0px; border: 1px solid #CCC;");
+            @__ctrl.Attributes.Add("style", "margin: 0px; border: 1px solid #CCC;");
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    "));
             System.Web.UI.HtmlControls.HtmlInputButton @__ctrl1 = this.@__BuildControlbtnBtmSubmit();
@@ -520,9 +520,9 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputButton();
             this.@btnBtmApprove = @__ctrl;
             @__ctrl.ID = "btnBtmApprove";
-            @__ctrl.Attributes.SetAttribute("type", "button");
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
+            @__ctrl.Attributes.Add("type", "button");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
             @__ctrl.Value = "Approve Expense";
             return @__ctrl;
         }
@@ -533,9 +533,9 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputButton();
             this.@btnBtmReject = @__ctrl;
             @__ctrl.ID = "btnBtmReject";
-            @__ctrl.Attributes.SetAttribute("type", "button");
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
+            @__ctrl.Attributes.Add("type", "button");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
             @__ctrl.Value = "Reject Expense";
             return @__ctrl;
         }
@@ -546,7 +546,7 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("div");
             this.@liBtmApproveReject = @__ctrl;
             @__ctrl.ID = "liBtmApproveReject";
-            @__ctrl.Attributes.SetAttribute("class", "btnborder");
+            @__ctrl.Attributes.Add("class", "btnborder");
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    "));
             System.Web.UI.HtmlControls.HtmlInputButton @__ctrl1 = this.@__BuildControlbtnBtmApprove();
@@ -564,9 +564,9 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputButton();
             this.@btnBtmDelete = @__ctrl;
             @__ctrl.ID = "btnBtmDelete";
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
-            @__ctrl.Attributes.SetAttribute("type", "button");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
+            @__ctrl.Attributes.Add("type", "button");
             @__ctrl.Value = "Delete";
             return @__ctrl;
         }
@@ -577,9 +577,9 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputButton();
             this.@btnBtmAddNew = @__ctrl;
             @__ctrl.ID = "btnBtmAddNew";
-            @__ctrl.Attributes.SetAttribute("type", "button");
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
+            @__ctrl.Attributes.Add("type", "button");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
             @__ctrl.Value = "Add New Expense";
             return @__ctrl;
         }
@@ -590,9 +590,9 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputButton();
             this.@btnBtmCancel = @__ctrl;
             @__ctrl.ID = "btnBtmCancel";
-            @__ctrl.Attributes.SetAttribute("type", "button");
-            @__ctrl.Attributes.SetAttribute("data-mini", "true");
-            @__ctrl.Attributes.SetAttribute("data-inline", "true");
+            @__ctrl.Attributes.Add("type", "button");
+            @__ctrl.Attributes.Add("data-mini", "true");
+            @__ctrl.Attributes.Add("data-inline", "true");
             @__ctrl.Value = "Cancel";
             return @__ctrl;
         }
@@ -615,7 +615,7 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("div");
             this.@popup1 = @__ctrl;
             @__ctrl.ID = "popup1";
-            @__ctrl.Attributes.SetAttribute("class", "popup");
+            @__ctrl.Attributes.Add("class", "popup");
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                <div id=\"frame\" class=\"confirm_screen\">\r\n                    <span><b>" +
                         "Do you want to delete this expense?</b></span> "));

@@ -71,7 +71,7 @@ namespace ASP
             head.Controls.Add(new HtmlTitle());
             // Takes 290 characters starting at offset 0 of the string resource as the head markup;
             // the third argument marks that slice as ASCII-only.
-            head.Controls.Add(CreateResourceBasedLiteralControl(0, 290, true));
+            ((IParserAccessor)head).AddParsedSubObject(CreateResourceBasedLiteralControl(0, 290, true));
             return head;
         }
 

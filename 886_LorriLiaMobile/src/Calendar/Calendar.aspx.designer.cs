@@ -8,5 +8,17 @@ namespace LorriLia.Mobile.Calendar
         protected global::System.Web.UI.WebControls.Calendar calEvents;
         protected global::System.Web.UI.WebControls.Repeater rptEvents;
         protected global::System.Web.UI.WebControls.Label lblNoData;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl calNavDay;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl calNavMonth;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl dayView;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl dayViewHeader;
+        protected System.Web.UI.WebControls.HyperLink hypNew;
+        protected System.Web.UI.WebControls.Literal litDate;
+        protected System.Web.UI.WebControls.Literal litUser;
+        protected System.Web.UI.WebControls.LinkButton lnkDay;
+        protected System.Web.UI.WebControls.LinkButton lnkMonth;
+        protected System.Web.UI.WebControls.LinkButton lnkNext;
+        protected System.Web.UI.WebControls.LinkButton lnkPrevious;
+        protected System.Web.UI.WebControls.LinkButton lnkToday;
     }
 }

@@ -73,7 +73,7 @@ namespace LorriLia.Mobile.Expense
         protected void Page_Load(object sender, EventArgs e)
         {
             _ocr = new OCResources();
-            deletePopup.ApplicationId = (int)ApplicationInfo.AppEnum.Expense;
+            deletePopup.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense;
             if ( !SessionSettings.IsSessionExists() )
             {
                 Response.Redirect(_ocr.AppPath("Mobile/sessionover.aspx"));
@@ -214,7 +214,7 @@ namespace LorriLia.Mobile.Expense
             DataSet ds = pjDB.GetClientAndProjectRestrictedList(SessionSettings.GroupId, SessionSettings.UserId);
             if ( ExpenseId != Constants.NotAvailable )
             {
-                DataSet ads = pjDB.GetArchievedClientProjectUsedInTEList(SessionSettings.GroupId, SessionSettings.UserId, (int)ExpenseId, (int)Common.ApplicationTypeInfo.Expense);
+                DataSet ads = pjDB.GetArchievedClientProjectUsedInTEList(SessionSettings.GroupId, SessionSettings.UserId, (int)ExpenseId, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense);
                 if ( ads.Tables[0].Rows.Count > 0 )
                 {
                     foreach ( DataRow dr in ads.Tables[0].Rows )
@@ -290,7 +290,7 @@ namespace LorriLia.Mobile.Expense
             edi.ExpenseTypeUniqueId = ExpenseTypeUniqueId;
             if (!pInfos.IsShowDetail)
             {
-                edi.PaymentMethodId = (int)Common.ExpensePaymentInfo.PaymentMethod.CashCheckPersonal;//default, cash
+                edi.PaymentMethodId = (int)LorriLia.BusinessLayer.BusinessConstants.ExpensePaymentType.PersonalCashOrCheck;//default, cash
                 edi.IsBillable = GroupExpTypeInfo.IsBillable(edi.ExpenseTypeId);
             }
             else
@@ -346,7 +346,7 @@ namespace LorriLia.Mobile.Expense
 
             eInfo.ExpenseDetails.Add(edi);
 
-            edb.UpdateExpense(eInfo, LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction.Save, -1, (int)Workflow.WorkflowTypes.TimeExpReportWorkflow,SessionSettings.GetConfigureInfo());
+            edb.UpdateExpense(eInfo, LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction.Save, -1, System.Convert.ToInt32(Request.QueryString["stageId"] ?? "1"),SessionSettings.GetConfigureInfo());
 
             btnCancel_ServerClick(sender, e);
             
@@ -363,22 +363,22 @@ namespace LorriLia.Mobile.Expense
         {
             switch ( expTypeId )
             {
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.AirFare:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Airfare:
                     LoadAirtravelData((ExpenseAirfareInfo)edi);
                     break;
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.Hotel:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Hotel:
                     LoadHotelData((ExpenseHotelInfo)edi);
                     break;
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.AutoRental:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Autorental:
                     LoadAutoRentalData((ExpenseAutorentalInfo)edi);
                     break;
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.Taxi:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Taxi:
                     LoadTaxiData((ExpenseTaxiInfo)edi);
                     break;
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.TelePhone:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Telephone:
                     LoadTelePhoneData((ExpenseTelephoneInfo)edi);
                     break;
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.Mileage:                    
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Mileage:                    
                     LoadMileageData((ExpenseMileageInfo)edi);
                     break;                    
             }
@@ -457,22 +457,22 @@ namespace LorriLia.Mobile.Expense
         {
             switch ( expTypeId )
             {
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.AirFare:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Airfare:
                     AddAirTravelCtrl();
                     break;
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.Hotel:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Hotel:
                     AddHotelCtrl();
                     break;
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.AutoRental:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Autorental:
                     AddAutoRentalCtrl();
                     break;
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.Taxi:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Taxi:
                     AddTaxiCtrl();
                     break;
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.TelePhone:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Telephone:
                     AddTelePhoneCtrl();
                     break;
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.Mileage:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Mileage:
                     AddMileageCtrl();
                     break;                
                 default:
@@ -714,17 +714,17 @@ namespace LorriLia.Mobile.Expense
         {            
             switch (expTypeId)
             {
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.AirFare:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Airfare:
                     return GetAirTravelData();                    
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.Hotel:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Hotel:
                     return GetHotelData();                    
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.AutoRental:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Autorental:
                     return GetAutoRentalData();                    
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.Taxi:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Taxi:
                     return GetTaxiData();                    
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.TelePhone:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Telephone:
                     return GetTelePhoneData();                    
-                case (int)Common.ExpenseTypeInfo.TypesofExpense.Mileage:
+                case (int)LorriLia.BusinessLayer.TE.Expense.ExpenseType.Mileage:
                     return GetMileageData();                    
                 default:
                     return new ExpenseDetailInfo();

@@ -47,8 +47,8 @@ namespace LorriLia.Mobile.Expense
         protected HtmlInputButton btnApprove;
         protected HtmlInputButton btnReject;
         protected HtmlAnchor popupLink;
-        protected HtmlButton btnAddNew;
-        protected HtmlButton btnCancel;
+        protected HtmlInputButton btnAddNew;
+        protected HtmlInputButton btnCancel;
         protected Label lblError;
         protected Label lblConfirmMessage;
         protected Button btnDeletepopup;
@@ -58,11 +58,19 @@ namespace LorriLia.Mobile.Expense
         protected Literal litUserName;
         protected Repeater rptExpenseDetails;
         protected Repeater rptComments;
-        protected HtmlAnchor btnBtmDelete;
-        protected HtmlButton btnBtmAddNew;
-        protected HtmlButton btnBtmCancel;
+        protected HtmlInputButton btnBtmDelete;
+        protected HtmlInputButton btnBtmAddNew;
+        protected HtmlInputButton btnBtmCancel;
         protected HtmlGenericControl popup1;
         protected HtmlAnchor btnDelete;
+        protected System.Web.UI.HtmlControls.HtmlInputButton btnBtmApprove;
+        protected System.Web.UI.HtmlControls.HtmlInputButton btnBtmReject;
+        protected System.Web.UI.HtmlControls.HtmlInputButton btnBtmSubmit;
+        protected System.Web.UI.HtmlControls.HtmlInputButton btnDeleteConfirm;
+        protected System.Web.UI.WebControls.DropDownList ddlBtmRoutingList;
+        protected System.Web.UI.WebControls.Label lblBtmSubmitUser;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl liBtmApproveReject;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl liBtmSubmit;
         #endregion
 
         #region Page Events

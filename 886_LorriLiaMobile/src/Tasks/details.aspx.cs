@@ -24,6 +24,17 @@ namespace LorriLia.Mobile.Tasks
 		int id = Constants.NotAvailable;
 		OCResources ocr;
 		protected DeletePopup deletePopup;
+        protected System.Web.UI.HtmlControls.HtmlAnchor btnDelete1;
+        protected System.Web.UI.HtmlControls.HtmlButton btnDeleteConfirm;
+        protected System.Web.UI.WebControls.Literal litActualDuration;
+        protected System.Web.UI.WebControls.Literal litCompletedDate;
+        protected System.Web.UI.WebControls.Literal litEstimatedDuration;
+        protected System.Web.UI.WebControls.Literal litPercentComplete;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl popup1;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl popup2;
+        protected System.Web.UI.WebControls.RadioButton radAllEvents;
+        protected System.Web.UI.WebControls.RadioButton radFutureEvents;
+        protected System.Web.UI.WebControls.RadioButton radThisEventOnly;
         TaskInfo ti = null;
 		private TaskDB tdb;
         private DocumentDB documentDb;

@@ -9,6 +9,7 @@ using System.Web.UI.WebControls;
 using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.DBLayer;
 using LorriLia.BusinessLayer.Metabase;
+using TimeFactorType = LorriLia.BusinessLayer.BusinessConstants.DurationTypes;
 
 namespace LorriLia.Mobile.Tasks
 {
@@ -30,6 +31,10 @@ namespace LorriLia.Mobile.Tasks
 
 		protected LorriLia.Mobile.Notes.Attachments attachments;
 		protected HtmlForm form1;
+        protected System.Web.UI.WebControls.DropDownList ddlEstDuration;
+        protected System.Web.UI.WebControls.TextBox txtCompletedDate;
+        protected System.Web.UI.WebControls.TextBox txtEstDuration;
+        protected System.Web.UI.WebControls.TextBox txtPercentComplete;
 		protected System.Web.UI.UserControl headPart;
 		protected HtmlButton btnSave;
 		protected HtmlButton btnCancel;
@@ -43,8 +48,8 @@ namespace LorriLia.Mobile.Tasks
 		protected DropDownList ddlPriority;
 		protected DropDownList ddlStatus;
 		protected HtmlInputFile attachmentUploadr;
-		protected HtmlButton btnBottomSave;
-		protected HtmlButton btnBottomCancel;
+		protected HtmlInputButton btnBottomSave;
+		protected HtmlInputButton btnBottomCancel;
 		
 		protected void Page_Load(object sender, System.EventArgs e)
 		{ 
