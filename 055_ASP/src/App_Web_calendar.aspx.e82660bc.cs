@@ -482,6 +482,12 @@ namespace ASP {
             this.@form1 =  @__ctrl;
             System.Web.UI.IParserAccessor @__parser =  (System.Web.UI.IParserAccessor) @__ctrl;;
             @__ctrl.ID = "form1";
+            // The mobile page header that the code-behind titles and gives the new-event link.
+            global::ASP.mobile_control_headpart_ascx @__head = new global::ASP.mobile_control_headpart_ascx();
+            this.headPart = @__head;
+            @__head.InitializeAsUserControl(this.Page);
+            @__head.ID = "headPart";
+            @__parser.AddParsedSubObject(@__head);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n<div id=\"topbar\">\r\n<div id=\"leftnav\">\r\n<a href=\"../Portal.aspx\">\r\n" +
                     "<img class=\"home\" alt=\"home\" src=\"../images/home.png\" /></a></div>\r\n<div " +
                     "id=\"rightnav\">\r\n"));

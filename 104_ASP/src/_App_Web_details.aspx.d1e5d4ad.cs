@@ -475,6 +475,18 @@ namespace ASP {
         /// outside the content div but inside the page div.
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void @__BuildAttachmentLink(System.Web.UI.Control @__container) {
+            global::System.Web.UI.WebControls.LinkButton @__link = new global::System.Web.UI.WebControls.LinkButton();
+            @__link.ID = "lnkAttachment";
+            @__link.CommandName = "Download";
+            @__link.DataBinding += delegate(object sender, System.EventArgs e) {
+                @__link.Text = System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(System.Web.UI.DataBinder.Eval(((System.Web.UI.WebControls.RepeaterItem)@__link.NamingContainer).DataItem, "documentName")));
+                @__link.CommandArgument = System.Convert.ToString(System.Web.UI.DataBinder.Eval(((System.Web.UI.WebControls.RepeaterItem)@__link.NamingContainer).DataItem, "documentId"));
+            };
+            ((System.Web.UI.IParserAccessor)@__container).AddParsedSubObject(@__link);
+            ((System.Web.UI.IParserAccessor)@__container).AddParsedSubObject(new System.Web.UI.LiteralControl("<br />"));
+        }
+
         private global::System.Web.UI.HtmlControls.HtmlForm __BuildControlform1() {
             global::System.Web.UI.HtmlControls.HtmlForm @__ctrl;
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlForm();
@@ -486,6 +498,21 @@ namespace ASP {
             global::ASP.mobile_headpart_ascx @__ctrl1;
             @__ctrl1 = this.__BuildControlheadPart();
             @__parser.AddParsedSubObject(@__ctrl1);
+            // The task's attachments, one download link a document, and the download error.
+            this.lblDocumentErrorMsg = new global::System.Web.UI.WebControls.Label();
+            this.lblDocumentErrorMsg.ID = "lblDocumentErrorMsg";
+            this.lblDocumentErrorMsg.Visible = false;
+            this.rptAttachments = new global::System.Web.UI.WebControls.Repeater();
+            this.rptAttachments.ID = "rptAttachments";
+            this.rptAttachments.ItemTemplate = new System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.@__BuildAttachmentLink));
+            @__parser.AddParsedSubObject(this.lblDocumentErrorMsg);
+            @__parser.AddParsedSubObject(this.rptAttachments);
+            // The delete confirmation that the code-behind gives the task application id.
+            global::ASP.mobile_deletepopup_ascx @__delete = new global::ASP.mobile_deletepopup_ascx();
+            this.deletePopup = @__delete;
+            @__delete.InitializeAsUserControl(this.Page);
+            @__delete.ID = "deletePopup";
+            @__parser.AddParsedSubObject(@__delete);
             // The fields are added in display order, and each literal sits between its label
             // markup and closing tags. Reordering the calls moves values under the wrong labels.
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            <div id=\"content\" data-role=\"content\" class=\"editdefault\">\r\n                <div class=\"ui-mini\">\r\n                    "));

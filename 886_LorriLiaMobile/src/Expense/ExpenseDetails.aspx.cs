@@ -398,7 +398,7 @@ namespace LorriLia.Mobile.Expense
             this.btnDelete.ServerClick += new System.EventHandler(this.btnDelete_ServerClick);
             this.btnSubmit.ServerClick += new EventHandler(this.btnSubmit_ServerClick);
             this.btnReject.ServerClick += new EventHandler(this.btnReject_ServerClick);
-            this.btnDeletepopup.Click += new System.EventHandler(this.BtnDeletepopup_Click);
+            this.btnDeleteConfirm.ServerClick += new System.EventHandler(this.BtnDeletepopup_Click);
 
 
         }
