@@ -47,6 +47,8 @@ using System.Collections.Generic;
 #region USING Telerik
 using Telerik.Web.UI;
 using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
+using Constants = LorriLia.Utils.Constants;
+using OCHtmlProperties = LorriLia.Utils.OCHtmlProperties;
 #endregion
 
 
@@ -122,7 +124,7 @@ namespace LorriLia.TE.Expense
 				SecurityObjectDB objSecurityDB = new SecurityObjectDB();
                 // The id from the query string is checked against the user's access to expense
                 // management before any data is loaded.
-                objSecurityDB.CheckUrlSecurity((ObjectType)ProfilesSections.ManageExpenses, SessionSettings.GetConfigureInfo(), Convert.ToInt32(Request.QueryString["id"]), SessionSettings.UserId, false);
+                objSecurityDB.CheckUrlSecurity(ObjectType.ExpenseReport, SessionSettings.GetConfigureInfo(), Convert.ToInt32(Request.QueryString["id"]), SessionSettings.UserId, false);
             }
             catch (Exception ex)
 			{
@@ -202,7 +204,7 @@ namespace LorriLia.TE.Expense
 
 			documentAttachment.ObjectId = ExpenseId;
 			documentAttachment.ApplicationId = (int)ApplicationType.EXPENSE;
-			documentAttachment.ApplicationSecondaryId= (int)DocumentType.ExpenseSheet;
+			documentAttachment.ApplicationSecondaryId= 1;
 			documentAttachment.UserId = SessionSettings.UserId;
 			if (ReadOnly)
 				documentAttachment.IsEditable = false;
@@ -278,7 +280,7 @@ namespace LorriLia.TE.Expense
         {
             ProjectDB projectDB = new ProjectDB();
             DataSet accountListDS = projectDB.GetClientAndProjectRestrictedList(SessionSettings.GroupId, SessionSettings.UserId);
-            DataSet isUsedListDS = projectDB.GetArchievedClientProjectUsedInTEList(SessionSettings.GroupId, SessionSettings.UserId, ExpenseId, (int)ProjectUsedModule.Expense);
+            DataSet isUsedListDS = projectDB.GetArchievedClientProjectUsedInTEList(SessionSettings.GroupId, SessionSettings.UserId, ExpenseId, (int)ApplicationType.Expense);
 
             //stitch both tables ( Already used Archived projects/clients ) and add these schedule 
             //items then create parent child table

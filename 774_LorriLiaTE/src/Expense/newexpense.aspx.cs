@@ -26,6 +26,9 @@ using LorriLia.UserControl;
 using LorriLia.UserControl.TE;
 using static LorriLia.BusinessLayer.Framework.Constants;
 using FrameworkConstants = LorriLia.BusinessLayer.Framework.Constants;
+using Constants = LorriLia.Utils.Constants;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
+using WorkflowType = LorriLia.BusinessLayer.Framework.Workflow.WorkflowType;
 
 namespace LorriLia.TE.Expense {
 
@@ -98,11 +101,11 @@ namespace LorriLia.TE.Expense {
             workflowRoute1.WorkflowRoutingEvent += new WorkflowRoutingEventHandler(OnWorkflowButtonClick);
 
             workflowRoute.AType = workflowRoute1.AType = ApplicationType.Expense;
-            workflowRoute.StageId = workflowRoute1.StageId = (int)WorkflowStages.ManuallyRouted;
+            workflowRoute.StageId = workflowRoute1.StageId = (int)WorkflowStage.Pending;
             workflowRoute.ButtonIdSuffix = "Top";
             trDocuments.Visible = expenseGroupProfileInfo.IsShowAttachment && !FrameworkConstants.IsStandardEdition;
             documentAttachment.ApplicationId = (int)ApplicationType.Expense;
-            documentAttachment.ApplicationSecondaryId = (int)AttachmentAppSecId.Expense;
+            documentAttachment.ApplicationSecondaryId = 1;
             documentAttachment.UserId = userId;
             capabilityAttachments = new Capability(SessionSettings.GetConfigureInfo(), CapabilityName.Attachments);
             ExpensePeriodCapability = new Capability(SessionSettings.GetConfigureInfo(), CapabilityName.ExpensePeriod);
