@@ -714,7 +714,9 @@ namespace LorriLia.BusinessLayer
         public enum TimesheetType
         {
             Periodic = 1,
-            TimeHub = 2
+            TimeHub = 2,
+            // The punch clock's names for the two kinds.
+            Regular = Periodic, PunchClock = TimeHub
         }
 
         public enum TimesheetPeriod

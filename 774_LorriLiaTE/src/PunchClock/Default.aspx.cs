@@ -19,6 +19,8 @@ using LorriLia.BusinessLayer;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer.Framework.Workflow;
 using Constants = LorriLia.Utils.Constants;
+using WorkflowAction = LorriLia.BusinessLayer.Framework.Workflow.WorkflowAction;
+using KindofTimes = LorriLia.BusinessLayer.BusinessConstants.TimesheetType;
 
 namespace LorriLia.TE.PunchClock
 {
@@ -161,7 +163,7 @@ namespace LorriLia.TE.PunchClock
                     };
 
                     // The new timesheet id replaces the NotAvailable marker.
-                    timesheetId = new TimesheetDB().InsertTimesheet(timesheetInfo, WorkflowAction.PunchIn, Constants.NotAvailable, (int)WorkflowStatus.InProcess, SessionSettings.GetConfigureInfo());
+                    timesheetId = new TimesheetDB().InsertTimesheet(timesheetInfo, WorkflowAction.PunchIn, Constants.NotAvailable, (int)LorriLia.BusinessLayer.Framework.Constants.WorkflowStage.Pending, SessionSettings.GetConfigureInfo());
                 }
                 else
                 {

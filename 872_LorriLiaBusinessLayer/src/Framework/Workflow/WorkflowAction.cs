@@ -20,6 +20,8 @@ namespace LorriLia.BusinessLayer.Framework.Workflow
         Create, ReSubmit, SET_FIRST_STAGE_ASSIGNEE,
         // The submitter takes a submitted report back (the expense entry page's workflow buttons).
         Recall,
+        // A punch clock check-in, the last action of a timesheet the punch clock still fills.
+        PunchIn,
         // Other names of the actions above.
         None = NoAction, SAVED = Save, MODIFIED = Save, CANCELLED = Cancel, Cancelled = Cancel, SUBMITTED = Submit,
         Submitted = Submit, COMPLETED = Complete, REJECTED = Reject, APPROVED = Approve, Approved = Approve,
