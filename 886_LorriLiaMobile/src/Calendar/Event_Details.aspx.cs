@@ -54,7 +54,7 @@ namespace LorriLia.Mobile.Calendar
             Control menu = headPart.FindControl("Menubutton");
             menu.Visible = false;
 
-            deletePopup.ApplicationId = (int)AppId.Desktop;
+            deletePopup.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar;
         }
 
         /// <summary>
@@ -75,16 +75,16 @@ namespace LorriLia.Mobile.Calendar
                 return;
             }
 
-            DBConstants.ProcessWhichEvent whichEvent = DBConstants.ProcessWhichEvent.PrimaryEvent;
+            DBConstants.ProcessWhichEvent whichEvent = DBConstants.ProcessWhichEvent.ThisEventOnly;
 
             //If the event is not part of a recurring event then we don't need to call the popup window
             //We can just delete the event.
             if (eInfo.RepeatingSequenceId != Constants.NotAvailable)
             {
                 if (radThisEventOnly.Checked)
-                    whichEvent = DBConstants.ProcessWhichEvent.PrimaryEvent;
+                    whichEvent = DBConstants.ProcessWhichEvent.ThisEventOnly;
                 else if (radFutureEvents.Checked)
-                    whichEvent = DBConstants.ProcessWhichEvent.FutureEvents;
+                    whichEvent = DBConstants.ProcessWhichEvent.AllFutureEvents;
                 else if (radAllEvents.Checked)
                     whichEvent = DBConstants.ProcessWhichEvent.AllEvents;
             }
