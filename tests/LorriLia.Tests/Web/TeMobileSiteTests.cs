@@ -30,8 +30,9 @@ namespace LorriLia.Tests.Web
         }
 
         [Fact]
-        public void QuickBooksExportSelectionAnswers()
+        public void QuickBooksExportStepsAnswer()
         {
+            AnswersWithSessionOver("TE/Timesheet/selectQBFile.aspx");
             AnswersWithSessionOver("TE/Timesheet/selectQBExport.aspx?type=U");
         }
 
@@ -41,11 +42,13 @@ namespace LorriLia.Tests.Web
             AnswersWithSessionOver("TE/Timesheet/Admin/allocate.aspx");
             AnswersWithSessionOver("TE/Timesheet/Admin/manage.aspx");
             AnswersWithSessionOver("TE/Timesheet/Admin/editPayroll.aspx");
+            AnswersWithSessionOver("TE/Timesheet/Admin/ServiceItems.aspx");
         }
 
         [Fact]
-        public void ExpenseSyncAndTimeOffListAnswer()
+        public void ExpenseAndTimeOffPagesAnswer()
         {
+            AnswersWithSessionOver("TE/Expense/newExpense.aspx");
             AnswersWithSessionOver("TE/Expense/sync.aspx");
             AnswersWithSessionOver("TE/TimeOff/TimeOffList.aspx");
         }
@@ -53,7 +56,7 @@ namespace LorriLia.Tests.Web
         [Fact]
         public void MobilePagesSendStrangersToTheMobileSessionOver()
         {
-            foreach (var path in new[] { "Mobile/Calendar/Calendar.aspx", "Mobile/Tasks/Details.aspx?id=1" })
+            foreach (var path in new[] { "Mobile/Calendar/Calendar.aspx", "Mobile/Tasks/Details.aspx?id=1", "Mobile/Expense/NewExpense.aspx" })
             {
                 site.Get(path, out var status, out var location);
                 Assert.Equal(HttpStatusCode.Found, status);
