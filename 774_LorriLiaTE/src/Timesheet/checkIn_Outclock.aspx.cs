@@ -16,6 +16,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using LorriLia.Component.Web.UI;
+using TimesheetInfo = LorriLia.BusinessLayer.TE.Timesheet.TimesheetInfo;
 
 
 namespace LorriLia.TE.Timesheet

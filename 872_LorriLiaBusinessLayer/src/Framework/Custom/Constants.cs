@@ -19,7 +19,9 @@ namespace LorriLia.BusinessLayer.Framework.Custom
             // The timesheet's own fields above (top) and below (bottom) the grid, which the new and
             // edit timesheet pages read; the row fields are the entry category.
             TimesheetTop = 8, TimesheetBottom = 9,
-            Timesheet_Custom1 = TimesheetTop, Timesheet_Custom2 = TimesheetBottom, TimesheetTask = Timesheet
+            Timesheet_Custom1 = TimesheetTop, Timesheet_Custom2 = TimesheetBottom, TimesheetTask = Timesheet,
+            // The check-in/out page: custom 1-3 of the row, custom 4-6 of the detail.
+            TimesheetDetailHeader = Timesheet, TimesheetDetailRow = TimesheetDetail
         }
     }
 }
