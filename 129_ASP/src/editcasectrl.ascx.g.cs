@@ -690,14 +690,12 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::docattach __BuildControldocatch() {
-            global::docattach @__ctrl;
-            @__ctrl = new global::docattach();
-            this.docatch = @__ctrl;
+        private global::ASP.general_document_documentattach_ascx __BuildControldocatch() {
+            global::ASP.general_document_documentattach_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_document_documentattach_ascx();
+            this.Docatch = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
-            @__ctrl.ID = "docatch";
-            @__ctrl.Rows = 3;
-            @__ctrl.ListWidth = 468;
+            @__ctrl.ID = "Docatch";
             return @__ctrl;
         }
         
@@ -710,7 +708,7 @@ namespace ASP {
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("style", "width: 83%");
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                        "));
-            global::docattach __ctrl1;
+            global::ASP.general_document_documentattach_ascx __ctrl1;
             __ctrl1 = this.__BuildControldocatch();
             @__parser.AddParsedSubObject(__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                    "));

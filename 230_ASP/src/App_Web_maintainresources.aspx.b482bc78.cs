@@ -379,7 +379,7 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCode]
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlBody() {
             System.Web.UI.HtmlControls.HtmlGenericControl @this = new System.Web.UI.HtmlControls.HtmlGenericControl("body");
-            ((LorriLia.General.OCPage)(this)).Body = @this;
+            this.Body = @this;
             @this.ID = "Body";
             System.Web.UI.IParserAccessor @this_ = ((System.Web.UI.IParserAccessor)(@this));
             @this_.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));
