@@ -109,9 +109,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private LorriLia.Desktop.Calendar.Admin.Admin @__BuildControladmin() {
-            LorriLia.Desktop.Calendar.Admin.Admin @__ctrl;
-            @__ctrl = new LorriLia.Desktop.Calendar.Admin.Admin();
+        private LorriLia.Desktop.Calendar.Admin.AdminControl @__BuildControladmin() {
+            LorriLia.Desktop.Calendar.Admin.AdminControl @__ctrl;
+            @__ctrl = new LorriLia.Desktop.Calendar.Admin.AdminControl();
             this.admin = @__ctrl;
             // This follows the same order as the menu control: initialize against the page, then
             // set the ID, and only then add it to the parent.
@@ -140,7 +140,7 @@ namespace ASP {
             // This literal opens a table that the resource-based literal added after the admin
             // control closes. The two must stay paired.
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    <table class=\"topgap\">\r\n        <tr>\r\n            <td>\r\n                "));
-            LorriLia.Desktop.Calendar.Admin.Admin __ctrl3;
+            LorriLia.Desktop.Calendar.Admin.AdminControl __ctrl3;
             __ctrl3 = this.@__BuildControladmin();
             @__parser.AddParsedSubObject(__ctrl3);
             // Offset 0 and length 303 select the closing markup after the admin control from the

@@ -1,0 +1,62 @@
+using System.Net;
+using Xunit;
+
+namespace LorriLia.Tests.Web
+{
+    /// <summary>
+    /// The desktop screens (calendar, e-mail, members) and the general task screens build their
+    /// control trees and reach the program's own session check: a stranger is sent to the
+    /// session-over page.
+    /// </summary>
+    [Collection("Site")]
+    public class DesktopSiteTests
+    {
+        private readonly SiteFixture site;
+
+        public DesktopSiteTests(SiteFixture site) { this.site = site; }
+
+        private void AssertSessionOver(string path)
+        {
+            string body = site.Get(path, out var status, out _);
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.Contains("sessionover.aspx", body);
+        }
+
+        [Fact]
+        public void CalendarListWithItsListControlSendsStrangersToSessionOver()
+        {
+            AssertSessionOver("Desktop/Calendar/calendarList.aspx");
+        }
+
+        [Fact]
+        public void NewEventWithItsEventControlSendsStrangersToSessionOver()
+        {
+            AssertSessionOver("Desktop/Calendar/newEvent.aspx");
+        }
+
+        [Fact]
+        public void CalendarAdminPagesSendStrangersToSessionOver()
+        {
+            AssertSessionOver("Desktop/Calendar/Admin/UserPreferences.aspx");
+            AssertSessionOver("Desktop/Calendar/Admin/maintainResources.aspx");
+        }
+
+        [Fact]
+        public void EmailSearchSendsStrangersToSessionOver()
+        {
+            AssertSessionOver("Desktop/Email/search.aspx");
+        }
+
+        [Fact]
+        public void MemberNoticeSendsStrangersToSessionOver()
+        {
+            AssertSessionOver("Desktop/Member/notice.aspx");
+        }
+
+        [Fact]
+        public void RecurringTaskDeleteSendsStrangersToSessionOver()
+        {
+            AssertSessionOver("General/task/confirmdeleterecurringtask.aspx");
+        }
+    }
+}
