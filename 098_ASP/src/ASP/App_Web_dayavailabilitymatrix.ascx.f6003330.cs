@@ -117,9 +117,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::AvailabilityCell __BuildControl__control4() {
-            global::AvailabilityCell @__ctrl;
-            @__ctrl = new global::AvailabilityCell();
+        private global::ASP.AvailabilityCell __BuildControl__control4() {
+            global::ASP.AvailabilityCell @__ctrl;
+            @__ctrl = new global::ASP.AvailabilityCell();
             // A user control created in code needs InitializeAsUserControl before it is added, or
             // its own child controls are never built.
             @__ctrl.InitializeAsUserControl(this.Page);
@@ -139,7 +139,7 @@ namespace ASP {
             @__ctrl2 = this.__BuildControl__control3();
             __parser.AddParsedSubObject(@__ctrl2);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t &nbsp;\r\n\t\t</td>\r\n\t\t"));
-            global::AvailabilityCell @__ctrl3;
+            global::ASP.AvailabilityCell @__ctrl3;
             @__ctrl3 = this.__BuildControl__control4();
             __parser.AddParsedSubObject(@__ctrl3);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t </tr>\r\n\t"));
@@ -189,9 +189,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::AvailabilityCell __BuildControl__control7() {
-            global::AvailabilityCell @__ctrl;
-            @__ctrl = new global::AvailabilityCell();
+        private global::ASP.AvailabilityCell __BuildControl__control7() {
+            global::ASP.AvailabilityCell @__ctrl;
+            @__ctrl = new global::ASP.AvailabilityCell();
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "availResource";
             return @__ctrl;
@@ -209,7 +209,7 @@ namespace ASP {
             @__ctrl2 = this.__BuildControl__control6();
             __parser.AddParsedSubObject(@__ctrl2);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t</td>\r\n\t\t"));
-            global::AvailabilityCell @__ctrl3;
+            global::ASP.AvailabilityCell @__ctrl3;
             @__ctrl3 = this.__BuildControl__control7();
             __parser.AddParsedSubObject(@__ctrl3);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t </tr>\r\n\t"));
