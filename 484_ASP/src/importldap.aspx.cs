@@ -5,7 +5,6 @@ namespace ASP
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
-    using C1.C1Zip;
     using System.Web;
     using System.Diagnostics;
     using System.Resources;
@@ -22,7 +21,6 @@ namespace ASP
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using Obout.Grid;
     using System.Web.UI.WebControls.WebParts;
     
     
@@ -248,9 +246,9 @@ namespace ASP
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::ASP.desktop_addressbook_memberimportldap_ascx @__BuildControlmemImportLDAP() {
-            global::ASP.desktop_addressbook_memberimportldap_ascx @__ctrl;
-            @__ctrl = new global::ASP.desktop_addressbook_memberimportldap_ascx();
+        private global::ASP.memberImport @__BuildControlmemImportLDAP() {
+            global::ASP.memberImport @__ctrl;
+            @__ctrl = new global::ASP.memberImport();
             this.memImportLDAP = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "memImportLDAP";
@@ -373,7 +371,7 @@ namespace ASP
                             "            "));
             // The member import control is placed inside the same bordered table as the result
             // grid, after the grid's row.
-            global::ASP.desktop_addressbook_memberimportldap_ascx @__ctrl8;
+            global::ASP.memberImport @__ctrl8;
             @__ctrl8 = this.@__BuildControlmemImportLDAP();
             @__parser.AddParsedSubObject(@__ctrl8);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\r\n                    </table>\r\n                </td>\r\n            </tr" +
@@ -461,7 +459,6 @@ namespace __ASP {
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
-    using C1.C1Zip;
     using System.Web;
     using System.Diagnostics;
     using System.Resources;
@@ -478,7 +475,6 @@ namespace __ASP {
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using Obout.Grid;
     using System.Web.UI.WebControls.WebParts;
 
     /// <summary>
