@@ -23,6 +23,16 @@ namespace LorriLia.UserControl
         protected ZenreNoResource ZenreNoResource1;
         protected OcSmallButton hypTracktime;
 
+        /// <summary>The application and item whose tracked time the button lists.</summary>
+        public int ApplicationId { get; set; }
+        public int PrimaryId { get; set; }
+
+        protected override void OnPreRender(System.EventArgs e)
+        {
+            hypTracktime.NavigateUrl = new LorriLia.Utils.OCResources().AppPath("general/tracktime/list.aspx") + "?appId=" + ApplicationId + "&pId=" + PrimaryId;
+            base.OnPreRender(e);
+        }
+
         protected DefaultProfile Profile
         {
             get

@@ -22,6 +22,7 @@ using LorriLia.DBLayer.Desktop;
 using SecurityObject = LorriLia.BusinessLayer.Security.SecurityObject;
 using LorriLia.CustomControl;
 using Constants = LorriLia.Utils.Constants;
+using TaskInfo = LorriLia.BusinessLayer.Desktop.Tasks.TaskInfo;
 
 namespace LorriLia.General.Task
 {
@@ -339,7 +340,7 @@ namespace LorriLia.General.Task
                         this.ViewState["repeatingSequenceId"] = task.RepeatingSequenceId;
 
                         hypPermission.Text = "Permissions";
-                        hypPermission.NavigateUrl = SecurityObject.GetNavigateUrl(task.TaskId, task.TaskOwnerId, task.TaskOwnerName, (int)SecType.Task, task.Subject, false);
+                        hypPermission.NavigateUrl = SecurityObject.GetNavigateUrl(task.TaskId, task.TaskOwnerId, task.TaskOwnerName, (int)BusinessConstants.ObjectType.Task, task.Subject, false);
 
                         if (task.GroupId != Constants.NotAvailable && !task.IsPrivate && (SessionSettings.IsAdmin || SessionSettings.IsCreator(task.TaskOwnerId) && SessionSettings.IsAllowed(Utils.AccessFunction.TaskManagePolicy)))
                         {
@@ -531,27 +532,27 @@ namespace LorriLia.General.Task
             ListItem li;
             ListItemCollection lic = new ListItemCollection();
             li = new ListItem();
-            li.Value = ((int)BusinessConstants.DurationTypes.Minute).ToString();
+            li.Value = ((int)BusinessConstants.DurationTypes.Minutes).ToString();
             li.Text = ocr["Minutes"];
             lic.Add(li);
 
             li = new ListItem();
-            li.Value = ((int)BusinessConstants.DurationTypes.Hour).ToString();
+            li.Value = ((int)BusinessConstants.DurationTypes.Hours).ToString();
             li.Text = ocr["Hours"];
             lic.Add(li);
 
             li = new ListItem();
-            li.Value = ((int)BusinessConstants.DurationTypes.Day).ToString();
+            li.Value = ((int)BusinessConstants.DurationTypes.Days).ToString();
             li.Text = ocr["Days"];
             lic.Add(li);
 
             li = new ListItem();
-            li.Value = ((int)BusinessConstants.DurationTypes.Week).ToString();
+            li.Value = ((int)BusinessConstants.DurationTypes.Weeks).ToString();
             li.Text = ocr["Weeks"];
             lic.Add(li);
 
             li = new ListItem();
-            li.Value = ((int)BusinessConstants.DurationTypes.Year).ToString();
+            li.Value = ((int)BusinessConstants.DurationTypes.Years).ToString();
             li.Text = ocr["Years"];
             lic.Add(li);
 
@@ -568,19 +569,19 @@ namespace LorriLia.General.Task
 
             switch (dt)
             {
-                case BusinessConstants.DurationTypes.Minute:
+                case BusinessConstants.DurationTypes.Minutes:
                     conversionFactor = 1;
                     break;
-                case BusinessConstants.DurationTypes.Hour:
+                case BusinessConstants.DurationTypes.Hours:
                     conversionFactor = 60;
                     break;
-                case BusinessConstants.DurationTypes.Day:
+                case BusinessConstants.DurationTypes.Days:
                     conversionFactor = 24 * 60;
                     break;
-                case BusinessConstants.DurationTypes.Week:
+                case BusinessConstants.DurationTypes.Weeks:
                     conversionFactor = 7 * 24 * 60;
                     break;
-                case BusinessConstants.DurationTypes.Year:
+                case BusinessConstants.DurationTypes.Years:
                     conversionFactor = 365 * 24 * 60;
                     break;
             }
@@ -592,27 +593,27 @@ namespace LorriLia.General.Task
         {
             if (durationInMinutes % (365 * 24 * 60) == 0)
             {
-                ddlDurationType.SelectedIndex = ddlDurationType.Items.IndexOf(ddlDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Year).ToString()));
+                ddlDurationType.SelectedIndex = ddlDurationType.Items.IndexOf(ddlDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Years).ToString()));
                 txtDurationLength.Text = Convert.ToString(durationInMinutes / (365 * 24 * 60));
             }
             else if (durationInMinutes % (7 * 24 * 60) == 0)
             {
-                ddlDurationType.SelectedIndex = ddlDurationType.Items.IndexOf(ddlDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Week).ToString()));
+                ddlDurationType.SelectedIndex = ddlDurationType.Items.IndexOf(ddlDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Weeks).ToString()));
                 txtDurationLength.Text = Convert.ToString(durationInMinutes / (7 * 24 * 60));
             }
             else if (durationInMinutes % (24 * 60) == 0)
             {
-                ddlDurationType.SelectedIndex = ddlDurationType.Items.IndexOf(ddlDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Day).ToString()));
+                ddlDurationType.SelectedIndex = ddlDurationType.Items.IndexOf(ddlDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Days).ToString()));
                 txtDurationLength.Text = Convert.ToString(durationInMinutes / (24 * 60));
             }
             else if (durationInMinutes % 60 == 0)
             {
-                ddlDurationType.SelectedIndex = ddlDurationType.Items.IndexOf(ddlDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Hour).ToString()));
+                ddlDurationType.SelectedIndex = ddlDurationType.Items.IndexOf(ddlDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Hours).ToString()));
                 txtDurationLength.Text = Convert.ToString(durationInMinutes / (60));
             }
             else
             {
-                ddlDurationType.SelectedIndex = ddlDurationType.Items.IndexOf(ddlDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Minute).ToString()));
+                ddlDurationType.SelectedIndex = ddlDurationType.Items.IndexOf(ddlDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Minutes).ToString()));
                 txtDurationLength.Text = durationInMinutes.ToString();
             }
         }
@@ -621,27 +622,27 @@ namespace LorriLia.General.Task
         {
             if (durationInMinutes % (365 * 24 * 60) == 0)
             {
-                ddlActDurationType.SelectedIndex = ddlActDurationType.Items.IndexOf(ddlActDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Year).ToString()));
+                ddlActDurationType.SelectedIndex = ddlActDurationType.Items.IndexOf(ddlActDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Years).ToString()));
                 txtActDurationLength.Text = Convert.ToString(durationInMinutes / (365 * 24 * 60));
             }
             else if (durationInMinutes % (7 * 24 * 60) == 0)
             {
-                ddlActDurationType.SelectedIndex = ddlActDurationType.Items.IndexOf(ddlActDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Week).ToString()));
+                ddlActDurationType.SelectedIndex = ddlActDurationType.Items.IndexOf(ddlActDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Weeks).ToString()));
                 txtActDurationLength.Text = Convert.ToString(durationInMinutes / (7 * 24 * 60));
             }
             else if (durationInMinutes % (24 * 60) == 0)
             {
-                ddlActDurationType.SelectedIndex = ddlActDurationType.Items.IndexOf(ddlActDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Day).ToString()));
+                ddlActDurationType.SelectedIndex = ddlActDurationType.Items.IndexOf(ddlActDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Days).ToString()));
                 txtActDurationLength.Text = Convert.ToString(durationInMinutes / (24 * 60));
             }
             else if (durationInMinutes % 60 == 0)
             {
-                ddlActDurationType.SelectedIndex = ddlActDurationType.Items.IndexOf(ddlActDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Hour).ToString()));
+                ddlActDurationType.SelectedIndex = ddlActDurationType.Items.IndexOf(ddlActDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Hours).ToString()));
                 txtActDurationLength.Text = Convert.ToString(durationInMinutes / (60));
             }
             else
             {
-                ddlActDurationType.SelectedIndex = ddlActDurationType.Items.IndexOf(ddlActDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Minute).ToString()));
+                ddlActDurationType.SelectedIndex = ddlActDurationType.Items.IndexOf(ddlActDurationType.Items.FindByValue(((int)BusinessConstants.DurationTypes.Minutes).ToString()));
                 txtActDurationLength.Text = durationInMinutes.ToString();
             }
         }
@@ -746,12 +747,12 @@ namespace LorriLia.General.Task
             if (isEditMode && TaskId != Constants.NotAvailable)
             {
                 taskInfo.TaskId = TaskId;
-                taskDataBase.UpdateTask(taskInfo, false, Request.Form["docIdList"], Request.Form["remDocIdList"], SessionSettings.GetConfigureInfo(), ref RepeatingDueDate);
+                taskDataBase.UpdateTask(taskInfo, Request.Form["docIdList"], Request.Form["remDocIdList"], SessionSettings.GetConfigureInfo(), ref RepeatingDueDate);
                 documentAttachment.InsertAndRemoveAttachments();
             }
             else
             {
-                TaskId = taskDataBase.InsertTask(taskInfo, Request.Form["docIdList"], SessionSettings.GetConfigureInfo(), ref RepeatingDueDate);
+                TaskId = taskDataBase.InsertTask(taskInfo, SessionSettings.GetConfigureInfo(), ref RepeatingDueDate);
                 documentAttachment.ObjectId = TaskId;
                 documentAttachment.InsertAndRemoveAttachments();
             }

@@ -193,7 +193,8 @@ namespace LorriLia.BusinessLayer.Template
         ExtranetDropsiteShareCustomerEmail = EXtranetDropSiteShare,
         ProjectAllocationAlertToUser = ProjectAllocate,
         ConfigGrantSuperuserAsAdmin = GrantAdminPrivelege, ConfigRevokeSuperuserAsAdmin = RevokeAdminPrivelege,
-        TASK_NOTIFICATION = NotifyObjectAssignment, TaskAssignedToYou = NotifyObjectAssignment, AssignedTask = NotifyObjectAssignment, BulletingBoardNew = NewTopic,
+        TASK_NOTIFICATION = NotifyObjectAssignment, TaskAssignedToYou = NotifyObjectAssignment, AssignedTask = NotifyObjectAssignment,
+        TaskNotify = NotifyObjectAssignment, TaskNotifyMultiple = NotifyObjectAssignment, TaskNotifyCCOnCreateTask = NotifyObjectAssignment, BulletingBoardNew = NewTopic,
         LetterType_UserAnnouncements_Notification = AnnounceCreation, LetterType_UserAnnouncementsUpdated_Notification = AnnounceEdit,
         // The template preview's starting value, before it reads the template's own id.
         Test = None,
