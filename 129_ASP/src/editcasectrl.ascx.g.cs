@@ -8,6 +8,45 @@ namespace ASP {
     /// Auto-generated class.
     /// </remarks>
     public class general_tracker_editcasectrl_ascx : global::LorriLia.General.Tracker.EditCaseCtrl {
+        protected global::LorriLia.Component.Web.UI.OCSpell Spellcheck1;
+        protected global::LorriLia.Component.Web.UI.OCSpell Spellcheck2;
+        protected global::LorriLia.Component.Web.UI.OcSmallButton btnDelete2;
+        protected global::System.Web.UI.WebControls.LinkButton btnHistoryShowMore;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow cmRow;
+        protected global::ASP.general_note_note_ascx ctrlNotes;
+        protected global::System.Web.UI.WebControls.DropDownList ddlAssigned;
+        protected global::System.Web.UI.WebControls.DropDownList ddlCategory;
+        protected global::System.Web.UI.WebControls.DropDownList ddlCriticality;
+        protected global::System.Web.UI.WebControls.DropDownList ddlKind;
+        protected global::LorriLia.Component.Web.UI.OcSmallButton hypCancel1;
+        protected global::LorriLia.Component.Web.UI.OcSmallButton hypCancel2;
+        protected global::System.Web.UI.WebControls.Literal lblCategory;
+        protected global::System.Web.UI.WebControls.Literal lblCreatedByVal;
+        protected global::System.Web.UI.WebControls.Literal lblCreatedDateVal;
+        protected global::System.Web.UI.WebControls.Literal lblCriticality;
+        protected global::System.Web.UI.WebControls.Literal lblKind;
+        protected global::System.Web.UI.WebControls.Literal lblModifiedByVal;
+        protected global::System.Web.UI.WebControls.Literal lblModifiedDateVal;
+        protected global::System.Web.UI.WebControls.Literal lit21;
+        protected global::System.Web.UI.WebControls.Literal lit41;
+        protected global::System.Web.UI.WebControls.Literal lit42;
+        protected global::System.Web.UI.WebControls.Literal lit43;
+        protected global::System.Web.UI.WebControls.Literal lit44;
+        protected global::System.Web.UI.WebControls.Localize loc1;
+        protected global::System.Web.UI.WebControls.Localize loc2;
+        protected global::System.Web.UI.WebControls.Localize loc3;
+        protected global::System.Web.UI.WebControls.Localize loc4;
+        protected global::System.Web.UI.WebControls.Localize loc5;
+        protected global::System.Web.UI.WebControls.Localize loc6;
+        protected global::ASP.usercontrol_notify_ascx notifyMsg;
+        protected global::System.Web.UI.WebControls.Repeater rptHistory;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow rwHistory;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow rwNotes;
+        protected global::LorriLia.Component.Web.UI.OCSpell speller;
+        protected global::ASP.usercontrol_octracktimelink_ascx tracktimeDown;
+        protected global::ASP.usercontrol_octracktimelink_ascx tracktimeUp;
+        protected global::System.Web.UI.WebControls.TextBox txtEmailCaseTo;
+
         private static bool __initialized;
         
         private static object __stringResource;
@@ -51,9 +90,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.Literal __BuildControllblCaseNum() {
-            global::System.Web.UI.WebControls.Literal @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.Literal();
+        private global::System.Web.UI.HtmlControls.HtmlGenericControl __BuildControllblCaseNum() {
+            global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
+            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("span");
             this.lblCaseNum = @__ctrl;
             @__ctrl.ID = "lblCaseNum";
             return @__ctrl;
@@ -125,9 +164,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.Literal __BuildControllblTitle() {
-            global::System.Web.UI.WebControls.Literal @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.Literal();
+        private global::System.Web.UI.HtmlControls.HtmlGenericControl __BuildControllblTitle() {
+            global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
+            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("span");
             this.lblTitle = @__ctrl;
             @__ctrl.ID = "lblTitle";
             return @__ctrl;
@@ -147,9 +186,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.Literal __BuildControllblDescription() {
-            global::System.Web.UI.WebControls.Literal @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.Literal();
+        private global::System.Web.UI.HtmlControls.HtmlGenericControl __BuildControllblDescription() {
+            global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
+            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("span");
             this.lblDescription = @__ctrl;
             @__ctrl.ID = "lblDescription";
             return @__ctrl;
@@ -178,17 +217,13 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.TextBox __BuildControltxtDescArea() {
-            global::System.Web.UI.WebControls.TextBox @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.TextBox();
+        private global::LorriLia.Component.Web.UI.OCEditor __BuildControltxtDescArea() {
+            global::LorriLia.Component.Web.UI.OCEditor @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCEditor();
             this.txtDescArea = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "txtDescArea";
-            @__ctrl.Columns = 75;
-            @__ctrl.Rows = 7;
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("Style", "width: 99%");
-            @__ctrl.Wrap = true;
-            @__ctrl.TextMode = global::System.Web.UI.WebControls.TextBoxMode.MultiLine;
             return @__ctrl;
         }
         
@@ -230,18 +265,18 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.Literal __BuildControllblStatus() {
-            global::System.Web.UI.WebControls.Literal @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.Literal();
+        private global::System.Web.UI.HtmlControls.HtmlGenericControl __BuildControllblStatus() {
+            global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
+            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("span");
             this.lblStatus = @__ctrl;
             @__ctrl.ID = "lblStatus";
             return @__ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.DropDownList __BuildControlddlStatus() {
-            global::System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
+        private global::LorriLia.Component.Web.UI.OCCombobox __BuildControlddlStatus() {
+            global::LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCCombobox();
             this.ddlStatus = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlStatus";
@@ -290,9 +325,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.Label __BuildControllblAssigned() {
-            global::System.Web.UI.WebControls.Label @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.Label();
+        private global::System.Web.UI.HtmlControls.HtmlGenericControl __BuildControllblAssigned() {
+            global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
+            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("span");
             this.lblAssigned = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "lblAssigned";
@@ -340,19 +375,19 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.Literal __BuildControllblRegarding() {
-            global::System.Web.UI.WebControls.Literal @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.Literal();
+        private global::System.Web.UI.HtmlControls.HtmlGenericControl __BuildControllblRegarding() {
+            global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
+            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("span");
             this.lblRegarding = @__ctrl;
             @__ctrl.ID = "lblRegarding";
-            @__ctrl.Text = "Regarding";
+            @__ctrl.InnerHtml = "Regarding";
             return @__ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::ASP.general_relation_ocrelation_ascx __BuildControlregarding() {
-            global::ASP.general_relation_ocrelation_ascx @__ctrl;
-            @__ctrl = new global::ASP.general_relation_ocrelation_ascx();
+        private global::ASP.general_relation_ocregarding_ascx __BuildControlregarding() {
+            global::ASP.general_relation_ocregarding_ascx @__ctrl;
+            @__ctrl = new global::ASP.general_relation_ocregarding_ascx();
             this.regarding = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "regarding";
@@ -538,9 +573,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.Literal __BuildControllblResolution() {
-            global::System.Web.UI.WebControls.Literal @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.Literal();
+        private global::System.Web.UI.HtmlControls.HtmlGenericControl __BuildControllblResolution() {
+            global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
+            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("span");
             this.lblResolution = @__ctrl;
             @__ctrl.ID = "lblResolution";
             return @__ctrl;
@@ -569,17 +604,13 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.TextBox __BuildControltxtResolution() {
-            global::System.Web.UI.WebControls.TextBox @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.TextBox();
+        private global::LorriLia.Component.Web.UI.OCEditor __BuildControltxtResolution() {
+            global::LorriLia.Component.Web.UI.OCEditor @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCEditor();
             this.txtResolution = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "txtResolution";
-            @__ctrl.Columns = 75;
-            @__ctrl.Rows = 7;
-            @__ctrl.Wrap = true;
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("Style", "width: 99%");
-            @__ctrl.TextMode = global::System.Web.UI.WebControls.TextBoxMode.MultiLine;
             return @__ctrl;
         }
         
@@ -601,9 +632,9 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.Literal __BuildControllblComments() {
-            global::System.Web.UI.WebControls.Literal @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.Literal();
+        private global::System.Web.UI.HtmlControls.HtmlGenericControl __BuildControllblComments() {
+            global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
+            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("span");
             this.lblComments = @__ctrl;
             @__ctrl.SkinID = "nowrap";
             @__ctrl.ID = "lblComments";
@@ -633,17 +664,13 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.TextBox __BuildControltxtComments() {
-            global::System.Web.UI.WebControls.TextBox @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.TextBox();
+        private global::LorriLia.Component.Web.UI.OCEditor __BuildControltxtComments() {
+            global::LorriLia.Component.Web.UI.OCEditor @__ctrl;
+            @__ctrl = new global::LorriLia.Component.Web.UI.OCEditor();
             this.txtComments = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "txtComments";
-            @__ctrl.Columns = 75;
-            @__ctrl.Rows = 7;
-            @__ctrl.Wrap = true;
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("Style", "width: 99%");
-            @__ctrl.TextMode = global::System.Web.UI.WebControls.TextBoxMode.MultiLine;
             return @__ctrl;
         }
         
@@ -771,12 +798,12 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::System.Web.UI.WebControls.Localize __BuildControlloc7() {
-            global::System.Web.UI.WebControls.Localize @__ctrl;
-            @__ctrl = new global::System.Web.UI.WebControls.Localize();
+        private global::System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlloc7() {
+            global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
+            @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("span");
             this.loc7 = @__ctrl;
             @__ctrl.ID = "loc7";
-            @__ctrl.Text = "\r\n                        eg:name@company.com. Separate multiple email addresses with comma" +
+            @__ctrl.InnerHtml = "\r\n                        eg:name@company.com. Separate multiple email addresses with comma" +
                 "\r\n                        ";
             return @__ctrl;
         }
@@ -981,7 +1008,7 @@ namespace ASP {
             __ctrl1 = this.__BuildControllblProjName();
             @__parser.AddParsedSubObject(__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n        </td>\r\n    </tr>\r\n    <tr>\r\n        <td colspan=\"2\" class=\"bold\">\r\n            "));
-            global::System.Web.UI.WebControls.Literal __ctrl2;
+            global::System.Web.UI.HtmlControls.HtmlGenericControl __ctrl2;
             __ctrl2 = this.__BuildControllblCaseNum();
             @__parser.AddParsedSubObject(__ctrl2);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n        </td>\r\n    </tr>\r\n    <tr>\r\n        <td>\r\n            "));
@@ -1005,7 +1032,7 @@ namespace ASP {
             __ctrl7 = this.__BuildControlhypCancel1();
             @__parser.AddParsedSubObject(__ctrl7);
             @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(0, 492, true));
-            global::System.Web.UI.WebControls.Literal __ctrl8;
+            global::System.Web.UI.HtmlControls.HtmlGenericControl __ctrl8;
             __ctrl8 = this.__BuildControllblTitle();
             @__parser.AddParsedSubObject(__ctrl8);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(":\r\n                    </td>\r\n                    <td class=\"light1-m1\" colspan=\"3\">\r\n                        "));
@@ -1014,7 +1041,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(__ctrl9);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>\r\n                <tr>\r\n                    <td class=\"gray11\" style=\"white-space: nowrap\">\r\n   " +
                     "                     "));
-            global::System.Web.UI.WebControls.Literal __ctrl10;
+            global::System.Web.UI.HtmlControls.HtmlGenericControl __ctrl10;
             __ctrl10 = this.__BuildControllblDescription();
             @__parser.AddParsedSubObject(__ctrl10);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(":\r\n                        <br />\r\n                        <span class=\"clear-s3\">\r\n         " +
@@ -1027,7 +1054,7 @@ namespace ASP {
             __ctrl12 = this.__BuildControlspeller();
             @__parser.AddParsedSubObject(__ctrl12);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                        \r\n                    </td>\r\n                    <td class=\"light1-m1\" colspan=\"3\" valign=\"top\">\r\n                        "));
-            global::System.Web.UI.WebControls.TextBox __ctrl13;
+            global::LorriLia.Component.Web.UI.OCEditor __ctrl13;
             __ctrl13 = this.__BuildControltxtDescArea();
             @__parser.AddParsedSubObject(__ctrl13);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                        "));
@@ -1047,12 +1074,12 @@ namespace ASP {
             @__parser.AddParsedSubObject(__ctrl16);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                    </td>\r\n                    <td class=\"gray11\" style=\"" +
                     "white-space: nowrap; width: 17%\">\r\n                        "));
-            global::System.Web.UI.WebControls.Literal __ctrl17;
+            global::System.Web.UI.HtmlControls.HtmlGenericControl __ctrl17;
             __ctrl17 = this.__BuildControllblStatus();
             @__parser.AddParsedSubObject(__ctrl17);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(":\r\n                    </td>\r\n                    <td class=\"light1-m1\" styl" +
                     "e=\"width: 33%\">\r\n                        "));
-            global::System.Web.UI.WebControls.DropDownList __ctrl18;
+            global::LorriLia.Component.Web.UI.OCCombobox __ctrl18;
             __ctrl18 = this.__BuildControlddlStatus();
             @__parser.AddParsedSubObject(__ctrl18);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>\r\n                <tr>\r\n   " +
@@ -1079,7 +1106,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>\r\n                <tr>\r\n   " +
                     "                 <td class=\"gray11\" style=\"white-space: nowrap; width: 1" +
                     "7%\">\r\n                        "));
-            global::System.Web.UI.WebControls.Label __ctrl23;
+            global::System.Web.UI.HtmlControls.HtmlGenericControl __ctrl23;
             __ctrl23 = this.__BuildControllblAssigned();
             @__parser.AddParsedSubObject(__ctrl23);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(":\r\n                        <div class=\"clear-s1\">\r\n                          " +
@@ -1105,12 +1132,12 @@ namespace ASP {
             @__parser.AddParsedSubObject(__ctrl27);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                <tr>\r\n                    <td class=\"gray11\" style=\"" +
                     "white-space: nowrap;\">\r\n                        "));
-            global::System.Web.UI.WebControls.Literal __ctrl28;
+            global::System.Web.UI.HtmlControls.HtmlGenericControl __ctrl28;
             __ctrl28 = this.__BuildControllblRegarding();
             @__parser.AddParsedSubObject(__ctrl28);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(":\r\n                    </td>\r\n                    <td colspan=\"3\" class=\"" +
                     "light1-m1\">\r\n                        "));
-            global::ASP.general_relation_ocrelation_ascx __ctrl29;
+            global::ASP.general_relation_ocregarding_ascx __ctrl29;
             __ctrl29 = this.__BuildControlregarding();
             @__parser.AddParsedSubObject(__ctrl29);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>\r\n                "));
@@ -1118,7 +1145,7 @@ namespace ASP {
             __ctrl30 = this.__BuildControlcmRow();
             @__parser.AddParsedSubObject(__ctrl30);
             @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(492, 459, true));
-            global::System.Web.UI.WebControls.Literal __ctrl31;
+            global::System.Web.UI.HtmlControls.HtmlGenericControl __ctrl31;
             __ctrl31 = this.__BuildControllblResolution();
             @__parser.AddParsedSubObject(__ctrl31);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(":\r\n                        <br />\r\n                        <span class=\"clear-s3\">\r\n         " +
@@ -1131,7 +1158,7 @@ namespace ASP {
             __ctrl33 = this.__BuildControlSpellcheck1();
             @__parser.AddParsedSubObject(__ctrl33);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                        \r\n                    </td>\r\n                    <td class=\"light1-m1\" colspan=\"3\" style=\"width: 83%\">\r\n                        "));
-            global::System.Web.UI.WebControls.TextBox __ctrl34;
+            global::LorriLia.Component.Web.UI.OCEditor __ctrl34;
             __ctrl34 = this.__BuildControltxtResolution();
             @__parser.AddParsedSubObject(__ctrl34);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                        "));
@@ -1141,7 +1168,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>\r\n                <tr>\r\n   " +
                     "                 <td class=\"gray11\" style=\"width: 17%\">\r\n                   " +
                     "     "));
-            global::System.Web.UI.WebControls.Literal __ctrl36;
+            global::System.Web.UI.HtmlControls.HtmlGenericControl __ctrl36;
             __ctrl36 = this.__BuildControllblComments();
             @__parser.AddParsedSubObject(__ctrl36);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(":\r\n                        <br />\r\n                        <span class=\"clear-s3\">" +
@@ -1155,7 +1182,7 @@ namespace ASP {
             __ctrl38 = this.__BuildControlSpellcheck2();
             @__parser.AddParsedSubObject(__ctrl38);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                        \r\n                    </td>\r\n                    <td class=\"light1-m1\" colspan=\"3\" style=\"width: 83%\">\r\n                        "));
-            global::System.Web.UI.WebControls.TextBox __ctrl39;
+            global::LorriLia.Component.Web.UI.OCEditor __ctrl39;
             __ctrl39 = this.__BuildControltxtComments();
             @__parser.AddParsedSubObject(__ctrl39);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                        "));
@@ -1183,7 +1210,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(__ctrl44);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                        <br />\r\n                        <span class=\"clear-s3\">(" +
                     ""));
-            global::System.Web.UI.WebControls.Localize __ctrl45;
+            global::System.Web.UI.HtmlControls.HtmlGenericControl __ctrl45;
             __ctrl45 = this.__BuildControlloc7();
             @__parser.AddParsedSubObject(__ctrl45);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(") </span>\r\n                    </td>\r\n                </tr>\r\n            </table>\r\n        " +

@@ -19,6 +19,53 @@ namespace ASP {
     /// ViewCaseCtrl base class.
     /// </summary>
     public class general_tracker_viewcasectrl_ascx : LorriLia.General.Tracker.ViewCaseCtrl {
+        protected global::LorriLia.Component.Web.UI.OCMultiPage RadMultiPage1;
+        protected global::LorriLia.Component.Web.UI.OCPageView RadPageView1;
+        protected global::LorriLia.Component.Web.UI.OCPageView RadPageView3;
+        protected global::LorriLia.Component.Web.UI.OCPageView RadPageView4;
+        protected global::System.Web.UI.WebControls.LinkButton btnHistoryShowMore;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow cmRow;
+        protected global::ASP.general_note_note_ascx ctrlNotes;
+        protected global::System.Web.UI.WebControls.Literal ddlAssigned;
+        protected global::System.Web.UI.WebControls.Literal ddlCategory;
+        protected global::System.Web.UI.WebControls.Literal ddlCriticality;
+        protected global::System.Web.UI.WebControls.Literal ddlKind;
+        protected global::ASP.docattach docatch;
+        protected global::System.Web.UI.WebControls.Label lblAssigned;
+        protected global::System.Web.UI.WebControls.Literal lblCategory;
+        protected global::System.Web.UI.WebControls.Literal lblComments;
+        protected global::System.Web.UI.WebControls.Literal lblCreatedByVal;
+        protected global::System.Web.UI.WebControls.Literal lblCreatedDateVal;
+        protected global::System.Web.UI.WebControls.Literal lblCriticality;
+        protected global::System.Web.UI.WebControls.Literal lblDescription;
+        protected global::System.Web.UI.WebControls.Literal lblKind;
+        protected global::System.Web.UI.WebControls.Literal lblModifiedByVal;
+        protected global::System.Web.UI.WebControls.Literal lblModifiedDateVal;
+        protected global::System.Web.UI.WebControls.Literal lblRegarding;
+        protected global::System.Web.UI.WebControls.Literal lblResolution;
+        protected global::System.Web.UI.WebControls.Literal lit21;
+        protected global::System.Web.UI.WebControls.Literal lit41;
+        protected global::System.Web.UI.WebControls.Literal lit42;
+        protected global::System.Web.UI.WebControls.Literal lit43;
+        protected global::System.Web.UI.WebControls.Literal lit44;
+        protected global::System.Web.UI.WebControls.Literal litStatus;
+        protected global::System.Web.UI.WebControls.PlaceHolder placeholderUdf;
+        protected global::ASP.general_relation_ocrelation_ascx regarding;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow rowAssigned;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow rowCategory;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow rowComments;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow rowCriticality;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow rowKind;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow rowModifiedBy;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow rowRegarding;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow rowResolution;
+        protected global::System.Web.UI.WebControls.Repeater rptHistory;
+        protected global::LorriLia.Component.Web.UI.OCTabStrip rts;
+        protected global::ASP.usercontrol_octracktimelink_ascx tracktime;
+        protected global::System.Web.UI.WebControls.Literal txtComments;
+        protected global::System.Web.UI.WebControls.Literal txtDescArea;
+        protected global::System.Web.UI.WebControls.Literal txtResolution;
+
         private static bool __initialized;
         private static object __stringResource;
         

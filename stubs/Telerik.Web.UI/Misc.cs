@@ -47,6 +47,7 @@ namespace Telerik.Web.UI
     public class TrackChangesSettings { public string Author { get; set; } }
 
     /// <summary>A rich text editor: renders its content in a plain text area.</summary>
+    [System.Web.UI.ValidationProperty("Content")]
     public class RadEditor : RadWebControl, IPostBackDataHandler
     {
         public string Content { get; set; } = string.Empty;

@@ -21,7 +21,9 @@ using LorriLia.General.Document;
 using LorriLia.General.Relation;
 using LorriLia.Utils;
 using Telerik.Web.UI;
+using Ganss.Xss;
 using Constants = LorriLia.Utils.Constants;
+using OCHtmlProperties = LorriLia.Component.Web.Utils.OCHtmlProperties;
 using FrameworkConstants = LorriLia.BusinessLayer.Framework.Constants;
 using TrackerFieldsNameId = LorriLia.BusinessLayer.Tracker.TrackerFieldsNameId;
 
@@ -208,7 +210,7 @@ namespace LorriLia.General.Tracker
 
             LoadUdfs();
 
-            regarding.CurrentObjectType = ObjectType.RegardingIssueTracker;
+            regarding.CurrentObjectType = ObjectType.TrackerCase;
             regarding.LoadRelationControl();
             regarding.SetWidths(240, 166);
 

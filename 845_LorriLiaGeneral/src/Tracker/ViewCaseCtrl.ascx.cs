@@ -99,6 +99,14 @@ namespace LorriLia.General.Tracker
 
 		#endregion ---Declarations---
 
+        /// <summary>One line of the change history: the field, its new value, who changed it and when.</summary>
+        protected string GetHistoryLine(object columnName, object finalValue, object name, object date)
+        {
+            return "<b>" + (string)columnName + "</b> " + ocr["changed to"] + ": <b>" + OCString.ConvertHtml(finalValue.ToString(), false, false, false)
+                + "</b> " + ocr["by"] + " <b>" + (string)name + "</b> " + ocr["on"] + " <b>"
+                + OCDateTime.ConvertToUserTz(Convert.ToDateTime(date), null).ToString(DateTimeConst.MediumDateTimeFormat) + "</b>";
+        }
+
 		protected override void OnInit(EventArgs e)
 		{
 			InitializeComponent();
