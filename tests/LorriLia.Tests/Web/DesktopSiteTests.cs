@@ -37,6 +37,7 @@ namespace LorriLia.Tests.Web
         [Fact]
         public void CalendarAdminPagesSendStrangersToSessionOver()
         {
+            AssertSessionOver("Desktop/Calendar/Admin/admin.aspx");
             AssertSessionOver("Desktop/Calendar/Admin/UserPreferences.aspx");
             AssertSessionOver("Desktop/Calendar/Admin/maintainResources.aspx");
         }
@@ -45,6 +46,12 @@ namespace LorriLia.Tests.Web
         public void EmailSearchSendsStrangersToSessionOver()
         {
             AssertSessionOver("Desktop/Email/search.aspx");
+        }
+
+        [Fact]
+        public void LdapImportWithItsMemberImportControlSendsStrangersToSessionOver()
+        {
+            AssertSessionOver("Desktop/AddressBook/importLDAP.aspx");
         }
 
         [Fact]
