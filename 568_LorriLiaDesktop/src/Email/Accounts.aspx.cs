@@ -345,7 +345,7 @@ namespace LorriLia.Desktop.Email
             }
 
 
-            return errorBuilder.ToString().ConvertHtml(true, false, true);
+            return OCString.ConvertHtml(errorBuilder.ToString(), true, false, true);
         }
 
         private bool IsReplyAddressInvalid()
@@ -491,7 +491,7 @@ namespace LorriLia.Desktop.Email
                 case "Google":
                     {
                         var clientInfo = new ClientInfo("GmailLogin", null);
-                        client = new Google(clientInfo.ClientId, clientInfo.ClientSecret, ClientInfo.ScopeGoogleBasicForOAuth2Connection, clientInfo.RedirectUri);
+                        client = new LorriLia.OpenSource.OAuth2.Lib.Provider.Google(clientInfo.ClientId, clientInfo.ClientSecret, ClientInfo.ScopeGoogleBasicForOAuth2Connection, clientInfo.RedirectUri);
                         break;
                     }
                 case "MS365":
@@ -832,7 +832,7 @@ namespace LorriLia.Desktop.Email
                     ocPop.AccessToken = ViewState["accessToken"].ToString();
                 }
 
-                bool connectSuccess = ocPop.ConnectDetailed(ref errorMessage, IsOAuth2Connection, true);
+                bool connectSuccess = ocPop.ConnectDetailed(out errorMessage, IsOAuth2Connection, true);
                 if (connectSuccess)
                 {
                     log.WritePass("ValidatePopConnection(...)", "Successfully connected to Pop Server");

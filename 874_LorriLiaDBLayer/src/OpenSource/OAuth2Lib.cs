@@ -60,6 +60,8 @@ namespace LorriLia.OpenSource.OAuth2.Lib
         public string AccessToken { get; set; }
         public string RefreshToken { get; set; }
         public DateTime AccessTokenExpiration { get; set; }
+        /// <summary>The OpenID Connect ID token of the last token response, when the scope asks for one.</summary>
+        public string IdToken { get; set; }
         /// <summary>Asks the provider to show consent again so that it issues a refresh token.</summary>
         public bool ForceRefreshToken { get; set; }
 
@@ -132,9 +134,10 @@ namespace LorriLia.OpenSource.OAuth2.Lib
             // A refresh response may leave out the refresh token; the one in use then stays valid.
             RefreshToken = (string)json["refresh_token"] ?? RefreshToken;
             AccessTokenExpiration = DateTime.Now.AddSeconds((double?)json["expires_in"] ?? 3600);
+            IdToken = (string)json["id_token"] ?? IdToken;
         }
 
-        public UserInfo GetUserInfo()
+        public virtual UserInfo GetUserInfo()
         {
             using (WebClient web = new WebClient())
             {
@@ -202,6 +205,27 @@ namespace LorriLia.OpenSource.OAuth2.Lib.Provider
         {
             string email = (string)json["email"];
             return new UserInfo { Email = email, FirstName = (string)json["given_name"], LastName = (string)json["family_name"], FullName = (string)json["name"], Domain = DomainOf(email) };
+        }
+
+        private bool isExchangeToken;
+
+        /// <summary>
+        /// The access token is for Exchange (IMAP and SMTP), which Microsoft Graph's user info
+        /// refuses: the user is read from the ID token of the same response instead.
+        /// </summary>
+        public void SetExchangeToken()
+        {
+            isExchangeToken = true;
+        }
+
+        public override UserInfo GetUserInfo()
+        {
+            if (!isExchangeToken || string.IsNullOrEmpty(IdToken)) return base.GetUserInfo();
+            string payload = IdToken.Split('.')[1].Replace('-', '+').Replace('_', '/');
+            payload = payload.PadRight(payload.Length + (4 - payload.Length % 4) % 4, '=');
+            JObject claims = JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(payload)));
+            if (claims["email"] == null) claims["email"] = claims["preferred_username"];
+            return ToUserInfo(claims);
         }
     }
 

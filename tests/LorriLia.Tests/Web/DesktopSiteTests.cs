@@ -43,9 +43,10 @@ namespace LorriLia.Tests.Web
         }
 
         [Fact]
-        public void EmailSearchSendsStrangersToSessionOver()
+        public void EmailPagesSendStrangersToSessionOver()
         {
             AssertSessionOver("Desktop/Email/search.aspx");
+            AssertSessionOver("Desktop/Email/NewEditAccounts.aspx");
         }
 
         [Fact]
