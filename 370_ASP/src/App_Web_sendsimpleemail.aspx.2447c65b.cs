@@ -20,8 +20,6 @@ namespace ASP {
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_email_sendsimpleemail_aspx : LorriLia.General.Email.SendSimpleEmail, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
 
-        protected global::LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
-
         private static bool @__initialized;
 
         private static object @__fileDependencies;
@@ -67,16 +65,6 @@ namespace ASP {
             get {
                 return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
             }
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::LorriLia.Component.Web.UI.OCScriptManager @__BuildControlScriptManager1() {
-            global::LorriLia.Component.Web.UI.OCScriptManager @__ctrl;
-            @__ctrl = new global::LorriLia.Component.Web.UI.OCScriptManager();
-            this.ScriptManager1 = @__ctrl;
-            @__ctrl.TemplateControl = this;
-            @__ctrl.ID = "ScriptManager1";
-            return @__ctrl;
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -147,12 +135,9 @@ namespace ASP {
 
 
             // The literal controls carry the static markup between the server controls. Their
-            // order sets the rendered layout: the script manager, then a topgap div holding the
+            // order sets the rendered layout (the popup master holds the script manager): a topgap div holding the
             // notification, the bordered email control, and a div with Send and Cancel.
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n    "));
-            global::LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
-            ScriptManager1 = this.@__BuildControlScriptManager1();
-            @__parser.AddParsedSubObject(ScriptManager1);
 
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n    <div class=\"topgap\">\r\n        "));
             global::ASP.usercontrol_notify_ascx notify1;

@@ -100,4 +100,10 @@ namespace LorriLia.General
         }
         #endregion
     }
+
+    /// <summary>The four buttons of the popup master's menu, by position (pages hide them by these names).</summary>
+    public enum ToolBarMenuUp
+    {
+        Mail = 1, Print = 2, Help = 3, Administration = 4
+    }
 }

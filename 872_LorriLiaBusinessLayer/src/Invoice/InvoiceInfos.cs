@@ -346,7 +346,9 @@ namespace LorriLia.BusinessLayer.Invoice.Helper
     public enum InvoiceStatus
     {
         Incomplete, Pending, Partial, Success, Failed, Disputed, Declined, Void,
-        AllPaymentTypes
+        AllPaymentTypes,
+        // An invoice e-mailed to its client waits for payment.
+        Sent = Pending
     }
 
     /// <summary>

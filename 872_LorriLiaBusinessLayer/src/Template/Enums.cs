@@ -194,7 +194,7 @@ namespace LorriLia.BusinessLayer.Template
         ProjectAllocationAlertToUser = ProjectAllocate,
         ConfigGrantSuperuserAsAdmin = GrantAdminPrivelege, ConfigRevokeSuperuserAsAdmin = RevokeAdminPrivelege,
         TASK_NOTIFICATION = NotifyObjectAssignment, TaskAssignedToYou = NotifyObjectAssignment, AssignedTask = NotifyObjectAssignment,
-        TaskNotify = NotifyObjectAssignment, TaskNotifyMultiple = NotifyObjectAssignment, TaskNotifyCCOnCreateTask = NotifyObjectAssignment, BulletingBoardNew = NewTopic,
+        InvoicePreview = InvoiceNew, TaskNotify = NotifyObjectAssignment, TaskNotifyMultiple = NotifyObjectAssignment, TaskNotifyCCOnCreateTask = NotifyObjectAssignment, BulletingBoardNew = NewTopic,
         LetterType_UserAnnouncements_Notification = AnnounceCreation, LetterType_UserAnnouncementsUpdated_Notification = AnnounceEdit,
         // The template preview's starting value, before it reads the template's own id.
         Test = None,

@@ -47,6 +47,7 @@ namespace LorriLia.Tests.Web
         {
             AssertSessionOver("Desktop/Email/search.aspx");
             AssertSessionOver("Desktop/Email/NewEditAccounts.aspx");
+            AssertSessionOver("General/Email/SendSimpleEmail.aspx");
         }
 
         [Fact]

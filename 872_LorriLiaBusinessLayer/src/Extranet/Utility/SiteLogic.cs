@@ -18,7 +18,9 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
         Everyone = Public, PublicAccessOnly = Public, AllUsersLoginRequired = AllExtranetUsers, Secured = AllExtranetUsers,
         OtherUsersLoginRequired = SelectedExtranetUsers, Both = SelectedExtranetUsers, Private = SelectedExtranetUsers,
         // No permission found: the item is shown to nobody.
-        Invalid = -1, NoAccess = Invalid
+        Invalid = -1, NoAccess = Invalid,
+        // The invoice e-mail's names: an item open to whoever has its link, or to every user.
+        None = Public, All = AllExtranetUsers
     }
 
     /// <summary>
