@@ -6,18 +6,18 @@ namespace ASP
     /// Summary description for General_Document_docattach_ascx.
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public partial class docattach : LorriLia.General.Document.docattach {
+    public partial class general_document_docattach_ascx : LorriLia.General.Document.docattach {
         
         /// <summary>
         /// Initializes the user control and reads its string resource once.
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        public docattach() {
+        public general_document_docattach_ascx() {
             this.AppRelativeVirtualPath = "~/General/Document/docattach.ascx";
             // The resource is read only on the first construction and then kept in a static field
             // shared by every instance of this control.
-            if ((global::ASP.docattach.@__initialized == false)) {
-                global::ASP.docattach.@__initialized = true;
+            if ((global::ASP.general_document_docattach_ascx.@__initialized == false)) {
+                global::ASP.general_document_docattach_ascx.@__initialized = true;
             }
         }
         
@@ -241,7 +241,7 @@ namespace ASP
         /// __BuildControlTree builds the control tree.
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private void __BuildControlTree(docattach @__ctrl) {
+        private void __BuildControlTree(general_document_docattach_ascx @__ctrl) {
             global::LorriLia.CustomControl.ZenreNoResource __ctrl1;
             __ctrl1 = this.__BuildControlZenreNoResource1();
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
@@ -308,7 +308,7 @@ namespace ASP
             base.FrameworkInitialize();
             // This must come after base initialization and before the tree is built, because
             // rendering reads the resource through this pointer.
-            this.SetStringResourcePointer(global::ASP.docattach.@__stringResource, 0);
+            this.SetStringResourcePointer(global::ASP.general_document_docattach_ascx.@__stringResource, 0);
             this.__BuildControlTree(this);
         }
         

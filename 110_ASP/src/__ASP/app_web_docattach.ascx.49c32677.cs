@@ -13,7 +13,7 @@ namespace __ASP {
         /// Create a new instance of ASP.docattach
         /// </summary>
         private static object Create_ASP_docattach() {
-            return new ASP.docattach();
+            return new ASP.general_document_docattach_ascx();
         }
     }
 }
