@@ -109,4 +109,10 @@ namespace LorriLia.General
         frmSetting = 3,
         frmHelp = 4
     }
+
+    /// <summary>The four buttons of the popup master's menu, by position (pages hide them by these names).</summary>
+    public enum ToolBarMenuUp
+    {
+        Mail = 1, Print = 2, Help = 3, Administration = 4
+    }
 }
