@@ -467,6 +467,14 @@ namespace ASP {
             
             #line 22 ".8\General\popup.master"
             @__parser.AddParsedSubObject(popupContent1);
+            // Popup pages of the older version bring their own ScriptManager (their master had
+            // none): the master's then stays out, so that each page has one.
+            foreach (System.Web.UI.Control c in popupContent1.Controls) {
+                if (c is System.Web.UI.ScriptManager) {
+                    @__ctrl.Controls.Remove(builder1);
+                    break;
+                }
+            }
             
             #line default
             #line hidden

@@ -115,7 +115,6 @@ namespace LorriLia.General.Metabase.Admin
         protected LorriLia.Component.Web.UI.OcButton btnAdd;
         protected LorriLia.Component.Web.UI.OcButton btnUpdate;
         protected LorriLia.Component.Web.UI.OcButton btnRemove;
-        protected System.Web.UI.WebControls.HyperLink hypCancel;
 
         /// <summary>
         /// Page init
@@ -124,7 +123,7 @@ namespace LorriLia.General.Metabase.Admin
         /// <param name="e"></param>
         private void Page_Init(object sender, EventArgs e)
         {
-            hypCancel.NavigateUrl = "javascript:CloseWindow();";
+            btnClose.NavigateUrl = "javascript:CloseWindow();";
             ocr = new OCResources();
             mode = Request.QueryString["mode"];
 
