@@ -208,6 +208,10 @@ namespace LorriLia.BusinessLayer
             /// desktop application settings (66), a guest login (67) and a timed rule (68), which the
             /// history digest names.</summary>
             MetaBase, DesktopAppSettings, GuestLogin, TimedRule,
+            /// <summary>The activity stream's types (69 to 85, 845 ActivityStream.aspx.cs), which its switches
+            /// tell apart from the types above.</summary>
+            CustomExport, DocumentShortCut, Portal, Message, Item, Country, TaskList, Currency, Campany, SessionLog,
+            OfPortal, AppGere, Settings, CrmWebform, CrmContact, Setting, Mail,
             // Other names of the types above.
             Undefined = None, NotAvailable = None, AllTypes = None, TE_Timesheet = TimeSheet, TIMESHEET = TimeSheet,
             TE_Expense = ExpenseReport, EXPENSE = ExpenseReport, Calendar = Event, Todo = Task, Album = Photo,
