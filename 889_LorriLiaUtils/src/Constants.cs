@@ -406,6 +406,10 @@ namespace LorriLia.Utils
         /// <summary>Invitation states of a member added to a group.</summary>
         public enum MemberStatus { Active, Pending, AdminAlert, DepartmentAdminAlert, OrganizationAdminAlert, NoChange, Change, AdminUserActivate }
 
+        /// <summary>Metabase field types that the contact rules' field lists name, numbered as the
+        /// BusinessLayer's MetaConstants.MetaType (List 1, Identifier 9, MultiSelectList 24).</summary>
+        public enum MetabaseFields { DropDownList = 1, Primary_Key = 9, MultipleTables = 24 }
+
         /// <summary>Tracker list field types, numbered as TrackerFieldsNameId; a user-defined list is DynamicList + its number.</summary>
         public enum FieldTypes { Status = TrackerFieldsNameId.StatusName, Criticality = TrackerFieldsNameId.CriticalityName, Category = TrackerFieldsNameId.CategoryName, Kind = TrackerFieldsNameId.KindName, DynamicList = TrackerFieldsNameId.UdfFieldsStart }
         // Operators and values that the metabase filter's clause builder offers, keyed by the value
