@@ -117,37 +117,6 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private LorriLia.Component.Web.UI.OCToolTip @__BuildControlRadToolTip1() {
-            LorriLia.Component.Web.UI.OCToolTip @__ctrl;
-            @__ctrl = new LorriLia.Component.Web.UI.OCToolTip();
-            this.RadToolTip1 = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this);
-            @__ctrl.ID = "RadToolTip1";
-            // The client-side function ShowToolTip must exist in the page's script. Otherwise the
-            // tooltip fails to show.
-            @__ctrl.OnClientBeforeShow = "ShowToolTip";
-            // This must match the ID given to the image below, here imgDetails. If the two differ,
-            // the tooltip has no element to attach to.
-            @__ctrl.TargetControlID = "imgDetails";
-            // The tip opens only when the image is clicked, not on hover.
-            @__ctrl.ShowEvent = Telerik.Web.UI.ToolTipShowEvent.OnClick;
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            // This slice runs from offset 960 for 485 characters and forms the tooltip body.
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(960, 485, true));
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlImage @__BuildControlimgDetails() {
-            System.Web.UI.HtmlControls.HtmlImage @__ctrl;
-            @__ctrl = new System.Web.UI.HtmlControls.HtmlImage();
-            this.imgDetails = @__ctrl;
-            @__ctrl.ID = "imgDetails";
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("style", "cursor: pointer;");
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.TextBox @__BuildControltxtFacebook() {
             System.Web.UI.WebControls.TextBox @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.TextBox();
@@ -168,34 +137,6 @@ namespace ASP {
             @__ctrl.ID = "lnkFacebook";
             @__ctrl.Text = "Test Url..";
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("href", "#");
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private LorriLia.Component.Web.UI.OCToolTip @__BuildControlOCToolTip1() {
-            LorriLia.Component.Web.UI.OCToolTip @__ctrl;
-            @__ctrl = new LorriLia.Component.Web.UI.OCToolTip();
-            this.OCToolTip1 = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this);
-            @__ctrl.ID = "OCToolTip1";
-            @__ctrl.OnClientBeforeShow = "ShowToolTip";
-            // This ID pairs OCToolTip1 with imgDetails1. Each tooltip's number must stay in step
-            // with its image's number.
-            @__ctrl.TargetControlID = "imgDetails1";
-            @__ctrl.ShowEvent = Telerik.Web.UI.ToolTipShowEvent.OnClick;
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            // This slice starts at 1445 because the previous one ended at 960+485.
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(1445, 678, true));
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlImage @__BuildControlimgDetails1() {
-            System.Web.UI.HtmlControls.HtmlImage @__ctrl;
-            @__ctrl = new System.Web.UI.HtmlControls.HtmlImage();
-            this.imgDetails1 = @__ctrl;
-            @__ctrl.ID = "imgDetails1";
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("style", "cursor: pointer;");
             return @__ctrl;
         }
         
@@ -223,33 +164,6 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private LorriLia.Component.Web.UI.OCToolTip @__BuildControlOCToolTip2() {
-            LorriLia.Component.Web.UI.OCToolTip @__ctrl;
-            @__ctrl = new LorriLia.Component.Web.UI.OCToolTip();
-            this.OCToolTip2 = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this);
-            @__ctrl.ID = "OCToolTip2";
-            @__ctrl.OnClientBeforeShow = "ShowToolTip";
-            // This ID pairs OCToolTip2 with imgDetails2.
-            @__ctrl.TargetControlID = "imgDetails2";
-            @__ctrl.ShowEvent = Telerik.Web.UI.ToolTipShowEvent.OnClick;
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            // This slice starts at 2123, which is 1445+678.
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(2123, 694, true));
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlImage @__BuildControlimgDetails2() {
-            System.Web.UI.HtmlControls.HtmlImage @__ctrl;
-            @__ctrl = new System.Web.UI.HtmlControls.HtmlImage();
-            this.imgDetails2 = @__ctrl;
-            @__ctrl.ID = "imgDetails2";
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("style", "cursor: pointer;");
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.TextBox @__BuildControltxtLinkedIn() {
             System.Web.UI.WebControls.TextBox @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.TextBox();
@@ -269,33 +183,6 @@ namespace ASP {
             @__ctrl.ID = "lnkLinkedIn";
             @__ctrl.Text = "Test Url..";
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("href", "#");
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private LorriLia.Component.Web.UI.OCToolTip @__BuildControlOCToolTip3() {
-            LorriLia.Component.Web.UI.OCToolTip @__ctrl;
-            @__ctrl = new LorriLia.Component.Web.UI.OCToolTip();
-            this.OCToolTip3 = @__ctrl;
-            @__ctrl.ApplyStyleSheetSkin(this);
-            @__ctrl.ID = "OCToolTip3";
-            @__ctrl.OnClientBeforeShow = "ShowToolTip";
-            // This ID pairs OCToolTip3 with imgDetails3.
-            @__ctrl.TargetControlID = "imgDetails3";
-            @__ctrl.ShowEvent = Telerik.Web.UI.ToolTipShowEvent.OnClick;
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            // This slice starts at 2817, which is 2123+694.
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(2817, 700, true));
-            return @__ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlImage @__BuildControlimgDetails3() {
-            System.Web.UI.HtmlControls.HtmlImage @__ctrl;
-            @__ctrl = new System.Web.UI.HtmlControls.HtmlImage();
-            this.imgDetails3 = @__ctrl;
-            @__ctrl.ID = "imgDetails3";
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("style", "cursor: pointer;");
             return @__ctrl;
         }
         
@@ -352,6 +239,16 @@ namespace ASP {
         /// Children are added in the order they render. Moving an AddParsedSubObject call moves
         /// that control within the HTML table.
         /// </summary>
+        /// <summary>The help tooltip of a row (the user control the code-behind fills).</summary>
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private ASP.usercontrol_tooltip_ascx @__BuildControlToolTip(ref LorriLia.UserControl.ToolTip field, string id) {
+            ASP.usercontrol_tooltip_ascx @__ctrl = new ASP.usercontrol_tooltip_ascx();
+            field = @__ctrl;
+            @__ctrl.InitializeAsUserControl(this.Page);
+            @__ctrl.ID = id;
+            return @__ctrl;
+        }
+        
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.HtmlControls.HtmlForm @__BuildControlform1() {
             System.Web.UI.HtmlControls.HtmlForm @__ctrl;
@@ -369,11 +266,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    <div class=\"topgap\">\r\n        <div style=\"margin: 10px;\">\r\n            <table class=\"boxBorder\">\r\n                <tr>\r\n                    <td class=\"gray11\" style=\"width: 130px;\">\r\n                        "));
             // Each row is built in the same order: tooltip, help image, label text, text box, then
             // test link.
-            LorriLia.Component.Web.UI.OCToolTip @__ctrl2 = this.@__BuildControlRadToolTip1();
-            @__parser.AddParsedSubObject(@__ctrl2);
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        "));
-            System.Web.UI.HtmlControls.HtmlImage @__ctrl3 = this.@__BuildControlimgDetails();
-            @__parser.AddParsedSubObject(@__ctrl3);
+            @__parser.AddParsedSubObject(this.@__BuildControlToolTip(ref this.facebookTooltip, "facebookTooltip"));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        Facebook Url:\r\n                    </td>\r\n                    <td class=\"light1-m1\">\r\n                        "));
             System.Web.UI.WebControls.TextBox @__ctrl4 = this.@__BuildControltxtFacebook();
             @__parser.AddParsedSubObject(@__ctrl4);
@@ -381,11 +274,7 @@ namespace ASP {
             System.Web.UI.WebControls.HyperLink @__ctrl5 = this.@__BuildControllnkFacebook();
             @__parser.AddParsedSubObject(@__ctrl5);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>\r\n                <tr>\r\n                    <td class=\"gray11\">\r\n                        "));
-            LorriLia.Component.Web.UI.OCToolTip @__ctrl6 = this.@__BuildControlOCToolTip1();
-            @__parser.AddParsedSubObject(@__ctrl6);
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        "));
-            System.Web.UI.HtmlControls.HtmlImage @__ctrl7 = this.@__BuildControlimgDetails1();
-            @__parser.AddParsedSubObject(@__ctrl7);
+            @__parser.AddParsedSubObject(this.@__BuildControlToolTip(ref this.twitterTooltip, "twitterTooltip"));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        Twitter Public Link:\r\n                    </td>\r\n                    <td class=\"light1-m1\">\r\n                        "));
             System.Web.UI.WebControls.TextBox @__ctrl8 = this.@__BuildControltxtTwitter();
             @__parser.AddParsedSubObject(@__ctrl8);
@@ -393,11 +282,7 @@ namespace ASP {
             System.Web.UI.WebControls.HyperLink @__ctrl9 = this.@__BuildControllnkTwitter();
             @__parser.AddParsedSubObject(@__ctrl9);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>\r\n                <tr>\r\n                    <td class=\"gray11\">\r\n                        "));
-            LorriLia.Component.Web.UI.OCToolTip @__ctrl10 = this.@__BuildControlOCToolTip2();
-            @__parser.AddParsedSubObject(@__ctrl10);
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        "));
-            System.Web.UI.HtmlControls.HtmlImage @__ctrl11 = this.@__BuildControlimgDetails2();
-            @__parser.AddParsedSubObject(@__ctrl11);
+            @__parser.AddParsedSubObject(this.@__BuildControlToolTip(ref this.linkedinTooltip, "linkedinTooltip"));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        LinkedIn Profile Url:\r\n                    </td>\r\n                    <td class=\"light1-m1\">\r\n                        "));
             System.Web.UI.WebControls.TextBox @__ctrl12 = this.@__BuildControltxtLinkedIn();
             @__parser.AddParsedSubObject(@__ctrl12);
@@ -405,17 +290,21 @@ namespace ASP {
             System.Web.UI.WebControls.HyperLink @__ctrl13 = this.@__BuildControllnkLinkedIn();
             @__parser.AddParsedSubObject(@__ctrl13);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>\r\n                <tr>\r\n                    <td class=\"gray11\">\r\n                        "));
-            LorriLia.Component.Web.UI.OCToolTip @__ctrl14 = this.@__BuildControlOCToolTip3();
-            @__parser.AddParsedSubObject(@__ctrl14);
-            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        "));
-            System.Web.UI.HtmlControls.HtmlImage @__ctrl15 = this.@__BuildControlimgDetails3();
-            @__parser.AddParsedSubObject(@__ctrl15);
+            @__parser.AddParsedSubObject(this.@__BuildControlToolTip(ref this.googlePlusTooltip, "googlePlusTooltip"));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        Google Plus Url:\r\n                    </td>\r\n                    <td class=\"light1-m1\">\r\n                        "));
             System.Web.UI.WebControls.TextBox @__ctrl16 = this.@__BuildControltxtGooglePlus();
             @__parser.AddParsedSubObject(@__ctrl16);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        "));
             System.Web.UI.WebControls.HyperLink @__ctrl17 = this.@__BuildControllnkGooglePlus();
             @__parser.AddParsedSubObject(@__ctrl17);
+            // The Skype row that the code-behind fills and saves (its id and tooltip).
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    </td>\r\n                </tr>\r\n                <tr>\r\n                    <td class=\"gray11\">\r\n                        "));
+            @__parser.AddParsedSubObject(this.@__BuildControlToolTip(ref this.skypeTooltip, "skypeTooltip"));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        Skype Id:\r\n                    </td>\r\n                    <td class=\"light1-m1\">\r\n                        "));
+            this.txtSkypeId = new System.Web.UI.WebControls.TextBox();
+            this.txtSkypeId.ID = "txtSkypeId";
+            this.txtSkypeId.Width = new System.Web.UI.WebControls.Unit(200, System.Web.UI.WebControls.UnitType.Pixel);
+            @__parser.AddParsedSubObject(this.txtSkypeId);
             // This slice starts at 3517, which is 2817+700, and runs for 277 characters. It closes
             // the last row and opens the cell that holds the buttons.
             @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(3517, 277, true));

@@ -2,14 +2,6 @@ namespace LorriLia.General {
     
     
     public partial class OCSocialNetworking {
-        protected LorriLia.Component.Web.UI.OCToolTip RadToolTip1;
-        protected System.Web.UI.HtmlControls.HtmlImage imgDetails;
-        protected LorriLia.Component.Web.UI.OCToolTip OCToolTip1;
-        protected System.Web.UI.HtmlControls.HtmlImage imgDetails1;
-        protected LorriLia.Component.Web.UI.OCToolTip OCToolTip2;
-        protected System.Web.UI.HtmlControls.HtmlImage imgDetails2;
-        protected LorriLia.Component.Web.UI.OCToolTip OCToolTip3;
-        protected System.Web.UI.HtmlControls.HtmlImage imgDetails3;
         
         /// <summary>
         /// form1 control.
