@@ -132,6 +132,12 @@ namespace LorriLia.OpenSource.OAuth2.Lib
             // A refresh response may leave out the refresh token; the one in use then stays valid.
             RefreshToken = (string)json["refresh_token"] ?? RefreshToken;
             AccessTokenExpiration = DateTime.Now.AddSeconds((double?)json["expires_in"] ?? 3600);
+            OnTokenResponse(json);
+        }
+
+        /// <summary>The whole token response, for providers that return more than the tokens.</summary>
+        protected virtual void OnTokenResponse(JObject json)
+        {
         }
 
         public UserInfo GetUserInfo()
@@ -202,6 +208,38 @@ namespace LorriLia.OpenSource.OAuth2.Lib.Provider
         {
             string email = (string)json["email"];
             return new UserInfo { Email = email, FirstName = (string)json["given_name"], LastName = (string)json["family_name"], FullName = (string)json["name"], Domain = DomainOf(email) };
+        }
+    }
+
+    /// <summary>
+    /// Slack: with the incoming-webhook scope the token response names the team, the channel the
+    /// user picked and the webhook address that posts into it.
+    /// </summary>
+    public class Slack : Client
+    {
+        private JObject tokenResponse;
+
+        public Slack(string clientId, string clientSecret, string scope, string redirectUri) : base(clientId, clientSecret, scope, redirectUri) { }
+
+        protected override string AuthorizationEndpoint { get { return "https://slack.com/oauth/v2/authorize"; } }
+        protected override string TokenEndpoint { get { return "https://slack.com/api/oauth.v2.access"; } }
+        protected override string UserInfoEndpoint { get { return "https://slack.com/api/users.identity"; } }
+
+        protected override void OnTokenResponse(JObject json)
+        {
+            if (json["ok"] != null && !(bool)json["ok"])
+                throw new Exception("Slack token request failed: " + (string)json["error"]);
+            tokenResponse = json;
+        }
+
+        public string GetTeamName() { return (string)tokenResponse?["team"]?["name"]; }
+        public string GetChannelName() { return (string)tokenResponse?["incoming_webhook"]?["channel"]; }
+        public string GetWebhookUrl() { return (string)tokenResponse?["incoming_webhook"]?["url"]; }
+
+        protected override UserInfo ToUserInfo(JObject json)
+        {
+            string email = (string)json["user"]?["email"];
+            return new UserInfo { Email = email, FullName = (string)json["user"]?["name"], Domain = (string)json["team"]?["domain"] ?? DomainOf(email) };
         }
     }
 
