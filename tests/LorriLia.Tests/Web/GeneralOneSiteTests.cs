@@ -3,7 +3,7 @@ using Xunit;
 
 namespace LorriLia.Tests.Web
 {
-    /// <summary>The general metadata, workflow, activity stream and social networking screens.</summary>
+    /// <summary>The general metadata, quick create, workflow, activity stream and social networking screens.</summary>
     [Collection("Site")]
     public class GeneralOneSiteTests
     {
@@ -25,6 +25,14 @@ namespace LorriLia.Tests.Web
         public void WidgetsPopupSendsStrangersToSessionOver()
         {
             string body = site.Get("General/Metabase/widgetsPopup.aspx", out var status, out _);
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.Contains("sessionover.aspx", body);
+        }
+
+        [Fact]
+        public void QuickCreateEventSendsStrangersToSessionOver()
+        {
+            string body = site.Get("General/QuickCreate/event.aspx", out var status, out _);
             Assert.Equal(HttpStatusCode.OK, status);
             Assert.Contains("sessionover.aspx", body);
         }
