@@ -58,16 +58,6 @@ namespace LorriLia.BusinessLayer.Framework.Version
             get { return IsEnterprise; }
         }
 
-        /// <summary>
-        /// Whether a quantity (e.g. the days of history a page shows) passes what the edition allows:
-        /// like IsAllowed, only the Enterprise edition has no limit, since no table of limits by
-        /// edition is in the source.
-        /// </summary>
-        public bool IsLimitExceeded(int value)
-        {
-            return !IsAllowed;
-        }
-
         /// <summary>The edition that includes the capabilities.</summary>
         public Constants.EditionType MinimumRequiredEdition
         {
