@@ -20,6 +20,9 @@ namespace ASP {
 
         private static object @__fileDependencies;
 
+        // Controls of the markup that the code-behind does not declare.
+        protected global::System.Web.UI.WebControls.Label lblProjectId;
+
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public projects_editnote_aspx() {
             string[] dependencies;

@@ -657,7 +657,7 @@ namespace LorriLia.General.Note
          
         
 
-        protected LinkButton btnCancelTemplate;
+        protected HyperLink btnCancelTemplate;
 
         protected Telerik.Web.UI.RadWindow AIOnboardingWindow;
         protected Telerik.Web.UI.RadWindow radWindowAddNoteBook;

@@ -41,16 +41,18 @@ namespace LorriLia.Tests.Web
         }
 
         [Fact]
-        public void TrackerFilterAndBinderListAreServed()
+        public void TrackerFilterBinderListAndNoteAreServed()
         {
             AssertSendsStrangersToSessionOver("Tracker/filter.aspx");
             AssertSendsStrangersToSessionOver("Tracker/projects.aspx");
+            AssertSendsStrangersToSessionOver("Tracker/editNote.aspx");
         }
 
         [Fact]
-        public void NewProjectAndTimeExpenseQuickHelpAreServed()
+        public void ProjectPagesAndTimeExpenseQuickHelpAreServed()
         {
             AssertSendsStrangersToSessionOver("Projects/newProject.aspx");
+            AssertSendsStrangersToSessionOver("Projects/editNote.aspx");
             AssertSendsStrangersToSessionOver("QuickHelp/TE.aspx");
         }
     }
