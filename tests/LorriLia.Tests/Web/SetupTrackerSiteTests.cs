@@ -46,6 +46,7 @@ namespace LorriLia.Tests.Web
             AssertSendsStrangersToSessionOver("Tracker/filter.aspx");
             AssertSendsStrangersToSessionOver("Tracker/projects.aspx");
             AssertSendsStrangersToSessionOver("Tracker/editNote.aspx");
+            AssertSendsStrangersToSessionOver("Tracker/Reports/metareport.aspx");
         }
 
         [Fact]
