@@ -11,6 +11,7 @@ using LorriLia.Setup.master;
 using LorriLia.Utils;
 using LorriLia.Component.Web.UI;
 using Telerik.Web.UI;
+using Constants = LorriLia.Utils.Constants;
 
 // LocationUsers
 namespace LorriLia.Setup.Site
