@@ -9,12 +9,6 @@ namespace ASP {
     
     
     public class general_note_editnote_ascx : EditNote {
-        protected global::System.Web.UI.HtmlControls.HtmlTableRow rowPrivate;
-        protected global::Telerik.Web.UI.RadCodeBlock RadCodeBlock1;
-        protected global::System.Web.UI.HtmlControls.HtmlTableRow trError;
-        protected global::System.Web.UI.WebControls.Label lblNoteBookName;
-        protected global::System.Web.UI.WebControls.HyperLink hypCancel;
-
         private static bool __initialized;
 
         // Controls of the markup that the code-behind does not declare.
