@@ -15,17 +15,12 @@ namespace ASP {
     
     
     /// <summary>
-    /// Page class that lists photo albums in a grid. IRequiresSessionState gives each request read
-    /// and write access to session state, so requests in the same session that share this handler
-    /// are run one after another.
+    /// Page class of the photo album: a file explorer over the group's photo folder and an image
+    /// editor for the picture chosen in it. IRequiresSessionState gives each request read and write
+    /// access to session state, so requests in the same session that share this handler are run one
+    /// after another.
     /// </summary>
     public class officeportal_photo_albums_aspx : LorriLia.OfficePortal.Photo.Albums, System.Web.SessionState.IRequiresSessionState, IHttpHandler {
-        
-        protected System.Web.UI.HtmlControls.HtmlHead head;
-        
-        protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
-        
-        protected System.Web.UI.HtmlControls.HtmlForm ocform;
         
         private static bool __initialized;
         
@@ -40,11 +35,10 @@ namespace ASP {
             if ((officeportal_photo_albums_aspx.__initialized == false)) {
                 // The array size must match the number of paths below. Adding a user control to
                 // the markup needs both a new slot and a new entry.
-                string[] fileDependencies = new string[3];
+                string[] fileDependencies = new string[2];
                 fileDependencies[0] = "~/OfficePortal/Photo/albums.aspx";
-                fileDependencies[1] = "~/officeportal/photo/Menus.ascx";
-                fileDependencies[2] = "~/UserControl/Framework/Buttonbar.ascx";
-                // These are the page itself plus the two user controls it uses. They are wrapped
+                fileDependencies[1] = "~/general/diskSpaceBar.ascx";
+                // These are the page itself plus the user control it uses. They are wrapped
                 // once here so that each request can attach them cheaply in FrameworkInitialize.
                 officeportal_photo_albums_aspx.__fileDependencies = this.GetWrappedFileDependencies(fileDependencies);
                 officeportal_photo_albums_aspx.__initialized = true;
@@ -93,250 +87,68 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private LorriLia.Component.Web.UI.OCScriptManager __BuildControlScriptManager1() {
-            LorriLia.Component.Web.UI.OCScriptManager __ctrl = new LorriLia.Component.Web.UI.OCScriptManager();
+        private Telerik.Web.UI.RadScriptManager __BuildControlScriptManager1() {
+            Telerik.Web.UI.RadScriptManager __ctrl = new Telerik.Web.UI.RadScriptManager();
             this.ScriptManager1 = __ctrl;
             __ctrl.ID = "ScriptManager1";
             return __ctrl;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private ASP.officeportal_photo_menus_ascx __BuildControlmenuup() {
-            ASP.officeportal_photo_menus_ascx __ctrl = new ASP.officeportal_photo_menus_ascx();
-            this.menuup = __ctrl;
-            // The user control is attached to this page before its ID is set, so its own children
-            // are built in the page's context.
+        private Telerik.Web.UI.RadAjaxManager __BuildControlRadAjaxManager1() {
+            Telerik.Web.UI.RadAjaxManager __ctrl = new Telerik.Web.UI.RadAjaxManager();
+            this.RadAjaxManager1 = __ctrl;
+            __ctrl.ID = "RadAjaxManager1";
+            __ctrl.DefaultLoadingPanelID = "RadAjaxLoadingPanel1";
+            // The explorer's client script raises this request with the chosen picture's url; the
+            // code-behind opens that picture in the image editor.
+            __ctrl.AjaxRequest += new Telerik.Web.UI.RadAjaxControl.AjaxRequestDelegate(this.RadAjaxManager1_AjaxRequest);
+            return __ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private Telerik.Web.UI.RadAjaxLoadingPanel __BuildControlRadAjaxLoadingPanel1() {
+            Telerik.Web.UI.RadAjaxLoadingPanel __ctrl = new Telerik.Web.UI.RadAjaxLoadingPanel();
+            this.RadAjaxLoadingPanel1 = __ctrl;
+            __ctrl.ID = "RadAjaxLoadingPanel1";
+            return __ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private Telerik.Web.UI.RadCodeBlock __BuildControlRadCodeBlock1() {
+            Telerik.Web.UI.RadCodeBlock __ctrl = new Telerik.Web.UI.RadCodeBlock();
+            this.RadCodeBlock1 = __ctrl;
+            __ctrl.ID = "RadCodeBlock1";
+            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        <script type=\"text/javascript\">\r\n            function OnClientItemSelected(sender, args) {\r\n                var item = args.get_item();\r\n                if (!item.isDirectory())\r\n                    $find(\"RadAjaxManager1\").ajaxRequest(item.get_url());\r\n            }\r\n        </script>\r\n    "));
+            return __ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private ASP.general_diskspacebar_ascx __BuildControldsBar() {
+            ASP.general_diskspacebar_ascx __ctrl = new ASP.general_diskspacebar_ascx();
+            this.dsBar = __ctrl;
             __ctrl.InitializeAsUserControl(this.Page);
-            __ctrl.ID = "menuup";
+            __ctrl.ID = "dsBar";
             return __ctrl;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.HyperLink __BuildControl__control7() {
-            System.Web.UI.WebControls.HyperLink __ctrl = new System.Web.UI.WebControls.HyperLink();
-            // Setting TemplateControl makes relative URLs and resources on the control resolve
-            // against this page rather than against the grid.
-            __ctrl.TemplateControl = this;
+        private Telerik.Web.UI.RadFileExplorer __BuildControlRadFileExplorer1() {
+            Telerik.Web.UI.RadFileExplorer __ctrl = new Telerik.Web.UI.RadFileExplorer();
+            this.RadFileExplorer1 = __ctrl;
             __ctrl.ApplyStyleSheetSkin(this.Page);
-            __ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control7);
-            return __ctrl;
-        }
-        
-        public void __DataBinding__control7(object sender, System.EventArgs e) {
-            System.Web.UI.WebControls.HyperLink __ctrl = ((System.Web.UI.WebControls.HyperLink)(sender));
-            Telerik.Web.UI.GridItem BindingContainer = ((Telerik.Web.UI.GridItem)(__ctrl.BindingContainer));
-            // Eval reads from the data item of the row currently being bound. The link target
-            // comes from the folder id and name, and the link text repeats the name. A null name
-            // gives empty text.
-            __ctrl.NavigateUrl = System.Convert.ToString(base.getNavigator(base.Eval("folderId"), base.Eval("folderName")), System.Globalization.CultureInfo.CurrentCulture);
-            __ctrl.Text = System.Convert.ToString(base.Eval("folderName"), System.Globalization.CultureInfo.CurrentCulture);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control6(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
-            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    "));
-            System.Web.UI.WebControls.HyperLink __ctrl1 = this.__BuildControl__control7();
-            __parser.AddParsedSubObject(__ctrl1);
-            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                "));
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private Telerik.Web.UI.GridTemplateColumn __BuildControl__control5() {
-            Telerik.Web.UI.GridTemplateColumn __ctrl = new Telerik.Web.UI.GridTemplateColumn();
-            // The template is instantiated once for each grid row. Each row gets its own
-            // hyperlink, and its own DataBinding handler fires with that row's data item.
-            __ctrl.ItemTemplate = new System.Web.UI.CompiledBindableTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.__BuildControl__control6), null);
-            __ctrl.HeaderText = "Album";
-            __ctrl.ItemStyle.Wrap = false;
+            __ctrl.ID = "RadFileExplorer1";
+            __ctrl.OnClientItemSelected = "OnClientItemSelected";
             return __ctrl;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private LorriLia.Component.Web.UI.OCGridBoundColumn __BuildControl__control8() {
-            LorriLia.Component.Web.UI.OCGridBoundColumn __ctrl = new LorriLia.Component.Web.UI.OCGridBoundColumn();
-            __ctrl.ItemStyle.HorizontalAlign = System.Web.UI.WebControls.HorizontalAlign.Center;
-            __ctrl.HeaderStyle.HorizontalAlign = System.Web.UI.WebControls.HorizontalAlign.Center;
-            // DataField names must match the column names in the grid's data source, or binding
-            // fails for that column.
-            __ctrl.DataField = "numPhotos";
-            __ctrl.HeaderText = "Photos";
-            __ctrl.ItemStyle.Wrap = false;
-            return __ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private LorriLia.Component.Web.UI.OCGridBoundColumn __BuildControl__control9() {
-            LorriLia.Component.Web.UI.OCGridBoundColumn __ctrl = new LorriLia.Component.Web.UI.OCGridBoundColumn();
-            __ctrl.DataField = "name";
-            __ctrl.HeaderText = "Creator";
-            __ctrl.ItemStyle.Wrap = false;
-            return __ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private LorriLia.Component.Web.UI.OCGridBoundColumn __BuildControl__control10() {
-            LorriLia.Component.Web.UI.OCGridBoundColumn __ctrl = new LorriLia.Component.Web.UI.OCGridBoundColumn();
-            __ctrl.DataField = "createdDate";
-            __ctrl.HeaderText = "Created Date";
-            __ctrl.ItemStyle.Wrap = false;
-            return __ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.HyperLink __BuildControl__control13() {
-            System.Web.UI.WebControls.HyperLink __ctrl = new System.Web.UI.WebControls.HyperLink();
-            __ctrl.TemplateControl = this;
+        private Telerik.Web.UI.RadImageEditor __BuildControlRadImageEditor1() {
+            Telerik.Web.UI.RadImageEditor __ctrl = new Telerik.Web.UI.RadImageEditor();
+            this.RadImageEditor1 = __ctrl;
             __ctrl.ApplyStyleSheetSkin(this.Page);
-            // The ID only has to be unique within one row. Each grid item is a naming container,
-            // so the client IDs still differ from row to row.
-            __ctrl.ID = "hypAdd";
-            __ctrl.Text = "Save";
-            __ctrl.ToolTip = "Add A Photo";
-            __ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control13);
-            return __ctrl;
-        }
-        
-        public void __DataBinding__control13(object sender, System.EventArgs e) {
-            System.Web.UI.WebControls.HyperLink __ctrl = ((System.Web.UI.WebControls.HyperLink)(sender));
-            Telerik.Web.UI.GridItem BindingContainer = ((Telerik.Web.UI.GridItem)(__ctrl.BindingContainer));
-            // Every row's add link points at a target built from that row's folder id.
-            __ctrl.NavigateUrl = System.Convert.ToString(base.getNewPhotoNavigate(base.Eval("folderId")), System.Globalization.CultureInfo.CurrentCulture);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.ImageButton __BuildControl__control14() {
-            System.Web.UI.WebControls.ImageButton __ctrl = new System.Web.UI.WebControls.ImageButton();
-            __ctrl.TemplateControl = this;
-            __ctrl.ApplyStyleSheetSkin(this.Page);
-            __ctrl.ID = "lnkDelete";
-            __ctrl.ToolTip = "Delete this Album";
-            // The grid raises this command name on postback, together with the folder id stored in
-            // CommandArgument for that row.
-            __ctrl.CommandName = "DeleteRow";
-            __ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control14);
-            return __ctrl;
-        }
-        
-        public void __DataBinding__control14(object sender, System.EventArgs e) {
-            System.Web.UI.WebControls.ImageButton __ctrl = ((System.Web.UI.WebControls.ImageButton)(sender));
-            Telerik.Web.UI.GridItem BindingContainer = ((Telerik.Web.UI.GridItem)(__ctrl.BindingContainer));
-            // ToString is called on the raw Eval result. A null folderId therefore throws here
-            // instead of giving an empty argument. A DBNull value becomes an empty string.
-            __ctrl.CommandArgument = System.Convert.ToString(base.Eval("folderId").ToString(), System.Globalization.CultureInfo.CurrentCulture);
-            // The delete button is enabled or disabled for each row from the album's creator id.
-            // When it is disabled, the browser cannot raise the row's delete command.
-            __ctrl.Enabled = base.getDeleteEnabled(base.Eval("creatorUserId"));
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control12(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
-            // This inner table places the add link and the delete button side by side in one cell.
-            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    <table>\r\n                                        <tr>\r\n                                            <td>\r\n                                                "));
-            System.Web.UI.WebControls.HyperLink __ctrl1 = this.__BuildControl__control13();
-            __parser.AddParsedSubObject(__ctrl1);
-            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                            </td>\r\n                                            <td>\r\n                                                "));
-            System.Web.UI.WebControls.ImageButton __ctrl2 = this.__BuildControl__control14();
-            __parser.AddParsedSubObject(__ctrl2);
-            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                            </td>\r\n                                        </tr>\r\n                                    </table>\r\n                                "));
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private Telerik.Web.UI.GridTemplateColumn __BuildControl__control11() {
-            Telerik.Web.UI.GridTemplateColumn __ctrl = new Telerik.Web.UI.GridTemplateColumn();
-            __ctrl.ItemTemplate = new System.Web.UI.CompiledBindableTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.__BuildControl__control12), null);
-            __ctrl.ItemStyle.HorizontalAlign = System.Web.UI.WebControls.HorizontalAlign.Center;
-            __ctrl.HeaderStyle.HorizontalAlign = System.Web.UI.WebControls.HorizontalAlign.Center;
-            __ctrl.HeaderText = "Actions";
-            __ctrl.ItemStyle.Wrap = false;
-            return __ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control4(Telerik.Web.UI.GridColumnCollection __ctrl) {
-            Telerik.Web.UI.GridTemplateColumn __ctrl1 = this.__BuildControl__control5();
-            __ctrl.Add(__ctrl1);
-            LorriLia.Component.Web.UI.OCGridBoundColumn __ctrl2 = this.__BuildControl__control8();
-            __ctrl.Add(__ctrl2);
-            LorriLia.Component.Web.UI.OCGridBoundColumn __ctrl3 = this.__BuildControl__control9();
-            __ctrl.Add(__ctrl3);
-            LorriLia.Component.Web.UI.OCGridBoundColumn __ctrl4 = this.__BuildControl__control10();
-            __ctrl.Add(__ctrl4);
-            Telerik.Web.UI.GridTemplateColumn __ctrl5 = this.__BuildControl__control11();
-            __ctrl.Add(__ctrl5);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control3(Telerik.Web.UI.GridTableView __ctrl) {
-            this.__BuildControl__control4(__ctrl.Columns);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private LorriLia.Component.Web.UI.OCGrid __BuildControlalbumGrid() {
-            LorriLia.Component.Web.UI.OCGrid __ctrl = new LorriLia.Component.Web.UI.OCGrid();
-            this.albumGrid = __ctrl;
-            __ctrl.ApplyStyleSheetSkin(this.Page);
-            __ctrl.ID = "albumGrid";
-            // Columns are placed on the master table view, which is the grid's top-level table.
-            this.__BuildControl__control3(__ctrl.MasterTableView);
-            return __ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.Localize __BuildControlloc31() {
-            System.Web.UI.WebControls.Localize __ctrl = new System.Web.UI.WebControls.Localize();
-            this.loc31 = __ctrl;
-            __ctrl.ID = "loc31";
-            // This fixed text is shown whenever the notice is visible.
-            __ctrl.Text = "There are no albums to view.";
-            return __ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.TableCell __BuildControl__control18() {
-            System.Web.UI.WebControls.TableCell __ctrl = new System.Web.UI.WebControls.TableCell();
-            __ctrl.ApplyStyleSheetSkin(this.Page);
-            __ctrl.HorizontalAlign = System.Web.UI.WebControls.HorizontalAlign.Center;
-            __ctrl.CssClass = "light-m2";
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
-            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            <br />\r\n                            <b>\r\n                                "));
-            System.Web.UI.WebControls.Localize __ctrl1 = this.__BuildControlloc31();
-            __parser.AddParsedSubObject(__ctrl1);
-            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("</b><br />\r\n                            <br />\r\n                        "));
-            return __ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control17(System.Web.UI.WebControls.TableCellCollection __ctrl) {
-            System.Web.UI.WebControls.TableCell __ctrl1 = this.__BuildControl__control18();
-            __ctrl.Add(__ctrl1);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.TableRow __BuildControl__control16() {
-            System.Web.UI.WebControls.TableRow __ctrl = new System.Web.UI.WebControls.TableRow();
-            __ctrl.ApplyStyleSheetSkin(this.Page);
-            this.__BuildControl__control17(__ctrl.Cells);
-            return __ctrl;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private void __BuildControl__control15(System.Web.UI.WebControls.TableRowCollection __ctrl) {
-            System.Web.UI.WebControls.TableRow __ctrl1 = this.__BuildControl__control16();
-            __ctrl.Add(__ctrl1);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.Table __BuildControlnoList() {
-            System.Web.UI.WebControls.Table __ctrl = new System.Web.UI.WebControls.Table();
-            this.noList = __ctrl;
-            __ctrl.ApplyStyleSheetSkin(this.Page);
-            // The no-albums notice starts hidden. It only shows once something sets Visible to
-            // true, while the grid is always part of the form.
-            __ctrl.Visible = false;
-            __ctrl.ID = "noList";
-            this.__BuildControl__control15(__ctrl.Rows);
+            __ctrl.ID = "RadImageEditor1";
             return __ctrl;
         }
         
@@ -349,21 +161,21 @@ namespace ASP {
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));
             // The script manager comes first inside the form. Controls that register scripts or
             // partial updates expect it to exist before they do.
-            LorriLia.Component.Web.UI.OCScriptManager __ctrl1 = this.__BuildControlScriptManager1();
-            __parser.AddParsedSubObject(__ctrl1);
+            __parser.AddParsedSubObject(this.__BuildControlScriptManager1());
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));
-            ASP.officeportal_photo_menus_ascx __ctrl2 = this.__BuildControlmenuup();
-            __parser.AddParsedSubObject(__ctrl2);
-            // The grid and the notice sit in two rows of the same outer table, so the notice
-            // appears directly below the grid.
-            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    <table width=\"100%\" border=\"0\" cellspacing=\"0\" cellpadding=\"0\" class=\"topgap\">\r\n        <" +
-                    "tr>\r\n            <td>\r\n                "));
-            LorriLia.Component.Web.UI.OCGrid __ctrl3 = this.__BuildControlalbumGrid();
-            __parser.AddParsedSubObject(__ctrl3);
-            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            </td>\r\n        </tr>\r\n        <tr>\r\n            <td class=\"light-" +
-                    "m2\" align=\"center\">\r\n                "));
-            System.Web.UI.WebControls.Table __ctrl4 = this.__BuildControlnoList();
-            __parser.AddParsedSubObject(__ctrl4);
+            __parser.AddParsedSubObject(this.__BuildControlRadAjaxManager1());
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));
+            __parser.AddParsedSubObject(this.__BuildControlRadAjaxLoadingPanel1());
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));
+            __parser.AddParsedSubObject(this.__BuildControlRadCodeBlock1());
+            // The disk space bar sits above the explorer; the editor shows the chosen picture
+            // beside it.
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    <table width=\"100%\" border=\"0\" cellspacing=\"0\" cellpadding=\"0\" class=\"topgap\">\r\n        <tr>\r\n            <td colspan=\"2\">\r\n                "));
+            __parser.AddParsedSubObject(this.__BuildControldsBar());
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            </td>\r\n        </tr>\r\n        <tr>\r\n            <td valign=\"top\">\r\n                "));
+            __parser.AddParsedSubObject(this.__BuildControlRadFileExplorer1());
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            </td>\r\n            <td valign=\"top\">\r\n                "));
+            __parser.AddParsedSubObject(this.__BuildControlRadImageEditor1());
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            </td>\r\n        </tr>\r\n    </table>\r\n    "));
             return __ctrl;
         }
@@ -384,8 +196,7 @@ namespace ASP {
         
         [System.Diagnostics.DebuggerNonUserCode()]
         private void __BuildControlTree(officeportal_photo_albums_aspx __ctrl) {
-            // The culture is set before any control is created. The CurrentCulture used by the
-            // Convert.ToString calls in the binding handlers then already reflects it.
+            // The culture is set before any control is created.
             this.InitializeCulture();
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.1//EN\" \"http://www.w3.org/TR/xhtml11/DT" +
@@ -402,7 +213,7 @@ namespace ASP {
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
-            // The shared dependencies are attached to every request. An edit to any of the three
+            // The shared dependencies are attached to every request. An edit to either of the two
             // files then invalidates what was built or cached from them.
             this.AddWrappedFileDependencies(officeportal_photo_albums_aspx.__fileDependencies);
             // Request validation is switched on here, but it runs lazily. Form, query string and

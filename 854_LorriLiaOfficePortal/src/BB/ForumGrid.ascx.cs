@@ -24,7 +24,8 @@ namespace LorriLia.OfficePortal.BB
 		protected Label lblNew;
 
 		// Local Variables
-		int gId = SessionSettings.GroupId;
+		public int gId = SessionSettings.GroupId;
+		public System.Data.DataView dv;
 		public string sf = "";
 		private DateTime lastVisitedDateTime = DateTime.MinValue;
 		#region Page Init and Page Load
@@ -75,7 +76,7 @@ namespace LorriLia.OfficePortal.BB
 		{
 			BbDB oBB = new BbDB();
 
-			grdForumsList.DataSource = oBB.GetForums(false, SessionSettings.UserId, SessionSettings.GroupId);
+			grdForumsList.DataSource = oBB.GetForums(false, SessionSettings.UserId, gId);
 			grdForumsList.DataBind(); //Bind Fixed OC-108
 			if (grdForumsList.Items.Count != 0) 
 			{

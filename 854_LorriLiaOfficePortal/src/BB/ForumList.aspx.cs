@@ -22,6 +22,8 @@ namespace LorriLia.OfficePortal.BB
 		protected Menus menuup;
 		protected LorriLia.Utils.OCResources ocr;
 		protected ForumGrid grdForumList;
+		protected LorriLia.General.allMyGroups gBar;
+		protected Repeater rptForumsList;
 		protected HtmlHead head;
 		protected HtmlForm ocform;
 		protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
@@ -70,6 +72,10 @@ namespace LorriLia.OfficePortal.BB
 		{
 			btnList.ImportButtonVisible=false; //Get rid of Import Button
 			btnList.AddButtonTooltip="Create a New Forum"; 
+
+			// One title bar and forum grid a group the group bar chose (its view is loaded in its own Load).
+			rptForumsList.DataSource = gBar.dv;
+			rptForumsList.DataBind();
 		}
 		#endregion
 		
