@@ -73,7 +73,7 @@ namespace LorriLia.OfficePortal.BB
 			btnList.ImportButtonVisible=false; //Get rid of Import Button
 			btnList.AddButtonTooltip="Create a New Forum"; 
 
-			// One title bar and forum grid a group the group bar chose (its view is loaded in its own Load).
+			// One title bar and forum grid for each group the group bar chose (it loads its view in its own Load).
 			rptForumsList.DataSource = gBar.dv;
 			rptForumsList.DataBind();
 		}
