@@ -3,6 +3,8 @@ using System.Web;
 using System.Web.Http;
 using System.Web.Optimization;
 using Microsoft.AspNet.WebHooks;
+using LorriLia.DBLayer.Framework;
+using LorriLia.DBLayer.Oem;
 using LorriLia.Utils;
 
 // global.asax: the application's start.
@@ -18,6 +20,18 @@ public class global_asax : HttpApplication
             config.MapHttpAttributeRoutes();
             config.InitializeReceiveGenericJsonWebHooks();
         });
+        // The licence state that the site set-up and the licence page store in the database (the
+        // licence page restarts the application to load it). A start without database goes on:
+        // the database layer's readers load the licence when first asked.
+        try
+        {
+            new GlobalDB().SetApplicationInfo();
+            new OCResources().SqlServerVersion = new OemDB().GetSqlServerVersion();
+        }
+        catch (Exception ex)
+        {
+            new OCResources().ApplicationStartError = ex.Message;
+        }
     }
 }
 

@@ -593,6 +593,21 @@ namespace LorriLia.DBLayer
 
 
         /// <summary>
+        /// The applications of the licence; loaded from the stored licence, as the site set-up does,
+        /// when application state has none (a start without database).
+        /// </summary>
+        internal static System.Collections.Generic.List<int> LicensedApplications
+        {
+            get
+            {
+                var ocr = new OCResources();
+                if (ocr.LicensedApplications == null)
+                    new Framework.GlobalDB().SetApplicationInfo();
+                return ocr.LicensedApplications;
+            }
+        }
+
+        /// <summary>
         /// Checks whether targeted application is licensed or not
         /// </summary>
         /// <param name="AppId">Application id</param>
@@ -600,7 +615,7 @@ namespace LorriLia.DBLayer
         {
             OCResources resMgr = new OCResources();
             // An AppId of zero or less always passes without a licence check.
-            if (AppId > 0 && !resMgr.LicensedApplications.Contains(AppId))
+            if (AppId > 0 && !LicensedApplications.Contains(AppId))
                 throw new OCException(ExceptionType.LicenseAccess, resMgr["Application Access Denied"]);
         }
         #endregion

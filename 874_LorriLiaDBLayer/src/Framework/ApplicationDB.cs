@@ -112,12 +112,12 @@ namespace LorriLia.DBLayer.Framework
         }
 
         /// <summary>
-        /// False when there is no licence list. A fresh OCResources is built on every call, so this
-        /// runs once per group application row.
+        /// The licence list is loaded first when application state has none. A fresh OCResources
+        /// is built on every call, so this runs once per group application row.
         /// </summary>
         private bool IsApplicationLicensed(int applicationId)
         {
-            List<int> CloudApplications = new OCResources().LicensedApplications;
+            List<int> CloudApplications = LicensedApplications;
             return CloudApplications != null && CloudApplications.Contains(applicationId);
         }
 
@@ -377,7 +377,7 @@ namespace LorriLia.DBLayer.Framework
                 dt.Rows.Add(newRow);
             }
 
-            List<int> CloudApplications = new OCResources().LicensedApplications;
+            List<int> CloudApplications = LicensedApplications;
 
             DataSet dsApplicationBlocks = null;
             // Account blocks are applied only inside a web session. Without one, the table keeps
@@ -390,8 +390,6 @@ namespace LorriLia.DBLayer.Framework
 
             foreach (DataRow drApplication in dt.Rows)
             {
-                // Unlike IsApplicationLicensed, there is no null check here. If
-                // LicensedApplications is null, this line throws.
                 drApplication["lorriLiaBit"] = !CloudApplications.Contains((int)drApplication["id"]);
 
                 if (dsApplicationBlocks == null)

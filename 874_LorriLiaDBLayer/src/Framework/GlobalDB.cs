@@ -21,7 +21,7 @@ public class GlobalDB : LorriLiaDB
 	public void SetApplicationInfo()
 	{
 		// License.Al is cast item by item to int to build the licensed application id list.
-		OCSysInfo oCSysInfo = (OCSysInfo)new OCResources().License;
+		OCSysInfo oCSysInfo = LorriLia.DBLayer.Oem.OemDB.License;
 		new OCResources().LicensedApplications = (from int v in oCSysInfo.Al
 			select (int)v).ToList();
 	}

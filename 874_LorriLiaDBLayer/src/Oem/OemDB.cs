@@ -17,14 +17,20 @@ namespace LorriLia.DBLayer.Oem
         public OemDB() : base(false) { }
         public OemDB(string connectionString) : base(connectionString) { }
 
-        // Only the site set-up and the licence page put the licence in application state; after a
-        // restart the first reader loads it from the database, where both store it.
-        private static OCSysInfo License
+        // Only the site set-up and the licence page put the licence and its serial number in
+        // application state; after a restart the start-up (or, if it found no database, the first
+        // reader) loads them from the database, where both store the licence.
+        internal static OCSysInfo License
         {
             get
             {
                 var ocr = new OCResources();
-                return (OCSysInfo)(ocr.License ?? (ocr.License = new AccountDB().GetLicenseInformationFromDatabase()));
+                if (ocr.License == null)
+                {
+                    ocr.License = new AccountDB().GetLicenseInformationFromDatabase();
+                    ocr.SerialNumberResource = ((OCSysInfo)ocr.License).SerialNumber;
+                }
+                return (OCSysInfo)ocr.License;
             }
         }
 
