@@ -155,7 +155,6 @@ namespace ASP
             scriptManager.ID = "ScriptManager1";
 
             usercontrol_freeguardwarning_ascx freeWarning = new usercontrol_freeguardwarning_ascx();
-            free = freeWarning;
             // A user control created in code must be initialized against the page before it is
             // added. Without this, its child controls are not built.
             freeWarning.InitializeAsUserControl(Page);
@@ -195,7 +194,7 @@ namespace ASP
 
             HtmlTableCell accountCell = BuildAccountCell();
 
-            DropDownList accountList = Prepare(new DropDownList(), "ddlAccount");
+            OCCombobox accountList = Prepare(new OCCombobox(), "ddlAccount");
             ddlAccount = accountList;
             HyperLink newAccountLink = Prepare(new HyperLink(), "hypNewAccount");
             hypNewAccount = newAccountLink;
@@ -236,10 +235,10 @@ namespace ASP
             submitButton.Text = "Submit";
             submitButton.CssClass = "buttonClassText";
 
-            OcSmallButton cancelButton = Prepare(new OcSmallButton(), "btnCancel");
+            LinkButton cancelButton = Prepare(new LinkButton(), "btnCancel");
             btnCancel = cancelButton;
             cancelButton.EnableViewState = false;
-            cancelButton.Icon.PrimaryIconUrl = "~/images/icons/Small/cancel.png";
+            cancelButton.CssClass = "cancel-link";
             cancelButton.Text = "Cancel";
 
             // Each resource offset and length pair is a slice of the page's string resource. The
@@ -376,7 +375,7 @@ namespace ASP
             filterBox.EmptyMessage = "Search...";
             ((IAttributeAccessor)filterBox).SetAttribute("onkeyup", "filterList();");
 
-            OcTinyButton clearButton = Prepare(new OcTinyButton(), "rbtnClear");
+            OcButton clearButton = Prepare(new OcButton(), "rbtnClear");
             rbtnClear = clearButton;
             // The clear button never posts back. Its behaviour rests only on the client handler
             // named below, which the script block shown here does not define.

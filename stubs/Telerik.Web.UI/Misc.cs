@@ -11,7 +11,7 @@ using System.Web.UI.WebControls;
 namespace Telerik.Web.UI
 {
     // Editor
-    public class ListBoxButtonSettings { public ListBoxButtonPosition Position { get; set; } public ListBoxVerticalAlign VerticalAlign { get; set; } public ListBoxHorizontalAlign HorizontalAlign { get; set; } public bool ShowTransferAll { get; set; } = true; public bool ShowDelete { get; set; } = true; public bool ShowReorder { get; set; } = true; public int AreaWidth { get; set; } public bool RenderButtonText { get; set; } }
+    public class ListBoxButtonSettings { public ListBoxButtonPosition Position { get; set; } public ListBoxVerticalAlign VerticalAlign { get; set; } public ListBoxHorizontalAlign HorizontalAlign { get; set; } public bool ShowTransferAll { get; set; } = true; public bool ShowDelete { get; set; } = true; public bool ShowReorder { get; set; } = true; public System.Web.UI.WebControls.Unit AreaWidth { get; set; } public bool RenderButtonText { get; set; } }
     public class FileExplorerConfiguration : FileManagerDialogConfiguration { }
     public class EditableImage : IDisposable { public EditableImage(Stream stream) { } public EditableImage(System.Drawing.Image image) { Image = image; } public System.Drawing.Image Image { get; } public string Format { get; set; } public void Dispose() { Image?.Dispose(); } }
     public class EditorExportSettings { public string FileName { get; set; } public bool OpenInNewWindow { get; set; } public EditorPdfSettings Pdf { get; } = new EditorPdfSettings(); }

@@ -136,9 +136,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private ASP.usercontrol_freeguardwarning_ascx @__BuildControlfree() {
-            ASP.usercontrol_freeguardwarning_ascx @__ctrl;
-            @__ctrl = new ASP.usercontrol_freeguardwarning_ascx();
+        private ASP.usercontrol_guardwarning_ascx @__BuildControlfree() {
+            ASP.usercontrol_guardwarning_ascx @__ctrl;
+            @__ctrl = new ASP.usercontrol_guardwarning_ascx();
             this.free = @__ctrl;
             ((System.Web.UI.UserControl)(@__ctrl)).InitializeAsUserControl(this.Page);
             @__ctrl.ID = "free";
@@ -168,10 +168,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.DropDownList @__BuildControlddlFirst() {
-            System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.DropDownList();
-            this.ddlFirst = @__ctrl;
+        private LorriLia.Component.Web.UI.OCCombobox @__BuildControlddlFirst() {
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCCombobox();
             ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlFirst";
             // All four field lists bind text from "name" and values from "id", so their data
@@ -182,9 +181,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.DropDownList @__BuildControlddlSecond() {
-            System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.DropDownList();
+        private LorriLia.Component.Web.UI.OCCombobox @__BuildControlddlSecond() {
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCCombobox();
             this.ddlSecond = @__ctrl;
             ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlSecond";
@@ -194,9 +193,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.DropDownList @__BuildControlddlThird() {
-            System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.DropDownList();
+        private LorriLia.Component.Web.UI.OCCombobox @__BuildControlddlThird() {
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCCombobox();
             this.ddlThird = @__ctrl;
             ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlThird";
@@ -206,9 +205,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.DropDownList @__BuildControlddlFourth() {
-            System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.DropDownList();
+        private LorriLia.Component.Web.UI.OCCombobox @__BuildControlddlFourth() {
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCCombobox();
             this.ddlFourth = @__ctrl;
             ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlFourth";
@@ -230,9 +229,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.DropDownList @__BuildControlddlSetcounter() {
-            System.Web.UI.WebControls.DropDownList @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.DropDownList();
+        private LorriLia.Component.Web.UI.OCCombobox @__BuildControlddlSetcounter() {
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl;
+            @__ctrl = new LorriLia.Component.Web.UI.OCCombobox();
             this.ddlSetcounter = @__ctrl;
             ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlSetcounter";
@@ -256,17 +255,15 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private LorriLia.Component.Web.UI.OcSmallButton @__BuildControlhypCancel() {
-            LorriLia.Component.Web.UI.OcSmallButton @__ctrl;
-            @__ctrl = new LorriLia.Component.Web.UI.OcSmallButton();
+        private System.Web.UI.WebControls.HyperLink @__BuildControlhypCancel() {
+            System.Web.UI.WebControls.HyperLink @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.HyperLink();
             this.hypCancel = @__ctrl;
             ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "hypCancel";
             ((System.Web.UI.Control)(@__ctrl)).EnableViewState = false;
-            ((Telerik.Web.UI.RadButton)(@__ctrl)).Icon.PrimaryIconUrl = "~/images/icons/Small/cancel.gif";
-            ((Telerik.Web.UI.RadButton)(@__ctrl)).AutoPostBack = false;
-            ((Telerik.Web.UI.RadButton)(@__ctrl)).OnClientClicking = "transferWindow";
-            ((Telerik.Web.UI.RadButton)(@__ctrl)).Text = "Cancel";
+            @__ctrl.CssClass = "cancel-link";
+            @__ctrl.Text = "Cancel";
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("AlternateText", "Go back to the list screen");
             return @__ctrl;
         }
@@ -345,7 +342,7 @@ namespace ASP {
             // The layout reads top to bottom: warning, help text, heading, the field lists, then
             // the results area and the Apply button.
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    <table class=\"topgap\">\r\n        <tr>\r\n            <td>\r\n                "));
-            ASP.usercontrol_freeguardwarning_ascx @__ctrl4 = this.@__BuildControlfree();
+            ASP.usercontrol_guardwarning_ascx @__ctrl4 = this.@__BuildControlfree();
             @__parser.AddParsedSubObject(@__ctrl4);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            </td>\r\n        </tr>\r\n        <tr>\r\n            <td class=\"clear-s1\">\r\n                "));
             System.Web.UI.WebControls.Localize @__ctrl5 = this.@__BuildControlloc1();
@@ -354,18 +351,18 @@ namespace ASP {
             System.Web.UI.WebControls.Label @__ctrl6 = this.@__BuildControllbTitle();
             @__parser.AddParsedSubObject(@__ctrl6);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            </td>\r\n        </tr>\r\n        <tr>\r\n            <td>\r\n                <table id=\"tbDuplicates\" class=\"boxBorder\">\r\n                    <tr>\r\n                        <td class=\"gray1\">\r\n                            "));
-            System.Web.UI.WebControls.DropDownList @__ctrl7 = this.@__BuildControlddlFirst();
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl7 = this.@__BuildControlddlFirst();
             @__parser.AddParsedSubObject(@__ctrl7);
             // In the rendered layout, the first field is joined with AND to the group of the
             // second to fourth fields, which are joined to one another with OR.
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            AND\r\n                        </td>\r\n                    </tr>\r\n                    <tr>\r\n                        <td class=\"gray11\">\r\n                            "));
-            System.Web.UI.WebControls.DropDownList @__ctrl8 = this.@__BuildControlddlSecond();
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl8 = this.@__BuildControlddlSecond();
             @__parser.AddParsedSubObject(@__ctrl8);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            OR\r\n                        </td>\r\n                        <td class=\"gray11\">\r\n                            "));
-            System.Web.UI.WebControls.DropDownList @__ctrl9 = this.@__BuildControlddlThird();
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl9 = this.@__BuildControlddlThird();
             @__parser.AddParsedSubObject(@__ctrl9);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            OR\r\n                        </td>\r\n                        <td class=\"gray11\">\r\n                            "));
-            System.Web.UI.WebControls.DropDownList @__ctrl10 = this.@__BuildControlddlFourth();
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl10 = this.@__BuildControlddlFourth();
             @__parser.AddParsedSubObject(@__ctrl10);
             // Reads 294 characters from offset 0 of the string resource. The offset and length
             // must stay in step with that resource.
@@ -373,7 +370,7 @@ namespace ASP {
             System.Web.UI.WebControls.Label @__ctrl11 = this.@__BuildControllbNum();
             @__parser.AddParsedSubObject(@__ctrl11);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                        </td>\r\n                        <td>\r\n                            &nbsp;"));
-            System.Web.UI.WebControls.DropDownList @__ctrl12 = this.@__BuildControlddlSetcounter();
+            LorriLia.Component.Web.UI.OCCombobox @__ctrl12 = this.@__BuildControlddlSetcounter();
             @__parser.AddParsedSubObject(@__ctrl12);
             // Starts at 294, where the previous slice ended, and reads 279 characters, so the two
             // slices together cover 0 to 573.
@@ -381,7 +378,7 @@ namespace ASP {
             LorriLia.Component.Web.UI.OcSmallButton @__ctrl13 = this.@__BuildControlbtnSubmit();
             @__parser.AddParsedSubObject(@__ctrl13);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                "));
-            LorriLia.Component.Web.UI.OcSmallButton @__ctrl14 = this.@__BuildControlhypCancel();
+            System.Web.UI.WebControls.HyperLink @__ctrl14 = this.@__BuildControlhypCancel();
             @__parser.AddParsedSubObject(@__ctrl14);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            </td>\r\n        </tr>\r\n        <tr>\r\n            "));
             System.Web.UI.HtmlControls.HtmlTableCell @__ctrl15 = this.@__BuildControltdResult();
@@ -401,7 +398,7 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             System.Web.UI.IParserAccessor @__parser;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("body");
-            ((LorriLia.General.OCPage)(this)).Body = @__ctrl;
+            this.Body = @__ctrl;
             @__ctrl.ID = "Body";
             @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));
