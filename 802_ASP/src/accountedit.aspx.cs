@@ -103,7 +103,7 @@ namespace ASP
         private HtmlGenericControl BuildBody()
         {
             HtmlGenericControl body = new HtmlGenericControl("body");
-            ((LorriLia.General.OCPage)this).Body = body;
+            Body = body;
             body.ID = "Body";
             IParserAccessor parser = body;
             parser.AddParsedSubObject(new LiteralControl("\r\n    "));
@@ -157,7 +157,7 @@ namespace ASP
             parser.AddParsedSubObject(notify);
 
             parser.AddParsedSubObject(new LiteralControl("\r\n                    "));
-            System.Web.UI.WebControls.Button doNothingButton = new System.Web.UI.WebControls.Button();
+            System.Web.UI.WebControls.LinkButton doNothingButton = new System.Web.UI.WebControls.LinkButton();
             DoNothing = doNothingButton;
             doNothingButton.ApplyStyleSheetSkin(this);
             doNothingButton.ID = "DoNothing";
@@ -174,9 +174,8 @@ namespace ASP
                 "Table2",
                 btnTopSave = CreateSmallButton("btnTopSave", "Save", "~/images/icons/Small/Save.gif", true, true),
                 btnTopDelete = CreateSmallButton("btnTopDelete", "Delete", "~/images/icons/Small/delete.gif", false, false),
-                btnTopCancel = CreateSmallButton("btnTopCancel", "Cancel", "~/images/icons/Small/cancel.gif", true, false),
+                hypCancel = new System.Web.UI.WebControls.HyperLink { ID = "hypCancel", CssClass = "cancel-link", Text = "Cancel" },
                 "\r\n                                ");
-            Table2 = topTable;
             parser.AddParsedSubObject(topTable);
 
             parser.AddParsedSubObject(new LiteralControl("\r\n            </td>\r\n        </tr>\r\n        <tr>\r\n            <td>\r\n                "));
@@ -189,9 +188,10 @@ namespace ASP
             parser.AddParsedSubObject(new LiteralControl("\r\n            </td>\r\n        </tr>\r\n        <tr>\r\n            <td>\r\n                "));
             HtmlTable bottomTable = CreateButtonTable(
                 "Table1",
-                btnSave = CreateSmallButton("btnSave", "Save", "~/images/icons/Small/Save.gif", true, true),
-                btnDelete = CreateSmallButton("btnDelete", "Delete", "~/images/icons/Small/delete.gif", false, false),
-                btnCancel = CreateSmallButton("btnCancel", "Cancel", "~/images/icons/Small/cancel.gif", true, false),
+                // The code-behind's version has one bar: its back button stands here.
+                btnBack = CreateSmallButton("btnBack", "Back", "~/images/icons/Small/back.gif", true, false),
+                new LiteralControl(string.Empty),
+                new LiteralControl(string.Empty),
                 "\r\n                            ");
             Table1 = bottomTable;
             parser.AddParsedSubObject(bottomTable);

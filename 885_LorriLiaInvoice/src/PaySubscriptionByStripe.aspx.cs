@@ -157,16 +157,18 @@ namespace LorriLia.Invoice
                         });
                     }
 
-                    subscriptionOption.AddExpand("latest_invoice.payment_intent");
+                    // Stripe.net 50 (the oldest served): the invoice holds its payments and confirmation secret in place of payment_intent.
+                    subscriptionOption.AddExpand("latest_invoice.payments");
+                    subscriptionOption.AddExpand("latest_invoice.confirmation_secret");
                     var subscriptionService = new Stripe.SubscriptionService();
                     try
                     {
                         Stripe.Subscription subscription = subscriptionService.Create(subscriptionOption);
-                        this.lblCharge.Text = ((double)subscription.LatestInvoice.PaymentIntent.Amount / 100).ToString("#.##");
+                        this.lblCharge.Text = ((double)subscription.LatestInvoice.AmountDue / 100).ToString("#.##");
 
                         this.ViewState["SubscriptionId"] = subscription.Id;
-                        this.ViewState["ClientSecret"] = subscription.LatestInvoice.PaymentIntent.ClientSecret;
-                        this.ViewState["PaymentIntentId"] = subscription.LatestInvoice.PaymentIntent.Id;
+                        this.ViewState["ClientSecret"] = subscription.LatestInvoice.ConfirmationSecret.ClientSecret;
+                        this.ViewState["PaymentIntentId"] = subscription.LatestInvoice.Payments.Data[0].Payment.PaymentIntentId;
                     }
                     catch (StripeException ex)
                     {
@@ -231,10 +233,10 @@ namespace LorriLia.Invoice
                     //
                     var subscriptionSrv = new Stripe.SubscriptionService();
                     Stripe.Subscription subscription = subscriptionSrv.Get(subscriptionId);
-                    var period = (subscription.CurrentPeriodEnd- subscription.CurrentPeriodStart).TotalDays ;
+                    var period = (subscription.Items.Data[0].CurrentPeriodEnd- subscription.Items.Data[0].CurrentPeriodStart).TotalDays ;
 
                     var invoiceService = new Stripe.InvoiceService();
-                    Stripe.Invoice stripeInvoice = invoiceService.Get(paymentIntent.InvoiceId);
+                    Stripe.Invoice stripeInvoice = invoiceService.Get(subscription.LatestInvoiceId);
 
                     LorriLia.BusinessLayer.Invoice.Invoice inv = new LorriLia.BusinessLayer.Invoice.Invoice();
                     inv.Items = new List<LorriLia.BusinessLayer.Invoice.InvoiceItem>();
@@ -242,7 +244,7 @@ namespace LorriLia.Invoice
                     for (int i =0; i<stripeInvoice.Lines.Data.Count;i++)
                     {
                         var d = stripeInvoice.Lines.Data[i];
-                        if (d.Price.Id== this.hdnUserPriceId.Value)
+                        if (d.Pricing.PriceDetails.Price== this.hdnUserPriceId.Value)
                         {
                             usersQty = Convert.ToInt32(d.Quantity);
                         }
@@ -255,14 +257,14 @@ namespace LorriLia.Invoice
                     }
 
                     RecurringMaster m = new RecurringMaster();
-                    m.NextRecurring = subscription.CurrentPeriodEnd;
-                    m.CardId = cardDBID;
+                    m.NextRecurring = subscription.Items.Data[0].CurrentPeriodEnd;
+                    m.CardId = cardDBID.ToString();
                     m.Currency = paymentIntent.Currency;
                     m.Amount = (double)paymentIntent.Amount / 100;
                     m.BuyerEmail = cust.Email;
                     m.IsAutomated = true;
                     m.Provider = GatewayProvider.Stripe;
-                    m.SubscriptionDate = subscription.CurrentPeriodStart;
+                    m.SubscriptionDate = subscription.Items.Data[0].CurrentPeriodStart;
                     m.Period = period > 31 ? "Yearly" : "Monthly";
                     m.RecurringId = subscription.Id;
                     inv.RecurringInfo = m; //recurringID and nextbilling date;

@@ -18,7 +18,7 @@ namespace LorriLia.Tests.Web
         // encrypted under the site's machine key as OCSecurity.EncryptUrlSafeString does.
         private static string StripeQuery(string plain)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = Path.GetDirectoryName(typeof(CrmInvoiceSiteTests).Assembly.Location);
             while (!File.Exists(Path.Combine(dir, "web", "web.config"))) dir = Directory.GetParent(dir).FullName;
             string key = Regex.Match(File.ReadAllText(Path.Combine(dir, "web", "web.config")), "decryptionKey=\"([^\"]+)\"").Groups[1].Value;
             return BaseConversion.ToBase64UrlSafeString(OCSecurity.EncryptString(plain, key));
