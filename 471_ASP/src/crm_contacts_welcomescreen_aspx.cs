@@ -233,7 +233,6 @@ namespace ASP {
             // Each area is kept in a page field with a fixed ID, so code-behind can set its href
             // or hide it. Area IDs must stay unique within the map.
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypAdd = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Add Contacts to the Contact Manager.");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "37,83,157,135");
@@ -249,7 +248,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypImport() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypImport = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Import Contacts from csv or xml file.");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "37,187,158,239");
@@ -265,7 +263,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypWebLogs() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypWebLogs = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Create Filters and Views.");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "326,28,446,80");
@@ -281,7 +278,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypTags() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypTags = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Add hierarchical tags to each Contact.");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "339,138,459,189");
@@ -297,7 +293,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypReports() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypReports = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Create, Edit and Share Report.");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "339,225,460,277");
@@ -313,7 +308,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypCallList() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypCallList = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Use Daily Call List to keeps track of calls.");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "640,83,762,135");
@@ -329,7 +323,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypExport() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypExport = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Export Contacts to csv or xml file.");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "641,169,761,221");
@@ -345,7 +338,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypOutlook() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypOutlook = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Microsoft Outlook bi-directional Synchronization.");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "52,288,141,348");
@@ -361,7 +353,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypWord() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypWord = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Microsoft Word Mail Merge for Campaigns.");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "50,364,142,424");
@@ -377,7 +368,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypCampaigns() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypCampaigns = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Design, Manage and Send Html and Word Campaigns.");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "35,530,156,580");
@@ -393,7 +383,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypAccounts() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypAccounts = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Manage Accounts and Customers.");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "187,530,307,581");
@@ -409,7 +398,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypOpportunities() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypOpportunities = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Manage Opportunities and Deals.");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "339,529,460,581");
@@ -425,7 +413,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypInvoices() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypInvoices = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Create and Send Invoices and get paid online.");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "490,529,611,581");
@@ -441,7 +428,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypCompetitors() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypCompetitors = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Keeps track of Competitors.");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "641,529,761,580");
@@ -457,7 +443,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypContactIntroVideo() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypContactIntroVideo = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Web Contact Manager Introduction Video");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "35,652,163,731");
@@ -473,7 +458,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypCustomizingContact() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypCustomizingContact = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "How to Customize Contact Manager");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "431,652,559,732");
@@ -489,7 +473,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypUsingContact() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypUsingContact = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "How to use the LorriLia Contact Manager");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "232,653,361,732");
@@ -505,7 +488,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypLorriLiaIntroVideo() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypLorriLiaIntroVideo = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Entire LorriLia product suite introductory video");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "628,652,758,732");
@@ -521,7 +503,6 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlhypGoogleSync() {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("area");
-            this.hypGoogleSync = @__ctrl;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("shape", "rect");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("title", "Bi-directional Synchronization with your google account");
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("coords", "158,364,250,424");
@@ -653,7 +634,6 @@ namespace ASP {
         private System.Web.UI.WebControls.HyperLink __BuildControlhypList2() {
             System.Web.UI.WebControls.HyperLink @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.HyperLink();
-            this.hypList2 = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "hypList2";
             @__ctrl.CssClass = "continueToList rfdLoginControl";
@@ -670,7 +650,6 @@ namespace ASP {
         private System.Web.UI.WebControls.CheckBox __BuildControlchkDontShow() {
             System.Web.UI.WebControls.CheckBox @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.CheckBox();
-            this.chkDontShow = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "chkDontShow";
             @__ctrl.Text = "Don\'t show next time";

@@ -146,12 +146,13 @@ namespace ASP
 
         private invoice_admin_adminmenus_ascx BuildMenu()
         {
-            menuup = new invoice_admin_adminmenus_ascx();
+            var menu = new invoice_admin_adminmenus_ascx();
+            menuup = menu;
             // A user control created in code has to be initialized against the page before it is
             // added to the tree, or its own child controls are never built.
-            menuup.InitializeAsUserControl(Page);
-            menuup.ID = "menuup";
-            return menuup;
+            menu.InitializeAsUserControl(Page);
+            menu.ID = "menuup";
+            return menu;
         }
 
         private OCAjaxLoadingPanel BuildLoadingPanel()
@@ -165,15 +166,18 @@ namespace ASP
 
         private usercontrol_notify_ascx BuildNotify()
         {
-            notifyMsg = new usercontrol_notify_ascx();
-            notifyMsg.InitializeAsUserControl(Page);
-            notifyMsg.ID = "notifyMsg";
-            return notifyMsg;
+            var notify = new usercontrol_notify_ascx();
+            notifyMsg = notify;
+            notify.InitializeAsUserControl(Page);
+            notify.ID = "notifyMsg";
+            return notify;
         }
 
         private OcSmallButton BuildCancelButton()
         {
-            hypCancel = new OcSmallButton();
+            var hypCancel = new OcSmallButton();
+            // The code-behind names this button btnBack.
+            btnBack = hypCancel;
             hypCancel.ApplyStyleSheetSkin(this);
             hypCancel.ID = "hypCancel";
             // View state is off for the cancel button because it never posts back. The client
