@@ -22,6 +22,41 @@ namespace ASP
             AppRelativeVirtualPath = "~/Invoice/PaymentPrototype.aspx";
         }
 
+        // The code-behind declares no controls: the page class holds the fields of its markup's
+        // controls, as ASP.NET's generated class does for controls its base lacks.
+        protected HtmlTableRow trCC;
+        protected Label lbCardType;
+        protected DropDownList ddlCardType;
+        protected Label lbCardNo;
+        protected TextBox tbCardNo;
+        protected Label lbExpiration;
+        protected DropDownList ddlExpMonth;
+        protected DropDownList ddlExpYear;
+        protected OCDatePicker dpSDate;
+        protected HtmlTableRow trRC;
+        protected Label lbRecurring;
+        protected CheckBox cbRecurring;
+        protected Label lbStartDate;
+        protected Label lbCycles;
+        protected TextBox tbCycles;
+        protected Label lbFreq;
+        protected DropDownList ddlFreqNumber;
+        protected DropDownList ddlFreqTime;
+        protected Button btPay;
+        protected Button btGet;
+        protected HtmlForm ocform;
+        protected OCScriptManager ScriptManager1;
+        protected invoice_menus_ascx menuup;
+        protected usercontrol_notify_ascx notifyMsg;
+        protected Label lbAccount;
+        protected DropDownList ddlAccounts;
+        protected Label lbInvoiceNo;
+        protected TextBox tbInvoiceNumber;
+        protected Label lbProvider;
+        protected DropDownList ddlProvider;
+        protected Label lbAmount;
+        protected TextBox tbAmount;
+
         #region Properties
         protected new global_asax ApplicationInstance
         {
