@@ -355,6 +355,7 @@ namespace Telerik.Web.UI
         public string FieldAlias { get; set; }
         public string HeaderText { get; set; }
         public string FormatString { get; set; }
+        public string HeaderValueSeparator { get; set; }
         public GridSortOrder SortOrder { get; set; }
         public GridAggregateFunction Aggregate { get; set; }
     }
