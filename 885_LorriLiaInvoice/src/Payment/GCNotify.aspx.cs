@@ -10,6 +10,9 @@ using System.Web.UI.WebControls.WebParts;
 using LorriLia.BusinessLayer.Invoice;
 using LorriLia.DBLayer.Invoice;
 using LorriLia.Utils;
+using GCheckout.AutoGen;
+using GCheckout.Util;
+using Helper = LorriLia.BusinessLayer.Invoice.Helper;
 
 namespace LorriLia.Invoice.Payment
 {
