@@ -287,6 +287,28 @@ namespace LorriLia.BusinessLayer.Invoice
             Cycles = LorriLia.Utils.Constants.NotAvailable;
         }
 
+        /// <summary>
+        /// A row of the recurring master table (the columns InsInvoiceRecurringMasterSP writes), as
+        /// the recurring invoice job reads them.
+        /// </summary>
+        public RecurringMaster(System.Data.DataRow dr) : this()
+        {
+            InvoiceID = LorriLia.Utils.OCConvert.ReplaceDBNull(dr["invoice_id"], LorriLia.Utils.Constants.NotAvailable);
+            Amount = LorriLia.Utils.OCConvert.ReplaceDBNull(dr["amount"], 0d);
+            BuyerEmail = LorriLia.Utils.OCConvert.ReplaceDBNull(dr["buyer_email"], string.Empty);
+            SellerEmail = LorriLia.Utils.OCConvert.ReplaceDBNull(dr["seller_email"], string.Empty);
+            Currency = LorriLia.Utils.OCConvert.ReplaceDBNull(dr["currency"], string.Empty);
+            Provider = GatewayProviderEx.GetProviderFromString(LorriLia.Utils.OCConvert.ReplaceDBNull(dr["provider"], string.Empty));
+            RecurringId = LorriLia.Utils.OCConvert.ReplaceDBNull(dr["subscription_id"], string.Empty);
+            SubscriptionDate = LorriLia.Utils.OCConvert.ReplaceDBNull(dr["subscription_date"], DateTime.MinValue);
+            StartDate = SubscriptionDate;
+            NextRecurring = LorriLia.Utils.OCConvert.ReplaceDBNull(dr["next_recurring_date"], DateTime.MinValue);
+            Cycles = LorriLia.Utils.OCConvert.ReplaceDBNull(dr["recurring_times"], LorriLia.Utils.Constants.NotAvailable);
+            Frequency = LorriLia.Utils.OCConvert.ReplaceDBNull(dr["recurring_frequency"], LorriLia.Utils.Constants.NotAvailable);
+            Period = LorriLia.Utils.OCConvert.ReplaceDBNull(dr["recurring_period"], string.Empty);
+            GroupID = LorriLia.Utils.OCConvert.ReplaceDBNull(dr["group_id"], LorriLia.Utils.Constants.NotAvailable);
+        }
+
         public int GroupID { get; set; } = LorriLia.Utils.Constants.NotAvailable;
         /// <summary>Every Frequency Periods; NotAvailable when not set.</summary>
         public int Frequency { get; set; } = LorriLia.Utils.Constants.NotAvailable;

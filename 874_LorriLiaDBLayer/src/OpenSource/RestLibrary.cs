@@ -13,6 +13,30 @@ namespace LorriLia.OpenSource.Integration.Rest.Library
     {
         public string TwilioAccountId { get; set; }
         public string TwilioSecretKey { get; set; }
+        /// <summary>The incoming webhook of a chat channel the organization authorized.</summary>
+        public string SlackWebHookUrl { get; set; }
+    }
+}
+
+namespace LorriLia.OpenSource.Integration.Rest.Library.Slack
+{
+    /// <summary>Posts messages to a Slack incoming webhook.</summary>
+    public static class SlackClient
+    {
+        /// <summary>
+        /// Posts the text and, when given, the blocks (a JSON array of layout blocks) to the
+        /// credential's webhook.
+        /// </summary>
+        public static async Task<HttpResponseMessage> SendMessageAsync(RestCredentialInfo credentials, string message, string blocks)
+        {
+            var payload = new JObject { ["text"] = message ?? string.Empty };
+            if (!string.IsNullOrWhiteSpace(blocks)) payload["blocks"] = JToken.Parse(blocks);
+            using (var http = new HttpClient())
+            using (var content = new StringContent(payload.ToString(), Encoding.UTF8, "application/json"))
+            {
+                return await http.PostAsync(credentials.SlackWebHookUrl, content).ConfigureAwait(false);
+            }
+        }
     }
 }
 

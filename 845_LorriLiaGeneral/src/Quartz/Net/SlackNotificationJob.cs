@@ -23,6 +23,8 @@ using LorriLia.OpenSource.Integration.Rest.Library;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Net.Http.Headers;
+using Constants = LorriLia.Utils.Constants;
+using GlobalConstant = LorriLia.BusinessLayer.BusinessConstants;
 
 namespace LorriLia.General.Quartz.Net
 {
@@ -134,7 +136,7 @@ namespace LorriLia.General.Quartz.Net
 
                 // Admin status is passed through, so the activities listed depend on what the user
                 // is allowed to see.
-                List<ActivityTrackerInfo> historyInfoList = new ActivityStreamDB().GetHistory(GlobalConstant.ObjectType.All, -1, groupId, userId, lastNotifiedTimestamp, notificationsTillDateTime, userInfo.IsAdmin, true);
+                List<ActivityTrackerInfo> historyInfoList = new ActivityStreamDB().GetHistory(GlobalConstant.ObjectType.Unknown, -1, groupId, userId, lastNotifiedTimestamp, notificationsTillDateTime, userInfo.IsAdmin, true);
 
                 #region Sending Active users notifications
 
@@ -264,57 +266,12 @@ namespace LorriLia.General.Quartz.Net
 
         /// <summary>
         /// Sets the tracking link for the activity's object and, when there is a parent, a parent
-        /// link; only Note builds the parent link from the parent's own id and type.
+        /// link, as the e-mail digest does.
         /// </summary>
         public void GetUrls(ActivityTrackerInfo activityInfo, ref string trackingUrl, ref string parentTrackingUrl)
         {
-            switch ((GlobalConstant.ObjectType)activityInfo.ObjectTypeId)
-            {
-                case GlobalConstant.ObjectType.Attachment:
-                    trackingUrl = new OCResources().CreateTrackingTicket(Constants.Path.GetDetailPageUrlForApplications(activityInfo.ObjectId,
-                                                      activityInfo.ObjectTypeId), activityInfo.GroupId);
-                    if (activityInfo.ParentObjectTypeId != Constants.NotAvailable)
-                    {
-                        // Uses the object's own id and type, so the parent link points at the same
-                        // page as trackingUrl.
-                        parentTrackingUrl = new OCResources().CreateTrackingTicket(Constants.Path.GetDetailPageUrlForApplications(activityInfo.ObjectId,
-                                                                      activityInfo.ObjectTypeId), activityInfo.GroupId);
-                    }
-                    break;
-
-                case GlobalConstant.ObjectType.Deal:
-                case GlobalConstant.ObjectType.Opportunity:
-                    trackingUrl = new OCResources().CreateTrackingTicket(Constants.Path.GetDetailPageUrlForApplications(activityInfo.ObjectId,
-                        activityInfo.ObjectTypeId), activityInfo.GroupId);
-                    break;
-
-                case GlobalConstant.ObjectType.SalesOrder:
-                    trackingUrl = new OCResources().CreateTrackingTicket(Constants.Path.GetDetailPageUrlForApplications(activityInfo.ObjectId,
-                                                          activityInfo.ObjectTypeId, activityInfo.ParentObjectId), activityInfo.GroupId);
-                    break;
-
-                case GlobalConstant.ObjectType.Note:
-                    // Takes the first row of the note lookup; no row throws, and the exception
-                    // propagates to the per-activity catch.
-                    DataRow noteDataRow = new NotesDB().GetNote(activityInfo.ObjectId, activityInfo.UserId).Tables[0].Rows[0];
-                    trackingUrl = new OCResources().CreateTrackingTicket(Constants.Path.GetDetailPageUrlForApplications(activityInfo.ObjectId,
-                                                          activityInfo.ObjectTypeId, activityInfo.ParentObjectId, Convert.ToInt32(noteDataRow["notebookId"]), Utils.Constants.NotAvailable, Convert.ToString(activityInfo.ParentObjectId)), activityInfo.GroupId);
-                    if (activityInfo.ParentObjectTypeId != Constants.NotAvailable)
-                    {
-                        parentTrackingUrl = new OCResources().CreateTrackingTicket(Constants.Path.GetDetailPageUrlForApplications(activityInfo.ParentObjectId,
-                                                                      activityInfo.ParentObjectTypeId, activityInfo.ParentObjectId), activityInfo.GroupId);
-                    }
-                    break;
-                default:
-                    trackingUrl = new OCResources().CreateTrackingTicket(Constants.Path.GetDetailPageUrlForApplications(activityInfo.ObjectId,
-                                                          activityInfo.ObjectTypeId), activityInfo.GroupId);
-                    if (activityInfo.ParentObjectTypeId != Constants.NotAvailable)
-                    {
-                        parentTrackingUrl = new OCResources().CreateTrackingTicket(Constants.Path.GetDetailPageUrlForApplications(activityInfo.ObjectId,
-                                                                      activityInfo.ObjectTypeId), activityInfo.GroupId);
-                    }
-                    break;
-            }
+            // The e-mail digest builds the same links for this version's object types.
+            new HistoryNotificationJob().GetActivityHeading(activityInfo, ref trackingUrl, ref parentTrackingUrl);
         }
         string GetTemplatePath()
         {
