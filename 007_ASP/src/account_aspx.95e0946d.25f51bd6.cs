@@ -593,7 +593,7 @@ namespace ASP {
         
         private HtmlControls.HtmlGenericControl BuildBody() {
             HtmlControls.HtmlGenericControl body = new HtmlControls.HtmlGenericControl("body");
-            ((LorriLia.General.OCPage)this).Body = body;
+            this.Body = body;
             body.ID = "Body";
             IParserAccessor parser = body;
             AddText(parser, "\r\n    ");

@@ -15,7 +15,7 @@ namespace LorriLia.General.Metabase
     {
         #region << Controls >>
         protected LorriLia.Component.Web.UI.OCGrid grdResult;
-        protected global::LorriLia.UserControl.Warning.FreeGuardWarning freeGuardWarning;
+        protected global::LorriLia.UserControl.FreeGuardWarning freeGuardWarning;
         #endregion
     
         #region << Forward >>

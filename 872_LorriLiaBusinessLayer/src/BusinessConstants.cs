@@ -235,7 +235,11 @@ namespace LorriLia.BusinessLayer
             Employee = User, IssueTracker = TrackerCase,
             ORGANIZATION = Account, TASK_CALENDAR = Event, RELATIONSHIP = Relation, Relationships = Relation, DailyCallList = CallLog,
             // The web forms of an entity (771 CRM/Admin/publish.aspx.cs).
-            Contact_WebForms = Contact, Opportunity_WebForms = Opportunity, Account_WebForms = Account
+            Contact_WebForms = Contact, Opportunity_WebForms = Opportunity, Account_WebForms = Account,
+            // The account page's names (771 Accounts/Account.aspx.cs) of the children types that the contact
+            // page names Relationships and DailyCallList, and of the children without a new button.
+            TimesheetRecord = Relation, Timer = CallLog, Assignment = Category, CampaignItem = ContactRole,
+            ObjectFavorite = Invoice, InputAttachment = Competitor
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Metabase;
+using LorriLia.BusinessLayer;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.DBLayer.Metabase;
