@@ -221,7 +221,7 @@ namespace LorriLia.BusinessLayer
             Project = Projects, EntityProject = Projects, ProjectCollab = Projects, Binder = TrackerProject, Case = TrackerCase, EntityCase = TrackerCase,
             Invalid = None, Issue = TrackerCase, Cases = TrackerCase, Notes = Note, NOTE = Note, COMPETITOR = Competitor,
             OPPORTUNITY = Opportunity, CrmOpportunity = Opportunity, TimeOff = Timeoff, PROJECT = Projects, DOCUMENT = Document,
-            Appointment = Event, Relationship = Relation, Forum = BBForum, Report = Reports, Call = CallLog,
+            Appointment = Event, Relationship = Relation, Forum = BBForum, Report = Reports, Template = Reports, Call = CallLog,
             IfrmTimesheet = TimeSheet, Incident = TrackerCase, TimeOffIndex = Timeoff, Meetingtask = Task, EntityTask = Task, DesktopTask = Task, OTNote = Note,
             WIZARD = TEWIZARD, ApplicationAdmin = ADMINISTRATION, Application = ADMINISTRATION, LorriLia = ADMINISTRATION, PayrollCategoryManager = ADMINISTRATION, TE_Profiles = ADMINISTRATION,
             Admin_Time_Off = ADMINISTRATION, Administration = ADMINISTRATION, SETUP_DEFAULT = ADMINISTRATION, WEP = ADMINISTRATION,

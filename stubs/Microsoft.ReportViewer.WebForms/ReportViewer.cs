@@ -37,6 +37,8 @@ namespace Microsoft.Reporting.WebForms
 
         public ReportDataSourceCollection DataSources { get; private set; }
         public bool EnableExternalImages { get; set; }
+        /// <summary>The report definition's file on disk.</summary>
+        public string ReportPath { get; set; }
         /// <summary>The report definition (RDLC) last loaded.</summary>
         public string ReportDefinition { get; private set; }
 

@@ -10,6 +10,8 @@ namespace LorriLia.BusinessLayer.Reports
         public bool IsSelectedForEndUser { get; set; }
         /// <summary>The filter's stored arguments.</summary>
         public string[] Arguments { get; set; }
+        /// <summary>Stored with the report by its wizard (the viewer loads its arguments).</summary>
+        public bool IsSelectedInWizard { get; set; }
     }
 
     /// <summary>

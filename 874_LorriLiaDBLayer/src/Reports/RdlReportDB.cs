@@ -821,6 +821,36 @@ namespace LorriLia.DBLayer.Reports
                 throw new OCException(ExceptionType.Database, "Update Report Failed", e);
             }
         }
+        /// <summary>
+        /// Runs a report's query (the SQL of its report definition, with the conditions of its
+        /// filters) into a table of the given name; the query reads the session's group and the
+        /// report's primary and secondary ids as @groupId, @primaryId and @secondaryId.
+        /// </summary>
+        public DataTable GetRdlcReportData(string sql, string dataSetName, int groupId, int primaryId, int secondaryId)
+        {
+            var conn = new System.Data.SqlClient.SqlConnection(ConnectionString);
+            var sda = new System.Data.SqlClient.SqlDataAdapter(sql, conn);
+            sda.SelectCommand.CommandType = CommandType.Text;
+            sda.SelectCommand.CommandTimeout = AppSettings.SqlCommandTimeOut;
+            sda.SelectCommand.Parameters.AddWithValue("@groupId", groupId);
+            sda.SelectCommand.Parameters.AddWithValue("@primaryId", primaryId);
+            sda.SelectCommand.Parameters.AddWithValue("@secondaryId", secondaryId);
+            var dt = new DataTable(dataSetName);
+            try
+            {
+                sda.Fill(dt);
+            }
+            catch (Exception e)
+            {
+                throw new OCException(ExceptionType.DatabaseException, e);
+            }
+            finally
+            {
+                conn.Close();
+            }
+            return dt;
+        }
+
         public DateTime InsorUpdTimerTriggerTime()
         {
             try

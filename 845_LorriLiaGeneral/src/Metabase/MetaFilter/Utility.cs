@@ -32,5 +32,15 @@ namespace LorriLia.General.Metabase.MetaFilter
             }
             return null;
         }
+
+        /// <summary>
+        /// The conditions of a stored filter as the clause builder loads them (ClauseInitialXml):
+        /// the filter's condition xml from its Filter element on; empty when it has none, which
+        /// the builder shows as one empty combination.
+        /// </summary>
+        public string ExtractConditionFromFilter(ClauseBuilder clauseBuilder, MetaFilterInfo metaFilterInfo)
+        {
+            return metaFilterInfo.ConditionXml ?? string.Empty;
+        }
     }
 }

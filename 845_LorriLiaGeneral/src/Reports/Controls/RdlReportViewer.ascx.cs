@@ -8,6 +8,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Xml.Linq;
+using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Reports;
 using LorriLia.Utils;
 using System.Text;
