@@ -186,7 +186,7 @@ namespace ASP {
             
             #line default
             #line hidden
-            __ctrl = this.menuup;
+            __ctrl = ((crm_opportunities_menus_ascx)(this.menuup));
             
             #line 25 "G:\App\OCLIP_TEMPLATES\templates\admin\CRM\Opportunities\ViewReport.aspx"
             ((System.Web.UI.UserControl)(__ctrl)).InitializeAsUserControl(this.Page);
@@ -213,7 +213,7 @@ namespace ASP {
             
             #line default
             #line hidden
-            __ctrl = this.repViewer1;
+            __ctrl = ((general_reports_controls_rdlreportviewer_ascx)(this.repViewer1));
             
             #line 40 "G:\App\OCLIP_TEMPLATES\templates\admin\CRM\Opportunities\ViewReport.aspx"
             ((System.Web.UI.UserControl)(__ctrl)).InitializeAsUserControl(this.Page);

@@ -36,7 +36,7 @@ namespace LorriLia.Projects
             menuup.Select(5);
             menuup.Hide(3);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("projects.project_reports.html#projects.project_reports");
-            SetFramework(false, (int)MetaConstants.MetaArea.Project, "RDL Reports", helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Project, "RDL Reports", helpurl, string.Empty);
 
         }
 

@@ -147,7 +147,7 @@ namespace ASP
             // The body is published to the base page through this property, so page code can reach
             // it by that name rather than by ID.
             HtmlGenericControl body = new HtmlGenericControl("body");
-            ((OCPage)this).Body = body;
+            this.Body = body;
             body.ID = "Body";
             IParserAccessor parser = body;
             parser.AddParsedSubObject(new LiteralControl("\n"));

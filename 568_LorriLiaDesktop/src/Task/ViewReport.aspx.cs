@@ -6,7 +6,6 @@ using LorriLia.General;
 using LorriLia.Utils;
 using LorriLia.BusinessLayer.Framework;
 using static LorriLia.BusinessLayer.BusinessConstants;
-using LorriLia.BusinessLayer.BusinessConstants.General.Reports;
 
 namespace LorriLia.Desktop.Task
 {

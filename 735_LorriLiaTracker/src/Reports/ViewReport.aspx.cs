@@ -15,7 +15,7 @@ namespace LorriLia.Tracker.Reports
 
     public class ViewReport : CaseListState
     {
-        protected Menus menuup;
+        protected LorriLia.Tracker.Menus menuup;
         protected LorriLia.General.Reports.Controls.RdlReportViewer repViewer1;
         protected HtmlHead head;
         protected HtmlForm ocform;
@@ -69,7 +69,7 @@ namespace LorriLia.Tracker.Reports
             this.menuup.CreateQueryString = this.createQueryString();
 
             // The anchor after '#' opens the help page at the section on viewing reports.
-            this.helpurl = Constants.GetHelpUrl("issue_tracker.issue_tracker_reports.html#issue_tracker.issue_tracker_reports.viewing_reports");
+            this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.issue_tracker_reports.html#issue_tracker.issue_tracker_reports.viewing_reports");
             // The help url must be built first because it is passed into the page frame here.
             this.SetFramework(false, 5, "RDL Reports", this.helpurl, string.Empty);
         }

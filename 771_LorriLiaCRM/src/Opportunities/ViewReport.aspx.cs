@@ -60,7 +60,7 @@ namespace LorriLia.CRM.Opportunities
         /// <param name="e"></param>
         protected void Page_Load(object sender, EventArgs e)
         {
-            ocr = new OCResources();
+            ocr = new LorriLia.Utils.OCResources();
             // mid is read again here as a meta entity. It drives the menu and the application type
             // passed to SetFramework.
             me = (MetaConstant)Convert.ToInt32(Request.QueryString["mid"]);

@@ -6,6 +6,7 @@ using LorriLia.BusinessLayer.Extranet.Xml;
 using LorriLia.General.Reports.Controls;
 using LorriLia.Utils;
 using LorriLia.CustomControl;
+using LorriLia.Extranet.Users;
 
 namespace LorriLia.CustomerPortal.Users.Control
 {
