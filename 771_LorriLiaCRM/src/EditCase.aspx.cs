@@ -1,7 +1,6 @@
 using System;
 using LorriLia.Utils;
 using BL = LorriLia.BusinessLayer;
-using BO = LorriLia.BusinessLayer.BusinessObjects;
 using DB = LorriLia.DBLayer;
 using LorriLia.BusinessLayer.Metabase;
 using System.Web.UI;
@@ -27,6 +26,8 @@ namespace LorriLia.CRM
         protected HtmlHead head;
         protected HtmlForm ocform;
         protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
+        protected System.Web.UI.WebControls.Label lblEntity;
+        protected System.Web.UI.WebControls.Label lblName;
 
         protected void Page_Init(object sender, EventArgs e)
         {
@@ -48,6 +49,8 @@ namespace LorriLia.CRM
                 isOwnerOrAdmin = true;
                 caseCtrl.ExtranetTrackId = projInfo.ExtranetId;
             }
+            lblEntity.Text = MetaConstants.GetMetaEntityName(mqs.Me);
+            lblName.Text = new LorriLia.DBLayer.Metabase.MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey);
             menuup.Mqs = mqs;
             menuup.ActiveMenuItem = -1;
             menuup.Text = ocr["New Issue"];
