@@ -335,6 +335,26 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private global::Telerik.Web.UI.RadComboBox __BuildControlradAssignedTo() {
+            global::Telerik.Web.UI.RadComboBox @__ctrl;
+            @__ctrl = new global::Telerik.Web.UI.RadComboBox();
+            this.radAssignedTo = @__ctrl;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "radAssignedTo";
+            return @__ctrl;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private global::Telerik.Web.UI.RadComboBox __BuildControlradCreatedByUser() {
+            global::Telerik.Web.UI.RadComboBox @__ctrl;
+            @__ctrl = new global::Telerik.Web.UI.RadComboBox();
+            this.radCreatedByUser = @__ctrl;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "radCreatedByUser";
+            return @__ctrl;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::System.Web.UI.WebControls.DropDownList __BuildControlddlAssigned() {
             global::System.Web.UI.WebControls.DropDownList @__ctrl;
             @__ctrl = new global::System.Web.UI.WebControls.DropDownList();
@@ -458,6 +478,7 @@ namespace ASP {
             global::System.Web.UI.WebControls.Literal __ctrl1;
             __ctrl1 = this.__BuildControllblCreatedByVal();
             @__parser.AddParsedSubObject(__ctrl1);
+            @__parser.AddParsedSubObject(this.__BuildControlradCreatedByUser());
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                        "));
             global::System.Web.UI.WebControls.Literal __ctrl2;
             __ctrl2 = this.__BuildControllit42();
@@ -1113,8 +1134,8 @@ namespace ASP {
                     "  # - Extranet User</div>\r\n                    </td>\r\n                 " +
                     "   <td class=\"light1-m1\" valign=\"top\" style=\"width: 33%\">\r\n            " +
                     "            "));
-            global::System.Web.UI.WebControls.DropDownList __ctrl24;
-            __ctrl24 = this.__BuildControlddlAssigned();
+            global::Telerik.Web.UI.RadComboBox __ctrl24;
+            __ctrl24 = this.__BuildControlradAssignedTo();
             @__parser.AddParsedSubObject(__ctrl24);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                    </td>\r\n                    <td class=\"gray11\" style=\"" +
                     "white-space: nowrap; width: 17%\">\r\n                        "));
