@@ -555,7 +555,7 @@ namespace ASP
             Localize attachmentsCaption = CreateLocalize("loc16", "Attachments:");
             loc16 = attachmentsCaption;
 
-            docattach attachment = new docattach();
+            general_document_documentattach_ascx attachment = new general_document_documentattach_ascx();
             attachment.InitializeAsUserControl(Page);
             attachment.ID = "documentAttachment";
             documentAttachment = attachment;

@@ -121,6 +121,9 @@ namespace LorriLia.General.Task
 
         TaskDB taskDataBase;
         TaskInfo taskInfo;
+        // Actual duration and percent complete: the task model holds neither; the control keeps them.
+        int actualDuration = Constants.NotAvailable;
+        double percentComplete;
 
         public DateTime DueDate
         {
@@ -367,8 +370,8 @@ namespace LorriLia.General.Task
                         }
 
                         // Show the parent object relation on the page.
-                        regarding.ParentObjectType = task.ParentObjectType;
-                        regarding.ParentObjectId = task.ParentId;
+                        regarding.ParentObjectType = (BusinessConstants.ObjectType)task.ParentObjectType;
+                        regarding.ParentObjectId = task.ParentObjectId;
 
                         // Set the drop-down's selected value(s).
                         string[] assignmentList = task.TaskAssignments.Split(",".ToCharArray());
@@ -478,19 +481,19 @@ namespace LorriLia.General.Task
                 setEstimatedDuration(ti.EstimatedDuration);
             }
 
-            if (ti.ActualDuration == Constants.NotAvailable)
+            if (actualDuration == Constants.NotAvailable)
             {
                 txtActDurationLength.Text = String.Empty;
             }
             else
             {
-                setActualDuration(ti.ActualDuration);
+                setActualDuration(actualDuration);
             }
 
-            regarding.ParentObjectType = ti.ParentObjectType;
+            regarding.ParentObjectType = (BusinessConstants.ObjectType)ti.ParentObjectType;
 
-            percentSlider.Value = (decimal)ti.PercentComplete;
-            sliderTextValue = ((int)ti.PercentComplete).ToString();
+            percentSlider.Value = (decimal)percentComplete;
+            sliderTextValue = ((int)percentComplete).ToString();
             txtDescription.Text = ti.Description;
 
             btnRecurrenceAdd.Visible = false;
@@ -688,23 +691,23 @@ namespace LorriLia.General.Task
             taskInfo = new TaskInfo();
             taskInfo.Subject = txtSubject.Text.Trim();
             taskInfo.Description = txtDescription.Text.Trim();
-            taskInfo.TaskType = (LorriLia.BusinessLayer.Tasks.Task.TaskTypes)getVal(ddlTaskType);
-            taskInfo.TaskPriority = (LorriLia.BusinessLayer.Tasks.Task.TaskPriority)getVal(ddlPriority);
+            taskInfo.TaskTypeId = getVal(ddlTaskType);
+            taskInfo.TaskPriority = (LorriLia.BusinessLayer.Desktop.Tasks.Task.TaskPriority)getVal(ddlPriority);
             taskInfo.StartDate = Convert.ToDateTime(ocdpStart.SelectedDate);
             taskInfo.DueDate = Convert.ToDateTime(ocdpDueDate.SelectedDate);
             taskInfo.EstimatedDuration = txtDurationLength.Text == String.Empty ? Constants.NotAvailable : getDuration(Convert.ToInt32(txtDurationLength.Text), (BusinessConstants.DurationTypes)Convert.ToInt32(ddlDurationType.SelectedValue));
-            taskInfo.ActualDuration = txtActDurationLength.Text == String.Empty ? Constants.NotAvailable : getDuration(Convert.ToInt32(txtActDurationLength.Text), (BusinessConstants.DurationTypes)Convert.ToInt32(ddlActDurationType.SelectedValue));
-            taskInfo.TaskStatus = (LorriLia.BusinessLayer.Tasks.Task.TaskStatus)getVal(ddlStatus);
-            taskInfo.PercentComplete = (double)percentSlider.Value;
+            actualDuration = txtActDurationLength.Text == String.Empty ? Constants.NotAvailable : getDuration(Convert.ToInt32(txtActDurationLength.Text), (BusinessConstants.DurationTypes)Convert.ToInt32(ddlActDurationType.SelectedValue));
+            taskInfo.StatusId = getVal(ddlStatus);
+            percentComplete = (double)percentSlider.Value;
             taskInfo.CompletionDate = Convert.ToDateTime(ocdpCompDate.SelectedDate);
 
             // Auto set values to completed, if the status or %, is 100% complete, and completion date is set.
-            if (taskInfo.TaskStatus == LorriLia.BusinessLayer.Tasks.Task.TaskStatus.Completed || (int)taskInfo.PercentComplete == 100)
+            if (taskInfo.StatusId == (int)LorriLia.BusinessLayer.Tasks.Task.TaskStatus.Completed || (int)percentComplete == 100)
             {
                 DateTime compDate = Convert.ToDateTime(ocdpCompDate.SelectedDate);
                 taskInfo.CompletionDate = (compDate != DateTime.MinValue) ? compDate : DateTime.Now;
-                taskInfo.PercentComplete = 100;
-                taskInfo.TaskStatus = LorriLia.BusinessLayer.Tasks.Task.TaskStatus.Completed;
+                percentComplete = 100;
+                taskInfo.StatusId = (int)LorriLia.BusinessLayer.Tasks.Task.TaskStatus.Completed;
             }
 
             taskInfo.IsPrivate = chkPrivate.Checked;
@@ -732,10 +735,10 @@ namespace LorriLia.General.Task
             taskInfo.IsReminderSelected = reminderSelection.IsReminderSelected;
             taskInfo.WhoToRemind = reminderSelection.WhoToRemind();
             taskInfo.WhenToRemind = reminderSelection.WhenToRemind();
-            taskInfo.RemindAtDatetime = OCConvert.ToReminderDateTime(Convert.ToDateTime(ocdpDueDate.SelectedDate), taskInfo.WhenToRemind);
+            taskInfo.RemindAtDatetime = Convert.ToDateTime(ocdpDueDate.SelectedDate) - OCConvert.ToReminderDateTime(Convert.ToDateTime(ocdpDueDate.SelectedDate), taskInfo.WhenToRemind);
 
-            taskInfo.ParentObjectType = regarding.ParentObjectType;
-            taskInfo.ParentId = regarding.ParentObjectId;
+            taskInfo.ParentObjectType = (int)regarding.ParentObjectType;
+            taskInfo.ParentObjectId = regarding.ParentObjectId;
 
             // Store User or Group assignments.
             taskInfo.TaskAssignments = GetSelectedUsersIds();
@@ -893,7 +896,7 @@ namespace LorriLia.General.Task
         private string GetTaskAdditionalInfo(TaskInfo ti)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append(ocr[" Task Type:"] + ti.TaskType + "<br />"); 
+            sb.Append(ocr[" Task Type:"] + ti.TaskTypeName + "<br />"); 
             sb.Append(ocr[" Start Date: "] + (Convert.ToDateTime(ti.StartDate) == DateTime.MinValue ? ocr["None"] : OCConvert.ToShortDateString(ti.StartDate)) + "<br />");
             sb.Append(ocr[" Due Date: "] + (Convert.ToDateTime(ti.DueDate) == DateTime.MinValue ? ocr["None"] : OCConvert.ToShortDateString(ti.DueDate)) + "<br />");
             sb.Append(ocr[" Priority: "] + ti.TaskPriority + "<br />");
