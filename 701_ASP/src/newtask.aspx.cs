@@ -122,10 +122,10 @@ namespace ASP
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.Label @__BuildControllblEntity()
+        private System.Web.UI.HtmlControls.HtmlGenericControl @__BuildControllblEntity()
         {
-            System.Web.UI.WebControls.Label @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.Label();
+            System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
+            @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("span");
             this.lblEntity = @__ctrl;
             // The skin must be applied before the control is added to the tree so that theme
             // settings do not override values set later in code.
@@ -135,10 +135,10 @@ namespace ASP
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private System.Web.UI.WebControls.Label @__BuildControllblName()
+        private System.Web.UI.HtmlControls.HtmlGenericControl @__BuildControllblName()
         {
-            System.Web.UI.WebControls.Label @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.Label();
+            System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl;
+            @__ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl("span");
             this.lblName = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "lblName";
@@ -181,10 +181,10 @@ namespace ASP
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    <table style=\"width: 100%\" cellspacing=\"0\" cellpadding=\"2\" border=\"0\" class" +
                     "=\"topgap\">\r\n        <tr>\r\n            <td class=\"clear-l1\" colspan=\"2\">\r\n    " +
                     "            "));
-            System.Web.UI.WebControls.Label @__ctrl3 = this.@__BuildControllblEntity();
+            System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl3 = this.@__BuildControllblEntity();
             @__parser.AddParsedSubObject(@__ctrl3);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl(":\r\n                "));
-            System.Web.UI.WebControls.Label @__ctrl4 = this.@__BuildControllblName();
+            System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl4 = this.@__BuildControllblName();
             @__parser.AddParsedSubObject(@__ctrl4);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n            </td>\r\n        </tr>\r\n        <tr>\r\n            <td>\r\n     " +
                     "           "));
