@@ -21,5 +21,15 @@ namespace LorriLia.Tests.Web
             Assert.Contains("LorriLia.DBLayer.Tracker.TrackerDB.GetFieldListValues", body);
             Assert.Contains("LorriLia.General.Tracker.EditCaseCtrl.Page_Init", body);
         }
+
+        [Fact]
+        public void CrmNewTaskBuildsItsTaskControlAndSendsStrangersToSessionOver()
+        {
+            // The compiled page builds the task control (with its document attachment) and the
+            // record's entity and name spans before OCPage finds no signed-in user.
+            string body = site.Get("CRM/newtask.aspx", out var status, out _);
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.Contains("sessionover.aspx", body);
+        }
     }
 }
