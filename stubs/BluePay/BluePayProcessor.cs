@@ -6,7 +6,7 @@ namespace LorriLia.General.Invoice
 {
     public class BluePayProcessor
     {
-        public const string NotProcessed = "No payment service is connected: nothing was charged.";
+        private const string NotProcessed = "No payment service is connected: nothing was charged.";
 
         private string status = string.Empty;
         private string message = string.Empty;
@@ -16,24 +16,14 @@ namespace LorriLia.General.Invoice
         {
         }
 
-        public string TransactionType { get; private set; } = string.Empty;
-        public string Amount { get; private set; } = string.Empty;
-        /// <summary>The earlier transaction (or BluePay.js token) whose card is charged again.</summary>
-        public string MasterId { get; private set; } = string.Empty;
-
         /// <summary>Sets up a sale of the amount on the card of the master transaction.</summary>
         public void Sale(string amount, string masterId)
         {
-            TransactionType = "SALE";
-            Amount = amount;
-            MasterId = masterId ?? string.Empty;
         }
 
         /// <summary>Sets up a query of one transaction between two dates (yyyy-MM-dd).</summary>
         public void GetSingleTransQuery(string transId, string reportStart, string reportEnd, string excludeErrors)
         {
-            TransactionType = "QUERY";
-            MasterId = transId ?? string.Empty;
         }
 
         /// <summary>Sends the request that was set up; the stand-in answers that nothing was done.</summary>
