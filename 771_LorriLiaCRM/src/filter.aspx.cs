@@ -173,7 +173,7 @@ namespace LorriLia.CRM
 
         protected void DeleteClicked(object o, EventArgs e)
         {
-            int id = new MetaFilterDB().DeleteFilter(filter.FilterId);
+            new MetaFilterDB().DeleteFilter(filter.FilterId);
             CancelClicked(o, e);
         }
 

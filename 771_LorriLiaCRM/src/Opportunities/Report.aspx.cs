@@ -16,6 +16,8 @@ using System.Text;
 using LorriLia.Component.Web.UI;
 using LorriLia.UserControl;
 using LorriLia.General;
+using Framework = LorriLia.BusinessLayer.Framework;
+using AppTab = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
 namespace LorriLia.CRM.Opportunities
 {

@@ -10,6 +10,7 @@ using LorriLia.Utils;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Metabase;
 using static LorriLia.BusinessLayer.Metabase.MetaConstants;
+using ConditionType = LorriLia.BusinessLayer.Metabase.MetaConstants.FilterFunction;
 using LorriLia.DBLayer.Metabase;
 using LorriLia.UserControl;
 using LorriLia.Component.Web.UI;

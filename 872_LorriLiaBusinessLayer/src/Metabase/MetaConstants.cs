@@ -215,7 +215,11 @@ namespace LorriLia.BusinessLayer.Metabase
             // The lookup list types of the mobile pages (886 Utils/MetaMobile.cs).
             DrpDwn = List, PopUp = ListLookup, RadioList = PickList, CheckList = MultiSelectList,
             // The import pages' names (771 import.aspx.cs, 773 Import.aspx.cs).
-            Radio = PickList, Checkbox = Boolean, Table = DataGrid, ImgThumb = Image
+            Radio = PickList, Checkbox = Boolean, Table = DataGrid, ImgThumb = Image,
+            // The filter editor's names (845 Metabase/EditFilter.aspx.cs).
+            TXT = Text, TEXT_RICH = HugeText, Container = LongText, IMAGE = Image, INT = Number, DOUBLE = Float,
+            LIST_MULTIPLE = MultiSelectList, LIST_TO = List, LIST_TO_H = PickList, LIST_FROM = ListLookup, LIST_FROM_H = ParentChildList,
+            LIST_CHECKBOX = EmbeddedList
         }
         
         public enum MetaBasicType
@@ -245,7 +249,11 @@ namespace LorriLia.BusinessLayer.Metabase
             String = Text, Flag = Boolean, Combo = List, MetaString = Text, MetaInteger = Number, MetaDouble = Float, MetaBool = Boolean,
             MetaReferenceField = Lookup, MetaForeignKey = Ids, MetaDateTime = Date, ListInt = List, ListVarchar = LookupList,
             // The report options' names (845 Metabase/ReportOptions.ascx.cs).
-            TypeInteger = Number, TypeDecimal = Float
+            TypeInteger = Number, TypeDecimal = Float,
+            // The filter editor's names (845 Metabase/EditFilter.aspx.cs).
+            Blob = Text, MultiList = MultiSelectList, DateTime = Date, Switch = Boolean,
+            // The filter editor's multi-line text (20), which no type above stands for.
+            MultiLineText = 20
         }
         
         public enum DateInterval
@@ -273,7 +281,10 @@ namespace LorriLia.BusinessLayer.Metabase
             THISQUARTER = ThisQuarter, THISYEAR = ThisYear, NEXTWEEK = NextWeek, NEXTMONTH = NextMonth,
             BIRTHISTHISMONTH = ThisMonthAnyYear, BIRTHISNEXTMONTH = NextMonthAnyYear,
             Last_Year = LastYear, Last_Month = LastMonth, This_WEEK = ThisWeek, This_Month = ThisMonth,
-            This_Quarter = ThisQuarter, This_Year = ThisYear
+            This_Quarter = ThisQuarter, This_Year = ThisYear,
+            // The filter editor's names (845 Metabase/EditFilter.aspx.cs).
+            Last_Month_CurYear = PastMonth, Last_Month_Any_Year = LastMonth, This_Month_CUR_Month = ThisMonth, This_Month_Any_Year = ThisMonthAnyYear,
+            Last_Week_CUR_YEAR = PastWeek, This_WEEK_CUR_YEAR = ThisWeek, This_Quarter_CUR_YEAR = ThisQuarter, This_Year_CUR_Year = ThisYear
         }
 
         public enum FilterAttributeOrder
@@ -334,6 +345,8 @@ namespace LorriLia.BusinessLayer.Metabase
             Entity, Form, DocumentTemplate, ProcessingMethod, IssueLayout,
             // The template editor's image folder (845 Template/Edit.aspx.cs), 45; no other value stands for it.
             Template,
+            // Named by CRM's filter page (771 filter.aspx.cs), 46 and 47; no other value stands for them.
+            Marketing, Sales_Link,
             // Other names of the entities above.
             CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,
             CampaignMeta = CampaignInfo, Invoice = QuoteInvoice, Case = TrackerCase, Issue = TrackerCase, Tracker = TrackerCase,
