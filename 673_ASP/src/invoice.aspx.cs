@@ -14,6 +14,12 @@ namespace ASP
 {
     public class invoice_invoice_aspx : InvoiceList, IRequiresSessionState
     {
+        public invoice_invoice_aspx()
+        {
+            // The invoice list, where the program's links (the invoice menu, the welcome screens, the admin pages) lead.
+            AppRelativeVirtualPath = "~/Invoice/InvoiceList.aspx";
+        }
+
         /// <summary>
         /// Whitespace only. These four constants reproduce the indentation around template content
         /// and do not change behaviour.

@@ -20,6 +20,7 @@ using LorriLia.BusinessLayer.Metabase;
 using LorriLia.General;
 using LorriLia.CustomControl;
 using LorriLia.Component.Web.UI;
+using Helper = LorriLia.BusinessLayer.Invoice.Helper;
 
 
 namespace LorriLia.Invoice
@@ -59,7 +60,7 @@ namespace LorriLia.Invoice
             ocr = new OCResources();
             if (!IsPostBack)
             {
-                List<Helper.InvoiceListFilter> enumInvoiceListFilter = Helper.GetInvoiceListFilters();
+                List<Helper.InvoiceListFilter> enumInvoiceListFilter = InvoiceListFilterEx.GetInvoiceListFilters();
                 foreach (Helper.InvoiceListFilter filter in enumInvoiceListFilter)
                 {
                     int invFilter = (int)filter;
@@ -67,7 +68,7 @@ namespace LorriLia.Invoice
                     // showRecurringInvoices and showNonRecurringInvoices convert it back with
                     // Convert.ToInt32.
                     Helper.InvoiceListFilter filterStatus = (Helper.InvoiceListFilter)invFilter;
-                    ddlFilters.Items.Add(new OCComboBoxItem(Helper.GetFilterDisplayString(filterStatus), invFilter.ToString()));
+                    ddlFilters.Items.Add(new OCComboBoxItem(InvoiceListFilterEx.GetFilterDisplayString(filterStatus), invFilter.ToString()));
                 }
             }          
 
@@ -201,10 +202,10 @@ namespace LorriLia.Invoice
             else
             {
                 // Only Quote and Estimate have icons. Every other type renders nothing.
-                switch ((Helper.TemplateType)Convert.ToInt32(obj))
+                switch ((Helper.InvoiceTemplateType)Convert.ToInt32(obj))
                 {
-                    case Helper.TemplateType.Quote: return "<i class=\"icon-oc-quote TinyImageFont\"></i>";
-                    case Helper.TemplateType.Estimate: return "<i class=\"icon-oc-estimate TinyImageFont\"></i>";                    
+                    case Helper.InvoiceTemplateType.Quote: return "<i class=\"icon-oc-quote TinyImageFont\"></i>";
+                    case Helper.InvoiceTemplateType.Estimate: return "<i class=\"icon-oc-estimate TinyImageFont\"></i>";                    
                 }
                 return string.Empty;
             }
@@ -218,10 +219,10 @@ namespace LorriLia.Invoice
             }
             else
             {
-                switch ((Helper.TemplateType)Convert.ToInt32(obj))
+                switch ((Helper.InvoiceTemplateType)Convert.ToInt32(obj))
                 {
-                    case Helper.TemplateType.Quote: return ocr["Quote"];
-                    case Helper.TemplateType.Estimate: return ocr["Estimate"];                    
+                    case Helper.InvoiceTemplateType.Quote: return ocr["Quote"];
+                    case Helper.InvoiceTemplateType.Estimate: return ocr["Estimate"];                    
                 }
                 return string.Empty;
             }
@@ -234,7 +235,7 @@ namespace LorriLia.Invoice
                 return false;
             }
             // The icon shows for every template type except Billing, and never for DBNull.
-            return (Convert.ToInt32(obj) == (int)Helper.TemplateType.Billing) ? false : true;
+            return (Convert.ToInt32(obj) == (int)Helper.InvoiceTemplateType.Billing) ? false : true;
         }
 
         protected string GetAccount(object accountid)
@@ -362,12 +363,12 @@ namespace LorriLia.Invoice
             {
                 // Types other than Quote and Estimate get a 1-pixel placeholder image, so the cell
                 // layout stays the same.
-                switch ((Helper.TemplateType)Convert.ToInt32(dr["templateTypeId"]))
+                switch ((Helper.InvoiceTemplateType)Convert.ToInt32(dr["templateTypeId"]))
                 {
-                    case Helper.TemplateType.Quote:
+                    case Helper.InvoiceTemplateType.Quote:
                         imgInvoiceType.ImageUrl = ocr.ImagePath("icons/tiny/quote_icon.png");
                         break;
-                    case Helper.TemplateType.Estimate:
+                    case Helper.InvoiceTemplateType.Estimate:
                         imgInvoiceType.ImageUrl = ocr.ImagePath("icons/tiny/estimate_icon.png");
                         break;
                     default:
@@ -842,7 +843,7 @@ namespace LorriLia.Invoice
 
             //grid events.
             this.grdNonRecInvoices.ItemDataBound += new Telerik.Web.UI.GridItemEventHandler(this.grdInvoices_ItemDataBound);
-            this.grdTopRecInvoices.ItemDataBound += new Telerik.Web.UI.GridItemEventHandler(this.grdTopRecInvoices_ItemDataBound);            
+            this.grdTopRecInvoices.ItemDataBound += new Telerik.Web.UI.GridItemEventHandler(this.grdRecInvoices_ItemDataBound);            
             this.grdTopRecInvoices.ItemCommand += new Telerik.Web.UI.GridCommandEventHandler(this.grdTopRecInvoices_ItemCommand);
             
             this.ddlFilters.SelectedIndexChanged += new RadComboBoxSelectedIndexChangedEventHandler(ddlFilters_SelectedIndexChanged);

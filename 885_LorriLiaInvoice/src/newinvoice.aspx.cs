@@ -23,6 +23,7 @@ using LorriLia.BusinessLayer.Framework;
 using Telerik.Web.UI;
 using InvoiceBusinessLayer = LorriLia.BusinessLayer.Invoice;
 using Constants = LorriLia.Utils.Constants;
+using Helper = LorriLia.BusinessLayer.Invoice.Helper;
 
 namespace LorriLia.Invoice
 {
@@ -164,7 +165,7 @@ namespace LorriLia.Invoice
 
             // initialize Objects
             mqs = new MetaQueryString(Page, Utils.SessionSettings.GroupId);
-            capability = new Capability(SessionSettings.GetConfigureInfo(), LorriLia.BusinessLayer.Framework.Version.CapabilityName.InvoicingLevelsAccessibility);
+            capability = new Capability(SessionSettings.GetConfigureInfo(), LorriLia.BusinessLayer.Framework.Version.CapabilityName.Invoice);
             projectDb = new LorriLia.DBLayer.Projects.ProjectDB();
             mid = Convert.ToInt32(Request.QueryString["mid"]);
             infoImg.InnerHtml = infoImg1.InnerHtml = "<i class=\"icon-oc-help ImgIcon\"></i>";
@@ -235,7 +236,7 @@ namespace LorriLia.Invoice
             this.Page.Form.Attributes.Add("onclick", "HideToolTip();");
             RadAjaxManager1.ResponseScripts.Add("scrollTop();");
             string helpUrl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl(((bool)this.ViewState["isNew"] == true) ? "invoices.using_invoices.html#invoices.using_invoices.creating_a_new_invoice" : "invoices.using_invoices.viewing_an_invoice.html#invoices.using_invoices.viewing_an_invoice.editing_invoices");
-            base.SetFramework(false, (int)FeatureSet.Invoicing, menuup.GetMenuItem(1).Text, helpUrl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Invoice, menuup.GetMenuItem(1).Text, helpUrl, "");
             sellerInfo = invoiceDb.GetOrgSellerObject(Utils.SessionSettings.GroupId);
 
             if (sellerInfo.OrgId == Utils.Constants.NotAvailable)
@@ -315,7 +316,7 @@ namespace LorriLia.Invoice
                     LoadStatus();
                     if (gateWayInfos != null)
                     {
-                        GatewayInfo gatewayInfo = gateWayInfos.Find(delegate(GatewayInfo item) { return item.Provider == Helper.GatewayProvider.Luca; });
+                        GatewayInfo gatewayInfo = gateWayInfos.Find(delegate(GatewayInfo item) { return item.Provider == GatewayProvider.BluePay; });
                         if (gatewayInfo != null)
                         {
                             string[] CardTypes;
@@ -415,7 +416,7 @@ namespace LorriLia.Invoice
             }
 
             OCComboBoxItem li;
-            li = (OCComboBoxItem)this.ddlStatus.Items.FindItemByValue(Helper.InvoiceStatus.Recurring.ToString());
+            li = (OCComboBoxItem)this.ddlStatus.Items.FindItemByValue(Helper.InvoiceStatus.AllPaymentTypes.ToString());
             RemoveListItem(ddlStatus, li);
 
             if (invoiceObj.Status.ToString() != Helper.InvoiceStatus.Draft.ToString())
@@ -440,7 +441,7 @@ namespace LorriLia.Invoice
                     this.ddlStatus.ClearSelection();
                     this.ddlStatus.Items.Clear();
                     ddlStatus.Items.Add(new OCComboBoxItem(GetStatus(Helper.InvoiceStatus.Draft.ToString()), Helper.InvoiceStatus.Draft.ToString()));
-                    ddlStatus.Items.Add(new OCComboBoxItem(GetStatus(Helper.InvoiceStatus.Open.ToString()), Helper.InvoiceStatus.Open.ToString()));
+                    ddlStatus.Items.Add(new OCComboBoxItem(GetStatus(Helper.InvoiceStatus.Pending.ToString()), Helper.InvoiceStatus.Pending.ToString()));
                     ddlStatus.Items.Add(new OCComboBoxItem(GetStatus(Helper.InvoiceStatus.Success.ToString()), Helper.InvoiceStatus.Success.ToString()));
                     ddlStatus.Items.Add(new OCComboBoxItem(GetStatus(Helper.InvoiceStatus.Partial.ToString()), Helper.InvoiceStatus.Partial.ToString()));
                 }
@@ -1125,8 +1126,7 @@ namespace LorriLia.Invoice
 
             if (ti.ErrorInfo != null)
             {
-                Hashtable ht = (Hashtable)ti.ErrorInfo;
-                errorInfo = (ht["MESSAGE"]).ToString();
+                errorInfo = ti.ErrorInfo;
             }
             if (!errorInfo.Equals(string.Empty))
             {
@@ -1254,7 +1254,7 @@ namespace LorriLia.Invoice
 
                 if (rbAutoPay.Checked)
                 {
-                    Helper.GatewayProvider gwProvider = (Helper.GatewayProvider)Convert.ToInt32(ddlProvider.SelectedValue);
+                    GatewayProvider gwProvider = (GatewayProvider)Convert.ToInt32(ddlProvider.SelectedValue);
                     LorriLia.General.Invoice.GatewayBase gtwBase = LorriLia.General.Invoice.GatewayBase.GetProvider(gwProvider);
                     if (gtwBase.Key2Name != string.Empty)
                     {
@@ -1396,7 +1396,7 @@ namespace LorriLia.Invoice
             else
             {
                
-                  invObj.Status = BusinessLayer.Invoice.Helper.GetInvoiceStatusFromString(ddlStatus.SelectedValue); 
+                  invObj.Status = (Helper.InvoiceStatus)Enum.Parse(typeof(Helper.InvoiceStatus), ddlStatus.SelectedValue); 
                   
                 
                   invObj.AmountPaid = (txtAmountPaid.Text.Trim() == string.Empty) ? 0 : Convert.ToDouble(txtAmountPaid.Text.Trim());
@@ -1430,12 +1430,12 @@ namespace LorriLia.Invoice
                     if (rbAutoPay.Checked)
                     {
                         invObj.RecurringInfo.IsAutomated = true;
-                        invObj.RecurringInfo.Provider = (Helper.GatewayProvider)Convert.ToInt32(ddlProvider.SelectedValue);
+                        invObj.RecurringInfo.Provider = (GatewayProvider)Convert.ToInt32(ddlProvider.SelectedValue);
                     }
                     else if (rbSelfPay.Checked)
                     {
                         invObj.RecurringInfo.IsAutomated = false;
-                        invObj.RecurringInfo.Provider = LorriLia.BusinessLayer.Invoice.Helper.GatewayProvider.Luca;
+                        invObj.RecurringInfo.Provider = GatewayProvider.BluePay;
                         
                     }
                     LorriLia.General.Invoice.GatewayBase gtwBase = LorriLia.General.Invoice.GatewayBase.GetProvider(invObj.RecurringInfo.Provider);
@@ -1642,7 +1642,7 @@ namespace LorriLia.Invoice
                 orgId = invoiceObj.Organization;
                 if (ddlProvider.Items.Count > 0)
                 {
-                    Helper.GatewayProvider gwProvider = (Helper.GatewayProvider)Convert.ToInt32(ddlProvider.SelectedValue);
+                    GatewayProvider gwProvider = (GatewayProvider)Convert.ToInt32(ddlProvider.SelectedValue);
 
                     GatewayInfo gatewayInfo = new InvoiceDB().GetGatewayByProvider(orgId, gwProvider, capability.IsAllowed);
 
@@ -1675,7 +1675,7 @@ namespace LorriLia.Invoice
         {
 
 
-            Helper.GatewayProvider gwProvider = (Helper.GatewayProvider)Convert.ToInt32(ddlProvider.SelectedValue);
+            GatewayProvider gwProvider = (GatewayProvider)Convert.ToInt32(ddlProvider.SelectedValue);
             LorriLia.General.Invoice.GatewayBase gtwBase = LorriLia.General.Invoice.GatewayBase.GetProvider(gwProvider);
 
             if (gtwBase.Key2Name != string.Empty)
@@ -1683,7 +1683,7 @@ namespace LorriLia.Invoice
                 invoiceObj = (InvoiceBusinessLayer.Invoice)ViewState["invObj"];
                 orgId = invoiceObj.Organization;
                 GatewayInfo gatewayInfo = new InvoiceDB().GetGatewayByProvider(orgId, gwProvider, capability.IsAllowed);
-                if (gwProvider == Helper.GatewayProvider.Luca && gatewayInfo.CvvVerfication == true)
+                if (gwProvider == GatewayProvider.BluePay && gatewayInfo.CvvVerfication == true)
                     tblCvv.Visible = true;
                 pnlCreditCardDtls.Visible = true;
 

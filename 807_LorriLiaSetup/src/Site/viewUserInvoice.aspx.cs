@@ -23,8 +23,8 @@ namespace LorriLia.Setup.Site
         protected ViewInvoice invoicePreview;
         protected LorriLia.UserControl.Notify notifyMsg;
         public DataTable DtAccounts;
-        Invoice invObj = null;
-        public Invoice InvOriginal;
+        BusinessLayer.Invoice.Invoice invObj = null;
+        public BusinessLayer.Invoice.Invoice InvOriginal;
         public List<TaxInfo> DtTaxes;
         protected LorriLia.Setup.Settings.Menus menuup;
         protected System.Web.UI.HtmlControls.HtmlForm form1;
@@ -79,7 +79,7 @@ namespace LorriLia.Setup.Site
                 TaxInfo tinfo = new TaxInfo();
                 DtTaxes.Add(tinfo);
                 DtAccounts = new ProjectDB().GetClientList(orgId).Tables[0];
-                invObj = new Invoice(InvOriginal);
+                invObj = new BusinessLayer.Invoice.Invoice(InvOriginal);
             }
 
             Report();

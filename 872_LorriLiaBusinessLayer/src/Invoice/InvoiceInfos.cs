@@ -92,6 +92,10 @@ namespace LorriLia.BusinessLayer.Invoice
         public string Tax1Str { get; set; } = string.Empty;
         public string Tax2Str { get; set; } = string.Empty;
         public string ItemTotalStr { get; set; } = string.Empty;
+        /// <summary>The item's row number in the new invoice page's grid, and the grid's row count
+        /// (the page's confirm script takes a row whose number is the count for a new row).</summary>
+        public int Count { get; set; }
+        public int Totalcount { get; set; }
     }
 
     [Serializable()]
@@ -171,6 +175,19 @@ namespace LorriLia.BusinessLayer.Invoice
         /// <summary>The card token the provider's script gave for a new card.</summary>
         public string AccessKey { get; set; } = string.Empty;
         public string PaymentType { get; set; } = string.Empty;
+        /// <summary>The bank account to debit (ACH), when the buyer pays by bank account rather than by card.</summary>
+        public ACHInfo ACHInfo { get; set; }
+    }
+
+    /// <summary>
+    /// A bank account for ACH debits.
+    /// </summary>
+    [Serializable()]
+    public class ACHInfo
+    {
+        public string BankRoutingNo { get; set; } = string.Empty;
+        public string CustomerAccountNo { get; set; } = string.Empty;
+        public bool IsSavingsAccount { get; set; }
     }
 
     /// <summary>
@@ -237,6 +254,49 @@ namespace LorriLia.BusinessLayer.Invoice
         {
             GatewayProvider result;
             return Enum.TryParse(provider, true, out result) ? result : GatewayProvider.PayPal;
+        }
+    }
+
+    public static class InvoiceListFilterEx
+    {
+        /// <summary>
+        /// The invoice lists a user can choose, each once, in the order of the enumeration.
+        /// </summary>
+        public static List<Helper.InvoiceListFilter> GetInvoiceListFilters()
+        {
+            var filters = new List<Helper.InvoiceListFilter>();
+            foreach (Helper.InvoiceListFilter filter in Enum.GetValues(typeof(Helper.InvoiceListFilter)))
+                if (!filters.Contains(filter)) filters.Add(filter);
+            return filters;
+        }
+
+        /// <summary>
+        /// The name of an invoice list as the filter lists show it (the date lists hold the invoices still due).
+        /// </summary>
+        public static string GetFilterDisplayString(Helper.InvoiceListFilter filter)
+        {
+            switch (filter)
+            {
+                case Helper.InvoiceListFilter.AllInvoices: return "-- All Invoices --";
+                case Helper.InvoiceListFilter.ReceivedInvoices: return "Invoices";
+                case Helper.InvoiceListFilter.RecurringInvoices: return "Recurring Invoices";
+                case Helper.InvoiceListFilter.QuotationInvoices: return "Quotations";
+                case Helper.InvoiceListFilter.Today: return "Due Today";
+                case Helper.InvoiceListFilter.Yesterday: return "Due Yesterday";
+                case Helper.InvoiceListFilter.ThisWeek: return "Due This Week";
+                case Helper.InvoiceListFilter.LastWeek: return "Due Last Week";
+                case Helper.InvoiceListFilter.NextWeek: return "Due Next Week";
+                case Helper.InvoiceListFilter.ThisMonth: return "Due This Month";
+                case Helper.InvoiceListFilter.LastMonth: return "Due Last Month";
+                case Helper.InvoiceListFilter.NextMonth: return "Due Next Month";
+                case Helper.InvoiceListFilter.ThisYear: return "Due This Year";
+                case Helper.InvoiceListFilter.LastYear: return "Due Last Year";
+                case Helper.InvoiceListFilter.NextYear: return "Due Next Year";
+                case Helper.InvoiceListFilter.Incomplete: return "Saved Status";
+                case Helper.InvoiceListFilter.Success: return "Paid in Full Status";
+                case Helper.InvoiceListFilter.Partial: return "Partially Paid Status";
+                default: return filter + " Status";
+            }
         }
     }
 
@@ -378,6 +438,17 @@ namespace LorriLia.BusinessLayer.Invoice.Helper
     /// <summary>
     /// The invoice lists: by kind, by date of the invoice and by status.
     /// </summary>
+    /// <summary>
+    /// The kind of an invoice's template (template_type_id) as the invoice list marks it: 1 a
+    /// billing invoice, 2 an estimate, 3 a quote.
+    /// </summary>
+    public enum InvoiceTemplateType
+    {
+        Billing = 1, Estimate = 2, Quote = 3,
+        // The new invoice page's name for the standard (HTML) billing template.
+        SampleHTML = Billing
+    }
+
     public enum InvoiceListFilter
     {
         AllInvoices, ReceivedInvoices, RecurringInvoices, QuotationInvoices,

@@ -334,6 +334,8 @@ namespace LorriLia.BusinessLayer.Metabase
             Entity, Form, DocumentTemplate, ProcessingMethod, IssueLayout,
             // The template editor's image folder (845 Template/Edit.aspx.cs), 45; no other value stands for it.
             Template,
+            // The invoice pages hide their menus when the seller's or the portal's pages open them (885 newinvoice, viewinvoice), 46 and 47.
+            GroupSeller, Extranet,
             // Other names of the entities above.
             CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,
             CampaignMeta = CampaignInfo, Invoice = QuoteInvoice, Case = TrackerCase, Issue = TrackerCase, Tracker = TrackerCase,

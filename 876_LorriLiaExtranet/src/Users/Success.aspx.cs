@@ -50,7 +50,7 @@ namespace LorriLia.Extranet.Users
             string paymentId = Request.Params["paymentId"];
 
             int groupId = Convert.ToInt32(BaseConversion.FromBase64UrlSafeString(Request.Params["groupId"]));
-            LorriLia.BusinessLayer.Invoice.Helper.GatewayProvider provider = LorriLia.BusinessLayer.Invoice.Helper.GatewayProvider.Paypal;
+            LorriLia.BusinessLayer.Invoice.GatewayProvider provider = LorriLia.BusinessLayer.Invoice.GatewayProvider.Paypal;
             LorriLia.BusinessLayer.Invoice.GatewayInfo gatewayInfo = new InvoiceDB().GetGatewayByProvider(groupId, provider, true);
             this.genericTransactionInfo = Paypal.ExecutePayment(paymentId, payerId, gatewayInfo);
             this.invoiceObj = this.invoiceDb.GetInvoiceObject(this.genericTransactionInfo.InvoiceID, false);
@@ -116,7 +116,7 @@ namespace LorriLia.Extranet.Users
                 Status = this.genericTransactionInfo.PaymentStatus
             };
             new DBLayer.Template.TemplateDB().SendInvoiceTemplateEmail(
-                 LorriLia.BusinessLayer.Template.TemplateNameId.ReceiveInvoiceTransaction,
+                 LorriLia.BusinessLayer.Template.TemplateNameId.InvoicePayment,
                  infoObj.Status, infoObj.Amount, infoObj.InvoiceObj, string.Empty, string.Empty, DateTime.Now,
                  LorriLia.Utils.AppSettings.AdminEmailAddress, new LorriLia.Utils.OCResources().IsMediumOrLowTrust(),
                  null);

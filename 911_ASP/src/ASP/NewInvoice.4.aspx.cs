@@ -72,7 +72,7 @@ namespace ASP
         private HtmlGenericControl __BuildControlBody()
         {
             HtmlGenericControl body = new HtmlGenericControl("body");
-            ((OCPage)this).Body = body;
+            this.Body = body;
             body.ID = "Body";
             IParserAccessor parser = body;
             AddLiteral(parser, "\r\n    ");

@@ -478,21 +478,6 @@ public partial class invoice_newinvoice_aspx : NewInvoice, System.Web.SessionSta
         __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                                        "));
         return __ctrl;
     }
-    /// <summary>
-    /// Frequency row. Only the label cell is built here.
-    /// </summary>
-    private System.Web.UI.HtmlControls.HtmlTableRow __BuildControl__control120()
-    {
-        System.Web.UI.HtmlControls.HtmlTableRow __ctrl;
-        __ctrl = new System.Web.UI.HtmlControls.HtmlTableRow();
-        __BuildControl__control121(__ctrl.Cells);
-        return __ctrl;
-    }
-    private void __BuildControl__control121(System.Web.UI.HtmlControls.HtmlTableCellCollection __ctrl)
-    {
-        System.Web.UI.HtmlControls.HtmlTableCell __ctrl1 = __BuildControl__control122();
-        __ctrl.Add(__ctrl1);
-    }
     private System.Web.UI.HtmlControls.HtmlTableCell __BuildControl__control122()
     {
         System.Web.UI.HtmlControls.HtmlTableCell __ctrl;

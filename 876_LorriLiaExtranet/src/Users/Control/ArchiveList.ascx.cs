@@ -110,7 +110,7 @@ namespace LorriLia.Extranet.Users.Control
       {
         global::LorriLia.Extranet.Users.Control.InvoiceUserCtrl invCtrl = (global::LorriLia.Extranet.Users.Control.InvoiceUserCtrl)this.Parent;
         invCtrl.InvoiceId = Convert.ToInt32(e.CommandArgument);
-        invCtrl.SetMode(LorriLia.BusinessLayer.Extranet.Utility.InvoiceInputMode.Edit);
+        invCtrl.SetMode(LorriLia.BusinessLayer.Extranet.Utility.InvoiceInputMode.View);
       }
 
       #region Web Form Designer generated code

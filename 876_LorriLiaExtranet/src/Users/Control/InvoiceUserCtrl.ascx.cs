@@ -74,12 +74,12 @@ namespace LorriLia.Extranet.Users.Control
                {
                    string decInvId = OCSecurity.DecryptString(BaseConversion.FromBase32Or64String(Request.QueryString["invId"]));
                    InvoiceId = Convert.ToInt32(decInvId);
-                   ViewState["mode"] = InvoiceInputMode.ViewSingleInvoice;
+                   ViewState["mode"] = InvoiceInputMode.View;
                    ShowInvoicePreview();
                }
                else
                {
-                   ViewState["mode"] = InvoiceInputMode.FullListing;
+                   ViewState["mode"] = InvoiceInputMode.InvoiceList;
                    ShowInvoiceListing();
                }
 
@@ -95,16 +95,16 @@ namespace LorriLia.Extranet.Users.Control
        {
             switch(mode)
             {
-                case InvoiceInputMode.ViewSingleInvoice:
-                    ViewState["mode"] = InvoiceInputMode.ViewSingleInvoice;
+                case InvoiceInputMode.View:
+                    ViewState["mode"] = InvoiceInputMode.View;
                     ShowInvoicePreview();
                     break;
-                case InvoiceInputMode.FullListing:
-                    ViewState["mode"] = InvoiceInputMode.FullListing;
+                case InvoiceInputMode.InvoiceList:
+                    ViewState["mode"] = InvoiceInputMode.InvoiceList;
                     ShowInvoiceListing();
                     break;
-                case InvoiceInputMode.ArchivedInvoiceListing:
-                    ViewState["mode"] = InvoiceInputMode.ArchivedInvoiceListing;
+                case InvoiceInputMode.ArchiveList:
+                    ViewState["mode"] = InvoiceInputMode.ArchiveList;
                     ShowArchiveInvoiceListing();
                     break;
             }
@@ -172,7 +172,7 @@ namespace LorriLia.Extranet.Users.Control
             invoiceCtrl.InvoiceId = InvoiceId;
 
            
-            invoiceCtrl.SetMode(InvoiceInputMode.ViewSingleInvoice);
+            invoiceCtrl.SetMode(InvoiceInputMode.View);
        }
        
        #endregion
@@ -182,12 +182,12 @@ namespace LorriLia.Extranet.Users.Control
        
        protected void lnkInvoiceList_Click(object sender, EventArgs e)
        {
-            SetMode(InvoiceInputMode.FullListing);
+            SetMode(InvoiceInputMode.InvoiceList);
        }
 
        protected void lnkArchived_Click(object sender, EventArgs e)
        {
-            SetMode(InvoiceInputMode.ArchivedInvoiceListing);
+            SetMode(InvoiceInputMode.ArchiveList);
        }
        
        #endregion
