@@ -347,6 +347,8 @@ namespace LorriLia.BusinessLayer.Metabase
             Template,
             // Named by CRM's filter page (771 filter.aspx.cs), 46 and 47; no other value stands for them.
             Marketing, Sales_Link,
+            // The invoice pages hide their menus when the seller's or the portal's pages open them (885 newinvoice, viewinvoice), 48 and 49.
+            GroupSeller, Extranet,
             // Other names of the entities above.
             CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,
             CampaignMeta = CampaignInfo, Invoice = QuoteInvoice, Case = TrackerCase, Issue = TrackerCase, Tracker = TrackerCase,
