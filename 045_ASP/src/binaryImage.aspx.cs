@@ -19,6 +19,8 @@ namespace ASP
     {
         public i_binaryimage_aspx()
         {
+            // Served by the route "i/{id}" (Global.asax), the url the REST services build.
+            this.AppRelativeVirtualPath = "~/i/binaryImage.aspx";
         }
 
         #region Page Events
@@ -46,10 +48,10 @@ namespace ASP
             string docFullPath = string.Empty;
             // Only these two applications resolve a path. For any other application docFullPath
             // stays empty, File.Exists returns false and nothing is written.
-            if (imgParams.ApplicationId == (int)OCApplications.ContactGroup || imgParams.ApplicationId == (int)OCApplications.MyId)
+            if (imgParams.ApplicationId == (int)AccessObject.ContactGroup || imgParams.ApplicationId == (int)AccessObject.MyId)
             {
                 DocumentDB odocDB = new DocumentDB();
-                int intDocTypeId = imgParams.ApplicationId == Convert.ToInt32(OCApplications.ContactGroup) ? (int)FileTypes.GroupLogo : (int)FileTypes.MyLorriLiaProfile;
+                int intDocTypeId = imgParams.ApplicationId == Convert.ToInt32(AccessObject.ContactGroup) ? (int)FileTypes.GroupLogo : (int)FileTypes.MyLorriLiaProfile;
                 string strPhotoId = odocDB.GetDocumentPhotoId(imgParams.DocumentId, imgParams.ApplicationId, intDocTypeId);
                 DataSet objDocDs = odocDB.GetAttachedDocs(strPhotoId, false);
                 // With no attached document, imageName and docPath stay empty.
@@ -60,7 +62,7 @@ namespace ASP
                     // original.
                     docPath = Constants.GetUploadApplicationPath(imgParams.GroupId, imgParams.ApplicationId, imgParams.DocumentId) + (imgParams.IsThumbnail ? "THMB\\" : string.Empty) + imageName;
                 }
-                if (imgParams.ApplicationId == (int)OCApplications.ContactGroup)
+                if (imgParams.ApplicationId == (int)AccessObject.ContactGroup)
                 {
                     docFullPath = OCConvert.ToUploadGroupPath(docPath);
                 }
@@ -76,7 +78,7 @@ namespace ASP
                 // A group thumbnail 32 pixels wide is rebuilt at 48 from the original. The image
                 // is disposed first because Image.FromFile keeps the file locked until disposal,
                 // so CreateThumbnail could not overwrite it.
-                if (imgParams.ApplicationId == (int)OCApplications.ContactGroup && imgParams.IsThumbnail && objImg.Width == 32)
+                if (imgParams.ApplicationId == (int)AccessObject.ContactGroup && imgParams.IsThumbnail && objImg.Width == 32)
                 {
                     objImg.Dispose();
                     string sourcePath = Constants.GetUploadApplicationPath(imgParams.GroupId, imgParams.ApplicationId, imgParams.DocumentId) + imageName;

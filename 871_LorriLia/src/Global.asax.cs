@@ -20,6 +20,8 @@ public class global_asax : HttpApplication
             config.MapHttpAttributeRoutes();
             config.InitializeReceiveGenericJsonWebHooks();
         });
+        // The photo urls that the REST services hand out ("i/" and the encrypted key).
+        System.Web.Routing.RouteTable.Routes.MapPageRoute("binaryImage", "i/{id}", "~/i/binaryImage.aspx");
         // The licence state that the site set-up and the licence page store in the database (the
         // licence page restarts the application to load it). A start without database goes on:
         // the database layer's readers load the licence when first asked.

@@ -1,7 +1,10 @@
 namespace LorriLia.Utils
 {
 	/// <summary>Application ids under which photos and attachments are filed (as ApplicationType: 13 members, 22 contacts).</summary>
-	public enum AccessObject { User = 13, Contacts = 22 }
+	public enum AccessObject { User = 13, Contacts = 22, MyId = User, ContactGroup = Contacts }
+
+	/// <summary>The secondary id under which a photo is filed: 1 a member's, 2 a contact's (as ActivityDetails reads them).</summary>
+	public enum FileTypes { MyLorriLiaProfile = 1, GroupLogo = 2 }
 
 	public enum OCEntityType { Contact = AccessObject.Contacts }
 

@@ -28,7 +28,7 @@ namespace LorriLia.TE.TimeOff
 
             string helpUrl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.using_time_off.html#time_off.using_time_off.time_off_calendar");
 
-            SetFramework(false, (int)Applications.TimeOff, "Calendar", helpUrl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, "Calendar", helpUrl, "");
         }
         #region Web Form Designer generated code
         protected override void OnInit(EventArgs e)

@@ -80,7 +80,7 @@ namespace LorriLia.Setup.Site
             accountDb = new AccountDB();
             accountInfo = accountDb.GetAccountInfo(SessionSettings.AccountId, false);
 
-            if (accountInfo.Edition == (int)BizConstants.Edition.Free)
+            if (accountInfo.Edition == (int)BizAccount.Constants.Edition.Free)
             {
                 lblValidUptoDate.Text = "Account is active";
                 lblValidUptoDate.CssClass = "status-green";
@@ -182,7 +182,7 @@ namespace LorriLia.Setup.Site
 
         private void InitializeFootnotes()
         {
-            if (ocPackageCtrl.SelectedEdition != (int)BizConstants.Edition.Free)
+            if (ocPackageCtrl.SelectedEdition != (int)BizAccount.Constants.Edition.Free)
             {
                 StringBuilder footnoteText = new StringBuilder();
                 footnoteText.Append(ocr["* Notes: "]);
@@ -234,11 +234,11 @@ namespace LorriLia.Setup.Site
 
         public void SetControlsVisibility()
         {
-            trUsersNumDays.Visible = trAddSpace.Visible = trButtons.Visible = (ocPackageCtrl.SelectedEdition != (int)BizConstants.Edition.Free);
+            trUsersNumDays.Visible = trAddSpace.Visible = trButtons.Visible = (ocPackageCtrl.SelectedEdition != (int)BizAccount.Constants.Edition.Free);
 
             InitializeFootnotes();
 
-            if (ocPackageCtrl.SelectedEdition != (int)BizConstants.Edition.Free)
+            if (ocPackageCtrl.SelectedEdition != (int)BizAccount.Constants.Edition.Free)
             {
                 PopulateOrderSummary();
             }
@@ -473,7 +473,7 @@ namespace LorriLia.Setup.Site
                 int i = Convert.ToInt32(decoder[1]) - (new Random(baseValue).Next(10000, 99999));
                 int j = Convert.ToInt32(decoder[0]) - (new Random(baseValue).Next(10000, 99999));
 
-                var gatewayInfo = new LorriLia.DBLayer.Invoice.InvoiceDB().GetGatewayByProvider(i, BizInvoice.Helper.GatewayProvider.stripe, true);
+                var gatewayInfo = new LorriLia.DBLayer.Invoice.InvoiceDB().GetGatewayByProvider(i, BizInvoice.GatewayProvider.stripe, true);
                 string stripeApiKey = gatewayInfo.SecretKey;
                 DateTime prorateDate = DateTime.UtcNow;
                 ViewState["prorateDate"] = prorateDate;
@@ -574,7 +574,7 @@ namespace LorriLia.Setup.Site
             int i = Convert.ToInt32(decoder[1]) - (new Random(baseValue).Next(10000, 99999));
             int j = Convert.ToInt32(decoder[0]) - (new Random(baseValue).Next(10000, 99999));
 
-            var gatewayInfo = new LorriLia.DBLayer.Invoice.InvoiceDB().GetGatewayByProvider(i, BizInvoice.Helper.GatewayProvider.stripe, true);
+            var gatewayInfo = new LorriLia.DBLayer.Invoice.InvoiceDB().GetGatewayByProvider(i, BizInvoice.GatewayProvider.stripe, true);
             Stripe.StripeConfiguration.ApiKey = gatewayInfo.SecretKey;
             var service = new Stripe.SubscriptionService();
             service.Cancel(accountInfo.ExternalSubscriptionId);
