@@ -30,6 +30,19 @@ namespace ASP
         private static bool initialized;
         private static object stringResource;
 
+        // The controls of the markup that the code-behind does not declare.
+        protected HtmlTableCell tdTools;
+        protected OCToolBar newItemsToolBar;
+        protected HtmlTableRow rowButtons;
+        protected HtmlTableCell tblPhoto;
+        protected HtmlTable tblDesign;
+        protected general_importexportitem_ascx eiEmailHistory;
+        protected HtmlTable tblEmailHistory;
+        protected HtmlTable tblTags;
+        protected Label Localize1;
+        protected OCWindow RadWindowManager1;
+        protected general_metabase_result_ascx history;
+
         public crm_campaign_campaign_aspx()
         {
             AppRelativeVirtualPath = "~/CRM/Campaign/campaign.aspx";
@@ -86,7 +99,7 @@ namespace ASP
         private HtmlGenericControl BuildBody()
         {
             HtmlGenericControl body = new HtmlGenericControl("body");
-            ((OCPage)this).Body = body;
+            this.Body = body;
             body.ID = "Body";
             AddContent(body, "\r\n    ", BuildForm(), "\r\n");
             return body;
@@ -174,9 +187,10 @@ namespace ASP
 
         private general_starfavourite_ascx BuildStarForDetails()
         {
-            starForDetails = InitUserControl(new general_starfavourite_ascx(), "starForDetails");
-            starForDetails.Attributes["style"] = "padding-left: 10px;";
-            return starForDetails;
+            general_starfavourite_ascx star = InitUserControl(new general_starfavourite_ascx(), "starForDetails");
+            starForDetails = star;
+            star.Attributes["style"] = "padding-left: 10px;";
+            return star;
         }
 
         private HtmlTableCell BuildToolsCell()

@@ -300,9 +300,9 @@ namespace ASP {
         ///     <code></code>
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::DocumentAttachment __BuildControldocumentAttachment() {
-            global::DocumentAttachment @__ctrl;
-            @__ctrl = new global::DocumentAttachment();
+        private global::ASP.DocumentAttachment __BuildControldocumentAttachment() {
+            global::ASP.DocumentAttachment @__ctrl;
+            @__ctrl = new global::ASP.DocumentAttachment();
             this.documentAttachment = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "documentAttachment";
@@ -327,7 +327,7 @@ namespace ASP {
             @__ctrl11 = this.__BuildControldivDocumentsHeader();
             @__parser.AddParsedSubObject(@__ctrl11);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n"));
-            global::DocumentAttachment @__ctrl12;
+            global::ASP.DocumentAttachment @__ctrl12;
             @__ctrl12 = this.__BuildControldocumentAttachment();
             @__parser.AddParsedSubObject(@__ctrl12);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n"));

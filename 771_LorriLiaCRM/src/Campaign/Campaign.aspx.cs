@@ -77,7 +77,7 @@ namespace LorriLia.CRM.Campaign
 		protected OcButton btnRefresh;
 		protected OcButton btnPrevious;
 		protected OcButton btnNext;
-		protected HtmlGenericControl tblWidget;
+		protected HtmlTable tblWidget;
 		protected OcButton btnEdit;
 		protected OcButton btnClone;
 		protected OcButton btnDelete;
@@ -86,8 +86,8 @@ namespace LorriLia.CRM.Campaign
 		protected OcButton btnEdit1;
 		protected OcButton btnClone1;
 		protected OcButton btnDelete1;
-		protected HtmlGenericControl tblChildren;
-		protected HtmlGenericControl tblSendEmails;
+		protected HtmlTable tblChildren;
+		protected HtmlTable tblSendEmails;
 		protected HyperLink hypTags;
 		protected Panel cellTagValues;
 		protected OCWindow RadNew;
