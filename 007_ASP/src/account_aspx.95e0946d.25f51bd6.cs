@@ -477,10 +477,19 @@ namespace ASP {
             IParserAccessor parser = cell;
             AddText(parser, "\r\n                                <h5 class=\"metaSection\">\r\n                                    ");
             parser.AddParsedSubObject(BuildLocalize1());
+            AddText(parser, "\r\n                                    ");
+            parser.AddParsedSubObject(toolTipTag = InitUserControl(new usercontrol_tooltip_ascx(), "toolTipTag"));
             AddText(parser, "\r\n                                    <span style=\"float: right\">\r\n                                        ");
             parser.AddParsedSubObject(BuildHypTags());
             AddText(parser, "\r\n                                    </span>\r\n                                    <br />\r\n                                </h5>\r\n                            ");
             table.Rows.Add(CreateRow(cell));
+            // The tag values, which the code-behind renders into this panel.
+            HtmlControls.HtmlTableCell valuesCell = new HtmlControls.HtmlTableCell("td");
+            cellTagValues = new WebControls.Panel();
+            cellTagValues.ApplyStyleSheetSkin(this);
+            cellTagValues.ID = "cellTagValues";
+            ((IParserAccessor)valuesCell).AddParsedSubObject(cellTagValues);
+            table.Rows.Add(CreateRow(valuesCell));
             return table;
         }
         

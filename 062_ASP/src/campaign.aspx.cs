@@ -392,6 +392,7 @@ namespace ASP
                 "\r\n                    ", tblDesign,
                 "\r\n                    ", tblSendEmails,
                 "\r\n                    ", tblEmailHistory,
+                "\r\n                    ", csCampaignStats = InitUserControl(new general_metabase_campaignstats_ascx(), "csCampaignStats"),
                 "\r\n                    ", BuildTagsTable(),
                 "\r\n                ");
             return tblPhoto;
@@ -433,11 +434,16 @@ namespace ASP
             HtmlTableCell tagsCell = CreateCell(
                 CellIndent + "<h5 class=\"metaSection\">\r\n                                    ",
                 Localize1,
+                "\r\n                                    ",
+                toolTipTag = InitUserControl(new usercontrol_tooltip_ascx(), "toolTipTag"),
                 "\r\n                                    <span style=\"float: right\">\r\n                                        ",
                 hypTags,
                 "\r\n                                    </span>\r\n                                    <br />\r\n\r\n                                </h5>" + CellEnd);
             tagsCell.Attributes["class"] = "detailRight";
             tblTags.Rows.Add(CreateRow(tagsCell));
+            // The tag values, which the code-behind renders into this panel.
+            cellTagValues = Skinned(new Panel(), "cellTagValues");
+            tblTags.Rows.Add(CreateRow(CreateCell(CellIndent, cellTagValues, CellEnd)));
             return tblTags;
         }
 

@@ -63,7 +63,7 @@ namespace LorriLia.CRM.Accounts
         protected OcButton btnRefresh;
         protected OcButton btnPrevious;
         protected OcButton btnNext;
-        protected System.Web.UI.HtmlControls.HtmlGenericControl tblWidget;
+        protected System.Web.UI.HtmlControls.HtmlTable tblWidget;
         protected OcButton btnEdit;
         protected OcButton btnClone;
         protected OcButton btnDelete;
@@ -72,7 +72,7 @@ namespace LorriLia.CRM.Accounts
         protected OcButton btnEdit1;
         protected OcButton btnClone1;
         protected OcButton btnDelete1;
-        protected System.Web.UI.HtmlControls.HtmlGenericControl tblChildren;
+        protected System.Web.UI.HtmlControls.HtmlTable tblChildren;
         protected System.Web.UI.WebControls.HyperLink hypTags;
         protected System.Web.UI.WebControls.Panel cellTagValues;
         protected OCWindow RadNew;
