@@ -4,8 +4,7 @@ namespace ASP {
 
     /// <remarks>The compiled markup of /General/Metabase/result.ascx, which no part holds (the CRM account
     /// and campaign pages build it in their history windows): the free edition warning above the result
-    /// grid, in a div. The markup's grid columns call a date formatter that its code-behind does not hold,
-    /// so the grid shows the columns of the data it is bound to.</remarks>
+    /// grid (date, user name and notes), in a div, as 350's result.ascx lays it out.</remarks>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_metabase_result_ascx : global::LorriLia.General.Metabase.Result {
 
@@ -17,14 +16,30 @@ namespace ASP {
             get { return false; }
         }
 
+        private static object Item(Control c) {
+            return ((IDataItemContainer)c.NamingContainer).DataItem;
+        }
+
+        private ITemplate Column(System.Func<object, string> text) {
+            return new CompiledTemplateBuilder(c => {
+                var literal = new Literal();
+                literal.DataBinding += (s, e) => literal.Text = text(Item(literal));
+                c.Controls.Add(literal);
+            });
+        }
+
         private void __BuildControlTree(general_metabase_result_ascx __ctrl) {
             IParserAccessor parser = __ctrl;
             parser.AddParsedSubObject(new LiteralControl("<div style=\"margin-bottom:20px\">"));
             this.freeGuardWarning = new global::ASP.usercontrol_freeguardwarning_ascx() { ID = "freeGuardWarning" };
             this.freeGuardWarning.InitializeAsUserControl(this.Page);
             parser.AddParsedSubObject(this.freeGuardWarning);
-            this.grdResult = new global::LorriLia.Component.Web.UI.OCGrid() { ID = "grdResult", BorderWidth = Unit.Pixel(0), AllowPaging = false };
+            this.grdResult = new global::LorriLia.Component.Web.UI.OCGrid() { ID = "grdResult", BorderWidth = Unit.Pixel(0), AllowPaging = false, AutoGenerateColumns = false };
             this.grdResult.ApplyStyleSheetSkin(this.Page);
+            global::Telerik.Web.UI.GridColumnCollection cols = this.grdResult.MasterTableView.Columns;
+            cols.Add(new global::Telerik.Web.UI.GridTemplateColumn() { HeaderText = "Date", ItemTemplate = Column(row => this.GetFormattedDate(DataBinder.Eval(row, "timestamp"))) });
+            cols.Add(new global::Telerik.Web.UI.GridTemplateColumn() { HeaderText = "User Name", ItemTemplate = Column(row => this.Server.HtmlEncode(System.Convert.ToString(DataBinder.Eval(row, "name")))) });
+            cols.Add(new global::Telerik.Web.UI.GridTemplateColumn() { HeaderText = "Notes", ItemTemplate = Column(row => this.Server.HtmlEncode(System.Convert.ToString(DataBinder.Eval(row, "comment")))) });
             parser.AddParsedSubObject(this.grdResult);
             parser.AddParsedSubObject(new LiteralControl("</div>"));
         }

@@ -73,6 +73,14 @@ namespace LorriLia.General.Metabase
 
         #region << Utils >>
         /// <summary>
+        /// An entry's date (already in the user's time zone) as the site shows dates and times.
+        /// </summary>
+        protected string GetFormattedDate(object timestamp)
+        {
+            return Convert.ToDateTime(timestamp).ToString(LorriLia.Utils.DateTimeConst.MediumDateTimeFormat);
+        }
+
+        /// <summary>
         /// Translate labels.
         /// </summary>
         protected void Translate()
