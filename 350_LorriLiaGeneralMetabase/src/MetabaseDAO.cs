@@ -60,7 +60,7 @@ namespace LorriLia.General.Metabase
         }
 
         /// <summary>The action, the record's title and, for a changed field, its name and new value.</summary>
-        public static string Comment(ActivityTrackerInfo info)
+        private static string Comment(ActivityTrackerInfo info)
         {
             string comment = (info.Action + " " + info.PrimaryTitle).Trim();
             if (info.AttributeId != Constants.NotAvailable && !string.IsNullOrEmpty(info.Finalvalue))
