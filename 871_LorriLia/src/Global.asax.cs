@@ -27,11 +27,25 @@ public class global_asax : HttpApplication
         {
             new GlobalDB().SetApplicationInfo();
             new OCResources().SqlServerVersion = new OemDB().GetSqlServerVersion();
+            // The background jobs (App_Data/quartz.xml), when the site runs them: the scheduler
+            // reads their groups from the database.
+            if (AppSettings.IsRunBackGroundJobs)
+            {
+                scheduler = new LorriLia.General.Quartz.Net.Scheduler(AppSettings.SetNewLog("BackgroundJobs"));
+                scheduler.RunBackGroundJobs();
+            }
         }
         catch (Exception ex)
         {
             new OCResources().ApplicationStartError = ex.Message;
         }
+    }
+
+    private static LorriLia.General.Quartz.Net.Scheduler scheduler;
+
+    protected void Application_End(object sender, EventArgs e)
+    {
+        scheduler?.Shutdown();
     }
 }
 

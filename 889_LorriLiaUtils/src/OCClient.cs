@@ -13,7 +13,7 @@ namespace LorriLia.Utils
 		Excel = 3,
 		Html32 = 4,
 		Html40 = 5,
-		EXCEL = Excel, HTML = 6, HTML3_2 = Html32, HTML4_0 = Html40, HTMLWithLayout = 7, RTF = Rtf, WORD = 8, Word = WORD
+		EXCEL = Excel, HTML = 6, HTML3_2 = Html32, HTML4_0 = Html40, HTMLWithLayout = 7, RTF = Rtf, WORD = 8, Word = WORD, DOC = WORD, XLS = EXCEL
     }
 
     public enum OCSortDirection

@@ -1,7 +1,9 @@
 // Stand-in for the Microsoft report viewer for Web Forms (a report renderer, not served as a
 // package): the members the program sets. A local report keeps its definition and data sources;
-// the viewer renders an empty block of its size and no report is laid out.
+// the viewer renders an empty block of its size and no report is laid out (Render gives the data as text).
 using System.Collections.ObjectModel;
+using System.Data;
+using System.Text;
 using System.IO;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -49,6 +51,24 @@ namespace Microsoft.Reporting.WebForms
 
         public void Refresh()
         {
+        }
+
+        /// <summary>
+        /// No layout engine: the report in any format is its data sources' tables as text, one
+        /// line a row, the values separated by tabs.
+        /// </summary>
+        public byte[] Render(string format)
+        {
+            var text = new StringWriter();
+            foreach (ReportDataSource source in DataSources)
+            {
+                var table = source.Value as DataTable;
+                if (table == null)
+                    continue;
+                foreach (DataRow row in table.Rows)
+                    text.WriteLine(string.Join("\t", row.ItemArray));
+            }
+            return Encoding.UTF8.GetBytes(text.ToString());
         }
     }
 

@@ -25,7 +25,7 @@ namespace LorriLia.Tracker.Reports
 	public class Tracktime : CaseListState
 	{
         #region Controls
-        protected Menus menuup;
+        protected LorriLia.Tracker.Menus menuup;
         protected Localize loc1, loc71;
         protected GenericReport genericReport;
         protected LorriLia.Utils.OCResources ocr;
@@ -71,7 +71,7 @@ namespace LorriLia.Tracker.Reports
             menuup.IsAppend = isAppend; // to show proj name in caption
             loc71.Text = Server.UrlDecode(projName);//caption
             menuup.CreateQueryString = createQueryString();
-            helpurl = Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Tracking_Time.html");//set the help url
+            helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Tracking_Time.html");//set the help url
             // SetFramework takes the caption from menu item 4, so it must run after
             // menuup.Select(4) and the query string are set on the menu.
             SetFramework(false, 5, menuup.GetMenuItem(4).Text, helpurl, "");//populate the data to the web control

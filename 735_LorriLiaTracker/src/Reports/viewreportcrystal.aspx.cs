@@ -61,7 +61,7 @@ namespace LorriLia.Tracker.Reports
             menuup.IsAppend = isAppend; // to show proj name in caption
             loc71.Text = Server.UrlDecode(projName);//caption
             menuup.CreateQueryString = createQueryString();
-            helpurl = Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");//set the help url
+            helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");//set the help url
             // The caption comes from menu item 4, so this must follow menuup.Select(4).
             SetFramework(false, 5, menuup.GetMenuItem(4).Text, helpurl, "");
         }

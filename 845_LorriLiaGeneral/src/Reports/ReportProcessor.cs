@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Web;
 using System.Xml.Linq;
 using LorriLia.BusinessLayer.Reports;
+using LorriLia.Component.EMail;
+using LorriLia.DBLayer.Account;
+using LorriLia.DBLayer.Desktop.Email;
 using LorriLia.DBLayer.Reports;
 using LorriLia.Utils;
 using Microsoft.Reporting.WebForms;
@@ -47,13 +52,91 @@ namespace LorriLia.General.Reports
             dataSetName = (string)dataSet.Attribute("Name");
             reportSql = Elements(dataSet, "CommandText").Select(c => c.Value).FirstOrDefault() ?? string.Empty;
 
-            var sqlList = HttpContext.Current == null ? null : HttpContext.Current.Items["tsql"] as List<List<string>>;
+            AddConditions(HttpContext.Current == null ? null : HttpContext.Current.Items["tsql"] as List<List<string>>);
+        }
+
+        private void AddConditions(List<List<string>> sqlList)
+        {
             if (sqlList == null)
                 return;
             foreach (List<string> filterSql in sqlList)
             {
                 if (filterSql.Count > 0 && !filterSql[0].Trim().Equals(string.Empty))
                     reportSql += " " + filterSql[0];
+            }
+        }
+
+        /// <summary>
+        /// Runs a saved report on its schedule (the settings RDLScheduler stores): the report's
+        /// query with the filters saved with it, for the schedule's primary and secondary ids (a
+        /// holidays report for the account, as the viewer does), rendered in the schedule's format
+        /// (".pdf" or ".xls") and queued as an e-mail of the account to the schedule's addresses,
+        /// with the report attached and replies going to the user who scheduled it.
+        /// </summary>
+        public void RunScheduledReport(int reportId, int accountId)
+        {
+            ReportInfo report = new RdlReportDB().GetReportDetails(reportId);
+            DataRow schedule = new RdlReportDB().GetRdlSchedule(reportId);
+            if (schedule == null)
+                throw new OCException(ExceptionType.NotFound, string.Format("Report {0} has no schedule", reportId));
+
+            // The definition lies in the organization's report folder, as the viewer finds it.
+            string uploadDir = (report.SecondaryId != -1 && report.CategoryId.ToLower().Equals("issues"))
+                ? OCConvert.ToUploadGroupPath(string.Format("{0}\\{1}\\{2}\\", report.GroupId, report.CategoryId, report.SecondaryId))
+                : OCConvert.ToUploadGroupPath(string.Format("{0}\\{1}\\", report.GroupId, report.CategoryId));
+            string rdlcFile = uploadDir + Convert.ToString(report.DataSet.Tables[0].Rows[0]["rdl_location"]);
+
+            int primaryId = report.TypeId.Equals("Holidays") ? accountId : OCConvert.ReplaceDBNull(schedule["primaryId"], Constants.NotAvailable);
+            int secondaryId = OCConvert.ReplaceDBNull(schedule["secondaryId"], Constants.NotAvailable);
+
+            ProcessDynamicData(rdlcFile, report.CategoryId, report.TypeId, primaryId, secondaryId, report.GroupId);
+            var savedFilters = new List<string>();
+            if (report.DataSet.Tables.Count > 1)
+            {
+                foreach (DataRow filter in report.DataSet.Tables[1].Rows)
+                    savedFilters.Add(((string)filter["filter"]).TrimEnd(','));
+            }
+            AddConditions(GetRdlSqlList(new List<List<string>>(), savedFilters, report.CategoryId, report.TypeId));
+
+            var localReport = new LocalReport { ReportPath = rdlcFile };
+            localReport.DataSources.Add(GetRDLCReportDataFromDB(reportId, primaryId, secondaryId));
+            string extension = Convert.ToString(schedule["exportFormat"]).Equals(".xls") ? ".xls" : ".pdf";
+            byte[] content = localReport.Render(extension == ".xls" ? "Excel" : "PDF");
+
+            string reportName = OCConvert.ReplaceDBNull(schedule["report_name"], report.Name);
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                string file = Path.Combine(folder, string.Join("_", reportName.Split(Path.GetInvalidFileNameChars())) + extension);
+                File.WriteAllBytes(file, content);
+
+                var mailInfo = new MailMessageInfo
+                {
+                    From = new AccountDB().GetTemplateEmailSender(accountId),
+                    Subject = reportName,
+                    Body = string.Format("{0}\r\n{1}", reportName, report.Description),
+                    Attachments = new List<string> { file },
+                    ReplyToEmailAddress = Convert.ToString(schedule["fromAddress"])
+                };
+                foreach (string address in Convert.ToString(schedule["toAddress"]).Split(','))
+                {
+                    if (!address.Trim().Equals(string.Empty))
+                        mailInfo.ToList.Add(new EmailAddressInfo(address.Trim()));
+                }
+                var message = new OCMailMessage(mailInfo);
+                try
+                {
+                    new EmailQueueDb().InsertEmailInQueue(null, accountId, null, null, message);
+                }
+                finally
+                {
+                    message.DisposeStream();
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
             }
         }
 

@@ -12,6 +12,8 @@ using LorriLia.BusinessLayer.Framework.TrackTime;
 using LorriLia.DBLayer.Framework;
 using LorriLia.UserControl;
 using LorriLia.Component.Web.UI;
+using AppId = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
+using ReportFormat = LorriLia.Utils.ReportExportFormat;
 
 namespace LorriLia.General.TrackTime
 {

@@ -68,6 +68,8 @@ namespace LorriLia.BusinessLayer.Framework
             // Names the announcement editor uses: its header belongs to the office portal (the home page) and
             // its images to the organization's common upload folder.
             OfficePortal = HomePage, Desktop = Core,
+            // The track-time report's own module when its page names none: the issue tracker's (its report page).
+            TrackTime = Tracker,
             // The mobile portal's names (886 Portal.aspx.cs, by its comments); meeting minutes, inventory and
             // quotes are modules of other versions that this one lacks: like CollabNet, they stand for no module.
             ArtSheet = Timesheet, LorriLiaForum = BulletinBoard, Business = ContactManager, RecentActivities = ActivityStream,

@@ -231,6 +231,21 @@ namespace LorriLia.DBLayer.Framework
             return ttList;
         }
 
+        /// <summary>
+        /// The time tracked in an application, for the track-time report: every entry of the
+        /// organization's application, of one user or (NotAvailable) of every user, and of one
+        /// object or (0) of every object.
+        /// </summary>
+        /// <param name="primaryId">Id of the object, 0 for every object.</param>
+        /// <param name="applicationId">Application Id for which the time is logged.</param>
+        /// <param name="userId">The user, NotAvailable for every user.</param>
+        /// <param name="currentGroupId">Current Group Id.</param>
+        public TracktimeInfo[] GetTracktimeReport(int primaryId, int applicationId, int userId, int currentGroupId)
+        {
+            return GetTracktimes(Constants.NotAvailable, applicationId, userId,
+                primaryId == 0 ? Constants.NotAvailable : primaryId, currentGroupId).ToArray();
+        }
+
         public DBConstants.ReturnValue UpdateTracktimeMark(bool isMark, string tracktimeIds)
         {
             SetSPCommand("UpdGeneralTracktimeMarkSP");
