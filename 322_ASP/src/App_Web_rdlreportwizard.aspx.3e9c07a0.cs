@@ -56,7 +56,7 @@ namespace ASP {
                 dependencies[10] = "~/General/Reports/Controls/FilterSelect.ascx";
                 dependencies[11] = "~/UserControl/GuardWarning.ascx";
                 dependencies[12] = "~/General/Reports/Controls/advanced.ascx";
-                global::ASP.general_reports_rdlreportwizard_aspx.__fileDependencies = ((global::System.Web.UI.Page)(this)).GetWrappedFileDependencies(dependencies);
+                global::ASP.general_reports_rdlreportwizard_aspx.__fileDependencies = this.GetWrappedFileDependencies(dependencies);
                 global::ASP.general_reports_rdlreportwizard_aspx.__initialized = true;
             }
         }
@@ -756,7 +756,7 @@ namespace ASP {
             // dependencies and request validation applied.
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
-            ((global::System.Web.UI.Page)(this)).AddWrappedFileDependencies(global::ASP.general_reports_rdlreportwizard_aspx.__fileDependencies);
+            this.AddWrappedFileDependencies(global::ASP.general_reports_rdlreportwizard_aspx.__fileDependencies);
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

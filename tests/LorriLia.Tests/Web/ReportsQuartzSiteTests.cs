@@ -20,5 +20,15 @@ namespace LorriLia.Tests.Web
             Assert.Equal(HttpStatusCode.OK, status);
             Assert.Contains("sessionover.aspx", body);
         }
+
+        [Fact]
+        public void ReportWizardBuildsItsStepsAndSendsStrangersToSessionOver()
+        {
+            // The query the reports pages' "new report" link builds; the wizard builds its six
+            // steps' controls before its session read sends a visitor without a session away.
+            string body = site.Get("General/Reports/RDLReportWizard.aspx?file=&appId=20", out var status, out _);
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.Contains("sessionover.aspx", body);
+        }
     }
 }
