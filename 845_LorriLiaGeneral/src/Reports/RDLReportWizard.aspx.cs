@@ -87,6 +87,37 @@ namespace LorriLia.General.Reports
             GeneralObject general = genCtrl.GeneralData;
             fselect.fGeneral = FilterCtrl.fGeneral = general;
             fselect.fReportApplication = FilterCtrl.fReportApplication = repApplication;
+            ApplyEndUserFilters();
+        }
+
+        private ReportType ChosenType()
+        {
+            GeneralObject general = genCtrl.GeneralData;
+            ReportCategory category = repApplication.Categories.Find(c => c.ReportCategoryName == general.Category);
+            return category == null ? null : category.ReportTypeList.Find(t => t.ReportTypeName == general.Type);
+        }
+
+        /// <summary>
+        /// The filters the user ticked on the permissions step (kept in view state when the step is
+        /// left, as the catalogue is read again on each request) are the ones the report's users
+        /// may change.
+        /// </summary>
+        private void ApplyEndUserFilters()
+        {
+            var chosen = ViewState["endUserFilters"] as List<string>;
+            ReportType type = ChosenType();
+            if (chosen == null || type == null || type.ReportFilterList == null)
+                return;
+            foreach (ReportFilter filter in type.ReportFilterList)
+                filter.IsSelectedForEndUser = chosen.Contains(filter.FullyQualifiedName + "," + filter.ReportFilterLocation);
+        }
+
+        private void KeepEndUserFilters(int leftStepIndex)
+        {
+            if (leftStepIndex != Wizard1.WizardSteps.IndexOf(fselectstep))
+                return;
+            ViewState["endUserFilters"] = fselect.CheckBoxList1.Items.Cast<ListItem>().Where(i => i.Selected).Select(i => i.Value).ToList();
+            ApplyEndUserFilters();
         }
 
         /// <summary>
@@ -118,6 +149,7 @@ namespace LorriLia.General.Reports
 
         protected void Wizard1_NextButtonClick(object sender, WizardNavigationEventArgs e)
         {
+            KeepEndUserFilters(e.CurrentStepIndex);
             // Leaving the general step takes the fields of the type chosen there; leaving the field
             // step hands the chosen fields to the setting step.
             if (e.CurrentStepIndex == Wizard1.WizardSteps.IndexOf(gs))
@@ -136,6 +168,7 @@ namespace LorriLia.General.Reports
         protected void Wizard1_PreviousButtonClick(object sender, WizardNavigationEventArgs e)
         {
             notifyMsg.Visible = false;
+            KeepEndUserFilters(e.CurrentStepIndex);
         }
 
         protected void Wizard1_CancelButtonClick(object sender, EventArgs e)
@@ -168,13 +201,7 @@ namespace LorriLia.General.Reports
             }
             else
             {
-                ReportType type = repApplication.Categories.Find(c => c.ReportCategoryName == general.Category)
-                    .ReportTypeList.Find(t => t.ReportTypeName == general.Type);
-                foreach (ReportFilter filter in type.ReportFilterList)
-                {
-                    ListItem item = fselect.CheckBoxList1.Items.FindByValue(filter.FullyQualifiedName + "," + filter.ReportFilterLocation);
-                    filter.IsSelectedForEndUser = item != null && item.Selected;
-                }
+                ReportType type = ChosenType();
                 string valString = FilterCtrl.GetLocValString();
                 string fileName = reportId == -1 ? Guid.NewGuid().ToString("N") + ".rdlc" : Path.GetFileName(Request.QueryString["file"]);
                 WriteDefinition(ocr.ResourceDiskPath(type.ReportTypeRDLC_Loc), folder + fileName, general.Description, FilterCtrl.GetFilterDisplayString());
