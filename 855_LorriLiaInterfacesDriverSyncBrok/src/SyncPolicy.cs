@@ -35,5 +35,15 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
 
 		public bool SyncDirectionDriver1ToDriver2 = false;
 		public bool SyncDirectionDriver2ToDriver1 = false;
+
+		// The options stored for a device (DeviceSyncDB.InsertSyncOptions), as the Google sync
+		// pages fill them: the device, the direction, conflict and delete policies
+		// (DeviceSyncInfo's values) and who stored them when.
+		public int DeviceId { get; set; }
+		public int SyncDirection { get; set; }
+		public int ConflictPolicy { get; set; }
+		public int DeletePolicy { get; set; }
+		public System.DateTime CreatedDateTime { get; set; }
+		public int CreatedUserId { get; set; }
 	}
 }

@@ -410,6 +410,10 @@ namespace LorriLia.Utils
         /// BusinessLayer's MetaConstants.MetaType (List 1, Identifier 9, MultiSelectList 24).</summary>
         public enum MetabaseFields { DropDownList = 1, Primary_Key = 9, MultipleTables = 24 }
 
+        /// <summary>The tables of the DataSet that MetaDB.GetDataAll returns: the field metadata first, then
+        /// the records (as the contact rules read them).</summary>
+        public static class AppObjectTypes { public enum Tables { TRANSACTION, VALUES } }
+
         /// <summary>Tracker list field types, numbered as TrackerFieldsNameId; a user-defined list is DynamicList + its number.</summary>
         public enum FieldTypes { Status = TrackerFieldsNameId.StatusName, Criticality = TrackerFieldsNameId.CriticalityName, Category = TrackerFieldsNameId.CategoryName, Kind = TrackerFieldsNameId.KindName, DynamicList = TrackerFieldsNameId.UdfFieldsStart }
         // Operators and values that the metabase filter's clause builder offers, keyed by the value

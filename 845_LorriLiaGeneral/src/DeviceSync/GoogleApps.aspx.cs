@@ -10,10 +10,12 @@ using LorriLia.DBLayer.Account;
 using LorriLia.DBLayer.DeviceSync;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Security;
+using LorriLia.Interfaces.Driver.SyncBroker;
 using LorriLia.OpenSource.OAuth2.Lib.Provider;
 using LorriLia.Tools.Utility;
 using LorriLia.UserControl;
 using LorriLia.Utils;
+using Constants = LorriLia.Utils.Constants;
 
 namespace LorriLia.General.DeviceSync
 {
@@ -23,7 +25,6 @@ namespace LorriLia.General.DeviceSync
         protected OCResources Ocr;
 
         List<DomainUser> googleDomainUsers;
-        LorriLia.OpenSource.OAuth2.Lib.Provider.Google googleClient;
         protected Log log;
         protected Notify notifyMsg;
          GoogleAuthorize _googleAuthorize;
@@ -80,10 +81,10 @@ namespace LorriLia.General.DeviceSync
         {
             if (!IsPostBack)
             {
-                CalendarList googleCalendars = new CalendarList(googleClient.AccessToken);
+                CalendarList googleCalendars = new CalendarList(_googleAuthorize.AccessToken);
                 List<CalendarItem> calenderList = googleCalendars.CalendarItems;
                 SetComboboxOfFolders(calenderList, cmbCalendarFolder, "summary");
-                var googleContacts = new ContactsGroup(googleClient.AccessToken);
+                var googleContacts = new ContactsGroup(_googleAuthorize.AccessToken);
                 var contactlist = googleContacts.Entries;
                 SetComboboxOfFolders(contactlist, cmbContactFolder, "name");
             }
@@ -123,12 +124,12 @@ namespace LorriLia.General.DeviceSync
             {
                 Telerik.Web.UI.RadComboBox dropDown = (Telerik.Web.UI.RadComboBox)e.Item.FindControl("ddlAdmin");
                 Label lblId = (Label)e.Item.FindControl("lblId");
-                DataRowView userValues = (DataRowView)e.Item.DataItem;
+                DomainUser userValues = e.Item.DataItem as DomainUser;
 
                 if (userValues != null)
                 {
-                    lblId.Text = userValues["id"].ToString();
-                    var isAdmin = Convert.ToBoolean(userValues["isAdmin"].ToString());
+                    lblId.Text = userValues.Id;
+                    var isAdmin = userValues.IsAdmin;
                     dropDown.SelectedValue = Convert.ToString(isAdmin).ToLower(); ;
                 }
             }
@@ -181,7 +182,7 @@ namespace LorriLia.General.DeviceSync
                             if (status > -1)
                             {
                                 string pwd = new GeneralDB().GetRandomPassword(Ocr);
-                                new InviteMemberDB().SendInvitationEMail((int)OCModule.LorriLiaLogin,
+                                new InviteMemberDB().SendInvitationEMail((int)Constants.MemberStatus.Active,
                                                                    OCConvert.ToFullName(
                                                                    selectedUser.Name.GivenName.Trim(),
                                                                    selectedUser.Name.FamilyName.Trim()),
@@ -206,8 +207,8 @@ namespace LorriLia.General.DeviceSync
 
             string accesstoken = string.Empty;
             string refreshToken = string.Empty;
-            accesstoken = googleClient.AccessToken;
-            refreshToken = googleClient.RefreshToken;
+            accesstoken = _googleAuthorize.AccessToken;
+            refreshToken = _googleAuthorize.RefreshToken;
             if (cmbCalendarFolder.SelectedValue != ((int)Constants.NotAvailable).ToString() || cmbContactFolder.SelectedValue != ((int)Constants.NotAvailable).ToString())
             {
                 deviceId = _deviceSyncDb.InsertSyncDeviceInfo(SessionSettings.UserId, SessionSettings.GroupId, "Google", "Google", SessionSettings.EmailAddress,
@@ -262,9 +263,9 @@ namespace LorriLia.General.DeviceSync
             var syncPolicy = new SyncPolicy
                                  {
                                      DeviceId = deviceId,
-                                     SyncDirection = (int)OCSyncDirection.Bidirectional,
-                                     DeletePolicy = (int)OCDeletePolicy.EitherSide,
-                                     ConflictPolicy = (int)OCConflictPolicy.ClientWins,
+                                     SyncDirection = (int)DeviceSyncInfo.SyncDirection.Both,
+                                     DeletePolicy = (int)DeviceSyncInfo.DeletePolicy.DeleteInBoth,
+                                     ConflictPolicy = (int)DeviceSyncInfo.ConflictPolicy.GoogleWins,
                                      CreatedDateTime = DateTime.Now,
                                      CreatedUserId = SessionSettings.UserId
                                  };

@@ -282,9 +282,9 @@ namespace LorriLia.General.DeviceSync
         private void SetSelectedEventFolder(int deviceId, DataSet dsDeviceInfo)
         {
             DataSet googleCalDataSet;
-            if (!PopulateGoogleDriver((int)SpecialEvaluatorFields.Calendar, out googleCalDataSet)) return;
+            if (!PopulateGoogleDriver(DriverConstants.SVC_TYPE_CALENDAR, out googleCalDataSet)) return;
 
-            int syncTypeId = (int)SoapEvaluators.CalFolder;
+            int syncTypeId = (int)OCServiceType.Events;
             DataRow[] drSyncDetails = dsDeviceInfo.Tables[1].Select("sync_type_id  = " + syncTypeId);
             if (drSyncDetails.Length == 0)
             {
@@ -347,9 +347,9 @@ namespace LorriLia.General.DeviceSync
         private void SetSelectedContactFolder(int deviceId, DataSet dsDeviceInfo)
         {
             DataSet dataSetGoogleDriver;
-            if (!PopulateGoogleDriver((int)SpecialEvaluatorFields.GetName, out dataSetGoogleDriver)) return;
+            if (!PopulateGoogleDriver(DriverConstants.SVC_TYPE_CONTACT_FOLDER, out dataSetGoogleDriver)) return;
 
-            const int syncTypeId = (int)SoapEvaluators.CrmFolder;
+            const int syncTypeId = (int)OCServiceType.Contact;
             string filter = "sync_type_id  = " + syncTypeId;
             DataRow[] drFoundSync = dsDeviceInfo.Tables[1].Select(filter);
             
@@ -477,10 +477,10 @@ namespace LorriLia.General.DeviceSync
             int deviceId = Convert.ToInt32(Request.QueryString["deviceId"]);
 
             if (hdnContact.Value != string.Empty)
-                InsertSyncInformation((int)SoapEvaluators.CrmFolder, hdnContact.Value);
+                InsertSyncInformation((int)OCServiceType.Contact, hdnContact.Value);
 
             if (hdnCalendar.Value != LorriLia.Utils.Constants.NotAvailable.ToString())
-                InsertSyncInformation((int)SoapEvaluators.CalFolder, hdnCalendar.Value);
+                InsertSyncInformation((int)OCServiceType.Events, hdnCalendar.Value);
 
             if (((RadButton)sender).ID == btnSave.ID)
             {

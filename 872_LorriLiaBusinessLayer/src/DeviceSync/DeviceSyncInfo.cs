@@ -17,6 +17,8 @@ namespace LorriLia.BusinessLayer.DeviceSync
 			Oc2PrimaryDevice = 1,
 			PrimaryDevice2Oc = 2,
 			Both = 3,
+			// The Google sync options' names (845 DeviceSync/GoogleSyncOptions.ascx.cs).
+			OC2Google = Oc2PrimaryDevice, Google2OC = PrimaryDevice2Oc,
 		}
 		public enum DeletePolicy
 		{
@@ -24,6 +26,8 @@ namespace LorriLia.BusinessLayer.DeviceSync
 			DeleteItemInDriver1 = 1,
 			DeleteItemInDriver2 = 2,
 			DeleteItemInBoth = 3,
+			// The Google sync options' names: driver 1 is LorriLia, driver 2 Google.
+			DeleteInOC = DeleteItemInDriver1, DeleteInGoogle = DeleteItemInDriver2, DeleteInBoth = DeleteItemInBoth,
 		}
 		/// <summary>
 		/// Like SyncDirection, this has no zero member, so default(ConflictPolicy) is not one of
@@ -33,6 +37,8 @@ namespace LorriLia.BusinessLayer.DeviceSync
 		{
 			UpdatePriorityDriver1 = 1,
 			UpdatePriorityDriver2 = 2,
+			// The Google sync options' names: LorriLia's copy wins, or Google's.
+			OneCaldavWins = UpdatePriorityDriver1, GoogleWins = UpdatePriorityDriver2,
 		}
 	}
 }

@@ -191,6 +191,13 @@ namespace LorriLia.BusinessLayer.Metabase
             // The name and favourite attributes the report options leave out (845 Metabase/ReportOptions.ascx.cs), 106 and 107;
             // no type above stands for them.
             ObjName, FavAttrib,
+            // The contact manager's category, contact group and campaign fields (108 to 110), which the
+            // contact rules' field lists leave out (845 Rules/Actions/ContactManager); no type above stands for them.
+            CMCategory, ContactGroup, CMCampaign,
+            // A file-upload field (111), which the CRM trigger looks up by type; no type above stands for it.
+            MetaFileUpload,
+            // The contact rules' name of the checklist type.
+            ChecklistValue = MultiSelectList,
             // Other names of the types above.
             NONE = None, DefaultList = List, DateAndTimeZ = DateTime, Integer = Number, Decimal = Float,
             Id = Identifier, Money = Currency, Lookup = ListLookup, LOOKUP = ListLookup, ListWithColor = PickList,
@@ -245,7 +252,9 @@ namespace LorriLia.BusinessLayer.Metabase
             String = Text, Flag = Boolean, Combo = List, MetaString = Text, MetaInteger = Number, MetaDouble = Float, MetaBool = Boolean,
             MetaReferenceField = Lookup, MetaForeignKey = Ids, MetaDateTime = Date, ListInt = List, ListVarchar = LookupList,
             // The report options' names (845 Metabase/ReportOptions.ascx.cs).
-            TypeInteger = Number, TypeDecimal = Float
+            TypeInteger = Number, TypeDecimal = Float,
+            // The contact rules' names (845 Rules/Actions and Triggers/ContactManager); a check box list is a multi-select list.
+            Integer = Number, Decimal = Float, Bool = Boolean, MetaList = List, CheckBoxList = MultiSelectList
         }
         
         public enum DateInterval

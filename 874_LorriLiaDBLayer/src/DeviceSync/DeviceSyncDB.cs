@@ -188,7 +188,7 @@ namespace LorriLia.DBLayer.DeviceSync {
                     driver2.ContactGroupID = (string)row["sync_folder"];
                     this.LogHtmlRow(ref builder2, "Contact Folder", driver2.ContactGroupID);
                 }
-                else if (syncType == (int)OCServiceType.Calendar) {
+                else if (syncType == (int)OCServiceType.Events) {
                     driver2.CalendarID = (string)row["sync_folder"];
                     this.LogHtmlRow(ref builder2, "Calendar Folder", driver2.CalendarID);
                 }
