@@ -414,6 +414,10 @@ namespace LorriLia.Utils
         /// the records (as the contact rules read them).</summary>
         public static class AppObjectTypes { public enum Tables { TRANSACTION, VALUES } }
 
+        /// <summary>The secondary id of a user's portrait photo in DocumentDB.GetDocumentPhotoId (1, as the
+        /// activity details read it).</summary>
+        public enum ReferenceType { AccountPhoto = 1 }
+
         /// <summary>Tracker list field types, numbered as TrackerFieldsNameId; a user-defined list is DynamicList + its number.</summary>
         public enum FieldTypes { Status = TrackerFieldsNameId.StatusName, Criticality = TrackerFieldsNameId.CriticalityName, Category = TrackerFieldsNameId.CategoryName, Kind = TrackerFieldsNameId.KindName, DynamicList = TrackerFieldsNameId.UdfFieldsStart }
         // Operators and values that the metabase filter's clause builder offers, keyed by the value

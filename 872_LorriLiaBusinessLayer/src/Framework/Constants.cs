@@ -37,7 +37,7 @@ namespace LorriLia.BusinessLayer.Framework
             Discussion = BulletinBoard, Document = DocumentManagement, Documents = DocumentManagement,
             User = Member, Users = Member, Announcement = Announcements, Poll = Polls, Mail = Email,
             Task = Tasks, TASKMANAGER = Tasks, TASKS = Tasks, ToDo = Tasks, Contact = ContactManager,
-            Contacts = ContactManager, ContactPeople = ContactManager, CRMContacts = ContactManager,
+            Contacts = ContactManager, ContactPeople = ContactManager, CRMContacts = ContactManager, CRMContactsApp = ContactManager,
             Account = AccountManager, Accounts = AccountManager, Campaign = Campaigns, WORDCAMPAIGN = Campaigns,
             Opportunity = Opportunities, Project = Projects, PROJECTS = Projects, Invoice = Invoices,
             Timeoff = TimeOff, TimeOffAdmin = TimeOff, Scheduler = TimeOff, Competitors = Competitor,

@@ -338,10 +338,10 @@ namespace LorriLia.General.OAuth2.Google
         {
             var crmDB = new ProfileDB();
             CRMUserProfile crmProfile = crmDB.GetCRMUserProfile(adminUserId, adminGroupId, BusinessLayer.Framework.Constants.ApplicationType.CRMContactsApp);
-            crmProfile.IsFirstTimeContactAccessing = (int)Constants.FirstTimeAccessingStatusType.HasAccessed;
+            crmProfile.IsFirstTimeContactAccessing = false;
             crmDB.SetCRMUserProfile(adminUserId, adminGroupId, crmProfile, BusinessLayer.Framework.Constants.ApplicationType.CRMContactsApp);
             TimesheetUserProfile SpmProfile = crmDB.GetTimesheetUserProfile(adminUserId, adminGroupId);
-            SpmProfile.IsFirstTimeTimesheetAccessing = (int)Constants.FirstTimeAccessingStatusType.HasAccessed;
+            SpmProfile.IsFirstTimeTimesheetAccessing = false;
             crmDB.SetTimesheetUserProfile(adminUserId, adminGroupId, SpmProfile);
         }
 
@@ -350,7 +350,7 @@ namespace LorriLia.General.OAuth2.Google
             try
             {
                 new MainDB().RegisterUser(ViewState["firstname"].ToString(), ViewState["lastname"].ToString(), txtEmail.Text, string.Empty, password, string.Empty, (string)ViewState["domain"],
-                    "O", (int)BusinessLayer.Account.Constants.AccountType.OtherSetup, (int)BusinessLayer.Account.Constants.GroupType.Standard, null, string.Empty, partnerId,
+                    "O", AppSettings.ServerTimeZoneId, AppSettings.ServerTimeZoneId, null, string.Empty, partnerId,
                     true, ip, url, referrer, out adminUserId, out adminGroupId, ocPackageCtrl.SelectedEdition, ocPackageCtrl.SelectedPackage, true);
             }
             catch (Exception err)

@@ -1,0 +1,78 @@
+namespace ASP
+{
+    using System.Web.UI;
+    using System.Web.UI.HtmlControls;
+    using System.Web.UI.WebControls;
+    using global::LorriLia.Component.Web.UI;
+    using global::Telerik.Web.UI;
+    using static global::ASP.ParsedContent;
+
+    /// <summary>
+    /// Page class for ~/General/DeviceSync/GoogleApps.aspx, which the first commit does not hold:
+    /// the controls its code-behind wires: a two-step wizard, first the users of the Google Apps
+    /// domain (a check box, the user's id and an administrator choice a row, as the code-behind
+    /// reads them), then the contact and calendar folders to import.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class general_devicesync_googleapps_aspx : global::LorriLia.General.DeviceSync.GoogleApps, System.Web.SessionState.IRequiresSessionState
+    {
+        public general_devicesync_googleapps_aspx()
+        {
+            AppRelativeVirtualPath = "~/General/DeviceSync/GoogleApps.aspx";
+        }
+
+        // The user column: chkGoogleUsers, lblId and ddlAdmin (No/Yes as "false"/"true").
+        private static void BuildUserCell(Control container)
+        {
+            var admin = new RadComboBox { ID = "ddlAdmin" };
+            admin.Items.Add(new RadComboBoxItem("No", "false"));
+            admin.Items.Add(new RadComboBoxItem("Yes", "true"));
+            Add(container, new CheckBox { ID = "chkGoogleUsers" }, new Label { ID = "lblId", Visible = false }, admin);
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            var head = new HtmlHead("head") { ID = "head" };
+            Add(head, new HtmlTitle { Text = "Google Apps" });
+            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
+            ajaxManager = new OCAjaxManager { ID = "ajaxManager" };
+            LoadingPanel1 = new OCAjaxLoadingPanel { ID = "LoadingPanel1" };
+            notifyMsg = new global::ASP.usercontrol_notify_ascx();
+            notifyMsg.InitializeAsUserControl(this);
+            notifyMsg.ID = "notifyMsg";
+
+            grdGoogleDomainUsers = new OCGrid { ID = "grdGoogleDomainUsers", AutoGenerateColumns = false };
+            grdGoogleDomainUsers.Columns.Add(new GridTemplateColumn { UniqueName = "select", HeaderText = "Add / Administrator", ItemTemplate = new CompiledTemplateBuilder(BuildUserCell) });
+            grdGoogleDomainUsers.Columns.Add(new GridBoundColumn { UniqueName = "PrimaryEmail", DataField = "PrimaryEmail", HeaderText = "E-mail" });
+            RadWizardStep1 = new RadWizardStep { ID = "RadWizardStep1", Title = "Users" };
+            Add(RadWizardStep1, grdGoogleDomainUsers);
+
+            cmbContactFolder = new OCCombobox { ID = "cmbContactFolder" };
+            cmbCalendarFolder = new OCCombobox { ID = "cmbCalendarFolder" };
+            tblImport = new HtmlTable { ID = "tblImport" };
+            tblImport.Rows.Add(Row(new LiteralControl("Contact folder"), cmbContactFolder));
+            trCalendar = Row(new LiteralControl("Calendar"), cmbCalendarFolder);
+            trCalendar.ID = "trCalendar";
+            tblImport.Rows.Add(trCalendar);
+            RadWizardStep2 = new RadWizardStep { ID = "RadWizardStep2", Title = "Import", StepType = RadWizardStepType.Finish };
+            Add(RadWizardStep2, tblImport);
+
+            ocWizard = new OCWizard { ID = "ocWizard" };
+            ocWizard.WizardSteps.Add(RadWizardStep1);
+            ocWizard.WizardSteps.Add(RadWizardStep2);
+            Add(ocWizard, RadWizardStep1, RadWizardStep2);
+
+            btnNext = new OcButton { ID = "btnNext", Text = "Next", Primary = true };
+            btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel" };
+            tblRegistration = new HtmlTable { ID = "tblRegistration" };
+            tblRegistration.Rows.Add(Row(ocWizard));
+
+            form1 = new HtmlForm { ID = "form1" };
+            Add(form1, ScriptManager1, "\r\n", ajaxManager, "\r\n", LoadingPanel1, "\r\n", notifyMsg, "\r\n", tblRegistration, "\r\n");
+            Body = new HtmlGenericControl("body") { ID = "Body" };
+            Add(Body, "\r\n", form1, "\r\n");
+            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+        }
+    }
+}
