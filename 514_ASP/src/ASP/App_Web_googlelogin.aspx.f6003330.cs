@@ -216,6 +216,11 @@ namespace ASP {
             global::ASP.general_devicesync_googlelogin_ascx @__ctrl3;
             @__ctrl3 = this.@__BuildControlgoogleLoginCtrl();
             @__parser.AddParsedSubObject(@__ctrl3);
+            // The Google sign-in control brings its own ScriptManager (ScriptManager1): the page's then
+            // stays out, so that the page has one.
+            if (@__ctrl3.FindControl("ScriptManager1") is System.Web.UI.ScriptManager) {
+                @__ctrl.Controls.Remove(@__ctrl1);
+            }
             
             #line 12 "C:\devel\hub-local_custom\office\Desktop\Calendar\GoogleLogin.aspx"
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));

@@ -71,6 +71,9 @@ namespace LorriLia.General.DeviceSync
                 notifyMsg.Visible = true;
                 return;
             }
+            // Without the code that Google sends back, GoogleAuthorize has only sent the browser to
+            // Google's sign-in: there is no token to read the domain with yet.
+            if (_googleAuthorize.AccessToken == null) return;
             _deviceSyncDb = new DeviceSyncDB();
             ProcessWizardStep1();
             ProcessWizardStep2();
