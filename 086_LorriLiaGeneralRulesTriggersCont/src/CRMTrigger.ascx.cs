@@ -2,11 +2,19 @@ using System.Drawing;
 using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using LorriLia.General.Members;
-namespace LorriLia.General.Rules.Triggers.ContactManager
+namespace ASP
 {
-    public partial class CRMTrigger : LorriLia.Routines.ControlBase
+    /// <summary>
+    /// The compiled markup of the CRM trigger control (another version's form: it builds the
+    /// controls whose fields 845's CRMTrigger declares).
+    /// </summary>
+    public class general_rules_triggers_contactmanager_crmtrigger_ascx : LorriLia.General.Rules.Triggers.ContactManager.CRMTrigger
     {
+        public general_rules_triggers_contactmanager_crmtrigger_ascx()
+        {
+            AppRelativeVirtualPath = "~/General/Rules/Triggers/ContactManager/CRMTrigger.ascx";
+        }
+
         protected new ASP.global_asax ApplicationInstance
         {
             get { return (ASP.global_asax)Context.ApplicationInstance; }
