@@ -410,6 +410,14 @@ namespace LorriLia.Utils
         /// BusinessLayer's MetaConstants.MetaType (List 1, Identifier 9, MultiSelectList 24).</summary>
         public enum MetabaseFields { DropDownList = 1, Primary_Key = 9, MultipleTables = 24 }
 
+        /// <summary>The tables of the DataSet that MetaDB.GetDataAll returns: the field metadata first, then
+        /// the records (as the contact rules read them).</summary>
+        public static class AppObjectTypes { public enum Tables { TRANSACTION, VALUES } }
+
+        /// <summary>The secondary id of a user's portrait photo in DocumentDB.GetDocumentPhotoId (1, as the
+        /// activity details read it).</summary>
+        public enum ReferenceType { AccountPhoto = 1 }
+
         /// <summary>Tracker list field types, numbered as TrackerFieldsNameId; a user-defined list is DynamicList + its number.</summary>
         public enum FieldTypes { Status = TrackerFieldsNameId.StatusName, Criticality = TrackerFieldsNameId.CriticalityName, Category = TrackerFieldsNameId.CategoryName, Kind = TrackerFieldsNameId.KindName, DynamicList = TrackerFieldsNameId.UdfFieldsStart }
         // Operators and values that the metabase filter's clause builder offers, keyed by the value

@@ -191,6 +191,13 @@ namespace LorriLia.BusinessLayer.Metabase
             // The name and favourite attributes the report options leave out (845 Metabase/ReportOptions.ascx.cs), 106 and 107;
             // no type above stands for them.
             ObjName, FavAttrib,
+            // The contact manager's category, contact group and campaign fields (108 to 110), which the
+            // contact rules' field lists leave out (845 Rules/Actions/ContactManager); no type above stands for them.
+            CMCategory, ContactGroup, CMCampaign,
+            // A file-upload field (111), which the CRM trigger looks up by type; no type above stands for it.
+            MetaFileUpload,
+            // The contact rules' name of the checklist type.
+            ChecklistValue = MultiSelectList,
             // Other names of the types above.
             NONE = None, DefaultList = List, DateAndTimeZ = DateTime, Integer = Number, Decimal = Float,
             Id = Identifier, Money = Currency, Lookup = ListLookup, LOOKUP = ListLookup, ListWithColor = PickList,
@@ -253,7 +260,9 @@ namespace LorriLia.BusinessLayer.Metabase
             // The filter editor's names (845 Metabase/EditFilter.aspx.cs).
             Blob = Text, MultiList = MultiSelectList, DateTime = Date, Switch = Boolean,
             // The filter editor's multi-line text (20), which no type above stands for.
-            MultiLineText = 20
+            MultiLineText = 20,
+            // The contact rules' names (845 Rules/Actions and Triggers/ContactManager); a check box list is a multi-select list.
+            Integer = Number, Decimal = Float, Bool = Boolean, MetaList = List, CheckBoxList = MultiSelectList
         }
         
         public enum DateInterval
