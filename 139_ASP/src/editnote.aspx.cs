@@ -23,6 +23,10 @@ namespace ASP
 
         private static object __fileDependencies;
 
+        protected System.Web.UI.WebControls.Label lblName;
+
+        protected System.Web.UI.HtmlControls.HtmlTableCell cellTitle;
+
         [System.Diagnostics.DebuggerNonUserCode]
         protected override void FrameworkInitialize()
         {

@@ -14,7 +14,9 @@ namespace ASP
     /// <summary>
     /// Page class that builds the control tree for ~/CRM/Admin/position.aspx on top of
     /// LorriLia.CRM.Admin.Position; IRequiresSessionState gives the request read-write session
-    /// access.
+    /// access. The section move buttons (img1Up, img1Dn) are link buttons showing the code-behind's
+    /// icons (GetImageIcon), which AdjustTopLevelImage reads back as link buttons; the markup this
+    /// class came from was older (image buttons through GetImageUrl).
     /// </summary>
     public class crm_admin_position_aspx : LorriLia.CRM.Admin.Position, IRequiresSessionState, IHttpHandler
     {
@@ -141,9 +143,9 @@ namespace ASP
             return panel;
         }
 
-        private ImageButton __BuildControl__control6()
+        private LinkButton __BuildControl__control6()
         {
-            ImageButton button = new ImageButton();
+            LinkButton button = new LinkButton();
             button.TemplateControl = this;
             button.ApplyStyleSheetSkin(this);
             button.ID = "img1Up";
@@ -156,18 +158,18 @@ namespace ASP
 
         public void __DataBinding__control6(object sender, EventArgs e)
         {
-            ImageButton button = (ImageButton)sender;
-            // GetImageUrl(true) gives the up arrow and GetImageUrl(false) the down arrow.
-            button.ImageUrl = Convert.ToString(GetImageUrl(true), CultureInfo.CurrentCulture);
+            LinkButton button = (LinkButton)sender;
+            // GetImageIcon(true) gives the up arrow and GetImageIcon(false) the down arrow.
+            button.Text = GetImageIcon(true);
             button.CommandArgument = Convert.ToString(Eval("sectionId").ToString(), CultureInfo.CurrentCulture);
             // Sections for which getGrdVisibility returns false cannot be moved; the same test
             // hides the Edit link and shows the tooltip instead.
             button.Visible = getGrdVisibility(Eval("sectionType"));
         }
 
-        private ImageButton __BuildControl__control7()
+        private LinkButton __BuildControl__control7()
         {
-            ImageButton button = new ImageButton();
+            LinkButton button = new LinkButton();
             button.TemplateControl = this;
             button.ApplyStyleSheetSkin(this);
             button.ID = "img1Dn";
@@ -178,8 +180,8 @@ namespace ASP
 
         public void __DataBinding__control7(object sender, EventArgs e)
         {
-            ImageButton button = (ImageButton)sender;
-            button.ImageUrl = Convert.ToString(GetImageUrl(false), CultureInfo.CurrentCulture);
+            LinkButton button = (LinkButton)sender;
+            button.Text = GetImageIcon(false);
             button.CommandArgument = Convert.ToString(Eval("sectionId").ToString(), CultureInfo.CurrentCulture);
             button.Visible = getGrdVisibility(Eval("sectionType"));
         }
@@ -393,10 +395,10 @@ namespace ASP
             UpdatePanel panel = __BuildControl__control5();
             parser.AddParsedSubObject(panel);
             parser.AddParsedSubObject(new LiteralControl("\r\n                                                <div class=\"sectionBox boxBorder\">\r\n                                                "));
-            ImageButton upButton = __BuildControl__control6();
+            LinkButton upButton = __BuildControl__control6();
             parser.AddParsedSubObject(upButton);
             parser.AddParsedSubObject(new LiteralControl("\r\n                                                &nbsp;&nbsp;\r\n                                                "));
-            ImageButton downButton = __BuildControl__control7();
+            LinkButton downButton = __BuildControl__control7();
             parser.AddParsedSubObject(downButton);
             parser.AddParsedSubObject(new LiteralControl("\r\n                                                <br />\r\n                                                "));
             HtmlGenericControl labelContent = __BuildControl__control8();

@@ -212,6 +212,9 @@ namespace LorriLia.BusinessLayer
             /// tell apart from the types above.</summary>
             CustomExport, DocumentShortCut, Portal, Message, Item, Country, TaskList, Currency, Campany, SessionLog,
             OfPortal, AppGere, Settings, CrmWebform, CrmContact, Setting, Mail,
+            /// <summary>The opportunity page's children of another version that have no new button and no type
+            /// above to stand for them (86 to 91, 771 Opportunities/Opportunity.aspx.cs).</summary>
+            CrmQuote, CrmProduct, CrmOpportunityNote, CrmQuote2, CrmProduct2, CrmNote2,
             // Other names of the types above.
             Undefined = None, NotAvailable = None, AllTypes = None, TE_Timesheet = TimeSheet, TIMESHEET = TimeSheet,
             TE_Expense = ExpenseReport, EXPENSE = ExpenseReport, Calendar = Event, Todo = Task, Album = Photo,
@@ -239,7 +242,11 @@ namespace LorriLia.BusinessLayer
             // The account page's names (771 Accounts/Account.aspx.cs) of the children types that the contact
             // page names Relationships and DailyCallList, and of the children without a new button.
             TimesheetRecord = Relation, Timer = CallLog, Assignment = Category, CampaignItem = ContactRole,
-            ObjectFavorite = Invoice, InputAttachment = Competitor
+            ObjectFavorite = Invoice, InputAttachment = Competitor,
+            // The opportunity page's names (771 Opportunities/Opportunity.aspx.cs) of the children types that
+            // the contact page names Appointment, Task, Document, Note, Relationships and DailyCallList.
+            CrmAppointment = Event, CrmTask = Task, CrmDocument = Document, CrmNote = Note, CrmContactRelation = ContactRole,
+            RelatedEntity = Relation, StatusHistory = History, Meeting = CallLog
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using LorriLia.BusinessLayer.Metabase;
+using LorriLia.BusinessLayer;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using LorriLia.BusinessLayer.Framework;
 using LorriLia.DBLayer;
@@ -69,10 +70,10 @@ namespace LorriLia.CRM.Opportunities
             children.Mqs = mqs;
             tagLinks.Mqs = mqs;
             children.FormName = "crmForm";
-            children.ApplicationId = (int)BusinessConstants.ApplicationType.CrmApplication;
+            children.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CRM;
             children.ParentObject = MetaConstants.GetObjectTypeFromEntity(mqs.Me);
-            this.menuup.Show((int)ApplicationType.CrmApplication);
-            this.menuup.Select((int)ApplicationType.CrmApplication);
+            this.menuup.Show(2);
+            this.menuup.Select(2);
             // Each id stays -1 when there is no neighbouring record, which disables the matching
             // button. MovePointer also ignores any id below 1.
             MetaDataSet.GetNextPreviousId(mqs, ref next, ref previous);
@@ -120,7 +121,7 @@ namespace LorriLia.CRM.Opportunities
         [WebMethod]
         public static string UpdateMetaField(string value)
         {
-            return MetaControl.UpdateMetaField(MetaConstants.MetaEntity.CrmOpportunity, value);
+            return MetaControl.UpdateMetaField(MetaConstants.MetaEntity.Opportunity, value);
         }
         /// <summary>
         /// Page Load Event. Retrieves the opportunity details and applies the access rights
@@ -143,7 +144,7 @@ namespace LorriLia.CRM.Opportunities
             // The activity stream control sits inside the toolbar item's template, so it can only
             // be reached through that item.
             activityStream = (ActivitiesStream)tlbItemActivity.FindControl("activityStream");
-            activityStream.ApplicationType = (int)BusinessConstants.ApplicationType.CrmOpportunity;
+            activityStream.ApplicationType = (int)ObjectType.CrmOpportunity;
             activityStream.ObjectId = mqs.PrimaryKey;
             this.BusyBoxActivate = false;
             Util.RenderTags(hypTags, cellTagValues, mqs);
@@ -189,12 +190,12 @@ namespace LorriLia.CRM.Opportunities
             ActivityStreamDB objActDB = new ActivityStreamDB();
             // Fetches the user's starred items of this object type so the star can show whether
             // this record is among them.
-            StarInfo = objActDB.GetStarredDetails(isUser: true, userid: LorriLia.Utils.SessionSettings.UserId, groupid: LorriLia.Utils.SessionSettings.GroupId, type: LorriLia.Utils.Constants.NotAvailable, objectTypeId: (int)mqs.Me, countToRetrieve: -1);
+            StarInfo = objActDB.GetStarredDetails(isListScreen: true, userId: LorriLia.Utils.SessionSettings.UserId, groupId: LorriLia.Utils.SessionSettings.GroupId, objectId: LorriLia.Utils.Constants.NotAvailable, entityId: (int)mqs.Me, projectId: -1);
             starForDetails.IsObjectStarred = StarInfo.IsObjectStarred(mqs.PrimaryKey);
             starForDetails.ObjectId = mqs.PrimaryKey;
             starForDetails.ObjectTypeId = (int)MetaConstants.GetObjectTypeFromEntity(mqs.Me);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("opportunities.html#opportunities.understanding_lorrilia_opportunities.overview");
-            this.SetFramework(false, 28, this.menuup.GetMenuItem((int)ApplicationType.CrmApplication).Text, helpurl,
+            this.SetFramework(false, 28, this.menuup.GetMenuItem(2).Text, helpurl,
                              "");
         }
 
@@ -420,14 +421,14 @@ namespace LorriLia.CRM.Opportunities
 
             button82.NavigateUrl = mqs.ToString(ocr.AppPath("CRM/EditContactRole.aspx")) + "&mode=new" + "&isWindow=true";
 
-            button74.NavigateUrl = OCResources.AddSignature(string.Format("{0}&otypeid={1}", mqs.ToString(ocr.AppPath("general/quickcreate/event.aspx")), ((int)ObjectType.CrmOpportunity).ToString()));
-            button76_1.NavigateUrl = OCResources.AddSignature(string.Format("{0}{1}{2}", mqs.ToString(ocr.AppPath("CRM/EditNote.aspx")), "&cmode=new", "&isWindow=" + true));
+            button74.NavigateUrl = OCResources.AddSignature(string.Format("{0}&otypeid={1}", mqs.ToString(ocr.AppPath("general/quickcreate/event.aspx")), ((int)ObjectType.CrmOpportunity).ToString()), false);
+            button76_1.NavigateUrl = OCResources.AddSignature(string.Format("{0}{1}{2}", mqs.ToString(ocr.AppPath("CRM/EditNote.aspx")), "&cmode=new", "&isWindow=" + true), false);
             // pid and pTId pass this record's key and object type as the parent of the new
             // relationship.
             button77.NavigateUrl = string.Format("{0}&pid={1}&pTId={2}{3}", mqs.ToString(ocr.AppPath("Crm/EditRelationship.aspx")), mqs.PrimaryKey, (int)MetaConstants.GetObjectTypeFromEntity(mqs.Me), "&isWindow=" + true);
             // Built by hand rather than through mqs, so only otypeid, pkey and mid reach the task
             // page.
-            button79.NavigateUrl = OCResources.AddSignature(ocr.AppPath(string.Format("general/quickcreate/task.aspx?otypeid={0}&pkey={1}&mid={2}", ((int)ObjectType.CrmOpportunity).ToString(), mqs.PrimaryKey.ToString(), ((int)mqs.Me))));
+            button79.NavigateUrl = OCResources.AddSignature(ocr.AppPath(string.Format("general/quickcreate/task.aspx?otypeid={0}&pkey={1}&mid={2}", ((int)ObjectType.CrmOpportunity).ToString(), mqs.PrimaryKey.ToString(), ((int)mqs.Me))), false);
             // GetEditUrl returns the document upload page for this record, not the edit page.
             button71_1.NavigateUrl = GetEditUrl();
 
@@ -439,7 +440,7 @@ namespace LorriLia.CRM.Opportunities
         }
         protected string GetEditUrl()
         {
-            return ocr.AppPath(string.Format("general/Document/Upload.aspx?pKey={0}&appId={1}&appSecId={2}", mqs.PrimaryKey, (int)(BusinessConstants.ApplicationType.CrmApplication), (int)mqs.Me));
+            return ocr.AppPath(string.Format("general/Document/Upload.aspx?pKey={0}&appId={1}&appSecId={2}", mqs.PrimaryKey, (int)(LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CRM), (int)mqs.Me));
         }
 
         /// <summary>

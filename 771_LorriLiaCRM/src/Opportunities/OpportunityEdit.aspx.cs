@@ -59,9 +59,9 @@ namespace LorriLia.CRM.Opportunities
                 btnTopDelete.Visible = sob.AccessDelete;
 
             }
-            this.menuup.Select((int)ApplicationType.CrmApplication);
-            this.menuup.SetText((int)ApplicationType.CrmApplication, ocr["Edit Opportunity"]);
-            this.menuup.Show((int)ApplicationType.CrmApplication);
+            this.menuup.Select(2);
+            this.menuup.SetText(2, ocr["Edit Opportunity"]);
+            this.menuup.Show(2);
             btnTopDelete.SetConfirmAlert("Delete this Opportunity?");
             menuup.Me = mqs.Me;
             menuup.ExternalId = mqs.ExternalId;
@@ -101,11 +101,11 @@ namespace LorriLia.CRM.Opportunities
                 // Parent info and the access rule run only after the field update returns without
                 // throwing.
                 mdb.Update(mqs.Me, mqs.ExternalId, mqs.PrimaryKey, ht, SessionSettings.GetConfigureInfo(), out DateTime updateTime);
-                mdb.UpdateMetaParentInfo(metaclass: mqs.Me, externalid: mqs.ExternalId, primarykey: mqs.PrimaryKey, parenttype: main.ParentType, parentid: main.ParentId);
+                mdb.UpdateMetaParentInfo(me: mqs.Me, metaId: mqs.ExternalId, pkId: mqs.PrimaryKey, parentType: main.ParentType, parentObjectId: main.ParentId);
                 // The key is the application value, an underscore, then the record key. For
                 // example, 5 and 120 give "5_120".
-                string formkey = ((int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CrmApplication).ToString() + "_" + mqs.PrimaryKey;
-                MetaDB.RunRule(SessionSettings.GetConfigureInfo(), LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CrmApplication, ht, new List<string>() { "OpportunityGrantAccess" }, formkey);
+                string formkey = ((int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Opportunity).ToString() + "_" + mqs.PrimaryKey;
+                MetaDB.RunRule(SessionSettings.GetConfigureInfo(), LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Opportunity, ht, new List<string>() { "OpportunityGrantAccess" }, formkey);
                 Response.Redirect(cancelUrl);
             }
             catch

@@ -33,6 +33,18 @@ namespace LorriLia.BusinessLayer.Metabase
         public static readonly int ReportFieldsLimit = 16;
 
         /// <summary>
+        /// The field types that stand for a whole section, which the screen layout page (771
+        /// Admin/position.aspx.cs) leaves out of the lists whose fields move between sections: a grid
+        /// (a table of its own) and a cascading list (its linked columns stay together). They are the
+        /// two types that the DB layer also keeps out of the filter fields (MetaFilterDB).
+        /// </summary>
+        public enum MetaSection
+        {
+            SectionCustom = MetaType.ParentChildList,
+            SectionGrid = MetaType.DataGrid
+        }
+
+        /// <summary>
         /// Computed on each read from BusinessConstants.SqlNVarCharMaxLimit, which leaves 2000
         /// characters below that limit.
         /// </summary>
@@ -191,6 +203,9 @@ namespace LorriLia.BusinessLayer.Metabase
             // The name and favourite attributes the report options leave out (845 Metabase/ReportOptions.ascx.cs), 106 and 107;
             // no type above stands for them.
             ObjName, FavAttrib,
+            // A child item of a cascading list (108), which the fields admin (845 Metabase/Admin/MetaFields.aspx.cs)
+            // leaves out of its list; no type above stands for it.
+            ChildItem,
             // Other names of the types above.
             NONE = None, DefaultList = List, DateAndTimeZ = DateTime, Integer = Number, Decimal = Float,
             Id = Identifier, Money = Currency, Lookup = ListLookup, LOOKUP = ListLookup, ListWithColor = PickList,
@@ -215,7 +230,13 @@ namespace LorriLia.BusinessLayer.Metabase
             // The lookup list types of the mobile pages (886 Utils/MetaMobile.cs).
             DrpDwn = List, PopUp = ListLookup, RadioList = PickList, CheckList = MultiSelectList,
             // The import pages' names (771 import.aspx.cs, 773 Import.aspx.cs).
-            Radio = PickList, Checkbox = Boolean, Table = DataGrid, ImgThumb = Image
+            Radio = PickList, Checkbox = Boolean, Table = DataGrid, ImgThumb = Image,
+            // The web form publisher's names (771 Admin/PublishPopup.aspx.cs), grouped there by the input each
+            // renders: a list, a text box (Text2Line), a text area (TextArea, Html, Url) and user lists.
+            ListSingle = List, Text2Line = ShortText, TextArea = LongText, Html = HugeText, Url = EmbeddedText,
+            UserSingle = UserList, UserObserver = OwnerList,
+            // The fields admin's names of the list types whose items it configures (845 Metabase/Admin/MetaFields.aspx.cs).
+            List_Attribute = List, Lookup_Attribute = ListLookup, StandardList = PickList, ParentChildLookup = ParentChildList
         }
         
         public enum MetaBasicType

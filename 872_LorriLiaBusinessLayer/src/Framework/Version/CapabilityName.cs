@@ -80,7 +80,9 @@ namespace LorriLia.BusinessLayer.Framework.Version
         OEM = ChangingLogoBranding, Business_Promotion = ChangingLogoBranding, WFKPIApproval = Approvals,
         REPORTS = ScheduledReports, TrackerRules = AdminRule, Basic_Edition_Warning_Hide_Contacts_Features = RemoveDuplicatesWizard,
         Timeoff = ManagingVacationLeave, TimeOffPolicy = ManagingTimeoffAccruals, TimeOffAdjustmentsSetup = ManagingTimeoffAccruals,
-        CustomFields = Customfields,
+        CustomFields = Customfields, CustomTabledFields = Customfields,
+        // The CRM new contact page (771 Contacts/New.aspx.cs).
+        Contacts = ContactLimit,
         Workflow = Approvals, AllowDisplayTemplates = ManageEmailTemplate, CanRunOrScheduleReport = ScheduledReports,
         ManageUploadConfigurationOptions = DocumentVersion,
         // The entity children page; its CRM sibling (771 Admin/EntityChildren.aspx.cs) checks CustomDetailFile.
