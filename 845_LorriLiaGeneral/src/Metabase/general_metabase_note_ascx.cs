@@ -29,7 +29,6 @@ namespace ASP
         private GridTemplateColumn TemplateColumn(string headerText, BuildTemplateMethod build)
         {
             var column = new GridTemplateColumn { HeaderText = headerText };
-            column.ItemStyle.VerticalAlign = VerticalAlign.Middle;
             column.ItemTemplate = new CompiledBindableTemplateBuilder(build, null);
             return column;
         }
@@ -74,8 +73,12 @@ namespace ASP
             grdNotes = new OCGrid { ID = "grdNotes", BorderWidth = Unit.Pixel(0) };
             GridColumnCollection columns = grdNotes.MasterTableView.Columns;
             columns.Add(new OCGridBoundColumn { DataField = "noteId", Visible = false });
-            columns.Add(TemplateColumn("Note", BuildNoteCell));
-            columns.Add(TemplateColumn("Created by", BuildCreatedByCell));
+            GridTemplateColumn note = TemplateColumn("Note", BuildNoteCell);
+            note.ItemStyle.VerticalAlign = VerticalAlign.Middle;
+            columns.Add(note);
+            GridTemplateColumn createdBy = TemplateColumn("Created by", BuildCreatedByCell);
+            createdBy.ItemStyle.VerticalAlign = VerticalAlign.Middle;
+            columns.Add(createdBy);
             var created = new OCGridBoundColumn { HeaderText = "Created Date", DataField = "createddate" };
             created.ItemStyle.VerticalAlign = VerticalAlign.Middle;
             columns.Add(created);
