@@ -33,6 +33,18 @@ namespace LorriLia.BusinessLayer.Metabase
         public static readonly int ReportFieldsLimit = 16;
 
         /// <summary>
+        /// The field types that stand for a whole section, which the screen layout page (771
+        /// Admin/position.aspx.cs) leaves out of the lists whose fields move between sections: a grid
+        /// (a table of its own) and a cascading list (its linked columns stay together). They are the
+        /// two types that the DB layer also keeps out of the filter fields (MetaFilterDB).
+        /// </summary>
+        public enum MetaSection
+        {
+            SectionCustom = MetaType.ParentChildList,
+            SectionGrid = MetaType.DataGrid
+        }
+
+        /// <summary>
         /// Computed on each read from BusinessConstants.SqlNVarCharMaxLimit, which leaves 2000
         /// characters below that limit.
         /// </summary>
@@ -196,6 +208,9 @@ namespace LorriLia.BusinessLayer.Metabase
             CMCategory, ContactGroup, CMCampaign,
             // A file-upload field (111), which the CRM trigger looks up by type; no type above stands for it.
             MetaFileUpload,
+            // A child item of a cascading list (112), which the fields admin (845 Metabase/Admin/MetaFields.aspx.cs)
+            // leaves out of its list; no type above stands for it.
+            ChildItem,
             // The contact rules' name of the checklist type.
             ChecklistValue = MultiSelectList,
             // Other names of the types above.
@@ -226,7 +241,13 @@ namespace LorriLia.BusinessLayer.Metabase
             // The filter editor's names (845 Metabase/EditFilter.aspx.cs).
             TXT = Text, TEXT_RICH = HugeText, Container = LongText, IMAGE = Image, INT = Number, DOUBLE = Float,
             LIST_MULTIPLE = MultiSelectList, LIST_TO = List, LIST_TO_H = PickList, LIST_FROM = ListLookup, LIST_FROM_H = ParentChildList,
-            LIST_CHECKBOX = EmbeddedList
+            LIST_CHECKBOX = EmbeddedList,
+            // The web form publisher's names (771 Admin/PublishPopup.aspx.cs), grouped there by the input each
+            // renders: a list, a text box (Text2Line), a text area (TextArea, Html, Url) and user lists.
+            ListSingle = List, Text2Line = ShortText, TextArea = LongText, Html = HugeText, Url = EmbeddedText,
+            UserSingle = UserList, UserObserver = OwnerList,
+            // The fields admin's names of the list types whose items it configures (845 Metabase/Admin/MetaFields.aspx.cs).
+            List_Attribute = List, Lookup_Attribute = ListLookup, StandardList = PickList, ParentChildLookup = ParentChildList
         }
         
         public enum MetaBasicType
