@@ -96,7 +96,7 @@ namespace LorriLia.Invoice
             
             idb = new InvoiceDB();
 
-			activityStream.ApplicationType = (int)Constants.AppTypes.Invoice;
+			activityStream.ApplicationType = (int)BusinessLayer.BusinessConstants.ObjectType.Invoice;
 			activityStream.ObjectId = invoiceId;
 
 			#region To check whether online payment processing is available

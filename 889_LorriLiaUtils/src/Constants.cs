@@ -410,6 +410,10 @@ namespace LorriLia.Utils
         /// BusinessLayer's MetaConstants.MetaType (List 1, Identifier 9, MultiSelectList 24).</summary>
         public enum MetabaseFields { DropDownList = 1, Primary_Key = 9, MultipleTables = 24 }
 
+        /// <summary>The item of the invoice button bar (Invoice/Menus.ascx) that the invoice view shows,
+        /// points at the invoice and selects: its View button (2), which has no URL of its own.</summary>
+        public enum MenuType { Invoices = 2 }
+
         /// <summary>Tracker list field types, numbered as TrackerFieldsNameId; a user-defined list is DynamicList + its number.</summary>
         public enum FieldTypes { Status = TrackerFieldsNameId.StatusName, Criticality = TrackerFieldsNameId.CriticalityName, Category = TrackerFieldsNameId.CategoryName, Kind = TrackerFieldsNameId.KindName, DynamicList = TrackerFieldsNameId.UdfFieldsStart }
         // Operators and values that the metabase filter's clause builder offers, keyed by the value

@@ -449,6 +449,15 @@ namespace LorriLia.BusinessLayer.Invoice.Helper
         SampleHTML = Billing
     }
 
+    /// <summary>
+    /// The invoice templates (invoice_template_id) that are PayPal payment forms, on which the
+    /// buyer pays through PayPal: the invoice view offers no payment of its own for them.
+    /// </summary>
+    public enum TemplateConstants
+    {
+        PayPalPaymentStandard = 3, PayPalPaymentAdvancedSingle = 4
+    }
+
     public enum InvoiceListFilter
     {
         AllInvoices, ReceivedInvoices, RecurringInvoices, QuotationInvoices,
