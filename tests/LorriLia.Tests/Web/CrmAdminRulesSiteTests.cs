@@ -31,11 +31,12 @@ namespace LorriLia.Tests.Web
         public void RuleWizardLooksItsRuleGroupUpInTheCatalogue()
         {
             // The query the rules grid builds (RuleGroupGrid.GetClickCode) for a new rule; the catalogue
-            // shipped in APP_DATA/Rules.xml holds no rule groups, so the wizard stops with its own message.
+            // shipped in APP_DATA/Rules.xml holds the contacts' workflow group, so the wizard hands its
+            // conditions and actions to its steps and sends a stranger to the session-over page.
             string body = site.Get("General/Rules/Wizard.aspx?edit=False&ruleid=-1&appid=22&uid=1&gid=1&rulegroupid=ContactManagerWorkflow&secid=-1", out var status, out _);
-            Assert.Equal(HttpStatusCode.InternalServerError, status);
-            Assert.Contains("Invalid rule xml file", body);
-            Assert.Contains("LorriLia.General.Rules.Wizard.Page_Init", body);
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.DoesNotContain("Invalid rule xml file", body);
+            Assert.Contains("sessionover.aspx", body);
         }
     }
 }
