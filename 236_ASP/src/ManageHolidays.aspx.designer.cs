@@ -164,8 +164,7 @@ namespace ASP {
         }
         
         private global::LorriLia.Component.Web.UI.OcSmallButton __BuildControlbtnAddHoliday() {
-            // The code-behind's add button (its Click opens the holiday editor for the chosen year)
-            // stands where the older markup had a bare "Add Holiday" link.
+            // The code-behind's add button (its Click opens the holiday editor for the chosen year).
             global::LorriLia.Component.Web.UI.OcSmallButton button = new global::LorriLia.Component.Web.UI.OcSmallButton();
             btnAddHoliday = button;
             button.TemplateControl = this;

@@ -11,9 +11,8 @@ using static ASP.ParsedContent;
 namespace ASP
 {
     /// <summary>
-    /// Page class for ~/Invoice/Admin/Payment.aspx, rebuilt to fit its code-behind (the list of the
-    /// payment gateway integrations, as the Setup integrations page lists all of them): the compiled
-    /// page of the first commit came from an older markup (the gateway set-up form).
+    /// Page class for ~/Invoice/Admin/Payment.aspx on its code-behind (the list of the
+    /// payment gateway integrations, as the Setup integrations page lists all of them).
     /// </summary>
     public class invoice_admin_payment_aspx : LorriLia.Invoice.Admin.Payment, IRequiresSessionState, IHttpHandler
     {

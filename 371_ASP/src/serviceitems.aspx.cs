@@ -135,8 +135,7 @@ namespace ASP
             parser.AddParsedSubObject(__BuildControlScriptManager1());
             parser.AddParsedSubObject(__BuildControlmenuup());
             // The task list that the code-behind hosts: the ServiceItems control
-            // (~/TE/Timesheet/Admin/ServiceItems.ascx), which holds the rows this older markup
-            // laid out on the page itself.
+            // (~/TE/Timesheet/Admin/ServiceItems.ascx).
             te_timesheet_admin_serviceitems_ascx items = new te_timesheet_admin_serviceitems_ascx();
             serviceItem = items;
             items.InitializeAsUserControl(this);

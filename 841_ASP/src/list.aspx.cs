@@ -7,9 +7,8 @@ using static ASP.ParsedContent;
 namespace ASP
 {
     /// <summary>
-    /// Page class for ~/CRM/Competitor/list.aspx, rebuilt to fit its code-behind
-    /// (LorriLia.CRM.Competitor.List): the compiled page of the first commit came from an older
-    /// markup (search box, search field list and a plain grid) than the code-behind, which reads the
+    /// Page class for ~/CRM/Competitor/list.aspx on its code-behind
+    /// (LorriLia.CRM.Competitor.List), which reads the
     /// meta search, the meta grid, the filter bar, the new/import button, the activity stream and
     /// the empty-list notice.
     /// </summary>

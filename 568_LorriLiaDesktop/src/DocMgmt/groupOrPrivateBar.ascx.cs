@@ -107,7 +107,7 @@ namespace LorriLia.Desktop.DocMgmt
 		{
 			this.Init += new System.EventHandler(this.Page_Init);
 			this.Load += new System.EventHandler(this.Page_Load);
-			// The older markup (DocumentSharingPopUp's) shows two links in place of the combo box.
+			// DocumentSharingPopUp's markup shows two links in place of the combo box.
 			if (this.occombogrporpvt != null)
 				this.occombogrporpvt.SelectedIndexChanged += new RadComboBoxSelectedIndexChangedEventHandler(this.occombogrporpvt_SelectedIndexChanged);
 		}
