@@ -10,9 +10,9 @@ using System.Web.UI.WebControls;
 
 namespace Microsoft.Reporting.WebForms
 {
-    public enum ProcessingMode { Local, Remote }
+    public enum ProcessingMode { Local }
 
-    public enum ContentDisposition { OnlyHtmlInline, AlwaysAttachment, AlwaysInline }
+    public enum ContentDisposition { AlwaysAttachment }
 
     public class ReportDataSource
     {

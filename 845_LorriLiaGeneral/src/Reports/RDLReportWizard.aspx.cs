@@ -167,7 +167,6 @@ namespace LorriLia.General.Reports
 
         protected void Wizard1_PreviousButtonClick(object sender, WizardNavigationEventArgs e)
         {
-            notifyMsg.Visible = false;
             KeepEndUserFilters(e.CurrentStepIndex);
         }
 
@@ -182,7 +181,7 @@ namespace LorriLia.General.Reports
         protected void btnStartViewReport_Click(object sender, EventArgs e)
         {
             GeneralObject general = genCtrl.GeneralData;
-            string folder = ReportFolder(general.Category);
+            string folder = ReportProcessor.ReportFolder(SessionSettings.GroupId, general.Category, secondaryId);
             Directory.CreateDirectory(folder);
             int savedId;
             var reportDb = new RdlReportDB();
@@ -218,14 +217,6 @@ namespace LorriLia.General.Reports
             string mid = secondaryId != -1 ? "&mid=" + secondaryId : string.Empty;
             string url = string.Format("ViewReport.aspx?report_id={0}&appId={1}{2}", savedId, appId, mid);
             ScriptManager.RegisterStartupScript(this, GetType(), "CloseRadWindow", string.Format("newCloseModal('{0}');", HttpUtility.JavaScriptStringEncode(url)), true);
-        }
-
-        /// <summary>The organization's folder of the category's reports, where the viewer reads them.</summary>
-        private string ReportFolder(string categoryId)
-        {
-            if (secondaryId != -1 && categoryId.ToLower().Equals("issues"))
-                return OCConvert.ToUploadGroupPath(string.Format("{0}\\{1}\\{2}\\", SessionSettings.GroupId, categoryId, secondaryId));
-            return OCConvert.ToUploadGroupPath(string.Format("{0}\\{1}\\", SessionSettings.GroupId, categoryId));
         }
 
         /// <summary>

@@ -80,11 +80,7 @@ namespace LorriLia.General.Reports
             if (schedule == null)
                 throw new OCException(ExceptionType.NotFound, string.Format("Report {0} has no schedule", reportId));
 
-            // The definition lies in the organization's report folder, as the viewer finds it.
-            string uploadDir = (report.SecondaryId != -1 && report.CategoryId.ToLower().Equals("issues"))
-                ? OCConvert.ToUploadGroupPath(string.Format("{0}\\{1}\\{2}\\", report.GroupId, report.CategoryId, report.SecondaryId))
-                : OCConvert.ToUploadGroupPath(string.Format("{0}\\{1}\\", report.GroupId, report.CategoryId));
-            string rdlcFile = uploadDir + Convert.ToString(report.DataSet.Tables[0].Rows[0]["rdl_location"]);
+            string rdlcFile = ReportFolder(report.GroupId, report.CategoryId, report.SecondaryId) + Convert.ToString(report.DataSet.Tables[0].Rows[0]["rdl_location"]);
 
             int primaryId = report.TypeId.Equals("Holidays") ? accountId : OCConvert.ReplaceDBNull(schedule["primaryId"], Constants.NotAvailable);
             int secondaryId = OCConvert.ReplaceDBNull(schedule["secondaryId"], Constants.NotAvailable);
@@ -138,6 +134,14 @@ namespace LorriLia.General.Reports
             {
                 Directory.Delete(folder, true);
             }
+        }
+
+        /// <summary>The organization's folder of a category's reports, where the viewer reads them.</summary>
+        public static string ReportFolder(int groupId, string categoryId, int secondaryId)
+        {
+            if (secondaryId != -1 && categoryId.ToLower().Equals("issues"))
+                return OCConvert.ToUploadGroupPath(string.Format("{0}\\{1}\\{2}\\", groupId, categoryId, secondaryId));
+            return OCConvert.ToUploadGroupPath(string.Format("{0}\\{1}\\", groupId, categoryId));
         }
 
         /// <summary>

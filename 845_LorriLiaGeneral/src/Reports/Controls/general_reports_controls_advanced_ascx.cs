@@ -1,7 +1,7 @@
 namespace ASP {
-    using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
 
     /// <remarks>The compiled markup of /General/Reports/Controls/advanced.ascx (the wizard's field
     /// settings step): the table that holds the placeholder of the chosen fields' rows.</remarks>
@@ -21,15 +21,8 @@ namespace ASP {
             this.phAdvFields = new PlaceHolder() { ID = "phAdvFields" };
             this.tblMain = new HtmlTable() { ID = "tblMain", Border = 0 };
             this.tblMain.Attributes["class"] = "boxBorder rfdTable";
-            var row = new HtmlTableRow();
-            var cell = new HtmlTableCell();
-            cell.Controls.Add(this.phAdvFields);
-            row.Cells.Add(cell);
-            this.tblMain.Rows.Add(row);
-            IParserAccessor p = this;
-            p.AddParsedSubObject(new LiteralControl("<div style=\"overflow:auto; width:100%; height:430px;\">"));
-            p.AddParsedSubObject(this.tblMain);
-            p.AddParsedSubObject(new LiteralControl("</div>"));
+            this.tblMain.Rows.Add(Row(this.phAdvFields));
+            Add(this, "<div style=\"overflow:auto; width:100%; height:430px;\">", this.tblMain, "</div>");
         }
     }
 }

@@ -1,7 +1,7 @@
 namespace ASP {
-    using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
 
     /// <remarks>The compiled markup of /General/Reports/Controls/FilterMain.ascx (the wizard's filter
     /// step): the table that holds the placeholder of the type's filter controls.</remarks>
@@ -20,15 +20,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.phFilters = new PlaceHolder() { ID = "phFilters" };
             this.tblMain = new HtmlTable() { ID = "tblMain", Border = 0 };
-            var row = new HtmlTableRow();
-            var cell = new HtmlTableCell();
-            cell.Controls.Add(this.phFilters);
-            row.Cells.Add(cell);
-            this.tblMain.Rows.Add(row);
-            IParserAccessor p = this;
-            p.AddParsedSubObject(new LiteralControl("<div style=\"overflow:auto; width:100%; height:430px;\">"));
-            p.AddParsedSubObject(this.tblMain);
-            p.AddParsedSubObject(new LiteralControl("</div>"));
+            this.tblMain.Rows.Add(Row(this.phFilters));
+            Add(this, "<div style=\"overflow:auto; width:100%; height:430px;\">", this.tblMain, "</div>");
         }
     }
 }

@@ -1,6 +1,6 @@
 namespace ASP {
-    using System.Web.UI;
     using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
 
     /// <remarks>The compiled markup of /General/Reports/Controls/ReportGroup.ascx (the wizard's group
     /// step): the placeholder of the group rows.</remarks>
@@ -18,7 +18,7 @@ namespace ASP {
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
             this.phGrpFields = new PlaceHolder() { ID = "phGrpFields" };
-            ((IParserAccessor)this).AddParsedSubObject(this.phGrpFields);
+            Add(this, this.phGrpFields);
         }
     }
 }
