@@ -1,5 +1,4 @@
 using System;
-using System.Web.UI.HtmlControls;
 using LorriLia.General;
 using LorriLia.General.TrackTime;
 using LorriLia.Utils;
@@ -17,9 +16,6 @@ namespace LorriLia.Desktop.Task
         protected OCResources ocr;
         protected Menus menuup;
         protected GenericReport rptDetails;
-        protected HtmlHead head;
-        protected HtmlForm ocform;
-        protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
         protected string helpurl = string.Empty;
 
         protected void Page_Init(object sender, EventArgs e)
