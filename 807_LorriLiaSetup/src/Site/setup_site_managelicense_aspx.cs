@@ -3,6 +3,7 @@ namespace ASP
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
 
     /// <summary>
     /// Page class for ~/Setup/Site/ManageLicense.aspx, which no part holds: a page of the Setting
@@ -23,16 +24,6 @@ namespace ASP
             get { return false; }
         }
 
-        private static void Add(Control container, Control child)
-        {
-            ((IParserAccessor)container).AddParsedSubObject(child);
-        }
-
-        private static void Add(Control container, string html)
-        {
-            ((IParserAccessor)container).AddParsedSubObject(new LiteralControl(html));
-        }
-
         private HtmlTableRow Row(string id, params Control[] cells)
         {
             HtmlTableRow row = new HtmlTableRow();
@@ -45,13 +36,7 @@ namespace ASP
         private static HtmlTableCell Cell(params object[] children)
         {
             HtmlTableCell cell = new HtmlTableCell();
-            foreach (object child in children)
-            {
-                if (child is string)
-                    Add(cell, (string)child);
-                else
-                    Add(cell, (Control)child);
-            }
+            Add(cell, children);
             return cell;
         }
 

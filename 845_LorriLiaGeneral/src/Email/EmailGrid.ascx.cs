@@ -55,7 +55,7 @@ namespace LorriLia.General.Email
         /// <summary>
         /// The filter that keeps the rows whose field contains the text; none for an empty text.
         /// </summary>
-        public static string GetRowFilter(string fieldName, string text)
+        private static string GetRowFilter(string fieldName, string text)
         {
             text = (text ?? string.Empty).Trim();
             if (text.Length == 0 || string.IsNullOrEmpty(fieldName))

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using LorriLia.BusinessLayer.Invoice.Helper;
 using LorriLia.BusinessLayer.Template;
 
@@ -264,10 +265,7 @@ namespace LorriLia.BusinessLayer.Invoice
         /// </summary>
         public static List<Helper.InvoiceListFilter> GetInvoiceListFilters()
         {
-            var filters = new List<Helper.InvoiceListFilter>();
-            foreach (Helper.InvoiceListFilter filter in Enum.GetValues(typeof(Helper.InvoiceListFilter)))
-                if (!filters.Contains(filter)) filters.Add(filter);
-            return filters;
+            return Enum.GetValues(typeof(Helper.InvoiceListFilter)).Cast<Helper.InvoiceListFilter>().Distinct().ToList();
         }
 
         /// <summary>
@@ -436,9 +434,6 @@ namespace LorriLia.BusinessLayer.Invoice.Helper
     }
 
     /// <summary>
-    /// The invoice lists: by kind, by date of the invoice and by status.
-    /// </summary>
-    /// <summary>
     /// The kind of an invoice's template (template_type_id) as the invoice list marks it: 1 a
     /// billing invoice, 2 an estimate, 3 a quote.
     /// </summary>
@@ -458,6 +453,9 @@ namespace LorriLia.BusinessLayer.Invoice.Helper
         PayPalPaymentStandard = 3, PayPalPaymentAdvancedSingle = 4
     }
 
+    /// <summary>
+    /// The invoice lists: by kind, by date of the invoice and by status.
+    /// </summary>
     public enum InvoiceListFilter
     {
         AllInvoices, ReceivedInvoices, RecurringInvoices, QuotationInvoices,

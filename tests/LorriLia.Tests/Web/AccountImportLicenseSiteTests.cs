@@ -1,8 +1,4 @@
-using System;
-using System.IO;
 using System.Net;
-using System.Xml;
-using LorriLia.Utils;
 using Xunit;
 
 namespace LorriLia.Tests.Web
@@ -45,22 +41,11 @@ namespace LorriLia.Tests.Web
         {
             // The key the contact services write: object type, contact id, group id, thumbnail,
             // access function, encrypted under the site's machine key.
-            string key = SiteDecryptionKey();
-            string id = BaseConversion.ToBase64UrlSafeString(OCSecurity.EncryptString("22;5;1;True;2", key));
+            string id = CrmInvoiceSiteTests.StripeQuery("22;5;1;True;2");
             string body = site.Get("i/" + id, out var status, out _);
             Assert.Equal(HttpStatusCode.InternalServerError, status);
             Assert.Contains("SqlException", body);
             Assert.Contains("DocumentDB", body);
-        }
-
-        private static string SiteDecryptionKey()
-        {
-            string dir = Environment.CurrentDirectory;
-            while (!File.Exists(Path.Combine(dir, "web", "web.config")))
-                dir = Directory.GetParent(dir).FullName;
-            var config = new XmlDocument();
-            config.Load(Path.Combine(dir, "web", "web.config"));
-            return config.SelectSingleNode("//machineKey/@decryptionKey").Value;
         }
     }
 }

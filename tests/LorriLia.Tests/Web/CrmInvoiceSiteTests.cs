@@ -16,7 +16,7 @@ namespace LorriLia.Tests.Web
 
         // The query the Stripe gateway builds for a new card (General.Invoice.Stripe.ProcessTransaction),
         // encrypted under the site's machine key as OCSecurity.EncryptUrlSafeString does.
-        private static string StripeQuery(string plain)
+        internal static string StripeQuery(string plain)
         {
             string dir = Path.GetDirectoryName(typeof(CrmInvoiceSiteTests).Assembly.Location);
             while (!File.Exists(Path.Combine(dir, "web", "web.config"))) dir = Directory.GetParent(dir).FullName;
