@@ -414,9 +414,8 @@ namespace LorriLia.Utils
         /// the records (as the contact rules read them).</summary>
         public static class AppObjectTypes { public enum Tables { TRANSACTION, VALUES } }
 
-        /// <summary>The secondary id of a user's portrait photo in DocumentDB.GetDocumentPhotoId (1, as the
-        /// activity details read it).</summary>
-        public enum ReferenceType { AccountPhoto = 1 }
+        /// <summary>The secondary id of a user's portrait photo in DocumentDB.GetDocumentPhotoId.</summary>
+        public enum ReferenceType { AccountPhoto = FileTypes.MyLorriLiaProfile }
 
         /// <summary>The item of the invoice button bar (Invoice/Menus.ascx) that the invoice view shows,
         /// points at the invoice and selects: its View button (2), which has no URL of its own.</summary>

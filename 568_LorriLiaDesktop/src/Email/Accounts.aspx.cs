@@ -256,7 +256,6 @@ namespace LorriLia.Desktop.Email
 
         private int SaveEmailInfo(EmailAccountInfo emailAccountInfo)
         {
-            var retValue = 0;
             notifyMsg.Visible = false;
 
             if (!chkSend.Checked && !chkReceive.Checked)
@@ -266,7 +265,13 @@ namespace LorriLia.Desktop.Email
                 return -1;
             }
 
-            retValue = IsNew ? emaildb.InsertEmailAccount(emailAccountInfo) : emaildb.UpdateEmailAccount(emailAccountInfo);
+            return SaveEmailAccount(emaildb, emailAccountInfo, IsNew, notifyMsg, ocr);
+        }
+
+        /// <summary>Inserts or updates the account; a refused save (a name in use, an error) is told in the notice.</summary>
+        internal static int SaveEmailAccount(EmailDB emaildb, EmailAccountInfo emailAccountInfo, bool isNew, LorriLia.UserControl.Notify notifyMsg, OCResources ocr)
+        {
+            var retValue = isNew ? emaildb.InsertEmailAccount(emailAccountInfo) : emaildb.UpdateEmailAccount(emailAccountInfo);
 
             if (retValue == -2)
             {

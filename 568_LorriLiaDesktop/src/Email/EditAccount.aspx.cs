@@ -221,21 +221,8 @@ namespace LorriLia.Desktop.Email
             if (!Page.IsValid)
                 return;
 
-            EmailAccountInfo account = GetEmailAccountInfoFromUI();
-            int retValue = IsNew ? emaildb.InsertEmailAccount(account) : emaildb.UpdateEmailAccount(account);
-            if (retValue == -2)
-            {
-                notifyMsg.Text = ocr["You already have an account with the same name. Please choose a different account name."];
-                notifyMsg.Visible = true;
-                return;
-            }
-            if (retValue < 0)
-            {
-                notifyMsg.Text = ocr["There was an error in setting up the email account. Please contact "] + AppSettings.AdminEmailAddress;
-                notifyMsg.Visible = true;
-                return;
-            }
-            Response.Redirect(ocr.AppPath("desktop/email/accountList.aspx"));
+            if (Accounts.SaveEmailAccount(emaildb, GetEmailAccountInfoFromUI(), IsNew, notifyMsg, ocr) >= 0)
+                Response.Redirect(ocr.AppPath("desktop/email/accountList.aspx"));
         }
 
         /// <summary>
