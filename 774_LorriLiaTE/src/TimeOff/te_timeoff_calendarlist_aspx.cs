@@ -1,7 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI;
     using System.Web.UI.HtmlControls;
+    using static global::ASP.ParsedContent;
 
     /// <summary>
     /// Page class for ~/TE/TimeOff/CalendarList.aspx (the Calendar item of the time-off menu),
@@ -26,19 +26,16 @@ namespace ASP
         {
             HtmlForm form = new HtmlForm();
             form.ID = "ocform";
-            IParserAccessor parser = form;
             te_timeoff_menus_ascx menu = new te_timeoff_menus_ascx();
             menuup = menu;
             menu.InitializeAsUserControl(this);
             menu.ID = "menuup";
-            parser.AddParsedSubObject(menu);
-            parser.AddParsedSubObject(new LiteralControl("\r\n        <table class=\"topgap\" style=\"width: 100%;\">\r\n            <tr>\r\n                <td>\r\n                    "));
             general_calendar_calendarlistctrl_ascx list = new general_calendar_calendarlistctrl_ascx();
             listCtrl = list;
             list.InitializeAsUserControl(this);
             list.ID = "listCtrl";
-            parser.AddParsedSubObject(list);
-            parser.AddParsedSubObject(new LiteralControl("\r\n                </td>\r\n            </tr>\r\n        </table>\r\n    "));
+            Add(form, menu, "\r\n        <table class=\"topgap\" style=\"width: 100%;\">\r\n            <tr>\r\n                <td>\r\n                    ",
+                list, "\r\n                </td>\r\n            </tr>\r\n        </table>\r\n    ");
             return form;
         }
 
@@ -46,17 +43,13 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            IParserAccessor parser = this;
-            parser.AddParsedSubObject(new LiteralControl("\r\n<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.1//EN\" \"http://www.w3.org/TR/xhtml11/DTD/xhtml11.dtd\">\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n"));
             HtmlHead head = new HtmlHead("head");
             head.ID = "head";
-            ((IParserAccessor)head).AddParsedSubObject(new HtmlTitle());
-            parser.AddParsedSubObject(head);
+            Add(head, new HtmlTitle());
             HtmlGenericControl body = new HtmlGenericControl("body");
             body.ID = "Body";
-            ((IParserAccessor)body).AddParsedSubObject(BuildForm());
-            parser.AddParsedSubObject(body);
-            parser.AddParsedSubObject(new LiteralControl("\r\n</html>\r\n"));
+            Add(body, BuildForm());
+            Add(this, "\r\n<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.1//EN\" \"http://www.w3.org/TR/xhtml11/DTD/xhtml11.dtd\">\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, body, "\r\n</html>\r\n");
         }
 
         public override int GetTypeHashCode()
