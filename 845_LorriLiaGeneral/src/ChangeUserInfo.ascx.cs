@@ -163,7 +163,7 @@ namespace LorriLia.General
         {
             this.Init += new EventHandler(this.Page_Init);
             this.PreRender += new EventHandler(this.Page_PreRender);
-            this.btnUpdate.Click += new EventHandler(this.OnUpdateClick);
+            this.btnUpdate.Click += new EventHandler(this.OnUpdateCommand);
             this.btnRefresh.Click += (s, a) => PopulateDepartments();
             base.OnInit(e);
         }
@@ -285,10 +285,8 @@ namespace LorriLia.General
             }
         }
 
-        /// <summary>Saves the form, as the Update button does.</summary>
-        public void OnUpdateCommand(object sender, EventArgs e) { OnUpdateClick(sender, e); }
-
-        private void OnUpdateClick(object sender, EventArgs e)
+        /// <summary>Saves the form (the Update button, or the page's button bar).</summary>
+        public void OnUpdateCommand(object sender, EventArgs e)
         {
             lblDateErr.Visible = false;
             if (!Page.IsValid)

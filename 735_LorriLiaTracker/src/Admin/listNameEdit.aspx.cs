@@ -86,7 +86,7 @@ namespace LorriLia.Tracker.Admin
             string name = txtName.Text.Trim(), type = ddlTypes.SelectedValue;
             bool isAdminEdit = chkAdminEdit.Checked, isMandatory = chkMandatory.Checked && !isAdminEdit;
             TrackerDB trackerDB = new TrackerDB();
-            int udfNum = fieldId - 15, status = 0;
+            int udfNum = fieldId - 15, status = (int)TrackerDB.UpdateUdfNameStatus.Success;
             switch (e.CommandName.ToLower())
             {
                 case "add":
@@ -99,15 +99,15 @@ namespace LorriLia.Tracker.Admin
                     // One call per changed property, each in its own mode.
                     if (name != Request.QueryString["fieldName"])
                         status = trackerDB.UpdateUdfName(id, ModeRename, udfNum, name, type, isAdminEdit, isMandatory);
-                    if (status == 0 && type != Request.QueryString["type"])
+                    if (status == (int)TrackerDB.UpdateUdfNameStatus.Success && type != Request.QueryString["type"])
                         status = trackerDB.UpdateUdfName(id, ModeType, udfNum, name, type, isAdminEdit, isMandatory);
-                    if (status == 0 && isAdminEdit != (Request.QueryString["isAdminEdit"] == "Y"))
+                    if (status == (int)TrackerDB.UpdateUdfNameStatus.Success && isAdminEdit != (Request.QueryString["isAdminEdit"] == "Y"))
                         status = trackerDB.UpdateUdfName(id, ModeAdminEdit, udfNum, name, type, isAdminEdit, isMandatory);
-                    if (status == 0 && isMandatory != (Request.QueryString["isMandatory"] == "Y"))
+                    if (status == (int)TrackerDB.UpdateUdfNameStatus.Success && isMandatory != (Request.QueryString["isMandatory"] == "Y"))
                         status = trackerDB.UpdateUdfName(id, ModeMandatory, udfNum, name, type, isAdminEdit, isMandatory);
                     break;
             }
-            if (status != 0)
+            if (status != (int)TrackerDB.UpdateUdfNameStatus.Success)
             {
                 notifyMsg.IsError = true;
                 notifyMsg.Text = ocr["The field could not be saved. A field of this name may already exist."];

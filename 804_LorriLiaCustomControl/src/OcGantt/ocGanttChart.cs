@@ -10,7 +10,7 @@ namespace LorriLia.CustomControl.OcGantt
     /// <summary>
     /// Draws the tasks of an OcGantt as a table: the columns that the TaskDisplay shows, then one
     /// cell a day from the earliest start to the latest end, filled in the task's colour where the
-    /// task runs. Sub-tasks follow their parent, indented. The Default theme's ocgantt.css styles it.
+    /// task runs. Sub-tasks follow their parent, indented.
     /// </summary>
     public class ocGanttChart : WebControl
     {

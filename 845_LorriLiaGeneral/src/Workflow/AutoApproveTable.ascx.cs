@@ -16,8 +16,6 @@ namespace LorriLia.General.Workflow
     /// </summary>
     public class AutoApproveTable : System.Web.UI.UserControl
     {
-        private ApplicationType _aType = ApplicationType.None;
-
         protected OCResources ocr;
         protected LorriLia.UserControl.Notify notifyMsg;
         protected LorriLia.CustomControl.ZenreNoResource ZenreNoResource1;
@@ -28,7 +26,7 @@ namespace LorriLia.General.Workflow
         protected LorriLia.Component.Web.UI.OcSmallButton hypCancel;
         protected Label lblInstruction;
 
-        public ApplicationType AType { get { return _aType; } set { _aType = value; } }
+        public ApplicationType AType { get; set; } = ApplicationType.None;
         /// <summary>Where Save returns to (the hosting page).</summary>
         public string LocationUrl { get; set; } = string.Empty;
         public string CancelUrl { get; set; } = string.Empty;
@@ -57,7 +55,7 @@ namespace LorriLia.General.Workflow
                 grdMembersList.DataSource = new UserDB().GetUsersByGroup(SortByName.FirstName, SessionSettings.GroupId, UserType.LorriLiaUser, null);
                 grdMembersList.DataBind();
                 // The users already set for the current approver start checked.
-                DataTable selected = new WorkflowDB().GetAutoApproveUsers(SessionSettings.UserId, SessionSettings.GroupId, (int)_aType);
+                DataTable selected = new WorkflowDB().GetAutoApproveUsers(SessionSettings.UserId, SessionSettings.GroupId, (int)AType);
                 foreach (GridItem gi in grdMembersList.Items)
                 {
                     TextBox userId = (TextBox)gi.FindControl("UserId");
@@ -91,7 +89,7 @@ namespace LorriLia.General.Workflow
                 if (chkSelectUser != null && chkSelectUser.Checked)
                     userIdList = (userIdList == string.Empty ? string.Empty : userIdList + ",") + ((TextBox)gi.FindControl("UserId")).Text;
             }
-            new WorkflowDB().SetAutoApprovalForUserList(SessionSettings.UserId, userIdList, SessionSettings.GroupId, (int)_aType, true);
+            new WorkflowDB().SetAutoApprovalForUserList(SessionSettings.UserId, userIdList, SessionSettings.GroupId, (int)AType, true);
             Response.Redirect(LocationUrl);
         }
     }

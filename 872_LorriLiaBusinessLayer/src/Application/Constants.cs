@@ -15,13 +15,11 @@ namespace LorriLia.BusinessLayer.Application
             public const int Premium = (int)Account.Constants.EditionStatus.ComponentsUnlocked;
         }
 
-        /// <summary>The packages of the sign-up (Account.Apps): the premium suite is all
-        /// applications (9); the launch, gold and basic suites have no package in the source, so
-        /// they stand for the single-application packages.</summary>
+        /// <summary>The packages of the sign-up (Account.Apps): the launch, gold and basic suites
+        /// have no package in the source, so they stand for the single-application packages.</summary>
         public enum ListingType
         {
-            Launch = Account.Apps.Issues, GoldSuite = Account.Apps.TimeAndExpenses, BasicSuite = Account.Apps.ContactManager,
-            PremiumSuite = Account.Apps.All
+            Launch = Account.Apps.Issues, GoldSuite = Account.Apps.TimeAndExpenses, BasicSuite = Account.Apps.ContactManager
         }
 
         /// <summary>The applications the sign-up enables, as Framework.Constants.ApplicationType.</summary>
