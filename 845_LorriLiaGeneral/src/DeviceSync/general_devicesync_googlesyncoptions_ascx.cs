@@ -34,7 +34,7 @@ namespace ASP
 
         private static HtmlTableRow LabelRow(string label, params Control[] content)
         {
-            var cell = new HtmlTableCell();
+            var cell = new PlaceHolder();
             foreach (Control c in content) cell.Controls.Add(c);
             return Row(new LiteralControl(label), cell);
         }
@@ -91,15 +91,8 @@ namespace ASP
             freeGuardMsg.ID = "freeGuardMsg";
             freeGuardMsg.Visible = false;
             table.Rows.Add(freeGuardMsg);
-            table.Rows.Add(Row(new LiteralControl(""), Buttons()));
+            table.Rows.Add(LabelRow("", btnSyncNow, new LiteralControl("&nbsp;"), btnSave, new LiteralControl("&nbsp;"), btnReset, new LiteralControl("&nbsp;"), btnCancel));
             Add(this, ScriptManager1, "\r\n", notifyMsg, "\r\n", table, "\r\n");
-        }
-
-        private Control Buttons()
-        {
-            var buttons = new PlaceHolder();
-            Add(buttons, btnSyncNow, "&nbsp;", btnSave, "&nbsp;", btnReset, "&nbsp;", btnCancel);
-            return buttons;
         }
     }
 }
