@@ -27,8 +27,7 @@ namespace ASP {
         
         /// <summary>
         /// The template list: the ~/General/Template/List.ascx control (sender for automated
-        /// e-mails, the template grid and its no-result label), which now holds what this page's
-        /// older markup held itself.
+        /// e-mails, the template grid and its no-result label).
         /// </summary>
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private general_template_list_ascx __BuildControllist() {

@@ -15,8 +15,7 @@ namespace ASP
     /// Page class that builds the control tree for ~/CRM/Admin/position.aspx on top of
     /// LorriLia.CRM.Admin.Position; IRequiresSessionState gives the request read-write session
     /// access. The section move buttons (img1Up, img1Dn) are link buttons showing the code-behind's
-    /// icons (GetImageIcon), which AdjustTopLevelImage reads back as link buttons; the markup this
-    /// class came from was older (image buttons through GetImageUrl).
+    /// icons (GetImageIcon), which AdjustTopLevelImage reads back as link buttons.
     /// </summary>
     public class crm_admin_position_aspx : LorriLia.CRM.Admin.Position, IRequiresSessionState, IHttpHandler
     {

@@ -89,8 +89,7 @@ namespace ASP {
         }
         
         /// <summary>
-        /// The markup this class came from was older (an asp:Wizard whose steps were filled in
-        /// place holders, with a notification step). The code-behind drives a RadWizard whose
+        /// The code-behind drives a RadWizard whose
         /// Condition, Action and Confirm steps hold the wizard's condition, action and summary
         /// controls, so the content holds those; the popup master brings the script manager.
         /// </summary>

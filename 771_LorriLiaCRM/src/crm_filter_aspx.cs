@@ -24,13 +24,6 @@ namespace ASP
             get { return false; }
         }
 
-        private static OcButton Button(string id, string text, string icon)
-        {
-            var button = new OcButton { ID = id, Text = text, EnableViewState = false };
-            button.Icon.PrimaryIconUrl = icon;
-            return button;
-        }
-
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();

@@ -6,7 +6,7 @@ namespace ASP
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
 
-    /// <summary>The wizard buttons of the CRM report pages (crm_*_report_aspx).</summary>
+    /// <summary>The wizard buttons and the layout of the CRM report pages (crm_*_report_aspx).</summary>
     internal static class ReportButtons
     {
         private static OcButton Button(string id, string text, string icon)
@@ -30,12 +30,55 @@ namespace ASP
                 Add(bar, button, "&nbsp;");
             return bar;
         }
+
+        /// <summary>
+        /// The page around its menu: the notice, the two rows of wizard buttons around the filter
+        /// step and the options step, as the tracker's report page lays them out.
+        /// </summary>
+        internal static void Build(Page page, System.Web.UI.UserControl menu, out HtmlHead head, out HtmlForm ocform,
+            out global::LorriLia.CustomControl.ZenreNoResource zenre, out OCScriptManager scriptManager, out global::LorriLia.UserControl.Notify notifyMsg,
+            out global::LorriLia.General.Metabase.Filter filter, out global::LorriLia.General.Metabase.ReportOptions options, out HtmlTable tblTop,
+            out OcButton btnNext1, out OcButton btnPrevious1, out OcButton btnSave1, out OcButton inpBtnDelete1, out OcButton inpBtnCancel1,
+            out OcButton btnNext, out OcButton btnPrevious, out OcButton btnSave, out OcButton inpBtnDelete, out OcButton inpBtnCancel,
+            out HtmlGenericControl body)
+        {
+            head = new HtmlHead("head") { ID = "head" };
+            Add(head, new HtmlTitle());
+            ocform = new HtmlForm { ID = "ocform" };
+            zenre = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
+            scriptManager = new OCScriptManager { ID = "ScriptManager1" };
+            menu.InitializeAsUserControl(page);
+            menu.ID = "menuup";
+            var notify = new usercontrol_notify_ascx();
+            notifyMsg = notify;
+            notify.InitializeAsUserControl(page);
+            notify.ID = "notifyMsg";
+            notify.Visible = false;
+            var step1 = new general_metabase_filter_ascx();
+            filter = step1;
+            step1.InitializeAsUserControl(page);
+            step1.ID = "filter";
+            var step2 = new general_metabase_reportoptions_ascx();
+            options = step2;
+            step2.InitializeAsUserControl(page);
+            step2.ID = "options";
+            tblTop = new HtmlTable { ID = "tblTop" };
+            tblTop.Rows.Add(Row(Bar(btnNext1 = Next("btnNext1"), btnPrevious1 = Previous("btnPrevious1"),
+                btnSave1 = Save("btnSave1"), inpBtnDelete1 = Delete("inpBtnDelete1"), inpBtnCancel1 = Cancel("inpBtnCancel1"))));
+            Add(ocform, zenre, scriptManager, "\r\n", menu, "\r\n<div class=\"topgap leftgap\">\r\n", notify, "\r\n", tblTop,
+                "\r\n", step1, "\r\n", step2, "\r\n",
+                Bar(btnNext = Next("btnNext"), btnPrevious = Previous("btnPrevious"),
+                btnSave = Save("btnSave"), inpBtnDelete = Delete("inpBtnDelete"), inpBtnCancel = Cancel("inpBtnCancel")),
+                "\r\n</div>\r\n");
+            body = new HtmlGenericControl("body") { ID = "Body" };
+            Add(body, ocform);
+            Add(page, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
+        }
     }
 
     /// <summary>
-    /// Page class for ~/CRM/Accounts/Report.aspx (create or edit a account report), which no part holds:
-    /// the menu, the two rows of wizard buttons (next, previous, save, delete, cancel) around the
-    /// filter step and the options step, as the tracker's report page lays them out.
+    /// Page class for ~/CRM/Accounts/Report.aspx (create or edit an account report), which no part holds:
+    /// the accounts menu in the report layout of <see cref="ReportButtons.Build"/>.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class crm_accounts_report_aspx : global::LorriLia.CRM.Accounts.Report, System.Web.SessionState.IRequiresSessionState
@@ -54,39 +97,11 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             var menu = new crm_accounts_menus_ascx();
             menuup = menu;
-            menu.InitializeAsUserControl(this);
-            menu.ID = "menuup";
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
-            var step1 = new general_metabase_filter_ascx();
-            filter = step1;
-            step1.InitializeAsUserControl(this);
-            step1.ID = "filter";
-            var step2 = new general_metabase_reportoptions_ascx();
-            options = step2;
-            step2.InitializeAsUserControl(this);
-            step2.ID = "options";
-            tblTop = new HtmlTable { ID = "tblTop" };
-            tblTop.Rows.Add(Row(ReportButtons.Bar(btnNext1 = ReportButtons.Next("btnNext1"), btnPrevious1 = ReportButtons.Previous("btnPrevious1"),
-                btnSave1 = ReportButtons.Save("btnSave1"), inpBtnDelete1 = ReportButtons.Delete("inpBtnDelete1"), inpBtnCancel1 = ReportButtons.Cancel("inpBtnCancel1"))));
-            Add(ocform, ZenreNoResource1, ScriptManager1, "\r\n", menu, "\r\n<div class=\"topgap leftgap\">\r\n", notify, "\r\n", tblTop,
-                "\r\n", step1, "\r\n", step2, "\r\n",
-                ReportButtons.Bar(btnNext = ReportButtons.Next("btnNext"), btnPrevious = ReportButtons.Previous("btnPrevious"),
-                btnSave = ReportButtons.Save("btnSave"), inpBtnDelete = ReportButtons.Delete("inpBtnDelete"), inpBtnCancel = ReportButtons.Cancel("inpBtnCancel")),
-                "\r\n</div>\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, ocform);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            ReportButtons.Build(this, menu, out head, out ocform, out ZenreNoResource1, out ScriptManager1, out notifyMsg, out filter, out options, out tblTop,
+                out btnNext1, out btnPrevious1, out btnSave1, out inpBtnDelete1, out inpBtnCancel1,
+                out btnNext, out btnPrevious, out btnSave, out inpBtnDelete, out inpBtnCancel, out Body);
         }
 
         public override int GetTypeHashCode()
@@ -97,8 +112,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/CRM/Contacts/Report.aspx (create or edit a contact report), which no part holds:
-    /// the menu, the two rows of wizard buttons (next, previous, save, delete, cancel) around the
-    /// filter step and the options step, as the tracker's report page lays them out.
+    /// the contacts menu in the report layout of <see cref="ReportButtons.Build"/>.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class crm_contacts_report_aspx : global::LorriLia.CRM.Contacts.Report, System.Web.SessionState.IRequiresSessionState
@@ -117,39 +131,11 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             var menu = new crm_contacts_menus_ascx();
             menuup = menu;
-            menu.InitializeAsUserControl(this);
-            menu.ID = "menuup";
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
-            var step1 = new general_metabase_filter_ascx();
-            filter = step1;
-            step1.InitializeAsUserControl(this);
-            step1.ID = "filter";
-            var step2 = new general_metabase_reportoptions_ascx();
-            options = step2;
-            step2.InitializeAsUserControl(this);
-            step2.ID = "options";
-            tblTop = new HtmlTable { ID = "tblTop" };
-            tblTop.Rows.Add(Row(ReportButtons.Bar(btnNext1 = ReportButtons.Next("btnNext1"), btnPrevious1 = ReportButtons.Previous("btnPrevious1"),
-                btnSave1 = ReportButtons.Save("btnSave1"), inpBtnDelete1 = ReportButtons.Delete("inpBtnDelete1"), inpBtnCancel1 = ReportButtons.Cancel("inpBtnCancel1"))));
-            Add(ocform, ZenreNoResource1, ScriptManager1, "\r\n", menu, "\r\n<div class=\"topgap leftgap\">\r\n", notify, "\r\n", tblTop,
-                "\r\n", step1, "\r\n", step2, "\r\n",
-                ReportButtons.Bar(btnNext = ReportButtons.Next("btnNext"), btnPrevious = ReportButtons.Previous("btnPrevious"),
-                btnSave = ReportButtons.Save("btnSave"), inpBtnDelete = ReportButtons.Delete("inpBtnDelete"), inpBtnCancel = ReportButtons.Cancel("inpBtnCancel")),
-                "\r\n</div>\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, ocform);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            ReportButtons.Build(this, menu, out head, out ocform, out ZenreNoResource1, out ScriptManager1, out notifyMsg, out filter, out options, out tblTop,
+                out btnNext1, out btnPrevious1, out btnSave1, out inpBtnDelete1, out inpBtnCancel1,
+                out btnNext, out btnPrevious, out btnSave, out inpBtnDelete, out inpBtnCancel, out Body);
         }
 
         public override int GetTypeHashCode()
@@ -159,9 +145,8 @@ namespace ASP
     }
 
     /// <summary>
-    /// Page class for ~/CRM/Opportunities/Report.aspx (create or edit a opportunity report), which no part holds:
-    /// the menu, the two rows of wizard buttons (next, previous, save, delete, cancel) around the
-    /// filter step and the options step, as the tracker's report page lays them out.
+    /// Page class for ~/CRM/Opportunities/Report.aspx (create or edit an opportunity report), which no part holds:
+    /// the opportunities menu in the report layout of <see cref="ReportButtons.Build"/>.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class crm_opportunities_report_aspx : global::LorriLia.CRM.Opportunities.Report, System.Web.SessionState.IRequiresSessionState
@@ -180,39 +165,11 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             var menu = new crm_opportunities_menus_ascx();
             menuup = menu;
-            menu.InitializeAsUserControl(this);
-            menu.ID = "menuup";
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
-            var step1 = new general_metabase_filter_ascx();
-            filter = step1;
-            step1.InitializeAsUserControl(this);
-            step1.ID = "filter";
-            var step2 = new general_metabase_reportoptions_ascx();
-            options = step2;
-            step2.InitializeAsUserControl(this);
-            step2.ID = "options";
-            tblTop = new HtmlTable { ID = "tblTop" };
-            tblTop.Rows.Add(Row(ReportButtons.Bar(btnNext1 = ReportButtons.Next("btnNext1"), btnPrevious1 = ReportButtons.Previous("btnPrevious1"),
-                btnSave1 = ReportButtons.Save("btnSave1"), inpBtnDelete1 = ReportButtons.Delete("inpBtnDelete1"), inpBtnCancel1 = ReportButtons.Cancel("inpBtnCancel1"))));
-            Add(ocform, ZenreNoResource1, ScriptManager1, "\r\n", menu, "\r\n<div class=\"topgap leftgap\">\r\n", notify, "\r\n", tblTop,
-                "\r\n", step1, "\r\n", step2, "\r\n",
-                ReportButtons.Bar(btnNext = ReportButtons.Next("btnNext"), btnPrevious = ReportButtons.Previous("btnPrevious"),
-                btnSave = ReportButtons.Save("btnSave"), inpBtnDelete = ReportButtons.Delete("inpBtnDelete"), inpBtnCancel = ReportButtons.Cancel("inpBtnCancel")),
-                "\r\n</div>\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, ocform);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            ReportButtons.Build(this, menu, out head, out ocform, out ZenreNoResource1, out ScriptManager1, out notifyMsg, out filter, out options, out tblTop,
+                out btnNext1, out btnPrevious1, out btnSave1, out inpBtnDelete1, out inpBtnCancel1,
+                out btnNext, out btnPrevious, out btnSave, out inpBtnDelete, out inpBtnCancel, out Body);
         }
 
         public override int GetTypeHashCode()

@@ -2,6 +2,7 @@ namespace ASP
 {
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
+    using LorriLia.Component.Web.UI;
 
     /// <summary>The builder steps of the compiled markup written for pages no part holds.</summary>
     internal static class ParsedContent
@@ -24,6 +25,14 @@ namespace ASP
                 row.Cells.Add(cell);
             }
             return row;
+        }
+
+        /// <summary>A button with its text and icon, without view state.</summary>
+        internal static OcButton Button(string id, string text, string icon)
+        {
+            var button = new OcButton { ID = id, Text = text, EnableViewState = false };
+            button.Icon.PrimaryIconUrl = icon;
+            return button;
         }
     }
 }

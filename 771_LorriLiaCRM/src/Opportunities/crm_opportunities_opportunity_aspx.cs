@@ -27,13 +27,6 @@ namespace ASP
             get { return false; }
         }
 
-        private static OcButton Button(string id, string text, string icon)
-        {
-            var button = new OcButton { ID = id, Text = text, EnableViewState = false };
-            button.Icon.PrimaryIconUrl = icon;
-            return button;
-        }
-
         private T Named<T>(T control, string id) where T : UserControl
         {
             control.InitializeAsUserControl(this);

@@ -52,7 +52,7 @@ namespace ASP
             return table;
         }
 
-        private static Label Cond(Control item)
+        private static Label Cond()
         {
             var label = new Label { ID = "lblCond" };
             label.DataBinding += (s, e) => label.Text = Convert.ToString(DataBinder.Eval(((DataListItem)label.NamingContainer).DataItem, "cond"));
@@ -62,14 +62,14 @@ namespace ASP
         private void BuildText(Control container)
         {
             var txtText = new TextBox { ID = "txtText", Columns = 30 };
-            Add(container, Cond(container), "&nbsp;", txtText);
+            Add(container, Cond(), "&nbsp;", txtText);
         }
 
         private void BuildList(Control container)
         {
             var ddlLists = new DropDownList { ID = "ddlLists", DataTextField = "value", DataValueField = "id" };
             ddlLists.DataBinding += (s, e) => ddlLists.DataSource = GetListFieldSource();
-            Add(container, Cond(container), "&nbsp;", ddlLists);
+            Add(container, Cond(), "&nbsp;", ddlLists);
         }
 
         private RadioButton Interval(string id, out Label label)

@@ -8,7 +8,7 @@ namespace ASP {
     /// <remarks>The compiled markup of /General/Metabase/Filter.ascx, which no part holds: the report's
     /// name, its scope, the condition rows (field, operator and values read-only, filled by the
     /// EditFilter pop-up through EditCondition; the hidden attribute and operator ids), the field lists
-    /// and the visibility, as the older contact filter and the tracker report filter lay them out.</remarks>
+    /// and the visibility, as the contact filter and the tracker report filter lay them out.</remarks>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_metabase_filter_ascx : global::LorriLia.General.Metabase.Filter {
 

@@ -203,7 +203,7 @@ namespace LorriLia.General.Tracker
         /// with each chosen value; text values are quoted, ids are numbers. Null when no value is
         /// chosen.
         /// </summary>
-        public static string ListCondition(string column, string op, IList<string> values, bool isText)
+        private static string ListCondition(string column, string op, IList<string> values, bool isText)
         {
             var items = new List<string>();
             foreach (string value in values)
@@ -216,7 +216,7 @@ namespace LorriLia.General.Tracker
         }
 
         /// <summary>A range on a number column; null when neither end is given or an end is no number.</summary>
-        public static string RangeCondition(string column, string from, string to)
+        private static string RangeCondition(string column, string from, string to)
         {
             decimal low, high;
             bool hasLow = decimal.TryParse(from, NumberStyles.Number, CultureInfo.CurrentCulture, out low);
