@@ -4,7 +4,7 @@ namespace ASP {
     
     /// <summary>
     /// Page class for the template list popup. It builds the control tree in code, on top of the
-    /// List base class, and takes session access through IRequiresSessionState.
+    /// ListPage base class, and takes session access through IRequiresSessionState.
     /// </summary>
     public class general_template_list_aspx : LorriLia.General.Template.ListPage, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
         /// <summary>

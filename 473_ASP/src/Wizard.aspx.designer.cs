@@ -89,9 +89,8 @@ namespace ASP {
         }
         
         /// <summary>
-        /// The code-behind drives a RadWizard whose
-        /// Condition, Action and Confirm steps hold the wizard's condition, action and summary
-        /// controls, so the content holds those; the popup master brings the script manager.
+        /// The RadWizard that the code-behind drives: its Condition, Action and Confirm steps hold the
+        /// wizard's condition, action and summary controls; the popup master brings the script manager.
         /// </summary>
         private void BuildPopupContent(global::System.Web.UI.Control container) {
             global::System.Web.UI.IParserAccessor parser = container;
