@@ -4,7 +4,7 @@ namespace ASP {
     
     /// <summary>
     /// Page class for the template list popup. It builds the control tree in code, on top of the
-    /// List base class, and takes session access through IRequiresSessionState.
+    /// ListPage base class, and takes session access through IRequiresSessionState.
     /// </summary>
     public class general_template_list_aspx : LorriLia.General.Template.ListPage, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
         /// <summary>
@@ -27,8 +27,7 @@ namespace ASP {
         
         /// <summary>
         /// The template list: the ~/General/Template/List.ascx control (sender for automated
-        /// e-mails, the template grid and its no-result label), which now holds what this page's
-        /// older markup held itself.
+        /// e-mails, the template grid and its no-result label).
         /// </summary>
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private general_template_list_ascx __BuildControllist() {
