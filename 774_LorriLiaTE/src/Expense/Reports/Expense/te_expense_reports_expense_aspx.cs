@@ -1,0 +1,140 @@
+namespace ASP
+{
+    using System.Web.UI;
+    using System.Web.UI.WebControls;
+    using static global::ASP.ExpensePages;
+    using static global::ASP.ExpenseReportPage;
+
+    /// <summary>
+    /// Page class for ~/TE/Expense/Reports/Expense/DateRange.aspx (an expense report of a period),
+    /// which no part holds, in the layout of <see cref="ExpenseReportPage.Build"/>.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class te_expense_reports_expense_daterange_aspx : global::LorriLia.TE.Expense.Reports.Expense.DateRange, System.Web.SessionState.IRequiresSessionState
+    {
+        public te_expense_reports_expense_daterange_aspx()
+        {
+            AppRelativeVirtualPath = "~/TE/Expense/Reports/Expense/DateRange.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            rptHeader = new te_expense_reportheader_ascx().Bound(this, "rptHeader");
+            notifyMsg = Notice(this);
+            Build(this, () => reportName, rptHeader, notifyMsg, out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
+                Choice(loc1 = new Localize { ID = "loc1", Text = "From" }, fromDate = Date(this, "fromDate")),
+                Choice(loc2 = new Localize { ID = "loc2", Text = "To" }, toDate = Date(this, "toDate"), butSubmit = Submit("butSubmit")));
+        }
+
+        public override int GetTypeHashCode()
+        {
+            return 1774320101;
+        }
+    }
+
+    /// <summary>
+    /// Page class for ~/TE/Expense/Reports/Expense/ExpenseDateRange.aspx (an expense report of a
+    /// period), which no part holds, in the layout of <see cref="ExpenseReportPage.Build"/>.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class te_expense_reports_expense_expensedaterange_aspx : global::LorriLia.TE.Expense.Reports.Expense.ExpenseDateRange, System.Web.SessionState.IRequiresSessionState
+    {
+        public te_expense_reports_expense_expensedaterange_aspx()
+        {
+            AppRelativeVirtualPath = "~/TE/Expense/Reports/Expense/ExpenseDateRange.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            rptHeader = new te_expense_reportheader_ascx().Bound(this, "rptHeader");
+            notifyMsg = Notice(this);
+            Build(this, () => reportName, rptHeader, notifyMsg, out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
+                Choice(loc21 = new Localize { ID = "loc21", Text = "From" }, fromDate = Date(this, "fromDate")),
+                Choice(loc22 = new Localize { ID = "loc22", Text = "To" }, toDate = Date(this, "toDate"), butSubmit = Submit("butSubmit")));
+        }
+
+        public override int GetTypeHashCode()
+        {
+            return 1774320102;
+        }
+    }
+
+    /// <summary>
+    /// Page class for ~/TE/Expense/Reports/Expense/Month.aspx (an expense report of a month), which
+    /// no part holds, built from the month.aspx markup of part 731.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class te_expense_reports_expense_month_aspx : global::LorriLia.TE.Expense.Reports.Expense.Month, System.Web.SessionState.IRequiresSessionState
+    {
+        public te_expense_reports_expense_month_aspx()
+        {
+            AppRelativeVirtualPath = "~/TE/Expense/Reports/Expense/Month.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            rptHeader = new te_expense_reportheader_ascx().Bound(this, "rptHeader");
+            Build(this, () => reportName, rptHeader, null, out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
+                Choice(loc21 = new Localize { ID = "loc21", Text = "Month:" }, ddlMonth = new DropDownList { ID = "ddlMonth" },
+                    ddlYear = new DropDownList { ID = "ddlYear" }, butSubmit = Submit("butSubmit")));
+        }
+
+        public override int GetTypeHashCode()
+        {
+            return 1774320103;
+        }
+    }
+
+    /// <summary>
+    /// Page class for ~/TE/Expense/Reports/Expense/Year.aspx (an expense report of a year), which no
+    /// part holds, in the layout of <see cref="ExpenseReportPage.Build"/>.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class te_expense_reports_expense_year_aspx : global::LorriLia.TE.Expense.Reports.Expense.Year, System.Web.SessionState.IRequiresSessionState
+    {
+        public te_expense_reports_expense_year_aspx()
+        {
+            AppRelativeVirtualPath = "~/TE/Expense/Reports/Expense/Year.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            rptHeader = new te_expense_reportheader_ascx().Bound(this, "rptHeader");
+            Build(this, () => reportName, rptHeader, null, out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
+                Choice(new LiteralControl(), ddlYear = new DropDownList { ID = "ddlYear" }, butSubmit = Submit("butSubmit")));
+        }
+
+        public override int GetTypeHashCode()
+        {
+            return 1774320104;
+        }
+    }
+}
