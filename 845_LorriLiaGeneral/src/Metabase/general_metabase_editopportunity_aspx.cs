@@ -1,0 +1,46 @@
+namespace ASP
+{
+    using static global::ASP.ParsedContent;
+    using static global::ASP.ParsedGeneral;
+    using System.Web.UI.HtmlControls;
+    using System.Web.UI.WebControls;
+    using global::LorriLia.Component.Web.UI;
+
+    /// <summary>
+    /// Page class for ~/General/Metabase/EditOpportunity.aspx (an opportunity as a child record of
+    /// another), which no part holds: the message, the field widgets and the back, save, delete and
+    /// cancel buttons its code-behind wires.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class general_metabase_editopportunity_aspx : global::LorriLia.General.Metabase.EditOpportunity, System.Web.SessionState.IRequiresSessionState
+    {
+        public general_metabase_editopportunity_aspx()
+        {
+            AppRelativeVirtualPath = "~/General/Metabase/EditOpportunity.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            head = new HtmlHead("head") { ID = "head" };
+            ocform = new HtmlForm { ID = "ocform" };
+            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
+            btnBack = new OcButton { ID = "btnBack", CausesValidation = false };
+            btnSave1 = new OcButton { ID = "btnSave1" };
+            notifyMsg = Build(new usercontrol_notify_ascx(), this, "notifyMsg");
+            notifyMsg.Visible = false;
+            main = Build(new general_metabase_widgets_ascx(), this, "main");
+            btnSave = new OcButton { ID = "btnSave" };
+            btnDelete = new OcButton { ID = "btnDelete" };
+            btnCancel = new LinkButton { ID = "btnCancel", CausesValidation = false };
+            Add(ocform, ScriptManager1, "\r\n<div>", btnBack, btnSave1, "</div>\r\n", notifyMsg, main, "\r\n<div>", btnSave, btnDelete, btnCancel, "</div>\r\n");
+            Document(this, head, Body = new HtmlGenericControl("body") { ID = "Body" }, ocform);
+        }
+    }
+}
