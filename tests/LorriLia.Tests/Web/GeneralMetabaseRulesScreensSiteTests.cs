@@ -1,0 +1,107 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace LorriLia.Tests.Web
+{
+    /// <summary>
+    /// The General screens whose compiled classes were written: the metabase pages and pop-ups, the
+    /// letterhead, template, relation and tag pages.
+    /// </summary>
+    [Collection("Site")]
+    public class GeneralMetabaseRulesScreensSiteTests
+    {
+        private readonly SiteFixture site;
+
+        public GeneralMetabaseRulesScreensSiteTests(SiteFixture site) { this.site = site; }
+
+        [Fact]
+        public void LinkedScreensBuildAndSendStrangersToSessionOver()
+        {
+            // Each with the query its links build: the account field's detail, the contact and
+            // competitor lists' new and edit links, the contact page's call list, the metadata fields
+            // admin's list and parent-child pop-ups, the relation control's detail link, the CRM sync
+            // page's tags and the template list's preview; EditOpportunity has no link.
+            foreach (string path in new[]
+            {
+                "General/Metabase/accountDetail.aspx?aid=1",
+                "General/Metabase/newContact.aspx?mid=11&eid=1&pkey=1&childMe=2",
+                "General/Metabase/newCompetitor.aspx?mid=12&eid=1&pkey=1&childMe=16&isWindow=True",
+                "General/Metabase/editCompetitor.aspx?mid=12&eid=1&pkey=1&id=1&childMe=16",
+                "General/Metabase/EditOpportunity.aspx?mid=11&eid=1&pkey=1&id=1&childMe=12",
+                "General/Metabase/NewDailyCall.aspx?mid=2&eid=1&pkey=1",
+                "General/MetaBase/Admin/metaListValueEdit.aspx?entityId=2&fieldId=5&fieldName=Stage&sortOrder=N",
+                "General/metabase/Admin/ConfigureParentChildItems.aspx?entityId=2&fieldId=5&fieldName=Stage",
+                "General/Relation/Detail.aspx?oType=14&oId=1",
+                "general/Tag/SelectTags.aspx?mid=2&eid=1&pkey=1",
+                "general/template/preview.aspx?mode=1&id=1",
+            })
+            {
+                string body = site.Get(path, out var status, out _);
+                Assert.True(status == HttpStatusCode.OK, path + ": " + status);
+                Assert.Contains("sessionover.aspx", body);
+            }
+            // The regarding control's page method answers from its code-behind.
+            using (var response = site.Client.PostAsync("General/Relation/RegardingAjax.aspx/GetUrls",
+                new StringContent("{\"oType\":\"14\",\"oId\":\"1\",\"cOId\":\"0\",\"cOType\":\"0\"}", Encoding.UTF8, "application/json")).Result)
+            {
+                Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+                Assert.Contains("sessionover.aspx", response.Content.ReadAsStringAsync().Result);
+            }
+        }
+
+        [Theory]
+        [InlineData("General/Metabase/EditCase.aspx?mid=2&eid=1&pkey=1&id=-1&pNum=1", "LorriLia.General.Tracker.EditCaseCtrl.Page_Init")]
+        [InlineData("general/letterhead/preview.aspx?id=1", "LorriLia.General.Letterhead.Preview.LoadPreview")]
+        public void ScreensEndAtTheirOwnDatabaseCall(string path, string frame)
+        {
+            string body = site.Get(path, out var status, out _);
+            Assert.Equal(HttpStatusCode.InternalServerError, status);
+            Assert.Contains("SqlException", body);
+            Assert.Contains(frame, body);
+        }
+
+        [Fact]
+        public void WebPreviewRefusesALinkWithoutItsSignature()
+        {
+            string body = site.Get("General/Template/WebPreview.aspx?id=GE", out var status, out _);
+            Assert.Equal(HttpStatusCode.InternalServerError, status);
+            Assert.Contains("Digital signature is not found", body);
+        }
+
+        [Fact]
+        public void NewLetterheadPreviewsItsFieldsAttributeEncoded()
+        {
+            const string path = "General/Letterhead/new.aspx?url=/General/Letterhead/letterhead.aspx";
+            string form = site.Get(path, out var status, out _);
+            Assert.Equal(HttpStatusCode.OK, status);
+            var fields = Regex.Matches(form, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\"")
+                .Cast<Match>().ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
+            fields["txtName"] = "Plain";
+            fields["txtHeaderColor"] = "#000\" onmouseover=\"x";
+            fields["txtHeaderHeight"] = "80";
+            fields["ddlHeaderHor"] = "center";
+            fields["ddlHeaderVer"] = "top";
+            fields["ddlFooterHor"] = "left";
+            fields["ddlFooterVer"] = "top";
+            foreach (string part in new[] { "Separator1", "Separator2", "Separator4" })
+            {
+                fields["txt" + part + "Color"] = "#CCCCCC";
+                fields["txt" + part + "Height"] = "4";
+            }
+            fields["txtBodyColor"] = fields["txtFooterColor"] = "#FFFFFF";
+            fields["txtFooterHeight"] = "100";
+            fields["btnPreview"] = string.Empty;
+            using (var response = site.Client.PostAsync(path, new FormUrlEncodedContent(fields)).Result)
+            {
+                string body = response.Content.ReadAsStringAsync().Result;
+                Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+                Assert.Contains("<td bgcolor=\"#000&quot; onmouseover=&quot;x\" height=\"80px\" align=\"center\" valign=\"top\">", body);
+            }
+        }
+    }
+}
