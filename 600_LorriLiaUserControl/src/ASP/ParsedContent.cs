@@ -34,5 +34,13 @@ namespace ASP
             button.Icon.PrimaryIconUrl = icon;
             return button;
         }
+
+        /// <summary>A literal of a template that shows the text its data item gives when bound.</summary>
+        internal static System.Web.UI.WebControls.Literal Bound(System.Func<object, string> text)
+        {
+            var literal = new System.Web.UI.WebControls.Literal();
+            literal.DataBinding += (sender, e) => literal.Text = text(DataBinder.GetDataItem(literal.NamingContainer));
+            return literal;
+        }
     }
 }
