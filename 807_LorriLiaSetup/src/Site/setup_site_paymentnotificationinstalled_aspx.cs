@@ -1,0 +1,34 @@
+namespace ASP
+{
+    using System.Web.UI.HtmlControls;
+    using static global::ASP.ParsedContent;
+
+    /// <summary>
+    /// Page class for ~/Setup/Site/PaymentNotificationInstalled.aspx (the payment notification of
+    /// an installed site's licence request, posted from outside), which no part holds: an empty
+    /// form; the code-behind reads the posted result and mails it.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class setup_site_paymentnotificationinstalled_aspx : global::LorriLia.Setup.Site.PaymentNotificationInstalled, System.Web.SessionState.IRequiresSessionState
+    {
+        public setup_site_paymentnotificationinstalled_aspx()
+        {
+            AppRelativeVirtualPath = "~/Setup/Site/PaymentNotificationInstalled.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            form1 = new HtmlForm { ID = "form1" };
+            var body = new HtmlGenericControl("body");
+            Add(body, form1);
+            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", body, "\r\n</html>\r\n");
+        }
+    }
+}
