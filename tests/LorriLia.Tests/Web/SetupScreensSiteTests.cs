@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
@@ -16,6 +17,101 @@ namespace LorriLia.Tests.Web
 
         public SetupScreensSiteTests(SiteFixture site) { this.site = site; }
 
+        private static string AppData(string file)
+        {
+            string dir = Path.GetDirectoryName(typeof(SetupScreensSiteTests).Assembly.Location);
+            while (!File.Exists(Path.Combine(dir, "web", "APP_DATA", file)))
+                dir = Directory.GetParent(dir).FullName;
+            return Path.Combine(dir, "web", "APP_DATA", file);
+        }
+
+        // Each page builds its compiled page, master and controls, then its own start-up sends a
+        // visitor without a session to the session-over page (a script or a redirect).
+        private void AssertSendsStrangersToSessionOver(params string[] paths)
+        {
+            foreach (string path in paths)
+            {
+                string body = site.Get(path, out var status, out var location);
+                Assert.True(status == HttpStatusCode.OK || status == HttpStatusCode.Found, path + " answered " + status);
+                Assert.Contains("sessionover.aspx", status == HttpStatusCode.Found ? location.ToString() : body);
+            }
+        }
+
+        [Fact]
+        public void OrganizationPagesAreServed()
+        {
+            // With the queries their links build (settings lists, role pages, privileges page).
+            AssertSendsStrangersToSessionOver(
+                "Setup/Organization/addRemoveMembers.aspx?Select=2",
+                "Setup/Organization/changeGroupTimezone.aspx",
+                "Setup/Organization/createNewGroup.aspx",
+                "Setup/Organization/ExtranetAdmin.aspx",
+                "Setup/Organization/manageDivision.aspx",
+                "Setup/Organization/Member.aspx",
+                "Setup/Organization/newrole.aspx?privilege=true",
+                "Setup/Organization/OrgInfo.aspx",
+                "Setup/Organization/privilegeusers.aspx?roleid=-3",
+                "Setup/Organization/Privileges.aspx",
+                "Setup/Organization/removeGroup.aspx",
+                "Setup/Organization/roleusers.aspx?roleID=-2&Select=2",
+                "Setup/Organization/RolePrivilege.aspx",
+                "Setup/Organization/usersdetails.aspx",
+                "Setup/Organization/applManageRoleUsers.aspx");
+        }
+
+        [Fact]
+        public void PersonalSettingsAndSitePagesAreServed()
+        {
+            AssertSendsStrangersToSessionOver(
+                "Setup/Personal/changePassword.aspx?Select=1&url=/Setup/Settings/AllSettings.aspx",
+                "Setup/Personal/SkinChooser.aspx",
+                "Setup/Personal/TwoStepSetupUser.aspx",
+                "Setup/Settings/AllSettings.aspx?id=1&isRefresh=1",
+                "Setup/Settings/QuickLinks.aspx",
+                "Setup/Site/AuditInfo.aspx",
+                "Setup/Site/DeleteUsers.aspx?Select=3",
+                "Setup/Site/EmailTemplateList.aspx?url=",
+                "Setup/Site/Ent.aspx",
+                "Setup/Site/License.aspx?Select=3",
+                "Setup/Site/locationusers.aspx?locationId=1&locationName=Main",
+                "Setup/Site/PartnerLicense.aspx?Select=3",
+                "Setup/Site/SetupHoliday.aspx?year=2024",
+                "Setup/Site/userInvoices.aspx",
+                "Setup/About.aspx",
+                "Setup/Start.aspx");
+        }
+
+        [Fact]
+        public void PagesWithoutSessionCheckAnswerFromTheirOwnCode()
+        {
+            // The organization settings list its links; a cancelled payment and a gateway's return
+            // show what the code-behinds set; a payment notification reads its posted result.
+            string links = site.Get("Setup/Settings/Organization.aspx", out var status, out _);
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.Contains("href=\"/Setup/Organization/createNewGroup.aspx\"", links);
+            Assert.Contains("Transaction is Cancelled", site.Get("Setup/Site/Cancel.aspx", out status, out _));
+            Assert.Contains("Declined<br />", site.Get("Setup/Site/resultUrl.aspx?status=Declined", out status, out _));
+            Assert.Equal(HttpStatusCode.OK, status);
+            site.Get("Setup/Site/experiments.aspx", out status, out _);
+            Assert.Equal(HttpStatusCode.OK, status);
+            using (var response = site.Client.PostAsync("Setup/Site/PaymentNotificationInstalled.aspx",
+                new StringContent("TransactionStatus=FAILURE", Encoding.ASCII, "application/x-www-form-urlencoded")).Result)
+                Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+        }
+
+        [Fact]
+        public void EachLinkOfTheSettingsCatalogueOpensAServedPage()
+        {
+            var links = XDocument.Load(AppData("AllSettings.xml")).Descendants("Link").ToList();
+            Assert.Contains(links, link => (string)link.Attribute("id") == "28");
+            foreach (XElement link in links)
+            {
+                string url = (string)link.Attribute("url");
+                site.Get(url + "?id=" + (string)link.Attribute("id"), out var status, out _);
+                Assert.True(status != HttpStatusCode.NotFound, url + " answered " + status);
+            }
+        }
+
         [Fact]
         public void GoogleSignUpListsThePackagesOfAccountingXml()
         {
@@ -26,11 +122,7 @@ namespace LorriLia.Tests.Web
             Assert.Contains("Google could not authenticate you", body);
             string viewState = Encoding.UTF8.GetString(Convert.FromBase64String(
                 Regex.Match(body, "id=\"__VIEWSTATE\" value=\"([^\"]*)\"").Groups[1].Value));
-
-            string dir = Path.GetDirectoryName(typeof(SetupScreensSiteTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(dir, "web", "APP_DATA", "accounting.xml")))
-                dir = Directory.GetParent(dir).FullName;
-            var packages = XDocument.Load(Path.Combine(dir, "web", "APP_DATA", "accounting.xml")).Root
+            var packages = XDocument.Load(AppData("accounting.xml")).Root
                 .Elements("package").Select(p => (string)p.Attribute("name")).ToList();
             Assert.NotEmpty(packages);
             Assert.All(packages, name => Assert.Contains(name, viewState));
