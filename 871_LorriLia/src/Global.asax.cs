@@ -22,6 +22,15 @@ public class global_asax : HttpApplication
         });
         // The photo urls that the REST services hand out ("i/" and the encrypted key).
         System.Web.Routing.RouteTable.Routes.MapPageRoute("binaryImage", "i/{id}", "~/i/binaryImage.aspx");
+        // The optional features' defaults (App_Data/experiments.xml), which the experiments page
+        // leaves out of an account's stored values.
+        var experiments = new System.Data.DataSet();
+        experiments.ReadXml(new OCResources().ResourceDiskPath("experiments.xml"));
+        var defaults = new System.Collections.Generic.Dictionary<string, string>();
+        if (experiments.Tables["experiment"] != null)
+            foreach (System.Data.DataRow row in experiments.Tables["experiment"].Rows)
+                defaults[(string)row["Id"]] = (string)row["Default"];
+        new OCResources().ExperimentDefaults = defaults;
         // The licence state that the site set-up and the licence page store in the database (the
         // licence page restarts the application to load it). A start without database goes on:
         // the database layer's readers load the licence when first asked.
