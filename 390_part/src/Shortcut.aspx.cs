@@ -6,7 +6,9 @@ using LorriLia.Component.Web.UI;
 using LorriLia.CustomControl;
 using Telerik.Web.UI;
 
-public class General_Document_Shortcut : LorriLia.General.Document.Shortcut, IRequiresSessionState
+namespace ASP;
+
+public class general_document_shortcut_aspx : LorriLia.General.Document.Shortcut, IRequiresSessionState
 {
     /// <summary>
     /// Level-0 clicks are cancelled on the client, so the root node can never be selected;
@@ -14,6 +16,11 @@ public class General_Document_Shortcut : LorriLia.General.Document.Shortcut, IRe
     /// </summary>
     private const string HeadScript =
         "\r\n    <script type=\"text/javascript\">\r\n        function onNodeClicking(sender, args) {\r\n            var node = args.get_node();\r\n            if (node.get_level() == 0) {\r\n                args.set_cancel(true);\r\n            }\r\n        }\r\n        function onTreeViewLoad(sender, args) {\r\n            var node = sender.get_nodes().getNode(0);\r\n            node.expand();\r\n        }\r\n    </script>\r\n";
+
+    public general_document_shortcut_aspx()
+    {
+        AppRelativeVirtualPath = "~/general/Document/Shortcut.aspx";
+    }
 
     protected override bool SupportAutoEvents
     {

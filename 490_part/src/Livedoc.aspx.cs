@@ -11,8 +11,15 @@ using System.Text;
 using System.Threading;
 using System.IO;
 
+namespace ASP;
+
 public class general_document_viewer_livedoc_aspx : System.Web.UI.Page
 {
+    public general_document_viewer_livedoc_aspx()
+    {
+        AppRelativeVirtualPath = "~/General/Document/Viewer/Livedoc.aspx";
+    }
+
     protected void Page_Init(object o, EventArgs e)
     {
         DocumentDB docdb = new DocumentDB();

@@ -1,0 +1,28 @@
+namespace ASP
+{
+    using System.Web.UI.HtmlControls;
+    using static global::ASP.ParsedContent;
+
+    /// <summary>
+    /// Page class for ~/General/Document/Downloader.aspx (the download of a document by its
+    /// encrypted extranet id, qdocId), which no part holds: an empty form; the code-behind writes the
+    /// file.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class general_document_downloader_aspx : global::LorriLia.General.Document.Downloader, System.Web.SessionState.IRequiresSessionState
+    {
+        public general_document_downloader_aspx()
+        {
+            AppRelativeVirtualPath = "~/General/Document/Downloader.aspx";
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            form1 = new HtmlForm { ID = "form1" };
+            var head = new HtmlHead("head") { ID = "head" };
+            Add(head, new HtmlTitle());
+            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n<body>\r\n", form1, "\r\n</body>\r\n</html>\r\n");
+        }
+    }
+}
