@@ -5,17 +5,20 @@ using LorriLia.Service;
 using LorriLia.Service.Rest.Model.Json;
 using Newtonsoft.Json;
 
+namespace ASP;
+
 public class general_errors_restapi_aspx : System.Web.UI.Page
 {
   protected string jsonResponse;
 
   public general_errors_restapi_aspx()
   {
+    AppRelativeVirtualPath = "~/General/Errors/restApi.aspx";
     // Request validation is off so this error page still renders when it was reached through a
     // request validation failure.
   }
 
-  protected void page_Load(Object o, EventArgs e)
+  protected void Page_Load(Object o, EventArgs e)
   {
     Response.StatusCode = (int)HttpStatusCode.BadRequest;
     Response.ContentType = "text/plain";

@@ -1,0 +1,60 @@
+namespace ASP
+{
+    using System.Web.UI.HtmlControls;
+    using System.Web.UI.WebControls;
+    using global::LorriLia.Component.Web.UI;
+    using static global::ASP.ParsedContent;
+
+    /// <summary>
+    /// Page class for ~/general/Extranet/EnableExtranet.aspx (the contact page's pop-up that gives a
+    /// contact an extranet login), which no part holds: laid out as 154's enableextranet.aspx, with
+    /// the fields of 845's code-behind: the error panel with its notice, and the panel with the
+    /// contact's e-mail, the password control and the save and cancel buttons.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class general_extranet_enableextranet_aspx : global::LorriLia.General.Extranet.EnableExtranet, System.Web.SessionState.IRequiresSessionState
+    {
+        public general_extranet_enableextranet_aspx()
+        {
+            AppRelativeVirtualPath = "~/general/Extranet/EnableExtranet.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            var head = new HtmlHead("head") { ID = "head" };
+            Add(head, new HtmlTitle());
+            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
+            var notify = new usercontrol_notify_ascx();
+            notifyMsg = notify;
+            notify.InitializeAsUserControl(this);
+            notify.ID = "notifyMsg";
+            pnlError = new HtmlGenericControl("div") { ID = "pnlError" };
+            Add(pnlError, notify);
+            litEmail = new Literal { ID = "litEmail" };
+            var password = new general_changepassword_ascx();
+            changePassword = password;
+            password.InitializeAsUserControl(this);
+            password.ID = "changePassword";
+            btnSave = Button("btnSave", "Save", "~/images/icons/Small/Save.png");
+            btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel" };
+            var table = new HtmlTable();
+            table.Rows.Add(Row(litEmail));
+            table.Rows.Add(Row(password));
+            table.Rows.Add(Row(btnSave, btnCancel));
+            pnlChangePassword = new HtmlGenericControl("div") { ID = "pnlChangePassword" };
+            Add(pnlChangePassword, table);
+            form1 = new HtmlForm { ID = "form1" };
+            Add(form1, ScriptManager1, "\r\n", pnlError, "\r\n", pnlChangePassword, "\r\n");
+            Body = new HtmlGenericControl("body") { ID = "Body" };
+            Add(Body, new global::LorriLia.CustomControl.ZenreNoResource { IsBasicFunctions = true }, "\r\n", form1, "\r\n");
+            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+        }
+    }
+}
