@@ -73,7 +73,7 @@ namespace ASP {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private DateNavigateBar __BuildControlnavigateBar() {
             DateNavigateBar @__ctrl;
-            @__ctrl = new DateNavigateBar();
+            @__ctrl = new general_datenavigatebar_ascx();
             // The field is assigned before InitializeAsUserControl, so the base class can see
             // navigateBar while the child is still being set up.
             this.navigateBar = @__ctrl;

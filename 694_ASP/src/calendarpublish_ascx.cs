@@ -116,7 +116,7 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private DateNavigateBar @__BuildControlnavigateBar() {
             DateNavigateBar @__ctrl;
-            @__ctrl = new DateNavigateBar();
+            @__ctrl = new general_datenavigatebar_ascx();
             this.navigateBar = @__ctrl;
             // A user control created in code needs this call before use so that its own markup and
             // lifecycle are attached to the page.
