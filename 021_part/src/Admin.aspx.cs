@@ -5,6 +5,8 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
+namespace ASP;
+
 /// <summary>
 /// Page class that builds the admin page's control tree in code, and fills the fields declared on
 /// Admin so that its code can reach each control.

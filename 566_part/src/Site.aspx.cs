@@ -6,13 +6,20 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using LorriLia.Setup.Settings;
 
+namespace ASP;
+
 /// <summary>
 /// Builds the settings page's control tree in code: markup is emitted as literal controls and the
 /// hyperlinks are created as server controls, assigned to the base class's fields.
 /// </summary>
-public class setup_settings_site : LorriLia.Setup.Settings.Site
+public class setup_settings_site_aspx : LorriLia.Setup.Settings.Site
 {
     private const string BoxStyle = "width: 250px; padding-left: 10px";
+
+    public setup_settings_site_aspx()
+    {
+        AppRelativeVirtualPath = "~/Setup/Settings/Site.aspx";
+    }
 
     protected new System.Web.Profile.DefaultProfile Profile { get { return (System.Web.Profile.DefaultProfile)this.Context.Profile; } }
     protected override bool SupportAutoEvents { get { return false; } }
