@@ -1,0 +1,43 @@
+namespace ASP
+{
+    using System.Web.UI.HtmlControls;
+    using global::LorriLia.Component.Web.UI;
+    using static global::ASP.DesktopContent;
+    using static global::ASP.ParsedContent;
+
+    /// <summary>
+    /// Page class for ~/Desktop/Email/Options/options.aspx (the e-mail options, from the e-mail
+    /// menu), which no part holds: the e-mail menu and the options control with its links.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class desktop_email_options_options_aspx : global::LorriLia.Desktop.Email.options.options, System.Web.SessionState.IRequiresSessionState
+    {
+        public desktop_email_options_options_aspx()
+        {
+            AppRelativeVirtualPath = "~/Desktop/Email/Options/options.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            head = new HtmlHead("head") { ID = "head" };
+            ocform = new HtmlForm { ID = "ocform" };
+            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
+            menuup = Control<desktop_email_menus_ascx>(this, "menuup");
+            option = Control<desktop_email_options_optionscontrol_ascx>(this, "option");
+            Add(ocform, ScriptManager1, menuup, option);
+            Body = Document(this, head, ocform);
+        }
+
+        public override int GetTypeHashCode()
+        {
+            return 1568050009;
+        }
+    }
+}

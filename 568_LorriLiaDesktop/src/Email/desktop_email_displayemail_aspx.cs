@@ -1,0 +1,43 @@
+namespace ASP
+{
+    using System.Web.UI.HtmlControls;
+    using global::LorriLia.Component.Web.UI;
+    using static global::ASP.DesktopContent;
+    using static global::ASP.ParsedContent;
+
+    /// <summary>
+    /// Page class for ~/Desktop/Email/displayEmail.aspx (one message, opened from the e-mail list),
+    /// which no part holds: the e-mail menu and the message control.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class desktop_email_displayemail_aspx : global::LorriLia.Desktop.Email.displayEmail, System.Web.SessionState.IRequiresSessionState
+    {
+        public desktop_email_displayemail_aspx()
+        {
+            AppRelativeVirtualPath = "~/Desktop/Email/displayEmail.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            head = new HtmlHead("head") { ID = "head" };
+            ocform = new HtmlForm { ID = "ocform" };
+            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
+            menuup = Control<desktop_email_menus_ascx>(this, "menuup");
+            emailDisplay = Control<general_email_emaildisplay_ascx>(this, "emailDisplay");
+            Add(ocform, ScriptManager1, menuup, emailDisplay);
+            Body = Document(this, head, ocform);
+        }
+
+        public override int GetTypeHashCode()
+        {
+            return 1568050004;
+        }
+    }
+}
