@@ -48,8 +48,8 @@ namespace LorriLia.Desktop.Task
         protected global::System.Web.UI.WebControls.Panel pnlTrackTime;
         protected global::System.Web.UI.HtmlControls.HtmlTableRow trDuration;
         protected global::LorriLia.Component.Web.UI.OCDatePicker rdpDate;
-        protected global::System.Web.UI.HtmlControls.HtmlInputGenericControl txtHrs;
-        protected global::System.Web.UI.HtmlControls.HtmlInputGenericControl txtMins;
+        protected global::System.Web.UI.HtmlControls.HtmlInputText txtHrs;
+        protected global::System.Web.UI.HtmlControls.HtmlInputText txtMins;
         protected global::System.Web.UI.WebControls.Label Label1;
         protected global::Telerik.Web.UI.RadTextBox RadTextBox1;
         protected global::System.Web.UI.WebControls.Label Label2;

@@ -1,0 +1,18 @@
+namespace ASP {
+    /// <remarks>The compiled markup of /Desktop/Task/Admin/menus.ascx (the task administration menu): the button bar its code behind fills.</remarks>
+    public class desktop_task_admin_menus_ascx : LorriLia.Desktop.Task.Admin.Menus {
+
+        public desktop_task_admin_menus_ascx() {
+            this.AppRelativeVirtualPath = "~/Desktop/Task/Admin/menus.ascx";
+        }
+
+        protected override bool SupportAutoEvents {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize() {
+            base.FrameworkInitialize();
+            this.buttonBar = global::ASP.usercontrol_framework_buttonbar_ascx.AddTo(this);
+        }
+    }
+}
