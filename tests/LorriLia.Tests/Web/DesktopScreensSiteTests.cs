@@ -96,8 +96,7 @@ namespace LorriLia.Tests.Web
         [Fact]
         public void EmailOptionFolderAndImportPagesSendStrangersToSessionOver()
         {
-            // organize.aspx names the options item of the e-mail menu for its title (it named a
-            // fourth item, which the menu lacks).
+            // organize.aspx takes its title from the options item of the three-item e-mail menu.
             AssertSessionOver(
                 "Desktop/Email/Options/options.aspx",
                 "Desktop/Email/Options/ManageList.aspx",
