@@ -1,16 +1,8 @@
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using LorriLia.Component.Web.UI;
-using static ASP.ParsedContent;
-
 namespace ASP
 {
     /// <summary>
     /// Page class for ~/CRM/Opportunities/list.aspx on its code-behind
-    /// (LorriLia.CRM.Opportunities.List), which reads the
-    /// meta search, the meta grid, the filter bar, the new/import button, the activity stream and
-    /// the empty-list notice.
+    /// (LorriLia.CRM.Opportunities.List): the menu and the list layout of RecordLayouts.List.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class crm_opportunities_list_aspx : LorriLia.CRM.Opportunities.List, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler
@@ -25,43 +17,15 @@ namespace ASP
             get { return false; }
         }
 
-        private T Uc<T>(T control, string id) where T : System.Web.UI.UserControl
-        {
-            control.InitializeAsUserControl(this);
-            control.ID = id;
-            return control;
-        }
-
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle { Text = "Opportunities" });
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Uc(new crm_opportunities_menus_ascx(), "menuup");
-            notifyMsg = Uc(new usercontrol_notify_ascx(), "notifyMsg");
-            btnList = Uc(new general_newimportbutton_ascx(), "btnList");
-            ddlFilters = new OCCombobox { ID = "ddlFilters", AutoPostBack = true };
-            hypEdit = new HyperLink { ID = "hypEdit", Text = "Edit" };
-            hypCopy = new HyperLink { ID = "hypCopy", Text = "Copy" };
-            hypNew = new HyperLink { ID = "hypNew", Text = "New Filter" };
-            filterBox = new HtmlGenericControl("div") { ID = "filterBox" };
-            Add(filterBox, "\r\n", ddlFilters, "\r\n", hypEdit, "\r\n", hypCopy, "\r\n", hypNew, "\r\n");
-            metaSearch = Uc(new general_metabase_metasearch_ascx(), "metaSearch");
-            toolTipTag = Uc(new usercontrol_tooltip_ascx(), "toolTipTag");
-            barSticky = new HtmlGenericControl("div") { ID = "barSticky" };
-            barSticky.Attributes["class"] = "stickyBar";
-            Add(barSticky, "\r\n", btnList, "\r\n", filterBox, "\r\n", metaSearch, "\r\n", toolTipTag, "\r\n");
-            grdData = Uc(new general_metabase_metagrid_ascx(), "grdData");
-            notFound = Uc(new usercontrol_notfound_ascx(), "notFound");
-            activityStream = Uc(new general_activitiesstream_ascx(), "activityStream");
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ScriptManager1, "\r\n", menuup, "\r\n", notifyMsg, "\r\n", barSticky, "\r\n<div class=\"topgap\">\r\n", grdData, "\r\n", notFound,
-                "\r\n</div>\r\n", activityStream, "\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, ocform);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            var frame = new PageFrame(this, out head, out ocform, out Body);
+            ScriptManager1 = frame.ScriptManager();
+            menuup = frame.Control(new crm_opportunities_menus_ascx(), "menuup");
+            RecordLayouts.List(frame, menuup, out notifyMsg, out btnList, out ddlFilters, out hypEdit, out hypCopy, out hypNew, out filterBox, out metaSearch,
+                out toolTipTag, out barSticky, out grdData, out notFound, out activityStream);
         }
     }
 }

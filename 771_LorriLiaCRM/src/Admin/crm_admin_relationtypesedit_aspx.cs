@@ -9,9 +9,72 @@ namespace ASP
     using global::Telerik.Web.UI;
 
     /// <summary>
+    /// A grid of named items (the relation types, the contact roles) with its item and edit
+    /// templates, from the markup of the relation types page (619 RelationTypesEdit.aspx): the name
+    /// over a hidden id, edit and delete, and in the edit form the name box with its check and
+    /// save (insert), update and cancel.
+    /// </summary>
+    internal static class NameGrid
+    {
+        private static LinkButton Link(string id, string toolTip, string icon, string commandName)
+        {
+            return new LinkButton { ID = id, ToolTip = toolTip, Text = "<i class='" + icon + "'></i>", CommandName = commandName };
+        }
+
+        internal static OCGrid Build(string id, string idField, string nameField, string itemIdId, string editIdId, string nameId, string deleteConfirm,
+            Func<string, object> eval)
+        {
+            var grid = new OCGrid { ID = id, Width = Unit.Pixel(500), CssClass = "ocGrid" };
+            grid.MasterTableView.EditMode = GridEditMode.EditForms;
+            var name = new OCGridTemplateColumn { HeaderText = "Name" };
+            name.ItemTemplate = new CompiledBindableTemplateBuilder(c =>
+            {
+                var itemId = new HiddenField { ID = itemIdId };
+                itemId.DataBinding += (s, e) => itemId.Value = Convert.ToString(eval(idField));
+                var lblName = new Label { ID = "lblName" };
+                lblName.DataBinding += (s, e) => lblName.Text = System.Web.HttpUtility.HtmlEncode(Convert.ToString(eval(nameField)));
+                Add(c, itemId, lblName);
+            }, null);
+            name.EditItemTemplate = new CompiledBindableTemplateBuilder(c =>
+            {
+                var editId = new HiddenField { ID = editIdId };
+                editId.DataBinding += (s, e) => editId.Value = Convert.ToString(eval(idField));
+                var txtName = new TextBox { ID = nameId, Width = Unit.Pixel(150) };
+                txtName.DataBinding += (s, e) => txtName.Text = Convert.ToString(eval(nameField));
+                var valName = new RequiredFieldValidator { ID = "valName", ForeColor = System.Drawing.Color.Red, ControlToValidate = nameId, ErrorMessage = "* Name is required", ValidationGroup = "nameValidation" };
+                Add(c, editId, "<label class=\"required\">*</label>", txtName, valName);
+            }, null);
+            var functions = new OCGridTemplateColumn();
+            functions.HeaderTemplate = new CompiledTemplateBuilder(c => Add(c, "Functions"));
+            functions.ItemTemplate = new CompiledBindableTemplateBuilder(c =>
+            {
+                LinkButton btnDelete = Link("btnDelete", "Delete", "icon-oc-delete", "Delete");
+                btnDelete.OnClientClick = "return confirm('" + deleteConfirm + "');";
+                Add(c, "<span class=\"p-r-48\">", Link("btnEdit", "Edit", "icon-oc-edit", "Edit"), btnDelete, "</span>");
+            }, null);
+            functions.EditItemTemplate = new CompiledBindableTemplateBuilder(c =>
+            {
+                LinkButton btnSave = Link("btnSave", "Save", "icon-oc-save", "PerformInsert");
+                btnSave.ValidationGroup = "nameValidation";
+                btnSave.DataBinding += (s, e) => btnSave.Visible = grid.MasterTableView.IsItemInserted;
+                LinkButton btnUpdate = Link("btnUpdate", "Update", "icon-oc-save", "Update");
+                btnUpdate.ValidationGroup = "nameValidation";
+                btnUpdate.DataBinding += (s, e) => btnUpdate.Visible = grid.EditIndexes.Count > 0;
+                Add(c, btnSave, btnUpdate, Link("btnCancel", "Cancel", "icon-oc-cancel", "Cancel"));
+            }, null);
+            functions.ItemStyle.VerticalAlign = VerticalAlign.Top;
+            functions.ItemStyle.Width = Unit.Pixel(125);
+            functions.ItemStyle.HorizontalAlign = HorizontalAlign.Center;
+            grid.MasterTableView.Columns.Add(name);
+            grid.MasterTableView.Columns.Add(functions);
+            return grid;
+        }
+    }
+
+    /// <summary>
     /// Page class for ~/CRM/Admin/RelationTypesEdit.aspx, which the first commit does not hold: the
-    /// controls of its markup (619 RelationTypesEdit.aspx), with the relation grid's item and edit
-    /// templates.
+    /// controls of its markup (619 RelationTypesEdit.aspx), with the relation grid of
+    /// <see cref="NameGrid.Build"/>.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class crm_admin_relationtypesedit_aspx : global::LorriLia.CRM.Admin.RelationTypesEdit, System.Web.SessionState.IRequiresSessionState
@@ -32,67 +95,6 @@ namespace ASP
             var button = new OcButton { ID = id, ButtonType = type };
             button.ContentTemplate = new CompiledTemplateBuilder(c => Add(c, content));
             return button;
-        }
-
-        private static LinkButton Link(string id, string toolTip, string icon, string commandName)
-        {
-            return new LinkButton { ID = id, ToolTip = toolTip, Text = "<i class='" + icon + "'></i>", CommandName = commandName };
-        }
-
-        private void BuildNameItem(Control c)
-        {
-            var hdnRelId = new HiddenField { ID = "hdnRelId" };
-            hdnRelId.DataBinding += (s, e) => hdnRelId.Value = Convert.ToString(Eval("RelationTypeId"));
-            var lblName = new Label { ID = "lblName" };
-            lblName.DataBinding += (s, e) => lblName.Text = System.Web.HttpUtility.HtmlEncode(Convert.ToString(Eval("RelationName")));
-            Add(c, hdnRelId, lblName);
-        }
-
-        private void BuildNameEdit(Control c)
-        {
-            var txtRelId = new HiddenField { ID = "txtRelId" };
-            txtRelId.DataBinding += (s, e) => txtRelId.Value = Convert.ToString(Eval("RelationTypeId"));
-            var txtName = new TextBox { ID = "txtName", Width = Unit.Pixel(150) };
-            txtName.DataBinding += (s, e) => txtName.Text = Convert.ToString(Eval("RelationName"));
-            var valName = new RequiredFieldValidator { ID = "valName", ForeColor = System.Drawing.Color.Red, ControlToValidate = "txtName", ErrorMessage = "* Name is required", ValidationGroup = "nameValidation" };
-            Add(c, txtRelId, "<label class=\"required\">*</label>", txtName, valName);
-        }
-
-        private void BuildFunctionsEdit(Control c)
-        {
-            LinkButton btnSave = Link("btnSave", "Save", "icon-oc-save", "PerformInsert");
-            btnSave.ValidationGroup = "nameValidation";
-            btnSave.DataBinding += (s, e) => btnSave.Visible = grdRelations.MasterTableView.IsItemInserted;
-            LinkButton btnUpdate = Link("btnUpdate", "Update", "icon-oc-save", "Update");
-            btnUpdate.ValidationGroup = "nameValidation";
-            btnUpdate.DataBinding += (s, e) => btnUpdate.Visible = grdRelations.EditIndexes.Count > 0;
-            Add(c, btnSave, btnUpdate, Link("btnCancel", "Cancel", "icon-oc-cancel", "Cancel"));
-        }
-
-        private static void BuildFunctionsItem(Control c)
-        {
-            LinkButton btnDelete = Link("btnDelete", "Delete", "icon-oc-delete", "Delete");
-            btnDelete.OnClientClick = "return confirm('Delete this Relationship?');";
-            Add(c, "<span class=\"p-r-48\">", Link("btnEdit", "Edit", "icon-oc-edit", "Edit"), btnDelete, "</span>");
-        }
-
-        private OCGrid BuildGrid()
-        {
-            grdRelations = new OCGrid { ID = "grdRelations", Width = Unit.Pixel(500), CssClass = "ocGrid" };
-            grdRelations.MasterTableView.EditMode = GridEditMode.EditForms;
-            var name = new OCGridTemplateColumn { HeaderText = "Name" };
-            name.ItemTemplate = new CompiledBindableTemplateBuilder(BuildNameItem, null);
-            name.EditItemTemplate = new CompiledBindableTemplateBuilder(BuildNameEdit, null);
-            var functions = new OCGridTemplateColumn();
-            functions.HeaderTemplate = new CompiledTemplateBuilder(c => Add(c, "Functions"));
-            functions.ItemTemplate = new CompiledBindableTemplateBuilder(BuildFunctionsItem, null);
-            functions.EditItemTemplate = new CompiledBindableTemplateBuilder(BuildFunctionsEdit, null);
-            functions.ItemStyle.VerticalAlign = VerticalAlign.Top;
-            functions.ItemStyle.Width = Unit.Pixel(125);
-            functions.ItemStyle.HorizontalAlign = HorizontalAlign.Center;
-            grdRelations.MasterTableView.Columns.Add(name);
-            grdRelations.MasterTableView.Columns.Add(functions);
-            return grdRelations;
         }
 
         protected override void FrameworkInitialize()
@@ -137,11 +139,12 @@ namespace ASP
             quickhelp = help;
             help.InitializeAsUserControl(this);
             help.ID = "quickhelp";
+            grdRelations = NameGrid.Build("grdRelations", "RelationTypeId", "RelationName", "hdnRelId", "txtRelId", "txtName", "Delete this Relationship?", Eval);
             Add(ocform, ZenreNoResource1, ScriptManager1, menu,
                 "\r\n<fieldset class=\"stickyBar\">\r\n<div>\r\n<div class=\"d-inline-block\">\r\n", btnBack,
                 "\r\n<div class=\"oc-header d-inline-block p-t-4\">\r\n", loc1, "\r\n</div>\r\n</div>\r\n<div class=\"d-inline-block f-right\">\r\n", hypNext,
                 "\r\n</div>\r\n</div>\r\n</fieldset>\r\n<table class=\"topgap\">\r\n<tr>\r\n<td>\r\n", guard, notify,
-                "\r\n</td>\r\n</tr>\r\n<tr>\r\n<td>\r\n<table>\r\n<tr>\r\n<td>\r\n", btnAdd, "\r\n</td>\r\n</tr>\r\n<tr>\r\n<td class=\"p-t-16\">\r\n", BuildGrid(),
+                "\r\n</td>\r\n</tr>\r\n<tr>\r\n<td>\r\n<table>\r\n<tr>\r\n<td>\r\n", btnAdd, "\r\n</td>\r\n</tr>\r\n<tr>\r\n<td class=\"p-t-16\">\r\n", grdRelations,
                 "\r\n</td>\r\n</tr>\r\n</table>\r\n</td>\r\n</tr>\r\n<tr>\r\n<td>\r\n<div style=\"clear: both; width: 650px; float: right\">\r\n", help,
                 "\r\n</div>\r\n</td>\r\n</tr>\r\n</table>\r\n");
             Body = new HtmlGenericControl("body") { ID = "Body" };
