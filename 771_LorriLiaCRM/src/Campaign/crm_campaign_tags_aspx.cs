@@ -1,0 +1,36 @@
+namespace ASP
+{
+    /// <summary>
+    /// Page class for ~/CRM/Campaign/Tags.aspx (the campaign tags, linked from the campaign menu),
+    /// which no part holds: the menu and the tag manager its code-behind sets up.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class crm_campaign_tags_aspx : global::LorriLia.CRM.Campaign.Tags, System.Web.SessionState.IRequiresSessionState
+    {
+        public crm_campaign_tags_aspx()
+        {
+            AppRelativeVirtualPath = "~/CRM/Campaign/Tags.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            var frame = new PageFrame(this, out head, out ocform, out Body);
+            ScriptManager1 = frame.ScriptManager();
+            menuup = frame.Control(new crm_campaign_menus_ascx(), "menuup");
+            tags = frame.Control(new general_tag_managetags_ascx(), "tags");
+            frame.Add(menuup, "\r\n<div class=\"topgap\">\r\n", tags, "\r\n</div>\r\n");
+        }
+
+        public override int GetTypeHashCode()
+        {
+            return 1771610002;
+        }
+    }
+}
