@@ -39,13 +39,13 @@ namespace ASP
 
         /// <summary>
         /// A list: the new and import button, the filter box, the search and its tips in the
-        /// sticky bar (with what the page puts beside them), then the grid, the empty-list notice
-        /// and the activity stream.
+        /// sticky bar, then the grid, the empty-list notice, the activity stream and what the page
+        /// puts below them.
         /// </summary>
         internal static void List(PageFrame frame, System.Web.UI.UserControl menu, out Notify notifyMsg, out NewImportButton btnList,
             out OCCombobox ddlFilters, out HyperLink hypEdit, out HyperLink hypCopy, out HyperLink hypNew, out HtmlGenericControl filterBox,
             out MetaSearch metaSearch, out ToolTip toolTipTag, out HtmlGenericControl barSticky, out Metagrid grdData, out Notfound notFound,
-            out ActivitiesStream activityStream, params object[] beside)
+            out ActivitiesStream activityStream, params object[] below)
         {
             notifyMsg = frame.Control(new usercontrol_notify_ascx(), "notifyMsg");
             btnList = frame.Control(new general_newimportbutton_ascx(), "btnList");
@@ -60,12 +60,12 @@ namespace ASP
             barSticky = new HtmlGenericControl("div") { ID = "barSticky" };
             barSticky.Attributes["class"] = "stickyBar";
             Add(barSticky, "\r\n", btnList, "\r\n", filterBox, "\r\n", metaSearch, "\r\n", toolTipTag, "\r\n");
-            Add(barSticky, beside);
             grdData = frame.Control(new general_metabase_metagrid_ascx(), "grdData");
             notFound = frame.Control(new usercontrol_notfound_ascx(), "notFound");
             activityStream = frame.Control(new general_activitiesstream_ascx(), "activityStream");
             frame.Add(menu, "\r\n", notifyMsg, "\r\n", barSticky, "\r\n<div class=\"topgap\">\r\n", grdData, "\r\n", notFound, "\r\n</div>\r\n",
                 activityStream, "\r\n");
+            frame.Add(below);
         }
 
         /// <summary>

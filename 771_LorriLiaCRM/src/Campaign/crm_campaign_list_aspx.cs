@@ -3,7 +3,7 @@ namespace ASP
     /// <summary>
     /// Page class for ~/CRM/Campaign/list.aspx (the campaign list, linked from the campaign menu and
     /// every campaign page), which no part holds: the menu and the list layout of RecordLayouts.List,
-    /// with the quick help its code-behind sets in the bar.
+    /// with the quick help its code-behind sets under it.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class crm_campaign_list_aspx : global::LorriLia.CRM.Campaign.List, System.Web.SessionState.IRequiresSessionState
