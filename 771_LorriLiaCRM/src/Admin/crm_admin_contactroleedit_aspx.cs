@@ -28,7 +28,7 @@ namespace ASP
             menuup = frame.Control(new crm_admin_metafieldmenus_ascx(), "menuup");
             btnBack = ParsedContent.Button("btnBack", "Back", "~/images/icons/Small/back.gif");
             btnBack.CausesValidation = false;
-            btnAdd = ParsedContent.Button("btnAdd", "Add Role", "~/images/icons/Small/add.gif");
+            btnAdd = ParsedContent.Button("btnAdd", "Add", "~/images/icons/Small/add.gif");
             btnAdd.CausesValidation = false;
             grdContactRoles = NameGrid.Build("grdContactRoles", "RoleId", "RoleName", "hdnRolelId", "txtRoleId", "txtRoleName", "Delete this Role?", Eval);
             frame.Add(menuup, "\r\n<div class=\"topgap\">\r\n", btnBack, "\r\n", btnAdd, "\r\n</div>\r\n<div class=\"topgap\">\r\n", grdContactRoles, "\r\n</div>\r\n");
