@@ -34,5 +34,27 @@ namespace ASP
             button.Icon.PrimaryIconUrl = icon;
             return button;
         }
+
+        /// <summary>A user control of the page, initialized against it and given its ID.</summary>
+        internal static T Uc<T>(Page page, T control, string id) where T : UserControl
+        {
+            control.InitializeAsUserControl(page);
+            control.ID = id;
+            return control;
+        }
+
+        /// <summary>The page's document around its form (the head given, or a plain one); returns the body.</summary>
+        internal static HtmlGenericControl Document(Page page, HtmlForm form, HtmlHead head = null)
+        {
+            if (head == null)
+            {
+                head = new HtmlHead("head") { ID = "head" };
+                Add(head, new HtmlTitle());
+            }
+            var body = new HtmlGenericControl("body") { ID = "Body" };
+            Add(body, form);
+            Add(page, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
+            return body;
+        }
     }
 }
