@@ -1340,6 +1340,11 @@ namespace ASP {
             __ctrl21 = this.__BuildControlRadMultiPage1();
             __parser.AddParsedSubObject(__ctrl21);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                   \r\n        </td>\r\n    </tr>\r\n</table>"));
+            // The share e-mail's address box and send button, which the code-behind wires.
+            this.radAutoCompleteEmails = new global::Telerik.Web.UI.RadAutoCompleteBox { ID = "radAutoCompleteEmails" };
+            this.btnSend = new global::System.Web.UI.WebControls.Button { ID = "btnSend", Text = "Send" };
+            __parser.AddParsedSubObject(this.radAutoCompleteEmails);
+            __parser.AddParsedSubObject(this.btnSend);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
