@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -24,12 +23,10 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new global::Telerik.Web.UI.RadScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new monitor_menus_ascx(), "menuup");
             btnBack = Button("btnBack", "Back", "~/images/icons/Small/back.gif");
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ScriptManager1, "\r\n", menuup, "\r\n", btnBack, "\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", new global::Telerik.Web.UI.RadScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n",
+                btnBack, "\r\n"));
         }
     }
 }

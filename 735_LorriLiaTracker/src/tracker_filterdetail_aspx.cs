@@ -27,7 +27,8 @@ namespace ASP
             base.FrameworkInitialize();
             MasterPageFile = "~/general/popup.master";
             InitializeCulture();
-            AddContentTemplate("popupContent", new CompiledTemplateBuilder(c => Add(c, lblDisplayString = new HtmlGenericControl("span") { ID = "lblDisplayString" })));
+            AddContentTemplate("popupContent",
+                new CompiledTemplateBuilder(c => Add(c, lblDisplayString = new HtmlGenericControl("span") { ID = "lblDisplayString" })));
         }
     }
 }

@@ -28,12 +28,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new tracker_menus_ascx(), "menuup");
             eItemCtrl = Uc(this, new general_extranet_eitemlist_ascx(), "eItemCtrl");
-            form1 = new HtmlForm { ID = "form1" };
-            Add(form1, ScriptManager1, "\r\n", menuup, "\r\n", eItemCtrl, "\r\n");
-            Body = Document(this, form1);
+            Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", eItemCtrl, "\r\n"));
         }
     }
 
@@ -54,7 +51,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new tracker_menus_ascx(), "menuup");
             free = Uc(this, new usercontrol_guardwarning_ascx(), "free");
             free.Visible = false;
@@ -63,9 +59,8 @@ namespace ASP
             tblScheduledRpts = new HtmlTable { ID = "tblScheduledRpts" };
             tblScheduledRpts.Rows.Add(Row(repGrid1));
             tblScheduledRpts.Rows.Add(Row(hypCancel));
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ScriptManager1, "\r\n", menuup, "\r\n", free, "\r\n", tblScheduledRpts, "\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", free, "\r\n",
+                tblScheduledRpts, "\r\n"));
         }
     }
 }

@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.ParsedContent;
 
@@ -27,13 +26,10 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new tracker_menus_ascx(), "menuup");
             ctrlEditCase = Uc(this, new general_tracker_viewcasectrl_ascx(), "ctrlEditCase");
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ZenreNoResource1, ScriptManager1, "\r\n", menuup, "\r\n", ctrlEditCase, "\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", ctrlEditCase,
+                "\r\n"));
         }
     }
 
@@ -54,13 +50,10 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new tracker_menus_ascx(), "menuup");
             ctrlEditCase = Uc(this, new general_tracker_editcasectrl_ascx(), "ctrlEditCase");
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ZenreNoResource1, ScriptManager1, "\r\n", menuup, "\r\n", ctrlEditCase, "\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", ctrlEditCase,
+                "\r\n"));
         }
     }
 
@@ -81,12 +74,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             preview = Uc(this, new tracker_caseprintpreview_ascx(), "preview");
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ZenreNoResource1, ScriptManager1, "\r\n", preview, "\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, "\r\n", preview, "\r\n"));
         }
     }
 }

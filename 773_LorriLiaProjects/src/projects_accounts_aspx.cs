@@ -1,7 +1,6 @@
 namespace ASP
 {
     using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
@@ -29,18 +28,19 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new projects_menus_ascx(), "menuup");
             btnList = Uc(this, new general_newimportbutton_ascx(), "btnList");
             lblAccountName = new Label { ID = "lblAccountName" };
             notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
             grdClientList = new OCGrid { ID = "grdClientList", AutoGenerateColumns = false };
-            grdClientList.Columns.Add(new GridTemplateColumn { ItemTemplate = new CompiledTemplateBuilder(c => Add(c, new LinkButton { ID = "btnRemove", Text = "Remove" })) });
+            grdClientList.Columns.Add(new GridTemplateColumn
+            {
+                ItemTemplate = new CompiledTemplateBuilder(c => Add(c, new LinkButton { ID = "btnRemove", Text = "Remove" })),
+            });
             activityStream = Uc(this, new general_activitiesstream_ascx(), "activityStream");
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ScriptManager1, "\r\n", menuup, "\r\n", btnList, "\r\n", lblAccountName, "\r\n", notifyMsg, "\r\n", grdClientList, "\r\n", activityStream, "\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", btnList, "\r\n",
+                lblAccountName, "\r\n", notifyMsg, "\r\n", grdClientList, "\r\n", activityStream, "\r\n"));
         }
     }
 }

@@ -40,8 +40,8 @@ namespace ASP
             return new Repeater
             {
                 ID = id,
-                ItemTemplate = new CompiledTemplateBuilder(c => Add(c, new CheckBox { ID = "chkSelect" }, new TextBox { ID = "txtIdx", Visible = false },
-                    " ", new Label { ID = nameLabel }, "<br />\r\n")),
+                ItemTemplate = new CompiledTemplateBuilder(c => Add(c, new CheckBox { ID = "chkSelect" }, new TextBox { ID = "txtIdx",
+                    Visible = false }, " ", new Label { ID = nameLabel }, "<br />\r\n")),
             };
         }
 
@@ -49,7 +49,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new projects_menus_ascx(), "menuup");
             notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
@@ -74,9 +73,8 @@ namespace ASP
                 Line(null, btnUpload, "\r\n", btnImport, "\r\n", hypCancel),
             })
                 table.Rows.Add(row);
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ScriptManager1, "\r\n", menuup, "\r\n", notifyMsg, "\r\n", table, "\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", notifyMsg, "\r\n", table,
+                "\r\n"));
         }
     }
 }

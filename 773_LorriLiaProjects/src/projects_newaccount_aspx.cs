@@ -1,5 +1,6 @@
 namespace ASP
 {
+    using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
@@ -23,28 +24,41 @@ namespace ASP
             get { return false; }
         }
 
+        /// <summary>
+        /// The form of the new and edit account pages: the projects menu, the back button, the
+        /// page's heading controls and the notice, then the field widgets between the save buttons,
+        /// and the cancel link.
+        /// </summary>
+        internal static HtmlForm AccountForm(Page page, object[] heading, out global::LorriLia.Projects.Menus menu,
+            out global::LorriLia.UserControl.Notify notify, out global::LorriLia.General.Metabase.Widgets fields, out OcButton back,
+            out OcButton topSave, out OcButton save, out LinkButton cancel)
+        {
+            menu = Uc(page, new projects_menus_ascx(), "menuup");
+            notify = Uc(page, new usercontrol_notify_ascx(), "notifyMsg");
+            notify.Visible = false;
+            fields = Uc(page, new general_metabase_widgets_ascx(), "main");
+            back = Button("btnBack", "Back", "~/images/icons/Small/back.gif");
+            back.CausesValidation = false;
+            topSave = Button("btnTopSave", "Save", "~/images/icons/Small/Save.gif");
+            topSave.Primary = true;
+            save = Button("btnSave", "Save", "~/images/icons/Small/Save.gif");
+            save.Primary = true;
+            cancel = new LinkButton { ID = "btnCancel", Text = "Cancel", CausesValidation = false };
+            var form = Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menu, "\r\n<div class=\"topgap leftgap\">\r\n", back,
+                "\r\n");
+            Add(form, heading);
+            Add(form, "\r\n", notify, "\r\n<div class=\"topgap\">\r\n", topSave, "\r\n</div>\r\n", fields, "\r\n<div class=\"topgap\">\r\n", save,
+                "\r\n", cancel, "\r\n</div>\r\n</div>\r\n");
+            return form;
+        }
+
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Uc(this, new projects_menus_ascx(), "menuup");
             lblNewAcct = new Label { ID = "lblNewAcct" };
-            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
-            notifyMsg.Visible = false;
-            main = Uc(this, new general_metabase_widgets_ascx(), "main");
-            btnBack = Button("btnBack", "Back", "~/images/icons/Small/back.gif");
-            btnBack.CausesValidation = false;
-            btnTopSave = Button("btnTopSave", "Save", "~/images/icons/Small/Save.gif");
-            btnTopSave.Primary = true;
-            btnSave = Button("btnSave", "Save", "~/images/icons/Small/Save.gif");
-            btnSave.Primary = true;
-            btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel", CausesValidation = false };
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ZenreNoResource1, ScriptManager1, "\r\n", menuup, "\r\n<div class=\"topgap leftgap\">\r\n", btnBack, "\r\n", lblNewAcct, "\r\n", notifyMsg,
-                "\r\n<div class=\"topgap\">\r\n", btnTopSave, "\r\n</div>\r\n", main, "\r\n<div class=\"topgap\">\r\n", btnSave, "\r\n", btnCancel, "\r\n</div>\r\n</div>\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, AccountForm(this, new object[] { lblNewAcct }, out menuup, out notifyMsg, out main, out btnBack, out btnTopSave,
+                out btnSave, out btnCancel));
         }
     }
 }

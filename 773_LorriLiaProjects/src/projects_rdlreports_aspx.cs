@@ -1,7 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.ParsedContent;
@@ -30,17 +28,14 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new projects_menus_ascx(), "menuup");
             hypAddReport = Button("hypAddReport", "New Report", null);
             hypScheduledReports = Button("hypScheduledReports", "Scheduled Reports", null);
             hypSharedReports = Button("hypSharedReports", "Shared Reports", null);
             repGrids = Uc(this, new general_reports_reportcategories_ascx(), "repGrids");
             radWizardWindow = new global::Telerik.Web.UI.RadWindow { ID = "radWizardWindow" };
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ScriptManager1, "\r\n", menuup, "\r\n<div class=\"topgap\">\r\n", hypAddReport, "\r\n", hypScheduledReports, "\r\n", hypSharedReports,
-                "\r\n</div>\r\n", repGrids, "\r\n", radWizardWindow, "\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n<div class=\"topgap\">\r\n",
+                hypAddReport, "\r\n", hypScheduledReports, "\r\n", hypSharedReports, "\r\n</div>\r\n", repGrids, "\r\n", radWizardWindow, "\r\n"));
         }
     }
 
@@ -61,13 +56,11 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new projects_menus_ascx(), "menuup");
             repGrid1 = Uc(this, new general_reports_rdlschedulergrid_ascx(), "repGrid1");
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ScriptManager1, "\r\n", menuup, "\r\n", repGrid1, "\r\n", hypCancel, "\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", repGrid1, "\r\n", hypCancel,
+                "\r\n"));
         }
     }
 
@@ -88,12 +81,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new projects_menus_ascx(), "menuup");
             repViewer1 = Uc(this, new general_reports_controls_rdlreportviewer_ascx(), "repViewer1");
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ScriptManager1, "\r\n", menuup, "\r\n", repViewer1, "\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", repViewer1, "\r\n"));
         }
     }
 }

@@ -27,7 +27,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new projects_menus_ascx(), "menuup");
             notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
@@ -35,10 +34,8 @@ namespace ASP
             fileUpload = new HtmlInputFile { ID = "fileUpload" };
             btnImport = Button("btnImport", "Import", "~/images/icons/Small/submit.gif");
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ScriptManager1, "\r\n", menuup, "\r\n", notifyMsg, "\r\n<div class=\"topgap\">\r\n", lblImport, "\r\n", fileUpload, "\r\n", btnImport, "\r\n", hypCancel,
-                "\r\n</div>\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", notifyMsg,
+                "\r\n<div class=\"topgap\">\r\n", lblImport, "\r\n", fileUpload, "\r\n", btnImport, "\r\n", hypCancel, "\r\n</div>\r\n"));
         }
     }
 }

@@ -1,7 +1,6 @@
 namespace ASP
 {
     using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
@@ -36,7 +35,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new invoice_menus_ascx(), "menuup");
             notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
@@ -44,14 +42,13 @@ namespace ASP
             grdInvoices.Columns.Add(new GridTemplateColumn
             {
                 HeaderTemplate = new CompiledTemplateBuilder(BuildSelectAll),
-                ItemTemplate = new CompiledTemplateBuilder(c => Add(c, new CheckBox { ID = "chkInvoice" }, " ", new HyperLink { ID = "hlDetail" }, " ",
-                    new LinkButton { ID = "btnView", Text = "View" })),
+                ItemTemplate = new CompiledTemplateBuilder(c => Add(c, new CheckBox { ID = "chkInvoice" }, " ", new HyperLink { ID = "hlDetail" },
+                    " ", new LinkButton { ID = "btnView", Text = "View" })),
             });
             btnRestore = Button("btnRestore", "Restore", "~/images/icons/Small/restore.gif");
             btnDelete = Button("btnDelete", "Delete", "~/images/icons/Small/delete.gif");
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ScriptManager1, "\r\n", menuup, "\r\n", notifyMsg, "\r\n", grdInvoices, "\r\n<div class=\"topgap\">\r\n", btnRestore, "\r\n", btnDelete, "\r\n</div>\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", notifyMsg, "\r\n",
+                grdInvoices, "\r\n<div class=\"topgap\">\r\n", btnRestore, "\r\n", btnDelete, "\r\n</div>\r\n"));
         }
     }
 }

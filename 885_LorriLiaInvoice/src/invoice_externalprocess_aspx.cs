@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -21,8 +20,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            form1 = new HtmlForm { ID = "form1" };
-            Document(this, form1);
+            Document(this, Form("form1"));
         }
     }
 }

@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.ParsedContent;
@@ -27,7 +26,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new invoice_menus_ascx(), "menuup");
             notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
@@ -35,9 +33,8 @@ namespace ASP
             btnPay = Button("btnPay", "Pay", "~/images/icons/Small/submit.gif");
             btnPay.Primary = true;
             btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel", CausesValidation = false };
-            form1 = new HtmlForm { ID = "form1" };
-            Add(form1, ScriptManager1, "\r\n", menuup, "\r\n", notifyMsg, "\r\n", payInvoice, "\r\n<div class=\"topgap\">\r\n", btnPay, "\r\n", btnCancel, "\r\n</div>\r\n");
-            Body = Document(this, form1);
+            Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", notifyMsg, "\r\n", payInvoice,
+                "\r\n<div class=\"topgap\">\r\n", btnPay, "\r\n", btnCancel, "\r\n</div>\r\n"));
         }
     }
 }

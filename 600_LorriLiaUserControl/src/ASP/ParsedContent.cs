@@ -43,14 +43,25 @@ namespace ASP
             return control;
         }
 
-        /// <summary>The page's document around its form (the head given, or a plain one); returns the body.</summary>
-        internal static HtmlGenericControl Document(Page page, HtmlForm form, HtmlHead head = null)
+        /// <summary>The page's resource control, with the basic script functions.</summary>
+        internal static LorriLia.CustomControl.ZenreNoResource Zenre()
         {
-            if (head == null)
-            {
-                head = new HtmlHead("head") { ID = "head" };
-                Add(head, new HtmlTitle());
-            }
+            return new LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
+        }
+
+        /// <summary>A form with its ID, holding the parts in order.</summary>
+        internal static HtmlForm Form(string id, params object[] parts)
+        {
+            var form = new HtmlForm { ID = id };
+            Add(form, parts);
+            return form;
+        }
+
+        /// <summary>The page's document: a plain head, and the body around its form; returns the body.</summary>
+        internal static HtmlGenericControl Document(Page page, HtmlForm form)
+        {
+            var head = new HtmlHead("head") { ID = "head" };
+            Add(head, new HtmlTitle());
             var body = new HtmlGenericControl("body") { ID = "Body" };
             Add(body, form);
             Add(page, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");

@@ -2,6 +2,7 @@ namespace ASP
 {
     using System.Web.UI;
     using System.Web.UI.WebControls;
+    using global::LorriLia.Component.Web.UI;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -22,12 +23,12 @@ namespace ASP
             get { return false; }
         }
 
-        private void BuildContent(Control container)
+        /// <summary>The content of both pop-ups: the OK button and the cancel link.</summary>
+        internal static void BuildContent(Control container, out OcButton ok, out HyperLink cancel)
         {
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            btnOk = Button("btnOk", "OK", "~/images/icons/Small/ok.gif");
-            hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(container, ZenreNoResource1, "\r\n<div class=\"topgap\">\r\n", btnOk, "\r\n", hypCancel, "\r\n</div>\r\n");
+            ok = Button("btnOk", "OK", "~/images/icons/Small/ok.gif");
+            cancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
+            Add(container, Zenre(), "\r\n<div class=\"topgap\">\r\n", ok, "\r\n", cancel, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()
@@ -35,7 +36,7 @@ namespace ASP
             base.FrameworkInitialize();
             MasterPageFile = "~/general/popup.master";
             InitializeCulture();
-            AddContentTemplate("popupContent", new CompiledTemplateBuilder(BuildContent));
+            AddContentTemplate("popupContent", new CompiledTemplateBuilder(c => BuildContent(c, out btnOk, out hypCancel)));
         }
     }
 
@@ -52,20 +53,13 @@ namespace ASP
             get { return false; }
         }
 
-        private void BuildContent(Control container)
-        {
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            btnOk = Button("btnOk", "OK", "~/images/icons/Small/ok.gif");
-            hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(container, ZenreNoResource1, "\r\n<div class=\"topgap\">\r\n", btnOk, "\r\n", hypCancel, "\r\n</div>\r\n");
-        }
-
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
             MasterPageFile = "~/general/popup.master";
             InitializeCulture();
-            AddContentTemplate("popupContent", new CompiledTemplateBuilder(BuildContent));
+            AddContentTemplate("popupContent",
+                new CompiledTemplateBuilder(c => tracker_admin_restoreproject_aspx.BuildContent(c, out btnOk, out hypCancel)));
         }
     }
 }

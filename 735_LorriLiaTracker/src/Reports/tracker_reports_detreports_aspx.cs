@@ -34,8 +34,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new tracker_menus_ascx(), "menuup");
             loc71 = new Localize { ID = "loc71" };
             inpSearchText = new HtmlInputText { ID = "inpSearchText" };
@@ -49,11 +47,10 @@ namespace ASP
             btnRemove = Command("btnRemove", "Remove", "Remove");
             grdCases = new OCGrid { ID = "grdCases", AutoGenerateColumns = false, AllowPaging = true };
             grdCases.Columns.Add(new GridBoundColumn { DataField = "name" });
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ZenreNoResource1, ScriptManager1, "\r\n", menuup, "\r\n<div class=\"topgap\">\r\n", loc71, "\r\n</div>\r\n<div>\r\n", inpSearchText, "\r\n",
-                ddlSearchList, "\r\n", btnGo, "\r\n", btnCancel, "\r\n", ddlSortList, "\r\n", btnSort, "\r\n", ddlFilterBy, "\r\n", hypDetail, "\r\n", btnRemove,
-                "\r\n</div>\r\n", grdCases, "\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup,
+                "\r\n<div class=\"topgap\">\r\n", loc71, "\r\n</div>\r\n<div>\r\n", inpSearchText, "\r\n", ddlSearchList, "\r\n", btnGo, "\r\n",
+                btnCancel, "\r\n", ddlSortList, "\r\n", btnSort, "\r\n", ddlFilterBy, "\r\n", hypDetail, "\r\n", btnRemove, "\r\n</div>\r\n",
+                grdCases, "\r\n"));
         }
     }
 }

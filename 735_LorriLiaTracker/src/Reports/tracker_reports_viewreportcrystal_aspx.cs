@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.ParsedContent;
@@ -28,9 +27,7 @@ namespace ASP
             InitializeCulture();
             menuup = Uc(this, new tracker_menus_ascx(), "menuup");
             loc71 = new Localize { ID = "loc71" };
-            var form = new HtmlForm { ID = "ocform" };
-            Add(form, new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", loc71, "\r\n");
-            Body = Document(this, form);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", loc71, "\r\n"));
         }
     }
 }

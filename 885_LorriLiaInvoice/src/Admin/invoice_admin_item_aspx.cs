@@ -1,10 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using global::Telerik.Web.UI;
     using static global::ASP.ParsedContent;
     using static global::ASP.invoice_admin_editgrid;
 
@@ -30,14 +27,13 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new invoice_admin_adminmenus_ascx(), "menuup");
             notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
-            grdItem = AdminGrid("grdItem", "item_id", c => Add(c, new TextBox { ID = "txtName" }, new TextBox { ID = "txtDesc" }, new OCNumericTextBox { ID = "edQty" }));
+            grdItem = AdminGrid("grdItem", "item_id", c => Add(c, new TextBox { ID = "txtName" }, new TextBox { ID = "txtDesc" },
+                new OCNumericTextBox { ID = "edQty" }));
             btnBack = Button("btnBack", "Back", "~/images/icons/Small/back.gif");
-            form1 = new HtmlForm { ID = "form1" };
-            Add(form1, ScriptManager1, "\r\n", menuup, "\r\n", notifyMsg, "\r\n", grdItem, "\r\n", btnBack, "\r\n");
-            Body = Document(this, form1);
+            Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", notifyMsg, "\r\n", grdItem,
+                "\r\n", btnBack, "\r\n"));
         }
     }
 }

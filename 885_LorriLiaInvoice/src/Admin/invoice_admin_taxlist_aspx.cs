@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
@@ -29,14 +28,13 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new invoice_admin_adminmenus_ascx(), "menuup");
             notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
-            grdTax = AdminGrid("grdTax", "TaxId", c => Add(c, new RadTextBox { ID = "txtName" }, new TextBox { ID = "txtDesc" }, new OCNumericTextBox { ID = "edQty" }));
+            grdTax = AdminGrid("grdTax", "TaxId", c => Add(c, new RadTextBox { ID = "txtName" }, new TextBox { ID = "txtDesc" },
+                new OCNumericTextBox { ID = "edQty" }));
             btnBack = Button("btnBack", "Back", "~/images/icons/Small/back.gif");
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ScriptManager1, "\r\n", menuup, "\r\n", notifyMsg, "\r\n", grdTax, "\r\n", btnBack, "\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", notifyMsg, "\r\n", grdTax,
+                "\r\n", btnBack, "\r\n"));
         }
     }
 }

@@ -1,7 +1,6 @@
 namespace ASP
 {
     using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
@@ -57,9 +56,14 @@ namespace ASP
             });
             grid.Columns.Add(new GridTemplateColumn
             {
-                ItemTemplate = new CompiledTemplateBuilder(c => Add(c, new Literal { ID = "litDate" }, " ", new Literal { ID = "litDescription" }, " ", new Literal { ID = "litRate" })),
+                ItemTemplate = new CompiledTemplateBuilder(c => Add(c, new Literal { ID = "litDate" }, " ", new Literal { ID = "litDescription" },
+                    " ", new Literal { ID = "litRate" })),
             });
-            grid.Columns.Add(new GridTemplateColumn { UniqueName = "GrdHours", ItemTemplate = new CompiledTemplateBuilder(c => Add(c, new Literal { ID = "litHours" })) });
+            grid.Columns.Add(new GridTemplateColumn
+            {
+                UniqueName = "GrdHours",
+                ItemTemplate = new CompiledTemplateBuilder(c => Add(c, new Literal { ID = "litHours" })),
+            });
             return grid;
         }
 
@@ -67,7 +71,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Uc(this, new invoice_menus_ascx(), "menuup");
             error1 = Uc(this, new usercontrol_notify_ascx(), "error1");
             error1.Visible = false;
@@ -81,14 +84,15 @@ namespace ASP
             lstSelected = new RadListBox { ID = "lstSelected" };
             dateFrom = new RadDatePicker { ID = "dateFrom" };
             dateTo = new RadDatePicker { ID = "dateTo" };
-            wsGeneralSettings = Step("wsGeneralSettings", error1, "\r\n", cmbInvoiceFor, "\r\n", cmbInvoiceType, "\r\n", lstAvailable, "\r\n", lstSelected,
-                "\r\n", dateFrom, "\r\n", dateTo, "\r\n");
+            wsGeneralSettings = Step("wsGeneralSettings", error1, "\r\n", cmbInvoiceFor, "\r\n", cmbInvoiceType, "\r\n", lstAvailable, "\r\n",
+                lstSelected, "\r\n", dateFrom, "\r\n", dateTo, "\r\n");
             chkUnInvoiced = new CheckBox { ID = "chkUnInvoiced", AutoPostBack = true };
             chkBillable = new CheckBox { ID = "chkBillable", AutoPostBack = true };
             grdTimesheet = BuildGrid();
             litTotal = new Literal { ID = "litTotal" };
             btnRates = new RadButton { ID = "btnRates", Text = "Rates", ButtonType = RadButtonType.LinkButton };
-            wsGrid = Step("wsGrid", error2, "\r\n", chkUnInvoiced, "\r\n", chkBillable, "\r\n", grdTimesheet, "\r\n", litTotal, "\r\n", btnRates, "\r\n");
+            wsGrid = Step("wsGrid", error2, "\r\n", chkUnInvoiced, "\r\n", chkBillable, "\r\n", grdTimesheet, "\r\n", litTotal, "\r\n", btnRates,
+                "\r\n");
             rbSummary = new RadioButton { ID = "rbSummary", GroupName = "invoiceItems" };
             rbPartial = new RadioButton { ID = "rbPartial", GroupName = "invoiceItems" };
             rbDetailed = new RadioButton { ID = "rbDetailed", GroupName = "invoiceItems" };
@@ -100,9 +104,7 @@ namespace ASP
             billingWizard.NextButtonClick += Wizard1_NextButtonClick;
             billingWizard.FinishButtonClick += OnFinishButtonClick;
             billingWizard.ActiveStepChanged += OnActiveStepChanged;
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ScriptManager1, "\r\n", menuup, "\r\n", billingWizard, "\r\n");
-            Body = Document(this, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n", billingWizard, "\r\n"));
         }
     }
 }

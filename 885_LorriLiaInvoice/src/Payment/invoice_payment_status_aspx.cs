@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -25,11 +24,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            radScriptManager = new global::Telerik.Web.UI.RadScriptManager { ID = "radScriptManager" };
             statusCtrl = Uc(this, new usercontrol_invoice_transactionresult_ascx(), "statusCtrl");
-            form1 = new HtmlForm { ID = "form1" };
-            Add(form1, radScriptManager, "\r\n", statusCtrl, "\r\n");
-            Document(this, form1);
+            Document(this, Form("form1", new global::Telerik.Web.UI.RadScriptManager { ID = "radScriptManager" }, "\r\n", statusCtrl, "\r\n"));
         }
     }
 }
