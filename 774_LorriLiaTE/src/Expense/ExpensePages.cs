@@ -36,11 +36,6 @@ namespace ASP
             return control;
         }
 
-        internal static global::LorriLia.CustomControl.ZenreNoResource Zenre()
-        {
-            return new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-        }
-
         internal static OCScriptManager Scripts()
         {
             return new OCScriptManager { ID = "ScriptManager1" };

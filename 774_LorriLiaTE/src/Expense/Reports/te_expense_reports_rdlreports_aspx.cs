@@ -1,6 +1,7 @@
 namespace ASP
 {
     using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
 
     /// <summary>

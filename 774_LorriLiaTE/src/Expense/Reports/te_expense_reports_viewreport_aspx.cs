@@ -1,5 +1,6 @@
 namespace ASP
 {
+    using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
 
     /// <summary>
