@@ -13,6 +13,14 @@ public class global_asax : HttpApplication
     protected void Application_Start(object sender, EventArgs e)
     {
         OCResources.ApplicationContext = Application;
+        // The resource overrides of web.config's CustomXML, the trace switches that OCLogger reads
+        // and the IMAP connections' cache list.
+        new GlobalDB().SetCustomizationInformation();
+        new OCResources().SetupSwitchesForDebugging();
+        new OCResources().ImapConnectionCache = new System.Collections.ArrayList();
+        // The application frame's tool bars, left bars and menus (App_Data/appmenus.xml, the
+        // resource file the system test reads), which the pages read as a FrameworkDB.
+        new OCResources().FrameworkResource = new FrameworkDB(new OCResources().ResourceDiskPath("appmenus.xml"));
         LorriLia.App_Start.BundleConfig.RegisterBundles(BundleTable.Bundles);
         // Web API: the attribute routes of LorriLia.Service's controllers and the WebHook receivers.
         GlobalConfiguration.Configure(config =>

@@ -45,7 +45,7 @@ namespace LorriLia.BusinessLayer.Framework
             Events = Calendar, NoteBook = Notes, ISSUETRACKER = Tracker, IssueTracker = Tracker, PHOTO = Photos,
             PHOTOGALLERY = Photos, e_Expense = ExpenseReport, TimeSheets = Timesheet, TS = Timesheet,
             TimeSheetMobile = Timesheet, BB = BulletinBoard, FileManager = DocumentManagement, Call = CallLog,
-            HOMEPAGE = HomePage, MyLorriLiaHomepage = HomePage, Bookmark = GroupBookmark, NewMail = Email,
+            Bookmark = GroupBookmark, NewMail = Email,
             ContactManagement = ContactManager, ContactsManagement = ContactManager, Contact_Management = ContactManager,
             ExtranetSite = CustomerPortal, CrmAccount = AccountManager, CRM_ACCOUNTS = AccountManager,
             AccountsManagement = AccountManager, Account_Management = AccountManager, ADDRESS_BOOK = AddressBook,
@@ -65,6 +65,7 @@ namespace LorriLia.BusinessLayer.Framework
             // and forms of customer portal items (ExtranetItemWiz) have no counterpart: free numbers;
             // Admin, the framework id of its admin page, is Setup (AdminTools).
             HomePage = 48, RichReports = 49, Forms = 50, Admin = Setup,
+            HOMEPAGE = HomePage, MyLorriLiaHomepage = HomePage,
             // Names the announcement editor uses: its header belongs to the office portal (the home page) and
             // its images to the organization's common upload folder.
             OfficePortal = HomePage, Desktop = Core,

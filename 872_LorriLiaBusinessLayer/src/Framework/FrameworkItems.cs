@@ -6,14 +6,15 @@ using LorriLia.Utils;
 namespace LorriLia.BusinessLayer.Framework
 {
     /// <summary>
-    /// An item of the framework's menu bar (mId of the configuration), with its sub items.
+    /// An item of the framework's menu bar (mId of the configuration), with its sub items (an
+    /// empty list when none are given: FrameworkDB adds the tool bars' items to it).
     /// </summary>
     public class MenuItem
     {
         public MenuItem(int id, int appId, string name, string navigateUrl, string target, string toolTip, string imageUrl, List<MenuItem> children)
         {
             Id = id; AppId = appId; Name = name; NavigateUrl = navigateUrl; Target = target; ToolTip = toolTip;
-            ImageUrl = imageUrl; Children = children;
+            ImageUrl = imageUrl; Children = children ?? new List<MenuItem>();
         }
 
         public int Id { get; private set; }

@@ -31,7 +31,7 @@ public class GlobalDB : LorriLiaDB
 		Hashtable hashtable = new Hashtable();
 		DataSet ds = new DataSet();
 		OCResources oCResources = new OCResources();
-		if (AppSettings.CustomXml != string.Empty)
+		if (!string.IsNullOrEmpty(AppSettings.CustomXml))
 		{
 			string pathOrUrl = OCConvert.ToDiskAppPath(AppSettings.VDirPath + AppSettings.CustomXml);
 			try
