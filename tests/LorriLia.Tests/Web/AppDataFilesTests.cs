@@ -1,0 +1,141 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using LorriLia.BusinessLayer.Sync;
+using LorriLia.DBLayer.Account;
+using LorriLia.DBLayer.Framework;
+using LorriLia.DBLayer.OfficePortal;
+using LorriLia.Utils;
+using Xunit;
+
+namespace LorriLia.Tests.Web
+{
+    /// <summary>
+    /// The resource files of web/APP_DATA that the program reads through OCResources.ResourceDiskPath:
+    /// a page that reads one before its session check, and the readers themselves in a domain whose
+    /// base folder is web/, where ResourceDiskPath finds APP_DATA outside a request.
+    /// </summary>
+    [Collection("Site")]
+    public class AppDataFilesTests
+    {
+        private readonly SiteFixture site;
+
+        public AppDataFilesTests(SiteFixture site) { this.site = site; }
+
+        /// <summary>Runs the program's readers in the web/ domain.</summary>
+        public class Readers : MarshalByRefObject
+        {
+            /// <summary>The LDAP import's fields: "oc=ldap", one a field of ldap.xml.</summary>
+            public string[] LdapFields()
+            {
+                return new LdapDB().GetOCLdapPropertyNames(1).Tables["property"].Rows.Cast<DataRow>()
+                    .Select(r => r["oc"] + "=" + r["ldap"]).ToArray();
+            }
+
+            /// <summary>A mapping of one field written with the schema of CSVMapping.xsd and read back as the saved mapping is.</summary>
+            public string CsvMappingRoundTrip(string file)
+            {
+                DataSet mapping = new OCCsvData("Name\r\nAnn").GetCsvMapping();
+                DataRow row = mapping.Tables["OCProperty"].NewRow();
+                row["id"] = "First_Name";
+                row["OCProperty_Text"] = "Name";
+                mapping.Tables["OCProperty"].Rows.Add(row);
+                mapping.WriteXml(file);
+                var saved = new DataSet("UserCSVMapping");
+                saved.ReadXmlSchema(new OCResources().ResourceDiskPath("CSVMapping.xsd"));
+                saved.ReadXml(file);
+                DataRow back = saved.Tables["OCProperty"].Rows[0];
+                return back["id"] + "=" + back["OCProperty_Text"];
+            }
+
+            /// <summary>The office portal's lists as their portlets and pages take them: counts of picks, shown centres, docks and dock categories, and the centres' child tables.</summary>
+            public string OfficePortalLists()
+            {
+                var portlets = new PortletDB();
+                DataView picks = portlets.GetLorriLiaPicks().Tables["pick"].DefaultView;
+                DataSet centres = portlets.GetBusinessCenters();
+                DataView shown = centres.Tables["category"].DefaultView;
+                shown.RowFilter = "active = 'Y'";
+                var docks = new DockDB();
+                return string.Join(" ", picks.Count, shown.Count,
+                    docks.GetDocksFromConfig("officeportal/dock-types.xml").Count,
+                    docks.GetFilteredDocksFromConfig("officeportal/dock-types.xml").Count,
+                    string.Join(",", centres.Relations.Cast<DataRelation>().Select(r => r.ChildTable.TableName)));
+            }
+        }
+
+        private static T InWebDomain<T>(Func<Readers, T> read)
+        {
+            string dir = Path.GetDirectoryName(typeof(Readers).Assembly.Location);
+            while (!File.Exists(Path.Combine(dir, "web", "APP_DATA", "ldap.xml")))
+                dir = Directory.GetParent(dir).FullName;
+            // The LDAP reader looks for an organization's own mapping in the upload folder: an empty one.
+            string temp = Path.Combine(Path.GetTempPath(), "appdata-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(temp);
+            string config = Path.Combine(temp, "app.config");
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"UploadFolderPath\" value=\"" + temp + "/\" /></appSettings></configuration>");
+            AppDomain domain = AppDomain.CreateDomain("appdata", null, new AppDomainSetup
+            {
+                ApplicationBase = Path.Combine(dir, "web") + Path.DirectorySeparatorChar,
+                ConfigurationFile = config,
+            });
+            try
+            {
+                return read((Readers)domain.CreateInstanceFromAndUnwrap(typeof(Readers).Assembly.Location, typeof(Readers).FullName));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void RegionalSettingsPageReadsItsFormatListsThenSendsStrangersToSessionOver()
+        {
+            // The control reads regionalSettings.xml when it starts, before the page's session check.
+            string body = site.Get("Setup/Site/RegionalSettings.aspx", out var status, out var location);
+            Assert.True(status == HttpStatusCode.OK || status == HttpStatusCode.Found, "answered " + status);
+            Assert.Contains("sessionover.aspx", status == HttpStatusCode.Found ? location.ToString() : body);
+        }
+
+        [Fact]
+        public void LdapMappingOffersEachFieldTheImportSetsUnmapped()
+        {
+            // The import sets the properties that OCUserInfo itself declares, by name, with a string;
+            // the mapping control requires Email_Address and Ldap_Account_Name.
+            string[] fields = InWebDomain(r => r.LdapFields());
+            var settable = typeof(OCUserInfo).GetProperties(BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.CanWrite && p.PropertyType == typeof(string)).Select(p => p.Name).ToList();
+            Assert.All(fields, f => Assert.Contains(f.Substring(0, f.IndexOf('=')), settable));
+            Assert.All(fields, f => Assert.EndsWith("=-1", f));
+            Assert.Contains("Email_Address=-1", fields);
+            Assert.Contains("Ldap_Account_Name=-1", fields);
+        }
+
+        [Fact]
+        public void CsvMappingKeepsEachFieldsColumnAsTheSavedMappingIsRead()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "csvmapping-" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                Assert.Equal("First_Name=Name", InWebDomain(r => r.CsvMappingRoundTrip(file)));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void OfficePortalListsHoldTheirTablesWithoutEntries()
+        {
+            // No pick, centre or dock is in the source; the portlets and the dock pages index the
+            // tables all the same, and a centre's links and composite links hang under it.
+            Assert.Equal("0 0 0 0 link,compositeLink", InWebDomain(r => r.OfficePortalLists()));
+        }
+    }
+}
