@@ -223,7 +223,7 @@ namespace LorriLia.General
             }
 
             string fileName = string.Empty;
-            string mappingDirectory = AppSettings.UploadFolderPath + SessionSettings.GroupId.ToString();
+            string mappingDirectory = OCConvert.ToUploadGroupPath(SessionSettings.GroupId.ToString());
 
             if (GroupId == Constants.NotAvailable)
                 fileName = mappingDirectory + "\\" + SessionSettings.GroupId.ToString() + "_ldap.xml";
