@@ -65,6 +65,12 @@ namespace LorriLia.Tests.Web
                     docks.GetFilteredDocksFromConfig("officeportal/dock-types.xml").Count,
                     string.Join(",", centres.Relations.Cast<DataRelation>().Select(r => r.ChildTable.TableName)));
             }
+
+            /// <summary>A password that the program generates for a new or reset account.</summary>
+            public string RandomPassword()
+            {
+                return new GeneralDB().GetRandomPassword(new OCResources());
+            }
         }
 
         private static T InWebDomain<T>(Func<Readers, T> read)
@@ -128,6 +134,13 @@ namespace LorriLia.Tests.Web
             {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void GeneratedPasswordJoinsAnAdjectiveTwoDigitsAndANoun()
+        {
+            string password = InWebDomain(r => r.RandomPassword());
+            Assert.Matches("^[a-z]+[1-9][0-9][a-z]+$", password);
         }
 
         [Fact]
