@@ -43,7 +43,7 @@ namespace ASP {
             hyp.DataBinding += (s, e) => {
                 object item = ((RepeaterItem)hyp.NamingContainer).DataItem;
                 hyp.Text = System.Convert.ToString(DataBinder.Eval(item, "title"));
-                hyp.NavigateUrl = this.getNavigateUrl(DataBinder.Eval(item, "report_id"), DataBinder.Eval(item, "title"), DataBinder.Eval(item, "program"));
+                hyp.NavigateUrl = this.getNavigateUrl(DataBinder.Eval(item, "id"), DataBinder.Eval(item, "title"), DataBinder.Eval(item, "program"));
             };
             __ctrl.Controls.Add(hyp);
             __ctrl.Controls.Add(new LiteralControl("<br />"));
