@@ -18,36 +18,11 @@ namespace ASP {
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
             this.litEmptySampleImage = new Literal { ID = "litEmptySampleImage" };
-            this.grdTasks = new OCGrid { ID = "grdTasks", AutoGenerateColumns = false, AllowPaging = true };
-            var column = new OCGridTemplateColumn { HeaderText = "Subject" };
-            column.ItemTemplate = new TaskRow(this);
-            this.grdTasks.MasterTableView.Columns.Add(column);
+            this.grdTasks = PortletMarkup.TaskGrid(GetEditLink, GetSubject, GetDueDate);
             this.hypTaskViewAll = new HyperLink { ID = "hypTaskViewAll", Text = "View all" };
             this.lblSeparator = new Label { ID = "lblSeparator" };
             this.hypTaskNew = new HyperLink { ID = "hypTaskNew", Text = "New Task" };
             ParsedContent.Add(this, this.litEmptySampleImage, this.grdTasks, "<div style=\"text-align:center\">", this.hypTaskViewAll, this.lblSeparator, this.hypTaskNew, "</div>");
-        }
-
-        private sealed class TaskRow : ITemplate {
-            private readonly TaskPortlet owner;
-
-            internal TaskRow(TaskPortlet owner) {
-                this.owner = owner;
-            }
-
-            public void InstantiateIn(Control container) {
-                var chkTask = new CheckBox { ID = "chkTask" };
-                var lblId = new Label { ID = "lblId", Visible = false };
-                var hypView = new HyperLink { ID = "hypView" };
-                var subject = new HyperLink();
-                subject.DataBinding += delegate {
-                    object item = ((IDataItemContainer)container).DataItem;
-                    lblId.Text = System.Convert.ToString(DataBinder.Eval(item, "TaskId"));
-                    hypView.NavigateUrl = subject.NavigateUrl = owner.GetEditLink(DataBinder.Eval(item, "TaskId"));
-                    subject.Text = owner.GetSubject(DataBinder.Eval(item, "Subject")) + " " + owner.GetDueDate(DataBinder.Eval(item, "DueDate"));
-                };
-                ParsedContent.Add(container, chkTask, lblId, subject, " ", hypView);
-            }
         }
     }
 }

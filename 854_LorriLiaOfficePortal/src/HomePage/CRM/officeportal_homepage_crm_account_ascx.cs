@@ -14,11 +14,7 @@ namespace ASP {
 
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            this.litNothing = new Literal { ID = "litNothing" };
-            this.rpt = PortletMarkup.Repeater("rpt", c => "<tr>" + PortletMarkup.LinkCell(GetUrl(c("accountId")), c("accountName")) + PortletMarkup.Cell(GetCreatedDate(c("createdTimestamp"))) + "</tr>");
-            this.hypViewAll = new HyperLink { ID = "hypViewAll" };
-            this.litNoEntry = new Literal { ID = "litNoEntry" };
-            PortletMarkup.List(this, "<td>Name</td><td>Entered</td>", this.litNothing, this.rpt, this.hypViewAll, this.litNoEntry);
+            PortletMarkup.Accounts(this, GetUrl, GetCreatedDate, out this.litNothing, out this.rpt, out this.hypViewAll, out this.litNoEntry);
         }
     }
 }

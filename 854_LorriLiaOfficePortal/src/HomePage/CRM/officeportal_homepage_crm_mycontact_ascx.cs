@@ -14,11 +14,7 @@ namespace ASP {
 
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            this.litNothing = new Literal { ID = "litNothing" };
-            this.rpt = PortletMarkup.Repeater("rpt", c => "<tr>" + PortletMarkup.LinkCell(GetUrl(c("contactId")), GetName(c("lastName"), c("firstName"))) + PortletMarkup.Cell(c("phone")) + PortletMarkup.Cell(c("emailAddress")) + PortletMarkup.Cell(GetCreatedDate(c("createdTimestamp"))) + "</tr>");
-            this.hypViewAll = new HyperLink { ID = "hypViewAll" };
-            this.litNoEntry = new Literal { ID = "litNoEntry" };
-            PortletMarkup.List(this, "<td>Name</td><td>Phone</td><td>E-mail</td><td>Entered</td>", this.litNothing, this.rpt, this.hypViewAll, this.litNoEntry);
+            PortletMarkup.Contacts(this, GetUrl, GetName, GetCreatedDate, out this.litNothing, out this.rpt, out this.hypViewAll, out this.litNoEntry);
         }
     }
 }

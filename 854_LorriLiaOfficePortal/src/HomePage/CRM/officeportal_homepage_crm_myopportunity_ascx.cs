@@ -14,11 +14,7 @@ namespace ASP {
 
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            this.litNothing = new Literal { ID = "litNothing" };
-            this.rpt = PortletMarkup.Repeater("rpt", c => "<tr>" + PortletMarkup.LinkCell(GetUrl(c("opportunityId")), c("opportunityTitle")) + PortletMarkup.Cell(GetFormatDate(c("EstimatedCloseDate"))) + PortletMarkup.Cell(c("NextStep")) + PortletMarkup.Cell(GetFormatDate(c("createdTimestamp"))) + "</tr>");
-            this.hypViewAll = new HyperLink { ID = "hypViewAll" };
-            this.litNoEntry = new Literal { ID = "litNoEntry" };
-            PortletMarkup.List(this, "<td>Title</td><td>Est. Close Date</td><td>Next Step</td><td>Entered</td>", this.litNothing, this.rpt, this.hypViewAll, this.litNoEntry);
+            PortletMarkup.Opportunities(this, GetUrl, GetFormatDate, out this.litNothing, out this.rpt, out this.hypViewAll, out this.litNoEntry);
         }
     }
 }

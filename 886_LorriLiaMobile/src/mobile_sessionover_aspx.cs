@@ -1,0 +1,34 @@
+namespace ASP
+{
+    using System.Web.UI.HtmlControls;
+    using static global::ASP.ScreenMarkup;
+
+    /// <summary>
+    /// Page class for ~/Mobile/sessionover.aspx (where the mobile pages send a visitor without a
+    /// session), which no part holds: the form with the link back to the mobile sign-in that its
+    /// code-behind sets.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class mobile_sessionover_aspx : global::LorriLia.Mobile.sessionover, System.Web.SessionState.IRequiresSessionState
+    {
+        public mobile_sessionover_aspx()
+        {
+            AppRelativeVirtualPath = "~/Mobile/sessionover.aspx";
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            form1 = new HtmlForm { ID = "form1" };
+            logOutLink = new HtmlAnchor { ID = "logOutLink" };
+            ParsedContent.Add(form1, logOutLink);
+            Document(this, form1);
+        }
+
+        public override int GetTypeHashCode()
+        {
+            return 1886010001;
+        }
+    }
+}
