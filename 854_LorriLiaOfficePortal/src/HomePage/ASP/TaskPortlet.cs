@@ -1,7 +1,5 @@
 namespace ASP {
-    using System.Web.UI;
     using System.Web.UI.WebControls;
-    using LorriLia.Component.Web.UI;
 
     /// <remarks>The compiled markup of /OfficePortal/HomePage/TaskPortlet.ascx: the task grid (a check box,
     /// the task id and the edit link a row, which the code behind reads), the sample image and the links.</remarks>

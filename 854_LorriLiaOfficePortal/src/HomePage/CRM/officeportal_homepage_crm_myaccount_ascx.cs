@@ -1,6 +1,4 @@
 namespace ASP {
-    using System.Web.UI.WebControls;
-
     /// <remarks>The compiled markup of /OfficePortal/HomePage/CRM/MyAccount.ascx: the list its code behind fills.</remarks>
     public class officeportal_homepage_crm_myaccount_ascx : LorriLia.OfficePortal.HomePage.CRM.MyAccount {
 
