@@ -1,6 +1,4 @@
 namespace ASP {
-    using System.Web.UI.WebControls;
-
     /// <remarks>The compiled markup of /OfficePortal/HomePage/CRM/Account.ascx: the list its code behind fills.</remarks>
     public class officeportal_homepage_crm_account_ascx : LorriLia.OfficePortal.HomePage.CRM.Account {
 
@@ -14,11 +12,7 @@ namespace ASP {
 
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            this.litNothing = new Literal { ID = "litNothing" };
-            this.rpt = PortletMarkup.Repeater("rpt", c => "<tr>" + PortletMarkup.LinkCell(GetUrl(c("accountId")), c("accountName")) + PortletMarkup.Cell(GetCreatedDate(c("createdTimestamp"))) + "</tr>");
-            this.hypViewAll = new HyperLink { ID = "hypViewAll" };
-            this.litNoEntry = new Literal { ID = "litNoEntry" };
-            PortletMarkup.List(this, "<td>Name</td><td>Entered</td>", this.litNothing, this.rpt, this.hypViewAll, this.litNoEntry);
+            PortletMarkup.Accounts(this, GetUrl, GetCreatedDate, out this.litNothing, out this.rpt, out this.hypViewAll, out this.litNoEntry);
         }
     }
 }
