@@ -15,7 +15,7 @@ namespace LorriLia.BusinessLayer.Framework
         /// Numbers as the callers use them: profile rows (0 general, 1 calendar, 5 tracker, 7 expense,
         /// 8 timesheet, 9 bulletin board, 10 documents, 19 email, 20 tasks, 22/24/27/28/33 CRM, 30 punch
         /// clock, 17 the common upload folder, 998 settings), workflows (7, 8, 32) and the pages' SetFramework ids. Notes, Photos,
-        /// HomePage, Newsfeed, CallLog, CustomMessage, EditorTemplate and Monitor have no number in
+        /// Newsfeed, CallLog, CustomMessage, EditorTemplate and Monitor have no number in
         /// the callers: they take free ones. Later names with a number already taken are other
         /// names of the same module.
         /// </summary>
@@ -23,7 +23,7 @@ namespace LorriLia.BusinessLayer.Framework
         {
             None = -1, Org = 0, Calendar = 1, Notes = 2, GroupBookmark = 3, Tracker = 5, Photos = 6,
             ExpenseReport = 7, Timesheet = 8, BulletinBoard = 9, DocumentManagement = 10, Newsfeed = 11,
-            CallLog = 12, Member = 13, Report = 14, Alerts = 15, Polls = 16, Core = 17,
+            CallLog = 12, Member = 13, HomePage = 14, Report = HomePage, Alerts = 15, Polls = 16, Core = 17,
             Announcements = 18, Email = 19, Tasks = 20, EditorTemplate = 21, ContactManager = 22,
             CustomerPortal = 23, AccountManager = 24, Monitor = 25, AddressBook = 26, Campaigns = 27,
             Opportunities = 28, Projects = 29, PunchClock = 30, Invoices = 31, TimeOff = 32,
@@ -61,10 +61,11 @@ namespace LorriLia.BusinessLayer.Framework
             Prospect = AccountManager, MetaBase = Campaigns,
             CRM = ContactManager, NinjaCrm = ContactManager, NinjaCrmLight = SimpleContactsApp,
             Crm = ContactManager,
-            // Report is 14, the id the shared-report pages give the item list; the home page and the rich reports
-            // and forms of customer portal items (ExtranetItemWiz) have no counterpart: free numbers;
-            // Admin, the framework id of its admin page, is Setup (AdminTools).
-            HomePage = 48, RichReports = 49, Forms = 50, Admin = Setup,
+            // The home page is 14, the id its dock choice passes for it (SelectDock), which the shared-report
+            // pages give the item list as Report; the rich reports and forms of customer portal items
+            // (ExtranetItemWiz) have no counterpart: free numbers; Admin, the framework id of its admin page,
+            // is Setup (AdminTools).
+            RichReports = 49, Forms = 50, Admin = Setup,
             HOMEPAGE = HomePage, MyLorriLiaHomepage = HomePage,
             // Names the announcement editor uses: its header belongs to the office portal (the home page) and
             // its images to the organization's common upload folder.

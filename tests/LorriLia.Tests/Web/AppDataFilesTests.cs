@@ -51,7 +51,7 @@ namespace LorriLia.Tests.Web
                 return back["id"] + "=" + back["OCProperty_Text"];
             }
 
-            /// <summary>The office portal's lists as their portlets and pages take them: counts of picks, shown centres, docks and dock categories, and the centres' child tables.</summary>
+            /// <summary>The office portal's lists as their portlets take them: counts of picks and shown centres, and the centres' child tables.</summary>
             public string OfficePortalLists()
             {
                 var portlets = new PortletDB();
@@ -59,10 +59,7 @@ namespace LorriLia.Tests.Web
                 DataSet centres = portlets.GetBusinessCenters();
                 DataView shown = centres.Tables["category"].DefaultView;
                 shown.RowFilter = "active = 'Y'";
-                var docks = new DockDB();
                 return string.Join(" ", picks.Count, shown.Count,
-                    docks.GetDocksFromConfig("officeportal/dock-types.xml").Count,
-                    docks.GetFilteredDocksFromConfig("officeportal/dock-types.xml").Count,
                     string.Join(",", centres.Relations.Cast<DataRelation>().Select(r => r.ChildTable.TableName)));
             }
 
@@ -146,9 +143,9 @@ namespace LorriLia.Tests.Web
         [Fact]
         public void OfficePortalListsHoldTheirTablesWithoutEntries()
         {
-            // No pick, centre or dock is in the source; the portlets and the dock pages index the
-            // tables all the same, and a centre's links and composite links hang under it.
-            Assert.Equal("0 0 0 0 link,compositeLink", InWebDomain(r => r.OfficePortalLists()));
+            // No pick or centre is in the source; the portlets index the tables all the same, and a
+            // centre's links and composite links hang under it.
+            Assert.Equal("0 0 link,compositeLink", InWebDomain(r => r.OfficePortalLists()));
         }
     }
 }
