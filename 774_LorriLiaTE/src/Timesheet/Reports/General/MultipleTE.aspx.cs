@@ -34,7 +34,7 @@ namespace LorriLia.TE.Timesheet.Reports.General
         protected Localize loc2;
         protected Datetimeui fromDate;
         protected Localize loc3;
-        protected ChkSelectUsers selUsers;
+        protected LorriLia.General.ChkSelectUsers selUsers;
         protected Label lblUserName;
         protected OcSmallButton butContinue;
         protected OcSmallButton butCancel;

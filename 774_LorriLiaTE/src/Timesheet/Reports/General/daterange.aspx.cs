@@ -223,7 +223,7 @@ namespace LorriLia.TE.Timesheet.Reports.General
         protected Localize loc3;
         protected Datetimeui toDate;
         protected Localize loc4;
-        protected ChkSelectUsers selUsers;
+        protected LorriLia.General.ChkSelectUsers selUsers;
         protected Label lblUserName;
         protected OcSmallButton butContinue;
         protected OcSmallButton butCancel;

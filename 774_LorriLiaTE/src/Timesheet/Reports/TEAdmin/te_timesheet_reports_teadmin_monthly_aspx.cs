@@ -1,0 +1,51 @@
+namespace ASP
+{
+    using System.Web.UI;
+    using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
+    using static global::ASP.TimesheetPageParts;
+    using static global::ASP.TimesheetReportParts;
+
+    /// <summary>
+    /// Page class for ~/TE/Timesheet/Reports/teadmin/Monthly.aspx (an admin report over a date range
+    /// for one user, a report path of the admin report menu), which no part holds: the report layout of
+    /// TimesheetReportParts.Build.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class te_timesheet_reports_teadmin_monthly_aspx : global::LorriLia.TE.Timesheet.Reports.TEAdmin.Monthly, System.Web.SessionState.IRequiresSessionState
+    {
+        public te_timesheet_reports_teadmin_monthly_aspx()
+        {
+            AppRelativeVirtualPath = "~/TE/Timesheet/Reports/teadmin/Monthly.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            rptHeader = Child<te_timesheet_reportheader_ascx>(this, "rptHeader");
+            notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg");
+            fromDate = Date(this, "fromDate");
+            toDate = Date(this, "toDate");
+            ddlUsers = new DropDownList { ID = "ddlUsers" };
+            lblUsers = new Label { ID = "lblUsers" };
+            butSubmit = Submit("butSubmit", "Next");
+            butCancel = Cancel();
+            ddlExport = new DropDownList { ID = "ddlExport" };
+            butExport = Export();
+            cv2 = Viewer(this);
+            Build(this, () => reportName, rptHeader, new Control[] { butSubmit, butCancel, ddlExport, butExport }, cv2,
+                out head, out ocform, out ScriptManager1, out Body, Row(notifyMsg), Row(fromDate), Row(toDate), Row(ddlUsers, lblUsers));
+        }
+
+        public override int GetTypeHashCode()
+        {
+            return 1774150106;
+        }
+    }
+}

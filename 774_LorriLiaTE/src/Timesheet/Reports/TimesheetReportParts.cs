@@ -1,0 +1,77 @@
+namespace ASP
+{
+    using System;
+    using System.Web;
+    using System.Web.UI;
+    using System.Web.UI.HtmlControls;
+    using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
+    using static global::ASP.TimesheetPageParts;
+    using global::LorriLia.Component.Web.UI;
+
+    /// <summary>
+    /// The layout of the timesheet report pages that the report menus open (General, Custom,
+    /// TEAdmin, TTBudget and TTmanage), as the ttmanage date-range page lays it out: the report
+    /// header, the report's name, the filter rows over the buttons and the export list, and the
+    /// report viewer, hidden until the page fills it.
+    /// </summary>
+    internal static class TimesheetReportParts
+    {
+        /// <summary>A date box without its time part.</summary>
+        internal static global::LorriLia.UserControl.Datetimeui Date(Page page, string id)
+        {
+            var date = Child<datetimeui>(page, id);
+            date.showTime = false;
+            date.CrtlId = id;
+            return date;
+        }
+
+        /// <summary>A button raising its command (Submit, Cancel or Export) to the page's butCommand.</summary>
+        internal static OcSmallButton Command(string id, string commandName, string text, string icon)
+        {
+            var button = new OcSmallButton { ID = id, CommandName = commandName, Text = text, EnableViewState = false };
+            button.Icon.PrimaryIconUrl = "~/images/icons/Small/" + icon;
+            return button;
+        }
+
+        internal static OcSmallButton Submit(string id, string text) { return Command(id, "Submit", text, "Submit.gif"); }
+        internal static OcSmallButton Cancel() { return Command("butCancel", "Cancel", "Cancel", "cancel.gif"); }
+        internal static OcSmallButton Export() { return Command("butExport", "Export", "Export", "Export.gif"); }
+
+        /// <summary>The users to report on, of those registered.</summary>
+        internal static global::LorriLia.General.ChkSelectUsers Users(Page page)
+        {
+            var users = Child<ChkSelectUsers>(page, "selUsers");
+            users.registeredUsersOnly = true;
+            return users;
+        }
+
+        internal static global::LorriLia.UserControl.ReportsCrystal Viewer(Page page)
+        {
+            var viewer = Child<usercontrol_reports_reportscrystal_ascx>(page, "cv2");
+            viewer.Visible = false;
+            return viewer;
+        }
+
+        /// <summary>
+        /// Builds the page: the filter rows, then the buttons with the export list and its button,
+        /// in one box; the report's name (from the query string) heads it.
+        /// </summary>
+        internal static void Build(Page page, Func<string> reportName, global::LorriLia.TE.Timesheet.ReportHeader header,
+            Control[] buttons, global::LorriLia.UserControl.ReportsCrystal viewer,
+            out HtmlHead head, out HtmlForm form, out OCScriptManager scriptManager, out HtmlGenericControl body, params HtmlTableRow[] filters)
+        {
+            var name = new Literal();
+            name.PreRender += (s, e) => name.Text = HttpUtility.HtmlEncode(reportName());
+            var box = new HtmlTable();
+            box.Attributes["class"] = "boxBorder";
+            foreach (HtmlTableRow filter in filters)
+                box.Rows.Add(filter);
+            box.Rows.Add(Row(buttons));
+            scriptManager = new OCScriptManager { ID = "ScriptManager1" };
+            form = Frame(page, "ocform", out head, out body, scriptManager, "\r\n", header,
+                "\r\n<table class=\"topgap\">\r\n<tr><td class=\"heading\">", name, "</td></tr>\r\n<tr><td>", box,
+                "</td></tr>\r\n<tr><td>", viewer, "</td></tr>\r\n</table>\r\n");
+        }
+    }
+}
