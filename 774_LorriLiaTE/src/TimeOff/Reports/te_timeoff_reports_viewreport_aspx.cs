@@ -1,0 +1,36 @@
+namespace ASP
+{
+    using static global::ASP.TimesheetPageParts;
+    using static global::ASP.TimesheetRdlParts;
+
+    /// <summary>
+    /// Page class for ~/TE/TimeOff/Reports/ViewReport.aspx (one time-off RDL report, opened from the
+    /// report list), which no part holds: the menu and the report control of TimesheetRdlParts.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class te_timeoff_reports_viewreport_aspx : global::LorriLia.TE.TimeOff.Reports.ViewReport, System.Web.SessionState.IRequiresSessionState
+    {
+        public te_timeoff_reports_viewreport_aspx()
+        {
+            AppRelativeVirtualPath = "~/TE/TimeOff/Reports/ViewReport.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            menuup = Child<te_timeoff_menus_ascx>(this, "menuup");
+            View(this, menuup, out head, out ocform, out ZenreNoResource1, out ScriptManager1, out repViewer1, out Body);
+        }
+
+        public override int GetTypeHashCode()
+        {
+            return 1774150206;
+        }
+    }
+}

@@ -1,0 +1,37 @@
+namespace ASP
+{
+    using static global::ASP.TimesheetPageParts;
+    using static global::ASP.TimesheetRdlParts;
+
+    /// <summary>
+    /// Page class for ~/TE/Timesheet/rdlschedulereports.aspx (the scheduled timesheet reports, the
+    /// Scheduled Reports button of the report list), which no part holds: the menu and the report
+    /// control of TimesheetRdlParts.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class te_timesheet_rdlschedulereports_aspx : global::LorriLia.TE.Timesheet.rdlschedulereports, System.Web.SessionState.IRequiresSessionState
+    {
+        public te_timesheet_rdlschedulereports_aspx()
+        {
+            AppRelativeVirtualPath = "~/TE/Timesheet/rdlschedulereports.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            menuup = Child<te_timesheet_menus_ascx>(this, "menuup");
+            Scheduled(this, menuup, out head, out ocform, out ZenreNoResource1, out ScriptManager1, out repGrid1, out hypCancel, out Body);
+        }
+
+        public override int GetTypeHashCode()
+        {
+            return 1774150203;
+        }
+    }
+}
