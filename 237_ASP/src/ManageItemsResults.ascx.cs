@@ -1217,7 +1217,7 @@ namespace ASP {
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             ((System.Web.UI.Control)(@__ctrl)).ID = "btnCancel";
             ((System.Web.UI.WebControls.WebControl)(@__ctrl)).CssClass = "cancel-link";
-            ((System.Web.UI.ITextControl)(@__ctrl)).Text = "Cancel";
+            @__ctrl.Text = "Cancel";
             return @__ctrl;
         }
 

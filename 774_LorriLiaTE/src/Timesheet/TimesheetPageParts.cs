@@ -1,7 +1,9 @@
 namespace ASP
 {
+    using System;
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
+    using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
     using global::LorriLia.Component.Web.UI;
 
@@ -16,6 +18,17 @@ namespace ASP
         {
             var control = new T();
             control.InitializeAsUserControl(page);
+            control.ID = id;
+            return control;
+        }
+
+        /// <summary>
+        /// A user control served by its path (one of another area's controls written beside its
+        /// code-behind), named as compiled markup does.
+        /// </summary>
+        internal static T Loaded<T>(Page page, string path, string id) where T : System.Web.UI.Control
+        {
+            var control = (T)page.LoadControl(path);
             control.ID = id;
             return control;
         }
@@ -45,6 +58,60 @@ namespace ASP
         internal static global::LorriLia.CustomControl.ZenreNoResource Zenre()
         {
             return new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
+        }
+
+        /// <summary>A label showing a value of its grid row's data item.</summary>
+        internal static Label Bound(string id, Func<object, string> text)
+        {
+            var label = new Label { ID = id };
+            label.DataBinding += (s, e) => label.Text = text(DataBinder.GetDataItem(label.NamingContainer));
+            return label;
+        }
+
+        /// <summary>A grid column of an item template and an edit template.</summary>
+        internal static OCGridTemplateColumn Column(string header, BuildTemplateMethod item, BuildTemplateMethod edit)
+        {
+            var column = new OCGridTemplateColumn { HeaderText = header };
+            column.ItemTemplate = new CompiledBindableTemplateBuilder(item, null);
+            column.EditItemTemplate = new CompiledBindableTemplateBuilder(edit, null);
+            return column;
+        }
+
+        private static ImageButton Action(string id, string commandName, string icon)
+        {
+            return new ImageButton { ID = id, CommandName = commandName, ImageUrl = "~/images/icons/medium/" + icon };
+        }
+
+        /// <summary>
+        /// The actions of an editable grid: edit and delete a row; save a new row, update an edited
+        /// one, or cancel.
+        /// </summary>
+        internal static OCGridTemplateColumn Actions(OCGrid grid, string deleteConfirm)
+        {
+            return Column("Actions", c =>
+            {
+                ImageButton delete = Action("btnDelete", "Delete", "delete.gif");
+                delete.OnClientClick = "return confirm('" + deleteConfirm + "');";
+                Add(c, Action("btnEdit", "Edit", "edit.gif"), delete);
+            }, c =>
+            {
+                ImageButton save = Action("btnSave", "PerformInsert", "save.gif");
+                save.DataBinding += (s, e) => save.Visible = grid.MasterTableView.IsItemInserted;
+                ImageButton update = Action("btnUpdate", "Update", "save.gif");
+                update.DataBinding += (s, e) => update.Visible = grid.EditIndexes.Count > 0;
+                Add(c, save, update, Action("btnCancel", "Cancel", "cancel.gif"));
+            });
+        }
+
+        /// <summary>The grid's command row: the button that opens a new row.</summary>
+        internal static ITemplate NewRow(string id, string text)
+        {
+            return new CompiledTemplateBuilder(c =>
+            {
+                var button = new global::Telerik.Web.UI.RadButton { ID = id, Text = text, CommandName = "InitInsert", EnableViewState = false };
+                button.Icon.PrimaryIconUrl = "~/images/icons/Small/add.png";
+                Add(c, button);
+            });
         }
 
         /// <summary>A table with a row for each group of controls, one cell a control.</summary>
