@@ -41,6 +41,16 @@ namespace ASP
             return button;
         }
 
+        /// <summary>The back arrow at the head of a page.</summary>
+        internal static OcButton Back(string toolTip)
+        {
+            OcButton button = Templated("btnBack", "<i class=\"icon-oc-arrow-back\"></i>");
+            button.ButtonType = global::Telerik.Web.UI.RadButtonType.LinkButton;
+            button.ToolTip = toolTip;
+            button.CssClass = "ocTransparentButton";
+            return button;
+        }
+
         /// <summary>The page around its form: the head with its title, and the body.</summary>
         internal static HtmlForm Frame(Page page, string formId, out HtmlHead head, out HtmlGenericControl body, params object[] content)
         {

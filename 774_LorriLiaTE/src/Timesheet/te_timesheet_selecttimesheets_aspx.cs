@@ -6,7 +6,6 @@ namespace ASP
     using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
-    using global::Telerik.Web.UI;
 
     /// <summary>
     /// Page class for ~/TE/Timesheet/selectTimesheets.aspx (the users and dates of a timesheet export
@@ -41,9 +40,7 @@ namespace ASP
             ZenreNoResource1 = Zenre();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Child<te_timesheet_menus_ascx>(this, "menuup");
-            btnBack = Templated("btnBack", "<i class=\"icon-oc-arrow-back\"></i>");
-            btnBack.ButtonType = RadButtonType.LinkButton;
-            btnBack.ToolTip = "Back";
+            btnBack = Back("Back");
             lblHdrMsg = new Label { ID = "lblHdrMsg" };
             btnContinue = Continue("btnContinue");
             btnContinue2 = Continue("btnContinue2");

@@ -4,7 +4,6 @@ namespace ASP
     using System.Web.UI.WebControls;
     using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
-    using global::Telerik.Web.UI;
 
     /// <summary>
     /// Page class for ~/TE/TimeOff/Admin/EditCategory.aspx (a new or edited time-off category, from the
@@ -40,9 +39,7 @@ namespace ASP
             ZenreNoResource1 = Zenre();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Child<te_timeoff_admin_menus_ascx>(this, "menuup");
-            btnBack = Templated("btnBack", "<i class=\"icon-oc-arrow-back\"></i>");
-            btnBack.ButtonType = RadButtonType.LinkButton;
-            btnBack.ToolTip = "Back to List";
+            btnBack = Back("Back to List");
             lblTitle = new Label { ID = "lblTitle" };
             btnTopSave = Save("btnTopSave");
             btnSave = Save("btnSave");

@@ -3,7 +3,6 @@ namespace ASP
     using System.Web.UI;
     using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
-    using global::Telerik.Web.UI;
 
     /// <summary>
     /// Page class for ~/TE/Timesheet/Admin/RulesMain.aspx (the timesheet rules, the step after the
@@ -30,10 +29,7 @@ namespace ASP
             ZenreNoResource1 = Zenre();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             menuup = Child<te_timesheet_admin_menus_ascx>(this, "menuup");
-            btnBack = Templated("btnBack", "<i class=\"icon-oc-arrow-back\"></i>");
-            btnBack.ButtonType = RadButtonType.LinkButton;
-            btnBack.ToolTip = "Back to List";
-            btnBack.CssClass = "ocTransparentButton";
+            btnBack = Back("Back to List");
             hypNext = Templated("hypNext", "<i class=\"icon-oc-next buttonIcon\"></i>Next&nbsp;");
             hypNext.AutoPostBack = false;
             hypNext.OnClientClicking = "transferWindow";

@@ -27,7 +27,7 @@ namespace ASP
         }
 
         /// <summary>A button raising its command (Submit, Cancel or Export) to the page's butCommand.</summary>
-        internal static OcSmallButton Command(string id, string commandName, string text, string icon)
+        private static OcSmallButton Command(string id, string commandName, string text, string icon)
         {
             var button = new OcSmallButton { ID = id, CommandName = commandName, Text = text, EnableViewState = false };
             button.Icon.PrimaryIconUrl = "~/images/icons/Small/" + icon;
@@ -35,8 +35,8 @@ namespace ASP
         }
 
         internal static OcSmallButton Submit(string id, string text) { return Command(id, "Submit", text, "Submit.gif"); }
-        internal static OcSmallButton Cancel() { return Command("butCancel", "Cancel", "Cancel", "cancel.gif"); }
-        internal static OcSmallButton Export() { return Command("butExport", "Export", "Export", "Export.gif"); }
+
+        internal static OcSmallButton Continue() { return Command("butContinue", "Submit", "Continue", "Continue.gif"); }
 
         /// <summary>The users to report on, of those registered.</summary>
         internal static global::LorriLia.General.ChkSelectUsers Users(Page page)
@@ -46,28 +46,29 @@ namespace ASP
             return users;
         }
 
-        internal static global::LorriLia.UserControl.ReportsCrystal Viewer(Page page)
-        {
-            var viewer = Child<usercontrol_reports_reportscrystal_ascx>(page, "cv2");
-            viewer.Visible = false;
-            return viewer;
-        }
-
         /// <summary>
-        /// Builds the page: the filter rows, then the buttons with the export list and its button,
-        /// in one box; the report's name (from the query string) heads it.
+        /// Builds the page with its report header, cancel button, export list and button and
+        /// report viewer: the filter rows, then the buttons (the submit one first, where the page
+        /// has one) with the export list, in one box; the report's name (from the query string)
+        /// heads it.
         /// </summary>
-        internal static void Build(Page page, Func<string> reportName, global::LorriLia.TE.Timesheet.ReportHeader header,
-            Control[] buttons, global::LorriLia.UserControl.ReportsCrystal viewer,
+        internal static void Build(Page page, Func<string> reportName, OcSmallButton submit, out global::LorriLia.TE.Timesheet.ReportHeader header,
+            out OcSmallButton cancel, out DropDownList export, out OcSmallButton exportButton, out global::LorriLia.UserControl.ReportsCrystal viewer,
             out HtmlHead head, out HtmlForm form, out OCScriptManager scriptManager, out HtmlGenericControl body, params HtmlTableRow[] filters)
         {
+            header = Child<te_timesheet_reportheader_ascx>(page, "rptHeader");
+            cancel = Command("butCancel", "Cancel", "Cancel", "cancel.gif");
+            export = new DropDownList { ID = "ddlExport" };
+            exportButton = Command("butExport", "Export", "Export", "Export.gif");
+            viewer = Child<usercontrol_reports_reportscrystal_ascx>(page, "cv2");
+            viewer.Visible = false;
             var name = new Literal();
             name.PreRender += (s, e) => name.Text = HttpUtility.HtmlEncode(reportName());
             var box = new HtmlTable();
             box.Attributes["class"] = "boxBorder";
             foreach (HtmlTableRow filter in filters)
                 box.Rows.Add(filter);
-            box.Rows.Add(Row(buttons));
+            box.Rows.Add(submit == null ? Row(cancel, export, exportButton) : Row(submit, cancel, export, exportButton));
             scriptManager = new OCScriptManager { ID = "ScriptManager1" };
             form = Frame(page, "ocform", out head, out body, scriptManager, "\r\n", header,
                 "\r\n<table class=\"topgap\">\r\n<tr><td class=\"heading\">", name, "</td></tr>\r\n<tr><td>", box,

@@ -1,7 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI;
-    using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetPageParts;
     using static global::ASP.TimesheetReportParts;
@@ -28,17 +26,11 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            rptHeader = Child<te_timesheet_reportheader_ascx>(this, "rptHeader");
-            notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg");
-            fromDate = Date(this, "fromDate");
-            toDate = Date(this, "toDate");
-            butSubmit = Submit("butSubmit", "Next");
-            butCancel = Cancel();
-            ddlExport = new DropDownList { ID = "ddlExport" };
-            butExport = Export();
-            cv2 = Viewer(this);
-            Build(this, () => reportName, rptHeader, new Control[] { butSubmit, butCancel, ddlExport, butExport }, cv2,
-                out head, out ocform, out ScriptManager1, out Body, Row(notifyMsg), Row(fromDate), Row(toDate));
+            Build(this, () => reportName, butSubmit = Submit("butSubmit", "Next"), out rptHeader, out butCancel, out ddlExport, out butExport, out cv2,
+                out head, out ocform, out ScriptManager1, out Body,
+                Row(notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg")),
+                Row(fromDate = Date(this, "fromDate")),
+                Row(toDate = Date(this, "toDate")));
         }
 
         public override int GetTypeHashCode()

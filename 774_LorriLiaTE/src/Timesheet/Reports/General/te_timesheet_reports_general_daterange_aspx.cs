@@ -1,7 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI;
-    using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetPageParts;
     using static global::ASP.TimesheetReportParts;
@@ -28,18 +26,12 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            rptHeader = Child<te_timesheet_reportheader_ascx>(this, "rptHeader");
-            notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg");
-            fromDate = Date(this, "fromDate");
-            toDate = Date(this, "toDate");
-            selUsers = Users(this);
-            butContinue = Command("butContinue", "Submit", "Continue", "Continue.gif");
-            butCancel = Cancel();
-            ddlExport = new DropDownList { ID = "ddlExport" };
-            butExport = Export();
-            cv2 = Viewer(this);
-            Build(this, () => reportName, rptHeader, new Control[] { butContinue, butCancel, ddlExport, butExport }, cv2,
-                out head, out ocform, out ScriptManager1, out Body, Row(notifyMsg), Row(fromDate), Row(toDate), Row(selUsers));
+            Build(this, () => reportName, butContinue = Continue(), out rptHeader, out butCancel, out ddlExport, out butExport, out cv2,
+                out head, out ocform, out ScriptManager1, out Body,
+                Row(notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg")),
+                Row(fromDate = Date(this, "fromDate")),
+                Row(toDate = Date(this, "toDate")),
+                Row(selUsers = Users(this)));
         }
 
         public override int GetTypeHashCode()

@@ -1,8 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI;
-    using System.Web.UI.WebControls;
-    using static global::ASP.TimesheetPageParts;
     using static global::ASP.TimesheetReportParts;
 
     /// <summary>
@@ -27,12 +24,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            rptHeader = Child<te_timesheet_reportheader_ascx>(this, "rptHeader");
-            butCancel = Cancel();
-            ddlExport = new DropDownList { ID = "ddlExport" };
-            butExport = Export();
-            cv2 = Viewer(this);
-            Build(this, () => reportName, rptHeader, new Control[] { butCancel, ddlExport, butExport }, cv2,
+            Build(this, () => reportName, null, out rptHeader, out butCancel, out ddlExport, out butExport, out cv2,
                 out head, out ocform, out ScriptManager1, out Body);
         }
 

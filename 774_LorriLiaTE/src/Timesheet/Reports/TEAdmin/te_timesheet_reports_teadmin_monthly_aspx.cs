@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI;
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetPageParts;
@@ -28,19 +27,12 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            rptHeader = Child<te_timesheet_reportheader_ascx>(this, "rptHeader");
-            notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg");
-            fromDate = Date(this, "fromDate");
-            toDate = Date(this, "toDate");
-            ddlUsers = new DropDownList { ID = "ddlUsers" };
-            lblUsers = new Label { ID = "lblUsers" };
-            butSubmit = Submit("butSubmit", "Next");
-            butCancel = Cancel();
-            ddlExport = new DropDownList { ID = "ddlExport" };
-            butExport = Export();
-            cv2 = Viewer(this);
-            Build(this, () => reportName, rptHeader, new Control[] { butSubmit, butCancel, ddlExport, butExport }, cv2,
-                out head, out ocform, out ScriptManager1, out Body, Row(notifyMsg), Row(fromDate), Row(toDate), Row(ddlUsers, lblUsers));
+            Build(this, () => reportName, butSubmit = Submit("butSubmit", "Next"), out rptHeader, out butCancel, out ddlExport, out butExport, out cv2,
+                out head, out ocform, out ScriptManager1, out Body,
+                Row(notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg")),
+                Row(fromDate = Date(this, "fromDate")),
+                Row(toDate = Date(this, "toDate")),
+                Row(ddlUsers = new DropDownList { ID = "ddlUsers" }, lblUsers = new Label { ID = "lblUsers" }));
         }
 
         public override int GetTypeHashCode()

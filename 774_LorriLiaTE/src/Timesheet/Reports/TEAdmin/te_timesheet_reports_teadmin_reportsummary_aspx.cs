@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI;
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
-    using static global::ASP.TimesheetPageParts;
     using static global::ASP.TimesheetReportParts;
 
     /// <summary>
@@ -28,17 +26,11 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            rptHeader = Child<te_timesheet_reportheader_ascx>(this, "rptHeader");
-            fromDate = Date(this, "fromDate");
-            toDate = Date(this, "toDate");
-            chkBillable = new CheckBox { ID = "chkBillable", Checked = true };
-            butSubmit = Submit("butSubmit", "Next");
-            butCancel = Cancel();
-            ddlExport = new DropDownList { ID = "ddlExport" };
-            butExport = Export();
-            cv2 = Viewer(this);
-            Build(this, () => reportName, rptHeader, new Control[] { butSubmit, butCancel, ddlExport, butExport }, cv2,
-                out head, out ocform, out ScriptManager1, out Body, Row(fromDate), Row(toDate), Row(chkBillable));
+            Build(this, () => reportName, butSubmit = Submit("butSubmit", "Next"), out rptHeader, out butCancel, out ddlExport, out butExport, out cv2,
+                out head, out ocform, out ScriptManager1, out Body,
+                Row(fromDate = Date(this, "fromDate")),
+                Row(toDate = Date(this, "toDate")),
+                Row(chkBillable = new CheckBox { ID = "chkBillable", Checked = true }));
         }
 
         public override int GetTypeHashCode()
