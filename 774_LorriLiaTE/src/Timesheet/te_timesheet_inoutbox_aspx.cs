@@ -44,8 +44,8 @@ namespace ASP
             menuup = Child<te_timesheet_menus_ascx>(this, "menuup");
             inoutctrl = Loaded<global::LorriLia.General.Timesheet.InOutCtrl>(this, "~/General/Timesheet/InOutCtrl.ascx", "inoutctrl");
             ddlProxy = new OCCombobox { ID = "ddlProxy", AutoPostBack = true, Width = Unit.Pixel(300) };
-            cellProxy = Row(ddlProxy).Cells[0];
-            cellProxy.ID = "cellProxy";
+            cellProxy = new HtmlTableCell { ID = "cellProxy" };
+            cellProxy.Controls.Add(ddlProxy);
             btnList = Child<general_newimportbutton_ascx>(this, "btnList");
             activityStream = Child<general_activitiesstream_ascx>(this, "activityStream");
             HtmlTableRow bar = Row(inoutctrl, btnList, activityStream);

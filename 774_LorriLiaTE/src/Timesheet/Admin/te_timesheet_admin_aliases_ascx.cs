@@ -6,10 +6,10 @@ namespace ASP
     using static global::ASP.TimesheetPageParts;
 
     /// <summary>
-    /// User control class for ~/TE/Timesheet/Admin/Aliases.ascx (the Aliases step of the timesheet set-
-    /// up wizard, which loads it by its tab's value), which no part holds: the controls of its markup
-    /// (031 Aliases.ascx) that its code-behind uses: the saved notice, the three alias boxes with their
-    /// tooltips and required validators, and the step's buttons.
+    /// User control class for ~/TE/Timesheet/Admin/Aliases.ascx (the Aliases step of the timesheet
+    /// set-up wizard, which loads it by its tab's value), which no part holds: the controls of its
+    /// markup (031 Aliases.ascx) that its code-behind uses: the saved notice, the three alias boxes
+    /// with their tooltips and required validators, and the step's buttons.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class te_timesheet_admin_aliases_ascx : global::LorriLia.TE.Timesheet.Admin.Aliases
