@@ -1,0 +1,42 @@
+namespace ASP
+{
+    using static global::ASP.ParsedContent;
+    using static global::ASP.TimesheetPageParts;
+    using static global::ASP.TimesheetReportParts;
+
+    /// <summary>
+    /// Page class for ~/TE/Timesheet/Reports/Custom/daterange.aspx (a custom report over a date range
+    /// for the chosen users, a report path of the custom report menu), which no part holds: the report
+    /// layout of TimesheetReportParts.Build.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class te_timesheet_reports_custom_daterange_aspx : global::LorriLia.TE.Timesheet.Reports.Custom.Daterange, System.Web.SessionState.IRequiresSessionState
+    {
+        public te_timesheet_reports_custom_daterange_aspx()
+        {
+            AppRelativeVirtualPath = "~/TE/Timesheet/Reports/Custom/daterange.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            Build(this, () => reportName, butContinue = Continue(), out rptHeader, out butCancel, out ddlExport, out butExport, out cv2,
+                out head, out ocform, out ScriptManager1, out Body,
+                Row(notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg")),
+                Row(fromDate = Date(this, "fromDate")),
+                Row(toDate = Date(this, "toDate")),
+                Row(selUsers = Users(this)));
+        }
+
+        public override int GetTypeHashCode()
+        {
+            return 1774150101;
+        }
+    }
+}

@@ -1,0 +1,36 @@
+namespace ASP
+{
+    using static global::ASP.TimesheetReportParts;
+
+    /// <summary>
+    /// Page class for ~/TE/Timesheet/Reports/TTBudget/None.aspx (a budget report without a period, a
+    /// report path of the budget report menu), which no part holds: the report layout of
+    /// TimesheetReportParts.Build.
+    /// </summary>
+    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
+    public class te_timesheet_reports_ttbudget_none_aspx : global::LorriLia.TE.Timesheet.Reports.TTBudget.None, System.Web.SessionState.IRequiresSessionState
+    {
+        public te_timesheet_reports_ttbudget_none_aspx()
+        {
+            AppRelativeVirtualPath = "~/TE/Timesheet/Reports/TTBudget/None.aspx";
+        }
+
+        protected override bool SupportAutoEvents
+        {
+            get { return false; }
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            Build(this, () => reportName, null, out rptHeader, out butCancel, out ddlExport, out butExport, out cv2,
+                out head, out ocform, out ScriptManager1, out Body);
+        }
+
+        public override int GetTypeHashCode()
+        {
+            return 1774150108;
+        }
+    }
+}

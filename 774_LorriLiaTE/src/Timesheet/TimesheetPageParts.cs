@@ -1,0 +1,137 @@
+namespace ASP
+{
+    using System;
+    using System.Web.UI;
+    using System.Web.UI.HtmlControls;
+    using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
+    using global::LorriLia.Component.Web.UI;
+
+    /// <summary>
+    /// The builder steps shared by the timesheet and time-off pages and controls written for
+    /// code-behinds that no part serves.
+    /// </summary>
+    internal static class TimesheetPageParts
+    {
+        /// <summary>A user control of the page, initialised and named as compiled markup does.</summary>
+        internal static T Child<T>(Page page, string id) where T : System.Web.UI.UserControl, new()
+        {
+            var control = new T();
+            control.InitializeAsUserControl(page);
+            control.ID = id;
+            return control;
+        }
+
+        /// <summary>
+        /// A user control served by its path (one of another area's controls written beside its
+        /// code-behind), named as compiled markup does.
+        /// </summary>
+        internal static T Loaded<T>(Page page, string path, string id) where T : System.Web.UI.Control
+        {
+            var control = (T)page.LoadControl(path);
+            control.ID = id;
+            return control;
+        }
+
+        /// <summary>A standard button whose content (icon and text) is a template.</summary>
+        internal static OcButton Templated(string id, string content)
+        {
+            var button = new OcButton { ID = id, EnableViewState = false, ButtonType = global::Telerik.Web.UI.RadButtonType.StandardButton };
+            button.ContentTemplate = new CompiledTemplateBuilder(c => Add(c, content));
+            return button;
+        }
+
+        /// <summary>The back arrow at the head of a page.</summary>
+        internal static OcButton Back(string toolTip)
+        {
+            OcButton button = Templated("btnBack", "<i class=\"icon-oc-arrow-back\"></i>");
+            button.ButtonType = global::Telerik.Web.UI.RadButtonType.LinkButton;
+            button.ToolTip = toolTip;
+            button.CssClass = "ocTransparentButton";
+            return button;
+        }
+
+        /// <summary>The page around its form: the head with its title, and the body.</summary>
+        internal static HtmlForm Frame(Page page, string formId, out HtmlHead head, out HtmlGenericControl body, params object[] content)
+        {
+            head = new HtmlHead("head") { ID = "head" };
+            Add(head, new HtmlTitle());
+            var form = new HtmlForm { ID = formId };
+            Add(form, content);
+            body = new HtmlGenericControl("body") { ID = "Body" };
+            Add(body, form);
+            Add(page, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
+            return form;
+        }
+
+        /// <summary>The resource control most pages start their form with.</summary>
+        internal static global::LorriLia.CustomControl.ZenreNoResource Zenre()
+        {
+            return new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
+        }
+
+        /// <summary>A label showing a value of its grid row's data item.</summary>
+        internal static Label Bound(string id, Func<object, string> text)
+        {
+            var label = new Label { ID = id };
+            label.DataBinding += (s, e) => label.Text = text(DataBinder.GetDataItem(label.NamingContainer));
+            return label;
+        }
+
+        /// <summary>A grid column of an item template and an edit template.</summary>
+        internal static OCGridTemplateColumn Column(string header, BuildTemplateMethod item, BuildTemplateMethod edit)
+        {
+            var column = new OCGridTemplateColumn { HeaderText = header };
+            column.ItemTemplate = new CompiledBindableTemplateBuilder(item, null);
+            column.EditItemTemplate = new CompiledBindableTemplateBuilder(edit, null);
+            return column;
+        }
+
+        private static ImageButton Action(string id, string commandName, string icon)
+        {
+            return new ImageButton { ID = id, CommandName = commandName, ImageUrl = "~/images/icons/medium/" + icon };
+        }
+
+        /// <summary>
+        /// The actions of an editable grid: edit and delete a row; save a new row, update an edited
+        /// one, or cancel.
+        /// </summary>
+        internal static OCGridTemplateColumn Actions(OCGrid grid, string deleteConfirm)
+        {
+            return Column("Actions", c =>
+            {
+                ImageButton delete = Action("btnDelete", "Delete", "delete.gif");
+                delete.OnClientClick = "return confirm('" + deleteConfirm + "');";
+                Add(c, Action("btnEdit", "Edit", "edit.gif"), delete);
+            }, c =>
+            {
+                ImageButton save = Action("btnSave", "PerformInsert", "save.gif");
+                save.DataBinding += (s, e) => save.Visible = grid.MasterTableView.IsItemInserted;
+                ImageButton update = Action("btnUpdate", "Update", "save.gif");
+                update.DataBinding += (s, e) => update.Visible = grid.EditIndexes.Count > 0;
+                Add(c, save, update, Action("btnCancel", "Cancel", "cancel.gif"));
+            });
+        }
+
+        /// <summary>The grid's command row: the button that opens a new row.</summary>
+        internal static ITemplate NewRow(string id, string text)
+        {
+            return new CompiledTemplateBuilder(c =>
+            {
+                var button = new global::Telerik.Web.UI.RadButton { ID = id, Text = text, CommandName = "InitInsert", EnableViewState = false };
+                button.Icon.PrimaryIconUrl = "~/images/icons/Small/add.png";
+                Add(c, button);
+            });
+        }
+
+        /// <summary>A table with a row for each group of controls, one cell a control.</summary>
+        internal static HtmlTable Rows(params Control[][] rows)
+        {
+            var table = new HtmlTable();
+            table.Attributes["class"] = "topgap";
+            foreach (Control[] cells in rows)
+                table.Rows.Add(Row(cells));
+            return table;
+        }
+    }
+}
