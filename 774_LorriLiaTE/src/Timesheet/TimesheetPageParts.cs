@@ -64,12 +64,6 @@ namespace ASP
             return form;
         }
 
-        /// <summary>The resource control most pages start their form with.</summary>
-        internal static global::LorriLia.CustomControl.ZenreNoResource Zenre()
-        {
-            return new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-        }
-
         /// <summary>A label showing a value of its grid row's data item.</summary>
         internal static Label Bound(string id, Func<object, string> text)
         {

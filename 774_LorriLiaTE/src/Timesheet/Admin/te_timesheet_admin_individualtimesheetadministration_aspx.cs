@@ -1,6 +1,7 @@
 namespace ASP
 {
     using System.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
 
