@@ -12,6 +12,7 @@ using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.General.Users;
 using System.Web.Configuration;
 using System.Linq;
+using Menus = LorriLia.Extranet.Admin.Menus;
 
 namespace LorriLia.CustomerPortal.Admin
 {

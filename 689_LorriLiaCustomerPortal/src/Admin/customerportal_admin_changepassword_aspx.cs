@@ -1,0 +1,40 @@
+namespace ASP
+{
+    using System.Web.UI.HtmlControls;
+    using System.Web.UI.WebControls;
+    using global::LorriLia.Component.Web.UI;
+    using static global::ASP.PortalContent;
+
+    /// <summary>
+    /// Page class for ~/CustomerPortal/Admin/ChangePassword.aspx (a portal user's password change;
+    /// no link names it), which no part holds: the notice, the e-mail label and the three password
+    /// boxes with their checks, and the save and cancel commands its code-behind handles.
+    /// </summary>
+    public class customerportal_admin_changepassword_aspx : global::LorriLia.CustomerPortal.Admin.ChangePassword, System.Web.SessionState.IRequiresSessionState
+    {
+        public customerportal_admin_changepassword_aspx()
+        {
+            AppRelativeVirtualPath = "~/CustomerPortal/Admin/ChangePassword.aspx";
+        }
+
+        protected override bool SupportAutoEvents { get { return false; } }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
+            notifyMsg = UserControl<usercontrol_notify_ascx>(this, "notifyMsg");
+            lblEmailAddress = new Label { ID = "lblEmailAddress" };
+            inpCurrPassword = new HtmlInputPassword { ID = "inpCurrPassword" };
+            inpNewPassword = new HtmlInputPassword { ID = "inpNewPassword" };
+            inpReEnPassword = new HtmlInputPassword { ID = "inpReEnPassword" };
+            btnSubmit = new OcButton { ID = "btnSubmit", CommandName = "Submit" };
+            btnCancel = new LinkButton { ID = "btnCancel", CommandName = "Cancel", CausesValidation = false };
+            Head1 = new HtmlHead("head") { ID = "Head1" };
+            Document(this, Head1, new HtmlForm(), ScriptManager1, notifyMsg,
+                PasswordTable(lblEmailAddress, inpCurrPassword, inpNewPassword, inpReEnPassword, compareOldPassword, comparePassword),
+                btnSubmit, "\r\n", btnCancel);
+        }
+    }
+}
