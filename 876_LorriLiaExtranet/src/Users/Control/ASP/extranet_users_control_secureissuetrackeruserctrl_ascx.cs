@@ -1,0 +1,30 @@
+namespace ASP
+{
+    using global::LorriLia.Extranet.Users.Control;
+    using static global::ASP.ParsedContent;
+    using static global::ASP.PortalContent;
+
+    /// <summary>
+    /// The compiled form of ~/Extranet/Users/Control/SecureIssueTrackerUserCtrl.ascx (the secure
+    /// issue tracker feature's user control, which the feature page loads from the path the feature
+    /// stores), which no part holds: the case list, the case details and the new case form.
+    /// </summary>
+    public class extranet_users_control_secureissuetrackeruserctrl_ascx : global::LorriLia.Extranet.Users.Control.SecureIssueTrackerUserCtrl
+    {
+        public extranet_users_control_secureissuetrackeruserctrl_ascx()
+        {
+            AppRelativeVirtualPath = "~/Extranet/Users/Control/SecureIssueTrackerUserCtrl.ascx";
+        }
+
+        protected override bool SupportAutoEvents { get { return false; } }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            CaseList = UserControl<extranet_users_control_listcases_ascx>(Page, "CaseList");
+            Details = UserControl<extranet_users_control_casedetails_ascx>(Page, "Details");
+            NewCase = UserControl<EnterCase>(Page, "NewCase");
+            Add(this, CaseList, Details, NewCase);
+        }
+    }
+}

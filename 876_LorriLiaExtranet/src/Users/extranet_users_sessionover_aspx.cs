@@ -1,0 +1,32 @@
+namespace ASP
+{
+    using System.Web.UI.HtmlControls;
+    using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
+
+    /// <summary>
+    /// Page class for ~/Extranet/Users/sessionover.aspx (where the portal header sends a user whose
+    /// session is over), which no part holds: the body and the link back to the portal's login.
+    /// </summary>
+    public class extranet_users_sessionover_aspx : global::LorriLia.Extranet.Users.sessionover, System.Web.SessionState.IRequiresSessionState
+    {
+        public extranet_users_sessionover_aspx()
+        {
+            AppRelativeVirtualPath = "~/Extranet/Users/sessionover.aspx";
+        }
+
+        protected override bool SupportAutoEvents { get { return false; } }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            InitializeCulture();
+            var head = new HtmlHead("head");
+            Add(head, new HtmlTitle());
+            loginUrl = new HyperLink { ID = "loginUrl" };
+            Body = new HtmlGenericControl("body") { ID = "Body" };
+            Add(Body, loginUrl);
+            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+        }
+    }
+}
