@@ -1,0 +1,99 @@
+using System.Net;
+using LorriLia.Utils;
+using Xunit;
+
+namespace LorriLia.Tests.Web
+{
+    /// <summary>The extranet and customer portal screens that issue 31 serves.</summary>
+    [Collection("Site")]
+    public class ExtranetPortalScreensSiteTests
+    {
+        private readonly SiteFixture site;
+
+        public ExtranetPortalScreensSiteTests(SiteFixture site) { this.site = site; }
+
+        [Fact]
+        public void AdminScreensBuildAndSendStrangersToSessionOver()
+        {
+            // Each with the query its links build: the extranet menu's New User and Admin buttons,
+            // the user lists' permission and details links, the organization page's style editor
+            // pop-up, the share confirmation's edit link; the change password and organization pages
+            // have no link.
+            foreach (string path in new[]
+            {
+                "Extranet/Admin/newuser.aspx?isRegisteredUser=false&isManage=false&isExtranet=true",
+                "Extranet/Admin/ExtranetAdmin.aspx?isExtranet=true",
+                "Extranet/Admin/userPermissions.aspx?uId=3",
+                "Extranet/Admin/ExtranetStyleEditor.aspx?upload=false&id=3",
+                "Extranet/Admin/OrgDetails.aspx",
+                "Extranet/Admin/ChangePassword.aspx?id=1",
+                "CustomerPortal/Admin/newuser.aspx?isRegisteredUser=false&isManage=false&isExtranet=true",
+                "CustomerPortal/admin/extranetuserdetails.aspx?uId=3",
+                "CustomerPortal/admin/EditItem.aspx?id=3",
+                "CustomerPortal/Admin/ChangePassword.aspx?id=1",
+            })
+            {
+                string body = site.Get(path, out var status, out _);
+                Assert.True(status == HttpStatusCode.OK, path + ": " + status);
+                Assert.Contains("sessionover.aspx", body);
+            }
+        }
+
+        [Fact]
+        public void ItemWizardOfBothAddEditPagesLooksUpTheFeatureToShare()
+        {
+            // As the extranet's and the portal's add item pages link it: application, feature and
+            // the base32 return url. The wizard runs on the portal's page too.
+            string back = BaseConversion.ToBase32String("/Extranet/Admin/AdminStart.aspx");
+            foreach (string page in new[] { "Extranet/Admin/AddEditItem.aspx", "CustomerPortal/admin/AddEditItem.aspx" })
+            {
+                string body = site.Get(page + "?aid=5&fid=4&base32Url=" + back, out var status, out _);
+                Assert.True(status == HttpStatusCode.InternalServerError, page + ": " + status);
+                Assert.Contains("SqlException", body);
+                Assert.Contains("LorriLia.DBLayer.Extranet.ExtranetDB.GetExtranetFeature", body);
+                Assert.Contains("LorriLia.Extranet.Admin.ExtranetItemWiz.Page_Init", body);
+            }
+        }
+
+        [Fact]
+        public void FeaturePageHandsAVisitorWithoutAPortalSessionToTheLogin()
+        {
+            foreach (string path in new[] { "CustomerPortal/users/Feature.aspx?id=QAZ2WSX", "Extranet/Users/Feature.aspx" })
+            {
+                string body = site.Get(path, out var status, out _);
+                Assert.True(status == HttpStatusCode.OK, path + ": " + status);
+                Assert.Contains("id=\"Form1\"", body);
+                Assert.Contains("action=\"/customerportal/default.aspx", body);
+            }
+        }
+
+        [Fact]
+        public void PortalUserPagesReadTheirQueryAndReachTheDatabase()
+        {
+            // The appointment request as its plain (base32) form carries it, and a knowledge base
+            // case as the tracker search sends it (its settings url-safe base64, then the case).
+            string request = BaseConversion.ToBase32String("id=3&gid=1&cid=3&duration=30&availableTimes=");
+            string kb = BaseConversion.ToBase64String("3,0,1,0,0,,0,,0", true);
+            foreach (var page in new[]
+            {
+                new[] { "CustomerPortal/users/Control/requestEvent.aspx?id=" + request, "LorriLia.CustomerPortal.Users.Control.RequestEvent.Page_Init" },
+                new[] { "CustomerPortal/Users/Control/ExtranetTrackerDetail.aspx?valx=" + kb + "&iid=1&gid=1&id=1", "LorriLia.Extranet.Users.ExtranetTrackerDetail.Page_Init" },
+            })
+            {
+                string body = site.Get(page[0], out var status, out _);
+                Assert.True(status == HttpStatusCode.InternalServerError, page[0] + ": " + status);
+                Assert.Contains("SqlException", body);
+                Assert.Contains(page[1], body);
+            }
+        }
+
+        [Fact]
+        public void SessionOverAndErrorPagesAnswerFromTheirCode()
+        {
+            Assert.Contains("id=\"loginUrl\" href=\"/extranet/default.aspx\"", site.Get("Extranet/Users/sessionover.aspx", out var status, out _));
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.Contains("<span id=\"errorMsg\">Sorry! Encountered unexpected error", site.Get("Extranet/Users/Sorry.aspx", out status, out _));
+            Assert.Equal(HttpStatusCode.OK, status);
+        }
+    }
+}
