@@ -34,6 +34,11 @@ namespace ASP
         private const string HeadContent =
             "\r\n    <script type=\"text/javascript\">\r\n        var tooltip;\r\n        function ShowToolTip(sender, args) {\r\n            tooltip = sender;\r\n        }\r\n        function HideToolTip() {\r\n            if (tooltip)\r\n                tooltip.hide();\r\n        }\r\n        function HandleValueChanged(sender, eventArgs) {\r\n            $get(\"percentSliderValueChange\").value = sender.get_value();\r\n        }\r\n    </script>\r\n    <style type=\"text/css\">\r\n        .pvt-top {\r\n            width: 700px;\r\n            border-collapse: collapse;\r\n        }\r\n\r\n        .pvt-top tr{\r\n            border-bottom: 5px solid transparent;\r\n            border-top: 5px solid transparent;\r\n        }\r\n            .pvt-top td:nth-child(odd) {\r\n                white-space: nowrap;\r\n            }\r\n\r\n            .pvt-top td:nth-child(3) {\r\n                padding-left: 10px;\r\n            }\r\n    </style>\r\n";
 
+        public projects_editproject_aspx()
+        {
+            AppRelativeVirtualPath = "~/Projects/editProject.aspx";
+        }
+
         /// <summary>
         /// Desc:   DefaultProfile in Profile gives you the profile of the
         ///         current user.

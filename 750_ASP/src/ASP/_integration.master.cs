@@ -636,6 +636,12 @@ namespace ASP
             // introduction.
             @__parser.AddParsedSubObject(__ctrl18);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        </div>\r\n    "));
+            // The Google sync page's content brings its own ScriptManager (its login control's,
+            // which pages without one also host): the master's then stays out, so the page has one.
+            System.Func<System.Web.UI.Control, bool> bringsManager = null;
+            bringsManager = c => c is System.Web.UI.ScriptManager || System.Linq.Enumerable.Any(System.Linq.Enumerable.OfType<System.Web.UI.Control>(c.Controls), bringsManager);
+            if (bringsManager(__ctrl18))
+                @__ctrl.Controls.Remove(__ctrl1);
             return @__ctrl;
         }
         
