@@ -481,7 +481,7 @@ namespace LorriLia.Desktop.Email
                     navigateUrl = "General/DeviceSync/GmailAuthorization.aspx";
                     break;
                 case "Microsoft 365":
-                    navigateUrl = "General/DeviceSync/MS365Authorization.aspx";
+                    navigateUrl = "General/DeviceSync/MS365ExchangeAuth.aspx";
                     break;
             }
 

@@ -78,7 +78,7 @@ namespace LorriLia.Desktop.Member
 				if (radImportVCARD.Checked)
 					Response.Redirect(ocr.AppPath("Desktop/homepage/admin/importMembersVCard.aspx"));
 				if (radImportCSV.Checked)
-					Response.Redirect(ocr.AppPath("Desktop/homepage/admin/importMembersCSV.aspx"));
+					Response.Redirect(ocr.AppPath("Desktop/member/importMembersCSV.aspx"));
 			}
 			
 			if (e.CommandName == "Export")

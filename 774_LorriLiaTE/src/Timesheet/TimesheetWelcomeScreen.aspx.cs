@@ -149,7 +149,7 @@ namespace LorriLia.TE.Timesheet {
                     break;
                 case "ShareReports":
                     if (IsReportsAllowed())
-                        Response.Redirect(this.ocr.AppPath("te/timesheet/reports/sharedtimesheet.aspx"));
+                        Response.Redirect(this.ocr.AppPath("te/timesheet/sharedtimesheet.aspx"));
                     else {
                         Response.Redirect("javascript:showRadWindow();");
                     }

@@ -399,7 +399,7 @@ namespace LorriLia.General.Note
 
 
             if (string.IsNullOrEmpty(ReturnUrl))
-                Response.Redirect(ocr.AppPath("officeportal/homepage/notes/notelist.aspx"));
+                Response.Redirect(ocr.AppPath("officeportal/notes/notelist.aspx"));
             else
                 btnCancel_Click(sender, e);
         }
