@@ -2,7 +2,7 @@ namespace ASP
 {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using static global::ASP.ScreenMarkup;
+    using static global::ASP.ParsedContent;
 
     /// <summary>
     /// Page class for ~/Mobile/default.aspx (the mobile sign-in, linked from the session-over page),
@@ -26,13 +26,11 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            FormLogin = new HtmlForm { ID = "FormLogin" };
             txtEmail = new TextBox { ID = "txtEmail" };
             txtPassword = new TextBox { ID = "txtPassword", TextMode = TextBoxMode.Password };
             err = new Label { ID = "err", Visible = false };
             btnSubmit = new HtmlButton { ID = "btnSubmit" };
-            ParsedContent.Add(FormLogin, txtEmail, txtPassword, err, btnSubmit);
-            Document(this, FormLogin);
+            Document(this, Form("FormLogin", txtEmail, txtPassword, err, btnSubmit));
         }
 
         public override int GetTypeHashCode()

@@ -1,7 +1,7 @@
 namespace ASP
 {
     using System.Web.UI.HtmlControls;
-    using static global::ASP.ScreenMarkup;
+    using static global::ASP.ParsedContent;
 
     /// <summary>
     /// Page class for ~/Mobile/sessionover.aspx (where the mobile pages send a visitor without a
@@ -20,10 +20,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            form1 = new HtmlForm { ID = "form1" };
             logOutLink = new HtmlAnchor { ID = "logOutLink" };
-            ParsedContent.Add(form1, logOutLink);
-            Document(this, form1);
+            Document(this, Form("form1", logOutLink));
         }
 
         public override int GetTypeHashCode()

@@ -1,5 +1,6 @@
 namespace ASP
 {
+    using static global::ASP.ParsedContent;
     using static global::ASP.ScreenMarkup;
 
     /// <summary>
@@ -24,7 +25,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            fileAttachmentView1 = Control<mobile_control_fileattachmentview_ascx>(this, "fileAttachmentView1");
+            fileAttachmentView1 = Uc(this, new mobile_control_fileattachmentview_ascx(), "fileAttachmentView1");
             headPart = Mobile(this, "form1", fileAttachmentView1);
         }
 

@@ -7,50 +7,27 @@ namespace ASP
     using Telerik.Web.UI;
 
     /// <summary>The steps that the compiled classes written for the office portal and mobile
-    /// screens share: the document around the form, the user controls and the grids.</summary>
+    /// screens share: the forms of the two kinds of page, the grids, lists and validators.</summary>
     internal static class ScreenMarkup
     {
-        /// <summary>Adds the document to the page: the head (with its title) and the body holding
-        /// the form; returns the body.</summary>
-        internal static HtmlGenericControl Document(Page page, HtmlForm form)
-        {
-            var head = new HtmlHead("head") { ID = "head" };
-            ParsedContent.Add(head, new HtmlTitle());
-            var body = new HtmlGenericControl("body") { ID = "Body" };
-            ParsedContent.Add(body, form);
-            ParsedContent.Add(page, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
-            return body;
-        }
-
         /// <summary>An office portal page: the form ocform with the script manager and the content;
         /// returns the body.</summary>
         internal static HtmlGenericControl Portal(Page page, params object[] content)
         {
-            var form = new HtmlForm { ID = "ocform" };
-            ParsedContent.Add(form, new OCScriptManager { ID = "ScriptManager1" });
+            HtmlForm form = ParsedContent.Form("ocform", new OCScriptManager { ID = "ScriptManager1" });
             ParsedContent.Add(form, content);
-            return Document(page, form);
+            return ParsedContent.Document(page, form);
         }
 
         /// <summary>A mobile page: the form with the header bar (headpart, in which the code-behinds
         /// find their title and links) above the content; returns the header bar.</summary>
         internal static UserControl Mobile(Page page, string formId, params object[] content)
         {
-            var headPart = Control<mobile_control_headpart_ascx>(page, "headPart");
-            var form = new HtmlForm { ID = formId };
-            ParsedContent.Add(form, headPart);
+            var headPart = ParsedContent.Uc(page, new mobile_control_headpart_ascx(), "headPart");
+            HtmlForm form = ParsedContent.Form(formId, headPart);
             ParsedContent.Add(form, content);
-            Document(page, form);
+            ParsedContent.Document(page, form);
             return headPart;
-        }
-
-        /// <summary>A compiled user control, set up for the page of its owner, with its ID.</summary>
-        internal static T Control<T>(TemplateControl owner, string id) where T : UserControl, new()
-        {
-            var control = new T();
-            control.InitializeAsUserControl(owner.Page);
-            control.ID = id;
-            return control;
         }
 
         /// <summary>An HTML element with its ID, holding the given controls.</summary>

@@ -29,8 +29,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_announcement_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new officeportal_announcement_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             grdAnnounce = Grid("grdAnnounce", 6, row => Add(row, new CheckBox { ID = "chkAnnounce" }, Hidden("id", "announceId")));
             trNoData = new HtmlTableRow { ID = "trNoData" };
             btnRemove = new OcButton { ID = "btnRemove" };

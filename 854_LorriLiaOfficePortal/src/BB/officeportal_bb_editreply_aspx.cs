@@ -2,6 +2,7 @@ namespace ASP
 {
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.ScreenMarkup;
 
     /// <summary>
@@ -26,7 +27,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_bb_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new officeportal_bb_menus_ascx(), "menuup");
             lblErrorMsg = new Label { ID = "lblErrorMsg" };
             hypFormName = new HyperLink { ID = "hypFormName" };
             hypTopicName = new HyperLink { ID = "hypTopicName" };

@@ -2,6 +2,7 @@ namespace ASP
 {
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.ScreenMarkup;
 
     /// <summary>
@@ -27,7 +28,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_bb_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new officeportal_bb_menus_ascx(), "menuup");
             lblErrorMsg = new Label { ID = "lblErrorMsg" };
             hypFormName = new HyperLink { ID = "hypFormName" };
             txtTopicName = new TextBox { ID = "txtTopicName" };
@@ -37,7 +38,7 @@ namespace ASP
             valTopicDescReq = Required("valTopicDescReq", "txtTopicDesc");
             valTopicDescCustom = Custom("valTopicDescCustom", "txtTopicDesc", sLenDescription);
             chkNewReplyNotify = new CheckBox { ID = "chkNewReplyNotify" };
-            documentAttachment = Control<general_document_documentattach_ascx>(this, "documentAttachment");
+            documentAttachment = Uc(this, new general_document_documentattach_ascx(), "documentAttachment");
             btnSave = new OcButton { ID = "btnSave" };
             hypCancel = new LinkButton { ID = "hypCancel", CausesValidation = false };
             Body = Portal(this, menuup, lblErrorMsg, hypFormName, txtTopicName, valTopicNameReq, speller, txtTopicDesc, valTopicDescReq,

@@ -3,6 +3,7 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.ScreenMarkup;
 
     /// <summary>
@@ -28,8 +29,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_bb_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new officeportal_bb_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             lblNote = new HtmlGenericControl("span") { ID = "lblNote" };
             lblForumName = new Label { ID = "lblForumName" };
             txtForumName = new TextBox { ID = "txtForumName" };

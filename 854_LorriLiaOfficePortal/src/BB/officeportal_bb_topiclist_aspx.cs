@@ -31,7 +31,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_bb_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new officeportal_bb_menus_ascx(), "menuup");
             btnBack = new OcButton { ID = "btnBack" };
             btnNewTopic = new OcButton { ID = "btnNewTopic" };
             litForumName = new Literal { ID = "litForumName" };
@@ -39,9 +39,9 @@ namespace ASP
             lbRemoveForum = new LinkButton { ID = "lbRemoveForum" };
             litForumDescription = new Literal { ID = "litForumDescription" };
             lblTopicFrom = new Label { ID = "lblTopicFrom" };
-            tpcdt = Control<officeportal_bb_topicsfrom_ascx>(this, "tpcdt");
+            tpcdt = Uc(this, new officeportal_bb_topicsfrom_ascx(), "tpcdt");
             errMsg = new Label { ID = "errMsg" };
-            notFound = Control<usercontrol_notfound_ascx>(this, "notFound");
+            notFound = Uc(this, new usercontrol_notfound_ascx(), "notFound");
             grdTopicsList = Grid("grdTopicsList", 5, row =>
             {
                 var topic = new HyperLink();

@@ -3,6 +3,7 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.ScreenMarkup;
 
     /// <summary>
@@ -28,7 +29,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_groupbookmark_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new officeportal_groupbookmark_menus_ascx(), "menuup");
             lblErrorMsg = new Label { ID = "lblErrorMsg" };
             lblGroupName = new Label { ID = "lblGroupName" };
             txtBookmarkTitle = new HtmlInputText { ID = "txtBookmarkTitle" };
@@ -37,7 +38,7 @@ namespace ASP
             valTxtBookmarkDescrCust = Custom("valTxtBookmarkDescrCust", "txtBookmarkDescr", sLenMessage);
             txtBookmarkUrl = new TextBox { ID = "txtBookmarkUrl" };
             valInpBookmarkUrlReq = Required("valInpBookmarkUrlReq", "txtBookmarkUrl");
-            testUrlLink = Control<usercontrol_testurl_ascx>(this, "testUrlLink");
+            testUrlLink = Uc(this, new usercontrol_testurl_ascx(), "testUrlLink");
             radExisting = new RadioButton { ID = "radExisting", GroupName = "radCat", Checked = true };
             selCategory = new DropDownList { ID = "selCategory" };
             radNew = new RadioButton { ID = "radNew", GroupName = "radCat" };

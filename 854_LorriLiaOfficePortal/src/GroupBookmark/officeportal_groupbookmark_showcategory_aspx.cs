@@ -30,7 +30,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_groupbookmark_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new officeportal_groupbookmark_menus_ascx(), "menuup");
             ddlSelCategory = new DropDownList { ID = "ddlSelCategory", AutoPostBack = true };
             grdGrpBkmrk = Grid("grdGrpBkmrk", 2, row =>
             {

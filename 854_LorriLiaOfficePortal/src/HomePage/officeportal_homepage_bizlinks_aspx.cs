@@ -1,6 +1,7 @@
 namespace ASP
 {
     using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
     using static global::ASP.ScreenMarkup;
 
     /// <summary>
@@ -24,7 +25,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_homepage_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new officeportal_homepage_menus_ascx(), "menuup");
             lblOutputStr = new Literal { ID = "lblOutputStr" };
             Body = Portal(this, menuup, "<table>", lblOutputStr, "</table>");
         }

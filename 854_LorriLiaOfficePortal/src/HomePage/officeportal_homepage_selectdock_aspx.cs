@@ -5,6 +5,7 @@ namespace ASP
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using Telerik.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.ScreenMarkup;
 
     /// <summary>
@@ -31,7 +32,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_homepage_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new officeportal_homepage_menus_ascx(), "menuup");
             btnBack = new OcButton { ID = "btnBack" };
             toolBar = new RadToolBar { ID = "toolBar" };
             foreach (string category in new[] { "All Items", "General", "Desktop", "CRM", "HRM", "Issue Tracker" })

@@ -4,6 +4,7 @@ namespace ASP
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using Telerik.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.ScreenMarkup;
 
     /// <summary>
@@ -31,11 +32,11 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_notes_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new officeportal_notes_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             btnNew = new OcButton { ID = "btnNew" };
-            toolTipTag = Control<usercontrol_tooltip_ascx>(this, "toolTipTag");
-            metaSearch = Control<general_metabase_metasearch_ascx>(this, "metaSearch");
+            toolTipTag = Uc(this, new usercontrol_tooltip_ascx(), "toolTipTag");
+            metaSearch = Uc(this, new general_metabase_metasearch_ascx(), "metaSearch");
             cmbNotebookList = new OCCombobox { ID = "cmbNotebookList", AutoPostBack = true };
             hypNew = new HyperLink { ID = "hypNew" };
             hypEdit = new HyperLink { ID = "hypEdit" };
@@ -43,8 +44,8 @@ namespace ASP
             trNotebook = new HtmlTableRow { ID = "trNotebook" };
             trNotebook.Cells.Add(new HtmlTableCell());
             ParsedContent.Add(trNotebook.Cells[0], cmbNotebookList, hypNew, hypEdit, hypDelete);
-            lstnotes = Control<general_note_noteslist_ascx>(this, "lstnotes");
-            searchNoteList = Control<general_note_noteslist_ascx>(this, "searchNoteList");
+            lstnotes = Uc(this, new general_note_noteslist_ascx(), "lstnotes");
+            searchNoteList = Uc(this, new general_note_noteslist_ascx(), "searchNoteList");
             searchNoteList.Visible = false;
             hdnNoteBookId = new HiddenField { ID = "hdnNoteBookId" };
             txtNoteBookName = new TextBox { ID = "txtNoteBookName" };

@@ -2,6 +2,7 @@ namespace ASP
 {
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.ScreenMarkup;
 
     /// <summary>
@@ -27,7 +28,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_photo_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new officeportal_photo_menus_ascx(), "menuup");
             lblErrorMsg = new Label { ID = "lblErrorMsg" };
             txtDocTitle = new TextBox { ID = "txtDocTitle" };
             valTxtDocTitleReq = Required("valTxtDocTitleReq", "txtDocTitle");

@@ -26,7 +26,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_poll_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new officeportal_poll_menus_ascx(), "menuup");
             grdPoll = Grid("grdPoll", 7, row => Add(row, Hidden("pid", "pid"), RowLink("hypDetail", "pid", getResultUrl), RowCommand("lnkDelete", "DeletePoll")));
             trNoData = new HtmlTableRow { ID = "trNoData" };
             Body = Portal(this, menuup, grdPoll, Table(trNoData));

@@ -29,7 +29,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_poll_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new officeportal_poll_menus_ascx(), "menuup");
             grdPoll = Grid("grdPoll", 8, row => Add(row, Hidden("pid", "pid"), new CheckBox { ID = "chkpoll" }, RowLink("hypVote", "pid", getVoteUrl),
                 RowLink("hypViewResult", "pid", getResultUrl), RowCommand("lnkDelete", "DeletePoll"), RowCommand("lnkClose", "ClosePoll"),
                 new HtmlGenericControl("span") { ID = "imgBox" }));

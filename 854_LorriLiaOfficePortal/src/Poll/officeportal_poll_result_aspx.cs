@@ -3,11 +3,12 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.ScreenMarkup;
 
     /// <summary>
     /// Page class for ~/OfficePortal/Poll/result.aspx (a poll's result, linked from the poll lists,
-    /// the vote page and the portlet), which no part holds: the menus, the question, the options
+    /// the vote page and the portlet), which no part holds: the question, the options
     /// (a label each), the row of members who have not voted, the summary, the attachments and the
     /// OK button.
     /// </summary>
@@ -28,7 +29,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_poll_menus_ascx>(this, "menuup");
             labPollq = new Label { ID = "labPollq" };
             repPoll = Repeater("repPoll", item => ParsedContent.Add(item, new Label { ID = "lblOptions" }));
             lblNotVoted = new Label { ID = "lblNotVoted" };
@@ -36,9 +36,9 @@ namespace ASP
             rowNotVoted.Cells.Add(new HtmlTableCell());
             rowNotVoted.Cells[0].Controls.Add(lblNotVoted);
             lblSummary = new Label { ID = "lblSummary" };
-            documentAttachment = Control<docattach>(this, "documentAttachment");
+            documentAttachment = Uc(this, new docattach(), "documentAttachment");
             hypOk = new OcButton { ID = "hypOk" };
-            Body = Portal(this, menuup, labPollq, repPoll, Table(rowNotVoted), lblSummary, documentAttachment, hypOk);
+            Body = Portal(this, labPollq, repPoll, Table(rowNotVoted), lblSummary, documentAttachment, hypOk);
         }
 
         public override int GetTypeHashCode()

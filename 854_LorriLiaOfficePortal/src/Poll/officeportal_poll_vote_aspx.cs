@@ -2,11 +2,12 @@ namespace ASP
 {
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.ScreenMarkup;
 
     /// <summary>
     /// Page class for ~/OfficePortal/Poll/vote.aspx (a poll's vote link in the poll list and the
-    /// portlet), which no part holds: the menus, the question, the error label, the options as
+    /// portlet), which no part holds: the question, the error label, the options as
     /// radio buttons or check boxes (the one the poll's choice shows), the poll's notes, the
     /// attachments, the vote and result buttons and the cancel link.
     /// </summary>
@@ -27,7 +28,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Control<officeportal_poll_menus_ascx>(this, "menuup");
             lblPollq = new Label { ID = "lblPollq" };
             lblErrorMsg = new Label { ID = "lblErrorMsg" };
             rblRPollOpt = new RadioButtonList { ID = "rblRPollOpt" };
@@ -37,11 +37,11 @@ namespace ASP
             lblAnon = new Label { ID = "lblAnon" };
             lblResult = new Label { ID = "lblResult" };
             lblClosed = new Label { ID = "lblClosed" };
-            documentAttachment = Control<general_document_docattach_ascx>(this, "documentAttachment");
+            documentAttachment = Uc(this, new general_document_docattach_ascx(), "documentAttachment");
             btnVote = new OcButton { ID = "btnVote", CommandName = "Vote" };
             btnResult = new OcButton { ID = "btnResult", CommandName = "Result" };
             hypCancel = new HyperLink { ID = "hypCancel" };
-            Body = Portal(this, menuup, lblPollq, lblErrorMsg, rblRPollOpt, cblCPollOpt, lblAnon, lblResult, lblClosed, documentAttachment, btnVote,
+            Body = Portal(this, lblPollq, lblErrorMsg, rblRPollOpt, cblCPollOpt, lblAnon, lblResult, lblClosed, documentAttachment, btnVote,
                 btnResult, hypCancel);
         }
 

@@ -2,6 +2,7 @@ namespace ASP
 {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
     using static global::ASP.ScreenMarkup;
 
     /// <summary>
@@ -30,7 +31,7 @@ namespace ASP
             InitializeCulture();
             btnSave = new HtmlButton { ID = "btnSave" };
             btnCancel = new HtmlButton { ID = "btnCancel" };
-            deletePopup = Control<mobile_deletepopup_ascx>(this, "deletePopup");
+            deletePopup = Uc(this, new mobile_deletepopup_ascx(), "deletePopup");
             notifyMsg = new Label { ID = "notifyMsg", Visible = false };
             lblError = new Label { ID = "lblError", Visible = false };
             ddlDate = new DropDownList { ID = "ddlDate" };
