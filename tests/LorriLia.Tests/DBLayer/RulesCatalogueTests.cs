@@ -5,6 +5,7 @@ using System.Linq;
 using System.Xml.Linq;
 using LorriLia.BusinessLayer.Rules;
 using LorriLia.DBLayer.Rules;
+using LorriLia.Tests.Web;
 using Xunit;
 using ApplicationType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
@@ -13,9 +14,8 @@ namespace LorriLia.Tests.DBLayer
     public class RulesCatalogueTests
     {
         /// <summary>
-        /// Reads the catalogue in a domain whose base folder is web/, where the site's
-        /// RulesXmlHelper finds APP_DATA/Rules.xml outside a request and the site's bin/ holds
-        /// the handler classes and the registered controls.
+        /// Reads the catalogue APP_DATA/Rules.xml as the site's RulesXmlHelper does; the site's bin/
+        /// holds the handler classes and the registered controls.
         /// </summary>
         public class CatalogueReader : MarshalByRefObject
         {
@@ -68,61 +68,38 @@ namespace LorriLia.Tests.DBLayer
             }
         }
 
-        private static void WithReader(Action<CatalogueReader> test)
-        {
-            string dir = Path.GetDirectoryName(typeof(CatalogueReader).Assembly.Location);
-            while (!File.Exists(Path.Combine(dir, "web", "APP_DATA", "Rules.xml")))
-                dir = Directory.GetParent(dir).FullName;
-            AppDomain domain = AppDomain.CreateDomain("rules", null, new AppDomainSetup
-            {
-                ApplicationBase = Path.Combine(dir, "web") + Path.DirectorySeparatorChar,
-                PrivateBinPath = "bin"
-            });
-            try
-            {
-                test((CatalogueReader)domain.CreateInstanceFromAndUnwrap(
-                    typeof(CatalogueReader).Assembly.Location, typeof(CatalogueReader).FullName));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
-        }
-
         [Fact]
         public void OnScreenContactRulesStartWithTheFieldTriggerAndSetFieldValues()
         {
-            WithReader(reader =>
-            {
-                // The group and application that the contact screens' widgets pass (ONCHANGE).
-                RuleGroupItem group = reader.Build(22, "CRMOnScreenRules");
-                Assert.False(group.IsTimeTrigger);
-                ConditionInfo trigger = group.GetConditions().Single(c => c.ConditionType == "Trigger");
-                Assert.Equal("~/General/Rules/Triggers/ContactManager/CRMTrigger.ascx", trigger.Location);
-                Assert.Equal("ONCHANGE", trigger.TriggerName);
-                Assert.Equal(new[] { "SetFixedValue", "SetPreviousValue", "ShowAWarning" },
-                    group.GetActions().Select(a => a.ActionName.Substring(a.ActionName.LastIndexOf('.') + 1)));
-                // The same group id under another application is not found.
-                Assert.Null(reader.Build(5, "CRMOnScreenRules"));
-            });
+            // The group and application that the contact screens' widgets pass (ONCHANGE), and the
+            // same group id under another application.
+            RuleGroupItem[] groups = WebFolder.InDomain((CatalogueReader reader) =>
+                new[] { reader.Build(22, "CRMOnScreenRules"), reader.Build(5, "CRMOnScreenRules") });
+            RuleGroupItem group = groups[0];
+            Assert.False(group.IsTimeTrigger);
+            ConditionInfo trigger = group.GetConditions().Single(c => c.ConditionType == "Trigger");
+            Assert.Equal("~/General/Rules/Triggers/ContactManager/CRMTrigger.ascx", trigger.Location);
+            Assert.Equal("ONCHANGE", trigger.TriggerName);
+            Assert.Equal(new[] { "SetFixedValue", "SetPreviousValue", "ShowAWarning" },
+                group.GetActions().Select(a => a.ActionName.Substring(a.ActionName.LastIndexOf('.') + 1)));
+            // The same group id under another application is not found.
+            Assert.Null(groups[1]);
         }
 
         [Fact]
         public void EachGroupThatTheCallersRunIsListedWithRegisteredControlsOnTheirHandlers()
         {
-            WithReader(reader =>
+            var (groups, faults) = WebFolder.InDomain((CatalogueReader reader) => (reader.Groups(), reader.Faults()));
+            // The groups that RuleBaseDB.RunRule's callers pass (the issue, timesheet and CRM
+            // saves, the contact screens' widgets) and the escalation group that the
+            // time-triggered rule job runs, each once under its application.
+            Assert.Equal(new[]
             {
-                // The groups that RuleBaseDB.RunRule's callers pass (the issue, timesheet and CRM
-                // saves, the contact screens' widgets) and the escalation group that the
-                // time-triggered rule job runs, each once under its application.
-                Assert.Equal(new[]
-                {
-                    "5 IssueTrackerNotifications", "5 IssueTrackerEscalation timed", "8 TimeSheetErrorChecking",
-                    "22 ContactManagerWorkflow", "22 CRMOnScreenRules", "22 ContactManagerGrantAccess",
-                    "24 AccountManagerGrantAccess", "24 AccountManagerWorkflow", "28 OpportunityGrantAccess"
-                }, reader.Groups());
-                Assert.Empty(reader.Faults());
-            });
+                "5 IssueTrackerNotifications", "5 IssueTrackerEscalation timed", "8 TimeSheetErrorChecking",
+                "22 ContactManagerWorkflow", "22 CRMOnScreenRules", "22 ContactManagerGrantAccess",
+                "24 AccountManagerGrantAccess", "24 AccountManagerWorkflow", "28 OpportunityGrantAccess"
+            }, groups);
+            Assert.Empty(faults);
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.Net;
 using Xunit;
 
 namespace LorriLia.Tests.Web
@@ -15,25 +14,11 @@ namespace LorriLia.Tests.Web
 
         public AccountImportLicenseSiteTests(SiteFixture site) { this.site = site; }
 
-        private void AssertSessionOver(string path)
-        {
-            string body = site.Get(path, out var status, out _);
-            Assert.Equal(HttpStatusCode.OK, status);
-            Assert.Contains("sessionover.aspx", body);
-        }
-
         [Fact]
-        public void AccountFormAndEventImportSendStrangersToSessionOver()
+        public void AccountFormEventImportLicenceAndTimeOffCalendarSendStrangersToSessionOver()
         {
-            AssertSessionOver("Desktop/Email/editAccount.aspx?id=3");
-            AssertSessionOver("Desktop/Calendar/ImportContacts.aspx?file=ocXml");
-        }
-
-        [Fact]
-        public void LicencePageAndTimeOffCalendarSendStrangersToSessionOver()
-        {
-            AssertSessionOver("Setup/Site/ManageLicense.aspx");
-            AssertSessionOver("te/TimeOff/CalendarList.aspx?isTimeOff=true");
+            site.AssertSessionOver("Desktop/Email/editAccount.aspx?id=3", "Desktop/Calendar/ImportContacts.aspx?file=ocXml",
+                "Setup/Site/ManageLicense.aspx", "te/TimeOff/CalendarList.aspx?isTimeOff=true");
         }
 
         [Fact]
@@ -41,11 +26,8 @@ namespace LorriLia.Tests.Web
         {
             // The key the contact services write: object type, contact id, group id, thumbnail,
             // access function, encrypted under the site's machine key.
-            string id = CrmInvoiceSiteTests.StripeQuery("22;5;1;True;2");
-            string body = site.Get("i/" + id, out var status, out _);
-            Assert.Equal(HttpStatusCode.InternalServerError, status);
-            Assert.Contains("SqlException", body);
-            Assert.Contains("DocumentDB", body);
+            string id = WebFolder.EncryptedQuery("22;5;1;True;2");
+            site.AssertEndsAtTheDatabase("i/" + id, "DocumentDB");
         }
     }
 }

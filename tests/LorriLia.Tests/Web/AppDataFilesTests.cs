@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using LorriLia.BusinessLayer.Sync;
 using LorriLia.DBLayer.Account;
@@ -15,8 +14,7 @@ namespace LorriLia.Tests.Web
 {
     /// <summary>
     /// The resource files of web/APP_DATA that the program reads through OCResources.ResourceDiskPath:
-    /// a page that reads one before its session check, and the readers themselves in a domain whose
-    /// base folder is web/, where ResourceDiskPath finds APP_DATA outside a request.
+    /// a page that reads one before its session check, and the readers themselves.
     /// </summary>
     [Collection("Site")]
     public class AppDataFilesTests
@@ -25,7 +23,7 @@ namespace LorriLia.Tests.Web
 
         public AppDataFilesTests(SiteFixture site) { this.site = site; }
 
-        /// <summary>Runs the program's readers in the web/ domain.</summary>
+        /// <summary>The program's readers, run in the web/ domain.</summary>
         public class Readers : MarshalByRefObject
         {
             /// <summary>The LDAP import's fields: "oc=ldap", one a field of ldap.xml.</summary>
@@ -70,39 +68,11 @@ namespace LorriLia.Tests.Web
             }
         }
 
-        private static T InWebDomain<T>(Func<Readers, T> read)
-        {
-            string dir = Path.GetDirectoryName(typeof(Readers).Assembly.Location);
-            while (!File.Exists(Path.Combine(dir, "web", "APP_DATA", "ldap.xml")))
-                dir = Directory.GetParent(dir).FullName;
-            // The LDAP reader looks for an organization's own mapping in the upload folder: an empty one.
-            string temp = Path.Combine(Path.GetTempPath(), "appdata-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(temp);
-            string config = Path.Combine(temp, "app.config");
-            File.WriteAllText(config, "<configuration><appSettings><add key=\"UploadFolderPath\" value=\"" + temp + "/\" /></appSettings></configuration>");
-            AppDomain domain = AppDomain.CreateDomain("appdata", null, new AppDomainSetup
-            {
-                ApplicationBase = Path.Combine(dir, "web") + Path.DirectorySeparatorChar,
-                ConfigurationFile = config,
-            });
-            try
-            {
-                return read((Readers)domain.CreateInstanceFromAndUnwrap(typeof(Readers).Assembly.Location, typeof(Readers).FullName));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-                Directory.Delete(temp, true);
-            }
-        }
-
         [Fact]
         public void RegionalSettingsPageReadsItsFormatListsThenSendsStrangersToSessionOver()
         {
             // The control reads regionalSettings.xml when it starts, before the page's session check.
-            string body = site.Get("Setup/Site/RegionalSettings.aspx", out var status, out var location);
-            Assert.True(status == HttpStatusCode.OK || status == HttpStatusCode.Found, "answered " + status);
-            Assert.Contains("sessionover.aspx", status == HttpStatusCode.Found ? location.ToString() : body);
+            site.AssertSessionOver("Setup/Site/RegionalSettings.aspx");
         }
 
         [Fact]
@@ -110,7 +80,7 @@ namespace LorriLia.Tests.Web
         {
             // The import sets the properties that OCUserInfo itself declares, by name, with a string;
             // the mapping control requires Email_Address and Ldap_Account_Name.
-            string[] fields = InWebDomain(r => r.LdapFields());
+            string[] fields = WebFolder.InDomain((Readers r) => r.LdapFields());
             var settable = typeof(OCUserInfo).GetProperties(BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.CanWrite && p.PropertyType == typeof(string)).Select(p => p.Name).ToList();
             Assert.All(fields, f => Assert.Contains(f.Substring(0, f.IndexOf('=')), settable));
@@ -125,7 +95,7 @@ namespace LorriLia.Tests.Web
             string file = Path.Combine(Path.GetTempPath(), "csvmapping-" + Guid.NewGuid().ToString("N") + ".xml");
             try
             {
-                Assert.Equal("First_Name=Name", InWebDomain(r => r.CsvMappingRoundTrip(file)));
+                Assert.Equal("First_Name=Name", WebFolder.InDomain((Readers r) => r.CsvMappingRoundTrip(file)));
             }
             finally
             {
@@ -136,7 +106,7 @@ namespace LorriLia.Tests.Web
         [Fact]
         public void GeneratedPasswordJoinsAnAdjectiveTwoDigitsAndANoun()
         {
-            string password = InWebDomain(r => r.RandomPassword());
+            string password = WebFolder.InDomain((Readers r) => r.RandomPassword());
             Assert.Matches("^[a-z]+[1-9][0-9][a-z]+$", password);
         }
 
@@ -145,7 +115,7 @@ namespace LorriLia.Tests.Web
         {
             // No pick or centre is in the source; the portlets index the tables all the same, and a
             // centre's links and composite links hang under it.
-            Assert.Equal("0 0 link,compositeLink", InWebDomain(r => r.OfficePortalLists()));
+            Assert.Equal("0 0 link,compositeLink", WebFolder.InDomain((Readers r) => r.OfficePortalLists()));
         }
     }
 }

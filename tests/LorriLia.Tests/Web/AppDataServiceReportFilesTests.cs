@@ -17,18 +17,7 @@ namespace LorriLia.Tests.Web
 
         public AppDataServiceReportFilesTests(SiteFixture site) { this.site = site; }
 
-        private static string WebFolder()
-        {
-            string dir = Path.GetDirectoryName(typeof(AppDataServiceReportFilesTests).Assembly.Location);
-            while (!Directory.Exists(Path.Combine(dir, "web", "APP_DATA")))
-                dir = Directory.GetParent(dir).FullName;
-            return Path.Combine(dir, "web");
-        }
-
-        /// <summary>
-        /// Runs the program's readers in a domain whose base folder is web/, where ResourceDiskPath
-        /// finds APP_DATA outside a request; its configuration gives the upload folder.
-        /// </summary>
+        /// <summary>The program's readers, run in the web/ domain.</summary>
         public class Readers : MarshalByRefObject
         {
             public int[] ExpenseTypeIds()
@@ -63,26 +52,6 @@ namespace LorriLia.Tests.Web
             }
         }
 
-        private static T InWebDomain<T>(Func<Readers, T> read)
-        {
-            string web = WebFolder();
-            string upload = Path.Combine(Path.GetTempPath(), "lorrilia-appdata-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            string config = Path.Combine(Path.GetTempPath(), "lorrilia-appdata-" + Guid.NewGuid().ToString("N") + ".config");
-            File.WriteAllText(config, "<configuration><appSettings><add key=\"UploadFolderPath\" value=\"" + upload + "\" /><add key=\"MessageLogging\" value=\"ERROR\" /></appSettings></configuration>");
-            AppDomain domain = AppDomain.CreateDomain("appdata", null,
-                new AppDomainSetup { ApplicationBase = web + Path.DirectorySeparatorChar, ConfigurationFile = config });
-            try
-            {
-                return read((Readers)domain.CreateInstanceFromAndUnwrap(typeof(Readers).Assembly.Location, typeof(Readers).FullName));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-                File.Delete(config);
-                if (Directory.Exists(upload)) Directory.Delete(upload, true);
-            }
-        }
-
         [Fact]
         public void ServiceSchemasKeepTheKeyColumnsFirst()
         {
@@ -104,21 +73,21 @@ namespace LorriLia.Tests.Web
         public void ExpenseTypeTemplatesHaveIntegerIdsWithThePagesRequiredType()
         {
             // The expense types page casts each id to int and saves only while type 101 is listed.
-            int[] ids = InWebDomain(r => r.ExpenseTypeIds());
+            int[] ids = WebFolder.InDomain((Readers r) => r.ExpenseTypeIds());
             Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 101, 107 }, ids);
         }
 
         [Fact]
         public void SavedQuickBooksMappingReadsBackWithProjectsUnderTheirClient()
         {
-            string[] read = InWebDomain(r => r.SaveAndReadQuickBooksMapping());
+            string[] read = WebFolder.InDomain((Readers r) => r.SaveAndReadQuickBooksMapping());
             Assert.Equal(new[] { "Salary", "Acme Inc:Site", "Build", "C12", "Ann Lee (Employee)" }, read);
         }
 
         [Fact]
         public void BinderSpecificationKeepsListsAndValuesJoined()
         {
-            string tracker = Path.Combine(WebFolder(), "APP_DATA", "tracker");
+            string tracker = WebFolder.AppData("tracker");
             // The new binder control reads the templates first, then the schema: the template table is there.
             var templates = new DataSet();
             templates.ReadXml(Path.Combine(tracker, "tracker.xml"));
@@ -140,7 +109,7 @@ namespace LorriLia.Tests.Web
         [Fact]
         public void ReportCataloguesGiveTheMenusTheirTablesAndTheTrackTimeDetailsTheirSecondEntry()
         {
-            foreach (string file in Directory.GetFiles(Path.Combine(WebFolder(), "APP_DATA", "reports"), "*.xml"))
+            foreach (string file in Directory.GetFiles(WebFolder.AppData("reports"), "*.xml"))
             {
                 // The report menu filters the first table and checks each report's group permissions.
                 var ds = new DataSet("sqls");

@@ -1,8 +1,4 @@
-using System;
-using System.IO;
 using System.Net;
-using System.Text.RegularExpressions;
-using LorriLia.Utils;
 using Xunit;
 
 namespace LorriLia.Tests.Web
@@ -14,20 +10,11 @@ namespace LorriLia.Tests.Web
 
         public CrmInvoiceSiteTests(SiteFixture site) { this.site = site; }
 
-        // The query the Stripe gateway builds for a new card (General.Invoice.Stripe.ProcessTransaction),
-        // encrypted under the site's machine key as OCSecurity.EncryptUrlSafeString does.
-        internal static string StripeQuery(string plain)
-        {
-            string dir = Path.GetDirectoryName(typeof(CrmInvoiceSiteTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(dir, "web", "web.config"))) dir = Directory.GetParent(dir).FullName;
-            string key = Regex.Match(File.ReadAllText(Path.Combine(dir, "web", "web.config")), "decryptionKey=\"([^\"]+)\"").Groups[1].Value;
-            return BaseConversion.ToBase64UrlSafeString(OCSecurity.EncryptString(plain, key));
-        }
-
         [Fact]
         public void PayByStripeReadsItsEncryptedQueryAndLoadsTheInvoice()
         {
-            string query = StripeQuery("invId=5&customId=0&amount=12.5&currency=USD&orgId=1&seller=Acme&actId=3");
+            // The query the Stripe gateway builds for a new card (General.Invoice.Stripe.ProcessTransaction).
+            string query = WebFolder.EncryptedQuery("invId=5&customId=0&amount=12.5&currency=USD&orgId=1&seller=Acme&actId=3");
             string body = site.Get("Invoice/PayByStripe.aspx?queryStr=" + query, out var status, out _);
             Assert.Equal(HttpStatusCode.InternalServerError, status);
             Assert.Contains("SqlException", body);

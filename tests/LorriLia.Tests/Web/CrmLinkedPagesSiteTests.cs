@@ -1,6 +1,6 @@
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
-using System.Collections.Generic;
 using Xunit;
 
 namespace LorriLia.Tests.Web
@@ -17,19 +17,12 @@ namespace LorriLia.Tests.Web
         {
             // Each with the query its links build: the Admin button of the CRM menus, the contacts
             // menu's New, GetReadUrl and GetEditUrl of an opportunity, and a report list's track time item.
-            foreach (string path in new[]
-            {
+            site.AssertSessionOver(
                 "CRM/Admin/editMetaFields.aspx?udf=false&id=12&retUrl=/CRM/Opportunities/list.aspx",
                 "CRM/Contacts/new.aspx?mid=1&eid=1",
                 "CRM/Opportunities/opportunity.aspx?mid=12&eid=1&pkey=1",
                 "CRM/Opportunities/opportunityedit.aspx?mid=12&eid=1&pkey=1",
-                "CRM/tracktime.aspx?mid=1&eid=1",
-            })
-            {
-                string body = site.Get(path, out var status, out _);
-                Assert.True(status == HttpStatusCode.OK, path + ": " + status);
-                Assert.Contains("sessionover.aspx", body);
-            }
+                "CRM/tracktime.aspx?mid=1&eid=1");
             // The publish page opens its pop-up with a form post of the web form's id and name.
             using (var response = site.Client.PostAsync("CRM/Admin/publishpopup.aspx",
                 new FormUrlEncodedContent(new Dictionary<string, string> { { "id", "1" }, { "name", "Form1" } })).Result)

@@ -16,24 +16,15 @@ namespace LorriLia.Tests.Web
 
         public CrmScreensSiteTests(SiteFixture site) { this.site = site; }
 
-        private void AssertSessionOver(IEnumerable<string> paths)
-        {
-            foreach (string path in paths)
-            {
-                string body = site.Get(path, out var status, out _);
-                Assert.True(status == HttpStatusCode.OK, path + ": " + status);
-                Assert.Contains("sessionover.aspx", body);
-            }
-        }
-
         [Fact]
-        public void RecordScreensBuildAndSendStrangersToSessionOver()
+        public void RecordReportAdminActivityAndSyncScreensSendStrangersToSessionOver()
         {
             // Each with the query its links build: the contacts menu's list (where the office portal
             // search also goes), the lists and New, GetReadUrl and GetEditUrl, the tags, call list
-            // and QR code links.
-            AssertSessionOver(new[]
-            {
+            // and QR code links; the menus' reports, the report lists, the pre-defined reports and a
+            // report of their menu, a saved report, the scheduled and shared reports; the admin,
+            // activity and Google sync pages.
+            site.AssertSessionOver(
                 "CRM/Contacts/list.aspx?mid=2&eid=1&isWelcomeScreen=false",
                 "CRM/Accounts/list.aspx?mid=11&eid=1",
                 "CRM/Campaign/list.aspx?mid=14&eid=1",
@@ -52,16 +43,6 @@ namespace LorriLia.Tests.Web
                 "CRM/opportunities/Tags.aspx?mid=12",
                 "CRM/Contacts/dailycalllist.aspx?mid=2&eid=1",
                 "crm/contacts/Export.aspx?mid=2&eid=1&pkey=1",
-            });
-        }
-
-        [Fact]
-        public void ReportScreensBuildAndSendStrangersToSessionOver()
-        {
-            // The menus' reports, the report lists, the pre-defined reports and a report of their
-            // menu, a saved report, the scheduled and shared reports.
-            AssertSessionOver(new[]
-            {
                 "crm/accounts/rdlreports.aspx?mid=11&eid=1",
                 "crm/contacts/rdlreports.aspx?mid=2&eid=1",
                 "crm/accounts/reportlist.aspx?mid=11&eid=1",
@@ -77,14 +58,6 @@ namespace LorriLia.Tests.Web
                 "crm/accounts/sharedaccount.aspx?mid=11&eid=1",
                 "crm/contacts/sharedcontact.aspx?mid=2&eid=1",
                 "crm/opportunities/sharedopportunity.aspx?mid=12&eid=1",
-            });
-        }
-
-        [Fact]
-        public void AdminActivityAndSyncScreensBuildAndSendStrangersToSessionOver()
-        {
-            AssertSessionOver(new[]
-            {
                 "crm/admin/contactRoleEdit.aspx?id=12",
                 "crm/admin/entityChildren.aspx?id=2",
                 "CRM/Admin/NewRole.aspx?mid=2",
@@ -94,23 +67,17 @@ namespace LorriLia.Tests.Web
                 "CRM/newappointment.aspx?mid=2&eid=1&pkey=1",
                 "CRM/NewEmail.aspx?mid=2&eid=1&pkey=1",
                 "crm/contacts/googlelogin.aspx",
-                "crm/contacts/GoogleGroupSelection.aspx?isContact=true",
-            });
-            // The sync options control reads the device before it asks for a session.
-            string body = site.Get("crm/contacts/GoogleSyncOptions.aspx?isContact=true&deviceId=1", out var status, out _);
-            Assert.Equal(HttpStatusCode.InternalServerError, status);
-            Assert.Contains("SqlException", body);
+                "crm/contacts/GoogleGroupSelection.aspx?isContact=true");
         }
 
         [Fact]
-        public void CampaignHistoryRunsItsFilterAndGridUpToTheDatabase()
+        public void SyncOptionsAndCampaignHistoryRunTheirControlsUpToTheDatabase()
         {
+            // The sync options control reads the device before it asks for a session.
+            site.AssertEndsAtTheDatabase("crm/contacts/GoogleSyncOptions.aspx?isContact=true&deviceId=1");
             // The history link of the campaign page; the page fills its status filter, then reads
             // the history of the campaign.
-            string body = site.Get("CRM/campaign/CHistory.aspx?mode=1&tId=1&status=all", out var status, out _);
-            Assert.Equal(HttpStatusCode.InternalServerError, status);
-            Assert.Contains("SqlException", body);
-            Assert.Contains("LorriLia.DBLayer.Metabase.MetaFilterDB.GetCampaignHistory", body);
+            site.AssertEndsAtTheDatabase("CRM/campaign/CHistory.aspx?mode=1&tId=1&status=all", "LorriLia.DBLayer.Metabase.MetaFilterDB.GetCampaignHistory");
         }
 
         [Fact]

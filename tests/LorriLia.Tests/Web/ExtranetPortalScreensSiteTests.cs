@@ -19,8 +19,7 @@ namespace LorriLia.Tests.Web
             // the user lists' permission and details links, the organization page's style editor
             // pop-up, the share confirmation's edit link; the change password and organization pages
             // have no link.
-            foreach (string path in new[]
-            {
+            site.AssertSessionOver(
                 "Extranet/Admin/newuser.aspx?isRegisteredUser=false&isManage=false&isExtranet=true",
                 "Extranet/Admin/ExtranetAdmin.aspx?isExtranet=true",
                 "Extranet/Admin/userPermissions.aspx?uId=3",
@@ -30,29 +29,26 @@ namespace LorriLia.Tests.Web
                 "CustomerPortal/Admin/newuser.aspx?isRegisteredUser=false&isManage=false&isExtranet=true",
                 "CustomerPortal/admin/extranetuserdetails.aspx?uId=3",
                 "CustomerPortal/admin/EditItem.aspx?id=3",
-                "CustomerPortal/Admin/ChangePassword.aspx?id=1",
-            })
-            {
-                string body = site.Get(path, out var status, out _);
-                Assert.True(status == HttpStatusCode.OK, path + ": " + status);
-                Assert.Contains("sessionover.aspx", body);
-            }
+                "CustomerPortal/Admin/ChangePassword.aspx?id=1");
         }
 
         [Fact]
-        public void ItemWizardOfBothAddEditPagesLooksUpTheFeatureToShare()
+        public void ItemWizardAndPortalUserPagesReadTheirQueryAndReachTheDatabase()
         {
-            // As the extranet's and the portal's add item pages link it: application, feature and
-            // the base32 return url. The wizard runs on the portal's page too.
+            // The item wizard as the extranet's and the portal's add item pages link it: application,
+            // feature and the base32 return url; it runs on the portal's page too.
             string back = BaseConversion.ToBase32String("/Extranet/Admin/AdminStart.aspx");
             foreach (string page in new[] { "Extranet/Admin/AddEditItem.aspx", "CustomerPortal/admin/AddEditItem.aspx" })
-            {
-                string body = site.Get(page + "?aid=5&fid=4&base32Url=" + back, out var status, out _);
-                Assert.True(status == HttpStatusCode.InternalServerError, page + ": " + status);
-                Assert.Contains("SqlException", body);
-                Assert.Contains("LorriLia.DBLayer.Extranet.ExtranetDB.GetExtranetFeature", body);
-                Assert.Contains("LorriLia.Extranet.Admin.ExtranetItemWiz.Page_Init", body);
-            }
+                site.AssertEndsAtTheDatabase(page + "?aid=5&fid=4&base32Url=" + back,
+                    "LorriLia.DBLayer.Extranet.ExtranetDB.GetExtranetFeature", "LorriLia.Extranet.Admin.ExtranetItemWiz.Page_Init");
+            // The appointment request as its plain (base32) form carries it, and a knowledge base
+            // case as the tracker search sends it (its settings url-safe base64, then the case).
+            string request = BaseConversion.ToBase32String("id=3&gid=1&cid=3&duration=30&availableTimes=");
+            string kb = BaseConversion.ToBase64String("3,0,1,0,0,,0,,0", true);
+            site.AssertEndsAtTheDatabase("CustomerPortal/users/Control/requestEvent.aspx?id=" + request,
+                "LorriLia.CustomerPortal.Users.Control.RequestEvent.Page_Init");
+            site.AssertEndsAtTheDatabase("CustomerPortal/Users/Control/ExtranetTrackerDetail.aspx?valx=" + kb + "&iid=1&gid=1&id=1",
+                "LorriLia.Extranet.Users.ExtranetTrackerDetail.Page_Init");
         }
 
         [Fact]
@@ -64,26 +60,6 @@ namespace LorriLia.Tests.Web
                 Assert.True(status == HttpStatusCode.OK, path + ": " + status);
                 Assert.Contains("id=\"Form1\"", body);
                 Assert.Contains("action=\"/customerportal/default.aspx", body);
-            }
-        }
-
-        [Fact]
-        public void PortalUserPagesReadTheirQueryAndReachTheDatabase()
-        {
-            // The appointment request as its plain (base32) form carries it, and a knowledge base
-            // case as the tracker search sends it (its settings url-safe base64, then the case).
-            string request = BaseConversion.ToBase32String("id=3&gid=1&cid=3&duration=30&availableTimes=");
-            string kb = BaseConversion.ToBase64String("3,0,1,0,0,,0,,0", true);
-            foreach (var page in new[]
-            {
-                new[] { "CustomerPortal/users/Control/requestEvent.aspx?id=" + request, "LorriLia.CustomerPortal.Users.Control.RequestEvent.Page_Init" },
-                new[] { "CustomerPortal/Users/Control/ExtranetTrackerDetail.aspx?valx=" + kb + "&iid=1&gid=1&id=1", "LorriLia.Extranet.Users.ExtranetTrackerDetail.Page_Init" },
-            })
-            {
-                string body = site.Get(page[0], out var status, out _);
-                Assert.True(status == HttpStatusCode.InternalServerError, page[0] + ": " + status);
-                Assert.Contains("SqlException", body);
-                Assert.Contains(page[1], body);
             }
         }
 

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Net;
 using LorriLia.DBLayer.Framework;
@@ -34,10 +33,7 @@ namespace LorriLia.Tests.Web
         [Fact]
         public void ApplicationsMenuHoldsEveryToolbarWithItsModules()
         {
-            string dir = Path.GetDirectoryName(typeof(FrameworkStartTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(dir, "web", "APP_DATA", "appmenus.xml")))
-                dir = Directory.GetParent(dir).FullName;
-            var framework = new FrameworkDB(Path.Combine(dir, "web", "APP_DATA", "appmenus.xml"));
+            var framework = new FrameworkDB(WebFolder.AppData("appmenus.xml"));
 
             // The menu's xpathRef item stands for a copy of the tool bars, each with its left bar's
             // modules as items that open through the frame (their module id as appId).

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -26,8 +25,7 @@ namespace LorriLia.Tests.Web
             // competitor lists' new and edit links, the contact page's call list, the metadata fields
             // admin's list and parent-child pop-ups, the relation control's detail link, the CRM sync
             // page's tags and the template list's preview; EditOpportunity has no link.
-            foreach (string path in new[]
-            {
+            site.AssertSessionOver(
                 "General/Metabase/accountDetail.aspx?aid=1",
                 "General/Metabase/newContact.aspx?mid=11&eid=1&pkey=1&childMe=2",
                 "General/Metabase/newCompetitor.aspx?mid=12&eid=1&pkey=1&childMe=16&isWindow=True",
@@ -38,13 +36,7 @@ namespace LorriLia.Tests.Web
                 "General/metabase/Admin/ConfigureParentChildItems.aspx?entityId=2&fieldId=5&fieldName=Stage",
                 "General/Relation/Detail.aspx?oType=14&oId=1",
                 "general/Tag/SelectTags.aspx?mid=2&eid=1&pkey=1",
-                "general/template/preview.aspx?mode=1&id=1",
-            })
-            {
-                string body = site.Get(path, out var status, out _);
-                Assert.True(status == HttpStatusCode.OK, path + ": " + status);
-                Assert.Contains("sessionover.aspx", body);
-            }
+                "general/template/preview.aspx?mode=1&id=1");
             // The regarding control's page method answers from its code-behind.
             using (var response = site.Client.PostAsync("General/Relation/RegardingAjax.aspx/GetUrls",
                 new StringContent("{\"oType\":\"14\",\"oId\":\"1\",\"cOId\":\"0\",\"cOType\":\"0\"}", Encoding.UTF8, "application/json")).Result)
@@ -54,15 +46,11 @@ namespace LorriLia.Tests.Web
             }
         }
 
-        [Theory]
-        [InlineData("General/Metabase/EditCase.aspx?mid=2&eid=1&pkey=1&id=-1&pNum=1", "LorriLia.General.Tracker.EditCaseCtrl.Page_Init")]
-        [InlineData("general/letterhead/preview.aspx?id=1", "LorriLia.General.Letterhead.Preview.LoadPreview")]
-        public void ScreensEndAtTheirOwnDatabaseCall(string path, string frame)
+        [Fact]
+        public void EditCaseAndLetterheadPreviewEndAtTheirOwnDatabaseCall()
         {
-            string body = site.Get(path, out var status, out _);
-            Assert.Equal(HttpStatusCode.InternalServerError, status);
-            Assert.Contains("SqlException", body);
-            Assert.Contains(frame, body);
+            site.AssertEndsAtTheDatabase("General/Metabase/EditCase.aspx?mid=2&eid=1&pkey=1&id=-1&pNum=1", "LorriLia.General.Tracker.EditCaseCtrl.Page_Init");
+            site.AssertEndsAtTheDatabase("general/letterhead/preview.aspx?id=1", "LorriLia.General.Letterhead.Preview.LoadPreview");
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net;
 using System.Text;
 using LorriLia.Utils;
@@ -16,14 +17,33 @@ namespace LorriLia.Tests.Web
 
         public GeneralOtherScreensSiteTests(SiteFixture site) { this.site = site; }
 
-        private void AssertSessionOver(params string[] paths)
+        [Fact]
+        public void DocumentIntegrationExtranetAndFramePagesSendStrangersToSessionOver()
         {
-            foreach (string path in paths)
-            {
-                string body = site.Get(path, out var status, out _);
-                Assert.True(status == HttpStatusCode.OK, path + ": " + status);
-                Assert.Contains("sessionover.aspx", body);
-            }
+            // The queries the document control's links build, the integrations' set-up pages, the
+            // contact page's extranet pop-ups, the application frame and its pop-ups.
+            string desc = WebFolder.EncryptedQuery(BaseConversion.ToBase32String(Encoding.UTF8.GetBytes("A document")));
+            site.AssertSessionOver("general/Document/OCDocAttach.aspx?id=&appid=1&appsid=1&isprv=N&prvuid=1&ctrlnm=docatch",
+                "general/Document/Shortcut.aspx?pKey=1&entId=1", "General/Document/OCDocumentAttach.aspx?daid=1&appid=1&appsid=1",
+                "General/Integration/Mailjet/Setup.aspx", "General/Integration/SendGrid/setup.aspx", "General/Integration/SendInBlue/Setup.aspx",
+                "General/Integration/Twilio/Setup.aspx", "General/Integration/AmazonSes/Setup.aspx",
+                "general/Extranet/EnableExtranet.aspx?mid=1&eid=1&pkey=1", "general/Extranet/DisableExtranet.aspx?mid=1&eid=1&pkey=1",
+                "general/master.aspx", "general/mobile.aspx", "general/SkinChooser.aspx", "general/quickcreate/contact.aspx",
+                "general/quickcreate/email.aspx", "general/quickcreate/issue.aspx?otypeid=1&pkey=1&mid=1", "general/quickcreate/note.aspx",
+                "general/tracktime/admin.aspx?appId=1&pId=1&all=False", "general/DymoLabelWriter/Card.aspx?mid=1&eid=1&pkey=1",
+                "General/Security/editobjectsecurity.aspx?id=1&oid=1&ownerId=1&oname=Owner&oType=1&desc=" + desc + "&rid=1&uid=1&name=User&ar=True&aw=False&aa=False&ad=False&fa=True",
+                "Desktop/DocMgmt/Admin.aspx");
+        }
+
+        [Fact]
+        public void PasswordConfirmationLiveDocumentAndPhotoReachTheDatabase()
+        {
+            // An account not linked yet confirms its password on a page that reads the site's
+            // login header first; the live document link carries the id in base 32; the photo
+            // pop-up reads its photo.
+            site.AssertEndsAtTheDatabase("general/devicesync/ConfirmPassword.aspx", "LorriLia.General.DeviceSync.ConfirmPassword.HeaderPart");
+            site.AssertEndsAtTheDatabase("General/Document/Viewer/Livedoc.aspx?id=" + BaseConversion.ToBase32String("1"));
+            site.AssertEndsAtTheDatabase("General/OCPhotoAttach.aspx?id=1&appid=1");
         }
 
         [Fact]
@@ -40,12 +60,6 @@ namespace LorriLia.Tests.Web
                 Assert.True(status == HttpStatusCode.Found, page[0] + ": " + status);
                 Assert.Equal(page[1], location.Host);
             }
-            // An account not linked yet confirms its password on a page that reads the site's
-            // login header first.
-            string body = site.Get("general/devicesync/ConfirmPassword.aspx", out var confirm, out _);
-            Assert.Equal(HttpStatusCode.InternalServerError, confirm);
-            Assert.Contains("SqlException", body);
-            Assert.Contains("LorriLia.General.DeviceSync.ConfirmPassword.HeaderPart", body);
         }
 
         [Fact]
@@ -66,40 +80,22 @@ namespace LorriLia.Tests.Web
         }
 
         [Fact]
-        public void DocumentPagesBuildAndReadTheirDocuments()
+        public void IntroductionAndSettingsPagesLinkOn()
         {
-            // The queries the document control's links build.
-            AssertSessionOver("general/Document/OCDocAttach.aspx?id=&appid=1&appsid=1&isprv=N&prvuid=1&ctrlnm=docatch",
-                "general/Document/Shortcut.aspx?pKey=1&entId=1", "General/Document/OCDocumentAttach.aspx?daid=1&appid=1&appsid=1");
-            // The live document link carries the id in base 32; the photo pop-up reads its photo.
-            foreach (string path in new[] { "General/Document/Viewer/Livedoc.aspx?id=" + BaseConversion.ToBase32String("1"), "General/OCPhotoAttach.aspx?id=1&appid=1" })
+            // The integrations' introduction pages link back to the integrations and to their help;
+            // the site settings link the login details.
+            foreach (var page in new[]
             {
-                string body = site.Get(path, out var status, out _);
-                Assert.True(status == HttpStatusCode.InternalServerError, path + ": " + status);
-                Assert.Contains("SqlException", body);
-            }
-        }
-
-        [Fact]
-        public void IntegrationSetupPagesBuild()
-        {
-            AssertSessionOver("General/Integration/Mailjet/Setup.aspx", "General/Integration/SendGrid/setup.aspx", "General/Integration/SendInBlue/Setup.aspx",
-                "General/Integration/Twilio/Setup.aspx", "General/Integration/AmazonSes/Setup.aspx");
-            // The introduction pages link back to the integrations and to their help.
-            foreach (string name in new[] { "Slack/setup.aspx|messaging.slack.html", "Zapier/Setup.aspx|zapier.html" })
+                new[] { "General/Integration/Slack/setup.aspx", "setup/settings/integrations.aspx", "integration/messaging.slack.html" },
+                new[] { "General/Integration/Zapier/Setup.aspx", "setup/settings/integrations.aspx", "integration/zapier.html" },
+                new[] { "Setup/Settings/Site.aspx", "/Setup/Site/LoginDetails.aspx" },
+            })
             {
-                string[] page = name.Split('|');
-                string body = site.Get("General/Integration/" + page[0], out var status, out _);
-                Assert.Equal(HttpStatusCode.OK, status);
-                Assert.Contains("setup/settings/integrations.aspx", body);
-                Assert.Contains("integration/" + page[1], body);
+                string body = site.Get(page[0], out var status, out _);
+                Assert.True(status == HttpStatusCode.OK, page[0] + ": " + status);
+                foreach (string link in page.Skip(1))
+                    Assert.Contains(link, body);
             }
-        }
-
-        [Fact]
-        public void ExtranetPopUpsOfTheContactPageBuild()
-        {
-            AssertSessionOver("general/Extranet/EnableExtranet.aspx?mid=1&eid=1&pkey=1", "general/Extranet/DisableExtranet.aspx?mid=1&eid=1&pkey=1");
         }
 
         [Fact]
@@ -112,20 +108,6 @@ namespace LorriLia.Tests.Web
             body = site.Get("General/Errors/restApi.aspx", out status, out _);
             Assert.Equal(HttpStatusCode.BadRequest, status);
             Assert.Contains("\"status\": 400", body);
-        }
-
-        [Fact]
-        public void ApplicationFrameAndItsPopUpsBuild()
-        {
-            string desc = CrmInvoiceSiteTests.StripeQuery(BaseConversion.ToBase32String(Encoding.UTF8.GetBytes("A document")));
-            AssertSessionOver("general/master.aspx", "general/mobile.aspx", "general/SkinChooser.aspx", "general/quickcreate/contact.aspx",
-                "general/quickcreate/email.aspx", "general/quickcreate/issue.aspx?otypeid=1&pkey=1&mid=1", "general/quickcreate/note.aspx",
-                "general/tracktime/admin.aspx?appId=1&pId=1&all=False", "general/DymoLabelWriter/Card.aspx?mid=1&eid=1&pkey=1",
-                "General/Security/editobjectsecurity.aspx?id=1&oid=1&ownerId=1&oname=Owner&oType=1&desc=" + desc + "&rid=1&uid=1&name=User&ar=True&aw=False&aa=False&ad=False&fa=True",
-                "Desktop/DocMgmt/Admin.aspx");
-            string body = site.Get("Setup/Settings/Site.aspx", out var status, out _);
-            Assert.Equal(HttpStatusCode.OK, status);
-            Assert.Contains("/Setup/Site/LoginDetails.aspx", body);
         }
     }
 }

@@ -12,21 +12,12 @@ namespace LorriLia.Tests.Web
         public GoogleSyncSiteTests(SiteFixture site) { this.site = site; }
 
         [Fact]
-        public void CalendarGoogleLoginBuildsWithOneScriptManagerAndSendsStrangersToSessionOver()
+        public void CalendarGoogleLoginAndSyncOptionsSendStrangersToSessionOver()
         {
-            // The page and its Google sign-in control each bring a ScriptManager; only one may stay.
-            string body = site.Get("Desktop/Calendar/GoogleLogin.aspx?isCal=true", out var status, out _);
-            Assert.Equal(HttpStatusCode.OK, status);
-            Assert.Contains("sessionover.aspx", body);
-        }
-
-        [Fact]
-        public void CalendarGoogleSyncOptionsSendsStrangersToSessionOver()
-        {
-            // The link the calendar's import and export page builds for a synchronized device.
-            string body = site.Get("Desktop/Calendar/GoogleSyncOptions.aspx?isCal=true&deviceId=1", out var status, out _);
-            Assert.Equal(HttpStatusCode.OK, status);
-            Assert.Contains("sessionover.aspx", body);
+            // The login page and its Google sign-in control each bring a ScriptManager; only one may
+            // stay. The sync options with the link the calendar's import and export page builds for
+            // a synchronized device.
+            site.AssertSessionOver("Desktop/Calendar/GoogleLogin.aspx?isCal=true", "Desktop/Calendar/GoogleSyncOptions.aspx?isCal=true&deviceId=1");
         }
 
         [Fact]

@@ -12,29 +12,35 @@ namespace LorriLia.Tests.Web
 
         public InvoiceProjectsTrackerScreensSiteTests(SiteFixture site) { this.site = site; }
 
-        private void AssertSessionOver(params string[] paths)
+        [Fact]
+        public void InvoiceProjectAndTrackerPagesSendStrangersToSessionOver()
         {
-            foreach (string path in paths)
-            {
-                string body = site.Get(path, out var status, out _);
-                Assert.True(status == HttpStatusCode.OK, path + ": " + status);
-                Assert.Contains("sessionover.aspx", body);
-            }
-        }
-
-        private static void AssertEndsAtTheDatabase(string path, HttpStatusCode status, string body, string caller)
-        {
-            Assert.True(status == HttpStatusCode.InternalServerError, path + ": " + status);
-            // GCNotify passes on only the message of the connection's SqlException.
-            Assert.Matches("SqlException|Snix_Connect", body);
-            Assert.Contains(caller, body);
+            // With the queries of the invoice menu's Archived and the admin menu's Items and Taxes,
+            // the projects menu, the account lists' edit links, the import page's items, the report
+            // grid's view link, and the tracker's print preview, report pages and binder pop-ups.
+            site.AssertSessionOver("invoice/archive.aspx", "invoice/admin/Item.aspx?orgid=1", "invoice/admin/taxlist.aspx?orgid=1",
+                "projects/accounts.aspx", "projects/newaccount.aspx", "projects/accountedit.aspx?id=1&isClient=true",
+                "Projects/importQuickBooksData.aspx", "projects/sync.aspx?mid=3&eid=1&mode=importCsv", "projects/RDLReports.aspx",
+                "projects/rdlschedulereports.aspx", "Projects/ViewReport.aspx?report_id=1&appId=29",
+                "tracker/casePrintPreview.aspx?id=5&pNum=1",
+                "tracker/reports/detReports.aspx?pNum=1", "Tracker/Reports/viewreportcrystal.aspx?pNum=1", "Tracker/ShareList.aspx?pNum=1",
+                "Tracker/rdlschedulereports.aspx?pNum=1", "Tracker/Admin/restoreProject.aspx?id=1&name=B", "Tracker/Admin/removeProject.aspx?id=1&name=B");
         }
 
         [Fact]
-        public void InvoiceArchiveAndAdminListsBuildAndSendStrangersToSessionOver()
+        public void InvoicePayAndTrackerIssuePagesReadTheirRecordFromTheDatabase()
         {
-            // With the queries of the invoice menu's Archived and the admin menu's Items and Taxes.
-            AssertSessionOver("invoice/archive.aspx", "invoice/admin/Item.aspx?orgid=1", "invoice/admin/taxlist.aspx?orgid=1");
+            // The invoice view's Accept Payment, Stripe's return to the status page and the invoice
+            // list's history pop-up; the issue list's view and edit links (the view control has the
+            // e-mail box and send button its code-behind wires) and the filter detail pop-up; each
+            // with the query its link builds.
+            site.AssertEndsAtTheDatabase("Invoice/PayInvoice.aspx?orgId=1&invId=1&pgNo=0", "LorriLia.Invoice.PayInvoice.Page_Init");
+            site.AssertEndsAtTheDatabase("invoice/payment/status.aspx?isStripe=yes&PAYMENT_TYPE=CREDIT&invId=1&customId=0&LoggedInUserId=-1",
+                "LorriLia.Invoice.Payment.Status.ExecuteStripePayment");
+            site.AssertEndsAtTheDatabase("Invoice/InvoiceHistory.aspx?invId=1&invNum=INV-1", "LorriLia.Invoice.InvoiceHistory.Page_Load");
+            site.AssertEndsAtTheDatabase("tracker/ViewCase.aspx?mode=edit&id=5&pkey=5&mid=10&show=", "LorriLia.General.Tracker.ViewCaseCtrl.Page_Init");
+            site.AssertEndsAtTheDatabase("tracker/EditCase.aspx?mode=edit&id=5&pNum=1", "LorriLia.General.Tracker.EditCaseCtrl.Page_Init");
+            site.AssertEndsAtTheDatabase("tracker/filterDetail.aspx?id=1", "LorriLia.Tracker.FilterDetail.Page_Init");
         }
 
         [Fact]
@@ -45,23 +51,6 @@ namespace LorriLia.Tests.Web
             string body = site.Get("invoice/billing/wizard.aspx", out var status, out _);
             Assert.Equal(HttpStatusCode.InternalServerError, status);
             Assert.Contains("LorriLia.Invoice.Billing.Wizard.Page_Init", body);
-        }
-
-        [Fact]
-        public void InvoicePayPagesReadTheInvoiceFromTheDatabase()
-        {
-            // The invoice view's Accept Payment, Stripe's return to the status page and the invoice
-            // list's history pop-up, each with the query its link builds.
-            foreach (var (path, caller) in new[]
-            {
-                ("Invoice/PayInvoice.aspx?orgId=1&invId=1&pgNo=0", "LorriLia.Invoice.PayInvoice.Page_Init"),
-                ("invoice/payment/status.aspx?isStripe=yes&PAYMENT_TYPE=CREDIT&invId=1&customId=0&LoggedInUserId=-1", "LorriLia.Invoice.Payment.Status.ExecuteStripePayment"),
-                ("Invoice/InvoiceHistory.aspx?invId=1&invNum=INV-1", "LorriLia.Invoice.InvoiceHistory.Page_Load"),
-            })
-            {
-                string body = site.Get(path, out var status, out _);
-                AssertEndsAtTheDatabase(path, status, body, caller);
-            }
         }
 
         [Fact]
@@ -82,43 +71,14 @@ namespace LorriLia.Tests.Web
             })
             {
                 using (var response = site.Client.PostAsync(path, content).Result)
-                    AssertEndsAtTheDatabase(path, response.StatusCode, response.Content.ReadAsStringAsync().Result, caller);
+                {
+                    string body = response.Content.ReadAsStringAsync().Result;
+                    Assert.True(response.StatusCode == HttpStatusCode.InternalServerError, path + ": " + response.StatusCode);
+                    // GCNotify passes on only the message of the connection's SqlException.
+                    Assert.Matches("SqlException|Snix_Connect", body);
+                    Assert.Contains(caller, body);
+                }
             }
-        }
-
-        [Fact]
-        public void ProjectAccountImportAndReportPagesBuildAndSendStrangersToSessionOver()
-        {
-            // With the queries of the projects menu, the account lists' edit links, the import page's
-            // items and the report grid's view link.
-            AssertSessionOver("projects/accounts.aspx", "projects/newaccount.aspx", "projects/accountedit.aspx?id=1&isClient=true",
-                "Projects/importQuickBooksData.aspx", "projects/sync.aspx?mid=3&eid=1&mode=importCsv", "projects/RDLReports.aspx",
-                "projects/rdlschedulereports.aspx", "Projects/ViewReport.aspx?report_id=1&appId=29");
-        }
-
-        [Fact]
-        public void TrackerIssuePagesBuildTheirControlsAndReadTheBinderFromTheDatabase()
-        {
-            // The issue list's view and edit links (the view control now has the e-mail box and send
-            // button its code-behind wires) and the filter detail pop-up.
-            foreach (var (path, caller) in new[]
-            {
-                ("tracker/ViewCase.aspx?mode=edit&id=5&pkey=5&mid=10&show=", "LorriLia.General.Tracker.ViewCaseCtrl.Page_Init"),
-                ("tracker/EditCase.aspx?mode=edit&id=5&pNum=1", "LorriLia.General.Tracker.EditCaseCtrl.Page_Init"),
-                ("tracker/filterDetail.aspx?id=1", "LorriLia.Tracker.FilterDetail.Page_Init"),
-            })
-            {
-                string body = site.Get(path, out var status, out _);
-                AssertEndsAtTheDatabase(path, status, body, caller);
-            }
-            AssertSessionOver("tracker/casePrintPreview.aspx?id=5&pNum=1");
-        }
-
-        [Fact]
-        public void TrackerReportPagesAndBinderPopupsBuildAndSendStrangersToSessionOver()
-        {
-            AssertSessionOver("tracker/reports/detReports.aspx?pNum=1", "Tracker/Reports/viewreportcrystal.aspx?pNum=1", "Tracker/ShareList.aspx?pNum=1",
-                "Tracker/rdlschedulereports.aspx?pNum=1", "Tracker/Admin/restoreProject.aspx?id=1&name=B", "Tracker/Admin/removeProject.aspx?id=1&name=B");
         }
 
         [Fact]

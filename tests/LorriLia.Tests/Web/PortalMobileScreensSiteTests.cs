@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -21,11 +20,10 @@ namespace LorriLia.Tests.Web
         public PortalMobileScreensSiteTests(SiteFixture site) { this.site = site; }
 
         [Fact]
-        public void OfficePortalPagesAnswerStrangersWithTheSessionOverScript()
+        public void OfficePortalAndMobilePagesSendStrangersToSessionOver()
         {
             // Each with the query its links build.
-            foreach (string path in new[]
-            {
+            site.AssertSessionOver(
                 "OfficePortal/Announcement/announceDetail.aspx?id=1",
                 "OfficePortal/Announcement/announcearchivelist.aspx",
                 "OfficePortal/bb/editReply.aspx?id=1",
@@ -41,35 +39,6 @@ namespace LorriLia.Tests.Web
                 "OfficePortal/Poll/pollarchivelist.aspx",
                 "OfficePortal/Poll/vote.aspx?id=1",
                 "OfficePortal/Poll/result.aspx?id=1&retPage=pollarchivelist.aspx",
-            })
-            {
-                string body = site.Get(path, out var status, out _);
-                Assert.True(status == HttpStatusCode.OK, path + ": " + status);
-                Assert.True(body.Contains("sessionover.aspx"), path);
-            }
-            // Where the result page sends a secured open poll: its question and closing from the query.
-            string page = site.Get("OfficePortal/Poll/noresult.aspx?pollq=Which&ct=Closes", out var code, out _);
-            Assert.Equal(HttpStatusCode.OK, code);
-            Assert.Contains("id=\"lblPollq\">Which<", page);
-            Assert.Contains("id=\"lblPollClose\">Closes<", page);
-        }
-
-        [Fact]
-        public void TopicListAndReminderRunReachTheDatabase()
-        {
-            foreach (string path in new[] { "OfficePortal/bb/topicList.aspx?id=1", "OfficePortal/Reminder/ProcessReminders.aspx" })
-            {
-                string body = site.Get(path, out var status, out _);
-                Assert.True(status == HttpStatusCode.InternalServerError, path + ": " + status);
-                Assert.Contains("SqlException", body);
-            }
-        }
-
-        [Fact]
-        public void MobilePagesSendStrangersToSessionOver()
-        {
-            foreach (string path in new[]
-            {
                 "Mobile/Expense/Expenses.aspx",
                 "Mobile/Expense/ExpenseList.aspx?Ttype=0",
                 "Mobile/Notes/Details.aspx?id=1",
@@ -84,20 +53,26 @@ namespace LorriLia.Tests.Web
                 "Mobile/Timesheet/EditDetail.aspx?tid=1&Ttype=0&stageId=1&wid=1",
                 "Mobile/Tracker/TrackerProjectList.aspx",
                 "Mobile/Tracker/ProjectCaseList.aspx?pid=1&pName=P",
-                "Mobile/control/updatePhoto.aspx?mid=2&pkId=1",
-            })
-            {
-                // A page that reads the session before its own check answers with the session-over script.
-                string body = site.Get(path, out var status, out var location);
-                Assert.True(status == HttpStatusCode.Found || status == HttpStatusCode.OK, path + ": " + status);
-                Assert.Contains("sessionover.aspx", status == HttpStatusCode.Found ? location.ToString() : body, StringComparison.OrdinalIgnoreCase);
-            }
+                "Mobile/control/updatePhoto.aspx?mid=2&pkId=1");
         }
 
         [Fact]
-        public void MobileSessionOverLeadsToTheMobileSignIn()
+        public void TopicListAndReminderRunReachTheDatabase()
         {
-            string body = site.Get("Mobile/sessionover.aspx", out var status, out _);
+            site.AssertEndsAtTheDatabase("OfficePortal/bb/topicList.aspx?id=1");
+            site.AssertEndsAtTheDatabase("OfficePortal/Reminder/ProcessReminders.aspx");
+        }
+
+        [Fact]
+        public void PagesWithoutSessionCheckAnswerWithTheirMarkup()
+        {
+            // Where the result page sends a secured open poll: its question and closing from the query.
+            string page = site.Get("OfficePortal/Poll/noresult.aspx?pollq=Which&ct=Closes", out var status, out _);
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.Contains("id=\"lblPollq\">Which<", page);
+            Assert.Contains("id=\"lblPollClose\">Closes<", page);
+            // The mobile session-over page leads to the mobile sign-in.
+            string body = site.Get("Mobile/sessionover.aspx", out status, out _);
             Assert.Equal(HttpStatusCode.OK, status);
             Assert.Contains("href=\"/mobile/default.aspx\"", body);
             body = site.Get("Mobile/default.aspx", out status, out _);
@@ -109,12 +84,8 @@ namespace LorriLia.Tests.Web
         [Fact]
         public void DockCatalogueNamesServedControlsOnceEach()
         {
-            string dir = Path.GetDirectoryName(typeof(DockConfigInfo).Assembly.Location);
-            while (!File.Exists(Path.Combine(dir, "web", "start")))
-                dir = Directory.GetParent(dir).FullName;
-            string web = Path.Combine(dir, "web");
             var catalogue = new DataSet();
-            catalogue.ReadXml(Path.Combine(web, "APP_DATA", "officeportal", "dock-types.xml"));
+            catalogue.ReadXml(WebFolder.AppData(Path.Combine("officeportal", "dock-types.xml")));
             var docks = catalogue.Tables["dock"].Rows.Cast<DataRow>().Select(row => new DockConfigInfo(row)).ToList();
             Assert.Equal(docks.Count, docks.Select(d => d.DockControlId).Distinct().Count());
             foreach (DockConfigInfo dock in docks)
@@ -122,7 +93,7 @@ namespace LorriLia.Tests.Web
                 // The home page and the dock editor load these paths; the dock choice checks the
                 // module after its own id (14).
                 foreach (string path in new[] { dock.View, dock.Edit }.Where(p => p.Length > 0))
-                    Assert.True(File.Exists(Path.Combine(web, "bin", path.Replace('/', '_') + ".compiled")), dock.Title + ": " + path);
+                    Assert.True(File.Exists(Path.Combine(WebFolder.Root, "bin", path.Replace('/', '_') + ".compiled")), dock.Title + ": " + path);
                 Assert.Equal(14, dock.ApplicationList[0]);
             }
         }

@@ -1,4 +1,3 @@
-using System.Net;
 using Xunit;
 
 namespace LorriLia.Tests.Web
@@ -16,9 +15,7 @@ namespace LorriLia.Tests.Web
         {
             // The page builds its report viewer control (and the viewer's renderer) before its
             // session check sends a visitor without a session away.
-            string body = site.Get("Tracker/Reports/ViewReport.aspx?report_id=1&pNum=1", out var status, out _);
-            Assert.Equal(HttpStatusCode.OK, status);
-            Assert.Contains("sessionover.aspx", body);
+            site.AssertSessionOver("Tracker/Reports/ViewReport.aspx?report_id=1&pNum=1");
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.Net;
 using Xunit;
 
 namespace LorriLia.Tests.Web
@@ -12,23 +11,12 @@ namespace LorriLia.Tests.Web
         public ReportsQuartzSiteTests(SiteFixture site) { this.site = site; }
 
         [Fact]
-        public void TaskTrackTimeReportBuildsItsReportControlAndSendsStrangersToSessionOver()
+        public void TaskTrackTimeReportAndReportWizardSendStrangersToSessionOver()
         {
-            // The page builds the generic track-time report control (dates, export list, crystal
-            // viewer) before its session check sends a visitor without a session away.
-            string body = site.Get("Desktop/Task/report.aspx", out var status, out _);
-            Assert.Equal(HttpStatusCode.OK, status);
-            Assert.Contains("sessionover.aspx", body);
-        }
-
-        [Fact]
-        public void ReportWizardBuildsItsStepsAndSendsStrangersToSessionOver()
-        {
-            // The query the reports pages' "new report" link builds; the wizard builds its six
-            // steps' controls before its session read sends a visitor without a session away.
-            string body = site.Get("General/Reports/RDLReportWizard.aspx?file=&appId=20", out var status, out _);
-            Assert.Equal(HttpStatusCode.OK, status);
-            Assert.Contains("sessionover.aspx", body);
+            // The task report page builds the generic track-time report control (dates, export list,
+            // crystal viewer); the wizard, with the query the reports pages' "new report" link
+            // builds, builds its six steps' controls; then the session check sends a stranger away.
+            site.AssertSessionOver("Desktop/Task/report.aspx", "General/Reports/RDLReportWizard.aspx?file=&appId=20");
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -17,31 +16,11 @@ namespace LorriLia.Tests.Web
 
         public SetupScreensSiteTests(SiteFixture site) { this.site = site; }
 
-        private static string AppData(string file)
-        {
-            string dir = Path.GetDirectoryName(typeof(SetupScreensSiteTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(dir, "web", "APP_DATA", file)))
-                dir = Directory.GetParent(dir).FullName;
-            return Path.Combine(dir, "web", "APP_DATA", file);
-        }
-
-        // Each page builds its compiled page, master and controls, then its own start-up sends a
-        // visitor without a session to the session-over page (a script or a redirect).
-        private void AssertSendsStrangersToSessionOver(params string[] paths)
-        {
-            foreach (string path in paths)
-            {
-                string body = site.Get(path, out var status, out var location);
-                Assert.True(status == HttpStatusCode.OK || status == HttpStatusCode.Found, path + " answered " + status);
-                Assert.Contains("sessionover.aspx", status == HttpStatusCode.Found ? location.ToString() : body);
-            }
-        }
-
         [Fact]
-        public void OrganizationPagesAreServed()
+        public void OrganizationPersonalSettingsAndSitePagesSendStrangersToSessionOver()
         {
             // With the queries their links build (settings lists, role pages, privileges page).
-            AssertSendsStrangersToSessionOver(
+            site.AssertSessionOver(
                 "Setup/Organization/addRemoveMembers.aspx?Select=2",
                 "Setup/Organization/changeGroupTimezone.aspx",
                 "Setup/Organization/createNewGroup.aspx",
@@ -56,13 +35,7 @@ namespace LorriLia.Tests.Web
                 "Setup/Organization/roleusers.aspx?roleID=-2&Select=2",
                 "Setup/Organization/RolePrivilege.aspx",
                 "Setup/Organization/usersdetails.aspx",
-                "Setup/Organization/applManageRoleUsers.aspx");
-        }
-
-        [Fact]
-        public void PersonalSettingsAndSitePagesAreServed()
-        {
-            AssertSendsStrangersToSessionOver(
+                "Setup/Organization/applManageRoleUsers.aspx",
                 "Setup/Personal/changePassword.aspx?Select=1&url=/Setup/Settings/AllSettings.aspx",
                 "Setup/Personal/SkinChooser.aspx",
                 "Setup/Personal/TwoStepSetupUser.aspx",
@@ -102,7 +75,7 @@ namespace LorriLia.Tests.Web
         [Fact]
         public void EachLinkOfTheSettingsCatalogueOpensAServedPage()
         {
-            var links = XDocument.Load(AppData("AllSettings.xml")).Descendants("Link").ToList();
+            var links = XDocument.Load(WebFolder.AppData("AllSettings.xml")).Descendants("Link").ToList();
             Assert.Contains(links, link => (string)link.Attribute("id") == "28");
             foreach (XElement link in links)
             {
@@ -122,7 +95,7 @@ namespace LorriLia.Tests.Web
             Assert.Contains("Google could not authenticate you", body);
             string viewState = Encoding.UTF8.GetString(Convert.FromBase64String(
                 Regex.Match(body, "id=\"__VIEWSTATE\" value=\"([^\"]*)\"").Groups[1].Value));
-            var packages = XDocument.Load(AppData("accounting.xml")).Root
+            var packages = XDocument.Load(WebFolder.AppData("accounting.xml")).Root
                 .Elements("package").Select(p => (string)p.Attribute("name")).ToList();
             Assert.NotEmpty(packages);
             Assert.All(packages, name => Assert.Contains(name, viewState));

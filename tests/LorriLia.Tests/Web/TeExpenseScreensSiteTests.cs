@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net;
 using Xunit;
 
@@ -15,46 +16,29 @@ namespace LorriLia.Tests.Web
 
         public TeExpenseScreensSiteTests(SiteFixture site) { this.site = site; }
 
-        private void AnswerWithSessionOver(params string[] paths)
-        {
-            foreach (string path in paths)
-            {
-                string body = site.Get(path, out var status, out _);
-                Assert.True(status == HttpStatusCode.OK, path + ": " + status);
-                Assert.Contains("sessionover.aspx", body);
-            }
-        }
-
         [Fact]
-        public void ExpenseAdminPagesAnswer()
+        public void ExpenseAndPunchClockPagesSendStrangersToSessionOver()
         {
-            // The buttons of the expense admin menu, and the page the manage control sends the administrator to.
-            AnswerWithSessionOver("TE/Expense/Admin/currency.aspx", "TE/Expense/Admin/allocate.aspx", "TE/Expense/Admin/manage.aspx",
+            // With the queries their links build: the buttons of the expense admin menu and the page
+            // the manage control sends the administrator to; the expense menu, the reports page's
+            // items, the report menus' pages, the RDL reports page's links, a saved report, the
+            // payments list's edit link and the preview's Edit link; the punch clock's edit page.
+            site.AssertSessionOver(
+                "TE/Expense/Admin/currency.aspx", "TE/Expense/Admin/allocate.aspx", "TE/Expense/Admin/manage.aspx",
                 "TE/Expense/Admin/members.aspx", "TE/Expense/Admin/profiles.aspx", "TE/Expense/Admin/EditFields.aspx",
-                "TE/Expense/Admin/individualExpenseAdministration.aspx");
-        }
-
-        [Fact]
-        public void ExpenseMenuPagesAnswer()
-        {
-            // With the queries their links build: the expense menu, the reports page's items, the RDL
-            // reports page's links, a saved report, the payments list's edit link and the preview's Edit link.
-            AnswerWithSessionOver("TE/Expense/search.aspx", "TE/Expense/selectExpenses.aspx?type=R", "TE/Expense/autoapprove.aspx",
+                "TE/Expense/Admin/individualExpenseAdministration.aspx",
+                "TE/Expense/search.aspx", "TE/Expense/selectExpenses.aspx?type=R", "TE/Expense/autoapprove.aspx",
                 "TE/Expense/sharedexpense.aspx", "TE/Expense/reports.aspx",
                 "TE/Expense/PredefinedReports.aspx?Category=expense&path=reports/expense.xml",
                 "TE/Expense/generalreports.aspx?Category=general&path=reports/general.xml",
                 "TE/Expense/customreports.aspx?Category=custom&path=reports/custom.xml",
                 "TE/Expense/reports/rdlreports.aspx", "TE/Expense/rdlschedulereports.aspx", "TE/Expense/Reports/ViewReport.aspx?report_id=1&appId=7",
                 "TE/Expense/editPayments.aspx?expid=1&uname=A&uid=1&frmDate=Jan+1%2c+2024&toDate=Jan+31%2c+2024",
-                "TE/Expense/customTemplate.aspx?eid=1");
-        }
-
-        [Fact]
-        public void ReportPagesOfTheReportMenusAnswer()
-        {
-            foreach (string page in new[] { "Custom/None", "Custom/daterange", "Expense/DateRange", "Expense/ExpenseDateRange", "Expense/Month",
-                "Expense/Year", "General/AllTE", "General/multipleTE", "General/None", "General/Rates_TE" })
-                AnswerWithSessionOver("TE/Expense/Reports/" + page + ".aspx?id=1&name=Expenses&customData=&path=reports/expense.xml");
+                "TE/Expense/customTemplate.aspx?eid=1",
+                "TE/PunchClock/edit.aspx", "TE/PunchClock/Edit.aspx?index=0&usid=1");
+            site.AssertSessionOver(new[] { "Custom/None", "Custom/daterange", "Expense/DateRange", "Expense/ExpenseDateRange", "Expense/Month",
+                "Expense/Year", "General/AllTE", "General/multipleTE", "General/None", "General/Rates_TE" }
+                .Select(page => "TE/Expense/Reports/" + page + ".aspx?id=1&name=Expenses&customData=&path=reports/expense.xml").ToArray());
         }
 
         [Fact]
@@ -64,15 +48,7 @@ namespace LorriLia.Tests.Web
             string body = site.Get("TE/Expense/preview.aspx?eid=1", out var status, out _);
             Assert.Equal(HttpStatusCode.InternalServerError, status);
             Assert.Contains("Digital signature is not found", body);
-            body = site.Get("TE/Expense/expensePreview.aspx?eid=1", out status, out _);
-            Assert.Equal(HttpStatusCode.InternalServerError, status);
-            Assert.Contains("SqlException", body);
-        }
-
-        [Fact]
-        public void PunchClockEditAnswers()
-        {
-            AnswerWithSessionOver("TE/PunchClock/edit.aspx", "TE/PunchClock/Edit.aspx?index=0&usid=1");
+            site.AssertEndsAtTheDatabase("TE/Expense/expensePreview.aspx?eid=1");
         }
     }
 }

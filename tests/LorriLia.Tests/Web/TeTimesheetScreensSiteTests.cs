@@ -15,22 +15,13 @@ namespace LorriLia.Tests.Web
 
         public TeTimesheetScreensSiteTests(SiteFixture site) { this.site = site; }
 
-        private void AnswerWithSessionOver(params string[] paths)
-        {
-            foreach (string path in paths)
-            {
-                string body = site.Get(path, out var status, out _);
-                Assert.True(status == HttpStatusCode.OK, path + ": " + status);
-                Assert.Contains("sessionover.aspx", body);
-            }
-        }
-
         [Fact]
-        public void ReportPagesOfTheReportMenusAnswer()
+        public void ReportAdministrationAndTimesheetPagesSendStrangersToSessionOver()
         {
             // The report menu links a report as program?id=..&name=..&customData=..&path=<its file>.
             const string query = "?id=1&name=Hours&customData=&path=reports/";
-            AnswerWithSessionOver(
+            const string category = "?id=1&categoryName=Vacation&isFromPayrollPage=False&categoryType=TimeOff";
+            site.AssertSessionOver(
                 "TE/Timesheet/Reports/Custom/daterange.aspx" + query + "customreports.xml",
                 "TE/Timesheet/Reports/General/AllTE.aspx" + query + "general.xml",
                 "TE/Timesheet/Reports/General/daterange.aspx" + query + "general.xml",
@@ -40,13 +31,7 @@ namespace LorriLia.Tests.Web
                 "TE/Timesheet/Reports/teadmin/ReportSummary.aspx" + query + "teadmin.xml",
                 "TE/Timesheet/Reports/TTBudget/None.aspx" + query + "ttbudget.xml",
                 "TE/Timesheet/Reports/ttmanage/Month.aspx" + query + "ttmanage.xml",
-                "TE/Timesheet/Reports/ttmanage/year.aspx" + query + "ttmanage.xml");
-        }
-
-        [Fact]
-        public void RdlReportPagesAnswer()
-        {
-            AnswerWithSessionOver(
+                "TE/Timesheet/Reports/ttmanage/year.aspx" + query + "ttmanage.xml",
                 "TE/Timesheet/Reports/rdlreports.aspx",
                 "TE/Timesheet/Reports/ViewReport.aspx?report_id=1",
                 "TE/Timesheet/rdlschedulereports.aspx",
@@ -54,14 +39,7 @@ namespace LorriLia.Tests.Web
                 "TE/TimeOff/Reports/RDLReports.aspx",
                 "TE/TimeOff/Reports/ViewReport.aspx?report_id=1",
                 "TE/TimeOff/Reports/rdlschedulereports.aspx",
-                "TE/TimeOff/Reports/sharedreports.aspx");
-        }
-
-        [Fact]
-        public void TimeOffAdministrationPagesAnswer()
-        {
-            const string category = "?id=1&categoryName=Vacation&isFromPayrollPage=False&categoryType=TimeOff";
-            AnswerWithSessionOver(
+                "TE/TimeOff/Reports/sharedreports.aspx",
                 "TE/TimeOff/Admin/AccrualList.aspx",
                 "TE/TimeOff/Admin/Adjustments.aspx" + category + "&userid=1",
                 "TE/TimeOff/Admin/EditAccrual.aspx" + category + "&userid=1",
@@ -69,25 +47,13 @@ namespace LorriLia.Tests.Web
                 "TE/TimeOff/Admin/Members.aspx",
                 "TE/TimeOff/Admin/WorkFlow.aspx",
                 "TE/TimeOff/Admin/individualTimeOffAdministration.aspx",
-                "TE/TimeOff/CategoryHistory.aspx" + category + "&userid=1&isFromCategoryList=N&isFromAdjustmentList=Y");
-        }
-
-        [Fact]
-        public void TimesheetAdministrationPagesAnswer()
-        {
-            AnswerWithSessionOver(
+                "TE/TimeOff/CategoryHistory.aspx" + category + "&userid=1&isFromCategoryList=N&isFromAdjustmentList=Y",
                 "TE/Timesheet/Admin/CustomFields.aspx",
                 "TE/Timesheet/Admin/individualTimesheetAdministration.aspx",
                 "TE/Timesheet/Admin/members.aspx",
                 "TE/Timesheet/Admin/workflow.aspx",
                 "TE/Timesheet/Admin/rates.aspx",
-                "TE/Timesheet/Admin/RulesMain.aspx");
-        }
-
-        [Fact]
-        public void TimesheetPagesAnswer()
-        {
-            AnswerWithSessionOver(
+                "TE/Timesheet/Admin/RulesMain.aspx",
                 "TE/Timesheet/archive.aspx",
                 "TE/Timesheet/autoapprove.aspx",
                 "TE/Timesheet/customreports.aspx?Category=custom&path=reports/customreports.xml",
