@@ -7,8 +7,7 @@ namespace ASP
     /// <summary>
     /// Page class for ~/TE/Timesheet/Import/ImportResult.aspx (the counts of a CSV import, where the
     /// import page goes when it is done), which no part holds: the controls of its markup
-    /// (ImportResult.aspx), whose Page_Load its code-behind names for the automatic wiring: the counts
-    /// label and the Done button.
+    /// (ImportResult.aspx), the counts label and the Done button; Page_Load is wired by name.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class te_timesheet_import_importresult_aspx : global::LorriLia.TE.Timesheet.Import.ImportResult, System.Web.SessionState.IRequiresSessionState

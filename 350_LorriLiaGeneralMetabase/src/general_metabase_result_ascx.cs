@@ -1,6 +1,7 @@
 namespace ASP {
     using System.Web.UI;
     using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
 
     /// <remarks>The compiled markup of /General/Metabase/result.ascx, which no part holds (the CRM account
     /// and campaign pages build it in their history windows): the free edition warning above the result
@@ -16,24 +17,14 @@ namespace ASP {
             get { return false; }
         }
 
-        private static object Item(Control c) {
-            return ((IDataItemContainer)c.NamingContainer).DataItem;
-        }
-
-        private ITemplate Column(System.Func<object, string> text) {
-            return new CompiledTemplateBuilder(c => {
-                var literal = new Literal();
-                literal.DataBinding += (s, e) => literal.Text = text(Item(literal));
-                c.Controls.Add(literal);
-            });
+        private static ITemplate Column(System.Func<object, string> text) {
+            return new CompiledTemplateBuilder(c => Add(c, Bound(text)));
         }
 
         private void __BuildControlTree(general_metabase_result_ascx __ctrl) {
             IParserAccessor parser = __ctrl;
             parser.AddParsedSubObject(new LiteralControl("<div style=\"margin-bottom:20px\">"));
-            this.freeGuardWarning = new global::ASP.usercontrol_freeguardwarning_ascx() { ID = "freeGuardWarning" };
-            this.freeGuardWarning.InitializeAsUserControl(this.Page);
-            parser.AddParsedSubObject(this.freeGuardWarning);
+            parser.AddParsedSubObject(this.freeGuardWarning = Uc(this.Page, new global::ASP.usercontrol_freeguardwarning_ascx(), "freeGuardWarning"));
             this.grdResult = new global::LorriLia.Component.Web.UI.OCGrid() { ID = "grdResult", BorderWidth = Unit.Pixel(0), AllowPaging = false, AutoGenerateColumns = false };
             this.grdResult.ApplyStyleSheetSkin(this.Page);
             global::Telerik.Web.UI.GridColumnCollection cols = this.grdResult.MasterTableView.Columns;

@@ -127,20 +127,20 @@ namespace ASP
             parser.AddParsedSubObject(__BuildControlpnlAutoPay());
             AddLiteral(parser, "\r\n                        </table>\r\n                        ");
             parser.AddParsedSubObject(__BuildControlpnlCreditCardDtls());
-            AddLiteral(parser, "\r\n                        <table>\r\n                            <tr><td>Address 1</td><td>");
+            AddLiteral(parser, "\r\n                        <div>");
             parser.AddParsedSubObject(__BuildControltxtAddress1());
             parser.AddParsedSubObject(__BuildControlhfEmail());
-            AddLiteral(parser, "</td></tr>\r\n                            <tr><td>Address 2</td><td>");
+            AddLiteral(parser, "</div>\r\n                        <div>");
             parser.AddParsedSubObject(__BuildControltxtAddress2());
-            AddLiteral(parser, "</td></tr>\r\n                            <tr><td>City</td><td>");
+            AddLiteral(parser, "</div>\r\n                        <div>");
             parser.AddParsedSubObject(__BuildControltxtCity());
-            AddLiteral(parser, "</td></tr>\r\n                            <tr><td>State</td><td>");
+            AddLiteral(parser, "</div>\r\n                        <div>");
             parser.AddParsedSubObject(__BuildControltxtState());
-            AddLiteral(parser, "</td></tr>\r\n                            <tr><td>Zip</td><td>");
+            AddLiteral(parser, "</div>\r\n                        <div>");
             parser.AddParsedSubObject(__BuildControltxtZip());
-            AddLiteral(parser, "</td></tr>\r\n                            <tr><td>Country</td><td>");
+            AddLiteral(parser, "</div>\r\n                        <div>");
             parser.AddParsedSubObject(__BuildControlddlCountry());
-            AddLiteral(parser, "</td></tr>\r\n                        </table>\r\n                    ");
+            AddLiteral(parser, "</div>\r\n                    ");
             return panel;
         }
 
@@ -149,9 +149,6 @@ namespace ASP
             HtmlTableRow row = new HtmlTableRow();
             pnlAutoPay = row;
             row.ID = "pnlAutoPay";
-            HtmlTableCell label = new HtmlTableCell("td");
-            ((IParserAccessor)label).AddParsedSubObject(new LiteralControl("Provider"));
-            row.Cells.Add(label);
             HtmlTableCell provider = new HtmlTableCell("td");
             ((IParserAccessor)provider).AddParsedSubObject(__BuildControlddlProvider());
             row.Cells.Add(provider);
@@ -164,7 +161,6 @@ namespace ASP
             lbl101 = label;
             label.ApplyStyleSheetSkin(this);
             label.ID = "lbl101";
-            label.Text = "Notes";
             return label;
         }
 
@@ -181,7 +177,6 @@ namespace ASP
             Label1 = label;
             label.ApplyStyleSheetSkin(this);
             label.ID = "Label1";
-            label.Text = "Internal Memo";
             return label;
         }
 
@@ -222,7 +217,6 @@ namespace ASP
             btnCancel = cancel;
             cancel.ApplyStyleSheetSkin(this);
             cancel.ID = "btnCancel";
-            cancel.Text = "Cancel";
             cancel.CausesValidation = false;
             parser.AddParsedSubObject(cancel);
             return cell;
