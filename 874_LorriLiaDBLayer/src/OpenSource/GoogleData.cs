@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Text;
 using Newtonsoft.Json.Linq;
@@ -59,16 +60,15 @@ namespace LorriLia.OpenSource.OAuth2.Lib.Provider
         public string Name { get; set; }
     }
 
-    /// <summary>The contact groups of the signed-in Google user (People API, contactGroups).</summary>
+    /// <summary>The contact groups of the signed-in Google user, as the Google driver reads them.</summary>
     public class ContactsGroup
     {
         public List<ContactGroupEntry> Entries { get; private set; }
 
         public ContactsGroup(string accessToken)
         {
-            Entries = new List<ContactGroupEntry>();
-            foreach (JObject g in GoogleRest.GetList(accessToken, "https://people.googleapis.com/v1/contactGroups", "contactGroups"))
-                Entries.Add(new ContactGroupEntry { Id = (string)g["resourceName"], Name = (string)(g["formattedName"] ?? g["name"]) });
+            Entries = new LorriLia.Interfaces.Driver.Google.People.ContactBase(null, null, null, accessToken, null).ContactGroups
+                .Select(g => new ContactGroupEntry { Id = g.SId, Name = g.Name }).ToList();
         }
     }
 
