@@ -1,31 +1,15 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
-    using global::LorriLia.Component.Web.UI;
-    using static global::ASP.PortalContent;
-
     /// <summary>
-    /// Page class for ~/CustomerPortal/Admin/AddEditItem.aspx (the new or edited share, which the
-    /// portal's add item page and the tracker's share page open), which no part holds: the form
-    /// with the script manager and the extranet's item wizard.
+    /// ~/CustomerPortal/Admin/AddEditItem.aspx, the new or edited share that the portal's add item
+    /// page and the tracker's share page open: the extranet's page, whose code-behind does what the
+    /// portal's copy (689 AddEditItem) does, served under the portal's path.
     /// </summary>
-    public class customerportal_admin_addedititem_aspx : global::LorriLia.CustomerPortal.Admin.AddEditItem, System.Web.SessionState.IRequiresSessionState
+    public class customerportal_admin_addedititem_aspx : global::ASP.extranet_admin_addedititem_aspx
     {
         public customerportal_admin_addedititem_aspx()
         {
             AppRelativeVirtualPath = "~/CustomerPortal/Admin/AddEditItem.aspx";
-        }
-
-        protected override bool SupportAutoEvents { get { return false; } }
-
-        protected override void FrameworkInitialize()
-        {
-            base.FrameworkInitialize();
-            InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            wiz = UserControl<extranet_admin_extranetitemwiz_ascx>(this, "wiz");
-            form1 = new HtmlForm { ID = "form1" };
-            Body = Document(this, new HtmlHead("head"), form1, ScriptManager1, wiz);
         }
     }
 }

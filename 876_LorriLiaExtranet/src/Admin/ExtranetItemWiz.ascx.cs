@@ -39,7 +39,7 @@ namespace LorriLia.Extranet.Admin
 
         protected void Page_Init(object sender, EventArgs e)
         {
-            if (ScriptManager.GetCurrent(Page).IsInAsyncPostBack) return;
+            if (((AddEditItem) Page).ScriptManager1.IsInAsyncPostBack) return;
 
             ocResources = new OCResources();
             extranetDb = new ExtranetDB();
@@ -148,7 +148,7 @@ namespace LorriLia.Extranet.Admin
 
             helpUrl = FrameworkConstants.GetHelpUrl(helpUrl);
             //seting framework detrails.
-            ((OCPage) Page).SetFramework(false, (int) FrameworkConstants.ApplicationType.Admin, pageTitle, helpUrl,
+            ((AddEditItem) Page).SetFramework(false, (int) FrameworkConstants.ApplicationType.Admin, pageTitle, helpUrl,
                 string.Empty);
         }
 
@@ -158,7 +158,7 @@ namespace LorriLia.Extranet.Admin
             // This method is to remove the sticking tooltip of menu
             Page.Form.Attributes.Add("onclick", "HideToolTip();");
 
-            if (ScriptManager.GetCurrent(Page).IsInAsyncPostBack)
+            if (((AddEditItem) Page).ScriptManager1.IsInAsyncPostBack)
             {
             }
             else

@@ -1,27 +1,16 @@
 namespace ASP
 {
-    using static global::ASP.ParsedContent;
-    using static global::ASP.PortalContent;
-
     /// <summary>
-    /// The compiled form of ~/CustomerPortal/Users/Control/RDLReportViewer.ascx (the portal's
-    /// shared report feature control, which the feature page loads from the path the feature
-    /// stores), which no part holds: the report viewer.
+    /// ~/CustomerPortal/Users/Control/RDLReportViewer.ascx, the portal's shared report feature
+    /// control, which the feature page loads from the path the feature stores: the extranet's
+    /// control, whose code-behind does what the portal's copy (689 RDLReportViewer) does, served
+    /// under the portal's path.
     /// </summary>
-    public class customerportal_users_control_rdlreportviewer_ascx : global::LorriLia.CustomerPortal.Users.Control.RDLReportViewer
+    public class customerportal_users_control_rdlreportviewer_ascx : global::ASP.extranet_users_control_rdlreportviewer_ascx
     {
         public customerportal_users_control_rdlreportviewer_ascx()
         {
             AppRelativeVirtualPath = "~/CustomerPortal/Users/Control/RDLReportViewer.ascx";
-        }
-
-        protected override bool SupportAutoEvents { get { return false; } }
-
-        protected override void FrameworkInitialize()
-        {
-            base.FrameworkInitialize();
-            repViewer1 = UserControl<general_reports_controls_rdlreportviewer_ascx>(Page, "repViewer1");
-            Add(this, repViewer1);
         }
     }
 }
