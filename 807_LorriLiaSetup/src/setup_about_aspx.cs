@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.ParsedContent;
 
@@ -25,14 +24,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            Add(ocform, ScriptManager1);
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, ocform);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }));
         }
     }
 }

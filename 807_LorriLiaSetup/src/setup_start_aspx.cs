@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
     using static global::ASP.ParsedContent;
@@ -22,10 +21,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head");
-            Add(head, new HtmlTitle());
-            form1 = new HtmlForm { ID = "form1" };
-            ScriptManager = new OCScriptManager { ID = "ScriptManager" };
             RadTreeView1 = new RadTreeView { ID = "RadTreeView1" };
             navigationPane = new RadPane { ID = "navigationPane" };
             navigationPane.Controls.Add(RadTreeView1);
@@ -35,10 +30,7 @@ namespace ASP
             RadSplitter1.Controls.Add(navigationPane);
             RadSplitter1.Controls.Add(RadSplitbar1);
             RadSplitter1.Controls.Add(targetPane);
-            Add(form1, ScriptManager, "\r\n", RadSplitter1, "\r\n");
-            var body = new HtmlGenericControl("body");
-            Add(body, form1);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
+            Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager" }, "\r\n", RadSplitter1, "\r\n"));
         }
     }
 }

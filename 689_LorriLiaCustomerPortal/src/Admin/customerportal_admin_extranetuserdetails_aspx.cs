@@ -1,8 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.PortalContent;
+    using static global::ASP.ParsedContent;
 
     /// <summary>
     /// Page class for ~/CustomerPortal/Admin/extranetuserdetails.aspx (a portal user's details,
@@ -22,13 +21,10 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = UserControl<customerportal_admin_menus_ascx>(this, "menuup");
-            userDetailInfo = UserControl<general_changeuserinfo_ascx>(this, "userDetailInfo");
-            activityStream = UserControl<general_activitiesstream_ascx>(this, "activityStream");
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            Body = Document(this, head, ocform, ScriptManager1, menuup, userDetailInfo, activityStream);
+            menuup = Uc(this, new customerportal_admin_menus_ascx(), "menuup");
+            userDetailInfo = Uc(this, new general_changeuserinfo_ascx(), "userDetailInfo");
+            activityStream = Uc(this, new general_activitiesstream_ascx(), "activityStream");
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, menuup, userDetailInfo, activityStream));
         }
     }
 }

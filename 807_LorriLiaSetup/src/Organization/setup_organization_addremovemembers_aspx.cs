@@ -23,15 +23,9 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            var members = new general_addmembers_ascx();
-            addMem = members;
-            members.InitializeAsUserControl(this);
-            members.ID = "addMem";
-            Add(container, "\r\n<div class=\"topgap\">\r\n", notify, "\r\n", members, "\r\n</div>\r\n");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            addMem = Uc(this, new general_addmembers_ascx(), "addMem");
+            Add(container, "\r\n<div class=\"topgap\">\r\n", notifyMsg, "\r\n", addMem, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

@@ -29,21 +29,13 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head");
-            Add(head, new HtmlTitle());
-            myform = new HtmlForm { ID = "myform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             ddlusers = new OCCombobox { ID = "ddlusers", AutoPostBack = true };
             ddlusers.SelectedIndexChanged += ddlusers_SelectedIndexChanged;
             dlUsers = new DataList { ID = "dlUsers" };
             dlUsers.ItemTemplate = new CompiledTemplateBuilder(item => Add(item, Bound(name => HttpUtility.HtmlEncode(name))));
             divDataList = new HtmlGenericControl("div") { ID = "divDataList", Visible = false };
             Add(divDataList, dlUsers);
-            Add(myform, ZenreNoResource1, ScriptManager1, "\r\n<div>\r\n", ddlusers, "\r\n", divDataList, "\r\n</div>\r\n");
-            var body = new HtmlGenericControl("body");
-            Add(body, myform);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
+            Document(this, Form("myform", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, "\r\n<div>\r\n", ddlusers, "\r\n", divDataList, "\r\n</div>\r\n"));
         }
     }
 }

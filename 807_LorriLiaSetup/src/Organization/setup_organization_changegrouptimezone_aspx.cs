@@ -25,11 +25,8 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var saved = new usercontrol_toast_ascx();
-            toast = saved;
-            saved.InitializeAsUserControl(this);
-            saved.ID = "toast";
-            saved.Text = "The information is saved";
+            toast = Uc(this, new usercontrol_toast_ascx(), "toast");
+            toast.Text = "The information is saved";
             currTimezone = new Label { ID = "currTimezone" };
             ddlNewGroupList = new DropDownList { ID = "ddlNewGroupList" };
             txtCustom1 = new TextBox { ID = "txtCustom1", MaxLength = 40 };
@@ -44,7 +41,7 @@ namespace ASP
             var fields = new System.Web.UI.HtmlControls.HtmlTable();
             foreach (Control field in new Control[] { currTimezone, ddlNewGroupList, txtCustom1, txtCustom2, txtCustom3, txtCustom4, txtCustom5 })
                 fields.Rows.Add(Row(field));
-            Add(container, saved, "\r\n<div class=\"topgap\">\r\n", fields, "\r\n", btnSubmit, "\r\n", hypCancel, "\r\n</div>\r\n");
+            Add(container, toast, "\r\n<div class=\"topgap\">\r\n", fields, "\r\n", btnSubmit, "\r\n", hypCancel, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

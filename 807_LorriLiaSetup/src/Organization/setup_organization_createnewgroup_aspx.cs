@@ -25,10 +25,7 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             inpGrpName = new HtmlInputText { ID = "inpGrpName" };
             valInpGrpNameReq = new RequiredFieldValidator { ID = "valInpGrpNameReq", ControlToValidate = "inpGrpName" };
             ddlGrpTimezoneLst = new DropDownList { ID = "ddlGrpTimezoneLst" };
@@ -41,7 +38,7 @@ namespace ASP
             fields.Rows.Add(Row(inpGrpName, valInpGrpNameReq));
             fields.Rows.Add(Row(ddlGrpTimezoneLst));
             fields.Rows.Add(Row(chkDemoData));
-            Add(container, "\r\n<div class=\"topgap\">\r\n", notify, "\r\n", fields, "\r\n", btnCreate, "\r\n", hypCancel, "\r\n</div>\r\n");
+            Add(container, "\r\n<div class=\"topgap\">\r\n", notifyMsg, "\r\n", fields, "\r\n", btnCreate, "\r\n", hypCancel, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

@@ -22,11 +22,8 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var settings = new general_extranet_extranetadminctrl_ascx();
-            ExtranetAdminCtrl = settings;
-            settings.InitializeAsUserControl(this);
-            settings.ID = "ExtranetAdminCtrl";
-            Add(container, "\r\n<div class=\"topgap\">\r\n", settings, "\r\n</div>\r\n");
+            ExtranetAdminCtrl = Uc(this, new general_extranet_extranetadminctrl_ascx(), "ExtranetAdminCtrl");
+            Add(container, "\r\n<div class=\"topgap\">\r\n", ExtranetAdminCtrl, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

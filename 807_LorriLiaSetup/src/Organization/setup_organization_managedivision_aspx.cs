@@ -26,14 +26,8 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            var saved = new usercontrol_toast_ascx();
-            toast = saved;
-            saved.InitializeAsUserControl(this);
-            saved.ID = "toast";
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            toast = Uc(this, new usercontrol_toast_ascx(), "toast");
             lblExistingDepartmentName = new Label { ID = "lblExistingDepartmentName" };
             lstDept = new ListBox { ID = "lstDept", AutoPostBack = true };
             inpDeptName = new HtmlInputText { ID = "inpDeptName" };
@@ -48,7 +42,7 @@ namespace ASP
             fields.Rows.Add(Row(lblExistingDepartmentName));
             fields.Rows.Add(Row(lstDept));
             fields.Rows.Add(Row(inpDeptName, valDeptNameValReq, lblDeptError));
-            Add(container, saved, "\r\n<div class=\"topgap\">\r\n", notify, "\r\n", fields, "\r\n", btnAdd, "\r\n", btnUpdate, "\r\n", hypCancel, "\r\n</div>\r\n");
+            Add(container, toast, "\r\n<div class=\"topgap\">\r\n", notifyMsg, "\r\n", fields, "\r\n", btnAdd, "\r\n", btnUpdate, "\r\n", hypCancel, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

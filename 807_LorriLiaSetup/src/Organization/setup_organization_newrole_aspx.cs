@@ -22,11 +22,8 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var role = new general_role_newrole_ascx();
-            newRole = role;
-            role.InitializeAsUserControl(this);
-            role.ID = "newRole";
-            Add(container, "\r\n<div class=\"topgap\">\r\n", role, "\r\n</div>\r\n");
+            newRole = Uc(this, new general_role_newrole_ascx(), "newRole");
+            Add(container, "\r\n<div class=\"topgap\">\r\n", newRole, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

@@ -87,20 +87,10 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            var notice = new usercontrol_notify_ascx();
-            notify = notice;
-            notice.InitializeAsUserControl(this);
-            notice.ID = "notify";
-            var guard = new usercontrol_guardwarning_ascx();
-            free = guard;
-            guard.InitializeAsUserControl(this);
-            guard.ID = "free";
-            guard.Visible = false;
-            var tip = new usercontrol_tooltip_ascx();
-            toolTipTag = tip;
-            tip.InitializeAsUserControl(this);
-            tip.ID = "toolTipTag";
+            notify = Uc(this, new usercontrol_notify_ascx(), "notify");
+            free = Uc(this, new usercontrol_guardwarning_ascx(), "free");
+            free.Visible = false;
+            toolTipTag = Uc(this, new usercontrol_tooltip_ascx(), "toolTipTag");
             rptRole = new Repeater { ID = "rptRole" };
             rptRole.ItemDataBound += rptRole_ItemDataBound;
             rptRole.HeaderTemplate = new CompiledTemplateBuilder(BuildHeader);
@@ -112,7 +102,7 @@ namespace ASP
             radRuleWindow = new global::Telerik.Web.UI.RadWindow { ID = "radRuleWindow", Modal = true, OnClientClose = "RadWindowClose" };
             var scripts = new PlaceHolder();
             scripts.SetRenderMethodDelegate((writer, c) => writer.Write(string.Format(Scripts, FloatTheadJs(), radRuleWindow.ClientID)));
-            Add(container, ZenreNoResource1, "\r\n<div class=\"topgap\">\r\n", notice, "\r\n", guard, "\r\n", tip,
+            Add(container, Zenre(), "\r\n<div class=\"topgap\">\r\n", notify, "\r\n", free, "\r\n", toolTipTag,
                 "\r\n<table class=\"innerTable\" border=\"1\">\r\n", rptRole, "</table>\r\n", btnSubmit, "\r\n", hypCancel, "\r\n</div>\r\n",
                 radRuleWindow, scripts);
         }

@@ -1,7 +1,6 @@
 namespace ASP
 {
     using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.ParsedContent;
@@ -28,20 +27,13 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head");
-            Add(head, new HtmlTitle());
-            myform = new HtmlForm { ID = "myform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             lblEmptyMsg = new Label { ID = "lblEmptyMsg" };
             rptUser = new Repeater { ID = "rptUser" };
             rptUser.ItemTemplate = new CompiledTemplateBuilder(item => Add(item,
                 Bound(user => System.Web.HttpUtility.HtmlEncode(((global::LorriLia.BusinessLayer.Security.RoleUser)user).RoleUserDescription)), "<br />\r\n"));
             btnAddUsers = new OcButton { ID = "btnAddUsers", Text = "Add Users", EnableViewState = false };
-            Add(myform, ZenreNoResource1, ScriptManager1, "\r\n<div>\r\n", lblEmptyMsg, "\r\n", rptUser, "\r\n", btnAddUsers, "\r\n</div>\r\n");
-            var body = new HtmlGenericControl("body");
-            Add(body, myform);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
+            Document(this, Form("myform", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, "\r\n<div>\r\n", lblEmptyMsg, "\r\n", rptUser, "\r\n", btnAddUsers,
+                "\r\n</div>\r\n"));
         }
     }
 }

@@ -26,10 +26,7 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             strWarnings = new Label { ID = "strWarnings" };
             orgName = new Literal { ID = "orgName" };
             yesStr = new HtmlInputText { ID = "yesStr", MaxLength = 3, Size = 3 };
@@ -40,7 +37,7 @@ namespace ASP
             btnSubmit = Button("btnSubmit", "Remove", "~/images/icons/Small/delete.png");
             btnSubmit.CommandName = "Remove";
             btnCancel = new LinkButton { ID = "btnCancel", CommandName = "Cancel", Text = "Cancel", EnableViewState = false };
-            Add(container, "\r\n<div class=\"topgap\">\r\n", notify, "\r\n", tblDelete, "\r\n", btnSubmit, "\r\n", btnCancel, "\r\n</div>\r\n");
+            Add(container, "\r\n<div class=\"topgap\">\r\n", notifyMsg, "\r\n", tblDelete, "\r\n", btnSubmit, "\r\n", btnCancel, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

@@ -26,25 +26,16 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var saved = new usercontrol_toast_ascx();
-            toast = saved;
-            saved.InitializeAsUserControl(this);
-            saved.ID = "toast";
-            saved.Text = "The information is saved";
+            toast = Uc(this, new usercontrol_toast_ascx(), "toast");
+            toast.Text = "The information is saved";
             lblErrMessage = new Label { ID = "lblErrMessage", ForeColor = System.Drawing.Color.Red };
-            var tip = new usercontrol_tooltip_ascx();
-            toolTipTag = tip;
-            tip.InitializeAsUserControl(this);
-            tip.ID = "toolTipTag";
+            toolTipTag = Uc(this, new usercontrol_tooltip_ascx(), "toolTipTag");
             ddlSelectRole = new OCCombobox { ID = "ddlSelectRole", AutoPostBack = true };
-            var lists = new usercontrol_list2list_ascx();
-            list2list = lists;
-            lists.InitializeAsUserControl(this);
-            lists.ID = "list2list";
+            list2list = Uc(this, new usercontrol_list2list_ascx(), "list2list");
             btnSubmit = Button("btnSubmit", "Save", "~/images/icons/Small/Save.gif");
             btnSubmit.Primary = true;
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(container, saved, "\r\n<div class=\"topgap\">\r\n", lblErrMessage, "<br />\r\n", tip, "\r\n", ddlSelectRole, "\r\n", lists, "\r\n",
+            Add(container, toast, "\r\n<div class=\"topgap\">\r\n", lblErrMessage, "<br />\r\n", toolTipTag, "\r\n", ddlSelectRole, "\r\n", list2list, "\r\n",
                 btnSubmit, "\r\n", hypCancel, "\r\n</div>\r\n");
         }
 

@@ -25,11 +25,8 @@ namespace ASP
         private void BuildContent(Control container)
         {
             ddlUsrList = new OCCombobox { ID = "ddlUsrList", AutoPostBack = true };
-            var details = new general_changeuserinfo_ascx();
-            userDetailInfo = details;
-            details.InitializeAsUserControl(this);
-            details.ID = "userDetailInfo";
-            Add(container, "\r\n<div class=\"topgap\">\r\n", ddlUsrList, "\r\n", details, "\r\n</div>\r\n");
+            userDetailInfo = Uc(this, new general_changeuserinfo_ascx(), "userDetailInfo");
+            Add(container, "\r\n<div class=\"topgap\">\r\n", ddlUsrList, "\r\n", userDetailInfo, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

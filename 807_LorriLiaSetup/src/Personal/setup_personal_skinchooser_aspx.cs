@@ -22,11 +22,8 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var skins = new general_skin_skinchooser_ascx();
-            skinChooser1 = skins;
-            skins.InitializeAsUserControl(this);
-            skins.ID = "skinChooser1";
-            Add(container, "\r\n<div class=\"topgap\">\r\n", skins, "\r\n</div>\r\n");
+            skinChooser1 = Uc(this, new general_skin_skinchooser_ascx(), "skinChooser1");
+            Add(container, "\r\n<div class=\"topgap\">\r\n", skinChooser1, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

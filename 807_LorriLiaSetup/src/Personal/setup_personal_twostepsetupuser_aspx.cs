@@ -28,31 +28,22 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             litStatus = new Literal { ID = "litStatus" };
             btnSetup2Fa = new RadButton { ID = "btnSetup2Fa", Text = "Setup", Primary = true };
             btnDisable = new RadButton { ID = "btnDisable", Text = "Disable" };
             img2Fa = new Image { ID = "img2Fa" };
             fsMain = new HtmlGenericControl("fieldset") { ID = "fsMain" };
             Add(fsMain, litStatus, "\r\n", btnSetup2Fa, "\r\n", btnDisable, "\r\n", img2Fa);
-            var setup = new general_login_twofasetup_ascx();
-            ctrl2Fa = setup;
-            setup.InitializeAsUserControl(this);
-            setup.ID = "ctrl2Fa";
-            setup.Visible = false;
+            ctrl2Fa = Uc(this, new general_login_twofasetup_ascx(), "ctrl2Fa");
+            ctrl2Fa.Visible = false;
             radWindow2 = new RadWindow { ID = "radWindow2", Modal = true };
-            var notify1 = new usercontrol_notify_ascx();
-            notifyMsg1 = notify1;
-            notify1.InitializeAsUserControl(this);
-            notify1.ID = "notifyMsg1";
+            notifyMsg1 = Uc(this, new usercontrol_notify_ascx(), "notifyMsg1");
             txtPassword = new TextBox { ID = "txtPassword", TextMode = TextBoxMode.Password };
             btnConfirmDisable = new RadButton { ID = "btnConfirmDisable", Text = "Confirm", Primary = true };
             divNote = new HtmlGenericControl("div") { ID = "divNote" };
-            Add(radWindow2.ContentContainer, notify1, "\r\n", txtPassword, "\r\n", btnConfirmDisable, "\r\n", divNote);
-            Add(container, "\r\n<div class=\"topgap\">\r\n", notify, "\r\n", fsMain, "\r\n", setup, "\r\n</div>\r\n", radWindow2);
+            Add(radWindow2.ContentContainer, notifyMsg1, "\r\n", txtPassword, "\r\n", btnConfirmDisable, "\r\n", divNote);
+            Add(container, "\r\n<div class=\"topgap\">\r\n", notifyMsg, "\r\n", fsMain, "\r\n", ctrl2Fa, "\r\n</div>\r\n", radWindow2);
         }
 
         protected override void FrameworkInitialize()

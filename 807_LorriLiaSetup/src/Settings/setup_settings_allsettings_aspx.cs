@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
@@ -35,10 +34,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            form = new HtmlForm { ID = "form" };
-            ScriptManager = new OCScriptManager { ID = "ScriptManager" };
             searchSettings = new global::Telerik.Web.UI.RadAutoCompleteBox { ID = "searchSettings", DataTextField = "NameAndHelp", DataValueField = "Id" };
             litRecentlyVisit = new Literal { ID = "litRecentlyVisit" };
             recentVisit = Section("recentVisit", litRecentlyVisit);
@@ -48,11 +43,8 @@ namespace ASP
             entireSite = Section("entireSite", litSite);
             litAccount = new Literal { ID = "litAccount" };
             myAccount = Section("myAccount", litAccount);
-            Add(form, ScriptManager, "\r\n<div class=\"topgap\">\r\n", searchSettings, "\r\n", recentVisit, "\r\n", orgSetting, "\r\n", entireSite, "\r\n",
-                myAccount, "\r\n</div>\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, form);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            Body = Document(this, Form("form", new OCScriptManager { ID = "ScriptManager" }, "\r\n<div class=\"topgap\">\r\n", searchSettings, "\r\n", recentVisit, "\r\n",
+                orgSetting, "\r\n", entireSite, "\r\n", myAccount, "\r\n</div>\r\n"));
         }
     }
 }

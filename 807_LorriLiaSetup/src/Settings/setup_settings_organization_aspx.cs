@@ -1,7 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.ParsedContent;
@@ -28,11 +26,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head");
-            Add(head, new HtmlTitle());
-            form1 = new HtmlForm { ID = "form1" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            Add(form1, ScriptManager1, "\r\n<div class=\"topgap\">\r\n");
+            var form1 = Form("form1", new OCScriptManager { ID = "ScriptManager1" }, "\r\n<div class=\"topgap\">\r\n");
             foreach (HyperLink link in new[]
             {
                 hypManageRoles = new HyperLink { ID = "hypManageRoles" },
@@ -53,9 +47,7 @@ namespace ASP
             })
                 Add(form1, link, "<br />\r\n");
             Add(form1, "</div>\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, form1);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            Body = Document(this, form1);
         }
     }
 }

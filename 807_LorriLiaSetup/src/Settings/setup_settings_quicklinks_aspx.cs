@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
@@ -39,10 +38,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head");
-            Add(head, new HtmlTitle());
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             hypOrganizationAdministrators = new HyperLink { ID = "hypOrganizationAdministrators", Text = "Organization administrators" };
             hypResetPassword = new HyperLink { ID = "hypResetPassword", Text = "Reset password" };
             hypAddRemove = new HyperLink { ID = "hypAddRemove", Text = "Add / remove" };
@@ -64,10 +59,7 @@ namespace ASP
             var boxes = new HtmlTable();
             boxes.Rows.Add(new HtmlTableRow { Cells = { tdOrganizationSettings, tdEntireSite } });
             boxes.Rows.Add(Row(Box("myProfile", imgMyProfile, "Personal.aspx", hypChangePassword), hypRestAPI));
-            Add(ocform, ScriptManager1, "\r\n<div class=\"topgap\">\r\n", boxes, "\r\n</div>\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, ocform);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n<div class=\"topgap\">\r\n", boxes, "\r\n</div>\r\n"));
         }
     }
 }

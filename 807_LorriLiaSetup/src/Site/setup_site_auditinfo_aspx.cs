@@ -26,11 +26,8 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            notifyMsg.Visible = false;
             cmbUsers = new OCCombobox { ID = "cmbUsers" };
             ocdpFromDate = new OCDatePicker { ID = "ocdpFromDate" };
             ocdpToDate = new OCDatePicker { ID = "ocdpToDate" };
@@ -45,7 +42,7 @@ namespace ASP
                 ItemTemplate = new CompiledTemplateBuilder(cell => Add(cell, Bound(login => GetLoggedInDate(DataBinder.Eval(login, "ActivityTimestamp"))))),
             });
             columns.Add(new GridBoundColumn { DataField = "IpAddress", HeaderText = "Ip Address", HtmlEncode = true });
-            Add(container, "\r\n<div class=\"topgap\">\r\n", notify, "\r\n", cmbUsers, "<br />\r\n", ocdpFromDate, "<br />\r\n", ocdpToDate, "<br />\r\n", btnShow, "\r\n", grdAuditInfo, "\r\n</div>\r\n");
+            Add(container, "\r\n<div class=\"topgap\">\r\n", notifyMsg, "\r\n", cmbUsers, "<br />\r\n", ocdpFromDate, "<br />\r\n", ocdpToDate, "<br />\r\n", btnShow, "\r\n", grdAuditInfo, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

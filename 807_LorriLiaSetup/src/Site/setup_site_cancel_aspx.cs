@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -24,17 +23,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head");
-            Add(head, new HtmlTitle());
-            form1 = new HtmlForm { ID = "form1" };
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            Add(form1, notify);
-            var body = new HtmlGenericControl("body");
-            Add(body, form1);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            Document(this, Form("form1", notifyMsg));
         }
     }
 }

@@ -7,6 +7,7 @@ namespace ASP
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
     using static global::ASP.ParsedContent;
+    using static global::ASP.PortalContent;
 
     /// <summary>
     /// Page class for ~/Setup/Site/DeleteUsers.aspx, which no part holds: a page of the Setting
@@ -27,18 +28,10 @@ namespace ASP
             get { return false; }
         }
 
-        private static GridTemplateColumn Column(BuildTemplateMethod build)
-        {
-            return new GridTemplateColumn { ItemTemplate = new CompiledTemplateBuilder(build) };
-        }
-
         private void BuildContent(Control container)
         {
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            notifyMsg.Visible = false;
             grdAccountList = new OCGrid { ID = "grdAccountList" };
             GridColumnCollection columns = grdAccountList.MasterTableView.Columns;
             columns.Add(Column(cell =>
@@ -54,7 +47,7 @@ namespace ASP
             columns.Add(Column(cell => Add(cell, new Label { ID = "lblGroupName" })));
             btnDelete = Button("btnDelete", "Remove", "~/images/icons/Small/delete.png");
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(container, "\r\n<div class=\"topgap\">\r\n", notify, "\r\n", grdAccountList, "\r\n", btnDelete, "\r\n", hypCancel, "\r\n</div>\r\n");
+            Add(container, "\r\n<div class=\"topgap\">\r\n", notifyMsg, "\r\n", grdAccountList, "\r\n", btnDelete, "\r\n", hypCancel, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

@@ -23,11 +23,8 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var templates = new general_template_list_ascx();
-            list = templates;
-            templates.InitializeAsUserControl(this);
-            templates.ID = "list";
-            Add(container, "\r\n<div class=\"topgap\">\r\n", templates, "\r\n</div>\r\n");
+            list = Uc(this, new general_template_list_ascx(), "list");
+            Add(container, "\r\n<div class=\"topgap\">\r\n", list, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

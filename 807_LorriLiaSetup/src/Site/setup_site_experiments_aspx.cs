@@ -1,7 +1,6 @@
 namespace ASP
 {
     using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
 
@@ -27,18 +26,12 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head");
-            Add(head, new HtmlTitle());
-            var form1 = new HtmlForm { ID = "form1" };
             rptExperiments = new Repeater { ID = "rptExperiments" };
             rptExperiments.ItemTemplate = new CompiledTemplateBuilder(item => Add(item, new HiddenField { ID = "hdnId" }, new HiddenField { ID = "hdnType" },
                 new Literal { ID = "litLabel" }, " ", new Label { ID = "lblDescription" }, " ", new CheckBox { ID = "checkBox", Visible = false },
                 new DropDownList { ID = "dropDownList", Visible = false }, new TextBox { ID = "textBox", Visible = false }, "<br />\r\n"));
             btnSave = new Button { ID = "btnSave", Text = "Save" };
-            Add(form1, "\r\n<div class=\"topgap\">\r\n", rptExperiments, btnSave, "\r\n</div>\r\n");
-            var body = new HtmlGenericControl("body");
-            Add(body, form1);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
+            Document(this, Form("form1", "\r\n<div class=\"topgap\">\r\n", rptExperiments, btnSave, "\r\n</div>\r\n"));
         }
     }
 }

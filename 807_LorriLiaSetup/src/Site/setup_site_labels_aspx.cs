@@ -25,11 +25,8 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            notifyMsg.Visible = false;
             nl_plus = new HtmlGenericControl("span") { ID = "nl_plus" };
             nl_minus = new HtmlGenericControl("span") { ID = "nl_minus" };
             nl_lbl = new Label { ID = "nl_lbl" };
@@ -41,7 +38,7 @@ namespace ASP
             var list = (global::LorriLia.General.Labels)LoadControl("~/General/Labels.ascx");
             list.ID = "labels";
             labels = list;
-            Add(container, "\r\n<div class=\"topgap\">\r\n", notify, "\r\n", nl_plus, nl_minus, nl_lbl, "\r\n", nl_pnl, "\r\n", list, "\r\n</div>\r\n");
+            Add(container, "\r\n<div class=\"topgap\">\r\n", notifyMsg, "\r\n", nl_plus, nl_minus, nl_lbl, "\r\n", nl_pnl, "\r\n", list, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

@@ -24,17 +24,11 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
-            var info = new setup_site_licenseinfo_ascx();
-            Licinfo1 = info;
-            info.InitializeAsUserControl(this);
-            info.ID = "Licinfo1";
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            notifyMsg.Visible = false;
+            Licinfo1 = Uc(this, new setup_site_licenseinfo_ascx(), "Licinfo1");
             btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel" };
-            Add(container, "\r\n<div class=\"topgap\">\r\n", notify, "\r\n", info, "\r\n", btnCancel, "\r\n</div>\r\n");
+            Add(container, "\r\n<div class=\"topgap\">\r\n", notifyMsg, "\r\n", Licinfo1, "\r\n", btnCancel, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

@@ -30,10 +30,7 @@ namespace ASP
         private void BuildContent(Control container)
         {
             lblLocationName = new Label { ID = "lblLocationName" };
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             ddlUsrList = new OCCombobox { ID = "ddlUsrList" };
             btnSave = Button("btnSave", "Add User", "~/images/icons/Small/add.gif");
             btnSave.Primary = true;
@@ -52,7 +49,7 @@ namespace ASP
             });
             columns.Add(new OCGridButtonColumn { HeaderText = "Actions", CommandName = "Delete", ConfirmText = "Delete this Item?" });
             hypInviteCancel = new HyperLink { ID = "hypInviteCancel", Text = "Done", CssClass = "cancel-link" };
-            Add(container, "\r\n<div class=\"topgap\">\r\n", lblLocationName, "<br />\r\n", notify, "\r\n", ddlUsrList, "\r\n", btnSave, "\r\n", grdMembers, "\r\n",
+            Add(container, "\r\n<div class=\"topgap\">\r\n", lblLocationName, "<br />\r\n", notifyMsg, "\r\n", ddlUsrList, "\r\n", btnSave, "\r\n", grdMembers, "\r\n",
                 hypInviteCancel, "\r\n</div>\r\n");
         }
 

@@ -53,12 +53,9 @@ namespace ASP
             ZenreNoResource1.IsBasicFunctions = true;
             Add(container, ZenreNoResource1);
 
-            usercontrol_notify_ascx notify = new usercontrol_notify_ascx();
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
-            notifyMsg = notify;
-            Add(container, notify);
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            notifyMsg.Visible = false;
+            Add(container, notifyMsg);
 
             lblValidUptoDate = Named(new Label(), "lblValidUptoDate");
             Add(container, "\r\n<table class=\"setting-table\" width=\"100%\">\r\n<tr><td>");
@@ -110,10 +107,7 @@ namespace ASP
             Add(container, trPostSubscription);
 
             // A new choice of package, users and period, with its order summary.
-            global::ASP.general_ocpackagecontrol_ascx package = new global::ASP.general_ocpackagecontrol_ascx();
-            package.InitializeAsUserControl(this);
-            package.ID = "ocPackageCtrl";
-            ocPackageCtrl = package;
+            ocPackageCtrl = Uc(this, new general_ocpackagecontrol_ascx(), "ocPackageCtrl");
             loc8 = Named(new Localize(), "loc8");
             loc8.Text = "Number of Users";
             cmbNumUsers = Named(new global::LorriLia.Component.Web.UI.OCCombobox(), "cmbNumUsers");
@@ -143,7 +137,7 @@ namespace ASP
             trButtons = Row("trButtons", Cell(btnPayNRenew, " ", hypCancel));
             trPreSubscription = new HtmlTableRow();
             trPreSubscription.ID = "trPreSubscription";
-            HtmlTableCell pre = Cell(package, "\r\n<table>\r\n");
+            HtmlTableCell pre = Cell(ocPackageCtrl, "\r\n<table>\r\n");
             Add(pre, trUsersNumDays);
             Add(pre, trAddSpace);
             Add(pre, Row(null, tdOrderSummary));

@@ -24,17 +24,14 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var saved = new usercontrol_toast_ascx();
-            toast = saved;
-            saved.InitializeAsUserControl(this);
-            saved.ID = "toast";
+            toast = Uc(this, new usercontrol_toast_ascx(), "toast");
             var settings = (global::LorriLia.General.RegionalSettings)LoadControl("~/General/RegionalSettings.ascx");
             settings.ID = "regional";
             regional = settings;
             btnUpdate = Button("btnUpdate", "Save", "~/images/icons/Small/Save.gif");
             btnUpdate.Primary = true;
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(container, saved, "\r\n<div class=\"topgap\">\r\n", settings, "\r\n", btnUpdate, "\r\n", hypCancel, "\r\n</div>\r\n");
+            Add(container, toast, "\r\n<div class=\"topgap\">\r\n", settings, "\r\n", btnUpdate, "\r\n", hypCancel, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

@@ -25,18 +25,15 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            notifyMsg.Visible = false;
             ocdpDate = new OCDatePicker { ID = "ocdpDate" };
             tbName = new TextBox { ID = "tbName" };
             ddlIcons = new OCCombobox { ID = "ddlIcons" };
             btnSave = Button("btnSave", "Save", "~/images/icons/Small/Save.gif");
             btnSave.Primary = true;
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(container, "\r\n<div class=\"topgap\">\r\n", notify, "\r\n", ocdpDate, "<br />\r\n", tbName, "<br />\r\n", ddlIcons, "<br />\r\n", btnSave, "\r\n",
+            Add(container, "\r\n<div class=\"topgap\">\r\n", notifyMsg, "\r\n", ocdpDate, "<br />\r\n", tbName, "<br />\r\n", ddlIcons, "<br />\r\n", btnSave, "\r\n",
                 hypCancel, "\r\n</div>\r\n");
         }
 

@@ -1,11 +1,10 @@
 namespace ASP
 {
-    using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
     using static global::ASP.ParsedContent;
+    using static global::ASP.PortalContent;
 
     /// <summary>
     /// Page class for ~/Setup/Site/userInvoices.aspx (the account's invoices, from the account
@@ -26,42 +25,23 @@ namespace ASP
             get { return false; }
         }
 
-        private static GridTemplateColumn Column(System.Func<object, string> text)
-        {
-            return new GridTemplateColumn { ItemTemplate = new CompiledTemplateBuilder(cell => Add(cell, Bound(text))) };
-        }
-
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head");
-            Add(head, new HtmlTitle());
-            form1 = new HtmlForm { ID = "form1" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            var menu = new setup_settings_menus_ascx();
-            menuup = menu;
-            menu.InitializeAsUserControl(this);
-            menu.ID = "menuup";
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
+            menuup = Uc(this, new setup_settings_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            notifyMsg.Visible = false;
             btnback = Button("btnback", "Back", "~/images/icons/Small/back.gif");
             grdInvoices = new OCGrid { ID = "grdInvoices" };
             GridColumnCollection columns = grdInvoices.MasterTableView.Columns;
-            columns.Add(new GridTemplateColumn { ItemTemplate = new CompiledTemplateBuilder(cell => Add(cell, new HyperLink { ID = "hlDetail" })) });
-            columns.Add(Column(invoice => GetAccountName(DataBinder.Eval(invoice, "account_id"))));
-            columns.Add(Column(invoice => GetDate(DataBinder.Eval(invoice, "invoice_date"))));
-            columns.Add(Column(invoice => GetTotal(DataBinder.Eval(invoice, "total"), DataBinder.Eval(invoice, "currency"), DataBinder.Eval(invoice, "discount"))));
-            columns.Add(Column(invoice => GetStatus(DataBinder.Eval(invoice, "invoice_status"))));
-            Add(form1, ZenreNoResource1, ScriptManager1, "\r\n", menu, "\r\n<div class=\"topgap\">\r\n", notify, "\r\n", btnback, "\r\n", grdInvoices,
-                "\r\n</div>\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, form1);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            columns.Add(Column(c => c.Controls.Add(new HyperLink { ID = "hlDetail" })));
+            columns.Add(TextColumn(() => GetAccountName(Eval("account_id"))));
+            columns.Add(TextColumn(() => GetDate(Eval("invoice_date"))));
+            columns.Add(TextColumn(() => GetTotal(Eval("total"), Eval("currency"), Eval("discount"))));
+            columns.Add(TextColumn(() => GetStatus(Eval("invoice_status"))));
+            Body = Document(this, Form("form1", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n<div class=\"topgap\">\r\n", notifyMsg,
+                "\r\n", btnback, "\r\n", grdInvoices, "\r\n</div>\r\n"));
         }
     }
 }

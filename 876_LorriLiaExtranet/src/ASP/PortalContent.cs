@@ -8,34 +8,11 @@ namespace ASP
     using static global::ASP.ParsedContent;
 
     /// <summary>
-    /// The builder steps of the extranet and customer portal screens written for this build (on top
+    /// The builder steps that the compiled extranet, customer portal and setup screens share (on top
     /// of <see cref="ParsedContent"/>).
     /// </summary>
     internal static class PortalContent
     {
-        /// <summary>A compiled user control, bound to the page and given its ID.</summary>
-        internal static T UserControl<T>(Page page, string id) where T : System.Web.UI.UserControl, new()
-        {
-            var control = new T();
-            control.InitializeAsUserControl(page);
-            control.ID = id;
-            return control;
-        }
-
-        /// <summary>
-        /// The page's document: a head with an empty title, and the body (returned) around the
-        /// form, which holds the parts in order.
-        /// </summary>
-        internal static HtmlGenericControl Document(Page page, HtmlHead head, HtmlForm form, params object[] parts)
-        {
-            Add(head, new HtmlTitle());
-            Add(form, parts);
-            var body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(body, form);
-            Add(page, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
-            return body;
-        }
-
         /// <summary>
         /// The change password table: the e-mail label, and the current, new and re-entered
         /// password boxes, each required and checked on the server by the page's own comparisons.
@@ -52,17 +29,18 @@ namespace ASP
         }
 
         /// <summary>
-        /// A validator that requires a value in the control, checked on the server only.
+        /// A validator that requires a value in the control, checked on the server only, with the
+        /// message given.
         /// </summary>
-        internal static RequiredFieldValidator Required(string id, Control control)
+        internal static RequiredFieldValidator Required(string id, Control control, string message = null)
         {
-            return new RequiredFieldValidator { ID = id, ControlToValidate = control.ID, Display = ValidatorDisplay.Dynamic, EnableClientScript = false };
+            return new RequiredFieldValidator { ID = id, ControlToValidate = control.ID, ErrorMessage = message, Display = ValidatorDisplay.Dynamic, EnableClientScript = false };
         }
 
-        /// <summary>A validator of the control whose server check is the handler given.</summary>
-        internal static CustomValidator Custom(string id, Control control, ServerValidateEventHandler check)
+        /// <summary>A validator of the control whose server check is the handler given, with the message given.</summary>
+        internal static CustomValidator Custom(string id, Control control, ServerValidateEventHandler check, string message = null)
         {
-            var validator = new CustomValidator { ID = id, ControlToValidate = control.ID, Display = ValidatorDisplay.Dynamic, EnableClientScript = false };
+            var validator = new CustomValidator { ID = id, ControlToValidate = control.ID, ErrorMessage = message, Display = ValidatorDisplay.Dynamic, EnableClientScript = false };
             validator.ServerValidate += check;
             return validator;
         }

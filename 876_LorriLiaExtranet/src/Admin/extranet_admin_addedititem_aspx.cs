@@ -1,13 +1,12 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.PortalContent;
+    using static global::ASP.ParsedContent;
 
     /// <summary>
     /// Page class for ~/Extranet/Admin/AddEditItem.aspx (the new or edited share, which the
-    /// extranet add item page opens), which no part holds: the form with the script manager and the
-    /// item wizard.
+    /// extranet add item page opens), which no part holds: the form with the script manager (which
+    /// the item wizard reads) and the item wizard.
     /// </summary>
     public class extranet_admin_addedititem_aspx : global::LorriLia.Extranet.Admin.AddEditItem, System.Web.SessionState.IRequiresSessionState
     {
@@ -23,9 +22,8 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            wiz = UserControl<extranet_admin_extranetitemwiz_ascx>(this, "wiz");
-            form1 = new HtmlForm { ID = "form1" };
-            Body = Document(this, new HtmlHead("head"), form1, ScriptManager1, wiz);
+            wiz = Uc(this, new extranet_admin_extranetitemwiz_ascx(), "wiz");
+            Body = Document(this, Form("form1", ScriptManager1, wiz));
         }
     }
 }

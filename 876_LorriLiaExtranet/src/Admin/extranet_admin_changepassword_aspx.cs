@@ -3,6 +3,7 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.PortalContent;
 
     /// <summary>
@@ -23,18 +24,16 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            notifyMsg = UserControl<usercontrol_notify_ascx>(this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             lblEmailAddress = new Label { ID = "lblEmailAddress" };
             inpCurrPassword = new HtmlInputPassword { ID = "inpCurrPassword" };
             inpNewPassword = new HtmlInputPassword { ID = "inpNewPassword" };
             inpReEnPassword = new HtmlInputPassword { ID = "inpReEnPassword" };
             btnSubmit = new OcButton { ID = "btnSubmit", CommandName = "Submit" };
             btnCancel = new LinkButton { ID = "btnCancel", CommandName = "Cancel", CausesValidation = false };
-            Head1 = new HtmlHead("head") { ID = "Head1" };
-            Document(this, Head1, new HtmlForm(), ScriptManager1, notifyMsg,
+            Document(this, Form(null, new OCScriptManager { ID = "ScriptManager1" }, notifyMsg,
                 PasswordTable(lblEmailAddress, inpCurrPassword, inpNewPassword, inpReEnPassword, compareOldPassword, comparePassword),
-                btnSubmit, "\r\n", btnCancel);
+                btnSubmit, "\r\n", btnCancel));
         }
     }
 }

@@ -1,8 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.PortalContent;
+    using static global::ASP.ParsedContent;
 
     /// <summary>
     /// Page class for ~/Extranet/Admin/ExtranetAdmin.aspx (the extranet menu's Admin button), which
@@ -22,13 +21,11 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = UserControl<extranet_admin_menus_ascx>(this, "menuup");
-            extranetAdminCtrl = UserControl<general_extranet_extranetadminctrl_ascx>(this, "extranetAdminCtrl");
+            menuup = Uc(this, new extranet_admin_menus_ascx(), "menuup");
+            extranetAdminCtrl = Uc(this, new general_extranet_extranetadminctrl_ascx(), "extranetAdminCtrl");
             btnSave = new OcButton { ID = "btnSave" };
             btnBack = new OcButton { ID = "btnBack", AutoPostBack = false };
-            form1 = new HtmlForm { ID = "form1" };
-            Body = Document(this, new HtmlHead("head"), form1, ScriptManager1, menuup, extranetAdminCtrl, btnSave, "\r\n", btnBack);
+            Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" }, menuup, extranetAdminCtrl, btnSave, "\r\n", btnBack));
         }
     }
 }

@@ -4,7 +4,6 @@ namespace ASP
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.ParsedContent;
-    using static global::ASP.PortalContent;
 
     /// <summary>
     /// The compiled form of ~/Extranet/Admin/ExtranetItemWiz.ascx (the new and edit share wizard of
@@ -24,7 +23,7 @@ namespace ASP
 
         private void BuildHeader(Control container)
         {
-            notify1 = UserControl<usercontrol_notify_ascx>(Page, "notify1");
+            notify1 = Uc(Page, new usercontrol_notify_ascx(), "notify1");
             notify1.Visible = false;
             Add(container, notify1, new Literal { ID = "litTitle" });
         }
@@ -32,7 +31,7 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            quickhelp1 = UserControl<general_quickhelp_ascx>(Page, "quickhelp1");
+            quickhelp1 = Uc(Page, new general_quickhelp_ascx(), "quickhelp1");
             tbName = new TextBox { ID = "tbName" };
             cbActive = new CheckBox { ID = "cbActive" };
             QuickHelpStep = new WizardStep { ID = "QuickHelpStep" };

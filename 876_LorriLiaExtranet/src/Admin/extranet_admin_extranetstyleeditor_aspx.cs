@@ -5,7 +5,6 @@ namespace ASP
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.ParsedContent;
-    using static global::ASP.PortalContent;
 
     /// <summary>
     /// Page class for ~/Extranet/Admin/ExtranetStyleEditor.aspx (the extranet style sheet's editor
@@ -26,7 +25,7 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            notifyMsg = UserControl<usercontrol_notify_ascx>(this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
             hdnStyle = new HiddenField { ID = "hdnStyle" };
             phBody = new PlaceHolder { ID = "phBody" };

@@ -1,8 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.PortalContent;
+    using static global::ASP.ParsedContent;
 
     /// <summary>
     /// Page class for ~/Extranet/Admin/newuser.aspx (the extranet menu's New User button), which no
@@ -20,12 +19,10 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = UserControl<extranet_admin_menus_ascx>(this, "menuup");
-            free = UserControl<usercontrol_freeguardwarning_ascx>(this, "free");
-            addMem = UserControl<general_addmembers_ascx>(this, "addMem");
-            ocform = new HtmlForm { ID = "ocform" };
-            Body = Document(this, new HtmlHead("head"), ocform, ScriptManager1, menuup, free, addMem);
+            menuup = Uc(this, new extranet_admin_menus_ascx(), "menuup");
+            free = Uc(this, new usercontrol_freeguardwarning_ascx(), "free");
+            addMem = Uc(this, new general_addmembers_ascx(), "addMem");
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, menuup, free, addMem));
         }
     }
 }

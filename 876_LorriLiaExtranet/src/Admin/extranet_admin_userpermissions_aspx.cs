@@ -43,7 +43,7 @@ namespace ASP
             grdItems.MasterTableView.Columns.Add(Column(BuildAccess));
             foreach (string field in new[] { "ItemName", "AppName", "FeatureName" })
                 grdItems.MasterTableView.Columns.Add(TextColumn(() => Convert.ToString(Eval(field))));
-            notFound = UserControl<usercontrol_notfound_ascx>(this, "notFound");
+            notFound = Uc(this, new usercontrol_notfound_ascx(), "notFound");
             btnSave = new OcButton { ID = "btnSave", CommandName = "saveUserPermission" };
             hypCancel = new OcButton { ID = "hypCancel", AutoPostBack = false };
             tblCellActive = new HtmlTableCell { ID = "tblCellActive" };

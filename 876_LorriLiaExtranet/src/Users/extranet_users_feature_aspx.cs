@@ -1,9 +1,8 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.PortalContent;
+    using static global::ASP.ParsedContent;
 
     /// <summary>
     /// Page class for ~/Extranet/Users/Feature.aspx (a shared extranet item), which no part holds:
@@ -23,13 +22,11 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            header = UserControl<customerportal_users_header_ascx>(this, "header");
-            ErrorMsg = UserControl<usercontrol_notify_ascx>(this, "ErrorMsg");
+            header = Uc(this, new customerportal_users_header_ascx(), "header");
+            ErrorMsg = Uc(this, new usercontrol_notify_ascx(), "ErrorMsg");
             ErrorMsg.Visible = false;
             phUserControl = new PlaceHolder { ID = "phUserControl" };
-            Form1 = new HtmlForm { ID = "Form1" };
-            Body = Document(this, new HtmlHead("head"), Form1, ScriptManager1, header, ErrorMsg, phUserControl);
+            Document(this, Form("Form1", new OCScriptManager { ID = "ScriptManager1" }, header, ErrorMsg, phUserControl));
         }
     }
 

@@ -24,9 +24,9 @@ namespace ASP
             var head = new HtmlHead("head");
             Add(head, new HtmlTitle());
             loginUrl = new HyperLink { ID = "loginUrl" };
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, loginUrl);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            var body = new HtmlGenericControl("body");
+            Add(body, loginUrl);
+            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
         }
     }
 }

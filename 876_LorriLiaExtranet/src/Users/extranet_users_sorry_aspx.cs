@@ -1,8 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using static global::ASP.PortalContent;
+    using static global::ASP.ParsedContent;
 
     /// <summary>
     /// Page class for ~/Extranet/Users/Sorry.aspx (the portal's error page; no link names it),
@@ -22,7 +21,7 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             errorMsg = new Label { ID = "errorMsg" };
-            Body = Document(this, new HtmlHead("head"), new HtmlForm(), errorMsg);
+            Body = Document(this, Form(null, errorMsg));
         }
     }
 }

@@ -27,8 +27,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            ErrorMsg = UserControl<usercontrol_notify_ascx>(this, "ErrorMsg");
+            ErrorMsg = Uc(this, new usercontrol_notify_ascx(), "ErrorMsg");
             ErrorMsg.Visible = false;
             watermark = new HtmlGenericControl("div") { ID = "watermark", Visible = false };
             hdnNonWorkingDays = new HiddenField { ID = "hdnNonWorkingDays" };
@@ -65,9 +64,7 @@ namespace ASP
             tblMsg = new HtmlTable { ID = "tblMsg" };
             tblMsg.Rows.Add(Row(btnOk));
             poweredBy = new Literal { ID = "poweredBy" };
-            Form1 = new HtmlForm { ID = "Form1" };
-            Head1 = new HtmlHead("head") { ID = "Head1" };
-            Body = Document(this, Head1, Form1, ScriptManager1, ErrorMsg, watermark, hdnNonWorkingDays, tblHeader, tblMsg, poweredBy);
+            Document(this, Form("Form1", new OCScriptManager { ID = "ScriptManager1" }, ErrorMsg, watermark, hdnNonWorkingDays, tblHeader, tblMsg, poweredBy));
         }
     }
 }

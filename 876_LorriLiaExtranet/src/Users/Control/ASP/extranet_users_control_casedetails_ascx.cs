@@ -3,7 +3,6 @@ namespace ASP
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.ParsedContent;
-    using static global::ASP.PortalContent;
 
     /// <summary>
     /// The compiled form of ~/Extranet/Users/Control/CaseDetails.ascx (a case of the extranet's
@@ -23,7 +22,7 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            notifyMsg = UserControl<usercontrol_notify_ascx>(Page, "notifyMsg");
+            notifyMsg = Uc(Page, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
             caseNum = new Literal { ID = "caseNum" };
             DetailsTable = new Table { ID = "DetailsTable" };
@@ -32,8 +31,8 @@ namespace ASP
             tbNote = new TextBox { ID = "tbNote", TextMode = TextBoxMode.MultiLine };
             UpdateStatus = new OcButton { ID = "UpdateStatus" };
             hypCancel = new HyperLink { ID = "hypCancel" };
-            docatch = UserControl<usercontrol_exdocattach_ascx>(Page, "docatch");
-            NoteListing = UserControl<extranet_users_control_notes_ascx>(Page, "NoteListing");
+            docatch = Uc(Page, new usercontrol_exdocattach_ascx(), "docatch");
+            NoteListing = Uc(Page, new extranet_users_control_notes_ascx(), "NoteListing");
             Add(this, notifyMsg, caseNum, DetailsTable, ddlStatus, "<br />\r\n", tbTitle, "<br />\r\n", tbNote, "<br />\r\n",
                 UpdateStatus, "\r\n", hypCancel, docatch, NoteListing);
         }

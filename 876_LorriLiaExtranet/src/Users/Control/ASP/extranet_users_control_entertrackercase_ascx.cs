@@ -5,7 +5,6 @@ namespace ASP
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
     using static global::ASP.ParsedContent;
-    using static global::ASP.PortalContent;
 
     /// <summary>
     /// The compiled form of ~/Extranet/Users/Control/EnterTrackerCase.ascx (the new case form of
@@ -28,10 +27,10 @@ namespace ASP
             btnBacktoList = new RadButton { ID = "btnBacktoList" };
             pnlMenu = new Panel { ID = "pnlMenu" };
             Add(pnlMenu, btnBacktoList);
-            ecNotifyMsg = UserControl<usercontrol_notify_ascx>(Page, "ecNotifyMsg");
+            ecNotifyMsg = Uc(Page, new usercontrol_notify_ascx(), "ecNotifyMsg");
             ecNotifyMsg.Visible = false;
             inputForm = new Literal { ID = "inputForm" };
-            docatch1 = UserControl<general_document_documentattach_ascx>(Page, "docatch1");
+            docatch1 = Uc(Page, new general_document_documentattach_ascx(), "docatch1");
             txtCaptcha = new TextBox { ID = "txtCaptcha" };
             lblErrmsg = new Label { ID = "lblErrmsg" };
             OcCaptcha1 = new OCCaptcha { ID = "OcCaptcha1", ValidatedTextBoxID = "txtCaptcha", ValidationGroup = "SubmitInfo" };

@@ -23,7 +23,7 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            notifyMsg = UserControl<usercontrol_notify_ascx>(Page, "notifyMsg");
+            notifyMsg = Uc(Page, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
             ddlFilters = new DropDownList { ID = "ddlFilters", AutoPostBack = true };
             grdInvoices = new OCGrid { ID = "grdInvoices" };

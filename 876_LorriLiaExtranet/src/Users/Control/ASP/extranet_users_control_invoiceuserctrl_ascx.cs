@@ -3,7 +3,6 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
-    using static global::ASP.PortalContent;
 
     /// <summary>
     /// The compiled form of ~/Extranet/Users/Control/InvoiceUserCtrl.ascx (the invoice feature's
@@ -35,9 +34,9 @@ namespace ASP
             tblViewInvoiceMenu = Menu("tblViewInvoiceMenu", lblInvId = new Label { ID = "lblInvId" },
                 lnkInvoiceList = new LinkButton { ID = "lnkInvoiceList" }, lnkArchived = new LinkButton { ID = "lnkArchived" });
             tblArchivedMenu = Menu("tblArchivedMenu", lnkList = new LinkButton { ID = "lnkList" });
-            invoiceCtrl = UserControl<general_invoice_invoiceviewpayctrl_ascx>(Page, "invoiceCtrl");
-            invoiceList = UserControl<extranet_users_control_invoicelist_ascx>(Page, "invoiceList");
-            archiveList = UserControl<extranet_users_control_archivelist_ascx>(Page, "archiveList");
+            invoiceCtrl = Uc(Page, new general_invoice_invoiceviewpayctrl_ascx(), "invoiceCtrl");
+            invoiceList = Uc(Page, new extranet_users_control_invoicelist_ascx(), "invoiceList");
+            archiveList = Uc(Page, new extranet_users_control_archivelist_ascx(), "archiveList");
             Add(this, tblInvoiceListMenu, tblViewInvoiceMenu, tblArchivedMenu, invoiceCtrl, invoiceList, archiveList);
         }
     }

@@ -23,8 +23,8 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            NewCase = UserControl<EnterCase>(Page, "NewCase");
-            CaseList = UserControl<extranet_users_control_listcases_ascx>(Page, "CaseList");
+            NewCase = Uc(Page, new EnterCase(), "NewCase");
+            CaseList = Uc(Page, new extranet_users_control_listcases_ascx(), "CaseList");
             tblStatusMsg = StatusTable(StatusMsg = new Label { ID = "StatusMsg" }, btnCancel = new HyperLink { ID = "btnCancel" });
             Add(this, NewCase, CaseList, tblStatusMsg);
         }

@@ -1,7 +1,6 @@
 namespace ASP
 {
     using static global::ASP.ParsedContent;
-    using static global::ASP.PortalContent;
 
     /// <summary>
     /// The compiled form of ~/Extranet/Users/Control/RDLReportViewer.ascx (the shared report
@@ -20,7 +19,7 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            repViewer1 = UserControl<general_reports_controls_rdlreportviewer_ascx>(Page, "repViewer1");
+            repViewer1 = Uc(Page, new general_reports_controls_rdlreportviewer_ascx(), "repViewer1");
             Add(this, repViewer1);
         }
     }

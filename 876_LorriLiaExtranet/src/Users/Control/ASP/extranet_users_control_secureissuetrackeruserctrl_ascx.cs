@@ -2,7 +2,6 @@ namespace ASP
 {
     using global::LorriLia.Extranet.Users.Control;
     using static global::ASP.ParsedContent;
-    using static global::ASP.PortalContent;
 
     /// <summary>
     /// The compiled form of ~/Extranet/Users/Control/SecureIssueTrackerUserCtrl.ascx (the secure
@@ -21,9 +20,9 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            CaseList = UserControl<extranet_users_control_listcases_ascx>(Page, "CaseList");
-            Details = UserControl<extranet_users_control_casedetails_ascx>(Page, "Details");
-            NewCase = UserControl<EnterCase>(Page, "NewCase");
+            CaseList = Uc(Page, new extranet_users_control_listcases_ascx(), "CaseList");
+            Details = Uc(Page, new extranet_users_control_casedetails_ascx(), "Details");
+            NewCase = Uc(Page, new EnterCase(), "NewCase");
             Add(this, CaseList, Details, NewCase);
         }
     }

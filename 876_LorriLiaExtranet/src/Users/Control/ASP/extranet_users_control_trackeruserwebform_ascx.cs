@@ -3,7 +3,6 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
-    using static global::ASP.PortalContent;
 
     /// <summary>
     /// The compiled form of ~/Extranet/Users/Control/TrackerUserWebForm.ascx (the issue tracker web
@@ -23,9 +22,9 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            CaseList = UserControl<extranet_users_control_trackerlistcases_ascx>(Page, "CaseList");
-            Details = UserControl<extranet_users_control_trackercasedetails_ascx>(Page, "Details");
-            NewCase = UserControl<extranet_users_control_entertrackercase_ascx>(Page, "NewCase");
+            CaseList = Uc(Page, new extranet_users_control_trackerlistcases_ascx(), "CaseList");
+            Details = Uc(Page, new extranet_users_control_trackercasedetails_ascx(), "Details");
+            NewCase = Uc(Page, new extranet_users_control_entertrackercase_ascx(), "NewCase");
             StatusMsg = new Label { ID = "StatusMsg" };
             hypContinue = new HyperLink { ID = "hypContinue" };
             tblStatusMsg = new HtmlTable { ID = "tblStatusMsg", Visible = false };
