@@ -12,25 +12,6 @@ namespace ASP
     /// </summary>
     internal static class DesktopContent
     {
-        /// <summary>A user control of the owner's page, created with its ID.</summary>
-        internal static T Control<T>(TemplateControl owner, string id) where T : System.Web.UI.UserControl, new()
-        {
-            var control = new T();
-            control.InitializeAsUserControl(owner.Page);
-            control.ID = id;
-            return control;
-        }
-
-        /// <summary>The document around a page's form: the head with its empty title, then the body, which it returns.</summary>
-        internal static HtmlGenericControl Document(Page page, HtmlHead head, HtmlForm form)
-        {
-            Add(head, new HtmlTitle());
-            var body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(body, form);
-            Add(page, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
-            return body;
-        }
-
         /// <summary>A table row with its ID and one cell for each control.</summary>
         internal static HtmlTableRow Row(string id, params Control[] cells)
         {

@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.DesktopContent;
@@ -28,22 +27,18 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_addressbook_listmenus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
-            memImport = Control<general_memberimport_ascx>(this, "memImport");
+            menuup = Uc(this, new desktop_addressbook_listmenus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            memImport = Uc(this, new general_memberimport_ascx(), "memImport");
             resultList = Grid("resultList", "name", "EmailAddress", "status");
             btnImport = Button("btnImport", "Import", null);
             btnImport.CommandName = "Import";
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
             btnOk = Button("btnOk", "OK", null);
             btnOk.CommandName = "Ok";
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, memImport, resultList,
-                "\r\n<div class=\"topgap\">\r\n", btnImport, "\r\n", hypCancel, "\r\n", btnOk, "\r\n</div>\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, memImport, resultList,
+                "\r\n<div class=\"topgap\">\r\n", btnImport, "\r\n", hypCancel, "\r\n", btnOk, "\r\n</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.DesktopContent;
@@ -28,21 +27,16 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_addressbook_listmenus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
-            lblScreenTitle = new Label { ID = "lblScreenTitle", CssClass = "heading" };
-            csvMapping = Control<general_importcsvmapping_ascx>(this, "csvMapping");
+            menuup = Uc(this, new desktop_addressbook_listmenus_ascx(), "menuup");
+            csvMapping = Uc(this, new general_importcsvmapping_ascx(), "csvMapping");
             btnContinue = Button("btnContinue", "Continue", null);
             btnCancel = new HyperLink { ID = "btnCancel", Text = "Cancel", CssClass = "cancel-link" };
             tblMain = Table("tblMain", Row(btnContinue, btnCancel));
             resultList = Grid("resultList", "name", "EmailAddress", "status");
             btnOk = Button("btnOk", "OK", null);
             tblResult = Table("tblResult", Row(resultList), Row(btnOk));
-            Add(ocform, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, lblScreenTitle, csvMapping, tblMain, tblResult, "\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", csvMapping, tblMain, tblResult, "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -28,20 +26,16 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_addressbook_bookmenus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_addressbook_bookmenus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             txtAddressBookName = new TextBox { ID = "txtAddressBookName" };
             valAddressBookNameReq = new RequiredFieldValidator { ID = "valAddressBookNameReq", ControlToValidate = "txtAddressBookName" };
             chkShareGroup = new CheckBox { ID = "chkShareGroup" };
             btnCreate = Button("btnCreate", "Save", null);
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, txtAddressBookName, valAddressBookNameReq,
-                "\r\n", chkShareGroup, "\r\n<div class=\"topgap\">\r\n", btnCreate, "\r\n", hypCancel, "\r\n</div>\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, txtAddressBookName, valAddressBookNameReq,
+                "\r\n", chkShareGroup, "\r\n<div class=\"topgap\">\r\n", btnCreate, "\r\n", hypCancel, "\r\n</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -28,19 +26,16 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_addressbook_bookmenus_ascx>(this, "menuup");
-            errorLabel = Control<usercontrol_notify_ascx>(this, "errorLabel");
+            menuup = Uc(this, new desktop_addressbook_bookmenus_ascx(), "menuup");
+            errorLabel = Uc(this, new usercontrol_notify_ascx(), "errorLabel");
             txtSearch = new TextBox { ID = "txtSearch" };
             ddlSearchCriteria = new DropDownList { ID = "ddlSearchCriteria" };
             btnSearch = Button("btnSearch", "Search", null);
             btnSearch.CommandName = "commandSearch";
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(ocform, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", errorLabel, txtSearch, "\r\n", ddlSearchCriteria,
-                "\r\n<div class=\"topgap\">\r\n", btnSearch, "\r\n", hypCancel, "\r\n</div>\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", errorLabel, txtSearch, "\r\n", ddlSearchCriteria,
+                "\r\n<div class=\"topgap\">\r\n", btnSearch, "\r\n", hypCancel, "\r\n</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

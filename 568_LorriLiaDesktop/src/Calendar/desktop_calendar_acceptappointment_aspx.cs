@@ -2,7 +2,6 @@ namespace ASP
 {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -32,7 +31,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ocform = new HtmlForm { ID = "ocform" };
             lblError = new Label { ID = "lblError", Visible = false };
             lblUid = Value("lblUid");
             lblGid = Value("lblGid");
@@ -49,10 +47,9 @@ namespace ASP
             btnReject = new Button { ID = "btnReject", Text = "Reject" };
             var ids = new HtmlGenericControl("div") { Visible = false };
             Add(ids, lblUid, lblGid, lblTid);
-            Add(ocform, lblError, ids, "\r\n<div>", lblName, "</div>\r\n<div>", lblFromName, " ", lblFromEmail, " ", lblToEmail,
+            Body = Document(this, Form("ocform", lblError, ids, "\r\n<div>", lblName, "</div>\r\n<div>", lblFromName, " ", lblFromEmail, " ", lblToEmail,
                 "</div>\r\n<div>", lblEventName, "</div>\r\n<div>", lblDescription, "</div>\r\n<div>", lblStartDatetime, " ", lblDuration,
-                "</div>\r\n<div>", btnAccept, "\r\n", btnReject, "</div>\r\n");
-            Body = Document(this, new HtmlHead("head") { ID = "head" }, ocform);
+                "</div>\r\n<div>", btnAccept, "\r\n", btnReject, "</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

@@ -3,7 +3,6 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -29,25 +28,22 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_calendar_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new desktop_calendar_menus_ascx(), "menuup");
             lnkBtnDetail = new LinkButton { ID = "lnkBtnDetail", Text = "Go to Details" };
             lnkBtnDetail.Click += itemClicked;
             divDetailLnkBtn = new HtmlGenericControl("div") { ID = "divDetailLnkBtn", Visible = false };
             Add(divDetailLnkBtn, lnkBtnDetail);
             hdnEventId = new HiddenField { ID = "hdnEventId" };
             lblProxiedEditEvent = new Label { ID = "lblProxiedEditEvent" };
-            eventCrtl = Control<general_calendar_editeventcrtl_ascx>(this, "eventCrtl");
+            eventCrtl = Uc(this, new general_calendar_editeventcrtl_ascx(), "eventCrtl");
             lnkBtnDetail1 = new LinkButton { ID = "lnkBtnDetail1", Text = "Go to Details" };
             lnkBtnDetail1.Click += itemClicked;
             lnkCancel = new LinkButton { ID = "lnkCancel", Text = "Cancel" };
             lnkCancel.Click += BtnCancel_Click;
             divLnkBtns = new HtmlGenericControl("div") { ID = "divLnkBtns", Visible = false };
             Add(divLnkBtns, lnkBtnDetail1, "\r\n", lnkCancel);
-            Add(ocform, ScriptManager1, menuup, divDetailLnkBtn, "\r\n<div class=\"topgap\">\r\n", hdnEventId, lblProxiedEditEvent, eventCrtl, "\r\n</div>\r\n", divLnkBtns);
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" },
+                menuup, divDetailLnkBtn, "\r\n<div class=\"topgap\">\r\n", hdnEventId, lblProxiedEditEvent, eventCrtl, "\r\n</div>\r\n", divLnkBtns));
         }
 
         public override int GetTypeHashCode()

@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -28,22 +26,18 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_calendar_menus_ascx>(this, "menuup");
-            flo = Control<usercontrol_flomenu_ascx>(this, "flo");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_calendar_menus_ascx(), "menuup");
+            flo = Uc(this, new usercontrol_flomenu_ascx(), "flo");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             errLabel = new Label { ID = "errLabel" };
             radXmlGroupExport = new RadioButton { ID = "radXmlGroupExport", GroupName = "export" };
             radXmlPrivateExport = new RadioButton { ID = "radXmlPrivateExport", GroupName = "export" };
             btnExportContinue = Button("btnExportContinue", "Continue", null);
             hypExportCancel = Button("hypExportCancel", "Cancel", null);
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, flo, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, errLabel,
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, flo, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, errLabel,
                 "\r\n<div>", radXmlGroupExport, "</div>\r\n<div>", radXmlPrivateExport, "</div>\r\n<div class=\"topgap\">\r\n", btnExportContinue, "\r\n", hypExportCancel,
-                "\r\n</div>\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+                "\r\n</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.DesktopContent;
@@ -28,22 +27,17 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_calendar_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
-            lblScreenTitle = new Label { ID = "lblScreenTitle", CssClass = "heading" };
-            csvMapping = Control<general_importcsvmapping_ascx>(this, "csvMapping");
+            menuup = Uc(this, new desktop_calendar_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            csvMapping = Uc(this, new general_importcsvmapping_ascx(), "csvMapping");
             btnContinue = Button("btnContinue", "Continue", null);
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
             tblMain = Table("tblMain", Row(btnContinue, hypCancel));
             grdResultList = Grid("grdResultList", "eventName", "startDatetime", "endDatetime", "status");
             hypOkLink = Button("hypOkLink", "OK", null);
             tblResult = Table("tblResult", Row(grdResultList), Row(hypOkLink));
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, lblScreenTitle, csvMapping, tblMain, tblResult, "\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, csvMapping, tblMain, tblResult, "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

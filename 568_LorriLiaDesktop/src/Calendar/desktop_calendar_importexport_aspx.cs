@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -25,18 +23,15 @@ namespace ASP
 
         private general_importexportitem_ascx Item(string id)
         {
-            return Control<general_importexportitem_ascx>(this, id);
+            return Uc(this, new general_importexportitem_ascx(), id);
         }
 
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_calendar_menus_ascx>(this, "menuup");
-            free = Control<usercontrol_guardwarning_ascx>(this, "free");
+            menuup = Uc(this, new desktop_calendar_menus_ascx(), "menuup");
+            free = Uc(this, new usercontrol_guardwarning_ascx(), "free");
             imgSync = new Image { ID = "imgSync" };
             imgImport = new Image { ID = "imgImport" };
             imgExport = new Image { ID = "imgExport" };
@@ -49,10 +44,10 @@ namespace ASP
             eiExportVCalendar = Item("eiExportVCalendar");
             eiExportOcXml = Item("eiExportOcXml");
             eiPublishICalendar = Item("eiPublishICalendar");
-            Add(ocform, ScriptManager1, menuup, free, "\r\n<div class=\"topgap leftgap\">\r\n<h6>", imgSync, "</h6>\r\n", eiGoogleSync, eiDownload,
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" },
+                menuup, free, "\r\n<div class=\"topgap leftgap\">\r\n<h6>", imgSync, "</h6>\r\n", eiGoogleSync, eiDownload,
                 "\r\n<h6>", imgImport, "</h6>\r\n", eiImportCsv, eiImportVCalendar, eiImportOcXml,
-                "\r\n<h6>", imgExport, "</h6>\r\n", eiExportCsv, eiExportVCalendar, eiExportOcXml, eiPublishICalendar, "\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+                "\r\n<h6>", imgExport, "</h6>\r\n", eiExportCsv, eiExportVCalendar, eiExportOcXml, eiPublishICalendar, "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

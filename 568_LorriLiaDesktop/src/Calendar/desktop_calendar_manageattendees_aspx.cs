@@ -42,7 +42,7 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             radMembers = new RadioButton { ID = "radMembers", GroupName = "Names", Checked = true, AutoPostBack = true };
             ddlUsers = new OCCombobox { ID = "ddlUsers", AutoPostBack = true };
             radOther = new RadioButton { ID = "radOther", GroupName = "Names", AutoPostBack = true };
@@ -56,16 +56,15 @@ namespace ASP
             octpStart = new OCTimePicker { ID = "octpStart" };
             ocdpEnd = new OCDatePicker { ID = "ocdpEnd" };
             octpEnd = new OCTimePicker { ID = "octpEnd" };
-            rptUsers = new Repeater { ID = "rptUsers", ItemTemplate = Template(() => new object[] { "<tr>", Control<AvailabilityCell>(this, "availUser"), "</tr>" }) };
-            rptResources = new Repeater { ID = "rptResources", ItemTemplate = Template(() => new object[] { "<tr>", Control<AvailabilityCell>(this, "availResource"), "</tr>" }) };
+            rptUsers = new Repeater { ID = "rptUsers", ItemTemplate = Template(() => new object[] { "<tr>", Uc(this, new AvailabilityCell(), "availUser"), "</tr>" }) };
+            rptResources = new Repeater { ID = "rptResources", ItemTemplate = Template(() => new object[] { "<tr>", Uc(this, new AvailabilityCell(), "availResource"), "</tr>" }) };
             rptAttendees = new Repeater { ID = "rptAttendees" };
             rptAttendees.ItemTemplate = new CompiledTemplateBuilder(c => Add(c, Attendee(c)));
             btnFinished = Button("btnFinished", "Finished", null);
             btnFinished.CommandName = "finished";
-            hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
             Add(container, notifyMsg, "\r\n<div>", radMembers, ddlUsers, "</div>\r\n<div>", radOther, txtExternalMemberName, txtExternalMemberEmailAddress, hypFind,
                 "</div>\r\n<div>", btnInvite, "</div>\r\n<div>", ocdpStart, octpStart, "</div>\r\n<div>", ocdpEnd, octpEnd,
-                "</div>\r\n<table>", rptUsers, rptResources, "</table>\r\n<table>", rptAttendees, "</table>\r\n<div class=\"topgap\">", btnFinished, "\r\n", hypCancel, "</div>\r\n");
+                "</div>\r\n<table>", rptUsers, rptResources, "</table>\r\n<table>", rptAttendees, "</table>\r\n<div class=\"topgap\">", btnFinished, "</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

@@ -1,8 +1,6 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -26,14 +24,12 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            form1 = new HtmlForm { ID = "form1" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_calendar_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new desktop_calendar_menus_ascx(), "menuup");
             btnBack = Button("btnBack", "Back", "~/images/icons/Small/back.gif");
-            eItemCtrl = Control<general_extranet_eitemlist_ascx>(this, "eItemCtrl");
-            quickhelp = Control<general_quickhelp_ascx>(this, "quickhelp");
-            Add(form1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", btnBack, eItemCtrl, quickhelp, "\r\n</div>\r\n");
-            Body = Document(this, new HtmlHead("head") { ID = "head" }, form1);
+            eItemCtrl = Uc(this, new general_extranet_eitemlist_ascx(), "eItemCtrl");
+            quickhelp = Uc(this, new general_quickhelp_ascx(), "quickhelp");
+            Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", btnBack, eItemCtrl, quickhelp, "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

@@ -3,7 +3,6 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -29,10 +28,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_call_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new desktop_call_menus_ascx(), "menuup");
             btnBack = Button("btnBack", "Back", "~/images/icons/Small/back.gif");
             lblCallLog = new Label { ID = "lblCallLog" };
             fieldTitle = new HtmlGenericControl("fieldset") { ID = "fieldTitle" };
@@ -42,16 +38,16 @@ namespace ASP
             divDetailLnkBtn = new HtmlGenericControl("div") { ID = "divDetailLnkBtn", Visible = false };
             Add(divDetailLnkBtn, lnkBtnDetail);
             hdnCallLogId = new HiddenField { ID = "hdnCallLogId" };
-            callLogCtrl = Control<general_metabase_calllog_ascx>(this, "callLogCtrl");
+            callLogCtrl = Uc(this, new general_metabase_calllog_ascx(), "callLogCtrl");
             lnkBtnDetail1 = new LinkButton { ID = "lnkBtnDetail1", Text = "Go to Details" };
             lnkBtnDetail1.Click += itemClicked;
             lnkCancel = new LinkButton { ID = "lnkCancel", Text = "Cancel" };
             lnkCancel.Click += BtnCancel_Click;
             divLnkBtns = new HtmlGenericControl("div") { ID = "divLnkBtns", Visible = false };
             Add(divLnkBtns, lnkBtnDetail1, "\r\n", lnkCancel);
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, fieldTitle, divDetailLnkBtn, "\r\n<div class=\"topgap\">\r\n", hdnCallLogId, callLogCtrl,
-                "\r\n</div>\r\n", divLnkBtns);
-            Body = Document(this, new HtmlHead("head") { ID = "head" }, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, fieldTitle, divDetailLnkBtn, "\r\n<div class=\"topgap\">\r\n", hdnCallLogId, callLogCtrl,
+                "\r\n</div>\r\n", divLnkBtns));
         }
 
         public override int GetTypeHashCode()

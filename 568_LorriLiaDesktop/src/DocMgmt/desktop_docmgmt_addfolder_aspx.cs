@@ -3,7 +3,6 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -28,12 +27,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_docmgmt_menus_ascx>(this, "menuup");
-            dsBar = Control<desktop_docmgmt_diskspacebar_ascx>(this, "dsBar");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_docmgmt_menus_ascx(), "menuup");
+            dsBar = Uc(this, new desktop_docmgmt_diskspacebar_ascx(), "dsBar");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             litLocation = new Literal { ID = "litLocation" };
             txtFolder = new TextBox { ID = "txtFolder" };
             valTxtFolderReq = new RequiredFieldValidator { ID = "valTxtFolderReq", ControlToValidate = "txtFolder" };
@@ -42,9 +38,9 @@ namespace ASP
             btnCreate = Button("btnCreate", "Create", null);
             btnCreate.CommandName = "Create";
             btnCancel = new HyperLink { ID = "btnCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(ocform, ScriptManager1, menuup, dsBar, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, litLocation, folderName,
-                "\r\n<div class=\"topgap\">\r\n", btnCreate, "\r\n", btnCancel, "\r\n</div>\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" },
+                menuup, dsBar, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, litLocation, folderName,
+                "\r\n<div class=\"topgap\">\r\n", btnCreate, "\r\n", btnCancel, "\r\n</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

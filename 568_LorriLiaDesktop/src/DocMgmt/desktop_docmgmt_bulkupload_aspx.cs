@@ -29,14 +29,10 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_docmgmt_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_docmgmt_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             hdnId = new HtmlInputHidden { ID = "hdnId" };
-            bUpload = Control<desktop_docmgmt_bulkuploadctrl_ascx>(this, "bUpload");
+            bUpload = Uc(this, new desktop_docmgmt_bulkuploadctrl_ascx(), "bUpload");
             hypDestination = new HyperLink { ID = "hypDestination" };
             txtDestination = new TextBox { ID = "txtDestination", ReadOnly = true };
             hypImageDest = new HyperLink { ID = "hypImageDest" };
@@ -47,8 +43,8 @@ namespace ASP
             Add(contents, bUpload, "\r\n<div>", hypDestination, txtDestination, hypImageDest, "</div>\r\n<div>", chkWarn, "</div>\r\n<div class=\"topgap\">", btnUpload, hypCancel, "</div>\r\n");
             trContents = new HtmlTableRow { ID = "trContents" };
             trContents.Cells.Add(contents);
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, hdnId, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, Table(null, trContents), "\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, hdnId, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, Table(null, trContents), "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

@@ -29,12 +29,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_docmgmt_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_docmgmt_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             hdnId = new HtmlInputHidden { ID = "hdnId" };
             lblPagetitle = new Label { ID = "lblPagetitle" };
             lblTitle = new Label { ID = "lblTitle" };
@@ -52,9 +48,9 @@ namespace ASP
             btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel", CommandName = "Cancel", CssClass = "cancel-link" };
             btnDone = Button("btnDone", "Done", null);
             btnDone.CommandName = "Done";
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, hdnId, "\r\n<div class=\"topgap leftgap\">\r\n", lblPagetitle, notifyMsg, lblTitle, grdStatus,
-                Table(null, rowMiddle), "\r\n<div class=\"topgap\">\r\n", btnContinue, "\r\n", btnCancel, "\r\n", btnDone, "\r\n</div>\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, hdnId, "\r\n<div class=\"topgap leftgap\">\r\n", lblPagetitle, notifyMsg, lblTitle, grdStatus,
+                Table(null, rowMiddle), "\r\n<div class=\"topgap\">\r\n", btnContinue, "\r\n", btnCancel, "\r\n", btnDone, "\r\n</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

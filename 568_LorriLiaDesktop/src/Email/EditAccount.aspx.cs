@@ -21,7 +21,6 @@ namespace LorriLia.Desktop.Email
         protected OCResources ocr;
         protected HtmlHead head;
         protected HtmlForm ocform;
-        protected HtmlGenericControl Body;
         protected LorriLia.CustomControl.ZenreNoResource ZenreNoResource1;
         protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
         protected Menus menuup;

@@ -1,8 +1,6 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -26,13 +24,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_email_menus_ascx>(this, "menuup");
-            emailDisplay = Control<general_email_emaildisplay_ascx>(this, "emailDisplay");
-            Add(ocform, ScriptManager1, menuup, emailDisplay);
-            Body = Document(this, head, ocform);
+            menuup = Uc(this, new desktop_email_menus_ascx(), "menuup");
+            emailDisplay = Uc(this, new general_email_emaildisplay_ascx(), "emailDisplay");
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, menuup, emailDisplay));
         }
 
         public override int GetTypeHashCode()

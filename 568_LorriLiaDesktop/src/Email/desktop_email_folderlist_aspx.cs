@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.DesktopContent;
@@ -28,19 +27,16 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_email_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_email_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             hypCreateNewFolder = new HyperLink { ID = "hypCreateNewFolder", Text = "New Folder" };
-            notFound = Control<usercontrol_notfound_ascx>(this, "notFound");
+            notFound = Uc(this, new usercontrol_notfound_ascx(), "notFound");
             grdFolderGrid = new OCGrid { ID = "grdFolderGrid", AutoGenerateColumns = false };
             foreach (string label in new[] { "lblFolderName", "lblMessageCount", "lblNewMessageCount", "lblSize" })
                 grdFolderGrid.MasterTableView.Columns.Add(Column(() => new object[] { new Label { ID = label } }));
             grdFolderGrid.MasterTableView.Columns.Add(Column(() => new object[] { new ImageButton { ID = "btnRename", Visible = false }, new ImageButton { ID = "btnDelete", Visible = false } }));
-            Add(ocform, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, hypCreateNewFolder, notFound, grdFolderGrid, "\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, hypCreateNewFolder, notFound, grdFolderGrid, "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

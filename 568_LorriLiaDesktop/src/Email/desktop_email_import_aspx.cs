@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.DesktopContent;
@@ -29,22 +28,19 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_email_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_email_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             lblScreenTitle = new Label { ID = "lblScreenTitle", CssClass = "heading" };
-            csvMapping = Control<general_importcsvmapping_ascx>(this, "csvMapping");
+            csvMapping = Uc(this, new general_importcsvmapping_ascx(), "csvMapping");
             imgSave = Button("imgSave", "Save", "~/images/icons/Small/Save.gif");
             hypBack = new HyperLink { ID = "hypBack", Text = "Back" };
             lblResultSuccess = new Label { ID = "lblResultSuccess" };
             grdResultList = Grid("grdResultList", "inputString", "status");
             btnDone = Button("btnDone", "Done", null);
             tblResult = Table("tblResult", Row(lblResultSuccess), Row(grdResultList), Row(btnDone));
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, lblScreenTitle, csvMapping,
-                "\r\n<div class=\"topgap\">", imgSave, "\r\n", hypBack, "</div>\r\n", tblResult, "\r\n</div>\r\n");
-            Body = Document(this, new HtmlHead("head") { ID = "head" }, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, lblScreenTitle, csvMapping,
+                "\r\n<div class=\"topgap\">", imgSave, "\r\n", hypBack, "</div>\r\n", tblResult, "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -28,19 +26,16 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_email_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_email_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             lblFolderName = new Label { ID = "lblFolderName" };
             txtFolderName = new TextBox { ID = "txtFolderName" };
             valFolderNameReq = new RequiredFieldValidator { ID = "valFolderNameReq", ControlToValidate = "txtFolderName" };
             btnSave = new OcSmallButton { ID = "btnSave", Text = "Save" };
             hypCancel = new OcSmallButton { ID = "hypCancel", Text = "Cancel", CausesValidation = false };
-            Add(ocform, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, lblFolderName, "\r\n<div>", txtFolderName, valFolderNameReq,
-                "</div>\r\n<div class=\"topgap\">", btnSave, "\r\n", hypCancel, "</div>\r\n</div>\r\n");
-            Document(this, head, ocform);
+            Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, lblFolderName, "\r\n<div>", txtFolderName, valFolderNameReq,
+                "</div>\r\n<div class=\"topgap\">", btnSave, "\r\n", hypCancel, "</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

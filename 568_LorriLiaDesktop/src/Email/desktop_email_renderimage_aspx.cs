@@ -1,7 +1,6 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
-    using static global::ASP.DesktopContent;
+    using static global::ASP.ParsedContent;
 
     /// <summary>
     /// Page class for ~/Desktop/Email/renderImage.aspx, which no part holds: a page with an empty
@@ -24,7 +23,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            Body = Document(this, new HtmlHead("head") { ID = "head" }, new HtmlForm { ID = "ocform" });
+            Body = Document(this, Form("ocform"));
         }
 
         public override int GetTypeHashCode()

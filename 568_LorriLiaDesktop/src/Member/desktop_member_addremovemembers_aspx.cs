@@ -1,8 +1,6 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -26,13 +24,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_member_menus_ascx>(this, "menuup");
-            addMem = Control<general_addmembers_ascx>(this, "addMem");
-            Add(ocform, ScriptManager1, menuup, addMem);
-            Body = Document(this, head, ocform);
+            menuup = Uc(this, new desktop_member_menus_ascx(), "menuup");
+            addMem = Uc(this, new general_addmembers_ascx(), "addMem");
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, menuup, addMem));
         }
 
         public override int GetTypeHashCode()

@@ -1,10 +1,8 @@
 namespace ASP
 {
     using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -38,12 +36,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_member_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_member_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             fields = new PlaceHolder();
             chkFirstName = Field("chkFirstName");
             chkLastName = Field("chkLastName");
@@ -78,9 +72,9 @@ namespace ASP
             btnExport = Button("btnExport", "Export", null);
             btnExport.CommandName = "Export";
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, fields,
-                "\r\n<div class=\"topgap\">", btnExport, "\r\n", hypCancel, "</div>\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, fields,
+                "\r\n<div class=\"topgap\">", btnExport, "\r\n", hypCancel, "</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.DesktopContent;
@@ -28,22 +27,18 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            zenrenoResources1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "zenrenoResources1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_member_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_member_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             lblScreenTitle = new Label { ID = "lblScreenTitle", CssClass = "heading" };
-            csvMapping = Control<general_importcsvmapping_ascx>(this, "csvMapping");
+            csvMapping = Uc(this, new general_importcsvmapping_ascx(), "csvMapping");
             btnContinue = Button("btnContinue", "Continue", null);
             btnCancel = new HyperLink { ID = "btnCancel", Text = "Cancel", CssClass = "cancel-link" };
             tblMain = Table("tblMain", Row(btnContinue, btnCancel));
             grdResultList = Grid("grdResultList", "name", "EmailAddress", "status");
             btnOk = Button("btnOk", "OK", null);
             tblResult = Table("tblResult", Row(grdResultList), Row(btnOk));
-            Add(ocform, zenrenoResources1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, lblScreenTitle, csvMapping, tblMain, tblResult, "\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, lblScreenTitle, csvMapping, tblMain, tblResult, "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.DesktopContent;
@@ -28,22 +27,19 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_member_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_member_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             labScreenTitle = new Label { ID = "labScreenTitle", CssClass = "heading" };
-            memImportLDAP = Control<memberImport>(this, "memImportLDAP");
+            memImportLDAP = Uc(this, new memberImport(), "memImportLDAP");
             grdResultList = Grid("grdResultList", "name", "EmailAddress", "status");
             btnImport = Button("btnImport", "Import", null);
             btnImport.CommandName = "Import";
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
             btnOk = Button("btnOk", "OK", null);
             btnOk.CommandName = "Ok";
-            Add(ocform, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, labScreenTitle, memImportLDAP, grdResultList,
-                "\r\n<div class=\"topgap\">", btnImport, "\r\n", hypCancel, "\r\n", btnOk, "</div>\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, labScreenTitle, memImportLDAP, grdResultList,
+                "\r\n<div class=\"topgap\">", btnImport, "\r\n", hypCancel, "\r\n", btnOk, "</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
@@ -27,16 +26,12 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_member_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new desktop_member_menus_ascx(), "menuup");
             btnBack = Button("btnBack", "Back", "~/images/icons/Small/back.gif");
-            notFound = Control<usercontrol_notfound_ascx>(this, "notFound");
+            notFound = Uc(this, new usercontrol_notfound_ascx(), "notFound");
             grdSearchResultList = Grid("grdSearchResultList", 4);
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", btnBack, notFound, grdSearchResultList, "\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", btnBack, notFound, grdSearchResultList, "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

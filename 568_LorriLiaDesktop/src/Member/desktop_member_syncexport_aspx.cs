@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.DesktopContent;
@@ -29,12 +28,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_member_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_member_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             radImportVCARD = new RadioButton { ID = "radImportVCARD", GroupName = "import" };
             radImportCSV = new RadioButton { ID = "radImportCSV", GroupName = "import" };
             btnContinueImport = Button("btnContinueImport", "Continue", null);
@@ -49,8 +44,8 @@ namespace ASP
             tr2 = Row("tr2");
             tr3 = Row("tr3", radImportVCARD, radImportCSV, btnContinueImport, hypCancelImport);
             tr4 = Row("tr4", radExportVCard, radExportCsv, btnContinueExport, lnkCancelExport);
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, Table(null, tr1, tr2, tr3, tr4), "\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, Table(null, tr1, tr2, tr3, tr4), "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

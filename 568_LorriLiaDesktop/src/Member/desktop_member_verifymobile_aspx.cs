@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -28,16 +26,12 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ocScriptManager1 = new OCScriptManager { ID = "ocScriptManager1" };
-            notice = Control<usercontrol_notify_ascx>(this, "notice");
+            notice = Uc(this, new usercontrol_notify_ascx(), "notice");
             tbVerifyCode = new TextBox { ID = "tbVerifyCode" };
             btnVerify = Button("btnVerify", "Verify", null);
             btnSend = Button("btnSend", "Send", null);
-            Add(ocform, ZenreNoResource1, ocScriptManager1, "\r\n<div class=\"topgap leftgap\">\r\n", notice, tbVerifyCode, "\r\n", btnVerify, "\r\n", btnSend, "\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ocScriptManager1" },
+                "\r\n<div class=\"topgap leftgap\">\r\n", notice, tbVerifyCode, "\r\n", btnVerify, "\r\n", btnSend, "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

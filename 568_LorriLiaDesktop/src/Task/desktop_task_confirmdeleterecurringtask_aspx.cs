@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -28,18 +26,14 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             radThisTaskOnly = new RadioButton { ID = "radThisTaskOnly", GroupName = "which" };
             radFutureTasks = new RadioButton { ID = "radFutureTasks", GroupName = "which" };
             radAllTasks = new RadioButton { ID = "radAllTasks", GroupName = "which" };
             btnContinue = Button("btnContinue", "Continue", null);
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(ocform, ZenreNoResource1, ScriptManager1, "\r\n<div class=\"topgap leftgap\">\r\n<div>", radThisTaskOnly, "</div>\r\n<div>", radFutureTasks,
-                "</div>\r\n<div>", radAllTasks, "</div>\r\n<div class=\"topgap\">", btnContinue, "\r\n", hypCancel, "</div>\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                "\r\n<div class=\"topgap leftgap\">\r\n<div>", radThisTaskOnly, "</div>\r\n<div>", radFutureTasks,
+                "</div>\r\n<div>", radAllTasks, "</div>\r\n<div class=\"topgap\">", btnContinue, "\r\n", hypCancel, "</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

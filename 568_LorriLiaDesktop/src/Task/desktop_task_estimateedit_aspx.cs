@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
@@ -30,9 +29,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            form1 = new HtmlForm { ID = "form1" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             lblTask = new Label { ID = "lblTask" };
             rdpDate = new OCDatePicker { ID = "rdpDate" };
             ocTxtFinalHrs = new OCNumericTextBox { ID = "ocTxtFinalHrs" };
@@ -49,10 +46,9 @@ namespace ASP
             btnsave = Button("btnsave", "Save", "~/images/icons/Small/Save.gif");
             btnsave.Primary = true;
             btnDelete = Button("btnDelete", "Delete", null);
-            Add(form1, ScriptManager1, "\r\n<div class=\"topgap\">\r\n", notifyMsg, lblTask,
+            Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" }, "\r\n<div class=\"topgap\">\r\n", notifyMsg, lblTask,
                 Table(null, Row(rdpDate, ocTxtFinalHrs, ocTxtMins, lblCurrentEstimate), Row(txtNotes), Row(ddlTracktimeUsers), groupCreatedBy, groupModifiedBy),
-                "\r\n<div class=\"topgap\">", btnsave, "\r\n", btnDelete, "</div>\r\n</div>\r\n");
-            Body = Document(this, new HtmlHead("head") { ID = "head" }, form1);
+                "\r\n<div class=\"topgap\">", btnsave, "\r\n", btnDelete, "</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

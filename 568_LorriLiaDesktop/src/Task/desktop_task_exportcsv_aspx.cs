@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -28,15 +26,11 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_task_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new desktop_task_menus_ascx(), "menuup");
             lblNoTimeSheet = new Label { ID = "lblNoTimeSheet", Visible = false };
-            csvMapping = Control<general_csvgenerator_ascx>(this, "csvMapping");
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", lblNoTimeSheet, csvMapping, "\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            csvMapping = Uc(this, new general_csvgenerator_ascx(), "csvMapping");
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", lblNoTimeSheet, csvMapping, "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

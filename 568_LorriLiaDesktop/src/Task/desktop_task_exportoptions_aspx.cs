@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -28,17 +26,14 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            form1 = new HtmlForm { ID = "form1" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_task_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_task_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             ddlFilter = new OCCombobox { ID = "ddlFilter" };
             btnExport = Button("btnExport", "Export", null);
             btnCancel = new HyperLink { ID = "btnCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(form1, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, ddlFilter,
-                "\r\n<div class=\"topgap\">", btnExport, "\r\n", btnCancel, "</div>\r\n</div>\r\n");
-            Body = Document(this, new HtmlHead("head") { ID = "head" }, form1);
+            Body = Document(this, Form("form1", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, ddlFilter,
+                "\r\n<div class=\"topgap\">", btnExport, "\r\n", btnCancel, "</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

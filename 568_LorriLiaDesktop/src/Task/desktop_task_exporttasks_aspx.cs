@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -28,21 +26,17 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_task_menus_ascx>(this, "menuup");
-            flo = Control<usercontrol_flomenu_ascx>(this, "flo");
+            menuup = Uc(this, new desktop_task_menus_ascx(), "menuup");
+            flo = Uc(this, new usercontrol_flomenu_ascx(), "flo");
             errLabel = new Label { ID = "errLabel" };
             lblSuccess = new Label { ID = "lblSuccess" };
             lbSchema = new LinkButton { ID = "lbSchema", Text = "Schema" };
             btnExport2 = Button("btnExport2", "Export", null);
             btnExport2.CommandName = "ExportService";
             hypCancel2 = Button("hypCancel2", "Cancel", null);
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, flo, "\r\n<div class=\"topgap leftgap\">\r\n", errLabel, lblSuccess, "\r\n<div>", lbSchema,
-                "</div>\r\n<div class=\"topgap\">", btnExport2, "\r\n", hypCancel2, "</div>\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, flo, "\r\n<div class=\"topgap leftgap\">\r\n", errLabel, lblSuccess, "\r\n<div>", lbSchema,
+                "</div>\r\n<div class=\"topgap\">", btnExport2, "\r\n", hypCancel2, "</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

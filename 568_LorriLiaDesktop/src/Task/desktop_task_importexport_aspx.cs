@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -28,15 +26,12 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_task_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new desktop_task_menus_ascx(), "menuup");
             imgSync = new Image { ID = "imgSync" };
-            eiDownload = Control<general_importexportitem_ascx>(this, "eiDownload");
-            eiExportCSV = Control<general_importexportitem_ascx>(this, "eiExportCSV");
-            Add(ocform, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n<h6>", imgSync, "</h6>\r\n", eiDownload, eiExportCSV, "\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            eiDownload = Uc(this, new general_importexportitem_ascx(), "eiDownload");
+            eiExportCSV = Uc(this, new general_importexportitem_ascx(), "eiExportCSV");
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n<h6>", imgSync, "</h6>\r\n", eiDownload, eiExportCSV, "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -28,19 +26,15 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_task_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new desktop_task_menus_ascx(), "menuup");
             hypAddReport = Button("hypAddReport", "Add Report", null);
             hypAddReport.AutoPostBack = false;
             hypScheduledReports = Button("hypScheduledReports", "Scheduled Reports", null);
             hypCrystalReports = new HyperLink { ID = "hypCrystalReports" };
-            repGrids = Control<general_reports_reportcategories_ascx>(this, "repGrids");
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", hypAddReport, "\r\n", hypScheduledReports, "\r\n", hypCrystalReports,
-                repGrids, "\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            repGrids = Uc(this, new general_reports_reportcategories_ascx(), "repGrids");
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", hypAddReport, "\r\n", hypScheduledReports, "\r\n", hypCrystalReports,
+                repGrids, "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

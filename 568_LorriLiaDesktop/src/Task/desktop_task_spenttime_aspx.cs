@@ -31,9 +31,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            form1 = new HtmlForm { ID = "form1" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1", EnablePageMethods = true };
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             lblTitle = new Label { ID = "lblTitle" };
             lblTask = new Label { ID = "lblTask" };
             rdpDate = new OCDatePicker { ID = "rdpDate" };
@@ -66,10 +64,10 @@ namespace ASP
             btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel", CssClass = "cancel-link", OnClientClick = "self.close();" };
             btnReset = Button("btnReset", "Reset Timer", null);
             btnReset.OnClientClicked = "ResetTimer";
-            Add(form1, ScriptManager1, "\r\n<div class=\"topgap\">\r\n", notifyMsg, lblTitle, ": ", lblTask,
+            Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1", EnablePageMethods = true },
+                "\r\n<div class=\"topgap\">\r\n", notifyMsg, lblTitle, ": ", lblTask,
                 Table(null, Row(rdpDate, txtHrs, txtMins), Row(RadTextBox1), Row(ddlTracktimeUsers), groupCreatedBy, groupModifiedBy, trTimesheet, Row(tblTimesheet)),
-                "\r\n<div class=\"topgap\">", btnsave, "\r\n", btnDelete, "\r\n", btnCancel, "\r\n", btnReset, "</div>\r\n</div>\r\n");
-            Body = Document(this, new HtmlHead("head") { ID = "head" }, form1);
+                "\r\n<div class=\"topgap\">", btnsave, "\r\n", btnDelete, "\r\n", btnCancel, "\r\n", btnReset, "</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

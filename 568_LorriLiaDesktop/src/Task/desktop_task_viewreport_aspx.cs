@@ -1,8 +1,6 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -27,14 +25,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_task_menus_ascx>(this, "menuup");
-            repViewer1 = Control<general_reports_controls_rdlreportviewer_ascx>(this, "repViewer1");
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, repViewer1);
-            Body = Document(this, head, ocform);
+            menuup = Uc(this, new desktop_task_menus_ascx(), "menuup");
+            repViewer1 = Uc(this, new general_reports_controls_rdlreportviewer_ascx(), "repViewer1");
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, menuup, repViewer1));
         }
 
         public override int GetTypeHashCode()

@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.DesktopContent;
@@ -28,17 +27,14 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            form1 = new HtmlForm { ID = "form1" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_email_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_email_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             grdMailingList = Grid("grdMailingList", "mailingListName");
             grdMailingList.MasterTableView.DataKeyNames = new[] { "mailingListId" };
             grdMailingList.MasterTableView.Columns.Add(new OCGridTemplateColumn { EditItemTemplate = Template(() => new object[] { new TextBox { ID = "txtName" } }) });
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(form1, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, grdMailingList, hypCancel, "\r\n</div>\r\n");
-            Body = Document(this, new HtmlHead("head") { ID = "head" }, form1);
+            Body = Document(this, Form("form1", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, grdMailingList, hypCancel, "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

@@ -1,8 +1,6 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -26,13 +24,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_email_menus_ascx>(this, "menuup");
-            option = Control<desktop_email_options_optionscontrol_ascx>(this, "option");
-            Add(ocform, ScriptManager1, menuup, option);
-            Body = Document(this, head, ocform);
+            menuup = Uc(this, new desktop_email_menus_ascx(), "menuup");
+            option = Uc(this, new desktop_email_options_optionscontrol_ascx(), "option");
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, menuup, option));
         }
 
         public override int GetTypeHashCode()

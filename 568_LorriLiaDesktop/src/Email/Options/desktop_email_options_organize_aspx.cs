@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.DesktopContent;
@@ -34,12 +33,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_email_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_email_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             radCondition1 = new RadioButton { ID = "radCondition1", GroupName = "condition" };
             ddlConditionFields1 = new OCCombobox { ID = "ddlConditionFields1" };
             ddlConditionValues1 = new OCCombobox { ID = "ddlConditionValues1" };
@@ -57,12 +52,11 @@ namespace ASP
             hypCancel = new LinkButton { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
             rptRulesList = new Repeater { ID = "rptRulesList", ItemTemplate = Template(Rule) };
             ruleList = Row("ruleList", rptRulesList);
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg,
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg,
                 "\r\n<div>", radCondition1, ddlConditionFields1, ddlConditionValues1, txtConditionValue1,
                 "</div>\r\n<div>", radCondition2, ddlConditionFields2, ddlConditionValues2, txtConditionValue2, valConditionValue2Regex,
                 "</div>\r\n<div>", radAction1, ddlFolders, "</div>\r\n<div>", radAction2, "</div>\r\n<div>", radAction3,
-                "</div>\r\n<div class=\"topgap\">", btnSave, "\r\n", hypCancel, "</div>\r\n", Table(null, ruleList), "\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+                "</div>\r\n<div class=\"topgap\">", btnSave, "\r\n", hypCancel, "</div>\r\n", Table(null, ruleList), "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

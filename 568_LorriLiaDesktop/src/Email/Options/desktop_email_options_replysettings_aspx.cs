@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -28,19 +26,15 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_email_menus_ascx>(this, "menuup");
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new desktop_email_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             lstIncludeOriginalText = new RadioButtonList { ID = "lstIncludeOriginalText" };
             lstOriginalTextIndicator = new RadioButtonList { ID = "lstOriginalTextIndicator" };
             btnSave = Button("btnSave", "Save", "~/images/icons/Small/Save.gif");
             hypCancel = new LinkButton { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, lstIncludeOriginalText, lstOriginalTextIndicator,
-                "\r\n<div class=\"topgap\">", btnSave, "\r\n", hypCancel, "</div>\r\n</div>\r\n");
-            Body = Document(this, head, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, lstIncludeOriginalText, lstOriginalTextIndicator,
+                "\r\n<div class=\"topgap\">", btnSave, "\r\n", hypCancel, "</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

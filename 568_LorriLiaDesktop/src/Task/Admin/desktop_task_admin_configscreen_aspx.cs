@@ -1,10 +1,8 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -31,9 +29,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            form1 = new HtmlForm { ID = "form1" };
-            RadScriptManager1 = new RadScriptManager { ID = "RadScriptManager1" };
-            notifyMsg = Control<usercontrol_notify_ascx>(this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             txtAdd = new TextBox { ID = "txtAdd" };
             lblAddErrorMsg = new Label { ID = "lblAddErrorMsg" };
             btnAdd = Button("btnAdd", "Add", null);
@@ -54,9 +50,9 @@ namespace ASP
             RadGrid1.RowDrop += RadGrid1_RowDrop;
             btnSave = Button("btnSave", "Save", "~/images/icons/Small/Save.gif");
             hypClose = Button("hypClose", "Close", null);
-            Add(form1, RadScriptManager1, notifyMsg, "\r\n<div>", txtAdd, lblAddErrorMsg, btnAdd, "</div>\r\n<div>", ddlDefault, "</div>\r\n<div>", locCategoy, ddlCategory,
-                "</div>\r\n<div>", ddlListOrder, "</div>\r\n", RadGrid1, "\r\n<div class=\"topgap\">", btnSave, "\r\n", hypClose, "</div>\r\n");
-            Body = Document(this, new HtmlHead("head") { ID = "head" }, form1);
+            Body = Document(this, Form("form1", new RadScriptManager { ID = "RadScriptManager1" },
+                notifyMsg, "\r\n<div>", txtAdd, lblAddErrorMsg, btnAdd, "</div>\r\n<div>", ddlDefault, "</div>\r\n<div>", locCategoy, ddlCategory,
+                "</div>\r\n<div>", ddlListOrder, "</div>\r\n", RadGrid1, "\r\n<div class=\"topgap\">", btnSave, "\r\n", hypClose, "</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

@@ -29,8 +29,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            form1 = new HtmlForm { ID = "form1" };
-            radScriptManager = new RadScriptManager { ID = "radScriptManager" };
             lblAttributeName = new Label { ID = "lblAttributeName" };
             chkVisible = new CheckBox { ID = "chkVisible" };
             divVisible = new HtmlGenericControl("div") { ID = "divVisible" };
@@ -39,8 +37,8 @@ namespace ASP
             trReq = Row("trReq", chkRequired);
             btnsave = Button("btnsave", "Save", "~/images/icons/Small/Save.gif");
             btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(form1, radScriptManager, lblAttributeName, divVisible, Table(null, trReq), "\r\n<div class=\"topgap\">", btnsave, "\r\n", btnCancel, "</div>\r\n");
-            Body = Document(this, new HtmlHead("head") { ID = "head" }, form1);
+            Body = Document(this, Form("form1", new RadScriptManager { ID = "radScriptManager" },
+                lblAttributeName, divVisible, Table(null, trReq), "\r\n<div class=\"topgap\">", btnsave, "\r\n", btnCancel, "</div>\r\n"));
         }
 
         public override int GetTypeHashCode()

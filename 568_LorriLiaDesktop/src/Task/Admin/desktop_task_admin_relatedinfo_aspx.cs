@@ -1,8 +1,6 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
-    using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -26,13 +24,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Control<desktop_task_admin_menus_ascx>(this, "menuup");
-            Add(ocform, ZenreNoResource1, ScriptManager1, menuup);
-            Body = Document(this, head, ocform);
+            menuup = Uc(this, new desktop_task_admin_menus_ascx(), "menuup");
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, menuup));
         }
 
         public override int GetTypeHashCode()

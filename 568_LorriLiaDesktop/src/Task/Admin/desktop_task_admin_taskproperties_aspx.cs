@@ -2,7 +2,6 @@ namespace ASP
 {
     using System;
     using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
@@ -48,18 +47,16 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            form1 = new HtmlForm { ID = "form1" };
-            radScriptManager = new RadScriptManager { ID = "radScriptManager" };
-            menuup = Control<desktop_task_admin_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new desktop_task_admin_menus_ascx(), "menuup");
             btnBack = Button("btnBack", "Back", "~/images/icons/Small/back.gif");
-            toast = Control<usercontrol_toast_ascx>(this, "toast");
+            toast = Uc(this, new usercontrol_toast_ascx(), "toast");
             grdProperties = new OCGrid { ID = "grdProperties", AutoGenerateColumns = false };
             grdProperties.MasterTableView.Columns.Add(Column(() => new object[] { new Label { ID = "lblFieldName" } }));
             grdProperties.MasterTableView.Columns.Add(Column(() => new object[] { Check("chkVisible", "Visible", chkVisible_CheckedChanged) }));
             grdProperties.MasterTableView.Columns.Add(Column(() => new object[] { Check("chkMandatory", "Mandatory", chkMandatory_CheckedChanged) }));
             grdProperties.MasterTableView.Columns.Add(Column(() => new object[] { new HyperLink { ID = "hypEdit", Text = EditIcon, Visible = false }, " ", new HyperLink { ID = "hypSetup", Text = SetupIcon } }));
-            Add(form1, radScriptManager, menuup, "\r\n<div class=\"topgap leftgap\">\r\n", btnBack, toast, grdProperties, "\r\n</div>\r\n");
-            Body = Document(this, new HtmlHead("head") { ID = "head" }, form1);
+            Body = Document(this, Form("form1", new RadScriptManager { ID = "radScriptManager" },
+                menuup, "\r\n<div class=\"topgap leftgap\">\r\n", btnBack, toast, grdProperties, "\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()
