@@ -4,7 +4,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Monitor/Charts.aspx, a page of this version that nothing links and no part
-    /// holds compiled: the monitor menu and the back button; its chart control is in no part.
+    /// holds compiled: the monitor menu; its chart control is in no part.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class monitor_charts_aspx : global::LorriLia.Monitor.Charts, System.Web.SessionState.IRequiresSessionState
@@ -24,9 +24,7 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             menuup = Uc(this, new monitor_menus_ascx(), "menuup");
-            btnBack = Button("btnBack", "Back", "~/images/icons/Small/back.gif");
-            Body = Document(this, Form("ocform", new global::Telerik.Web.UI.RadScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n",
-                btnBack, "\r\n"));
+            Body = Document(this, Form("ocform", new global::Telerik.Web.UI.RadScriptManager { ID = "ScriptManager1" }, "\r\n", menuup, "\r\n"));
         }
     }
 }
