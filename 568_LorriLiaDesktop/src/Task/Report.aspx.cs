@@ -2,7 +2,6 @@ using System;
 using LorriLia.General;
 using LorriLia.General.TrackTime;
 using LorriLia.Utils;
-using LorriLia.BusinessLayer.Framework;
 using OCTabs = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
 namespace LorriLia.Desktop.Task
