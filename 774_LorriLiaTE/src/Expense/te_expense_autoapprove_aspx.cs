@@ -1,6 +1,8 @@
 namespace ASP
 {
+    using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/autoapprove.aspx (the expense menu's Auto Approve button), which no
@@ -24,9 +26,9 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             ScriptManager1 = Scripts();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
-            aTable = new general_workflow_autoapprovetable_ascx().Bound(this, "aTable");
-            ocform = Frame(this, out head, out Body, ScriptManager1, menuup, aTable);
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
+            aTable = Uc(this, new general_workflow_autoapprovetable_ascx(), "aTable");
+            ocform = Frame(this, "ocform", out head, out Body, ScriptManager1, menuup, aTable);
         }
 
         public override int GetTypeHashCode()

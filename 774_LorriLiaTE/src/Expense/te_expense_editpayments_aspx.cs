@@ -5,6 +5,7 @@ namespace ASP
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/editPayments.aspx (a user's reimbursement, from the payments
@@ -66,7 +67,7 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             ScriptManager1 = Scripts();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
             lblTitle = new Label { ID = "lblTitle" };
             rptPayment = new Repeater
             {
@@ -79,7 +80,7 @@ namespace ASP
             btnSave.Command += btnCommand;
             btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel", CommandName = "Cancel", CssClass = "cancel-link", CausesValidation = false };
             btnCancel.Command += btnCommand;
-            ocform = Frame(this, out head, out Body, ScriptManager1, menuup, "\r\n<div class=\"topgap\">\r\n<div class=\"heading\">", lblTitle,
+            ocform = Frame(this, "ocform", out head, out Body, ScriptManager1, menuup, "\r\n<div class=\"topgap\">\r\n<div class=\"heading\">", lblTitle,
                 "</div>\r\n", rptPayment, "\r\n<div class=\"topgap\">\r\n", btnSave, "\r\n", btnCancel, "\r\n</div>\r\n</div>\r\n");
         }
 

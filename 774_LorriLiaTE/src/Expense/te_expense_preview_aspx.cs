@@ -4,6 +4,7 @@ namespace ASP
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/preview.aspx (the printer friendly expense popup of the inbox),

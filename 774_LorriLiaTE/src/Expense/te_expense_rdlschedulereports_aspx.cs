@@ -1,7 +1,7 @@
 namespace ASP
 {
     using static global::ASP.ParsedContent;
-    using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetRdlParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/rdlschedulereports.aspx (the scheduled reports of the expense RDL
@@ -25,13 +25,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ZenreNoResource1 = Zenre();
-            ScriptManager1 = Scripts();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
-            repGrid1 = new general_reports_rdlschedulergrid_ascx().Bound(this, "repGrid1");
-            hypCancel = CancelLink("hypCancel");
-            ocform = Frame(this, out head, out Body, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap\">\r\n", repGrid1,
-                "\r\n</div>\r\n<div class=\"topgap\">\r\n", hypCancel, "\r\n</div>\r\n");
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
+            Scheduled(this, menuup, out head, out ocform, out ZenreNoResource1, out ScriptManager1, out repGrid1, out hypCancel, out Body);
         }
 
         public override int GetTypeHashCode()

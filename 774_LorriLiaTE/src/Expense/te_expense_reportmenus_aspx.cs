@@ -4,6 +4,7 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
 
     /// <summary>
     /// The layout of the expense report menu pages (the items of the expense reports page): the
@@ -15,7 +16,7 @@ namespace ASP
         internal static HtmlTable Build(Page page, global::LorriLia.TE.Expense.Menus menu, out global::LorriLia.General.ReportMenu reports,
             string category, out HtmlGenericControl body)
         {
-            var reportMenu = new general_reportmenu_ascx().Bound(page, "reports");
+            var reportMenu = Uc(page, new general_reportmenu_ascx(), "reports");
             if (category != null)
             {
                 // The category and report file that the expense reports page links this page with.
@@ -26,7 +27,7 @@ namespace ASP
             var table = new HtmlTable { ID = "tblTop" };
             table.Attributes["class"] = "topgap";
             table.Rows.Add(Row(reportMenu));
-            Frame(page, out HtmlHead head, out body, Scripts(), menu, table);
+            Frame(page, "ocform", out _, out body, Scripts(), menu, table);
             return table;
         }
     }
@@ -52,7 +53,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
             tblTop = ExpenseReportMenus.Build(this, menuup, out reports, null, out Body);
         }
 
@@ -83,7 +84,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
             tblTop = ExpenseReportMenus.Build(this, menuup, out reports, "general", out Body);
         }
 
@@ -114,7 +115,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
             ExpenseReportMenus.Build(this, menuup, out reports, "custom", out Body);
         }
 

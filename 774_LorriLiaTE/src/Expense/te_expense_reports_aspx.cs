@@ -3,6 +3,7 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/reports.aspx (the expense reports page: the old reports link of the
@@ -25,7 +26,7 @@ namespace ASP
 
         private te_reportsitem_ascx Item(string id, string name)
         {
-            te_reportsitem_ascx item = new te_reportsitem_ascx().Bound(this, id);
+            te_reportsitem_ascx item = Uc(this, new te_reportsitem_ascx(), id);
             item.Name = name;
             return item;
         }
@@ -35,15 +36,15 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             ScriptManager1 = Scripts();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
-            error = new usercontrol_notify_ascx().Bound(this, "error");
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
+            error = Uc(this, new usercontrol_notify_ascx(), "error");
             error.Text = "Error: Crystal Reports is disabled or not installed on this site. This may prevent some reports to be displayed properly";
             error.Visible = false;
             itmGeneralReport = Item("itmGeneralReport", "General Reports");
             tblAdminOnlyLinks = new HtmlTable { ID = "tblAdminOnlyLinks" };
             tblAdminOnlyLinks.Rows.Add(Row(itmExpenseReport = Item("itmExpenseReport", "Pre-Defined Reports")));
             tblAdminOnlyLinks.Rows.Add(Row(itmCustomReport = Item("itmCustomReport", "Custom Reports")));
-            ocform = Frame(this, out head, out Body, ScriptManager1, menuup, "\r\n<div class=\"topgap\">\r\n", error,
+            ocform = Frame(this, "ocform", out head, out Body, ScriptManager1, menuup, "\r\n<div class=\"topgap\">\r\n", error,
                 "\r\n", itmGeneralReport, "\r\n", tblAdminOnlyLinks, "\r\n</div>\r\n");
         }
 

@@ -1,7 +1,9 @@
 namespace ASP
 {
     using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/search.aspx (the expense menu's Search button), which no part
@@ -25,12 +27,12 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             ScriptManager1 = Scripts();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
-            var item = new te_reportsitem_ascx().Bound(this, "itmIndividualExpenseSearch");
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
+            var item = Uc(this, new te_reportsitem_ascx(), "itmIndividualExpenseSearch");
             item.Name = "Individual Expense Search";
             item.Description = "Search expenses for a given user for a given time period. The user can select the details of the expenses to be included in the search results.";
             itmIndividualExpenseSearch = item;
-            ocform = Frame(this, out head, out Body, ScriptManager1, menuup, "\r\n<div class=\"topgap\">\r\n<b>",
+            ocform = Frame(this, "ocform", out head, out Body, ScriptManager1, menuup, "\r\n<div class=\"topgap\">\r\n<b>",
                 new Localize { ID = "loc1", Text = "Search Expenses" }, "</b>\r\n</div>\r\n<div class=\"topgap\">\r\n", item, "\r\n</div>\r\n");
         }
 

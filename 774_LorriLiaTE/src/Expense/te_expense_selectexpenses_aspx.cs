@@ -4,6 +4,7 @@ namespace ASP
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
 
     /// <summary>
@@ -36,18 +37,18 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = Scripts();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
-            btnBack = BackButton();
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
+            btnBack = Back("Back to List");
             litHeader = new Literal { ID = "litHeader", Text = "Individual Expense Search" };
             btnContinue = IconButton("btnContinue", "icon-oc-play", "Continue&nbsp;", null, true);
-            notifyMsg = new usercontrol_notify_ascx().Bound(this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
             loc2 = new Localize { ID = "loc2", Text = "From" };
             ocdpFromDate = DatePicker("ocdpFromDate");
             loc3 = new Localize { ID = "loc3", Text = "To" };
             ocdpToDate = DatePicker("ocdpToDate");
             loc4 = new Localize { ID = "loc4", Text = "Users" };
-            selUsers = new te_chkselectusers_ascx().Bound(this, "selUsers");
+            selUsers = Uc(this, new te_chkselectusers_ascx(), "selUsers");
             lblUserName = new Label { ID = "lblUserName" };
             cbOnlyApproved = new CheckBox { ID = "cbOnlyApproved", Checked = true };
             lit1 = new Localize { ID = "lit1", Text = "Export only Approved Expenses" };
@@ -61,7 +62,7 @@ namespace ASP
             fields.Rows.Add(selApproved);
             btnContinue2 = IconButton("btnContinue2", "icon-oc-cont", "Continue&nbsp;", null, true);
             hypCancel = CancelLink("hypCancel");
-            ocform = Frame(this, out head, out Body, ZenreNoResource1, ScriptManager1, menuup, StickyBar(btnBack, litHeader, btnContinue),
+            ocform = Frame(this, "ocform", out head, out Body, ZenreNoResource1, ScriptManager1, menuup, StickyBar(btnBack, litHeader, btnContinue),
                 "\r\n<div class=\"topgap\">\r\n", notifyMsg, "\r\n<fieldset class=\"inputForm w-60 m-t-0\">\r\n", fields,
                 "\r\n</fieldset>\r\n", btnContinue2, "\r\n", hypCancel, "\r\n</div>\r\n");
         }

@@ -1,7 +1,7 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
-    using static global::ASP.ExpensePages;
+    using static global::ASP.ParsedContent;
+    using static global::ASP.TimesheetRdlParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/sharedexpense.aspx (the expense menu's Shared Reports button),
@@ -24,11 +24,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ScriptManager1 = Scripts();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
-            eItemCtrl = new general_extranet_eitemlist_ascx().Bound(this, "eItemCtrl");
-            form1 = Frame(this, out HtmlHead head, out Body, ScriptManager1, menuup, eItemCtrl);
-            form1.ID = "form1";
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
+            Shared(this, menuup, out form1, out ScriptManager1, out eItemCtrl, out Body);
         }
 
         public override int GetTypeHashCode()

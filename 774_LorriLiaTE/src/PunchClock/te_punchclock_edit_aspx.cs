@@ -6,6 +6,7 @@ namespace ASP
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
 
     /// <summary>
     /// Page class for ~/TE/PunchClock/Edit.aspx (the punch clock's Edit link), which no part holds: the
@@ -43,13 +44,13 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             ScriptManager1 = Scripts();
-            notifyMsg = new usercontrol_notify_ascx().Bound(this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
             siteheader = new Literal { ID = "siteheader" };
             lblUserName = new Label { ID = "lblUserName" };
             ddlUsers = new DropDownList { ID = "ddlUsers", AutoPostBack = true };
             ddlWeekStarting = new DropDownList { ID = "ddlWeekStarting", AutoPostBack = true };
-            edit = new te_punchclock_editctrl_ascx().Bound(this, "edit");
+            edit = Uc(this, new te_punchclock_editctrl_ascx(), "edit");
             btnSave = IconButton("btnSave", "icon-oc-save", "Save&nbsp;", null, true);
             btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel", CssClass = "cancel-link", CausesValidation = false };
             rptHistory = new Repeater { ID = "rptHistory", ItemTemplate = new CompiledTemplateBuilder(BuildHistory) };
@@ -57,7 +58,7 @@ namespace ASP
             rwHistoryInfo.ID = "rwHistoryInfo";
             var history = new HtmlTable();
             history.Rows.Add(rwHistoryInfo);
-            Frame(this, out HtmlHead head, out Body, ScriptManager1, "\r\n<div class=\"heading\">", siteheader, "</div>\r\n", notifyMsg,
+            Frame(this, "ocform", out _, out Body, ScriptManager1, "\r\n<div class=\"heading\">", siteheader, "</div>\r\n", notifyMsg,
                 "\r\n<div class=\"topgap\">\r\n", lblUserName, ddlUsers, "\r\n", ddlWeekStarting, "\r\n</div>\r\n", edit,
                 "\r\n<div class=\"topgap\">\r\n", btnSave, "\r\n", btnCancel, "\r\n</div>\r\n", history);
         }

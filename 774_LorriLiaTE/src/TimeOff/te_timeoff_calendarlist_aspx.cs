@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -22,34 +21,13 @@ namespace ASP
             get { return false; }
         }
 
-        private HtmlForm BuildForm()
-        {
-            HtmlForm form = new HtmlForm();
-            form.ID = "ocform";
-            te_timeoff_menus_ascx menu = new te_timeoff_menus_ascx();
-            menuup = menu;
-            menu.InitializeAsUserControl(this);
-            menu.ID = "menuup";
-            general_calendar_calendarlistctrl_ascx list = new general_calendar_calendarlistctrl_ascx();
-            listCtrl = list;
-            list.InitializeAsUserControl(this);
-            list.ID = "listCtrl";
-            Add(form, menu, "\r\n        <table class=\"topgap\" style=\"width: 100%;\">\r\n            <tr>\r\n                <td>\r\n                    ",
-                list, "\r\n                </td>\r\n            </tr>\r\n        </table>\r\n    ");
-            return form;
-        }
-
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            HtmlHead head = new HtmlHead("head");
-            head.ID = "head";
-            Add(head, new HtmlTitle());
-            HtmlGenericControl body = new HtmlGenericControl("body");
-            body.ID = "Body";
-            Add(body, BuildForm());
-            Add(this, "\r\n<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.1//EN\" \"http://www.w3.org/TR/xhtml11/DTD/xhtml11.dtd\">\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, body, "\r\n</html>\r\n");
+            menuup = Uc(this, new te_timeoff_menus_ascx(), "menuup");
+            listCtrl = Uc(this, new general_calendar_calendarlistctrl_ascx(), "listCtrl");
+            Document(this, Form("ocform", menuup, "\r\n<table class=\"topgap\" style=\"width: 100%;\">\r\n<tr><td>", listCtrl, "</td></tr>\r\n</table>\r\n"));
         }
 
         public override int GetTypeHashCode()

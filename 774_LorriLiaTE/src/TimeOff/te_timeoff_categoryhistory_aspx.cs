@@ -31,15 +31,15 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1", EnablePageMethods = true };
-            menuup = Child<te_timeoff_menus_ascx>(this, "menuup");
-            menuAdmin = Child<te_timeoff_admin_menus_ascx>(this, "menuAdmin");
-            menuTimesheet = Child<te_timesheet_admin_menus_ascx>(this, "menuTimesheet");
+            menuup = Uc(this, new te_timeoff_menus_ascx(), "menuup");
+            menuAdmin = Uc(this, new te_timeoff_admin_menus_ascx(), "menuAdmin");
+            menuTimesheet = Uc(this, new te_timesheet_admin_menus_ascx(), "menuTimesheet");
             lblCategoryTitle = new Label { ID = "lblCategoryTitle", CssClass = "oc-subheader" };
             ddlUsrList = new OCCombobox { ID = "ddlUsrList", MarkFirstMatch = true, Filter = RadComboBoxFilter.Contains, AutoPostBack = true, Width = Unit.Pixel(400) };
             loc1 = new Label { ID = "loc1", AssociatedControlID = "ddlUsrList", CssClass = "p-r-4", Text = "Select User:" };
             ocdpEndDate = new OCDatePicker { ID = "ocdpEndDate", AutoPostBack = true };
-            accrualHistory = Child<general_payroll_accrualhistory_ascx>(this, "accrualHistory");
-            hypCancel = new HyperLink { ID = "hypCancel", CssClass = "cancel-link", Text = "Cancel", EnableViewState = false };
+            accrualHistory = Uc(this, new general_payroll_accrualhistory_ascx(), "accrualHistory");
+            hypCancel = CancelLink("hypCancel");
             form1 = Frame(this, "form1", out Head1, out Body, ZenreNoResource1, ScriptManager1, menuup, menuAdmin, menuTimesheet,
                 Rows(new Control[] { lblCategoryTitle }, new Control[] { loc1, ddlUsrList, ocdpEndDate }, new Control[] { accrualHistory }, new Control[] { hypCancel }));
         }

@@ -8,31 +8,11 @@ namespace ASP
     using global::LorriLia.Component.Web.UI;
 
     /// <summary>
-    /// The builder steps shared by the timesheet and time-off pages and controls written for
-    /// code-behinds that no part serves.
+    /// The builder steps shared by the TE pages and controls (timesheet, time-off, expense and punch
+    /// clock) written for code-behinds that no part serves.
     /// </summary>
     internal static class TimesheetPageParts
     {
-        /// <summary>A user control of the page, initialised and named as compiled markup does.</summary>
-        internal static T Child<T>(Page page, string id) where T : System.Web.UI.UserControl, new()
-        {
-            var control = new T();
-            control.InitializeAsUserControl(page);
-            control.ID = id;
-            return control;
-        }
-
-        /// <summary>
-        /// A user control served by its path (one of another area's controls written beside its
-        /// code-behind), named as compiled markup does.
-        /// </summary>
-        internal static T Loaded<T>(Page page, string path, string id) where T : System.Web.UI.Control
-        {
-            var control = (T)page.LoadControl(path);
-            control.ID = id;
-            return control;
-        }
-
         /// <summary>A standard button whose content (icon and text) is a template.</summary>
         internal static OcButton Templated(string id, string content)
         {
@@ -51,17 +31,52 @@ namespace ASP
             return button;
         }
 
+        /// <summary>The cancel link of a form's last row.</summary>
+        internal static HyperLink CancelLink(string id)
+        {
+            return new HyperLink { ID = id, Text = "Cancel", CssClass = "cancel-link", EnableViewState = false };
+        }
+
+        /// <summary>A date box without its time part.</summary>
+        internal static global::LorriLia.UserControl.Datetimeui Date(Page page, string id)
+        {
+            datetimeui date = Uc(page, new datetimeui(), id);
+            date.showTime = false;
+            date.CrtlId = id;
+            return date;
+        }
+
         /// <summary>The page around its form: the head with its title, and the body.</summary>
         internal static HtmlForm Frame(Page page, string formId, out HtmlHead head, out HtmlGenericControl body, params object[] content)
         {
             head = new HtmlHead("head") { ID = "head" };
             Add(head, new HtmlTitle());
-            var form = new HtmlForm { ID = formId };
-            Add(form, content);
+            HtmlForm form = Form(formId, content);
             body = new HtmlGenericControl("body") { ID = "Body" };
             Add(body, form);
             Add(page, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
             return form;
+        }
+
+        /// <summary>
+        /// The template editor of the timesheet and expense preview pop-ups (customTemplate.aspx, as
+        /// 559 customtemplate.aspx lays it out): the edition warning, Close, the template, Reset, Save
+        /// and Cancel.
+        /// </summary>
+        internal static void TemplateEditor(Page page, Control container, out global::LorriLia.UserControl.FreeGuardWarning free, out OcButton close,
+            out TextBox template, out LinkButton reset, out OcButton save, out HyperLink cancel)
+        {
+            free = Uc(page, new usercontrol_freeguardwarning_ascx(), "free");
+            free.Visible = false;
+            close = Templated("hypClose", "<i class=\"icon-oc-close buttonIcon\"></i>Close&nbsp;");
+            close.AutoPostBack = false;
+            close.OnClientClicking = "transferWindow";
+            template = new TextBox { ID = "txtTemplate", TextMode = TextBoxMode.MultiLine, Rows = 25, Width = Unit.Pixel(800) };
+            reset = new LinkButton { ID = "lnkReset", Text = "Reset" };
+            save = Templated("btnSave", "<i class=\"icon-oc-save buttonIcon\"></i>Save&nbsp;");
+            save.CommandName = "Save";
+            cancel = CancelLink("hypCancel");
+            Add(container, free, Rows(new Control[] { close }, new Control[] { template }, new Control[] { reset, save, cancel }));
         }
 
         /// <summary>A label showing a value of its grid row's data item.</summary>

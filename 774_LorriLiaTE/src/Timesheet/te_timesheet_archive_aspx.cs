@@ -28,11 +28,11 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            iobs = Child<IOBoxState>(this, "iobs");
-            menuup = Child<te_timesheet_menus_ascx>(this, "menuup");
-            notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg");
+            iobs = Uc(this, new IOBoxState(), "iobs");
+            menuup = Uc(this, new te_timesheet_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
-            inbox = Child<te_inboxoutbox_ascx>(this, "inbox");
+            inbox = Uc(this, new te_inboxoutbox_ascx(), "inbox");
             btnRestore = Button("btnRestore", "Restore", "~/images/icons/Small/Restore.gif");
             btnDelete = Button("btnDelete", "Delete", "~/images/icons/Small/delete.gif");
             ocform = Frame(this, "ocform", out head, out Body, ScriptManager1, iobs, menuup, Rows(new Control[] { notifyMsg }, new Control[] { inbox }, new Control[] { btnRestore, btnDelete }));

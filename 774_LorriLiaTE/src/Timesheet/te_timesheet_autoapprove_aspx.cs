@@ -1,6 +1,7 @@
 namespace ASP
 {
     using System.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
 
@@ -26,8 +27,8 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Child<te_timesheet_menus_ascx>(this, "menuup");
-            aTable = Child<general_workflow_autoapprovetable_ascx>(this, "aTable");
+            menuup = Uc(this, new te_timesheet_menus_ascx(), "menuup");
+            aTable = Uc(this, new general_workflow_autoapprovetable_ascx(), "aTable");
             ocform = Frame(this, "ocform", out head, out Body, ScriptManager1, menuup, Rows(new Control[] { aTable }));
         }
 

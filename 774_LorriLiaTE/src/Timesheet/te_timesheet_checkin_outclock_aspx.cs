@@ -36,7 +36,7 @@ namespace ASP
         private HtmlTableRow Custom(int n, out Label name, out global::LorriLia.UserControl.customUserControl editor)
         {
             name = new Label { ID = "Customfield" + n };
-            editor = Child<usercontrol_customusercontrol_ascx>(this, "custom_" + n + "Ctrl");
+            editor = Uc(this, new usercontrol_customusercontrol_ascx(), "custom_" + n + "Ctrl");
             HtmlTableRow row = Row(name, editor);
             row.ID = "trCustom" + n;
             return row;

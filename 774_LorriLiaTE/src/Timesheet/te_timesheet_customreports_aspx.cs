@@ -1,6 +1,7 @@
 namespace ASP
 {
     using System.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
 
@@ -26,8 +27,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Child<te_timesheet_menus_ascx>(this, "menuup");
-            reports = Child<general_reportmenu_ascx>(this, "reports");
+            menuup = Uc(this, new te_timesheet_menus_ascx(), "menuup");
+            reports = Uc(this, new general_reportmenu_ascx(), "reports");
             reports.Category = "custom";
             reports.ReportXmlPath = "reports/customreports.xml";
             Frame(this, "ocform", out _, out Body, new OCScriptManager { ID = "ScriptManager1" }, menuup, Rows(new Control[] { reports }));

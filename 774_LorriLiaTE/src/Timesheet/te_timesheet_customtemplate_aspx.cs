@@ -1,8 +1,6 @@
 namespace ASP
 {
     using System.Web.UI;
-    using System.Web.UI.WebControls;
-    using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetPageParts;
 
     /// <summary>
@@ -23,27 +21,13 @@ namespace ASP
             get { return false; }
         }
 
-        private void BuildContent(Control container)
-        {
-            free = Child<usercontrol_freeguardwarning_ascx>(this, "free");
-            free.Visible = false;
-            hypClose = Templated("hypClose", "<i class=\"icon-oc-close buttonIcon\"></i>Close&nbsp;");
-            hypClose.AutoPostBack = false;
-            hypClose.OnClientClicking = "transferWindow";
-            txtTemplate = new TextBox { ID = "txtTemplate", TextMode = TextBoxMode.MultiLine, Rows = 25, Width = Unit.Pixel(800) };
-            lnkReset = new LinkButton { ID = "lnkReset", Text = "Reset" };
-            btnSave = Templated("btnSave", "<i class=\"icon-oc-save buttonIcon\"></i>Save&nbsp;");
-            btnSave.CommandName = "Save";
-            hypCancel = new HyperLink { ID = "hypCancel", CssClass = "cancel-link", Text = "Cancel" };
-            Add(container, free, Rows(new Control[] { hypClose }, new Control[] { txtTemplate }, new Control[] { lnkReset, btnSave, hypCancel }));
-        }
-
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
             MasterPageFile = "~/general/popup.master";
             InitializeCulture();
-            AddContentTemplate("popupContent", new CompiledTemplateBuilder(BuildContent));
+            AddContentTemplate("popupContent", new CompiledTemplateBuilder(c => TemplateEditor(this, c, out free, out hypClose, out txtTemplate, out lnkReset,
+                out btnSave, out hypCancel)));
         }
 
         public override int GetTypeHashCode()

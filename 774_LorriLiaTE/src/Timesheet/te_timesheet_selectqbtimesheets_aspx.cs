@@ -2,6 +2,7 @@ namespace ASP
 {
     using System.Web.UI;
     using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
@@ -24,23 +25,15 @@ namespace ASP
             get { return false; }
         }
 
-        private global::LorriLia.UserControl.Datetimeui Date(string id)
-        {
-            var date = Child<datetimeui>(this, id);
-            date.showTime = false;
-            date.CrtlId = id;
-            return date;
-        }
-
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
             InitializeCulture();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Child<te_timesheet_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new te_timesheet_menus_ascx(), "menuup");
             radSelectFromRange = new RadioButton { ID = "radSelectFromRange", GroupName = "select", Checked = true };
-            FromDate = Date("FromDate");
-            ToDate = Date("ToDate");
+            FromDate = Date(this, "FromDate");
+            ToDate = Date(this, "ToDate");
             radShowAllUnexported = new RadioButton { ID = "radShowAllUnexported", GroupName = "select" };
             btnPrevious = Templated("btnPrevious", "<i class=\"icon-oc-previous buttonIcon\"></i>Previous&nbsp;");
             btnNext = Templated("btnNext", "<i class=\"icon-oc-next buttonIcon\"></i>Next&nbsp;");

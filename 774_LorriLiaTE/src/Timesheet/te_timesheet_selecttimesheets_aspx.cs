@@ -39,12 +39,12 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Child<te_timesheet_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new te_timesheet_menus_ascx(), "menuup");
             btnBack = Back("Back");
             lblHdrMsg = new Label { ID = "lblHdrMsg" };
             btnContinue = Continue("btnContinue");
             btnContinue2 = Continue("btnContinue2");
-            notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
             ocdpFromDate = new OCDatePicker { ID = "ocdpFromDate" };
             ocdpToDate = new OCDatePicker { ID = "ocdpToDate" };
@@ -55,9 +55,9 @@ namespace ASP
             cbOnlySubmitted = new CheckBox { ID = "cbOnlySubmitted", Text = "Submitted" };
             selApproved = Row(cbOnlyApproved, cbOnlySubmitted);
             selApproved.ID = "selApproved";
-            selUsers = Loaded<global::LorriLia.TE.ChkSelectUsers>(this, "~/te/chkSelectUsers.ascx", "selUsers");
+            selUsers = Uc(this, new te_chkselectusers_ascx(), "selUsers");
             lblUserName = new Label { ID = "lblUserName" };
-            hypCancel = new HyperLink { ID = "hypCancel", CssClass = "cancel-link", Text = "Cancel", EnableViewState = false };
+            hypCancel = CancelLink("hypCancel");
             HtmlTable choices = Rows(new Control[] { notifyMsg }, new Control[] { ocdpFromDate, ocdpToDate }, new Control[] { selUsers, lblUserName });
             choices.Rows.Add(rowDCAA);
             choices.Rows.Add(selApproved);

@@ -28,7 +28,7 @@ namespace ASP
 
         private global::LorriLia.General.ImportExportItem Item(string id)
         {
-            return Child<general_importexportitem_ascx>(this, id);
+            return Uc(this, new general_importexportitem_ascx(), id);
         }
 
         protected override void FrameworkInitialize()
@@ -36,7 +36,7 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Child<te_timesheet_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new te_timesheet_menus_ascx(), "menuup");
             imgImport = new Image { ID = "imgImport" };
             timesheetImportCSV = Item("timesheetImportCSV");
             imgExport1 = new Image { ID = "imgExport1" };

@@ -2,6 +2,7 @@ namespace ASP
 {
     using System.Web.UI;
     using System.Web.UI.WebControls;
+    using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
 
@@ -28,10 +29,10 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Child<te_timesheet_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new te_timesheet_menus_ascx(), "menuup");
             lblHdrMsg = new Label { ID = "lblHdrMsg" };
             lblNoTimeSheet = new Label { ID = "lblNoTimeSheet", Visible = false };
-            csvMapping = Child<general_csvgenerator_ascx>(this, "csvMapping");
+            csvMapping = Uc(this, new general_csvgenerator_ascx(), "csvMapping");
             ocform = Frame(this, "ocform", out head, out Body, ScriptManager1, menuup, Rows(new Control[] { lblHdrMsg }, new Control[] { lblNoTimeSheet }, new Control[] { csvMapping }));
         }
 

@@ -114,7 +114,7 @@ namespace ASP
                 Cells(c, new LinkButton { ID = "hypFileVal" }, new Label { ID = "lblCreatedByVal" }, new Label { ID = "lblModifiedVal" });
                 Add(c, "</tr>");
             });
-            ctrlTimeOffList = Child<general_timesheet_timeofflist_ascx>(this, "ctrlTimeOffList");
+            ctrlTimeOffList = Uc(this, new general_timesheet_timeofflist_ascx(), "ctrlTimeOffList");
             lblLastAction = new Label { ID = "lblLastAction" };
             hypCancel = Close("hypCancel", "cancel.png");
             hypCancel1 = Close("hypCancel1", "Cancel1.png");

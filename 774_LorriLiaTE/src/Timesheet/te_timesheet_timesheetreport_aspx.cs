@@ -38,7 +38,7 @@ namespace ASP
             grdTimesheets = new OCGrid { ID = "grdTimesheets" };
             GridColumnCollection columns = grdTimesheets.MasterTableView.Columns;
             columns.Add(Column("Status", c => Add(c, Bound(null, row => Convert.ToString(DataBinder.Eval(row, "status"))))));
-            columns.Add(Column("Comments", c => Add(c, Child<tecomments>(this, "comments"))));
+            columns.Add(Column("Comments", c => Add(c, Uc(this, new tecomments(), "comments"))));
             columns.Add(Column("Attachments", c => Add(c, new Label { ID = "lblAttachments" })));
             columns.Add(Column("Actions", c =>
             {
@@ -58,7 +58,7 @@ namespace ASP
             InitializeCulture();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             popupScript = new Literal { ID = "popupScript" };
-            menuup = Child<te_timesheet_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new te_timesheet_menus_ascx(), "menuup");
             lblHdrMsg = new Label { ID = "lblHdrMsg" };
             lblNoTimeSheet = new Label { ID = "lblNoTimeSheet" };
             btnCancel = Templated("btnCancel", "<i class=\"icon-oc-cancel buttonIcon\"></i>Cancel&nbsp;");

@@ -5,6 +5,7 @@ namespace ASP
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
 
     /// <summary>
@@ -50,11 +51,11 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = Scripts();
-            menuup = new te_expense_admin_menus_ascx().Bound(this, "menuup");
-            btnBack = BackButton();
+            menuup = Uc(this, new te_expense_admin_menus_ascx(), "menuup");
+            btnBack = Back("Back to List");
             btnSaveAndNext = IconButton("btnSaveAndNext", "icon-oc-saveandcontinue", "Save &amp; Next&nbsp;", "SaveNext");
             btnSetupUserCurrency = IconButton("btnSetupUserCurrency", "icon-oc-checks", "Setup User Currency&nbsp;", "SetupUserCurrency", true);
-            notifyMsg = new usercontrol_notify_ascx().Bound(this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             ddldefaultCurrency = new DropDownList { ID = "ddldefaultCurrency" };
             btnSaveDefault = IconButton("btnSaveDefault", "icon-oc-save", "Save Default", "SaveDefault", true);
             hypCancelDefault = new HyperLink { ID = "hypCancelDefault", Text = "Back to List", EnableViewState = false };
@@ -78,7 +79,7 @@ namespace ASP
             rows.Rows.Add(Row(notifyMsg));
             rows.Rows.Add(defaultCurrencyRow);
             rows.Rows.Add(addCurrencyRow);
-            ocform = Frame(this, out head, out Body, ZenreNoResource1, ScriptManager1, menuup,
+            ocform = Frame(this, "ocform", out head, out Body, ZenreNoResource1, ScriptManager1, menuup,
                 StickyBar(btnBack, "Set Currency", btnSaveAndNext, btnSetupUserCurrency), rows);
         }
 

@@ -3,6 +3,7 @@ namespace ASP
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/Admin/EditFields.aspx (the customer and project aliases of the
@@ -27,7 +28,7 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = Scripts();
-            menuup = new te_expense_admin_menus_ascx().Bound(this, "menuup");
+            menuup = Uc(this, new te_expense_admin_menus_ascx(), "menuup");
             loc7 = new Localize { ID = "loc7", Text = "Customer Alias" };
             txtClientAlias = new TextBox { ID = "txtClientAlias", MaxLength = 100 };
             loc8 = new Localize { ID = "loc8", Text = "Project Alias" };
@@ -40,7 +41,7 @@ namespace ASP
             fields.Attributes["class"] = "topgap";
             fields.Rows.Add(Row(loc7, txtClientAlias));
             fields.Rows.Add(Row(loc8, txtProjectAlias));
-            ocform = Frame(this, out head, out Body, ZenreNoResource1, ScriptManager1, menuup, fields,
+            ocform = Frame(this, "ocform", out head, out Body, ZenreNoResource1, ScriptManager1, menuup, fields,
                 "\r\n<div class=\"topgap\">\r\n", btnSave, "\r\n", btnFinished, "\r\n", hypCancel, "\r\n</div>\r\n");
         }
 

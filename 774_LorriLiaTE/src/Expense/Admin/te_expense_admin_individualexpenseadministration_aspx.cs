@@ -2,11 +2,12 @@ namespace ASP
 {
     using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/Admin/individualExpenseAdministration.aspx (where the manage
-    /// control sends the expense administrator), which no part holds: the admin menu, the notice and
-    /// the results control (~/te/ManageItemsResults.ascx).
+    /// control sends the expense administrator), which no part holds: the admin menu over the results
+    /// control (~/te/ManageItemsResults.ascx).
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class te_expense_admin_individualexpenseadministration_aspx : global::LorriLia.TE.Expense.Admin.IndividualExpenseAdministration, System.Web.SessionState.IRequiresSessionState
@@ -27,11 +28,9 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = Scripts();
-            menuup = new te_expense_admin_menus_ascx().Bound(this, "menuup");
-            notifyMsg = new usercontrol_notify_ascx().Bound(this, "notifyMsg");
-            notifyMsg.Visible = false;
-            manageItemsResultsCtrl = new global::ASP.ManageItemsResults().Bound(this, "manageItemsResultsCtrl");
-            ocform = Frame(this, out head, out Body, ZenreNoResource1, ScriptManager1, menuup, notifyMsg, manageItemsResultsCtrl);
+            menuup = Uc(this, new te_expense_admin_menus_ascx(), "menuup");
+            manageItemsResultsCtrl = Uc(this, new global::ASP.ManageItemsResults(), "manageItemsResultsCtrl");
+            ocform = Frame(this, "ocform", out head, out Body, ZenreNoResource1, ScriptManager1, menuup, manageItemsResultsCtrl);
         }
 
         public override int GetTypeHashCode()

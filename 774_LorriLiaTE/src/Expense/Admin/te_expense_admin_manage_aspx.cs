@@ -2,6 +2,7 @@ namespace ASP
 {
     using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/Admin/manage.aspx (the expense admin menu's Manage button), which
@@ -26,9 +27,9 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = Scripts();
-            menuup = new te_expense_admin_menus_ascx().Bound(this, "menuup");
-            manageCtrl = new global::ASP.Manage().Bound(this, "manageCtrl");
-            ocform = Frame(this, out head, out Body, ZenreNoResource1, ScriptManager1, menuup, manageCtrl);
+            menuup = Uc(this, new te_expense_admin_menus_ascx(), "menuup");
+            manageCtrl = Uc(this, new global::ASP.Manage(), "manageCtrl");
+            ocform = Frame(this, "ocform", out head, out Body, ZenreNoResource1, ScriptManager1, menuup, manageCtrl);
         }
 
         public override int GetTypeHashCode()

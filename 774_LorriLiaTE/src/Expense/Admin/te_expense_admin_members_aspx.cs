@@ -1,7 +1,9 @@
 namespace ASP
 {
     using global::LorriLia.Component.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/Admin/members.aspx (the expense admin menu's Users button), which
@@ -25,10 +27,10 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             ScriptManager1 = Scripts();
-            menuup = new te_expense_admin_menus_ascx().Bound(this, "menuup");
+            menuup = Uc(this, new te_expense_admin_menus_ascx(), "menuup");
             ddlUsrList = new OCCombobox { ID = "ddlUsrList", AutoPostBack = true };
-            userDetailInfo = new general_changeuserinfo_ascx().Bound(this, "userDetailInfo");
-            ocform = Frame(this, out head, out Body, ScriptManager1, menuup, "\r\n<div class=\"topgap\">\r\n", ddlUsrList,
+            userDetailInfo = Uc(this, new general_changeuserinfo_ascx(), "userDetailInfo");
+            ocform = Frame(this, "ocform", out head, out Body, ScriptManager1, menuup, "\r\n<div class=\"topgap\">\r\n", ddlUsrList,
                 "\r\n</div>\r\n", userDetailInfo);
         }
 

@@ -5,6 +5,7 @@ namespace ASP
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
 
     /// <summary>
@@ -81,13 +82,13 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = Scripts();
-            menuup = new te_expense_admin_menus_ascx().Bound(this, "menuup");
-            btnBack = BackButton();
+            menuup = Uc(this, new te_expense_admin_menus_ascx(), "menuup");
+            btnBack = Back("Back to List");
             btnSaveAndContinue = IconButton("btnSaveAndContinue", "icon-oc-saveandcontinue", "Save &amp; Next&nbsp;", "SaveAndContinue");
             btnTopFinished = IconButton("btnTopFinished", "icon-oc-save", "Save&nbsp;", "Save", true);
-            toast = new usercontrol_toast_ascx().Bound(this, "toast");
+            toast = Uc(this, new usercontrol_toast_ascx(), "toast");
             toast.Text = "The information is saved";
-            error = new usercontrol_notify_ascx().Bound(this, "error");
+            error = Uc(this, new usercontrol_notify_ascx(), "error");
             settings = new HtmlTable();
             Line("Localize2", "Customer Alias", txtClientAlias = new TextBox { ID = "txtClientAlias", MaxLength = 100 });
             Line("loc8", "Project Alias", txtProjectAlias = new TextBox { ID = "txtProjectAlias", MaxLength = 100 });
@@ -118,7 +119,7 @@ namespace ASP
             loc71 = new HtmlGenericControl("label") { ID = "loc71", InnerText = "Note: Some fields are disabled due to the Express Edition restrictions." };
             btnFinished = IconButton("btnFinished", "icon-oc-save", "Save&nbsp;", "Save", true);
             hypCancel = CancelLink("hypCancel");
-            ocform = Frame(this, out head, out Body, ZenreNoResource1, ScriptManager1, menuup,
+            ocform = Frame(this, "ocform", out head, out Body, ZenreNoResource1, ScriptManager1, menuup,
                 StickyBar(btnBack, "Set Profile", btnSaveAndContinue, btnTopFinished), toast,
                 "\r\n<div class=\"topgap\">\r\n", error, "\r\n<fieldset class=\"inputForm ml w-60\">\r\n", settings,
                 "\r\n</fieldset>\r\n</div>\r\n<div class=\"topgap\">\r\n", loc71, "\r\n<br />\r\n", btnFinished, "\r\n", hypCancel, "\r\n</div>\r\n");

@@ -1,13 +1,12 @@
 namespace ASP
 {
-    using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
-    using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetRdlParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/Reports/RDLReports.aspx (the expense menu's Reports button), which
-    /// no part holds: the new, scheduled and shared reports buttons, the old reports link and the
-    /// report categories (~/General/Reports/ReportCategories.ascx).
+    /// no part holds: the menu and the report list of TimesheetRdlParts (the new, scheduled and shared
+    /// reports buttons, the old reports link, the report categories and the report wizard's window).
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class te_expense_reports_rdlreports_aspx : global::LorriLia.TE.Expense.Reports.RDLReports, System.Web.SessionState.IRequiresSessionState
@@ -26,16 +25,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ZenreNoResource1 = Zenre();
-            ScriptManager1 = Scripts();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
-            hypAddReport = IconButton("hypAddReport", "icon-oc-add", "New Report&nbsp;", null, true).Link();
-            hypScheduledReports = IconButton("hypScheduledReports", "icon-oc-scheduledreports", "Scheduled Reports&nbsp;").Link();
-            hypSharedReports = IconButton("hypSharedReports", "icon-oc-share", "Shared Reports&nbsp;").Link();
-            hypCrystalReports = new HyperLink { ID = "hypCrystalReports", Text = "Old Reports", ToolTip = "Crystal Reports" };
-            repGrids = new general_reports_reportcategories_ascx().Bound(this, "repGrids");
-            ocform = Frame(this, out head, out Body, ZenreNoResource1, ScriptManager1, menuup, "\r\n<div class=\"topgap\">\r\n", hypAddReport,
-                "\r\n", hypScheduledReports, "\r\n", hypSharedReports, "\r\n", hypCrystalReports, "\r\n</div>\r\n", repGrids);
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
+            List(this, menuup, out head, out ocform, out ZenreNoResource1, out ScriptManager1, out RadScriptBlock1, out hypAddReport, out hypScheduledReports,
+                out hypSharedReports, out hypCrystalReports, out repGrids, out radWizardWindow, out Body);
         }
 
         public override int GetTypeHashCode()

@@ -1,7 +1,7 @@
 namespace ASP
 {
     using static global::ASP.ParsedContent;
-    using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetRdlParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/Reports/ViewReport.aspx (a saved report of the expense RDL reports
@@ -25,11 +25,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            ZenreNoResource1 = Zenre();
-            ScriptManager1 = Scripts();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
-            repViewer1 = new general_reports_controls_rdlreportviewer_ascx().Bound(this, "repViewer1");
-            ocform = Frame(this, out head, out Body, ZenreNoResource1, ScriptManager1, menuup, repViewer1);
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
+            View(this, menuup, out head, out ocform, out ZenreNoResource1, out ScriptManager1, out repViewer1, out Body);
         }
 
         public override int GetTypeHashCode()

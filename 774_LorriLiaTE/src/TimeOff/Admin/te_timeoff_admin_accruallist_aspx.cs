@@ -1,6 +1,7 @@
 namespace ASP
 {
     using System.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
 
@@ -26,7 +27,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Child<te_timeoff_admin_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new te_timeoff_admin_menus_ascx(), "menuup");
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             hypNewAccrual = Templated("hypNewAccrual", "<i class=\"icon-oc-add buttonIcon\"></i>New Accrual Policy&nbsp;");
             hypNewAccrual.Primary = true;

@@ -50,14 +50,14 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Child<te_timeoff_admin_menus_ascx>(this, "menuup");
-            menuTimesheet = Child<te_timesheet_admin_menus_ascx>(this, "menuTimesheet");
-            notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg");
-            free = Child<usercontrol_guardwarning_ascx>(this, "free");
+            menuup = Uc(this, new te_timeoff_admin_menus_ascx(), "menuup");
+            menuTimesheet = Uc(this, new te_timesheet_admin_menus_ascx(), "menuTimesheet");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            free = Uc(this, new usercontrol_guardwarning_ascx(), "free");
             free.Visible = false;
             lblTitle = new Label { ID = "lblTitle" };
             lblPeriod = new Label { ID = "lblPeriod" };
-            hypCancel = new HyperLink { ID = "hypCancel", CssClass = "cancel-link", Text = "Cancel", EnableViewState = false };
+            hypCancel = CancelLink("hypCancel");
             form1 = Frame(this, "form1", out Head1, out Body, ZenreNoResource1, ScriptManager1, menuup, menuTimesheet,
                 Rows(new Control[] { notifyMsg, free }, new Control[] { lblTitle }, new Control[] { BuildGrid() }, new Control[] { lblPeriod }, new Control[] { hypCancel }));
         }

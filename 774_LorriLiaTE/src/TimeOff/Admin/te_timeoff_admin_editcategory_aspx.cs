@@ -39,13 +39,13 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Child<te_timeoff_admin_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new te_timeoff_admin_menus_ascx(), "menuup");
             btnBack = Back("Back to List");
             lblTitle = new Label { ID = "lblTitle" };
             btnTopSave = Save("btnTopSave");
             btnSave = Save("btnSave");
-            hypCancel = new HyperLink { ID = "hypCancel", CssClass = "cancel-link", Text = "Cancel", EnableViewState = false };
-            categoryInformation = Loaded<global::LorriLia.General.Payroll.EditPayroll>(this, "~/General/Payroll/EditPayroll.ascx", "categoryInformation");
+            hypCancel = CancelLink("hypCancel");
+            categoryInformation = Uc(this, new general_payroll_editpayroll_ascx(), "categoryInformation");
             ocform = Frame(this, "ocform", out _, out Body, ZenreNoResource1, ScriptManager1, menuup,
                 Rows(new Control[] { btnBack, lblTitle }, new Control[] { btnTopSave }, new Control[] { categoryInformation }, new Control[] { btnSave, hypCancel }));
         }

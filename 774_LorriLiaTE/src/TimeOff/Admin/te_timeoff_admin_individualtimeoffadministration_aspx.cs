@@ -29,8 +29,8 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Child<te_timeoff_admin_menus_ascx>(this, "menuup");
-            manageItemsResultsCtrl = Child<ManageItemsResults>(this, "manageItemsResultsCtrl");
+            menuup = Uc(this, new te_timeoff_admin_menus_ascx(), "menuup");
+            manageItemsResultsCtrl = Uc(this, new ManageItemsResults(), "manageItemsResultsCtrl");
             ocform = Frame(this, "ocform", out head, out Body, ZenreNoResource1, ScriptManager1, menuup, Rows(new Control[] { manageItemsResultsCtrl }));
         }
 

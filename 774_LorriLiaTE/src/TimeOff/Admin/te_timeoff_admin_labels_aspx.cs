@@ -29,10 +29,10 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Child<te_timeoff_admin_menus_ascx>(this, "menuup");
-            free = Child<usercontrol_guardwarning_ascx>(this, "free");
+            menuup = Uc(this, new te_timeoff_admin_menus_ascx(), "menuup");
+            free = Uc(this, new usercontrol_guardwarning_ascx(), "free");
             free.Visible = false;
-            labels = Loaded<System.Web.UI.UserControl>(this, "~/General/Labels.ascx", "labels");
+            labels = Uc(this, new general_labels_ascx(), "labels");
             form1 = Frame(this, "form1", out _, out Body, ZenreNoResource1, ScriptManager1, menuup, Rows(new Control[] { free, labels }));
         }
 

@@ -1,6 +1,7 @@
 namespace ASP
 {
     using System.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
 
@@ -25,10 +26,10 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Child<te_timeoff_admin_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new te_timeoff_admin_menus_ascx(), "menuup");
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             ddlUsrList = new OCCombobox { ID = "ddlUsrList", AutoPostBack = true };
-            userDetailInfo = Child<general_changeuserinfo_ascx>(this, "userDetailInfo");
+            userDetailInfo = Uc(this, new general_changeuserinfo_ascx(), "userDetailInfo");
             ocform = Frame(this, "ocform", out head, out Body, ScriptManager1, menuup, Rows(new Control[] { ddlUsrList }, new Control[] { userDetailInfo }));
         }
 

@@ -66,14 +66,14 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Child<te_timeoff_admin_menus_ascx>(this, "menuup");
-            menuTimesheet = Child<te_timesheet_admin_menus_ascx>(this, "menuTimesheet");
-            notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new te_timeoff_admin_menus_ascx(), "menuup");
+            menuTimesheet = Uc(this, new te_timesheet_admin_menus_ascx(), "menuTimesheet");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             lblTitle = new Label { ID = "lblTitle", CssClass = "oc-subheader" };
             btnBulkAdjustments = Templated("btnBulkAdjustments", "<i class=\"icon-oc-save buttonBarIcon\"></i>Bulk Adjustments&nbsp;");
             btnBulkAdjustments.Primary = true;
             lblPeriod = new Label { ID = "lblPeriod" };
-            hypCancel = new HyperLink { ID = "hypCancel", CssClass = "cancel-link", Text = "Cancel", EnableViewState = false };
+            hypCancel = CancelLink("hypCancel");
             form1 = Frame(this, "form1", out Head1, out Body, ZenreNoResource1, ScriptManager1, menuup, menuTimesheet,
                 Rows(new Control[] { notifyMsg }, new Control[] { lblTitle }, new Control[] { btnBulkAdjustments }, new Control[] { BuildGrid() }, new Control[] { lblPeriod }, new Control[] { hypCancel }));
         }

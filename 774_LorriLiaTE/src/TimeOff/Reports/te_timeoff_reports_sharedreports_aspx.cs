@@ -1,6 +1,6 @@
 namespace ASP
 {
-    using static global::ASP.TimesheetPageParts;
+    using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetRdlParts;
 
     /// <summary>
@@ -25,7 +25,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Child<te_timeoff_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new te_timeoff_menus_ascx(), "menuup");
             Shared(this, menuup, out form1, out ScriptManager1, out eItemCtrl, out Body);
         }
 

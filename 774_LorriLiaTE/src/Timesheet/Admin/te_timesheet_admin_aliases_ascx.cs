@@ -33,11 +33,11 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            toast = Child<usercontrol_toast_ascx>(Page, "toast");
+            toast = Uc(Page, new usercontrol_toast_ascx(), "toast");
             toast.Text = "The information is saved";
-            toolTipCustomers = Child<usercontrol_tooltip_ascx>(Page, "toolTipCustomers");
-            toolTipProject = Child<usercontrol_tooltip_ascx>(Page, "toolTipProject");
-            toolTipTask = Child<usercontrol_tooltip_ascx>(Page, "toolTipTask");
+            toolTipCustomers = Uc(Page, new usercontrol_tooltip_ascx(), "toolTipCustomers");
+            toolTipProject = Uc(Page, new usercontrol_tooltip_ascx(), "toolTipProject");
+            toolTipTask = Uc(Page, new usercontrol_tooltip_ascx(), "toolTipTask");
             txtClientAlias = Alias("txtClientAlias", out valClientAliasReq, "valClientAliasReq", "Account alias can not be empty");
             txtProjectAlias = Alias("txtProjectAlias", out valProjectAliasReq, "valProjectAliasReq", "Project alias can not be empty");
             txtTaskAlias = Alias("txtTaskAlias", out valTaskAliasReq, "valTaskAliasReq", "Service Item alias can not be empty");

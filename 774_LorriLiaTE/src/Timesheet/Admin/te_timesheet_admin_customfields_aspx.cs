@@ -71,14 +71,14 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Child<te_timesheet_admin_menus_ascx>(this, "menuup");
-            notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new te_timesheet_admin_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
-            free = Child<usercontrol_guardwarning_ascx>(this, "free");
+            free = Uc(this, new usercontrol_guardwarning_ascx(), "free");
             free.Visible = false;
             ocwCustomField = new OCWindow { ID = "ocwCustomField", Modal = true };
             ocwCustomField.ContentTemplate = new CompiledTemplateBuilder(BuildWindow);
-            hypCancel = new HyperLink { ID = "hypCancel", CssClass = "cancel-link", Text = "Cancel", EnableViewState = false };
+            hypCancel = CancelLink("hypCancel");
             var fields = new HtmlTable();
             fields.Rows.Add(Row(Slot("", 1, 1, out pnlDetails1, out lclNameValue1, out lclTypeValue1, out choices1Row, out lclChoicesValue1, out lnkEdit1, out lnkActivate1)));
             fields.Rows.Add(Row(Slot("", 2, 2, out pnlDetails2, out lclNameValue2, out lclTypeValue2, out choices2Row, out lclChoicesValue2, out lnkEdit2, out lnkActivate2)));

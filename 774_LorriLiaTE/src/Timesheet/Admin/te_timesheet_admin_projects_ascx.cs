@@ -30,8 +30,8 @@ namespace ASP
 
         private void BuildForm(Control c)
         {
-            var toolTipTag = Child<usercontrol_tooltip_ascx>(Page, "toolTipTag");
-            var projectTypeTip = Child<usercontrol_tooltip_ascx>(Page, "PtypetoolTipTag");
+            var toolTipTag = Uc(Page, new usercontrol_tooltip_ascx(), "toolTipTag");
+            var projectTypeTip = Uc(Page, new usercontrol_tooltip_ascx(), "PtypetoolTipTag");
             OcButton save = Templated("btnItemSave", "<i class=\"icon-oc-save buttonIcon\"></i>Save&nbsp;");
             save.CommandName = "PerformInsert";
             save.Primary = true;

@@ -56,8 +56,8 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Child<te_timesheet_admin_menus_ascx>(this, "menuup");
-            notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg");
+            menuup = Uc(this, new te_timesheet_admin_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
             ddlUsers = new OCCombobox { ID = "ddlUsers" };
             ddlCustomers = new OCCombobox { ID = "ddlCustomers" };
@@ -69,7 +69,7 @@ namespace ASP
             btnSave = Templated("btnSave", "<i class=\"icon-oc-save buttonIcon\"></i>Save &amp; Add More&nbsp;");
             btnSave.Primary = true;
             btnNext = Templated("btnNext", "<i class=\"icon-oc-next buttonIcon\"></i>Next&nbsp;");
-            hypCancel = new HyperLink { ID = "hypCancel", CssClass = "cancel-link", Text = "Cancel", EnableViewState = false };
+            hypCancel = CancelLink("hypCancel");
             lnkLatest = new OCRadButton { ID = "lnkLatest", Text = "Show Latest", ButtonType = RadButtonType.LinkButton };
             lnkAll = new OCRadButton { ID = "lnkAll", Text = "Show All", ButtonType = RadButtonType.LinkButton };
             trNoData = new HtmlTableRow { ID = "trNoData", Visible = false };

@@ -29,13 +29,13 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Child<te_timesheet_admin_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new te_timesheet_admin_menus_ascx(), "menuup");
             btnBack = Back("Back to List");
             hypNext = Templated("hypNext", "<i class=\"icon-oc-next buttonIcon\"></i>Next&nbsp;");
             hypNext.AutoPostBack = false;
             hypNext.OnClientClicking = "transferWindow";
-            free = Child<usercontrol_guardwarning_ascx>(this, "free");
-            ruleGroup = Child<general_rules_rulegroups_ascx>(this, "ruleGroup");
+            free = Uc(this, new usercontrol_guardwarning_ascx(), "free");
+            ruleGroup = Uc(this, new general_rules_rulegroups_ascx(), "ruleGroup");
             ocform = Frame(this, "ocform", out head, out Body, ZenreNoResource1, ScriptManager1,
                 "\r\n<script type=\"text/javascript\">\r\nfunction displayRulesPopup(url, height) {\r\n    prop = 'toolbar=0,location=0,scrollbars=1,height=' + height;\r\n"
                 + "    prop += ',width=618,left=200,top=200,resizable=yes';\r\n    windowOpen(url, 'trackerRules', prop).focus();\r\n}\r\n</script>\r\n",

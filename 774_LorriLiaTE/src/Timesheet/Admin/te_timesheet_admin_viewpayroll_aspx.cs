@@ -1,6 +1,7 @@
 namespace ASP
 {
     using System.Web.UI;
+    using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
 
@@ -26,10 +27,10 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Child<te_timesheet_admin_menus_ascx>(this, "menuup");
-            menuTimeOff = Child<te_timeoff_admin_menus_ascx>(this, "menuTimeOff");
+            menuup = Uc(this, new te_timesheet_admin_menus_ascx(), "menuup");
+            menuTimeOff = Uc(this, new te_timeoff_admin_menus_ascx(), "menuTimeOff");
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            viewPayrollCtrl = Loaded<global::LorriLia.General.Payroll.ViewPayroll>(this, "~/General/Payroll/ViewPayroll.ascx", "viewPayrollCtrl");
+            viewPayrollCtrl = Uc(this, new general_payroll_viewpayroll_ascx(), "viewPayrollCtrl");
             form1 = Frame(this, "form1", out _, out Body, ScriptManager1, menuup, menuTimeOff, Rows(new Control[] { viewPayrollCtrl }));
         }
 

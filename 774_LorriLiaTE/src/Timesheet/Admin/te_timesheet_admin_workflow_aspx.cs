@@ -28,8 +28,8 @@ namespace ASP
             InitializeCulture();
             ZenreNoResource1 = Zenre();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            menuup = Child<te_timesheet_admin_menus_ascx>(this, "menuup");
-            wfTable = Child<general_workflow_workflowtable_ascx>(this, "wfTable");
+            menuup = Uc(this, new te_timesheet_admin_menus_ascx(), "menuup");
+            wfTable = Uc(this, new general_workflow_workflowtable_ascx(), "wfTable");
             ocform = Frame(this, "ocform", out head, out Body, ZenreNoResource1, ScriptManager1, menuup, Rows(new Control[] { wfTable }));
         }
 

@@ -9,7 +9,7 @@ namespace ASP
     using global::Telerik.Web.UI;
 
     /// <summary>
-    /// The RDL report pages of the timesheet and time-off menus (the report list, the report
+    /// The RDL report pages of the timesheet, time-off and expense menus (the report list, the report
     /// viewer, the scheduled and the shared reports), in the layout of the CRM opportunity pages of
     /// the same kinds: the application's menu over the page's one report control.
     /// </summary>
@@ -48,7 +48,7 @@ namespace ASP
             scheduled = LinkButton("hypScheduledReports", "<i class=\"icon-oc-scheduledreports buttonBarIcon\"></i>Scheduled Reports&nbsp;");
             shared = LinkButton("hypSharedReports", "<i class=\"icon-oc-share buttonBarIcon\"></i>Shared Reports&nbsp;");
             crystal = new HyperLink { ID = "hypCrystalReports", Text = "Old Reports", ToolTip = "Crystal Reports", EnableViewState = false };
-            categories = Child<general_reports_reportcategories_ascx>(page, "repGrids");
+            categories = Uc(page, new general_reports_reportcategories_ascx(), "repGrids");
             form = Frame(page, "ocform", out head, out body, zenre, scriptManager, menu, scriptBlock,
                 "\r\n<table class=\"topgap\">\r\n<tr><td>\r\n<table class=\"buttonRow\"><tr><td>", add, "</td><td>", scheduled, "</td><td>", shared,
                 "</td></tr></table>\r\n</td><td align=\"right\">", crystal, "</td></tr>\r\n<tr><td colspan=\"2\">", categories,
@@ -62,7 +62,7 @@ namespace ASP
         {
             zenre = Zenre();
             scriptManager = new OCScriptManager { ID = "ScriptManager1" };
-            viewer = Child<general_reports_controls_rdlreportviewer_ascx>(page, "repViewer1");
+            viewer = Uc(page, new general_reports_controls_rdlreportviewer_ascx(), "repViewer1");
             form = Frame(page, "ocform", out head, out body, zenre, scriptManager, menu, Rows(new Control[] { viewer }));
         }
 
@@ -73,8 +73,8 @@ namespace ASP
         {
             zenre = Zenre();
             scriptManager = new OCScriptManager { ID = "ScriptManager1" };
-            grid = Child<general_reports_rdlschedulergrid_ascx>(page, "repGrid1");
-            cancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link", EnableViewState = false };
+            grid = Uc(page, new general_reports_rdlschedulergrid_ascx(), "repGrid1");
+            cancel = CancelLink("hypCancel");
             form = Frame(page, "ocform", out head, out body, zenre, scriptManager, menu, Rows(new Control[] { grid }, new Control[] { cancel }));
         }
 
@@ -83,7 +83,7 @@ namespace ASP
             out global::LorriLia.General.Extranet.eItemList items, out HtmlGenericControl body)
         {
             scriptManager = new OCScriptManager { ID = "ScriptManager1" };
-            items = Child<general_extranet_eitemlist_ascx>(page, "eItemCtrl");
+            items = Uc(page, new general_extranet_eitemlist_ascx(), "eItemCtrl");
             form = Frame(page, "form1", out _, out body, scriptManager, menu, Rows(new Control[] { items }));
         }
     }

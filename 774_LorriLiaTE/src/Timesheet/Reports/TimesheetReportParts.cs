@@ -10,22 +10,13 @@ namespace ASP
     using global::LorriLia.Component.Web.UI;
 
     /// <summary>
-    /// The layout of the timesheet report pages that the report menus open (General, Custom,
-    /// TEAdmin, TTBudget and TTmanage), as the ttmanage date-range page lays it out: the report
-    /// header, the report's name, the filter rows over the buttons and the export list, and the
-    /// report viewer, hidden until the page fills it.
+    /// The layout of the timesheet and expense report pages that the report menus open (timesheet
+    /// General, Custom, TEAdmin, TTBudget and TTmanage; expense Custom, Expense and General), as the
+    /// ttmanage date-range page lays it out: the report header, the report's name, the filter rows
+    /// over the buttons and the export list, and the report viewer, hidden until the page fills it.
     /// </summary>
     internal static class TimesheetReportParts
     {
-        /// <summary>A date box without its time part.</summary>
-        internal static global::LorriLia.UserControl.Datetimeui Date(Page page, string id)
-        {
-            var date = Child<datetimeui>(page, id);
-            date.showTime = false;
-            date.CrtlId = id;
-            return date;
-        }
-
         /// <summary>A button raising its command (Submit, Cancel or Export) to the page's butCommand.</summary>
         private static OcSmallButton Command(string id, string commandName, string text, string icon)
         {
@@ -41,26 +32,25 @@ namespace ASP
         /// <summary>The users to report on, of those registered.</summary>
         internal static global::LorriLia.General.ChkSelectUsers Users(Page page)
         {
-            var users = Child<ChkSelectUsers>(page, "selUsers");
+            ChkSelectUsers users = Uc(page, new ChkSelectUsers(), "selUsers");
             users.registeredUsersOnly = true;
             return users;
         }
 
         /// <summary>
-        /// Builds the page with its report header, cancel button, export list and button and
+        /// Builds the page under its report header with its cancel button, export list and button and
         /// report viewer: the filter rows, then the buttons (the submit one first, where the page
         /// has one) with the export list, in one box; the report's name (from the query string)
         /// heads it.
         /// </summary>
-        internal static void Build(Page page, Func<string> reportName, OcSmallButton submit, out global::LorriLia.TE.Timesheet.ReportHeader header,
+        internal static void Build(Page page, Func<string> reportName, System.Web.UI.UserControl header, OcSmallButton submit,
             out OcSmallButton cancel, out DropDownList export, out OcSmallButton exportButton, out global::LorriLia.UserControl.ReportsCrystal viewer,
             out HtmlHead head, out HtmlForm form, out OCScriptManager scriptManager, out HtmlGenericControl body, params HtmlTableRow[] filters)
         {
-            header = Child<te_timesheet_reportheader_ascx>(page, "rptHeader");
             cancel = Command("butCancel", "Cancel", "Cancel", "cancel.gif");
             export = new DropDownList { ID = "ddlExport" };
             exportButton = Command("butExport", "Export", "Export", "Export.gif");
-            viewer = Child<usercontrol_reports_reportscrystal_ascx>(page, "cv2");
+            viewer = Uc(page, new usercontrol_reports_reportscrystal_ascx(), "cv2");
             viewer.Visible = false;
             var name = new Literal();
             name.PreRender += (s, e) => name.Text = HttpUtility.HtmlEncode(reportName());

@@ -1,6 +1,6 @@
 namespace ASP
 {
-    using static global::ASP.TimesheetPageParts;
+    using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetRdlParts;
 
     /// <summary>
@@ -24,7 +24,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = Child<te_timesheet_menus_ascx>(this, "menuup");
+            menuup = Uc(this, new te_timesheet_menus_ascx(), "menuup");
             List(this, menuup, out head, out ocform, out ZenreNoResource1, out ScriptManager1, out RadScriptBlock1, out hypAddReport, out hypScheduledReports,
                 out hypSharedReports, out hypCrystalReports, out repGrids, out radWizardWindow, out Body);
         }

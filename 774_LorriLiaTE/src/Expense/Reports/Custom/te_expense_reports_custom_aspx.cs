@@ -1,12 +1,12 @@
 namespace ASP
 {
-    using System.Web.UI.WebControls;
-    using static global::ASP.ExpensePages;
-    using static global::ASP.ExpenseReportPage;
+    using static global::ASP.ParsedContent;
+    using static global::ASP.TimesheetPageParts;
+    using static global::ASP.TimesheetReportParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/Reports/Custom/None.aspx (a custom expense report without
-    /// choices), which no part holds, in the layout of <see cref="ExpenseReportPage.Build"/>.
+    /// choices), which no part holds, in the layout of <see cref="TimesheetReportParts.Build"/>.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class te_expense_reports_custom_none_aspx : global::LorriLia.TE.Expense.Reports.Custom.None, System.Web.SessionState.IRequiresSessionState
@@ -25,8 +25,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            rptHeader = new te_expense_reportheader_ascx().Bound(this, "rptHeader");
-            Build(this, () => reportName, rptHeader, null, out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body);
+            Build(this, () => reportName, rptHeader = Uc(this, new te_expense_reportheader_ascx(), "rptHeader"), null,
+                out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body);
         }
 
         public override int GetTypeHashCode()
@@ -56,13 +56,12 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            rptHeader = new te_expense_reportheader_ascx().Bound(this, "rptHeader");
-            notifyMsg = Notice(this);
-            Build(this, () => reportName, rptHeader, notifyMsg, out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
-                Choice(loc2 = new Localize { ID = "loc2", Text = "From" }, fromDate = Date(this, "fromDate")),
-                Choice(loc3 = new Localize { ID = "loc3", Text = "To" }, toDate = Date(this, "toDate")),
-                Choice(loc4 = new Localize { ID = "loc4", Text = "Users" }, selUsers = new te_chkselectusers_ascx().Bound(this, "selUsers"),
-                    lblUserName = new Label { ID = "lblUserName" }, butContinue = Button("butContinue", "Submit", "Submit", "Submit.gif")));
+            Build(this, () => reportName, rptHeader = Uc(this, new te_expense_reportheader_ascx(), "rptHeader"), butContinue = Submit("butContinue", "Submit"),
+                out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
+                Row(notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg")),
+                Row(fromDate = Date(this, "fromDate")),
+                Row(toDate = Date(this, "toDate")),
+                Row(selUsers = Uc(this, new te_chkselectusers_ascx(), "selUsers")));
         }
 
         public override int GetTypeHashCode()

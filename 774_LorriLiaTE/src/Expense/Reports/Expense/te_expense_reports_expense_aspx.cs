@@ -1,13 +1,13 @@
 namespace ASP
 {
-    using System.Web.UI;
     using System.Web.UI.WebControls;
-    using static global::ASP.ExpensePages;
-    using static global::ASP.ExpenseReportPage;
+    using static global::ASP.ParsedContent;
+    using static global::ASP.TimesheetPageParts;
+    using static global::ASP.TimesheetReportParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/Reports/Expense/DateRange.aspx (an expense report of a period),
-    /// which no part holds, in the layout of <see cref="ExpenseReportPage.Build"/>.
+    /// which no part holds, in the layout of <see cref="TimesheetReportParts.Build"/>.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class te_expense_reports_expense_daterange_aspx : global::LorriLia.TE.Expense.Reports.Expense.DateRange, System.Web.SessionState.IRequiresSessionState
@@ -26,11 +26,11 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            rptHeader = new te_expense_reportheader_ascx().Bound(this, "rptHeader");
-            notifyMsg = Notice(this);
-            Build(this, () => reportName, rptHeader, notifyMsg, out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
-                Choice(loc1 = new Localize { ID = "loc1", Text = "From" }, fromDate = Date(this, "fromDate")),
-                Choice(loc2 = new Localize { ID = "loc2", Text = "To" }, toDate = Date(this, "toDate"), butSubmit = Submit("butSubmit")));
+            Build(this, () => reportName, rptHeader = Uc(this, new te_expense_reportheader_ascx(), "rptHeader"), butSubmit = Submit("butSubmit", "Next"),
+                out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
+                Row(notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg")),
+                Row(fromDate = Date(this, "fromDate")),
+                Row(toDate = Date(this, "toDate")));
         }
 
         public override int GetTypeHashCode()
@@ -41,7 +41,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/Expense/Reports/Expense/ExpenseDateRange.aspx (an expense report of a
-    /// period), which no part holds, in the layout of <see cref="ExpenseReportPage.Build"/>.
+    /// period), which no part holds, in the layout of <see cref="TimesheetReportParts.Build"/>.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class te_expense_reports_expense_expensedaterange_aspx : global::LorriLia.TE.Expense.Reports.Expense.ExpenseDateRange, System.Web.SessionState.IRequiresSessionState
@@ -60,11 +60,11 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            rptHeader = new te_expense_reportheader_ascx().Bound(this, "rptHeader");
-            notifyMsg = Notice(this);
-            Build(this, () => reportName, rptHeader, notifyMsg, out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
-                Choice(loc21 = new Localize { ID = "loc21", Text = "From" }, fromDate = Date(this, "fromDate")),
-                Choice(loc22 = new Localize { ID = "loc22", Text = "To" }, toDate = Date(this, "toDate"), butSubmit = Submit("butSubmit")));
+            Build(this, () => reportName, rptHeader = Uc(this, new te_expense_reportheader_ascx(), "rptHeader"), butSubmit = Submit("butSubmit", "Next"),
+                out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
+                Row(notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg")),
+                Row(fromDate = Date(this, "fromDate")),
+                Row(toDate = Date(this, "toDate")));
         }
 
         public override int GetTypeHashCode()
@@ -94,10 +94,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            rptHeader = new te_expense_reportheader_ascx().Bound(this, "rptHeader");
-            Build(this, () => reportName, rptHeader, null, out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
-                Choice(loc21 = new Localize { ID = "loc21", Text = "Month:" }, ddlMonth = new DropDownList { ID = "ddlMonth" },
-                    ddlYear = new DropDownList { ID = "ddlYear" }, butSubmit = Submit("butSubmit")));
+            Build(this, () => reportName, rptHeader = Uc(this, new te_expense_reportheader_ascx(), "rptHeader"), butSubmit = Submit("butSubmit", "Next"),
+                out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
+                Row(loc21 = new Localize { ID = "loc21", Text = "Month:" }, ddlMonth = new DropDownList { ID = "ddlMonth" }, ddlYear = new DropDownList { ID = "ddlYear" }));
         }
 
         public override int GetTypeHashCode()
@@ -108,7 +107,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/Expense/Reports/Expense/Year.aspx (an expense report of a year), which no
-    /// part holds, in the layout of <see cref="ExpenseReportPage.Build"/>.
+    /// part holds, in the layout of <see cref="TimesheetReportParts.Build"/>.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class te_expense_reports_expense_year_aspx : global::LorriLia.TE.Expense.Reports.Expense.Year, System.Web.SessionState.IRequiresSessionState
@@ -127,9 +126,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            rptHeader = new te_expense_reportheader_ascx().Bound(this, "rptHeader");
-            Build(this, () => reportName, rptHeader, null, out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
-                Choice(new LiteralControl(), ddlYear = new DropDownList { ID = "ddlYear" }, butSubmit = Submit("butSubmit")));
+            Build(this, () => reportName, rptHeader = Uc(this, new te_expense_reportheader_ascx(), "rptHeader"), butSubmit = Submit("butSubmit", "Next"),
+                out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
+                Row(ddlYear = new DropDownList { ID = "ddlYear" }));
         }
 
         public override int GetTypeHashCode()

@@ -26,9 +26,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            Build(this, () => reportName, butContinue = Continue(), out rptHeader, out butCancel, out ddlExport, out butExport, out cv2,
-                out head, out ocform, out ScriptManager1, out Body,
-                Row(notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg")),
+            Build(this, () => reportName, rptHeader = Uc(this, new te_timesheet_reportheader_ascx(), "rptHeader"), butContinue = Continue(),
+                out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
+                Row(notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg")),
                 Row(fromDate = Date(this, "fromDate")),
                 Row(toDate = Date(this, "toDate")),
                 Row(selUsers = Users(this)));

@@ -27,9 +27,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            Build(this, () => reportName, butSubmit = Submit("butSubmit", "Next"), out rptHeader, out butCancel, out ddlExport, out butExport, out cv2,
-                out head, out ocform, out ScriptManager1, out Body,
-                Row(notifyMsg = Child<usercontrol_notify_ascx>(this, "notifyMsg")),
+            Build(this, () => reportName, rptHeader = Uc(this, new te_timesheet_reportheader_ascx(), "rptHeader"), butSubmit = Submit("butSubmit", "Next"),
+                out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
+                Row(notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg")),
                 Row(fromDate = Date(this, "fromDate")),
                 Row(toDate = Date(this, "toDate")),
                 Row(ddlUsers = new DropDownList { ID = "ddlUsers" }, lblUsers = new Label { ID = "lblUsers" }));

@@ -2,6 +2,7 @@ namespace ASP
 {
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
+    using static global::ASP.TimesheetPageParts;
     using static global::ASP.TimesheetReportParts;
 
     /// <summary>
@@ -26,8 +27,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            Build(this, () => reportName, butSubmit = Submit("butSubmit", "Next"), out rptHeader, out butCancel, out ddlExport, out butExport, out cv2,
-                out head, out ocform, out ScriptManager1, out Body,
+            Build(this, () => reportName, rptHeader = Uc(this, new te_timesheet_reportheader_ascx(), "rptHeader"), butSubmit = Submit("butSubmit", "Next"),
+                out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
                 Row(fromDate = Date(this, "fromDate")),
                 Row(toDate = Date(this, "toDate")),
                 Row(chkBillable = new CheckBox { ID = "chkBillable", Checked = true }));

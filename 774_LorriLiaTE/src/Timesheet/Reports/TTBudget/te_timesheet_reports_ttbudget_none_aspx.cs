@@ -1,5 +1,6 @@
 namespace ASP
 {
+    using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetReportParts;
 
     /// <summary>
@@ -24,8 +25,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            Build(this, () => reportName, null, out rptHeader, out butCancel, out ddlExport, out butExport, out cv2,
-                out head, out ocform, out ScriptManager1, out Body);
+            Build(this, () => reportName, rptHeader = Uc(this, new te_timesheet_reportheader_ascx(), "rptHeader"), null,
+                out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body);
         }
 
         public override int GetTypeHashCode()

@@ -26,8 +26,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            Build(this, () => reportName, butSubmit = Submit("butSubmit", "Next"), out rptHeader, out butCancel, out ddlExport, out butExport, out cv2,
-                out head, out ocform, out ScriptManager1, out Body,
+            Build(this, () => reportName, rptHeader = Uc(this, new te_timesheet_reportheader_ascx(), "rptHeader"), butSubmit = Submit("butSubmit", "Next"),
+                out butCancel, out ddlExport, out butExport, out cv2, out head, out ocform, out ScriptManager1, out Body,
                 Row(ddlMonth = new DropDownList { ID = "ddlMonth" }, ddlYear = new DropDownList { ID = "ddlYear" }));
         }
 
