@@ -5,6 +5,7 @@ namespace ASP
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
 
     /// <summary>
     /// Page class for ~/TE/Expense/expensePreview.aspx (the preview of one expense report, from the
@@ -23,12 +24,6 @@ namespace ASP
         protected override bool SupportAutoEvents
         {
             get { return false; }
-        }
-
-        /// <summary>A repeater of table cells, each holding a label of the given ID.</summary>
-        private static Repeater Cells(string id, string label)
-        {
-            return new Repeater { ID = id, ItemTemplate = new CompiledTemplateBuilder(c => Add(c, "<td>", new Label { ID = label }, "</td>")) };
         }
 
         private static CompiledTemplateBuilder Template(params string[] labels)
@@ -66,9 +61,9 @@ namespace ASP
             lblToDate = new Label { ID = "lblToDate" };
             lblLastAction = new Label { ID = "lblLastAction" };
             rptExpenseDetails = Table("rptExpenseDetails",
-                new CompiledTemplateBuilder(c => Add(c, "\r\n<tr><td></td><td></td>", Cells("rptInner", "lblDate"), "</tr>")),
+                new CompiledTemplateBuilder(c => Add(c, "\r\n<tr><td></td><td></td>", LabelCells("rptInner", "lblDate"), "</tr>")),
                 new CompiledTemplateBuilder(c => Add(c, "\r\n<tr><td>", new Label { ID = "lblExpenseProject" }, "</td><td>", new Label { ID = "lblExpenseName" },
-                    "</td>", Cells("rptInnerExpense", "lblExpAmount"), "</tr>")));
+                    "</td>", LabelCells("rptInnerExpense", "lblExpAmount"), "</tr>")));
             lblBillableAmount = new Label { ID = "lblBillableAmount" };
             lblNonBillableAmount = new Label { ID = "lblNonBillableAmount" };
             lblGrandTotal = new Label { ID = "lblGrandTotal" };

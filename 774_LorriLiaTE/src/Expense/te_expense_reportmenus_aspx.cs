@@ -12,23 +12,18 @@ namespace ASP
     /// </summary>
     internal static class ExpenseReportMenus
     {
-        /// <summary>Builds the page and returns the table around its report menu.</summary>
-        internal static HtmlTable Build(Page page, global::LorriLia.TE.Expense.Menus menu, out global::LorriLia.General.ReportMenu reports,
+        /// <summary>Builds the page.</summary>
+        internal static void Build(Page page, global::LorriLia.TE.Expense.Menus menu, out global::LorriLia.General.ReportMenu reports,
             string category, out HtmlGenericControl body)
         {
-            var reportMenu = Uc(page, new general_reportmenu_ascx(), "reports");
+            reports = Uc(page, new general_reportmenu_ascx(), "reports");
             if (category != null)
             {
                 // The category and report file that the expense reports page links this page with.
-                reportMenu.Category = category;
-                reportMenu.ReportXmlPath = "reports/" + category + ".xml";
+                reports.Category = category;
+                reports.ReportXmlPath = "reports/" + category + ".xml";
             }
-            reports = reportMenu;
-            var table = new HtmlTable { ID = "tblTop" };
-            table.Attributes["class"] = "topgap";
-            table.Rows.Add(Row(reportMenu));
-            Frame(page, "ocform", out _, out body, Scripts(), menu, table);
-            return table;
+            Frame(page, "ocform", out _, out body, Scripts(), menu, Rows(new Control[] { reports }));
         }
     }
 
@@ -54,7 +49,7 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
-            tblTop = ExpenseReportMenus.Build(this, menuup, out reports, null, out Body);
+            ExpenseReportMenus.Build(this, menuup, out reports, null, out Body);
         }
 
         public override int GetTypeHashCode()
@@ -85,7 +80,7 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
-            tblTop = ExpenseReportMenus.Build(this, menuup, out reports, "general", out Body);
+            ExpenseReportMenus.Build(this, menuup, out reports, "general", out Body);
         }
 
         public override int GetTypeHashCode()

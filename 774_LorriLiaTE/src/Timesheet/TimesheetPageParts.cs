@@ -79,6 +79,12 @@ namespace ASP
             Add(container, free, Rows(new Control[] { close }, new Control[] { template }, new Control[] { reset, save, cancel }));
         }
 
+        /// <summary>A repeater of table cells, one an item (a day of a preview), each holding a label of the given ID.</summary>
+        internal static Repeater LabelCells(string id, string label)
+        {
+            return new Repeater { ID = id, ItemTemplate = new CompiledTemplateBuilder(c => Add(c, "<td>", new Label { ID = label }, "</td>")) };
+        }
+
         /// <summary>A label showing a value of its grid row's data item.</summary>
         internal static Label Bound(string id, Func<object, string> text)
         {

@@ -41,12 +41,6 @@ namespace ASP
             return cell;
         }
 
-        /// <summary>A repeater of cells, one a day, each holding a label.</summary>
-        private static Repeater Inner(string id, string label)
-        {
-            return new Repeater { ID = id, ItemTemplate = new CompiledTemplateBuilder(c => Add(c, "<td>", new Label { ID = label }, "</td>")) };
-        }
-
         /// <summary>A repeater rendering a table: its header row, a row an item.</summary>
         private static Repeater Table(string id, BuildTemplateMethod header, BuildTemplateMethod item)
         {
@@ -84,12 +78,12 @@ namespace ASP
             rptTimesheetDetails = Table("rptTimesheetDetails", c =>
             {
                 Cells(c, new Label { ID = "lblAcntProject" }, new Label { ID = "lblTask" });
-                Add(c, Pay("TDpayColumn", new LiteralControl("Payroll")), Inner("rptInner", "lblDate"), "</tr>");
+                Add(c, Pay("TDpayColumn", new LiteralControl("Payroll")), LabelCells("rptInner", "lblDate"), "</tr>");
             }, c =>
             {
                 Add(c, "\r\n<tr>");
                 Cells(c, new Label { ID = "lblAcntProjectName" }, new Label { ID = "lblTaskName" });
-                Add(c, Pay("TDpayValue", new Label { ID = "lblPayrollValue" }), Inner("rptInnerHours", "lblHrs"), "</tr>");
+                Add(c, Pay("TDpayValue", new Label { ID = "lblPayrollValue" }), LabelCells("rptInnerHours", "lblHrs"), "</tr>");
             });
             rptBottom = Table("rptBottom", c =>
             {
