@@ -4,7 +4,7 @@ namespace ASP
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
-    using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
 
     /// <summary>
     /// Control class for ~/te/chkSelectUsers.ascx (the TE user list that selectExpenses.aspx
@@ -53,8 +53,8 @@ namespace ASP
             btnSelectAll = new LinkButton { ID = "btnSelectAll", Text = "Select All" };
             btnClearAll = new LinkButton { ID = "btnClearAll", Text = "Clear All" };
             grdUsersList = new global::LorriLia.Component.Web.UI.OCGrid { ID = "grdUsersList", AutoGenerateColumns = false };
-            grdUsersList.Columns.Add(Column(BuildCheck));
-            grdUsersList.Columns.Add(Column(BuildName));
+            grdUsersList.Columns.Add(Column(null, BuildCheck));
+            grdUsersList.Columns.Add(Column(null, BuildName));
             Add(this, "\r\n<div>\r\n", btnSelectAll, "&nbsp;|&nbsp;", btnClearAll, "\r\n</div>\r\n", grdUsersList);
         }
     }

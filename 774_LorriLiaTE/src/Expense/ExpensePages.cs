@@ -6,7 +6,6 @@ namespace ASP
     using static global::ASP.ParsedContent;
     using static global::ASP.TimesheetPageParts;
     using global::LorriLia.Component.Web.UI;
-    using global::Telerik.Web.UI;
 
     /// <summary>
     /// The builder steps that the compiled TE expense and punch clock pages written for this build
@@ -51,12 +50,6 @@ namespace ASP
         internal static Literal Field(string field)
         {
             return ParsedContent.Bound(item => Convert.ToString(DataBinder.Eval(item, field)));
-        }
-
-        /// <summary>A grid column of the given template.</summary>
-        internal static GridTemplateColumn Column(BuildTemplateMethod build)
-        {
-            return new GridTemplateColumn { ItemTemplate = new CompiledTemplateBuilder(build) };
         }
     }
 }

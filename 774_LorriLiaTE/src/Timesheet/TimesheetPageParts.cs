@@ -6,6 +6,7 @@ namespace ASP
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
     using global::LorriLia.Component.Web.UI;
+    using global::Telerik.Web.UI;
 
     /// <summary>
     /// The builder steps shared by the TE pages and controls (timesheet, time-off, expense and punch
@@ -16,7 +17,7 @@ namespace ASP
         /// <summary>A standard button whose content (icon and text) is a template.</summary>
         internal static OcButton Templated(string id, string content)
         {
-            var button = new OcButton { ID = id, EnableViewState = false, ButtonType = global::Telerik.Web.UI.RadButtonType.StandardButton };
+            var button = new OcButton { ID = id, EnableViewState = false, ButtonType = RadButtonType.StandardButton };
             button.ContentTemplate = new CompiledTemplateBuilder(c => Add(c, content));
             return button;
         }
@@ -25,7 +26,7 @@ namespace ASP
         internal static OcButton Back(string toolTip)
         {
             OcButton button = Templated("btnBack", "<i class=\"icon-oc-arrow-back\"></i>");
-            button.ButtonType = global::Telerik.Web.UI.RadButtonType.LinkButton;
+            button.ButtonType = RadButtonType.LinkButton;
             button.ToolTip = toolTip;
             button.CssClass = "ocTransparentButton";
             return button;
@@ -93,6 +94,12 @@ namespace ASP
             return label;
         }
 
+        /// <summary>A grid column of an item template.</summary>
+        internal static GridTemplateColumn Column(string header, BuildTemplateMethod item)
+        {
+            return new GridTemplateColumn { HeaderText = header, ItemTemplate = new CompiledBindableTemplateBuilder(item, null) };
+        }
+
         /// <summary>A grid column of an item template and an edit template.</summary>
         internal static OCGridTemplateColumn Column(string header, BuildTemplateMethod item, BuildTemplateMethod edit)
         {
@@ -133,7 +140,7 @@ namespace ASP
         {
             return new CompiledTemplateBuilder(c =>
             {
-                var button = new global::Telerik.Web.UI.RadButton { ID = id, Text = text, CommandName = "InitInsert", EnableViewState = false };
+                var button = new RadButton { ID = id, Text = text, CommandName = "InitInsert", EnableViewState = false };
                 button.Icon.PrimaryIconUrl = "~/images/icons/Small/add.png";
                 Add(c, button);
             });

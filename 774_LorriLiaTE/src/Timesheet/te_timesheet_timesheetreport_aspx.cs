@@ -28,11 +28,6 @@ namespace ASP
             get { return false; }
         }
 
-        private static GridTemplateColumn Column(string header, BuildTemplateMethod item)
-        {
-            return new GridTemplateColumn { HeaderText = header, ItemTemplate = new CompiledBindableTemplateBuilder(item, null) };
-        }
-
         private OCGrid BuildGrid()
         {
             grdTimesheets = new OCGrid { ID = "grdTimesheets" };

@@ -67,9 +67,9 @@ namespace ASP
             btnAddCurrency = new LinkButton { ID = "btnAddCurrency", Text = "Add", Font = { Bold = true } };
             btnAddCurrency.Command += Add_Command;
             grdCurrency = new OCGrid { ID = "grdCurrency", CssClass = "ocGrid" };
-            grdCurrency.Columns.Add(Column(c => Add(c, Field("name"))));
-            grdCurrency.Columns.Add(Column(BuildRate));
-            grdCurrency.Columns.Add(Column(BuildDelete));
+            grdCurrency.Columns.Add(Column(null, c => Add(c, Field("name"))));
+            grdCurrency.Columns.Add(Column(null, BuildRate));
+            grdCurrency.Columns.Add(Column(null, BuildDelete));
             addCurrencyRow = new HtmlTableRow { ID = "addCurrencyRow" };
             addCurrencyRow.Cells.Add(new HtmlTableCell());
             Add(addCurrencyRow.Cells[0], "\r\n<table>\r\n<tr><td class=\"d-flex p-t-16\">\r\n<div class=\"p-t-4\">Default Currency: ", lblDefault,
