@@ -4,6 +4,7 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using static global::ASP.ParsedContent;
     using static global::ASP.ExpensePages;
+    using static global::ASP.TimesheetPageParts;
 
     /// <summary>
     /// The layout of the expense report menu pages (the items of the expense reports page): the
@@ -11,23 +12,18 @@ namespace ASP
     /// </summary>
     internal static class ExpenseReportMenus
     {
-        /// <summary>Builds the page and returns the table around its report menu.</summary>
-        internal static HtmlTable Build(Page page, global::LorriLia.TE.Expense.Menus menu, out global::LorriLia.General.ReportMenu reports,
+        /// <summary>Builds the page.</summary>
+        internal static void Build(Page page, global::LorriLia.TE.Expense.Menus menu, out global::LorriLia.General.ReportMenu reports,
             string category, out HtmlGenericControl body)
         {
-            var reportMenu = new general_reportmenu_ascx().Bound(page, "reports");
+            reports = Uc(page, new general_reportmenu_ascx(), "reports");
             if (category != null)
             {
                 // The category and report file that the expense reports page links this page with.
-                reportMenu.Category = category;
-                reportMenu.ReportXmlPath = "reports/" + category + ".xml";
+                reports.Category = category;
+                reports.ReportXmlPath = "reports/" + category + ".xml";
             }
-            reports = reportMenu;
-            var table = new HtmlTable { ID = "tblTop" };
-            table.Attributes["class"] = "topgap";
-            table.Rows.Add(Row(reportMenu));
-            Frame(page, out HtmlHead head, out body, Scripts(), menu, table);
-            return table;
+            Frame(page, "ocform", out _, out body, Scripts(), menu, Rows(new Control[] { reports }));
         }
     }
 
@@ -52,8 +48,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
-            tblTop = ExpenseReportMenus.Build(this, menuup, out reports, null, out Body);
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
+            ExpenseReportMenus.Build(this, menuup, out reports, null, out Body);
         }
 
         public override int GetTypeHashCode()
@@ -83,8 +79,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
-            tblTop = ExpenseReportMenus.Build(this, menuup, out reports, "general", out Body);
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
+            ExpenseReportMenus.Build(this, menuup, out reports, "general", out Body);
         }
 
         public override int GetTypeHashCode()
@@ -114,7 +110,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            menuup = new te_expense_menus_ascx().Bound(this, "menuup");
+            menuup = Uc(this, new te_expense_menus_ascx(), "menuup");
             ExpenseReportMenus.Build(this, menuup, out reports, "custom", out Body);
         }
 
