@@ -38,7 +38,7 @@ namespace ASP
         /// <summary>The resource control of the page, added to the form.</summary>
         internal global::LorriLia.CustomControl.ZenreNoResource Resources()
         {
-            var resources = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
+            var resources = ParsedContent.Zenre();
             Add(resources, "\r\n");
             return resources;
         }
@@ -46,9 +46,7 @@ namespace ASP
         /// <summary>A user control of the page, bound to it and given its ID.</summary>
         internal T Control<T>(T control, string id) where T : UserControl
         {
-            control.InitializeAsUserControl(page);
-            control.ID = id;
-            return control;
+            return ParsedContent.Uc(page, control, id);
         }
 
         /// <summary>Adds text and controls to the form, after those already in it.</summary>

@@ -1,21 +1,12 @@
 namespace ASP
 {
-    using System.Web.UI;
     using static global::ASP.ParsedContent;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
 
     /// <summary>The wizard buttons and the layout of the CRM report pages (crm_*_report_aspx).</summary>
     internal static class ReportButtons
     {
-        private static OcButton Button(string id, string text, string icon)
-        {
-            var button = new OcButton { ID = id, Text = text };
-            button.Icon.PrimaryIconUrl = icon;
-            return button;
-        }
-
         internal static OcButton Next(string id) { return Button(id, "Next >>", "~/images/icons/Small/Next.gif"); }
         internal static OcButton Previous(string id) { var b = Button(id, "<< Previous", "~/images/icons/Small/Previous.gif"); b.CausesValidation = false; return b; }
         internal static OcButton Save(string id) { var b = Button(id, "Save", "~/images/icons/Small/Save.gif"); b.Primary = true; return b; }
@@ -32,47 +23,25 @@ namespace ASP
         }
 
         /// <summary>
-        /// The page around its menu: the notice, the two rows of wizard buttons around the filter
+        /// The page after its menu: the notice, the two rows of wizard buttons around the filter
         /// step and the options step, as the tracker's report page lays them out.
         /// </summary>
-        internal static void Build(Page page, System.Web.UI.UserControl menu, out HtmlHead head, out HtmlForm ocform,
-            out global::LorriLia.CustomControl.ZenreNoResource zenre, out OCScriptManager scriptManager, out global::LorriLia.UserControl.Notify notifyMsg,
-            out global::LorriLia.General.Metabase.Filter filter, out global::LorriLia.General.Metabase.ReportOptions options, out HtmlTable tblTop,
+        internal static void Build(PageFrame frame, System.Web.UI.UserControl menu, out global::LorriLia.UserControl.Notify notifyMsg,
+            out global::LorriLia.General.Metabase.Filter filter, out global::LorriLia.General.Metabase.ReportOptions options,
             out OcButton btnNext1, out OcButton btnPrevious1, out OcButton btnSave1, out OcButton inpBtnDelete1, out OcButton inpBtnCancel1,
-            out OcButton btnNext, out OcButton btnPrevious, out OcButton btnSave, out OcButton inpBtnDelete, out OcButton inpBtnCancel,
-            out HtmlGenericControl body)
+            out OcButton btnNext, out OcButton btnPrevious, out OcButton btnSave, out OcButton inpBtnDelete, out OcButton inpBtnCancel)
         {
-            head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            ocform = new HtmlForm { ID = "ocform" };
-            zenre = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            scriptManager = new OCScriptManager { ID = "ScriptManager1" };
-            menu.InitializeAsUserControl(page);
-            menu.ID = "menuup";
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(page);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
-            var step1 = new general_metabase_filter_ascx();
-            filter = step1;
-            step1.InitializeAsUserControl(page);
-            step1.ID = "filter";
-            var step2 = new general_metabase_reportoptions_ascx();
-            options = step2;
-            step2.InitializeAsUserControl(page);
-            step2.ID = "options";
-            tblTop = new HtmlTable { ID = "tblTop" };
-            tblTop.Rows.Add(Row(Bar(btnNext1 = Next("btnNext1"), btnPrevious1 = Previous("btnPrevious1"),
-                btnSave1 = Save("btnSave1"), inpBtnDelete1 = Delete("inpBtnDelete1"), inpBtnCancel1 = Cancel("inpBtnCancel1"))));
-            Add(ocform, zenre, scriptManager, "\r\n", menu, "\r\n<div class=\"topgap leftgap\">\r\n", notify, "\r\n", tblTop,
-                "\r\n", step1, "\r\n", step2, "\r\n",
+            notifyMsg = frame.Control(new usercontrol_notify_ascx(), "notifyMsg");
+            notifyMsg.Visible = false;
+            filter = frame.Control(new general_metabase_filter_ascx(), "filter");
+            options = frame.Control(new general_metabase_reportoptions_ascx(), "options");
+            frame.Add(menu, "\r\n<div class=\"topgap leftgap\">\r\n", notifyMsg, "\r\n",
+                Bar(btnNext1 = Next("btnNext1"), btnPrevious1 = Previous("btnPrevious1"),
+                btnSave1 = Save("btnSave1"), inpBtnDelete1 = Delete("inpBtnDelete1"), inpBtnCancel1 = Cancel("inpBtnCancel1")),
+                "\r\n", filter, "\r\n", options, "\r\n",
                 Bar(btnNext = Next("btnNext"), btnPrevious = Previous("btnPrevious"),
                 btnSave = Save("btnSave"), inpBtnDelete = Delete("inpBtnDelete"), inpBtnCancel = Cancel("inpBtnCancel")),
                 "\r\n</div>\r\n");
-            body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(body, ocform);
-            Add(page, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
         }
     }
 
@@ -97,11 +66,12 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var menu = new crm_accounts_menus_ascx();
-            menuup = menu;
-            ReportButtons.Build(this, menu, out head, out ocform, out ZenreNoResource1, out ScriptManager1, out notifyMsg, out filter, out options, out tblTop,
-                out btnNext1, out btnPrevious1, out btnSave1, out inpBtnDelete1, out inpBtnCancel1,
-                out btnNext, out btnPrevious, out btnSave, out inpBtnDelete, out inpBtnCancel, out Body);
+            var frame = new PageFrame(this, out head, out ocform, out Body);
+            ZenreNoResource1 = frame.Resources();
+            ScriptManager1 = frame.ScriptManager();
+            menuup = frame.Control(new crm_accounts_menus_ascx(), "menuup");
+            ReportButtons.Build(frame, menuup, out notifyMsg, out filter, out options, out btnNext1, out btnPrevious1, out btnSave1, out inpBtnDelete1,
+                out inpBtnCancel1, out btnNext, out btnPrevious, out btnSave, out inpBtnDelete, out inpBtnCancel);
         }
 
         public override int GetTypeHashCode()
@@ -131,11 +101,12 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var menu = new crm_contacts_menus_ascx();
-            menuup = menu;
-            ReportButtons.Build(this, menu, out head, out ocform, out ZenreNoResource1, out ScriptManager1, out notifyMsg, out filter, out options, out tblTop,
-                out btnNext1, out btnPrevious1, out btnSave1, out inpBtnDelete1, out inpBtnCancel1,
-                out btnNext, out btnPrevious, out btnSave, out inpBtnDelete, out inpBtnCancel, out Body);
+            var frame = new PageFrame(this, out head, out ocform, out Body);
+            ZenreNoResource1 = frame.Resources();
+            ScriptManager1 = frame.ScriptManager();
+            menuup = frame.Control(new crm_contacts_menus_ascx(), "menuup");
+            ReportButtons.Build(frame, menuup, out notifyMsg, out filter, out options, out btnNext1, out btnPrevious1, out btnSave1, out inpBtnDelete1,
+                out inpBtnCancel1, out btnNext, out btnPrevious, out btnSave, out inpBtnDelete, out inpBtnCancel);
         }
 
         public override int GetTypeHashCode()
@@ -165,11 +136,12 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var menu = new crm_opportunities_menus_ascx();
-            menuup = menu;
-            ReportButtons.Build(this, menu, out head, out ocform, out ZenreNoResource1, out ScriptManager1, out notifyMsg, out filter, out options, out tblTop,
-                out btnNext1, out btnPrevious1, out btnSave1, out inpBtnDelete1, out inpBtnCancel1,
-                out btnNext, out btnPrevious, out btnSave, out inpBtnDelete, out inpBtnCancel, out Body);
+            var frame = new PageFrame(this, out head, out ocform, out Body);
+            ZenreNoResource1 = frame.Resources();
+            ScriptManager1 = frame.ScriptManager();
+            menuup = frame.Control(new crm_opportunities_menus_ascx(), "menuup");
+            ReportButtons.Build(frame, menuup, out notifyMsg, out filter, out options, out btnNext1, out btnPrevious1, out btnSave1, out inpBtnDelete1,
+                out inpBtnCancel1, out btnNext, out btnPrevious, out btnSave, out inpBtnDelete, out inpBtnCancel);
         }
 
         public override int GetTypeHashCode()

@@ -50,16 +50,10 @@ namespace ASP
             Add(head, new HtmlTitle());
             ocform = new HtmlForm { ID = "ocform" };
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            var menu = new tracker_menus_ascx();
-            menuup = menu;
-            menu.InitializeAsUserControl(this);
-            menu.ID = "menuup";
-            var notify = new usercontrol_notify_ascx();
-            error = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "error";
-            notify.Text = "Error: Crystal Reports is disabled or not installed on this site. This may prevent some reports to be displayed properly";
-            notify.Visible = false;
+            menuup = Uc(this, new tracker_menus_ascx(), "menuup");
+            error = Uc(this, new usercontrol_notify_ascx(), "error");
+            error.Text = "Error: Crystal Reports is disabled or not installed on this site. This may prevent some reports to be displayed properly";
+            error.Visible = false;
             loc1 = new Localize { ID = "loc1", Text = "Binder:" };
             loc71 = new Localize { ID = "loc71" };
             imgBullet2 = new Image { ID = "imgBullet2" };
@@ -81,8 +75,8 @@ namespace ASP
             tr1 = ServerRow("tr1", Cell("clear-t3", imgBullet4), Cell("clear-t1", hypCustomReports));
             Localize1 = new Localize { ID = "Localize1", Text = "Contains custom reports for tracking time across all the items" };
             tr2 = ServerRow("tr2", Cell(null), Cell("clear-t1", Localize1));
-            Add(ocform, "\r\n", ScriptManager1, "\r\n", menu,
-                "\r\n<table class=\"topgap\" border=\"0\">\r\n<tr>\r\n<td>\r\n", notify,
+            Add(ocform, "\r\n", ScriptManager1, "\r\n", menuup,
+                "\r\n<table class=\"topgap\" border=\"0\">\r\n<tr>\r\n<td>\r\n", error,
                 "\r\n</td>\r\n</tr>\r\n<tr>\r\n<td>\r\n<b>\r\n", loc1, "\r\n", loc71,
                 "\r\n</b>\r\n</td>\r\n</tr>\r\n<tr>\r\n<td>\r\n<table border=\"0\">\r\n<tr>\r\n<td class=\"clear-t3\">\r\n", imgBullet2,
                 "\r\n</td>\r\n<td class=\"clear-t1\">\r\n", hypUserDefined,

@@ -2,7 +2,6 @@ namespace ASP
 {
     using System.Web.UI;
     using static global::ASP.ParsedContent;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
@@ -27,13 +26,11 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            loc2 = new HtmlGenericControl("label") { ID = "loc2" };
-            Add(loc2, "Copy the code below into your web page");
+            ZenreNoResource1 = Zenre();
             txtCode = new TextBox { ID = "txtCode", TextMode = TextBoxMode.MultiLine, Rows = 20, Width = Unit.Percentage(100) };
             hypPreview = new OcButton { ID = "hypPreview", Text = "Preview", AutoPostBack = false, ButtonType = RadButtonType.StandardButton };
             hypClose = new HyperLink { ID = "hypClose", Text = "Close", CssClass = "cancel-link" };
-            Add(container, ZenreNoResource1, "\r\n<div class=\"topgap\">\r\n", loc2, "\r\n</div>\r\n<div>\r\n", txtCode,
+            Add(container, ZenreNoResource1, "\r\n<div class=\"topgap\">\r\n", txtCode,
                 "\r\n</div>\r\n<div class=\"topgap\">\r\n", hypPreview, "\r\n", hypClose, "\r\n</div>\r\n");
         }
 

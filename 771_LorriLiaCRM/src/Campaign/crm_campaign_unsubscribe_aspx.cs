@@ -28,8 +28,7 @@ namespace ASP
             base.FrameworkInitialize();
             InitializeCulture();
             var frame = new PageFrame(this, out _, out ocform, out Body);
-            scriptManager1 = frame.ScriptManager();
-            scriptManager1.ID = "scriptManager1";
+            frame.ScriptManager();
             litUnsubscribeHead = new Literal { ID = "litUnsubscribeHead" };
             imgSuccess = new HtmlGenericControl("span") { ID = "imgSuccess", Visible = false };
             litUnsubscribeText = new Literal { ID = "litUnsubscribeText" };

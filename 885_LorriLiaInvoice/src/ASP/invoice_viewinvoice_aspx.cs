@@ -1,7 +1,6 @@
 namespace ASP
 {
     using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
     using static global::ASP.ParsedContent;
@@ -15,7 +14,7 @@ namespace ASP
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class invoice_viewinvoice_aspx : global::LorriLia.Invoice.ViewInvoice, System.Web.SessionState.IRequiresSessionState
     {
-        private const string HeadScript = "\r\n<script type=\"text/javascript\">\r\n    var tooltip;\r\n    function ShowToolTip(sender, args) {\r\n        tooltip = sender;\r\n    }\r\n    function HideToolTip() {\r\n        if (tooltip)\r\n            tooltip.hide();\r\n    }\r\n    function displayEmailPopup(url, height) {\r\n        windowOpen(url, 'SendEmail', 'toolbar=0,location=0,scrollbars=1,resizable=yes,width=750,height=' + height + ',left=200,top=100').focus();\r\n    }\r\n</script>\r\n";
+        private const string Script = "\r\n<script type=\"text/javascript\">\r\n    var tooltip;\r\n    function ShowToolTip(sender, args) {\r\n        tooltip = sender;\r\n    }\r\n    function HideToolTip() {\r\n        if (tooltip)\r\n            tooltip.hide();\r\n    }\r\n    function displayEmailPopup(url, height) {\r\n        windowOpen(url, 'SendEmail', 'toolbar=0,location=0,scrollbars=1,resizable=yes,width=750,height=' + height + ',left=200,top=100').focus();\r\n    }\r\n</script>\r\n";
 
         public invoice_viewinvoice_aspx()
         {
@@ -39,24 +38,12 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head");
-            Add(head, new HtmlTitle(), HeadScript);
-            Form1 = new HtmlForm { ID = "Form1" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsAjaxClient = true, IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            var menu = new invoice_menus_ascx();
-            menuup = menu;
-            menu.InitializeAsUserControl(this);
-            menu.ID = "menuup";
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
-            var history = new general_activitiesstream_ascx();
-            activityStream = history;
-            history.InitializeAsUserControl(this);
-            history.ID = "activityStream";
+            ZenreNoResource1 = Zenre();
+            ZenreNoResource1.IsAjaxClient = true;
+            menuup = Uc(this, new invoice_menus_ascx(), "menuup");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            notifyMsg.Visible = false;
+            activityStream = Uc(this, new general_activitiesstream_ascx(), "activityStream");
             btnTopSendEmail = Button("btnTopSendEmail", "Send Email", "icon-oc-mail");
             btnTopSendEmail.ButtonType = RadButtonType.LinkButton;
             btnTopSendEmail.AutoPostBack = false;
@@ -65,19 +52,13 @@ namespace ASP
             btnTopNonRecVoid = Button("btnTopNonRecVoid", "Void", "icon-oc-cancel");
             btnTopDelete = Button("btnTopDelete", "Delete", "icon-oc-delete");
             btnBack = Button("btnBack", "Back to List", "icon-oc-back");
-            var preview = new general_invoice_viewinvoice_ascx();
-            invoicePreview = preview;
-            preview.InitializeAsUserControl(this);
-            preview.ID = "invoicePreview";
-            Add(Form1, "\r\n", ZenreNoResource1, "\r\n", ScriptManager1, "\r\n", menu,
+            invoicePreview = Uc(this, new general_invoice_viewinvoice_ascx(), "invoicePreview");
+            Body = Document(this, Form("Form1", Script, ZenreNoResource1, "\r\n", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", menuup,
                 "\r\n<div style=\"margin-left: 10px\">\r\n<table style=\"padding:10px 0 10px 0;width: 100%;\">\r\n<tr>\r\n<td style=\"padding-bottom:10px\">",
-                notify, "</td>\r\n<td style=\"text-align: right;padding-right: 20px;\">", history,
+                notifyMsg, "</td>\r\n<td style=\"text-align: right;padding-right: 20px;\">", activityStream,
                 "</td>\r\n</tr>\r\n<tr>\r\n<td colspan=\"2\">", btnTopSendEmail, "\r\n", btnTopEdit, "\r\n", btnTopPay,
                 "\r\n", btnTopNonRecVoid, "\r\n", btnTopDelete, "\r\n", btnBack,
-                "</td>\r\n</tr>\r\n</table>\r\n", preview, "\r\n</div>\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, Form1);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+                "</td>\r\n</tr>\r\n</table>\r\n", invoicePreview, "\r\n</div>\r\n"));
         }
     }
 }
