@@ -1,7 +1,6 @@
 namespace ASP
 {
     using System.Web.UI.WebControls;
-    using global::LorriLia.Component.Web.UI;
     using static global::ASP.ParsedContent;
 
     /// <summary>

@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI;
     using static global::ASP.ParsedContent;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
