@@ -3,32 +3,15 @@ namespace ASP
     using System;
     using System.Linq;
     using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::Telerik.Web.UI;
 
     /// <summary>
-    /// The builder steps of the compiled markup written for the General pages and controls: the page's
-    /// html, its user controls, data-bound template parts and check-box trees.
+    /// The builder steps of the compiled markup written for the General pages and controls: data-bound
+    /// template parts and check-box trees.
     /// </summary>
     internal static class ParsedGeneral
     {
-        /// <summary>The page's html: the head (with its title) and the body that holds the form.</summary>
-        internal static void Document(Page page, HtmlHead head, HtmlGenericControl body, HtmlForm form)
-        {
-            ParsedContent.Add(head, new HtmlTitle());
-            ParsedContent.Add(body, form);
-            ParsedContent.Add(page, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
-        }
-
-        /// <summary>A user control of the page, built and given its ID.</summary>
-        internal static T Build<T>(T control, Page page, string id) where T : System.Web.UI.UserControl
-        {
-            control.InitializeAsUserControl(page);
-            control.ID = id;
-            return control;
-        }
-
         /// <summary>A control that bind fills from its row (the fields by name) when the row binds.</summary>
         internal static T Bound<T>(T control, Action<T, Func<string, object>> bind) where T : Control
         {

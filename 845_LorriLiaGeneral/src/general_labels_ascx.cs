@@ -48,21 +48,15 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            var notfound = new usercontrol_notfound_ascx();
-            notFound = notfound;
-            notfound.InitializeAsUserControl(Page);
-            notfound.ID = "notFound";
-            notfound.Visible = false;
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(Page);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
+            notFound = Uc(Page, new usercontrol_notfound_ascx(), "notFound");
+            notFound.Visible = false;
+            notifyMsg = Uc(Page, new usercontrol_notify_ascx(), "notifyMsg");
+            notifyMsg.Visible = false;
             repClassifications = new Repeater { ID = "repClassifications", ItemTemplate = new CompiledTemplateBuilder(BuildLabel) };
             btnSave = new OcButton { ID = "btnSave", Text = "Save", Primary = true };
             btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel" };
             ocwColors = new OCWindow { ID = "ocwColors", ContentTemplate = new CompiledTemplateBuilder(BuildColors) };
-            Add(this, notfound, "\r\n", notify, "\r\n<table>\r\n", repClassifications, "\r\n</table>\r\n", btnSave, "\r\n", btnCancel, "\r\n", ocwColors, "\r\n");
+            Add(this, notFound, "\r\n", notifyMsg, "\r\n<table>\r\n", repClassifications, "\r\n</table>\r\n", btnSave, "\r\n", btnCancel, "\r\n", ocwColors, "\r\n");
         }
     }
 }

@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
@@ -38,13 +37,6 @@ namespace ASP
             return item;
         }
 
-        private T Child<T>(T control, string id) where T : UserControl
-        {
-            control.InitializeAsUserControl(this);
-            control.ID = id;
-            return control;
-        }
-
         private void BuildTopMenu()
         {
             topMenu = new RadToolBar { ID = "topMenu" };
@@ -56,17 +48,16 @@ namespace ASP
             support.Buttons.Add(new RadToolBarButton { Value = "btnSubmitBug" });
             support.Buttons.Add(new RadToolBarButton { Value = "btnSubmitFeedback" });
             Item(new RadToolBarButton(), "Organization", new RadComboBox { ID = "cmbOrganisation", AutoPostBack = true });
-            Item(new RadToolBarButton(), "History", Child(new general_activitiesstream_ascx(), "activityStream"));
+            Item(new RadToolBarButton(), "History", Uc(this, new general_activitiesstream_ascx(), "activityStream"));
             Item(new RadToolBarButton(), "Applications");
             Item(new RadToolBarButton { Value = "MainHelp" }, null, new HyperLink { ID = "btnHelp" });
         }
 
         private void BuildSplitter()
         {
-            var toolbar = Child(new usercontrol_framework_toolbar_ascx(), "toolBar");
-            toolBar = toolbar;
+            toolBar = Uc(this, new usercontrol_framework_toolbar_ascx(), "toolBar");
             RadSlidingPane1 = new RadSlidingPane { ID = "RadSlidingPane1" };
-            Add(RadSlidingPane1, toolbar);
+            Add(RadSlidingPane1, toolBar);
             RadSlidingZone1 = new RadSlidingZone { ID = "RadSlidingZone1" };
             Add(RadSlidingZone1, RadSlidingPane1);
             navigationPane = new RadPane { ID = "navigationPane" };
@@ -87,10 +78,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager = new OCScriptManager { ID = "ScriptManager" };
             litSiteHeader = new Literal { ID = "litSiteHeader" };
             lblEvaluation = new Label { ID = "lblEvaluation" };
             hypBuy = new HyperLink { ID = "hypBuy", Text = "Buy", Target = "_blank" };
@@ -99,16 +86,10 @@ namespace ASP
             BuildTopMenu();
             BuildSplitter();
             litPageFooter = new Literal { ID = "litPageFooter" };
-            var chat = Child(new general_chat_chat_ascx(), "chatCtrl");
-            chatCtrl = chat;
-            var tooltip = Child(new general_userinfotooltip_ascx(), "userInfoTooltip");
-            userInfoTooltip = tooltip;
-            Form1 = new HtmlForm { ID = "Form1" };
-            Add(Form1, ZenreNoResource1, ScriptManager, "\r\n", litSiteHeader, "\r\n", divEvaluationMessage, "\r\n", topMenu, "\r\n", RadSplitter1, "\r\n", litPageFooter,
-                "\r\n", chat, "\r\n", tooltip, "\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, Form1);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            chatCtrl = Uc(this, new general_chat_chat_ascx(), "chatCtrl");
+            userInfoTooltip = Uc(this, new general_userinfotooltip_ascx(), "userInfoTooltip");
+            Body = Document(this, Form("Form1", Zenre(), new OCScriptManager { ID = "ScriptManager" }, "\r\n", litSiteHeader, "\r\n", divEvaluationMessage, "\r\n", topMenu, "\r\n",
+                RadSplitter1, "\r\n", litPageFooter, "\r\n", chatCtrl, "\r\n", userInfoTooltip, "\r\n"));
         }
     }
 }

@@ -27,9 +27,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             lblMobileLink = new Label { ID = "lblMobileLink" };
             barCode = new OCBarcode { ID = "barCode", Type = global::Telerik.Web.UI.BarcodeType.QRCode };
             hypSendToMobileDevice = new HyperLink { ID = "hypSendToMobileDevice", Text = "Send to mobile device", NavigateUrl = "#" };
@@ -41,11 +38,7 @@ namespace ASP
             table.Rows.Add(Row(hypSendToMobileDevice));
             table.Rows.Add(Row(lnkResetLink));
             table.Rows.Add(Row(lblMobLik));
-            ocform = new HtmlForm { ID = "ocform" };
-            Add(ocform, ScriptManager1, "\r\n", table, "\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, ocform);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", table, "\r\n"));
         }
     }
 }

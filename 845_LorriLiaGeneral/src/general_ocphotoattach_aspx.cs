@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
     using static global::ASP.ParsedContent;
@@ -27,18 +26,11 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             Thumbnail = new RadBinaryImage { ID = "Thumbnail" };
             AsyncUpload1 = new RadAsyncUpload { ID = "AsyncUpload1" };
             btnSubmit = new OcSmallButton { ID = "btnSubmit", Text = "Submit" };
             btnRemove = new OcMediumButton { ID = "btnRemove", Text = "Remove" };
-            form1 = new HtmlForm { ID = "form1" };
-            Add(form1, ScriptManager1, "\r\n", Thumbnail, "\r\n", AsyncUpload1, "\r\n", btnSubmit, "\r\n", btnRemove, "\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, form1);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", Thumbnail, "\r\n", AsyncUpload1, "\r\n", btnSubmit, "\r\n", btnRemove, "\r\n"));
         }
     }
 }

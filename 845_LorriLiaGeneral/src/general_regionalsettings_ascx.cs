@@ -23,14 +23,6 @@ namespace ASP
             get { return false; }
         }
 
-        private usercontrol_tooltip_ascx ToolTip(string id)
-        {
-            var tip = new usercontrol_tooltip_ascx();
-            tip.InitializeAsUserControl(Page);
-            tip.ID = id;
-            return tip;
-        }
-
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
@@ -41,8 +33,8 @@ namespace ASP
             ddlMediumTime = new OCCombobox { ID = "ddlMediumTime" };
             ddlLongDate = new OCCombobox { ID = "ddlLongDate" };
             ddlLongTime = new OCCombobox { ID = "ddlLongTime" };
-            toolTipSdf = ToolTip("toolTipSdf");
-            toolTipMdf = ToolTip("toolTipMdf");
+            toolTipSdf = Uc(Page, new usercontrol_tooltip_ascx(), "toolTipSdf");
+            toolTipMdf = Uc(Page, new usercontrol_tooltip_ascx(), "toolTipMdf");
             var table = new HtmlTable();
             table.Rows.Add(Row(litCulture));
             table.Rows.Add(Row(ddlShortDate, ddlShortTime, toolTipSdf));

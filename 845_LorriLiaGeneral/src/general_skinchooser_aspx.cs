@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -24,15 +23,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            var chooser = new general_skin_skinchooser_ascx();
-            skinChooser1 = chooser;
-            chooser.InitializeAsUserControl(this);
-            chooser.ID = "skinChooser1";
-            var form = new HtmlForm { ID = "form1" };
-            Add(form, new global::LorriLia.Component.Web.UI.OCScriptManager { ID = "ScriptManager1" }, "\r\n", chooser, "\r\n");
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n<body>\r\n", form, "\r\n</body>\r\n</html>\r\n");
+            skinChooser1 = Uc(this, new general_skin_skinchooser_ascx(), "skinChooser1");
+            Document(this, Form("form1", new global::LorriLia.Component.Web.UI.OCScriptManager { ID = "ScriptManager1" }, "\r\n", skinChooser1, "\r\n"));
         }
     }
 }

@@ -28,12 +28,8 @@ namespace ASP
             base.FrameworkInitialize();
             litHeader = new Literal { ID = "litHeader" };
             pageFooter = new Literal { ID = "pageFooter" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            var notify = new usercontrol_notify_ascx();
-            error = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "error";
-            notify.Visible = false;
+            error = Uc(this, new usercontrol_notify_ascx(), "error");
+            error.Visible = false;
             litLogin = new Literal { ID = "litLogin" };
             txtPassword = new HtmlInputPassword { ID = "txtPassword" };
             btnRegister = new OcButton { ID = "btnRegister", Text = "Confirm", Primary = true };
@@ -42,12 +38,9 @@ namespace ASP
             table.Rows.Add(Row(litLogin));
             table.Rows.Add(Row(txtPassword));
             table.Rows.Add(Row(btnRegister, btnCancel));
-            form1 = new HtmlForm { ID = "form1" };
-            Add(form1, ScriptManager1, "\r\n", notify, "\r\n", table, "\r\n");
-            var head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n<body>\r\n", litHeader, "\r\n", form1, "\r\n", pageFooter,
-                "\r\n</body>\r\n</html>\r\n");
+            HtmlGenericControl body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", error, "\r\n", table, "\r\n"));
+            body.Controls.AddAt(0, litHeader);
+            Add(body, pageFooter);
         }
     }
 }

@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
 
@@ -22,11 +21,7 @@ namespace ASP
             base.FrameworkInitialize();
             hdnAuthCode = new HiddenField { ID = "hdnAuthCode" };
             hdnProvider = new HiddenField { ID = "hdnProvider" };
-            form1 = new HtmlForm { ID = "form1" };
-            Add(form1, hdnAuthCode, hdnProvider);
-            var head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n<body>\r\n", form1, "\r\n</body>\r\n</html>\r\n");
+            Document(this, Form("form1", hdnAuthCode, hdnProvider));
         }
     }
 }

@@ -8,10 +8,10 @@ namespace ASP
     using static global::ASP.ParsedContent;
 
     /// <summary>
-    /// Page class for ~/General/DeviceSync/GoogleApps.aspx, which the first commit does not hold:
-    /// the controls its code-behind wires: a two-step wizard, first the users of the Google Apps
-    /// domain (a check box, the user's id and an administrator choice a row, as the code-behind
-    /// reads them), then the contact and calendar folders to import.
+    /// Page class for ~/General/DeviceSync/GoogleApps.aspx, which no part holds: the controls its
+    /// code-behind wires: a two-step wizard, first the users of the Google Apps domain (a check box,
+    /// the user's id and an administrator choice a row, as the code-behind reads them), then the
+    /// contact and calendar folders to import.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_devicesync_googleapps_aspx : global::LorriLia.General.DeviceSync.GoogleApps, System.Web.SessionState.IRequiresSessionState
@@ -33,14 +33,9 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            var head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle { Text = "Google Apps" });
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             ajaxManager = new OCAjaxManager { ID = "ajaxManager" };
             LoadingPanel1 = new OCAjaxLoadingPanel { ID = "LoadingPanel1" };
-            notifyMsg = new global::ASP.usercontrol_notify_ascx();
-            notifyMsg.InitializeAsUserControl(this);
-            notifyMsg.ID = "notifyMsg";
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
 
             grdGoogleDomainUsers = new OCGrid { ID = "grdGoogleDomainUsers", AutoGenerateColumns = false };
             grdGoogleDomainUsers.Columns.Add(new GridTemplateColumn { UniqueName = "select", HeaderText = "Add / Administrator", ItemTemplate = new CompiledTemplateBuilder(BuildUserCell) });
@@ -62,17 +57,7 @@ namespace ASP
             ocWizard.WizardSteps.Add(RadWizardStep1);
             ocWizard.WizardSteps.Add(RadWizardStep2);
             Add(ocWizard, RadWizardStep1, RadWizardStep2);
-
-            btnNext = new OcButton { ID = "btnNext", Text = "Next", Primary = true };
-            btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel" };
-            tblRegistration = new HtmlTable { ID = "tblRegistration" };
-            tblRegistration.Rows.Add(Row(ocWizard));
-
-            form1 = new HtmlForm { ID = "form1" };
-            Add(form1, ScriptManager1, "\r\n", ajaxManager, "\r\n", LoadingPanel1, "\r\n", notifyMsg, "\r\n", tblRegistration, "\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, "\r\n", form1, "\r\n");
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", ajaxManager, "\r\n", LoadingPanel1, "\r\n", notifyMsg, "\r\n", ocWizard, "\r\n"));
         }
     }
 }

@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using System.Web.UI.HtmlControls;
     using static global::ASP.ParsedContent;
 
     /// <summary>
@@ -24,10 +23,7 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            form1 = new HtmlForm { ID = "form1" };
-            var head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n<body>\r\n", form1, "\r\n</body>\r\n</html>\r\n");
+            Document(this, Form("form1"));
         }
     }
 }

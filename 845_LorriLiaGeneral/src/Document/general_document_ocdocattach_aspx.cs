@@ -7,6 +7,7 @@ namespace ASP
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
     using static global::ASP.ParsedContent;
+    using static global::ASP.ParsedGeneral;
 
     /// <summary>
     /// Page class for ~/general/Document/OCDocAttach.aspx (the attach pop-up of the document attach
@@ -28,18 +29,10 @@ namespace ASP
             get { return false; }
         }
 
-        private static object Field(Control control, string name)
-        {
-            return DataBinder.Eval(((GridItem)control.NamingContainer).DataItem, name);
-        }
-
         private static void BuildIds(Control container)
         {
-            var documentId = new HiddenField { ID = "DocumentId" };
-            documentId.DataBinding += (s, e) => documentId.Value = Convert.ToString(Field(documentId, "DocumentId"));
-            var documentName = new Label { ID = "lblDocumentName", Visible = false };
-            documentName.DataBinding += (s, e) => documentName.Text = Convert.ToString(Field(documentName, "DocumentName"));
-            Add(container, documentId, documentName);
+            Add(container, Bound(new HiddenField { ID = "DocumentId" }, (id, eval) => id.Value = Convert.ToString(eval("DocumentId"))),
+                Bound(new Label { ID = "lblDocumentName", Visible = false }, (name, eval) => name.Text = Convert.ToString(eval("DocumentName"))));
         }
 
         private static void BuildDelete(Control container)
@@ -64,17 +57,14 @@ namespace ASP
             attachmentGrid.Columns.Add(new GridBoundColumn { DataField = "createdByUser" });
             attachmentGrid.Columns.Add(new GridBoundColumn { DataField = "LastModifiedTimestamp" });
             attachmentGrid.Columns.Add(new GridTemplateColumn { ItemTemplate = new CompiledTemplateBuilder(BuildDelete) });
-            var notfound = new usercontrol_notfound_ascx();
-            notFound = notfound;
-            notfound.InitializeAsUserControl(this);
-            notfound.ID = "notFound";
+            notFound = Uc(this, new usercontrol_notfound_ascx(), "notFound");
             inpAttachedDocument = new HtmlInputFile { ID = "inpAttachedDocument" };
             btnUpload = Button("btnUpload", "Upload", "~/images/icons/Small/Upload.gif");
             btnUpload.CommandName = "uploadAttachments";
             btnFinished = Button("btnFinished", "Finished", "~/images/icons/Small/done.png");
             btnFinished.CommandName = "closeAttachments";
             Add(container, hdnDocIdList, hdnRemDocIdList, hdnControlName, hdnScriptName, hdnAppId, hdnAppSid, hdnIsPrv, hdnPrivateuserId, "\r\n", lblErrorMsg,
-                "\r\n", attachmentGrid, "\r\n", notfound, "\r\n<div class=\"topgap\">\r\n", inpAttachedDocument, "\r\n", btnUpload, "\r\n", btnFinished, "\r\n</div>\r\n");
+                "\r\n", attachmentGrid, "\r\n", notFound, "\r\n<div class=\"topgap\">\r\n", inpAttachedDocument, "\r\n", btnUpload, "\r\n", btnFinished, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

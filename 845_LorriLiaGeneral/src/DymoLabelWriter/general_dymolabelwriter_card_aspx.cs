@@ -27,14 +27,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            Head1 = new HtmlHead("head") { ID = "Head1" };
-            Add(Head1, new HtmlTitle());
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            var guard = new usercontrol_guardwarning_ascx();
-            free = guard;
-            guard.InitializeAsUserControl(this);
-            guard.ID = "free";
-            guard.Visible = false;
+            free = Uc(this, new usercontrol_guardwarning_ascx(), "free");
+            free.Visible = false;
             radPrimaryAddress = new RadioButton { ID = "radPrimaryAddress", GroupName = "address", Checked = true, AutoPostBack = true };
             radOtherAddress = new RadioButton { ID = "radOtherAddress", GroupName = "address", AutoPostBack = true };
             barCodeTop = new RadioButton { ID = "barCodeTop", GroupName = "barcode", AutoPostBack = true };
@@ -44,11 +38,7 @@ namespace ASP
             tblDymoContent.Rows.Add(Row(radPrimaryAddress, radOtherAddress));
             tblDymoContent.Rows.Add(Row(barCodeTop, barCodeBottom));
             tblDymoContent.Rows.Add(Row(printButton));
-            form1 = new HtmlForm { ID = "form1" };
-            Add(form1, ScriptManager1, "\r\n", guard, "\r\n", tblDymoContent, "\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, form1);
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", Head1, "\r\n", Body, "\r\n</html>\r\n");
+            Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", free, "\r\n", tblDymoContent, "\r\n"));
         }
     }
 }

@@ -28,33 +28,20 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             pnlError = new HtmlGenericControl("div") { ID = "pnlError" };
-            Add(pnlError, notify);
+            Add(pnlError, notifyMsg);
             litEmail = new Literal { ID = "litEmail" };
-            var password = new general_changepassword_ascx();
-            changePassword = password;
-            password.InitializeAsUserControl(this);
-            password.ID = "changePassword";
+            changePassword = Uc(this, new general_changepassword_ascx(), "changePassword");
             btnSave = Button("btnSave", "Save", "~/images/icons/Small/Save.png");
             btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel" };
             var table = new HtmlTable();
             table.Rows.Add(Row(litEmail));
-            table.Rows.Add(Row(password));
+            table.Rows.Add(Row(changePassword));
             table.Rows.Add(Row(btnSave, btnCancel));
             pnlChangePassword = new HtmlGenericControl("div") { ID = "pnlChangePassword" };
             Add(pnlChangePassword, table);
-            form1 = new HtmlForm { ID = "form1" };
-            Add(form1, ScriptManager1, "\r\n", pnlError, "\r\n", pnlChangePassword, "\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, new global::LorriLia.CustomControl.ZenreNoResource { IsBasicFunctions = true }, "\r\n", form1, "\r\n");
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            Body = Document(this, Form("form1", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, "\r\n", pnlError, "\r\n", pnlChangePassword, "\r\n"));
         }
     }
 }

@@ -11,7 +11,8 @@ namespace ASP
     /// <summary>
     /// The builder steps of the integration set-up pages written for pages no part holds (their
     /// wizards in the Integration master's content). Each control goes into the page's field of
-    /// its ID, as the compiled markup's builders set them.
+    /// its ID, as the compiled markup's builders set them; the introduction pages' form, script
+    /// manager and resource control, which their code-behinds do not read, stay out of their fields.
     /// </summary>
     internal static class IntegrationSetupContent
     {
@@ -102,18 +103,12 @@ namespace ASP
         /// </summary>
         internal static void Introduction(Page page, params Control[] buttons)
         {
-            var head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
             var introduction = Field(page, new HtmlGenericControl("div"), "divIntroduction");
             Add(introduction, Field(page, new HtmlAnchor { Target = "_blank" }, "howToSetup"), "\r\n<div class=\"topgap\">\r\n");
             Add(introduction, buttons);
             Add(introduction, "\r\n", Field(page, new LinkButton { Text = "Cancel", CssClass = "cancel-link" }, "btnCancel"), "\r\n</div>\r\n");
-            var form = Field(page, new HtmlForm(), "ocform");
-            Add(form, Field(page, new global::LorriLia.CustomControl.ZenreNoResource { IsBasicFunctions = true }, "ZenreNoResource1"), Field(page, new OCScriptManager(), "ScriptManager1"),
-                "\r\n", Field(page, Button(null, "Back", "~/images/icons/Small/back.gif"), "btnBack"), "\r\n", introduction, "\r\n");
-            var body = Field(page, new HtmlGenericControl("body"), "Body");
-            Add(body, form);
-            Add(page, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", body, "\r\n</html>\r\n");
+            Field(page, Document(page, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, "\r\n",
+                Field(page, Button(null, "Back", "~/images/icons/Small/back.gif"), "btnBack"), "\r\n", introduction, "\r\n")), "Body");
         }
     }
 }

@@ -2,7 +2,6 @@ namespace ASP
 {
     using System.Web.UI;
     using static global::ASP.ParsedContent;
-    using static global::ASP.ParsedGeneral;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
@@ -48,12 +47,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             LetterListId = new OcButton { ID = "LetterListId", EnableViewState = false };
-            notifyMsg = Build(new usercontrol_notify_ascx(), this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             txtName = new HtmlInputText { ID = "txtName", Size = 50, MaxLength = 50 };
             tblGeneral = new HtmlTable { ID = "tblGeneral" };
             tblGeneral.Rows.Add(Part(txtGeneralColor = new TextBox { ID = "txtGeneralColor", MaxLength = 7 }, btnGeneralColor = new HyperLink { ID = "btnGeneralColor" }));
@@ -75,9 +70,8 @@ namespace ASP
             btnPreview = new OcButton { ID = "btnPreview", EnableViewState = false };
             btnNext = new OcButton { ID = "btnNext", EnableViewState = false };
             btnCancel = new LinkButton { ID = "btnCancel" };
-            Add(ocform, ZenreNoResource1, ScriptManager1, LetterListId, notifyMsg, "\r\n<div>", txtName, "</div>\r\n", tblGeneral, parts,
-                "\r\n<div>", litPreview, "</div>\r\n<div>", btnPreview, btnNext, btnCancel, "</div>\r\n");
-            Document(this, head, Body = new HtmlGenericControl("body") { ID = "Body" }, ocform);
+            Body = Document(this, Form("ocform", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, LetterListId, notifyMsg, "\r\n<div>", txtName, "</div>\r\n", tblGeneral, parts,
+                "\r\n<div>", litPreview, "</div>\r\n<div>", btnPreview, btnNext, btnCancel, "</div>\r\n"));
         }
     }
 }

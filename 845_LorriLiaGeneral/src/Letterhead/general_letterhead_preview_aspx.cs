@@ -1,8 +1,6 @@
 namespace ASP
 {
     using static global::ASP.ParsedContent;
-    using static global::ASP.ParsedGeneral;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
 
@@ -28,13 +26,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head") { ID = "head" };
-            var form = new HtmlForm { ID = "ocform" };
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
             litHtml = new Literal { ID = "litHtml" };
             hypClose = new OcButton { ID = "hypClose" };
-            Add(form, ZenreNoResource1, "\r\n<div>", litHtml, "</div>\r\n<div>", hypClose, "</div>\r\n");
-            Document(this, head, new HtmlGenericControl("body"), form);
+            Document(this, Form("ocform", Zenre(), "\r\n<div>", litHtml, "</div>\r\n<div>", hypClose, "</div>\r\n"));
         }
     }
 }

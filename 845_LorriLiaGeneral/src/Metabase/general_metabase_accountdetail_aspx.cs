@@ -1,8 +1,6 @@
 namespace ASP
 {
     using static global::ASP.ParsedContent;
-    using static global::ASP.ParsedGeneral;
-    using System.Web.UI.HtmlControls;
 
     /// <summary>
     /// Page class for ~/General/Metabase/accountDetail.aspx (an account's fields, read-only, opened from
@@ -26,11 +24,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head") { ID = "head" };
-            var form = new HtmlForm { ID = "ocform" };
-            main = Build(new general_metabase_widgets_ascx(), this, "main");
-            Add(form, main);
-            Document(this, head, new HtmlGenericControl("body"), form);
+            main = Uc(this, new general_metabase_widgets_ascx(), "main");
+            Document(this, Form("ocform", main));
         }
     }
 }

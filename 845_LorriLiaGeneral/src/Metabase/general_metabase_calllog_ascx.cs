@@ -3,7 +3,6 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using static global::ASP.ParsedContent;
-    using static global::ASP.ParsedGeneral;
     using global::LorriLia.Component.Web.UI;
 
     /// <summary>
@@ -28,9 +27,9 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            notifyMsg = Build(new usercontrol_notify_ascx(), Page, "notifyMsg");
+            notifyMsg = Uc(Page, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
-            regarding = Build(new general_relation_ocregarding_ascx(), Page, "regarding");
+            regarding = Uc(Page, new general_relation_ocregarding_ascx(), "regarding");
             cmbPhoneNumber = new OCCombobox { ID = "cmbPhoneNumber", AllowCustomText = true };
             hypTelClick = new HyperLink { ID = "hypTelClick" };
             radReceived = new RadioButton { ID = "radReceived", GroupName = "callType" };

@@ -1,8 +1,6 @@
 namespace ASP
 {
     using static global::ASP.ParsedContent;
-    using static global::ASP.ParsedGeneral;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
 
@@ -27,14 +25,10 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             lblEntity = new Label { ID = "lblEntity" };
             lblName = new Label { ID = "lblName" };
-            caseCtrl = Build(new general_tracker_editcasectrl_ascx(), this, "caseCtrl");
-            Add(ocform, ScriptManager1, "\r\n<div>", lblEntity, " ", lblName, "</div>\r\n", caseCtrl);
-            Document(this, head, Body = new HtmlGenericControl("body") { ID = "Body" }, ocform);
+            caseCtrl = Uc(this, new general_tracker_editcasectrl_ascx(), "caseCtrl");
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n<div>", lblEntity, " ", lblName, "</div>\r\n", caseCtrl));
         }
     }
 }

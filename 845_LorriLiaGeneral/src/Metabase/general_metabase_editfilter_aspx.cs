@@ -81,11 +81,8 @@ namespace ASP
         private void BuildContent(Control container)
         {
             isClose = new HtmlInputHidden { ID = "isClose", Value = "0" };
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            notifyMsg.Visible = false;
             loc21 = new Localize { ID = "loc21", Text = "Condition" };
             loc2 = new Localize { ID = "loc2", Text = "Field" };
             ddlFields = new DropDownList { ID = "ddlFields", AutoPostBack = true };
@@ -114,7 +111,7 @@ namespace ASP
             inpBtnCancel.Icon.PrimaryIconUrl = "~/images/icons/Small/Cancel.gif";
             var script = new PlaceHolder();
             script.SetRenderMethodDelegate(RenderScript);
-            Add(container, script, isClose, notify, "\r\n<div class=\"topgap\">\r\n<table class=\"boxBorder\">\r\n<tr><td colspan=\"2\" class=\"theme1-m1\">", loc21,
+            Add(container, script, isClose, notifyMsg, "\r\n<div class=\"topgap\">\r\n<table class=\"boxBorder\">\r\n<tr><td colspan=\"2\" class=\"theme1-m1\">", loc21,
                 "</td></tr>\r\n<tr><td class=\"gray11\">", loc2, ":</td><td class=\"light1-m1\">", ddlFields, "</td></tr>\r\n<tr><td class=\"gray11\">", loc3,
                 ":</td><td class=\"light1-m1\">", ddlOps, "</td></tr>\r\n<tr><td colspan=\"2\" class=\"light1-m1\">", tabText, tabList, tabBool, tabDate,
                 "</td></tr>\r\n</table>\r\n</div>\r\n<div class=\"topgap\">\r\n", btnSave, "\r\n", inpBtnCancel, "\r\n</div>\r\n");

@@ -1,8 +1,6 @@
 namespace ASP
 {
     using static global::ASP.ParsedContent;
-    using static global::ASP.ParsedGeneral;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
 
@@ -28,19 +26,16 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             btnBack = new OcButton { ID = "btnBack", CausesValidation = false };
             btnSave1 = new OcButton { ID = "btnSave1" };
-            notifyMsg = Build(new usercontrol_notify_ascx(), this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
-            main = Build(new general_metabase_widgets_ascx(), this, "main");
+            main = Uc(this, new general_metabase_widgets_ascx(), "main");
             btnSave = new OcButton { ID = "btnSave" };
             btnDelete = new OcButton { ID = "btnDelete" };
             btnCancel = new LinkButton { ID = "btnCancel", CausesValidation = false };
-            Add(ocform, ScriptManager1, "\r\n<div>", btnBack, btnSave1, "</div>\r\n", notifyMsg, main, "\r\n<div>", btnSave, btnDelete, btnCancel, "</div>\r\n");
-            Document(this, head, Body = new HtmlGenericControl("body") { ID = "Body" }, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n<div>", btnBack, btnSave1, "</div>\r\n", notifyMsg, main,
+                "\r\n<div>", btnSave, btnDelete, btnCancel, "</div>\r\n"));
         }
     }
 }

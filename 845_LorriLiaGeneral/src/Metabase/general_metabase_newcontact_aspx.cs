@@ -1,8 +1,6 @@
 namespace ASP
 {
     using static global::ASP.ParsedContent;
-    using static global::ASP.ParsedGeneral;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
 
@@ -28,18 +26,15 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
             lblEntity = new Label { ID = "lblEntity" };
             lblName = new Label { ID = "lblName" };
-            notifyMsg = Build(new usercontrol_notify_ascx(), this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             notifyMsg.Visible = false;
-            main = Build(new general_metabase_widgets_ascx(), this, "main");
+            main = Uc(this, new general_metabase_widgets_ascx(), "main");
             btnSave = new OcButton { ID = "btnSave" };
             btnCancel = new LinkButton { ID = "btnCancel", CausesValidation = false };
-            Add(ocform, ScriptManager1, "\r\n<div>", lblEntity, " ", lblName, "</div>\r\n", notifyMsg, main, "\r\n<div>", btnSave, btnCancel, "</div>\r\n");
-            Document(this, head, Body = new HtmlGenericControl("body") { ID = "Body" }, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, "\r\n<div>", lblEntity, " ", lblName, "</div>\r\n", notifyMsg, main,
+                "\r\n<div>", btnSave, btnCancel, "</div>\r\n"));
         }
     }
 }

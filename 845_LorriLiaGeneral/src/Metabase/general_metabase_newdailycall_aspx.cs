@@ -1,7 +1,6 @@
 namespace ASP
 {
     using static global::ASP.ParsedContent;
-    using static global::ASP.ParsedGeneral;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
@@ -28,12 +27,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            ocform = new HtmlForm { ID = "ocform" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            NotifyMsg = Build(new usercontrol_notify_ascx(), this, "NotifyMsg");
+            NotifyMsg = Uc(this, new usercontrol_notify_ascx(), "NotifyMsg");
             NotifyMsg.Visible = false;
-            FreeGuardWarning = Build(new usercontrol_guardwarning_ascx(), this, "FreeGuardWarning");
+            FreeGuardWarning = Uc(this, new usercontrol_guardwarning_ascx(), "FreeGuardWarning");
             hdndailyCallListId = new HiddenField { ID = "hdndailyCallListId" };
             rbNextCall = new RadioButton { ID = "rbNextCall", GroupName = "callList" };
             txtweeks = new OCNumericTextBox { ID = "txtweeks" };
@@ -44,9 +40,8 @@ namespace ASP
                 ocdpManualDate3 = new OCDatePicker { ID = "ocdpManualDate3" }));
             btnSave = new OcButton { ID = "btnSave" };
             btnRemove = new OcButton { ID = "btnRemove" };
-            Add(ocform, ScriptManager1, NotifyMsg, FreeGuardWarning, hdndailyCallListId, "\r\n<div>", rbNextCall, txtweeks, ocdpRecurringDate, "</div>\r\n<div>", rbArbitary,
-                "</div>\r\n", tblarbitary, "\r\n<div>", btnSave, btnRemove, "</div>\r\n");
-            Document(this, head, Body = new HtmlGenericControl("body") { ID = "Body" }, ocform);
+            Body = Document(this, Form("ocform", new OCScriptManager { ID = "ScriptManager1" }, NotifyMsg, FreeGuardWarning, hdndailyCallListId, "\r\n<div>",
+                rbNextCall, txtweeks, ocdpRecurringDate, "</div>\r\n<div>", rbArbitary, "</div>\r\n", tblarbitary, "\r\n<div>", btnSave, btnRemove, "</div>\r\n"));
         }
     }
 }

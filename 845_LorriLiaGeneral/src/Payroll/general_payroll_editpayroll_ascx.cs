@@ -28,11 +28,8 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(Page);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
+            notifyMsg = Uc(Page, new usercontrol_notify_ascx(), "notifyMsg");
+            notifyMsg.Visible = false;
             ddlType = new DropDownList { ID = "ddlType" };
             pnlType = new Panel { ID = "pnlType" };
             Add(pnlType, ddlType);
@@ -74,7 +71,7 @@ namespace ASP
             table.Rows.Add(Row(PnlYearlyDate));
             table.Rows.Add(pnlOverTime);
             table.Rows.Add(Row(pnlTimeOff));
-            Add(this, notify, "\r\n", table, "\r\n");
+            Add(this, notifyMsg, "\r\n", table, "\r\n");
         }
     }
 }

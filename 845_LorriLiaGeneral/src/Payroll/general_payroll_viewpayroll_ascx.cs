@@ -7,6 +7,7 @@ namespace ASP
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
     using static global::ASP.ParsedContent;
+    using static global::ASP.ParsedGeneral;
 
     /// <summary>
     /// User control class for ~/General/Payroll/ViewPayroll.ascx (the payroll or time-off category
@@ -28,27 +29,18 @@ namespace ASP
             get { return false; }
         }
 
-        private static object Field(Control control, string name)
-        {
-            return DataBinder.Eval(((GridItem)control.NamingContainer).DataItem, name);
-        }
-
         private void BuildName(Control container)
         {
-            var name = new HyperLink();
-            name.DataBinding += (s, e) =>
+            Add(container, Bound(new HyperLink(), (name, eval) =>
             {
-                name.NavigateUrl = getNavigateUrl(Field(name, "AccrualId"), "edit");
-                name.Text = Convert.ToString(Field(name, "AccrualName"));
-            };
-            Add(container, name);
+                name.NavigateUrl = getNavigateUrl(eval("AccrualId"), "edit");
+                name.Text = Convert.ToString(eval("AccrualName"));
+            }));
         }
 
         private static void BuildDelete(Control container)
         {
-            var delete = new LinkButton { ID = "btnDelete" };
-            delete.DataBinding += (s, e) => delete.CommandArgument = Convert.ToString(Field(delete, "AccrualId"));
-            Add(container, delete);
+            Add(container, Bound(new LinkButton { ID = "btnDelete" }, (delete, eval) => delete.CommandArgument = Convert.ToString(eval("AccrualId"))));
         }
 
         private static OcButton Button(string id, string text, bool visible = true)
@@ -67,10 +59,7 @@ namespace ASP
             btnAdjustments = Button("btnAdjustments", "Adjustments", false);
             btnHistory = Button("btnHistory", "History", false);
             btnDeleteCategory = Button("btnDeleteCategory", "Delete");
-            var guard = new usercontrol_guardwarning_ascx();
-            free = guard;
-            guard.InitializeAsUserControl(Page);
-            guard.ID = "free";
+            free = Uc(Page, new usercontrol_guardwarning_ascx(), "free");
             lblEnabled = new Label { ID = "lblEnabled" };
             lblFullName = new Label { ID = "lblFullName" };
             lblCode = new Label { ID = "lblCode" };
@@ -108,7 +97,7 @@ namespace ASP
             divSetAccrual = new HtmlGenericControl("div") { ID = "divSetAccrual", Visible = false };
             Add(divSetAccrual, litAccrualHeading, "\r\n", hypNewAccrual, "\r\n", btnSetAccrual, "\r\n", grdAccruals);
             Add(this, btnBack, "\r\n", locCategoryHeading, "\r\n<div class=\"topgap\">\r\n", btnModify, btnSetUsers, btnSetAvailability, btnAdjustments, btnHistory,
-                btnDeleteCategory, "\r\n</div>\r\n", guard, "\r\n", table, "\r\n", divSetAccrual, "\r\n");
+                btnDeleteCategory, "\r\n</div>\r\n", free, "\r\n", table, "\r\n", divSetAccrual, "\r\n");
         }
     }
 }

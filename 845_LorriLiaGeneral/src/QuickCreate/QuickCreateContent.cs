@@ -3,7 +3,6 @@ namespace ASP
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
-    using global::LorriLia.CustomControl;
     using global::LorriLia.UserControl;
     using static global::ASP.ParsedContent;
 
@@ -14,19 +13,15 @@ namespace ASP
     /// </summary>
     internal static class QuickCreateContent
     {
-        internal static void Build(Page page, Control container, out ZenreNoResource scripts, out Literal closeWindow, out Notify error,
-            out OcButton submit, string submitText, out LinkButton cancel, params object[] fields)
+        internal static void Build(Page page, Control container, out Literal closeWindow, out Notify error, out OcButton submit, string submitText,
+            out LinkButton cancel, params object[] fields)
         {
-            scripts = new ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
             closeWindow = new Literal { ID = "litCloseWindow" };
-            var notify = new usercontrol_notify_ascx();
-            error = notify;
-            notify.InitializeAsUserControl(page);
-            notify.ID = "error";
-            notify.Visible = false;
+            error = Uc(page, new usercontrol_notify_ascx(), "error");
+            error.Visible = false;
             submit = new OcButton { ID = "btnSubmit", Text = submitText, Primary = true, EnableViewState = false };
             cancel = new LinkButton { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(container, scripts, closeWindow, "\r\n<div class=\"topgap\">\r\n", notify, "\r\n");
+            Add(container, Zenre(), closeWindow, "\r\n<div class=\"topgap\">\r\n", error, "\r\n");
             Add(container, fields);
             Add(container, "\r\n", submit, "\r\n", cancel, "\r\n</div>\r\n");
         }

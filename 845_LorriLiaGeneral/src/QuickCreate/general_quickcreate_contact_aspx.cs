@@ -35,7 +35,7 @@ namespace ASP
             var table = new HtmlTable();
             foreach (var box in new[] { txtSalut, txtFirstName, txtLastName, txtCompany, txtPhone, txtEmail, txtMessage })
                 table.Rows.Add(Row(box));
-            QuickCreateContent.Build(this, container, out ZenreNoResource1, out litCloseWindow, out error, out btnSubmit, "Save", out hypCancel, table);
+            QuickCreateContent.Build(this, container, out litCloseWindow, out error, out btnSubmit, "Save", out hypCancel, table);
         }
 
         protected override void FrameworkInitialize()

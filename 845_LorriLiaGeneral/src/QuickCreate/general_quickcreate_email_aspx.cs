@@ -34,7 +34,7 @@ namespace ASP
             table.Rows.Add(Row(txtTo));
             table.Rows.Add(Row(txtSubject));
             table.Rows.Add(Row(txtMessage));
-            QuickCreateContent.Build(this, container, out ZenreNoResource1, out litCloseWindow, out error, out btnSubmit, "Send", out hypCancel, table);
+            QuickCreateContent.Build(this, container, out litCloseWindow, out error, out btnSubmit, "Send", out hypCancel, table);
         }
 
         protected override void FrameworkInitialize()

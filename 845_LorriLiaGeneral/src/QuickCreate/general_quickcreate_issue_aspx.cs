@@ -32,7 +32,7 @@ namespace ASP
             tblIssue = new HtmlTable { ID = "tblIssue" };
             tblIssue.Rows.Add(Row(txtTitle));
             tblIssue.Rows.Add(Row(txtDesc));
-            QuickCreateContent.Build(this, container, out ZenreNoResource1, out litCloseWindow, out error, out btnSubmit, "Save", out hypCancel, ddlBinder, "\r\n", tblIssue);
+            QuickCreateContent.Build(this, container, out litCloseWindow, out error, out btnSubmit, "Save", out hypCancel, ddlBinder, "\r\n", tblIssue);
         }
 
         protected override void FrameworkInitialize()

@@ -37,7 +37,7 @@ namespace ASP
             table.Rows.Add(Row(txtTitle));
             table.Rows.Add(trprivate);
             table.Rows.Add(Row(htmlEditor));
-            QuickCreateContent.Build(this, container, out ZenreNoResource1, out litCloseWindow, out error, out btnSubmit, "Save", out hypCancel, table);
+            QuickCreateContent.Build(this, container, out litCloseWindow, out error, out btnSubmit, "Save", out hypCancel, table);
         }
 
         protected override void FrameworkInitialize()

@@ -1,8 +1,6 @@
 namespace ASP
 {
     using static global::ASP.ParsedContent;
-    using static global::ASP.ParsedGeneral;
-    using System.Web.UI.HtmlControls;
 
     /// <summary>
     /// Page class for ~/General/Relation/Detail.aspx (the relation control's and the duplicate grid's
@@ -26,9 +24,7 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head") { ID = "head" };
-            form1 = new HtmlForm { ID = "form1" };
-            Document(this, head, Body = new HtmlGenericControl("body") { ID = "Body" }, form1);
+            Body = Document(this, Form("form1"));
         }
     }
 }

@@ -27,7 +27,6 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
             lblAppl = new Label { ID = "lblAppl" };
             lblObjType = new Label { ID = "lblObjType" };
             lblOwner = new Label { ID = "lblOwner" };
@@ -46,7 +45,7 @@ namespace ASP
             tblRolePrivilege.Rows.Add(Row(lblUsers));
             butSubmit = new OcButton { ID = "butSubmit", Text = "Submit", Primary = true };
             hypCancel = new HyperLink { ID = "hypCancel", Text = "Cancel", CssClass = "cancel-link" };
-            Add(container, ZenreNoResource1, "\r\n<div class=\"topgap\">\r\n", details, "\r\n", tblCheckBox, "\r\n", tblRolePrivilege, "\r\n", butSubmit, "\r\n", hypCancel, "\r\n</div>\r\n");
+            Add(container, Zenre(), "\r\n<div class=\"topgap\">\r\n", details, "\r\n", tblCheckBox, "\r\n", tblRolePrivilege, "\r\n", butSubmit, "\r\n", hypCancel, "\r\n</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

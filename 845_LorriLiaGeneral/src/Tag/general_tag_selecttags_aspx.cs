@@ -1,8 +1,6 @@
 namespace ASP
 {
     using static global::ASP.ParsedContent;
-    using static global::ASP.ParsedGeneral;
-    using System.Web.UI.HtmlControls;
     using global::LorriLia.Component.Web.UI;
 
     /// <summary>
@@ -27,12 +25,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            head = new HtmlHead("head") { ID = "head" };
-            form1 = new HtmlForm { ID = "form1" };
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            tags = Build(new general_tag_managetags_ascx(), this, "tags");
-            Add(form1, ScriptManager1, tags);
-            Document(this, head, Body = new HtmlGenericControl("body") { ID = "Body" }, form1);
+            tags = Uc(this, new general_tag_managetags_ascx(), "tags");
+            Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" }, tags));
         }
     }
 }

@@ -24,9 +24,8 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
             litHtml = new Literal { ID = "litHtml" };
-            Add(container, ZenreNoResource1, litHtml);
+            Add(container, Zenre(), litHtml);
         }
 
         protected override void FrameworkInitialize()

@@ -34,15 +34,9 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
             lblTitle = new Label { ID = "lblTitle" };
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
-            notify.Visible = false;
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
+            notifyMsg.Visible = false;
             txtName1 = new TextBox { ID = "txtName1" };
             radOff1 = new RadioButton { ID = "radOff1", GroupName = "type1" };
             radText1 = new RadioButton { ID = "radText1", GroupName = "type1" };
@@ -58,9 +52,8 @@ namespace ASP
             table.Rows.Add(FieldRow(txtName2, radOff2, radText2, radList2, txtListOpt2));
             btnSave = new OcSmallButton { ID = "btnSave", Text = "Save" };
             btnCancel = new OcSmallButton { ID = "btnCancel", Text = "Cancel" };
-            var form = new HtmlForm { ID = "form1" };
-            Add(form, ZenreNoResource1, new OCScriptManager { ID = "ScriptManager1" }, "\r\n", lblTitle, "\r\n", notify, "\r\n", table, "\r\n", btnSave, "\r\n", btnCancel, "\r\n");
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n<body>\r\n", form, "\r\n</body>\r\n</html>\r\n");
+            Document(this, Form("form1", Zenre(), new OCScriptManager { ID = "ScriptManager1" }, "\r\n", lblTitle, "\r\n", notifyMsg, "\r\n", table, "\r\n", btnSave, "\r\n",
+                btnCancel, "\r\n"));
         }
     }
 }

@@ -29,9 +29,7 @@ namespace ASP
         private void BuildContent(Control container)
         {
             const string setup = "initialSetupValidationGroup", test = "testValidationGroup";
-            var notify = new usercontrol_notify_ascx();
-            notify.InitializeAsUserControl(this);
-            Add(container, Field(this, notify, "notifyMsg"));
+            Add(container, notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg"));
             Wizard(this, container,
                 Step(this, "RadWizardStep2", "Initial Setup", RadWizardStepType.Step,
                     Required(this, Field(this, new OCTextBox(), "txtAccountSid"), "requiredAccountSid", setup), "<br />\r\n",

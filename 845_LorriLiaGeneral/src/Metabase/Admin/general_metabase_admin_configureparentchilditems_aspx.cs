@@ -2,7 +2,6 @@ namespace ASP
 {
     using System.Web.UI;
     using static global::ASP.ParsedContent;
-    using static global::ASP.ParsedGeneral;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
 
@@ -27,8 +26,7 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            notifyMsg = Build(new usercontrol_notify_ascx(), this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             btnSave1 = new OcButton { ID = "btnSave1" };
             hypClose1 = new OcButton { ID = "hypClose1" };
             grdParentChild = new RadGrid { ID = "grdParentChild", AutoGenerateColumns = false };
@@ -41,7 +39,7 @@ namespace ASP
             });
             btnSave = new OcButton { ID = "btnSave" };
             hypClose = new OcButton { ID = "hypClose" };
-            Add(container, ZenreNoResource1, notifyMsg, "\r\n<div>", btnSave1, hypClose1, "</div>\r\n", grdParentChild, "\r\n<div>", btnSave, hypClose, "</div>\r\n");
+            Add(container, Zenre(), notifyMsg, "\r\n<div>", btnSave1, hypClose1, "</div>\r\n", grdParentChild, "\r\n<div>", btnSave, hypClose, "</div>\r\n");
         }
 
         protected override void FrameworkInitialize()

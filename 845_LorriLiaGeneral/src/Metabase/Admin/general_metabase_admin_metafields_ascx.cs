@@ -107,7 +107,6 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
             btnBack = Button("btnBack", "<i class=\"icon-oc-arrow-back\"></i>", RadButtonType.LinkButton);
             btnBack.ToolTip = "Back to List";
             btnBack.CssClass = "ocTransparentButton";
@@ -119,14 +118,8 @@ namespace ASP
             hypAddUdf.AutoPostBack = false;
             hypAddUdf.EnableViewState = false;
             hypAddUdf.Primary = true;
-            var guard = new usercontrol_guardwarning_ascx();
-            free = guard;
-            guard.InitializeAsUserControl(Page);
-            guard.ID = "free";
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(Page);
-            notify.ID = "notifyMsg";
+            free = Uc(Page, new usercontrol_guardwarning_ascx(), "free");
+            notifyMsg = Uc(Page, new usercontrol_notify_ascx(), "notifyMsg");
             loc1 = new HtmlGenericControl("label") { ID = "loc1" };
             loc1.Style["font-size"] = "11px";
             Add(loc1, "** Please note that Group Administrators and Contact Owner will have write privilege to all the fields even though they may not be mentioned specifically on the edit permission column.");
@@ -145,9 +138,9 @@ namespace ASP
             fields.Rows.Add(new HtmlTableRow { Cells = { tdNoFields } });
             radFixedFieldsWindow = new RadWindow { ID = "radFixedFieldsWindow", VisibleStatusbar = false, OnClientPageLoad = "OnClientPageLoad" };
             radCustomFieldsWindow = new RadWindow { ID = "radCustomFieldsWindow", OnClientPageLoad = "OnClientPageLoad" };
-            Add(this, ZenreNoResource1, "\r\n<fieldset class=\"stickyBar\">\r\n<div>\r\n<div class=\"d-inline-block\">\r\n", btnBack,
+            Add(this, Zenre(), "\r\n<fieldset class=\"stickyBar\">\r\n<div>\r\n<div class=\"d-inline-block\">\r\n", btnBack,
                 "\r\n<div class=\"d-inline-block oc-header p-t-2\">\r\n", lblTitle, "\r\n</div>\r\n</div>\r\n<div class=\"d-inline-block f-right\">\r\n", btnCont, "\r\n", hypAddUdf,
-                "\r\n</div>\r\n</div>\r\n</fieldset>\r\n<table class=\"topgap\">\r\n<tr>\r\n<td>\r\n", guard, notify, "\r\n</td>\r\n</tr>\r\n<tr>\r\n<td>\r\n", fields,
+                "\r\n</div>\r\n</div>\r\n</fieldset>\r\n<table class=\"topgap\">\r\n<tr>\r\n<td>\r\n", free, notifyMsg, "\r\n</td>\r\n</tr>\r\n<tr>\r\n<td>\r\n", fields,
                 "\r\n</td>\r\n</tr>\r\n</table>\r\n", radFixedFieldsWindow, "\r\n", radCustomFieldsWindow, "\r\n");
         }
     }

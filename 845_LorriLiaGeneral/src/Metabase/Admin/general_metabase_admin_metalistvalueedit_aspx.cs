@@ -3,7 +3,6 @@ namespace ASP
     using System;
     using System.Web.UI;
     using static global::ASP.ParsedContent;
-    using static global::ASP.ParsedGeneral;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
@@ -44,8 +43,7 @@ namespace ASP
 
         private void BuildContent(Control container)
         {
-            ZenreNoResource1 = new global::LorriLia.CustomControl.ZenreNoResource { ID = "ZenreNoResource1", IsBasicFunctions = true };
-            notifyMsg = Build(new usercontrol_notify_ascx(), this, "notifyMsg");
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             btnSave1 = new OcButton { ID = "btnSave1" };
             hypClose1 = new OcButton { ID = "hypClose1" };
             txtAdd = new TextBox { ID = "txtAdd" };
@@ -56,7 +54,7 @@ namespace ASP
             ddlListOrder = new OCCombobox { ID = "ddlListOrder", AutoPostBack = true };
             btnSave = new OcButton { ID = "btnSave" };
             hypCancel = new HyperLink { ID = "hypCancel" };
-            Add(container, ZenreNoResource1, notifyMsg, "\r\n<div>", btnSave1, hypClose1, "</div>\r\n<div>", txtAdd, lblAddErrorMsg, btnAdd, "</div>\r\n", rptValues,
+            Add(container, Zenre(), notifyMsg, "\r\n<div>", btnSave1, hypClose1, "</div>\r\n<div>", txtAdd, lblAddErrorMsg, btnAdd, "</div>\r\n", rptValues,
                 "\r\n<div>", ddlDefault, "</div>\r\n<div>", ddlListOrder, "</div>\r\n<div>", btnSave, hypCancel, "</div>\r\n");
         }
 

@@ -27,10 +27,7 @@ namespace ASP {
             valName = new RequiredFieldValidator() { ID = "valName", ControlToValidate = "txtName", EnableClientScript = false, ErrorMessage = "*<br />Name cannot be Empty" };
             radScopeMe = new RadioButton() { ID = "radScopeMe", GroupName = "scope" };
             radScopeAll = new RadioButton() { ID = "radScopeAll", GroupName = "scope", Checked = true };
-            var builder = new general_metabase_metafilter_clausebuilder_ascx();
-            clauseBuilder = builder;
-            builder.InitializeAsUserControl(this.Page);
-            builder.ID = "clauseBuilder";
+            clauseBuilder = Uc(this.Page, new general_metabase_metafilter_clausebuilder_ascx(), "clauseBuilder");
             cblFields = new CheckBoxList() { ID = "cblFields", CssClass = "light1-m1", RepeatColumns = 4, RepeatDirection = RepeatDirection.Horizontal };
             radAll = new RadioButton() { ID = "radAll", GroupName = "private", Checked = true };
             radMe = new RadioButton() { ID = "radMe", GroupName = "private" };

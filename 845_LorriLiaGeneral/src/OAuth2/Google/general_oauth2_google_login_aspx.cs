@@ -7,7 +7,7 @@ namespace ASP
     using static global::ASP.ParsedContent;
 
     /// <summary>
-    /// Page class for ~/General/OAuth2/Google/Login.aspx, which the first commit does not hold: the
+    /// Page class for ~/General/OAuth2/Google/Login.aspx, which no part holds: the
     /// controls its code-behind wires: the message table, the registration form (name, e-mail,
     /// package), the add-users step and the sign-in button.
     /// </summary>
@@ -22,12 +22,7 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            var head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle { Text = "Sign in with Google" });
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            notifyMsg = new global::ASP.usercontrol_notify_ascx();
-            notifyMsg.InitializeAsUserControl(this);
-            notifyMsg.ID = "notifyMsg";
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             btnTopCancel = new Button { ID = "btnTopCancel", Text = "Back" };
             tblnotify = new HtmlTable { ID = "tblnotify", Visible = false };
             tblnotify.Rows.Add(Row(notifyMsg));
@@ -37,9 +32,7 @@ namespace ASP
             txtName = new TextBox { ID = "txtName", ReadOnly = true };
             lblEmail = new Label { ID = "lblEmail", Text = "E-mail" };
             txtEmail = new TextBox { ID = "txtEmail", ReadOnly = true };
-            ocPackageCtrl = new global::ASP.general_ocpackagecontrol_ascx();
-            ocPackageCtrl.InitializeAsUserControl(this);
-            ocPackageCtrl.ID = "ocPackageCtrl";
+            ocPackageCtrl = Uc(this, new general_ocpackagecontrol_ascx(), "ocPackageCtrl");
             btnRegister = new OcButton { ID = "btnRegister", Text = "Register", Primary = true };
             btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel" };
             tblRegister = new HtmlTable { ID = "tblRegister" };
@@ -55,11 +48,7 @@ namespace ASP
             tblAddUsers.Rows.Add(Row(new LiteralControl("Add the users of your Google Apps domain"), btnNext));
             btnLogin = new Button { ID = "btnLogin", Text = "Sign in", Visible = false };
 
-            form1 = new HtmlForm { ID = "form1" };
-            Add(form1, ScriptManager1, "\r\n", tblnotify, "\r\n", tblRegister, "\r\n", tblAddUsers, "\r\n", btnLogin, "\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, "\r\n", form1, "\r\n");
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", tblnotify, "\r\n", tblRegister, "\r\n", tblAddUsers, "\r\n", btnLogin, "\r\n"));
         }
     }
 }

@@ -24,18 +24,14 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            var head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
             litError = new Literal { ID = "litError" };
             litAccessToken = new Literal { ID = "litAccessToken" };
             litTeamName = new Literal { ID = "litTeamName" };
             litChannelName = new Literal { ID = "litChannelName" };
             litWebhook = new Literal { ID = "litWebhook" };
             hid = new HtmlInputHidden { ID = "hid" };
-            form1 = new HtmlForm { ID = "form1" };
-            Add(form1, "\r\n<div style=\"color: red\">", litError, "</div>\r\n<div>", litAccessToken, "</div>\r\n<div>", litTeamName, " -- ", litChannelName,
-                "</div>\r\n<div>", litWebhook, hid, "</div>\r\n");
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n<body>", Script, form1, "\r\n</body>\r\n</html>\r\n");
+            Document(this, Form("form1", Script, "\r\n<div style=\"color: red\">", litError, "</div>\r\n<div>", litAccessToken, "</div>\r\n<div>", litTeamName, " -- ", litChannelName,
+                "</div>\r\n<div>", litWebhook, hid, "</div>\r\n"));
         }
     }
 }

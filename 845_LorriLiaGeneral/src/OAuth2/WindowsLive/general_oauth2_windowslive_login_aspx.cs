@@ -27,22 +27,12 @@ namespace ASP
         {
             base.FrameworkInitialize();
             InitializeCulture();
-            var head = new HtmlHead("head") { ID = "head" };
-            Add(head, new HtmlTitle());
-            ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            var notify = new usercontrol_notify_ascx();
-            notifyMsg = notify;
-            notify.InitializeAsUserControl(this);
-            notify.ID = "notifyMsg";
+            notifyMsg = Uc(this, new usercontrol_notify_ascx(), "notifyMsg");
             btnTopCancel = new Button { ID = "btnTopCancel", Text = "Cancel" };
             tblnotify = new HtmlTable { ID = "tblnotify", Visible = false };
-            tblnotify.Rows.Add(Row(notify));
+            tblnotify.Rows.Add(Row(notifyMsg));
             tblnotify.Rows.Add(Row(btnTopCancel));
-            form1 = new HtmlForm { ID = "form1" };
-            Add(form1, ScriptManager1, "\r\n", tblnotify, "\r\n");
-            Body = new HtmlGenericControl("body") { ID = "Body" };
-            Add(Body, "\r\n", form1, "\r\n");
-            Add(this, "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n", head, "\r\n", Body, "\r\n</html>\r\n");
+            Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", tblnotify, "\r\n"));
         }
     }
 }

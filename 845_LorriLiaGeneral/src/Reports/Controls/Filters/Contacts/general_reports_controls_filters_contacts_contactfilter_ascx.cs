@@ -27,7 +27,7 @@ namespace ASP
         private void BuildFields(Control container)
         {
             Add(container, new RadioButton { ID = "radScopeMe", GroupName = "scope" }, new RadioButton { ID = "radScopeAll", GroupName = "scope", Checked = true },
-                Build(new general_metabase_metafilter_clausebuilder_ascx(), Page, "clauseBuilder"));
+                Uc(Page, new general_metabase_metafilter_clausebuilder_ascx(), "clauseBuilder"));
         }
 
         protected override void FrameworkInitialize()
