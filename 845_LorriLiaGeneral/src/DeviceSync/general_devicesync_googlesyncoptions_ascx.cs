@@ -8,11 +8,12 @@ namespace ASP
     using static global::ASP.ParsedContent;
 
     /// <summary>
-    /// User control class for ~/General/DeviceSync/GoogleSyncOptions.ascx, which the first commit
-    /// does not hold compiled (the calendar's GoogleSyncOptions page builds it): the controls its
-    /// code-behind wires, laid out as status, account and folders, direction, policies and the
-    /// sync interval, then the buttons. The interval list is in hours (the code-behind stores it
-    /// in minutes); -1 is no automatic sync.
+    /// User control class for ~/General/DeviceSync/GoogleSyncOptions.ascx, which no part holds
+    /// compiled (the calendar's GoogleSyncOptions page builds it): the controls its code-behind
+    /// wires, laid out as status, account and folders, direction, policies and the sync interval,
+    /// then the buttons. The toggles and the interval list take the texts and values of the
+    /// control's markup in 704_LorriLiaGeneralDeviceSync: the interval in hours (the code-behind
+    /// stores it in minutes), -1 for no automatic sync.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_devicesync_googlesyncoptions_ascx : global::LorriLia.General.DeviceSync.GoogleSyncOptions
@@ -43,12 +44,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             ScriptManager1 = new OCScriptManager { ID = "ScriptManager1" };
-            notifyMsg = new global::ASP.usercontrol_notify_ascx();
-            notifyMsg.InitializeAsUserControl(Page);
-            notifyMsg.ID = "notifyMsg";
-            statusTooltipErrorMsg = new global::ASP.usercontrol_tooltip_ascx();
-            statusTooltipErrorMsg.InitializeAsUserControl(Page);
-            statusTooltipErrorMsg.ID = "statusTooltipErrorMsg";
+            notifyMsg = Uc(Page, new usercontrol_notify_ascx(), "notifyMsg");
+            statusTooltipErrorMsg = Uc(Page, new usercontrol_tooltip_ascx(), "statusTooltipErrorMsg");
             lblLastSync = new Label { ID = "lblLastSync" };
             imgRefresh = new RadButton { ID = "imgRefresh", Text = "Refresh", Visible = false };
             lblGoogleAc = new Label { ID = "lblGoogleAc" };
@@ -59,17 +56,17 @@ namespace ASP
             lblCalendar = new Label { ID = "lblCalendar" };
             hdnCalendar = new HiddenField { ID = "hdnCalendar" };
             btnCalendarEdit = new LinkButton { ID = "btnCalendarEdit", Text = "Edit" };
-            rbSyncGoogle2OC = Toggle("rbSyncGoogle2OC", "Google to LorriLia", ButtonToggleType.Radio, "direction");
-            rbSyncOC2Google = Toggle("rbSyncOC2Google", "LorriLia to Google", ButtonToggleType.Radio, "direction");
-            rbSyncBoth = Toggle("rbSyncBoth", "Both ways", ButtonToggleType.Radio, "direction");
+            rbSyncGoogle2OC = Toggle("rbSyncGoogle2OC", "Google → LorriLia (1-way)", ButtonToggleType.Radio, "direction");
+            rbSyncOC2Google = Toggle("rbSyncOC2Google", "LorriLia → Google (1-way)", ButtonToggleType.Radio, "direction");
+            rbSyncBoth = Toggle("rbSyncBoth", "Google ⇄ LorriLia (2-way)", ButtonToggleType.Radio, "direction");
             rbOCPolicy = Toggle("rbOCPolicy", "LorriLia overwrites Google", ButtonToggleType.Radio, "conflict");
             rbGooglePolicy = Toggle("rbGooglePolicy", "Google overwrites LorriLia", ButtonToggleType.Radio, "conflict");
-            cbDeleteInGoogle = Toggle("cbDeleteInGoogle", "An item deleted in LorriLia is deleted in Google", ButtonToggleType.CheckBox, null);
-            cbDeleteInOC = Toggle("cbDeleteInOC", "An item deleted in Google is deleted in LorriLia", ButtonToggleType.CheckBox, null);
+            cbDeleteInGoogle = Toggle("cbDeleteInGoogle", "Delete the same item in Google", ButtonToggleType.CheckBox, null);
+            cbDeleteInOC = Toggle("cbDeleteInOC", "Delete the same item in LorriLia", ButtonToggleType.CheckBox, null);
             cmbSyncEvery = new OCCombobox { ID = "cmbSyncEvery" };
-            cmbSyncEvery.Items.Add(new RadComboBoxItem("Never", "-1"));
-            foreach (string hours in new[] { "0.5", "1", "2", "4", "8", "12", "24" })
-                cmbSyncEvery.Items.Add(new RadComboBoxItem(hours + (hours == "1" ? " hour" : " hours"), hours));
+            foreach (string[] item in new[] { new[] { "-- Do not Auto Sync --", "-1" }, new[] { "30 Mins", "0.5" }, new[] { "1 Hour", "1" }, new[] { "4 Hours", "4" },
+                new[] { "12 Hours", "12" }, new[] { "Daily", "24" }, new[] { "Weekly", "168" } })
+                cmbSyncEvery.Items.Add(new RadComboBoxItem(item[0], item[1]));
             btnSyncNow = new OcButton { ID = "btnSyncNow", Text = "Sync Now", Primary = true };
             btnSave = new OcButton { ID = "btnSave", Text = "Save" };
             btnReset = new OcButton { ID = "btnReset", Text = "Reset Sync" };
