@@ -46,8 +46,8 @@ namespace ASP
             cmbContactFolder = new OCCombobox { ID = "cmbContactFolder" };
             cmbCalendarFolder = new OCCombobox { ID = "cmbCalendarFolder" };
             tblImport = new HtmlTable { ID = "tblImport" };
-            tblImport.Rows.Add(Row(new LiteralControl("Contact folder"), cmbContactFolder));
-            trCalendar = Row(new LiteralControl("Calendar"), cmbCalendarFolder);
+            tblImport.Rows.Add(Row(cmbContactFolder));
+            trCalendar = Row(cmbCalendarFolder);
             trCalendar.ID = "trCalendar";
             tblImport.Rows.Add(trCalendar);
             RadWizardStep2 = new RadWizardStep { ID = "RadWizardStep2", Title = "Import", StepType = RadWizardStepType.Finish };

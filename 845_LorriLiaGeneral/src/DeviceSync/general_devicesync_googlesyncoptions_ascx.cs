@@ -11,9 +11,9 @@ namespace ASP
     /// User control class for ~/General/DeviceSync/GoogleSyncOptions.ascx, which no part holds
     /// compiled (the calendar's GoogleSyncOptions page builds it): the controls its code-behind
     /// wires, laid out as status, account and folders, direction, policies and the sync interval,
-    /// then the buttons. The toggles and the interval list take the texts and values of the
-    /// control's markup in 704_LorriLiaGeneralDeviceSync: the interval in hours (the code-behind
-    /// stores it in minutes), -1 for no automatic sync.
+    /// then the buttons, with the texts and the interval values of the control's markup in
+    /// 704_LorriLiaGeneralDeviceSync: the interval in hours (the code-behind stores it in minutes),
+    /// -1 for no automatic sync.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_devicesync_googlesyncoptions_ascx : global::LorriLia.General.DeviceSync.GoogleSyncOptions
@@ -68,23 +68,24 @@ namespace ASP
                 new[] { "12 Hours", "12" }, new[] { "Daily", "24" }, new[] { "Weekly", "168" } })
                 cmbSyncEvery.Items.Add(new RadComboBoxItem(item[0], item[1]));
             btnSyncNow = new OcButton { ID = "btnSyncNow", Text = "Sync Now", Primary = true };
-            btnSave = new OcButton { ID = "btnSave", Text = "Save" };
-            btnReset = new OcButton { ID = "btnReset", Text = "Reset Sync" };
+            btnSave = new OcButton { ID = "btnSave", Text = "Save Settings" };
+            btnReset = new OcButton { ID = "btnReset", Text = "Reset" };
             btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel" };
 
             var table = new HtmlTable();
             table.Attributes["class"] = "topgap";
-            table.Rows.Add(LabelRow("Last synchronization", lblLastSync, statusTooltipErrorMsg, imgRefresh));
-            table.Rows.Add(LabelRow("Google account", lblGoogleAc, new LiteralControl("&nbsp;"), btnAcctEdit));
-            table.Rows.Add(LabelRow("Contact folder", lblContact, hdnContact, new LiteralControl("&nbsp;"), btnContactEdit));
-            trCalendar = LabelRow("Calendar", lblCalendar, hdnCalendar, new LiteralControl("&nbsp;"), btnCalendarEdit);
+            table.Rows.Add(LabelRow("Status :", lblLastSync, statusTooltipErrorMsg, imgRefresh));
+            table.Rows.Add(LabelRow("Google Account :", lblGoogleAc, new LiteralControl("&nbsp;"), btnAcctEdit));
+            table.Rows.Add(LabelRow("Contact :", lblContact, hdnContact, new LiteralControl("&nbsp;"), btnContactEdit));
+            trCalendar = LabelRow("Calendar :", lblCalendar, hdnCalendar, new LiteralControl("&nbsp;"), btnCalendarEdit);
             trCalendar.ID = "trCalendar";
             table.Rows.Add(trCalendar);
-            table.Rows.Add(LabelRow("Synchronization direction", rbSyncGoogle2OC, new LiteralControl("<br />"), rbSyncOC2Google, new LiteralControl("<br />"), rbSyncBoth));
-            table.Rows.Add(LabelRow("When an item is changed on both sides", rbOCPolicy, new LiteralControl("<br />"), rbGooglePolicy));
-            table.Rows.Add(LabelRow("Delete policy", cbDeleteInGoogle, new LiteralControl("<br />"), cbDeleteInOC));
-            table.Rows.Add(LabelRow("Synchronize every", cmbSyncEvery));
-            freeGuardMsg = Row(new LiteralControl(""), new LiteralControl("Automatic synchronization is not available in this edition."));
+            table.Rows.Add(LabelRow("Direction", rbSyncGoogle2OC, new LiteralControl("<br />"), rbSyncOC2Google, new LiteralControl("<br />"), rbSyncBoth));
+            table.Rows.Add(LabelRow("Same Item is changed in both Google and LorriLia", rbOCPolicy, new LiteralControl("<br />"), rbGooglePolicy));
+            table.Rows.Add(LabelRow("An item is deleted in LorriLia", cbDeleteInGoogle));
+            table.Rows.Add(LabelRow("An item is deleted in Google", cbDeleteInOC));
+            table.Rows.Add(LabelRow("Auto Sync Every:", cmbSyncEvery));
+            freeGuardMsg = Row(new LiteralControl("* Auto Sync is <b>not</b> available in your Standard Edition of LorriLia"));
             freeGuardMsg.ID = "freeGuardMsg";
             freeGuardMsg.Visible = false;
             table.Rows.Add(freeGuardMsg);

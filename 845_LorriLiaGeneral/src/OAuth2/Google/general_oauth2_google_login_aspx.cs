@@ -1,15 +1,14 @@
 namespace ASP
 {
-    using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using static global::ASP.ParsedContent;
 
     /// <summary>
-    /// Page class for ~/General/OAuth2/Google/Login.aspx, which no part holds: the
-    /// controls its code-behind wires: the message table, the registration form (name, e-mail,
-    /// package), the add-users step and the sign-in button.
+    /// Page class for ~/General/OAuth2/Google/Login.aspx, which no part holds: the controls its
+    /// code-behind wires: the message table, the registration form (name, e-mail, package), the
+    /// add-users step and the sign-in button.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_oauth2_google_login_aspx : global::LorriLia.General.OAuth2.Google.Login, System.Web.SessionState.IRequiresSessionState
@@ -38,14 +37,14 @@ namespace ASP
             tblRegister = new HtmlTable { ID = "tblRegister" };
             tblRegister.Rows.Add(Row(lblName, txtName));
             tblRegister.Rows.Add(Row(lblEmail, txtEmail));
-            tblRegister.Rows.Add(Row(new LiteralControl("Package"), ocPackageCtrl));
+            tblRegister.Rows.Add(Row(ocPackageCtrl));
             var buttons = new PlaceHolder();
             Add(buttons, btnRegister, "&nbsp;", btnCancel);
-            tblRegister.Rows.Add(Row(new LiteralControl(""), buttons));
+            tblRegister.Rows.Add(Row(buttons));
 
             btnNext = new Button { ID = "btnNext", Text = "Next" };
             tblAddUsers = new HtmlTable { ID = "tblAddUsers", Visible = false };
-            tblAddUsers.Rows.Add(Row(new LiteralControl("Add the users of your Google Apps domain"), btnNext));
+            tblAddUsers.Rows.Add(Row(btnNext));
             btnLogin = new Button { ID = "btnLogin", Text = "Sign in", Visible = false };
 
             Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" }, "\r\n", tblnotify, "\r\n", tblRegister, "\r\n", tblAddUsers, "\r\n", btnLogin, "\r\n"));
