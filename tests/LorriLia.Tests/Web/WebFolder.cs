@@ -42,12 +42,15 @@ namespace LorriLia.Tests.Web
         /// OCResources.ResourceDiskPath, RulesXmlHelper and AccountingInfo find APP_DATA outside a
         /// request and the site's bin/ holds the site's classes; its configuration gives an empty
         /// upload folder (where the readers look for an organization's own files) and the log level.
+        /// The reader comes from a copy of this assembly: Mono shares an assembly file's resolved
+        /// references between domains, so the web domain would bind this file's references to web/bin.
         /// </summary>
         internal static T InDomain<TReader, T>(Func<TReader, T> read) where TReader : MarshalByRefObject
         {
             string upload = Path.Combine(Path.GetTempPath(), "lorrilia-appdata-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(upload);
-            string config = upload + ".config";
+            string config = upload + ".config", copy = upload + ".dll";
+            File.Copy(typeof(TReader).Assembly.Location, copy);
             File.WriteAllText(config, "<configuration><appSettings><add key=\"UploadFolderPath\" value=\"" + upload + "/\" />"
                 + "<add key=\"MessageLogging\" value=\"ERROR\" /></appSettings></configuration>");
             AppDomain domain = AppDomain.CreateDomain("web", null, new AppDomainSetup
@@ -58,12 +61,13 @@ namespace LorriLia.Tests.Web
             });
             try
             {
-                return read((TReader)domain.CreateInstanceFromAndUnwrap(typeof(TReader).Assembly.Location, typeof(TReader).FullName));
+                return read((TReader)domain.CreateInstanceFromAndUnwrap(copy, typeof(TReader).FullName));
             }
             finally
             {
                 AppDomain.Unload(domain);
                 File.Delete(config);
+                File.Delete(copy);
                 Directory.Delete(upload, true);
             }
         }
