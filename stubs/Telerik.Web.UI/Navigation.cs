@@ -244,8 +244,10 @@ namespace Telerik.Web.UI
     // Tree
     public enum TreeNodeExpandMode { ClientSide, ServerSide, ServerSideCallBack, WebService }
     public enum TreeNodeCheckState { Unchecked, Checked, Indeterminate }
-    public class RadTreeNode : RadItem
+    /// <summary>A node; the controls of its template are made in it, where FindControl on the node finds them.</summary>
+    public class RadTreeNode : RadItem, INamingContainer
     {
+        private ITemplate nodeTemplate;
         public RadTreeNode() { }
         public RadTreeNode(string text) { Text = text; }
         public RadTreeNode(string text, string value) { Text = text; Value = value; }
@@ -257,7 +259,7 @@ namespace Telerik.Web.UI
         public bool AllowDrag { get; set; } = true;
         public bool AllowEdit { get; set; } = true;
         public TreeNodeExpandMode ExpandMode { get; set; }
-        public ITemplate NodeTemplate { get; set; }
+        public ITemplate NodeTemplate { get => nodeTemplate; set { nodeTemplate = value; value?.InstantiateIn(this); } }
         public string Category { get; set; }
         public RadTreeNode ParentNode { get; set; }
         public RadTreeView TreeView { get; set; }
@@ -297,6 +299,13 @@ namespace Telerik.Web.UI
         public string OnClientNodeCollapsing { get; set; }
         public ITemplate NodeTemplate { get; set; }
         public string OnClientContextMenuShowing { get; set; }
+        /// <summary>The nodes join the control tree, so the controls of their templates take their posted values.</summary>
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            AddNodes(this, Nodes);
+        }
+        private static void AddNodes(Control parent, RadTreeNodeCollection nodes) { foreach (var n in nodes) { parent.Controls.Add(n); AddNodes(n, n.Nodes); } }
         public RadTreeNode SelectedNode => GetAllNodes().FirstOrDefault(n => n.Selected);
         public string SelectedValue => SelectedNode?.Value;
         public IList<RadTreeNode> SelectedNodes => GetAllNodes().Where(n => n.Selected).ToList();
