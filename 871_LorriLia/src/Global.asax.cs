@@ -18,6 +18,8 @@ public class global_asax : HttpApplication
         new GlobalDB().SetCustomizationInformation();
         new OCResources().SetupSwitchesForDebugging();
         new OCResources().ImapConnectionCache = new System.Collections.ArrayList();
+        // The trust level that the set-up, mail and licence code read to leave out what partial trust forbids.
+        new OCResources().CurrentTrustLevel = TrustLevel();
         // The application frame's tool bars, left bars and menus (App_Data/appmenus.xml, the
         // resource file the system test reads), which the pages read as a FrameworkDB.
         new OCResources().FrameworkResource = new FrameworkDB(new OCResources().ResourceDiskPath("appmenus.xml"));
@@ -61,6 +63,17 @@ public class global_asax : HttpApplication
     }
 
     private static LorriLia.General.Quartz.Net.Scheduler scheduler;
+
+    /// <summary>The highest hosting permission level that the site is granted.</summary>
+    private static AspNetHostingPermissionLevel TrustLevel()
+    {
+        foreach (var level in new[] { AspNetHostingPermissionLevel.Unrestricted, AspNetHostingPermissionLevel.High, AspNetHostingPermissionLevel.Medium, AspNetHostingPermissionLevel.Low, AspNetHostingPermissionLevel.Minimal })
+        {
+            try { new AspNetHostingPermission(level).Demand(); return level; }
+            catch (System.Security.SecurityException) { }
+        }
+        return AspNetHostingPermissionLevel.None;
+    }
 
     protected void Application_End(object sender, EventArgs e)
     {
