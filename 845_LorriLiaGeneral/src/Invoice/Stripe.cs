@@ -91,7 +91,7 @@ namespace LorriLia.General.Invoice
                    "&AVS=1" +
                    $"&trans_id={stripeCharge.Id}" +
                    $"&customId={invoiceTransactionInfo.CustomDataId}" +
-                   $"&CARD_EXPIRE={((Card)stripeCharge.Source).ExpMonth}{((Card)stripeCharge.Source).ExpYear}" +
+                   $"&exp_mo={((Card)stripeCharge.Source).ExpMonth}&exp_yr={((Card)stripeCharge.Source).ExpYear}" +
                    $"&status={stripeCharge.Status}" +
                    $"&RRNO={((Card)stripeCharge.Source).Id}" +
                    "&CVV2=_" +
