@@ -274,9 +274,6 @@ namespace LorriLia.CRM.Campaign
             return sbStr.ToString();
         }
 
-        /// <summary>
-        /// The return path is appended unencoded, unlike GetNavigateUrl, which Base64-encodes it.
-        /// </summary>
         protected string GetEmailUrl(string id)
         {
             StringBuilder sbStr = new StringBuilder();
@@ -287,7 +284,7 @@ namespace LorriLia.CRM.Campaign
             sbStr.Append("&id=");
             sbStr.Append(id);
             sbStr.Append("&url=");
-            sbStr.Append(ocr.AppPath("crm/campaign/CList.aspx"));
+            sbStr.Append(BaseConversion.ToBase64String(ocr.AppPath("crm/campaign/CList.aspx"), true));
 
             return sbStr.ToString();
         }
