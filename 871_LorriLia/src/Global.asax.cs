@@ -20,6 +20,8 @@ public class global_asax : HttpApplication
         new OCResources().ImapConnectionCache = new System.Collections.ArrayList();
         // The trust level that the set-up, mail and licence code read to leave out what partial trust forbids.
         new OCResources().CurrentTrustLevel = TrustLevel();
+        // No database upgrade runs at the start (the installer's upgrade page sets it while it runs); the background jobs read it.
+        new OCResources().IsUpgradingDatabase = false;
         // The application frame's tool bars, left bars and menus (App_Data/appmenus.xml, the
         // resource file the system test reads), which the pages read as a FrameworkDB.
         new OCResources().FrameworkResource = new FrameworkDB(new OCResources().ResourceDiskPath("appmenus.xml"));
@@ -63,6 +65,12 @@ public class global_asax : HttpApplication
     }
 
     private static LorriLia.General.Quartz.Net.Scheduler scheduler;
+
+    /// <summary>The site's address for the links that e-mails, the mobile page and the device sync hand out (web.config's ExternalSiteRoot, else this request's).</summary>
+    protected void Application_BeginRequest(object sender, EventArgs e)
+    {
+        AppSettings.SetExternalSiteRoot();
+    }
 
     /// <summary>The highest hosting permission level that the site is granted.</summary>
     private static AspNetHostingPermissionLevel TrustLevel()
