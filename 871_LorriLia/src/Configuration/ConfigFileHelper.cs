@@ -65,10 +65,19 @@ namespace LorriLia
         {
             Log.WriteMethod(uploadPath);
             DoWebConfigChanges(connectionString, SiteFile("web.config"));
-            var dynamicConfig = new WebConfigProcessor(SiteFile("dynamic.config"));
-            if (smtp != string.Empty) dynamicConfig.ReplaceAppSettingsValue("EmailServerName", smtp);
-            dynamicConfig.ReplaceAppSettingsValue("UploadFolderPath", uploadPath);
-            dynamicConfig.SaveChanges();
+            // dynamic.config is the appSettings section itself (its root is appSettings).
+            var dynamicConfig = new XmlDocument();
+            dynamicConfig.Load(SiteFile("dynamic.config"));
+            if (smtp != string.Empty) SetAppSetting(dynamicConfig, "EmailServerName", smtp);
+            SetAppSetting(dynamicConfig, "UploadFolderPath", uploadPath);
+            dynamicConfig.Save(SiteFile("dynamic.config"));
+        }
+
+        private static void SetAppSetting(XmlDocument appSettings, string key, string value)
+        {
+            var add = (XmlElement)appSettings.SelectSingleNode("/appSettings/add[@key='" + key + "']") ?? (XmlElement)appSettings.DocumentElement.AppendChild(appSettings.CreateElement("add"));
+            add.SetAttribute("key", key);
+            add.SetAttribute("value", value);
         }
 
         /// <summary>Adds an appSetting to dynamic.config unless it is there; false when the file cannot be written.</summary>
