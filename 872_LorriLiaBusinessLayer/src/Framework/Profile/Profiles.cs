@@ -22,6 +22,13 @@ namespace LorriLia.BusinessLayer.Framework.Profile
             return string.IsNullOrEmpty(json) ? new T() : (JsonConvert.DeserializeObject<T>(json, Converter.Settings) ?? new T());
         }
 
+        /// <summary>Old members whose property has another name than the member (or "Is" and the member).</summary>
+        private static readonly Dictionary<string, string> RenamedOld = new Dictionary<string, string>
+        {
+            { "OverLayBlockList", "OverLayBlocks" }, { "ProxyEnabled", "IsAllowProxy" },
+            { "DCAARelaxationInDays", "DCAARelaxation" }, { "DuplicateTimesheets", "IsAllowDuplicateTimesheets" }
+        };
+
         /// <summary>
         /// Sets each property named in oldEnum from the value under the member's number (or name).
         /// </summary>
@@ -31,7 +38,9 @@ namespace LorriLia.BusinessLayer.Framework.Profile
             var values = JObject.Parse(oldValue);
             foreach (var name in Enum.GetNames(oldEnum))
             {
-                var property = GetType().GetProperty(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+                const BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+                var property = GetType().GetProperty(name, flags) ?? GetType().GetProperty("Is" + name, flags)
+                    ?? (RenamedOld.ContainsKey(name) ? GetType().GetProperty(RenamedOld[name], flags) : null);
                 var token = values[((int)Enum.Parse(oldEnum, name)).ToString()] ?? values[name];
                 if (property == null || !property.CanWrite || token == null || token.Type == JTokenType.Null) continue;
                 var type = property.PropertyType;
