@@ -25,6 +25,7 @@ namespace ASP
             btnNext = new LinkButton { ID = "btnNext", CommandName = "Next" };
             grdUpcomingEventsList = Grid("grdUpcomingEventsList", 4);
             grdUpcomingEventsList.AllowPaging = true;
+            grdUpcomingEventsList.ItemCreated += new global::Telerik.Web.UI.GridItemEventHandler(this.OnUpcomingEventsItemCreated);
             Add(this, "<h6>", btnPrevious, "&nbsp;", lbldate, btnNext, "</h6>\r\n", grdUpcomingEventsList);
         }
     }
