@@ -15,10 +15,9 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
 		public static string CreatePublicTrackerUrl(int groupId, int itemId, string email, int projectId)
 		{
 
-			string agrument = string.Format("{0},{1}", projectId, email);
-			ExSecurity eSecure = new ExSecurity(groupId, itemId, agrument);
+			string bf32Text = OCSecurity.EncryptString(string.Format("{0},{1},{2},{3}", groupId, itemId, projectId, email));
 
-			return string.Format("{0}{1}?id={2}", OCString.GetWebAppRoot(), new Utils.OCResources().AppPath("CustomerPortal/users/Control/PublicTracker.aspx"), eSecure.EncryptedId);
+			return string.Format("{0}{1}?id={2}", OCString.GetWebAppRoot(), new Utils.OCResources().AppPath("CustomerPortal/users/Control/PublicTracker.aspx"), Utils.BaseConversion.ToBase32String(bf32Text));
 		}
 
 		public static string MapExtranetFeatureItemUrl(int itemId, int groupId, int metaId)
