@@ -27,8 +27,6 @@ namespace LorriLia.Tests.Web
                 _ = serverVariables.Count;
                 typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(serverVariables, false);
                 serverVariables["HTTPS"] = "off";
-                // The serial number that the start keeps in application state (ExSecurity's links carry its last four digits).
-                new OCResources().SerialNumberResource = "TEST-SERIAL-0001";
                 string url = Urls.CreatePublicTrackerUrl(groupId, caseId, email, projectId);
                 string id = url.Substring(url.IndexOf("?id=", StringComparison.Ordinal) + 4);
 
