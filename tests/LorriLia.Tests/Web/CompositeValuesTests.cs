@@ -3,7 +3,6 @@ using System.IO;
 using System.Reflection;
 using System.Web;
 using LorriLia.BusinessLayer.Extranet.Utility;
-using LorriLia.Utils;
 using Xunit;
 
 namespace LorriLia.Tests.Web
