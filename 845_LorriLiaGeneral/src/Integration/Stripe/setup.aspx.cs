@@ -110,8 +110,6 @@ namespace LorriLia.General.Integration.Stripe
             dynamic payPalGatewayInstance = JsonConvert.DeserializeObject(integration.JsonData);
             if (payPalGatewayInstance != null)
             {
-                // Save writes the key as txtClientId, not UserIdName, so this property is null
-                // after a save made on this page.
                 txtClientId.Text = payPalGatewayInstance.UserIdName;
                 secretKeyValue = payPalGatewayInstance["SecretKey"];
                 // A password-mode TextBox does not render its Text. Setting the value attribute
@@ -182,7 +180,7 @@ namespace LorriLia.General.Integration.Stripe
                 // changes what LoadUIValues can read back.
                 var payPalGatewayInstance = new
                 {
-                    txtClientId = payPalGatewayInfo.BusinessAccount,
+                    UserIdName = payPalGatewayInfo.BusinessAccount,
                     SecretKey = payPalGatewayInfo.SecretKey,
                     WebHookId = payPalGatewayInfo.WebhookId,
                     Name = app.ToString(),
