@@ -1413,8 +1413,8 @@ namespace LorriLia.DBLayer.Invoice
                 mi.PaymentCapability = inv["PaymentCapability"].ToString();
                 mi.AcceptsRecurring = Convert.ToBoolean(inv["AcceptsRecurring"]);
                 mi.CvvVerfication = Convert.ToBoolean(inv["CvvVerfication"]);
-                mi.AcceptACH = Convert.ToBoolean(inv["AcceptsACH"]);
-                mi.AcceptACHRecurring = Convert.ToBoolean(inv["AcceptsACHRecurring"]);
+                mi.AcceptACH = Convert.ToBoolean(inv["AcceptACH"]);
+                mi.AcceptACHRecurring = Convert.ToBoolean(inv["AcceptACHRecurring"]);
                 mi.WebhookId = inv["WebhookId"];
                 mi.AccessToken = (inv["AccessToken"] == null) ? null : inv["AccessToken"].ToString();
                 return mi;

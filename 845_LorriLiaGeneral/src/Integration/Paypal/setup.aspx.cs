@@ -154,7 +154,7 @@ namespace LorriLia.General.Integration.Paypal
                     UserIdName = gatewayInfo.BusinessAccount,
                     SecretKey = gatewayInfo.SecretKey,
                     WebhookId = gatewayInfo.WebhookId,
-                    PaymentMode = app.ToString(),
+                    Provider = app.ToString(),
                     PaymentCapability = gatewayInfo.PaymentCapability,
                     AcceptsRecurring = gatewayInfo.AcceptsRecurring,
                     CvvVerfication = gatewayInfo.CvvVerfication,

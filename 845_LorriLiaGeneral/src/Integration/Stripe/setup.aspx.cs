@@ -183,7 +183,7 @@ namespace LorriLia.General.Integration.Stripe
                     UserIdName = payPalGatewayInfo.BusinessAccount,
                     SecretKey = payPalGatewayInfo.SecretKey,
                     WebHookId = payPalGatewayInfo.WebhookId,
-                    Name = app.ToString(),
+                    Provider = app.ToString(),
                     PaymentCapability = payPalGatewayInfo.PaymentCapability,
                     AcceptsRecurring = payPalGatewayInfo.AcceptsRecurring,
                     CvvVerfication = payPalGatewayInfo.CvvVerfication,
