@@ -1,8 +1,9 @@
 using System;
-using System.Configuration;
 using System.Linq;
 using System.Net.Http;
 using Microsoft.AspNet.WebHooks;
+using LorriLia.BusinessLayer.Integration;
+using LorriLia.DBLayer.Integration;
 
 namespace LorriLia.Webhook
 {
@@ -12,19 +13,17 @@ namespace LorriLia.Webhook
     public static class Util
     {
         /// <summary>
-        /// The request's "code" query value must match the receiver secret of the webhook id in the
-        /// appSetting MS_WebHookReceiverSecret_GenericJson (a secret, or "id=secret" pairs split by
-        /// commas); otherwise this throws.
+        /// The request's "key" query value must be an integration's encoded id and "hsKey" that
+        /// integration's handshake key, as the integration's set-up page gives the webhook address;
+        /// otherwise this throws.
         /// </summary>
         public static void VerifyRequest(WebHookHandlerContext context)
         {
-            string setting = ConfigurationManager.AppSettings["MS_WebHookReceiverSecret_GenericJson"] ?? string.Empty;
-            string secret = setting.Contains("=")
-                ? setting.Split(',').Select(p => p.Split(new[] { '=' }, 2)).Where(p => p.Length == 2 && p[0].Trim() == (context.Id ?? string.Empty)).Select(p => p[1].Trim()).FirstOrDefault()
-                : setting.Trim();
-            string code = context.Request.GetQueryNameValuePairs().FirstOrDefault(q => q.Key == "code").Value;
-            if (string.IsNullOrEmpty(secret) || code != secret)
-                throw new UnauthorizedAccessException("The WebHook request's code does not match the receiver secret of '" + context.Id + "'.");
+            var query = context.Request.GetQueryNameValuePairs().ToList();
+            string key = query.FirstOrDefault(q => q.Key == "key").Value, handshakeKey = query.FirstOrDefault(q => q.Key == "hsKey").Value;
+            if (string.IsNullOrEmpty(key) || string.IsNullOrEmpty(handshakeKey)
+                || new IntegrationDB().GetIntegration(int.Parse(Integration.DecodeIntegrationId(key))).HandshakeKey != handshakeKey)
+                throw new UnauthorizedAccessException("The WebHook request's key does not match an integration of '" + context.Id + "'.");
         }
 
         /// <summary>
