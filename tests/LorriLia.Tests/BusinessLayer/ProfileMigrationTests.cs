@@ -2,9 +2,9 @@ using LorriLia.BusinessLayer.Framework.Profile;
 using Xunit;
 using Old = LorriLia.BusinessLayer.Framework.Profile.Old;
 
-namespace LorriLia.Tests.Web
+namespace LorriLia.Tests.BusinessLayer
 {
-    public class ReflectionNamesTests
+    public class ProfileMigrationTests
     {
         private static string OldValue(params (System.Enum member, string value)[] values)
         {

@@ -7,7 +7,7 @@ using Xunit;
 namespace LorriLia.Tests.Web
 {
     /// <summary>Query values that a link passes to a page under the CRM, TE, invoice, tracker, projects and portal folders, read as the page reads them.</summary>
-    public class LinkQueryNamesBSiteTests
+    public class LinkQueryValuesTests
     {
         /// <summary>The campaign list's Send command, whose link opens the campaign mail page.</summary>
         public class CampaignSendLink : MarshalByRefObject
