@@ -2,7 +2,6 @@ namespace ASP
 {
     using System.Web;
     using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.BusinessLayer.Security;
     using static global::ASP.ParsedContent;
@@ -75,14 +74,12 @@ namespace ASP
 
         private void BuildItem(Control item)
         {
-            var permissionId = new HtmlInputHidden { ID = "permissionId" };
-            permissionId.DataBinding += (s, e) => permissionId.Value = ((PermissionData)DataBinder.GetDataItem(permissionId.NamingContainer)).Id.ToString();
             var roles = new Repeater { ID = "rptRoleItem" };
             roles.ItemDataBound += rptRoleItem_ItemDataBound;
             roles.ItemTemplate = new CompiledTemplateBuilder(role => Add(role, "<td>", new CheckBox { ID = "chkRoleOnOff" }, "</td>"));
             Add(item, "<tr>", Bound(p => GetGroupHtml(((PermissionData)p).Title, ((PermissionData)p).RowSpan)),
                 "<td><div>", Bound(p => ((PermissionData)p).PermName), "</div><div>", Bound(p => ((PermissionData)p).PermissionDescription), "</div>",
-                permissionId, "</td>", roles, "</tr>\r\n");
+                ScreenMarkup.Hidden("permissionId", "Id"), "</td>", roles, "</tr>\r\n");
         }
 
         private void BuildContent(Control container)

@@ -2,7 +2,6 @@ namespace ASP
 {
     using System.Web;
     using System.Web.UI;
-    using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
@@ -36,9 +35,7 @@ namespace ASP
             GridColumnCollection columns = grdAccountList.MasterTableView.Columns;
             columns.Add(Column(cell =>
             {
-                var userId = new HtmlInputHidden { ID = "hdnUserId" };
-                userId.DataBinding += (s, e) => userId.Value = DataBinder.Eval(DataBinder.GetDataItem(userId.NamingContainer), "UserId").ToString();
-                Add(cell, userId, new CheckBox { ID = "chkSelectItem" });
+                Add(cell, ScreenMarkup.Hidden("hdnUserId", "UserId"), new CheckBox { ID = "chkSelectItem" });
             }));
             columns.Add(Column(cell => Add(cell, Bound(user => HttpUtility.HtmlEncode(DataBinder.Eval(user, "lastName") + ", " + DataBinder.Eval(user, "firstName"))))));
             columns.Add(new OCGridBoundColumn { DataField = "EmailAddress" });
