@@ -2,7 +2,6 @@ namespace ASP
 {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using global::LorriLia.Component.Web.UI;
     using global::Telerik.Web.UI;
     using static global::ASP.DesktopContent;
     using static global::ASP.ParsedContent;
