@@ -36,7 +36,7 @@ namespace ASP {
         /// </summary>
         protected override string AppRelativeTemplateSourceDirectory {
             get {
-                return "/lorrilia/App_Themes/Default/";
+                return "~/App_Themes/Default/";
             }
         }
         
