@@ -141,6 +141,7 @@ namespace LorriLia.Setup.Site
 
             DataTable dt = _objDataAccessManager.ExecuteDataTable();
 
+            grdAuditInfo.DataSource = dt;
             Int32 resultvalue = Convert.ToInt32(paramOutput.Value, CultureInfo.CurrentCulture);
             return resultvalue;
         }
