@@ -221,10 +221,10 @@ namespace ASP {
             global::Telerik.Web.UI.GridItem Container;
             target = ((System.Web.UI.DataBoundLiteralControl)(sender));
             Container = ((global::Telerik.Web.UI.GridItem)(target.BindingContainer));
-            // Index 0 is the name and index 1 is the e-mail. Both are written unencoded into the
-            // cell.
-            target.SetDataBoundString(0, System.Convert.ToString(this.Eval("FullName"), System.Globalization.CultureInfo.CurrentCulture));
-            target.SetDataBoundString(1, System.Convert.ToString(this.Eval("EmailAddress"), System.Globalization.CultureInfo.CurrentCulture));
+            // Index 0 is the name and index 1 is the e-mail. Both are HTML-encoded before they are
+            // written into the cell.
+            target.SetDataBoundString(0, global::System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(this.Eval("FullName"), System.Globalization.CultureInfo.CurrentCulture)));
+            target.SetDataBoundString(1, global::System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(this.Eval("EmailAddress"), System.Globalization.CultureInfo.CurrentCulture)));
         }
         
         /// <summary>
