@@ -139,8 +139,11 @@ namespace LorriLia.Tracker.admin
             issue_cope_data =
                 ISSUE_ADAPTER.GetCopySource(this.projrow.proj_id, LV(Constants.PURL_ISSUEID).ToString());
 
-            ddlActStatus.SelectedIndex = this.ddlProjects.SelectedIndex;
-            ddlStatus.SelectedIndex = this.ddlProjects.SelectedIndex;
+            if (!IsPostBack)
+            {
+                ddlActStatus.SelectedIndex = this.ddlProjects.SelectedIndex;
+                ddlStatus.SelectedIndex = this.ddlProjects.SelectedIndex;
+            }
 
         }
         #endregion
@@ -471,12 +474,12 @@ namespace LorriLia.Tracker.admin
                     tgtIssue.usr_date_udf2,
                     tgtIssue.issue_id
                     );
-                j_attach_file.CopyAttach(LV(Constants.PURL_ISSUEID), tgtIssue.issue_id);
+                j_attach_file.CopyAttach(row.issue_id, tgtIssue.issue_id);
                 //when the related project Item value is invalid when copy an issue
                 Response.Write(row.proj_id + "<br />");
                 Response.Write(HttpUtility.HtmlEncode(row.name));
                 Response.Write(Convert.ToString(row.issue_id));
-                Response.Write("field_11= " + row.col_rel_item_udf1);
+                Response.Write("field_11= " + (row.Iscol_rel_item_udf1Null() ? 0 : row.col_rel_item_udf1));
                 int item_id = row.Iscol_rel_item_udf1Null() ? 0 : row.col_rel_item_udf1;
                 int item_id2 = row.Iscol_rel_item_udf2Null() ? 0 : row.col_rel_item_udf2;
                 switch (PROJECT_ITEM_ADAPTER.GetDataByIssueId(tgtIssue.proj_id, tgtIssue.issue_id).Count)
