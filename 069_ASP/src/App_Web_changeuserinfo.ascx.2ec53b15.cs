@@ -1754,9 +1754,9 @@ namespace ASP {
             this.valCustom2 = __ctrl;
             __ctrl.ApplyStyleSheetSkin(this.Page);
             __ctrl.ID = "valCustom2";
-            // This validator names txtNotes, the same box checked by valNotesCustom, and runs the
-            // same SLenDescription handler.
-            __ctrl.ControlToValidate = "txtNotes";
+            // This validator names payNotes, the payroll notes box, and runs the same
+            // SLenDescription handler as valNotesCustom.
+            __ctrl.ControlToValidate = "payNotes";
             __ctrl.ForeColor = System.Drawing.Color.Red;
             __ctrl.Display = System.Web.UI.WebControls.ValidatorDisplay.Dynamic;
             __ctrl.EnableClientScript = false;
