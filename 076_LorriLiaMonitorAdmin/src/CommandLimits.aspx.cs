@@ -98,10 +98,13 @@ namespace LorriLia.Monitor.Admin
                 TextBox txtWarningLimit = (TextBox)rptCommandLimits.Items[itemIndex].FindControl("txtWarningLimit");
                 TextBox txtErrorLimit = (TextBox)rptCommandLimits.Items[itemIndex].FindControl("txtErrorLimit");
 
-                // int.Parse throws on an empty, non-numeric or out-of-range entry, which stops the
-                // loop; rows before it have already been saved and later rows are not.
-                var warningLimit = int.Parse(txtWarningLimit.Text);
-                var errorLimit = int.Parse(txtErrorLimit.Text);
+                // A row with an empty, non-numeric or out-of-range entry is skipped; other rows
+                // are still saved.
+                if (!int.TryParse(txtWarningLimit.Text, out var warningLimit) ||
+                    !int.TryParse(txtErrorLimit.Text, out var errorLimit))
+                {
+                    continue;
+                }
                 var commandDefinitionsInDb = LorriLia.Monitor.Common.Settings.CommandDefinitionDtoList;
                 // Rows are matched back to definitions by the label text, so each label must equal
                 // a CommandDescription exactly. With duplicate descriptions, the first definition
