@@ -190,6 +190,7 @@ public class general_rules_actions_contactmanager_createtask_ascx : LorriLia.Gen
 #line hidden
 
 #line 77 "F:\source\EXSolution9.0\General\Rules\Actions\ContactManager\CreateTask.ascx.cs"
+         @__ctrl.Type = System.Web.UI.WebControls.ValidationDataType.Integer;
          @__ctrl.MinimumValue = "0"; 
 
 #line default
