@@ -331,7 +331,7 @@ namespace ASP {
                     "    function getTimeDiff(t1, t2) {\r\n" +
                     "        var t1val = Number(t1.getHours() * 60 + t1.getMinutes());\r\n" +
                     "        var t2val = Number(t2.getHours() * 60 + t2.getMinutes());\r\n" +
-                    "        if (t2.getDay() > t1.getDay()) {\r\n" +
+                    "        if (t2.getDay() != t1.getDay()) {\r\n" +
                     "            t2val = 1440 + t2val;\r\n" +
                     "        }\r\n" +
                     "        var oneHour = (1000 * 60 * 60);\r\n\r\n" +
@@ -415,9 +415,9 @@ namespace ASP {
                     "    }\r\n\r\n" +
                     "    function getCustomValue(type, clientId) {\r\n" +
                     "        var finalId = clientId + ((type === \"Text\") ? \"_txtCustom\" : \"_ddlCustom\");\r\n" +
-                    "        var obj = document.getElementById(finalId); //telerik function to get the telerik internal object from id\r\n" +
+                    "        var obj = (type == \"Text\") ? document.getElementById(finalId) : $find(finalId); //telerik function to get the telerik internal object from id\r\n" +
                     "        if (obj != null) {\r\n" +
-                    "            return obj.value;\r\n" +
+                    "            return (type == \"Text\") ? obj.value : obj.get_value();\r\n" +
                     "        }\r\n\r\n" +
                     "        return '';\r\n" +
                     "    }\r\n" +
