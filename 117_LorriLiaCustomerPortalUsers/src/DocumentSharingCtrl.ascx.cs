@@ -26,7 +26,10 @@ namespace LorriLia.CustomerPortal.Users
             if (!Page.IsPostBack)
             {
                 //Display document web.
-                DisplayDocuments();
+                if (txtPassword.Text.Trim() != "" && txtPassword.Text.Trim() == this.m_strDocSharePass.ToString().Trim())
+                {
+                    DisplayDocuments();
+                }
                 
             }
 
