@@ -285,7 +285,7 @@ namespace LorriLia.Extranet.Users
             writer.Write(imageLink);
             // The title takes the name as passed by the client click, which was already escaped
             // for a JavaScript string by OnDocumentLinkDataBinding.
-            writer.Write("\" + id, \"radWindow\", null)\r\n            oWindow.set_title(\"View Document: \" + name);\r\n\r\n            \r\n        }\r\n    </script>\r\n    ");
+            writer.Write("\" + id, \"radWindow\", null)\r\n            oWindow.set_title(\"View Document: \" + name);\r\n\r\n            return false;\r\n        }\r\n    </script>\r\n    ");
         }
 
         private Telerik.Web.UI.RadWindowManager BuildWindowManager()
