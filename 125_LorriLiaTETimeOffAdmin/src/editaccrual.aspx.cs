@@ -162,10 +162,10 @@ namespace LorriLia.TE.TimeOff.Admin
                 errorMessage = base.ErrorList.First();
             }
 
-            // As with insert, the grid is switched to insert mode with the edited values before
-            // the error is raised.
+            // The edited row is kept in edit mode with the edited values before the error is
+            // raised.
             OCMessageException exception = new OCMessageException(6101, errorMessage);
-            grdAccruals.MasterTableView.InsertItem(hashValues);            
+            e.Canceled = true;
             throw exception;
         }
 
