@@ -1006,6 +1006,7 @@ namespace ASP {
             @__ctrl4 = @__ctrl3;
             @__ctrl3.Display = @__ctrl2;
             @__ctrl4.EnableClientScript = false;
+            @__ctrl4.ValidationGroup = "Save";
             // The handler is removed before it is added so it is attached just once, even if this
             // builder runs again on the same instance.
             @__ctrl.ServerValidate -= new global::System.Web.UI.WebControls.ServerValidateEventHandler(this.sLenDescription);
