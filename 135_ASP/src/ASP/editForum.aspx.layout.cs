@@ -163,7 +163,7 @@ namespace ASP
                 writer.Write(ocr["Inform organization members about this Forum"]);
                 writer.Write("\r\n                            .");
             }));
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(257, 279, true));
+            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(257, 22, true));
             parser.AddParsedSubObject(BuildUpdateButton());
             parser.AddParsedSubObject(new LiteralControl("\r\n                "));
             parser.AddParsedSubObject(BuildCancelButton());
