@@ -134,12 +134,12 @@ namespace LorriLia.TE.Expense
                 bal -= (decimal)cRow[0]["PaymentAmount"];
             }
 
-            // Only the first non-cash-advance payment is subtracted; any others do not lower the
-            // balance.
+            // Every non-cash-advance payment is subtracted from the balance.
             DataRow[] pRow = paymentDt.Select("PaymentMode<>'cashAdvance'");
             if (pRow != null && pRow.Length > 0)
             {
-                bal -= (decimal)pRow[0]["PaymentAmount"];
+                foreach (DataRow r in pRow)
+                    bal -= (decimal)r["PaymentAmount"];
             }
 
             return ocr.__(String.Format("{0:f2}", bal));
