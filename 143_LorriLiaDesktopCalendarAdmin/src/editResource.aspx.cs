@@ -142,10 +142,9 @@ namespace LorriLia.Desktop.Calendar.Admin
             // An absent or empty Id yields Guid.Empty, which goes with an insert; a non-GUID Id
             // makes the Guid constructor throw.
             oEditResource.ResourceId = OCUtility.IsNullOrEmpty(Request.QueryString["Id"]) ? Guid.Empty : new Guid(Request.QueryString["Id"]);
-            // The radio's posted value is read from Request.Form rather than
-            // radResourceType.Checked; it is "on" only when that radio was the selected one in the
-            // submitted form.
-            oEditResource.ResourceType = Request.Form[radResourceType.UniqueID] == "on" ? ddlResourceTypes.Text : txtNewResourceType.Text;
+            // radResourceType.Checked reflects the posted form; it is true only when that radio
+            // was the selected one in the submitted form.
+            oEditResource.ResourceType = radResourceType.Checked ? ddlResourceTypes.Text : txtNewResourceType.Text;
             oEditResource.ResourceName = txtResourceName.Text;
             int capacity;
             // A blank or non-numeric capacity leaves capacity at 0 because TryParse assigns 0 on
@@ -233,21 +232,19 @@ namespace LorriLia.Desktop.Calendar.Admin
                     String responseText = OCTranslator.GetTextRes("Resources will be deleted");
                     responseText = responseText.Replace("#GroupName#", ddlResourceTypes.SelectedValue);
                     
-                    // The handler only defines DeleteGroup and wires it to the button's onClick,
-                    // so the confirmation prompt appears on the next client click, not during this
-                    // postback. Both the prompt text and the URL-encoded type are
+                    // The handler defines DeleteGroup and runs it at once, so the confirmation
+                    // prompt for the selected type appears during this postback; each click posts
+                    // back and asks again. Both the prompt text and the URL-encoded type are
                     // JavaScript-string encoded because they are embedded in single-quoted script
                     // literals.
-                    Response.Write("<script>function DeleteGroup() {if(confirm('" + HttpUtility.JavaScriptStringEncode(responseText) + "'))document.location.href='resourcedelete.aspx?ResourceType=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(ddlResourceTypes.SelectedValue)) + "' ; else return;}</script>");
-                    ibDeleteResource.Attributes.Add("onClick", "DeleteGroup()");
+                    Response.Write("<script>function DeleteGroup() {if(confirm('" + HttpUtility.JavaScriptStringEncode(responseText) + "'))document.location.href='resourcedelete.aspx?ResourceType=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(ddlResourceTypes.SelectedValue)) + "' ; else return;} DeleteGroup();</script>");
                 }
                 else
                 {
                     String responseText = OCTranslator.GetTextRes("Delete Group");
                     responseText = responseText.Replace("#GroupName#", ddlResourceTypes.SelectedValue);
                     
-                    Response.Write("<script>function DeleteGroup() {if(confirm('" + HttpUtility.JavaScriptStringEncode(responseText) + "'))document.location.href='resourcedelete.aspx?ResourceType=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(ddlResourceTypes.SelectedValue)) + "' ; else return;}</script>");
-                    ibDeleteResource.Attributes.Add("onClick", "DeleteGroup()");
+                    Response.Write("<script>function DeleteGroup() {if(confirm('" + HttpUtility.JavaScriptStringEncode(responseText) + "'))document.location.href='resourcedelete.aspx?ResourceType=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(ddlResourceTypes.SelectedValue)) + "' ; else return;} DeleteGroup();</script>");
                 }
             }
 
