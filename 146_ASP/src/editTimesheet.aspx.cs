@@ -774,7 +774,9 @@ namespace ASP
             this.hypSpell = @__ctrl;
             @__ctrl.HRef = "#";
             @__ctrl.ID = "hypSpell";
-            ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("onclick", "GetRadSpell(\'<%= speller.ClientID %>\').startSpellCheck()");
+            @__ctrl.PreRender += delegate(object sender, global::System.EventArgs e) {
+                ((global::System.Web.UI.IAttributeAccessor)(this.hypSpell)).SetAttribute("onclick", "GetRadSpell(\'" + this.speller.ClientID + "\').startSpellCheck()");
+            };
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("class", "f-small");
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("Spell Check"));
