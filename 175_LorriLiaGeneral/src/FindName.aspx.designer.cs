@@ -1,4 +1,5 @@
 using System;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
@@ -122,7 +123,7 @@ namespace LorriLia.General
             HyperLink hyp = (HyperLink)sender;
             object dataItem = ((GridItem)hyp.BindingContainer).DataItem;
             object fullName = DataBinder.Eval(dataItem, "fullName");
-            hyp.Text = Convert.ToString(fullName);
+            hyp.Text = HttpUtility.HtmlEncode(Convert.ToString(fullName));
             hyp.NavigateUrl = Convert.ToString(GetNavigateUrl(fullName, DataBinder.Eval(dataItem, "emailAddress")));
         }
     }
