@@ -88,22 +88,22 @@ namespace LorriLia.Desktop.DocMgmt
 
                     //Only users who owns a folder should be able to change its permission. Also, administrators
                     //should be able to change this property of a folder.      
-                    if (!String.Equals(Profile.Email, objFile.Name, StringComparison.OrdinalIgnoreCase) ||
+                    if (!String.Equals(Profile.Email, objFile.Name, StringComparison.OrdinalIgnoreCase) &&
                         (!WebUtils.UserHasSufficientPriviledge(Page, WebUtils.UserType.Administrator)))
                     {
-                        // The link is hidden unless the user's email matches the owner name
-                        // (ignoring case) and the user also has administrator privilege; failing
-                        // either check hides it.
+                        // The link is hidden only when the user's email does not match the owner
+                        // name (ignoring case) and the user also lacks administrator privilege;
+                        // passing either check shows it.
                         this.hypPermission.NavigateUrl = param.ToString();
                         this.hypPermission.Enabled = false;
                         this.hypPermission.Visible = false;
                     }
                     else
                     {
-                        this.hypPermission.NavigateUrl = param.ToString();
-                        // When both checks pass, the link stays visible but is still not
+                        this.hypPermission.NavigateUrl = "folderBrowser.aspx" + param.Query;
+                        // When either check passes, the link stays visible and is
                         // clickable.
-                        this.hypPermission.Enabled = false;
+                        this.hypPermission.Enabled = true;
                     }
                 }
             }
