@@ -187,8 +187,8 @@ __w.Write(VDirMobileBower);
             @__w.Write("<script type=\"text/javascript\">\r\n");
             @__w.Write("    function fillEndTime(startTimeId, endTimeId) {\r\n");
             @__w.Write("        var startTimeString = document.getElementById(startTimeId).value;\r\n");
-            // The suffix is taken from the start value and reused unchanged. Any value without
-            // "AM" counts as PM.
+            // The suffix is taken from the start value and switched when the end time moves into
+            // the 12 o'clock hour. Any value without "AM" counts as PM.
             @__w.Write("        var amPM = (startTimeString.indexOf(\"AM\") > -1) ? \"AM\" : \"PM\";\r\n");
             @__w.Write("\r\n");
             // The start value must look like digits, a colon, digits, a space and a word, as in
@@ -202,6 +202,9 @@ __w.Write(VDirMobileBower);
             // 9:10 becomes 9:40.
             @__w.Write("        if (minutes >= 30) {\r\n");
             @__w.Write("            hours = hours + 1;\r\n");
+            @__w.Write("            if (hours == 12) {\r\n");
+            @__w.Write("                amPM = (amPM == \"AM\") ? \"PM\" : \"AM\";\r\n");
+            @__w.Write("            }\r\n");
             @__w.Write("            minutes -= 30;\r\n");
             @__w.Write("        }\r\n");
             @__w.Write("        else {\r\n");
