@@ -30,6 +30,7 @@ namespace LorriLia.CustomerPortal.Users
             }
             else
             {
+                Page.Validate();
                 if (Page.IsValid)
                 {
                     string email = Email.Value.Trim();
