@@ -99,7 +99,7 @@ namespace LorriLia.CRM
 				    {
 				        // Response.Redirect ends the response by default, so the break that
 				        // follows is reached only if redirection does not end it.
-				        Response.Redirect(this.SkinPath);
+				        Response.Redirect("~/");
 				    } else {
 				        Response.Redirect("~/CRM/");
 				    }
