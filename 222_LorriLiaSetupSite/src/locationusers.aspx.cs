@@ -203,7 +203,10 @@ namespace LorriLia.Setup.Site
 			the_Session.LocationMemberCriteria.AddMatch(strLocationID,Request.QueryString["id"]);
 			
 
-			grdMembers.CurrentPageIndex = 0;
+			if(IsPostBack==false)
+			{
+				grdMembers.CurrentPageIndex = 0;
+			}
 			grdMembers.DataBind();
 			
 			return;
