@@ -64,6 +64,8 @@ namespace LorriLia.Desktop.Calendar
             {
                 //Remove old attendee list for new selected attendee list
                 this.RemoveOldAttendeeCollection();
+                if (!IsPostBack)
+                    Session["AttendesDataTable"] = null;
 
                 //Add new attendees list
                 ApplicationInstance.UIHelper.AttendeeCollection["attendees"] = Request.QueryString["search"];
@@ -73,13 +75,19 @@ namespace LorriLia.Desktop.Calendar
 
             // If any key in the attendee collection holds null, all four keys are cleared
             // together, so a partly filled set is never kept.
-            if (ApplicationInstance.UIHelper.AttendeeCollection != null)
+            else if (ApplicationInstance.UIHelper.AttendeeCollection != null)
             {
+                bool hasNullKey = false;
                 foreach (object key in ApplicationInstance.UIHelper.AttendeeCollection.Keys)
                 {
                     if (ApplicationInstance.UIHelper.AttendeeCollection[key.ToString()] == null)
-                        this.RemoveOldAttendeeCollection();
+                    {
+                        hasNullKey = true;
+                        break;
+                    }
                 }
+                if (hasNullKey)
+                    this.RemoveOldAttendeeCollection();
             }
 
         }
@@ -402,10 +410,10 @@ namespace LorriLia.Desktop.Calendar
 
         private void OCDateTimePicker_TimeChanged(OCDatePicker dpFrom, string strTime, bool swap)
         {
-            // Both ends are parsed with en-US culture so the date and time strings built here and
-            // the normalized strStrTime are read the same way.
-            DateTime dtFrom = Convert.ToDateTime(this.ocdpStart.SelectedDate.Value.ToShortDateString() + " " + Convert.ToDateTime(this.octpStart.SelectedDate).ToShortTimeString(), new CultureInfo("en-US"));
-            DateTime dtTo = Convert.ToDateTime(Convert.ToDateTime(this.ocdpEnd.SelectedDate).ToShortDateString() + " " + strTime, new CultureInfo("en-US"));
+            // The dates are taken from the pickers directly, and the normalized strTime is parsed
+            // with en-US culture.
+            DateTime dtFrom = this.ocdpStart.SelectedDate.Value.Date + Convert.ToDateTime(this.octpStart.SelectedDate).TimeOfDay;
+            DateTime dtTo = Convert.ToDateTime(this.ocdpEnd.SelectedDate).Date + Convert.ToDateTime(strTime, new CultureInfo("en-US")).TimeOfDay;
             TimeSpan dtDiff = dtTo.Subtract(dtFrom);
             long mins = (long)dtDiff.TotalMinutes;
 
