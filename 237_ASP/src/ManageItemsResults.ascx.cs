@@ -399,9 +399,9 @@ namespace ASP {
             #line default
             #line hidden
             global::Telerik.Web.UI.GridItem Container = ((global::Telerik.Web.UI.GridItem)(@__ctrl.BindingContainer));
-            // Both values are written into the markup as given, with no encoding applied here.
-            @__ctrl.SetDataBoundString(0, System.Convert.ToString(this.Eval("name"), System.Globalization.CultureInfo.CurrentCulture));
-            @__ctrl.SetDataBoundString(1, System.Convert.ToString(this.Eval("EmailAddress"), System.Globalization.CultureInfo.CurrentCulture));
+            // Both values are HTML-encoded before they are written into the markup.
+            @__ctrl.SetDataBoundString(0, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(this.Eval("name"), System.Globalization.CultureInfo.CurrentCulture)));
+            @__ctrl.SetDataBoundString(1, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(this.Eval("EmailAddress"), System.Globalization.CultureInfo.CurrentCulture)));
         }
 
         #line default
