@@ -470,8 +470,14 @@ namespace LorriLia.General.Metabase.Admin
                     string[] stredtRoleId = strIds1.Split(';');
 
                     dsSectionName.Tables[0].Columns.Add("strtype");
-                    dsSectionName.Tables[0].Columns.Add("isRequired");
-                    dsSectionName.Tables[0].Columns.Add("isPreferred");
+                    if (!dsSectionName.Tables[0].Columns.Contains("isRequired"))
+                    {
+                        dsSectionName.Tables[0].Columns.Add(new DataColumn("isRequired") { DefaultValue = "False" });
+                    }
+                    if (!dsSectionName.Tables[0].Columns.Contains("isPreferred"))
+                    {
+                        dsSectionName.Tables[0].Columns.Add(new DataColumn("isPreferred") { DefaultValue = "False" });
+                    }
                     dsSectionName.Tables[0].Columns.Add("addRoleId");
                     dsSectionName.Tables[0].Columns.Add("editRoleId");
                     dsSectionName.Tables[0].Columns.Add("viewRoleId");
@@ -673,9 +679,12 @@ namespace LorriLia.General.Metabase.Admin
                         }
                     }
 
-                    grdFields.DataSource = dsSectionName;
+                    if (!IsPostBack)
+                    {
+                        grdFields.DataSource = dsSectionName;
 
-                    grdFields.DataBind();
+                        grdFields.DataBind();
+                    }
 
                     free.Info = OCResourceUtil.GetOCResourceValue("InformationGuardFieldAssignmentVistDefaultEdit", "AdminUI");
                     free.ApplyVisibility();
@@ -805,8 +814,8 @@ namespace LorriLia.General.Metabase.Admin
                         }
 
                         objMetaFixedFieldInfo.SectionDisplayFlag = true;
-                        objMetaFixedFieldInfo.Required = (strIsRequired == "true" ? true : false);
-                        objMetaFixedFieldInfo.Preferred = (strIsPreffered == "true" ? true : false);
+                        objMetaFixedFieldInfo.Required = string.Equals(strIsRequired, "true", StringComparison.OrdinalIgnoreCase);
+                        objMetaFixedFieldInfo.Preferred = string.Equals(strIsPreffered, "true", StringComparison.OrdinalIgnoreCase);
                         objMetaFixedFieldInfo.RolePermissionXml = strRolePermissionXml.ToString();
 
                         strMetaFieldsXml.Append(objMetaFixedFieldInfo.Xml);
@@ -897,8 +906,14 @@ namespace LorriLia.General.Metabase.Admin
                     string[] stredtRoleId = strIds1.Split(';');
 
                     dsSectionName.Tables[0].Columns.Add("strtype");
-                    dsSectionName.Tables[0].Columns.Add("isRequired");
-                    dsSectionName.Tables[0].Columns.Add("isPreferred");
+                    if (!dsSectionName.Tables[0].Columns.Contains("isRequired"))
+                    {
+                        dsSectionName.Tables[0].Columns.Add(new DataColumn("isRequired") { DefaultValue = "False" });
+                    }
+                    if (!dsSectionName.Tables[0].Columns.Contains("isPreferred"))
+                    {
+                        dsSectionName.Tables[0].Columns.Add(new DataColumn("isPreferred") { DefaultValue = "False" });
+                    }
                     dsSectionName.Tables[0].Columns.Add("addRoleId");
                     dsSectionName.Tables[0].Columns.Add("editRoleId");
                     dsSectionName.Tables[0].Columns.Add("viewRoleId");
