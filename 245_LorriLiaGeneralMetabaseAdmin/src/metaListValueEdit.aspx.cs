@@ -56,8 +56,7 @@ namespace LorriLia.General.Metabase.Admin
             if (!IsPostBack)
             {
                 // The id is read only on the first request; postbacks depend on view state to keep
-                // the lists, and _fieldName is set only through PopulateFormWithIdValue, which
-                // runs only from this branch.
+                // the lists, and _fieldName is restored from view state on postbacks.
                 int _id = this.GetIdValue("id");
 
                 // PopulateOrderDDL runs before PopulateFormWithIdValue, and that later call clears
@@ -71,6 +70,11 @@ namespace LorriLia.General.Metabase.Admin
                 SetDefault();
                 // Let our users know the name of the field whose values we are editing.
                 labUnspecified.Text = _fieldName;
+                ViewState["fieldName"] = _fieldName;
+            }
+            else
+            {
+                _fieldName = (string)ViewState["fieldName"];
             }
         }
 
@@ -205,10 +209,9 @@ namespace LorriLia.General.Metabase.Admin
                 ddlDefault.DataBind();
             }
 
-            // Find uses a substring match on the query-string name, so the first list entry whose
-            // name contains it is picked; when none matches, Find returns null and reading
-            // DefaultValue throws.
-            string _fieled = _metalistList.Find(f => f.Name.Contains(Request.QueryString["name"])).DefaultValue;
+            // Find matches the query-string name exactly; when none matches, no default is used.
+            var _metaEntry = _metalistList.Find(f => f.Name == Request.QueryString["name"]);
+            string _fieled = _metaEntry == null ? null : _metaEntry.DefaultValue;
 
             // A null default leaves the drop-down at whatever item it selects by default.
             if (_fieled != null)
@@ -221,10 +224,13 @@ namespace LorriLia.General.Metabase.Admin
         {
             if (CheckPassword())
             {
-                // The default is saved by the selected item's display text, not its value, and the
-                // list order is parsed from the selected text, so every ddlListOrder entry has to
-                // be an integer string.
-                _db.SetDefaultMetaListValue(Request.Params[_cField], ddlDefault.SelectedItem.Text, Convert.ToInt32(ddlListOrder.SelectedItem.Text), fkIdValue(), couplingFk());
+                // The default is saved by the selected item's value (its uid), and the list order
+                // is parsed from the selected text, so every ddlListOrder entry has to be an
+                // integer string.
+                if (ddlDefault.SelectedItem != null && ddlListOrder.SelectedItem != null)
+                {
+                    _db.SetDefaultMetaListValue(Request.Params[_cField], ddlDefault.SelectedValue, Convert.ToInt32(ddlListOrder.SelectedItem.Text), fkIdValue(), couplingFk());
+                }
 
                 // Passing false to Redirect skips ending the response, so code after this call in
                 // the page life cycle still runs.
