@@ -133,7 +133,7 @@ namespace ASP {
                 userId1 = Convert.ToInt32(dr["userId"]);
                 if ((string)dr["levels"] == levels.Substring(0, levels.Length - 2))
                 {
-                    if ((groupId1 == -1 && userId1 == userId) || groupId1 == groupId)
+                    if ((groupId1 == -1 && userId1 == userId) || (groupId1 != -1 && groupId1 == groupId))
                     {
                         path = Convert.IsDBNull(dr["path"]) ? string.Empty : (string)dr["path"];
                         folderId = Convert.ToInt32(dr["folderId"]);
