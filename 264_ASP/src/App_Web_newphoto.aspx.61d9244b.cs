@@ -200,7 +200,7 @@ namespace ASP {
             // This runs once per repeater item. pHeading is passed as a plain attribute string,
             // not a typed property, and carries the same "name" value shown above the part.
             Container = ((System.Web.UI.WebControls.RepeaterItem)(((System.Web.UI.Control)(target)).BindingContainer));
-            ((System.Web.UI.IAttributeAccessor)(target)).SetAttribute("pHeading", System.Convert.ToString(this.Eval("name").ToString(), System.Globalization.CultureInfo.CurrentCulture));
+            ((System.Web.UI.IAttributeAccessor)(target)).SetAttribute("pHeading", System.Convert.ToString(this.Eval("name"), System.Globalization.CultureInfo.CurrentCulture));
         }
 
         /// <summary>
