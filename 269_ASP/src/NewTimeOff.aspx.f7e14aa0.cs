@@ -336,7 +336,7 @@ namespace ASP {
                     "nd(\"");
             @__w.Write(((System.Web.UI.Control)(this.ocdpEndDate)).ClientID);
             @__w.Write("\").get_selectedDate().format(\"MM/dd/yyyy\");\r\n\r\n                    var startDat"+
-                    "e = new Date(startDt);\r\n                    if (endDt < startDt) {\r\n                    "+
+                    "e = new Date(startDt);\r\n                    if (new Date(endDt) < startDate) {\r\n                    "+
                     "    endDt = startDt;\r\n                        $find(\"");
             @__w.Write(((System.Web.UI.Control)(this.ocdpEndDate)).ClientID);
             @__w.Write("\").set_selectedDate(startDate);\r\n                    }\r\n                    var"+
