@@ -81,7 +81,6 @@ namespace LorriLia.General.Relation
         {
             #region System Declaration
 
-            InitializeControls();
             System.Text.StringBuilder Sb = new System.Text.StringBuilder();
 
             String HelpTip = String.Empty;
@@ -158,6 +157,7 @@ namespace LorriLia.General.Relation
                     divOCRel.Attributes.Add("style", DefaultStyle);
                 }
             }
+            InitializeControls();
             #endregion
 
             return Sb.ToString();
@@ -167,7 +167,7 @@ namespace LorriLia.General.Relation
         {
             String relationString = String.Empty;
 
-            if (ddlRelation != null && !(ddlRelation.Visible))
+            if (ddlRelation != null && ddlRelation.Visible)
             {
                 relationString = ddlRelation.SelectedValue;
             }
@@ -219,7 +219,7 @@ namespace LorriLia.General.Relation
                 hypModify.Attributes.Add("href", "#");
                 // The outer div's ID is passed to wopen along with the page URL, so the picker
                 // window knows which control instance to update.
-                hypModify.Attributes.Add("onclick", "wopen('" + urlModify + "','" + divOCRel.ID + "');");
+                hypModify.Attributes.Add("onclick", "wopen('" + urlModify + "','" + divOCRel.ClientID + "');");
                 hypModify.Visible = true;
             }
 
