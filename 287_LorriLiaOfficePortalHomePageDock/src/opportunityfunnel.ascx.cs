@@ -69,7 +69,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
             DataSet ds = LoadHomePageFunnelChart();
 
             int oppCount = ds.Tables[0].Rows.Count;
-            DataView dv = ds.Tables[0].DefaultView;
+            DataView dv = new DataView(ds.Tables[0]);
             dv.RowFilter = "OppurtunityCount = '" + oppCount + "'";
             DataTable distinctValues = dv.ToTable(true, "OppurtunityCount");
 
