@@ -121,7 +121,7 @@ namespace LorriLia.UserControl.TE
             {
                 if (Context.ApplicationInstance.User != null)
                 {
-                    return Convert.ToInt32(Context.ApplicationInstance.User.ToString());
+                    return Convert.ToInt32(Context.ApplicationInstance.User.Identity.Name);
 
                 }
                 else
