@@ -33,7 +33,7 @@ namespace LorriLia.Tracker.Admin
             {
                 // Marks every row returned for pr_code; if none are returned, an empty table is
                 // still sent.
-                dr["active"] = "1";
+                dr["active"] = "0";
             }
             // Matches the "Project" table name passed to UpdateV2.
             dt1.TableName = "Project";
