@@ -84,11 +84,7 @@ namespace LorriLia.CRM.Admin
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
-            adf.exno("update rMeta set section1=" + adf.sr(Server.HtmlEncode(txtSection1.Text)) + ", section2=" + adf.sr(Server.HtmlEncode(txtSection2.Text)) +
-                ", section3=" + adf.sr(Server.HtmlEncode(txtSection3.Text)) + ", section4=" + adf.sr(Server.HtmlEncode(txtSection4.Text)) +
-                ", section5=" + adf.sr(Server.HtmlEncode(txtSection5.Text)) + ", section6=" + adf.sr(Server.HtmlEncode(txtSection6.Text)) +
-                ", section7=" + adf.sr(Server.HtmlEncode(txtSection7.Text)) + ", section8=" + adf.sr(Server.HtmlEncode(txtSection8.Text)) +
-                ", updated_by=" + adf.sr(Profile.userName) + ", updated_date=getdate() where sid = " + adf.so(Request.QueryString["moduleID"]));
+            this.saveSections();
 
             util.procAddLogs("update", "Rename Section", "modules", "Rename Section gets changed For " + menuup.SelectedModule, "");
             util.procAddLogs("update", "Rename Section", "modules", "Rename Section gets changed For " + menuup.SelectedModule, "", 3, Profile.userName + '|' + DateTime.Now.ToString() + '|' + Server.HtmlEncode(txtSection1.Text) + '|' + Server.HtmlEncode(txtSection2.Text) + '|' + Server.HtmlEncode(txtSection3.Text) + '|' + Server.HtmlEncode(txtSection4.Text) + '|' + Server.HtmlEncode(txtSection5.Text) + '|' + Server.HtmlEncode(txtSection6.Text) + '|' + Server.HtmlEncode(txtSection7.Text) + '|' + Server.HtmlEncode(txtSection8.Text));
@@ -98,6 +94,15 @@ namespace LorriLia.CRM.Admin
             txtSection8.Text = "";
             this.loadSection();
             Response.Redirect("renameSection.aspx?moduleId=" + Request.QueryString["moduleId"] + "&module=" + Request.QueryString["module"] + "&moduleType=" + Request.QueryString["moduleType"]);
+        }
+
+        private void saveSections()
+        {
+            adf.exno("update rMeta set section1=" + adf.sr(Server.HtmlEncode(txtSection1.Text)) + ", section2=" + adf.sr(Server.HtmlEncode(txtSection2.Text)) +
+                ", section3=" + adf.sr(Server.HtmlEncode(txtSection3.Text)) + ", section4=" + adf.sr(Server.HtmlEncode(txtSection4.Text)) +
+                ", section5=" + adf.sr(Server.HtmlEncode(txtSection5.Text)) + ", section6=" + adf.sr(Server.HtmlEncode(txtSection6.Text)) +
+                ", section7=" + adf.sr(Server.HtmlEncode(txtSection7.Text)) + ", section8=" + adf.sr(Server.HtmlEncode(txtSection8.Text)) +
+                ", updated_by=" + adf.sr(Profile.userName) + ", updated_date=getdate() where sid = " + adf.so(Request.QueryString["moduleID"]));
         }
 
         private void renameUrlList()
@@ -122,6 +127,7 @@ namespace LorriLia.CRM.Admin
 
         protected void btnFinished_Click(object sender, EventArgs e)
         {
+            this.saveSections();
             this.renameUrlList();
             Response.Redirect("metaFieldlist.aspx?moduleId=" + Request.QueryString["moduleId"] + "&module=" + Request.QueryString["module"] + "&moduleType=" + Request.QueryString["moduleType"]);
         }
