@@ -294,9 +294,9 @@ namespace ASP {
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "rfvTxtFromName";
             @__ctrl.ErrorMessage = "<br />Please enter your name";
-            // This validator sets no ValidationGroup, so it sits in the default group. A button
-            // that validates only SubmitInfo does not run it, and its result counts only where the
-            // default group is validated.
+            // This validator belongs to group SubmitInfo, the group btnSend validates. So a
+            // missing name blocks submit.
+            @__ctrl.ValidationGroup = "SubmitInfo";
             @__ctrl.ControlToValidate = "txtFromName";
             @__ctrl.ForeColor = System.Drawing.Color.Red;
             // Dynamic display takes up no space until the message is shown. The leading <br /> in
@@ -387,11 +387,12 @@ namespace ASP {
         private System.Web.UI.WebControls.RequiredFieldValidator @__BuildControlrfvTxtFromEmail() {
             System.Web.UI.WebControls.RequiredFieldValidator @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.RequiredFieldValidator();
-            // Like the name validator, this one is in the default group rather than SubmitInfo.
+            // Like the name validator, this one is in SubmitInfo.
             this.rfvTxtFromEmail = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "rfvTxtFromEmail";
             @__ctrl.ErrorMessage = "<br />Please enter the email address";
+            @__ctrl.ValidationGroup = "SubmitInfo";
             @__ctrl.ControlToValidate = "txtFromEmail";
             @__ctrl.ForeColor = System.Drawing.Color.Red;
             @__ctrl.Display = System.Web.UI.WebControls.ValidatorDisplay.Dynamic;
@@ -1330,7 +1331,8 @@ namespace ASP {
             @__ctrl.EnableViewState = false;
             // The ~ path resolves against the application root, not this page's folder.
             @__ctrl.Icon.PrimaryIconUrl = "~/images/icons/Small/Send.png";
-            // Submitting validates only group SubmitInfo: start date, start time and captcha.
+            // Submitting validates only group SubmitInfo: name, email, start date, start time and
+            // captcha.
             @__ctrl.ValidationGroup = "SubmitInfo";
             @__ctrl.Text = "Submit";
             return @__ctrl;
@@ -1348,8 +1350,8 @@ namespace ASP {
             @__ctrl.ID = "btnClose";
             @__ctrl.EnableViewState = false;
             @__ctrl.Icon.PrimaryIconUrl = "~/images/icons/Small/Close.png";
-            // Cancel has no ValidationGroup. It validates the default group, which holds the name,
-            // email and notes validators.
+            // Cancel has no ValidationGroup. It validates the default group, which holds the email
+            // format and notes validators.
             @__ctrl.Text = "Cancel";
             return @__ctrl;
         }
