@@ -224,6 +224,7 @@ namespace ASP {
             @__ctrl.ID = "valInpPinCust";
             @__ctrl.ErrorMessage = "*<br />Pin must be atleast 4 digits long";
             @__ctrl.ControlToValidate = "inpReEnPin";
+            @__ctrl.ValidateEmptyText = true;
             @__ctrl.Display = System.Web.UI.WebControls.ValidatorDisplay.Dynamic;
             @__ctrl.EnableClientScript = false;
             @__ctrl.ServerValidate -= new System.Web.UI.WebControls.ServerValidateEventHandler(this.sCompareLength);
@@ -274,6 +275,7 @@ namespace ASP {
             @__ctrl.ID = "valInpReEnPinCust";
             @__ctrl.ErrorMessage = "*<br />The new password and reentered password should match";
             @__ctrl.ControlToValidate = "inpReEnPin";
+            @__ctrl.ValidateEmptyText = true;
             @__ctrl.Display = System.Web.UI.WebControls.ValidatorDisplay.Dynamic;
             @__ctrl.EnableClientScript = false;
             @__ctrl.ServerValidate -= new System.Web.UI.WebControls.ServerValidateEventHandler(this.sComparePassword);
