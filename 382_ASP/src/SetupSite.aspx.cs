@@ -44,6 +44,12 @@ namespace ASP
 		private const string InnerIndent = "\r\n                                ";
 
 		/// <summary>
+		/// Closes the current row and starts a new one whose first cell is a required-field label.
+		/// </summary>
+		private const string RequiredLabelRow =
+			"\r\n                            </td>\r\n                        </tr>\r\n                        <tr>\r\n                            <td class=\"gray11\" style=\"white-space: nowrap\">\r\n                                <span style=\"color: Red\">* </span>\r\n                                ";
+
+		/// <summary>
 		/// Page path that ASP.NET uses to resolve "~/" URLs and relative control paths for this
 		/// page.
 		/// </summary>
@@ -130,16 +136,20 @@ namespace ASP
 				"\r\n                </td>\r\n            </tr>\r\n            <tr>\r\n                <td>\r\n                    ",
 				error1,
 				litTryOut,
+				"\r\n                    <table>\r\n                        <tr>\r\n                            <td class=\"theme1-m1\" style=\"padding-top: 2px; font-weight: bold\" colspan=\"4\">\r\n                                ",
 				loc311,
+				RequiredLabelRow,
 				loc3,
 				WideValueCell,
 				tbOrgName,
 				rfv1,
+				"\r\n                            </td>\r\n                        </tr>\r\n                        <tr>\r\n                            <td class=\"gray11\" style=\"white-space: nowrap\">\r\n                                ",
 				loc94,
 				WideValueCell,
 				ddlTimezone,
 				SectionHeaderRow,
 				loc312,
+				RequiredLabelRow,
 				loc95,
 				ValueCell,
 				uSaFn,
@@ -149,6 +159,7 @@ namespace ASP
 				"\r\n                            </td>\r\n                            <td class=\"light1-m1\" style=\"white-space: nowrap\">\r\n                                ",
 				uSaLn,
 				rfv3,
+				RequiredLabelRow,
 				loc97,
 				ValueCell,
 				uSaEm,
@@ -162,6 +173,7 @@ namespace ASP
 				rfv6,
 				InnerIndent,
 				cv6,
+				RequiredLabelRow,
 				loc99,
 				ValueCell,
 				uSaPw,
@@ -184,6 +196,7 @@ namespace ASP
 				toolTipTag,
 				"\r\n                             </td>\r\n                        </tr>\r\n                        ",
 				BuildCaptchaRow(),
+				"\r\n                        <tr>\r\n                            <td colspan=\"4\">\r\n                                    ",
 				btnSubmit,
 				"\r\n                                    ",
 				btnCancel,
