@@ -789,9 +789,9 @@ namespace ASP {
                 System.Collections.Specialized.NameValueCollection col = this.Request.ServerVariables;
                 string[] keys = col.AllKeys;
                 for (int i = 0; (i < keys.Length); i = (i + 1)) {
-                    sb.Append(keys[i]);
+                    sb.Append(System.Web.HttpUtility.HtmlEncode(keys[i]));
                     sb.Append(": ");
-                    sb.Append(col[keys[i]]);
+                    sb.Append(System.Web.HttpUtility.HtmlEncode(col[keys[i]]));
                     sb.Append(@"<br>");
                 }
             }
