@@ -65,11 +65,11 @@ namespace LorriLia.Desktop.Task.Admin
                 // Based on the cell value, hide the field in the task form
                 Boolean visible = Convert.ToBoolean(row[OCTaskProperty.Visible], System.Globalization.CultureInfo.CurrentCulture);
 
-                // A hidden field gets its hidden-field value set to the pair "Name,NameNull". The
+                // A visible field gets its hidden-field value set to the pair "Name,NameNull". The
                 // mandatory step below appends to that value, so this assignment must come first.
-                if (!visible)
+                if (visible)
                 {
-                    //Hide the cotrol
+                    //Show the cotrol
                     if (propertyName == OCTaskProperty.RequesterEmail) { hdfRequesterEmail.Value = OCTaskProperty.RequesterEmail + "," + OCTaskProperty.RequesterEmailNull; }
                     if (propertyName == OCTaskProperty.RequesterDepartment) { hdfRequesterDepartment.Value = OCTaskProperty.RequesterDepartment + "," + OCTaskProperty.RequesterDepartmentNull; }
                     if (propertyName == OCTaskProperty.RequesterName) { hdfRequesterName.Value = OCTaskProperty.RequesterName + "," + OCTaskProperty.RequesterNameNull; }
