@@ -90,7 +90,9 @@ namespace Telerik.Web.UI
         public GridTableView[] DetailTables => new GridTableView[0];
     }
 
-    public class GridDataInsertItem : GridDataItem
+    public interface IGridInsertItem { }
+
+    public class GridDataInsertItem : GridDataItem, IGridInsertItem
     {
         public GridDataInsertItem(GridTableView ownerTableView, int itemIndex, int dataSetIndex) : base(ownerTableView, itemIndex, dataSetIndex, GridItemType.EditItem) { }
     }
@@ -100,7 +102,7 @@ namespace Telerik.Web.UI
         public GridEditFormItem(GridTableView ownerTableView, int itemIndex, int dataSetIndex) : base(ownerTableView, itemIndex, dataSetIndex, GridItemType.EditFormItem) { }
         public GridDataItem ParentItem { get; set; }
     }
-    public class GridEditFormInsertItem : GridEditFormItem { public GridEditFormInsertItem(GridTableView o, int i, int d) : base(o, i, d) { } }
+    public class GridEditFormInsertItem : GridEditFormItem, IGridInsertItem { public GridEditFormInsertItem(GridTableView o, int i, int d) : base(o, i, d) { } }
 
     public class GridHeaderItem : GridItem
     {

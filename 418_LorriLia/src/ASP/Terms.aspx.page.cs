@@ -468,24 +468,23 @@ namespace ASP
         }
 
         /// <summary>
-        /// The save button is for inserts only: it shows only while the grid's new-record row is
-        /// open, and its PerformInsert command makes the grid raise its insert event. Both save and
+        /// The save button is for inserts only: it shows only in the grid's new-record row, and
+        /// its PerformInsert command makes the grid raise its insert event. Both save and
         /// update buttons sit in one edit template, so the visibility check is the only thing
         /// keeping one of them per row.
         /// </summary>
         public void BindSaveButton(object sender, EventArgs e)
         {
-            ((ImageButton)sender).Visible = grdTerms.MasterTableView.IsItemInserted;
+            ((ImageButton)sender).Visible = ((ImageButton)sender).NamingContainer is Telerik.Web.UI.IGridInsertItem;
         }
 
         /// <summary>
-        /// The update button shows only while at least one row is in edit mode. During an insert,
-        /// EditIndexes is empty, so only the save button shows, and the two commands never post
-        /// from the same row.
+        /// The update button shows only in rows that are not the new-record row. In the new-record
+        /// row only the save button shows, so the two commands never post from the same row.
         /// </summary>
         public void BindUpdateButton(object sender, EventArgs e)
         {
-            ((ImageButton)sender).Visible = grdTerms.EditIndexes.Count > 0;
+            ((ImageButton)sender).Visible = !(((ImageButton)sender).NamingContainer is Telerik.Web.UI.IGridInsertItem);
         }
 
         #endregion
