@@ -18,9 +18,9 @@ namespace ASP {
         private static bool __initialized;
 
         protected void Page_PreRender(object o, System.EventArgs e) {
+            this.txtStr = ((this.IsShowText) ? this.txt.ClientID : string.Empty);
             this.ddlCP.Attributes.Add("onchange", ("FnChangeEntity(\'" + (this.ddlCP.ClientID + ("\', \'" + (this.ddlTT.ClientID + ("\', \'" + (this.txtStr + "\')")))))));
             this.ddlTT.Attributes.Add("onchange", ("FnChangeAttr(\'" + (this.ddlCP.ClientID + ("\', \'" + (this.ddlTT.ClientID + ("\', \'" + (this.txtStr + "\')")))))));
-            this.txtStr = ((this.IsShowText) ? this.txt.ClientID : string.Empty);
             // When no text box is wanted, both the text box and its label stay hidden and txtStr
             // is empty.
             if ((this.IsShowText == false)) {
@@ -61,6 +61,7 @@ namespace ASP {
             str.Append("\', \'");
             str.Append(HttpUtility.JavaScriptStringEncode(this.ChildValue));
             str.Append("\', \'");
+            str.Append(this.txtStr);
             str.Append("\');");
             this.initialize = str.ToString();
         }
