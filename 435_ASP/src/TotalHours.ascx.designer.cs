@@ -120,7 +120,7 @@ namespace ASP {
             @__ctrl.ID = "regIsNumeric1";
             @__ctrl.ControlToValidate = "txtTotalHours";
             @__ctrl.Display = System.Web.UI.WebControls.ValidatorDisplay.Dynamic;
-            @__ctrl.ValidationExpression = @"^(\d{2}|\d{1})+$";
+            @__ctrl.ValidationExpression = @"^\d+$";
             @__ctrl.EnableClientScript = true;
             @__ctrl.ErrorMessage = "<br />*Only numeric values are accepted";
             return @__ctrl;
