@@ -162,6 +162,14 @@ namespace LorriLia.Tracker
 
 				OcTrackerTracker tracker = OcManager.GetTrackerTracker(this,trackerEmail.IdTracker);
 
+				if (tracker == null)
+				{
+					hypClose.Visible = true;
+					tblCreate.Visible = false;
+					lblConfirmMessage.Text = "No email address found!";
+					return;
+				}
+
 				// Create mail for from address
 
 				MailAddress from = new MailAddress(trackerEmail.SmtpEmailAddress,trackerEmail.DisplayName);
@@ -190,8 +198,6 @@ namespace LorriLia.Tracker
 				}
 
 				string contactTo;
-				// tracker is used here without a null check, although the subject step above
-				// checks it.
 				if (trackerEmail.SmtpEmailAddress == tracker.EMail)
 					contactTo = (tracker.AuthenticatedUser == null) ? Locale.GetText("contactTo") : tracker.AuthenticatedUser.DisplayLastFirstName;
 				else
@@ -238,6 +244,12 @@ namespace LorriLia.Tracker
 
 			OcTrackerEmail trackerEmail = trackerEmailColl[0];
 			OcTrackerMailboxProfile mailboxProfile = OcManager.Instance.OcTrackerMailboxProfiles[trackerEmail.IdTrackerMailboxProfile];
+
+			if (mailboxProfile == null)
+			{
+				OcManager.ShowMessage(this.Page, Locale.GetText("e_MailSend"));
+				return;
+			}
 
 			// Write a message to the confirmation-label
 			ArrayList argList = new ArrayList();
@@ -318,10 +330,6 @@ namespace LorriLia.Tracker
 			// Create the message subject (with reference for masking out of reply)
 
 			string subject = Server.HtmlDecode(lblSubject.Text);
-			// mailboxProfile is dereferenced here and when the SMTP client is configured without a
-			// null check, unlike the reply-to step. A missing profile therefore throws
-			// NullReferenceException outside the try block and the pending files are not marked as
-			// moved.
 			if (mailboxProfile.MailReferenceOption == TrackerMailReferenceOption.Subject)
 			{
 				// Example: start "[#", id 42, end "#]" gives subject "Topic [#42#]". Replies can
