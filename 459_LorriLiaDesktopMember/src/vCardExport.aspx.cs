@@ -75,7 +75,14 @@ namespace LorriLia.Desktop.Member
                     {
                         if (exportType == 1)
                         {
-                            exportToVCard();
+                            string vcard = exportToVCard();
+                            Response.Clear();
+                            Response.ContentType = "text/x-vcard";
+                            Response.AddHeader("Content-Disposition", "attachment; filename=contacts.vcf");
+                            Response.Write(vcard);
+                            Response.Flush();
+                            Response.SuppressContent = true;
+                            HttpContext.Current.ApplicationInstance.CompleteRequest();
                         }
                     }
                     else
