@@ -69,6 +69,7 @@ public class general_document_viewer_livedoc_aspx : System.Web.UI.Page
 
             //此刻要开始解析客户端请求头中的请求起始范围，
             long startBytes = 0;    //默认从哪里开始
+            long endBytes = fileSize - 1;
             string range = Request.Headers["Range"];
             if (range != null)
             {
@@ -78,7 +79,12 @@ public class general_document_viewer_livedoc_aspx : System.Web.UI.Page
                 //2.  "Range" : "bytes=2000070-4000070" 从2000070到4000070字节的所有内容都请求
                 string[] ranges = range.Split(new char[] { '=', '-' });//range类似于=2000070-
                 startBytes = Convert.ToInt64(ranges[1]);
-                if (startBytes < 0 || startBytes >= fileSize)
+                string endPart = ranges.Length > 2 ? ranges[2].Split(',')[0].Trim() : "";
+                if (endPart != "")
+                {
+                    endBytes = Math.Min(Convert.ToInt64(endPart), fileSize - 1);
+                }
+                if (startBytes < 0 || startBytes >= fileSize || endBytes < startBytes)
                 {
                     Response.StatusCode = 400;  //400错误请求
                     Response.StatusDescription = string.Format("Invalid start of range: {0}", startBytes);
@@ -99,17 +105,17 @@ public class general_document_viewer_livedoc_aspx : System.Web.UI.Page
             Response.AddHeader("Content-Disposition", "attachment;filename=" + encodedFileName.Replace("+", "%20").Replace(",", ";"));
 
             //长度计量的是payload大小
-            var length = fileSize - startBytes;
+            var length = endBytes - startBytes + 1;
             Response.AddHeader("Content-Length", length.ToString());
             Response.AddHeader("Connection", "Keep-Alive");
             Response.ContentEncoding = System.Text.Encoding.UTF8;
 
             //content- range格式：Content-Range: bytes (unit first byte pos) - [last byte pos]/[entity legth]
             //有了这个响应头返回给客户端，客户端才知道后续的payload是整个文件总大小content中的哪一部分
-            if (startBytes > 0)
+            if (range != null)
             {
                 //此时说明本次请求是断点续传请求，本次响应必须包含此响应头，否则客户端无法知道本次content属性
-                Response.AddHeader("Content-Range", string.Format(" bytes {0}-{1}/{2}", startBytes, fileSize - 1, fileSize));
+                Response.AddHeader("Content-Range", string.Format(" bytes {0}-{1}/{2}", startBytes, endBytes, fileSize));
             }
 
             //流的方式进行读取是为了能够控制发送速度，range和content_range主要是用于浏览器支持断点续传的，二者联合使用
@@ -122,7 +128,7 @@ public class general_document_viewer_livedoc_aspx : System.Web.UI.Page
                 //分次数、分大小、分时间(定时器)
                 for (int readSize = 0; readSize < totalLength && Response.IsClientConnected; readSize++)
                 {
-                    Response.BinaryWrite(br.ReadBytes(10240));
+                    Response.BinaryWrite(br.ReadBytes((int)Math.Min(10240L, length - (long)readSize * 10240)));
                     //flush是输出流方法，此处是将已经让服务器已经放入了输出流中的内容立马输出到客户端
                     Response.Flush();
 
