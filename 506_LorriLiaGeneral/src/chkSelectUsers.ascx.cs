@@ -101,9 +101,9 @@ namespace LorriLia.General
                 }
                 else if (string.Equals(this.ControlType, "SEODESIGNERS", StringComparison.OrdinalIgnoreCase))
                 {
-                    // Fills userIds with the group ids shared by StaffGroups and the current
-                    // user's groups, not with user ids. userTypes keeps its earlier value.
-                    userIds = UserContext.SeoAgencyGroups.StaffGroups.Intersect(groups).Select(e => e).ToArray();
+                    // Limits groups to the group ids shared by StaffGroups and the current
+                    // user's groups. userTypes keeps its earlier value.
+                    groups = UserContext.SeoAgencyGroups.StaffGroups.Intersect(groups).Select(e => e).ToArray();
                     userType = UserTypes.Staff;
                 }
             }
@@ -181,9 +181,9 @@ namespace LorriLia.General
             {
             	TextBox txtCompanyGroupId = (TextBox)grdItem.FindControl("txtuserId");
             	txtCompanyGroupId.Enabled = false;
-            	// Adds without checking for duplicates. Ids that getSelectedUsers already stored
-            	// are added a second time.
-            	selectedValues.Add(txtCompanyGroupId.Text);
+            	// Ids that getSelectedUsers already stored are not added a second time.
+            	if (!selectedValues.Contains(txtCompanyGroupId.Text))
+            	    selectedValues.Add(txtCompanyGroupId.Text);
             	CheckBox chkSelectUser = (CheckBox)grdItem.FindControl("chkSelectUser");
                 chkSelectUser.Checked = true;
             	chkSelectUser.Enabled = false;
