@@ -639,9 +639,9 @@ namespace ASP {
             @__w.Write("\r\n                    <div class=\"d-inline-block oc-header p-t-2\">\r\n                        ");
             parameterContainer.Controls[1].RenderControl(@__w);
             @__w.Write("\r\n                    ");
-            // Writes projName straight into the output after the "Binder: " label. A null value
+            // Writes projName, HTML-encoded, into the output after the "Binder: " label. A null value
             // writes nothing.
-            @__w.Write(this.projName);
+            @__w.Write(System.Web.HttpUtility.HtmlEncode(this.projName));
             @__w.Write("\r\n                    </div>\r\n                </div>\r\n                <div class=\"d-inline-block f-right\">\r\n" +
                     "                    ");
             parameterContainer.Controls[2].RenderControl(@__w);
