@@ -1,6 +1,7 @@
 #region "Generated File (Synthesized)"
 using System;
 using System.Net;
+using System.Net.Sockets;
 using System.Diagnostics;
 using System.Web;
 using System.Web.UI;
@@ -61,10 +62,28 @@ namespace ASP
             {
                 string urlStr = LorriLia.Utils.OcQueryString.Request(Page, "url", string.Empty);
                 string externalurl = LorriLia.Utils.BaseConversion.ByteArrayToString(LorriLia.Utils.BaseConversion.FromBase32String(urlStr));
-                WebRequest request = WebRequest.Create(externalurl);
-                request.Timeout = 3600000;
-                response = (HttpWebResponse)request.GetResponse();
-                return (response.StatusCode == HttpStatusCode.OK);
+                Uri target;
+                if (!Uri.TryCreate(externalurl, UriKind.Absolute, out target))
+                {
+                    return false;
+                }
+                // Redirects are followed here, each target checked as the first one is.
+                for (int redirects = 0; redirects <= 50 && IsPublicHttpUri(target); redirects++)
+                {
+                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create(target);
+                    request.AllowAutoRedirect = false;
+                    request.Timeout = 3600000;
+                    response = (HttpWebResponse)request.GetResponse();
+                    string location = response.Headers["Location"];
+                    if ((int)response.StatusCode / 100 != 3 || string.IsNullOrEmpty(location))
+                    {
+                        return (response.StatusCode == HttpStatusCode.OK);
+                    }
+                    target = new Uri(target, location);
+                    response.Close();
+                    response = null;
+                }
+                return false;
             }
             catch (Exception)
             {
@@ -77,6 +96,41 @@ namespace ASP
                     response.Close();
                 }
             }
+        }
+
+        private static bool IsPublicHttpUri(Uri uri)
+        {
+            if (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps)
+            {
+                return false;
+            }
+            IPAddress[] addresses = Dns.GetHostAddresses(uri.DnsSafeHost);
+            if (addresses.Length == 0)
+            {
+                return false;
+            }
+            foreach (IPAddress address in addresses)
+            {
+                IPAddress ip = address.IsIPv4MappedToIPv6 ? address.MapToIPv4() : address;
+                if (IPAddress.IsLoopback(ip) || ip.Equals(IPAddress.IPv6Any) || ip.IsIPv6LinkLocal || ip.IsIPv6SiteLocal)
+                {
+                    return false;
+                }
+                byte[] b = ip.GetAddressBytes();
+                if (ip.AddressFamily == AddressFamily.InterNetwork)
+                {
+                    if (b[0] == 0 || b[0] == 10 || b[0] == 127 || (b[0] == 172 && b[1] >= 16 && b[1] <= 31)
+                        || (b[0] == 192 && b[1] == 168) || (b[0] == 169 && b[1] == 254))
+                    {
+                        return false;
+                    }
+                }
+                else if ((b[0] & 0xFE) == 0xFC)
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         /// <summary>
