@@ -29,8 +29,8 @@ namespace LorriLia.Desktop.Calendar
         protected General.Calendar.EditEventCrtl eventCrtl;
         protected Menus menuup;
         /// <summary>
-        /// This field is static, so every request shares it. Whatever value itemClicked reads is
-        /// the one the most recent Page_Init wrote.
+        /// This field is static, so every request shares it. itemClicked reads the id from its own
+        /// request rather than from this field.
         /// </summary>
         public static int EventId;
         private bool isNotFromEvent;
@@ -122,7 +122,7 @@ namespace LorriLia.Desktop.Calendar
         {
             // The reopen URL is placed in the hidden field so the client script onEventWindowClose
             // can read it.
-            string hdnvalue = ocr.AppPath("Desktop/Calendar/editEvent.aspx") + "?id=" + EventId.ToString() + "&notIsFromEvent=" + true.ToString();
+            string hdnvalue = ocr.AppPath("Desktop/Calendar/editEvent.aspx") + "?id=" + OCExtension.GetQueryInt(Request, "id", -1).ToString() + "&notIsFromEvent=" + true.ToString();
             hdnEventId.Value = hdnvalue;
 
             string onClose = "<script type='text/javascript'>"
