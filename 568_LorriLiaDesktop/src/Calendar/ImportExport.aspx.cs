@@ -141,7 +141,7 @@ namespace LorriLia.Desktop.Calendar
                 // Count check keeps Tables[1] from throwing when only one table comes back.
                 if (ds.Tables.Count > 1 && ds.Tables[1].Rows.Count > 0)
                     eiGoogleSync.NavigateUrl = string.Format("{0}?isCal=true&deviceId={1}",
-                        ocr.AppPath("desktop/Calendar/GoogleSyncOptions.aspx?isCal=true"), ds.Tables[0].Rows[0]["device_id"]);
+                        ocr.AppPath("desktop/Calendar/GoogleSyncOptions.aspx"), ds.Tables[0].Rows[0]["device_id"]);
                 else eiGoogleSync.NavigateUrl = ocr.AppPath("desktop/Calendar/GoogleGroupSelection.aspx?isCal=true");
             }
             #endregion
