@@ -503,6 +503,8 @@ namespace LorriLia.Desktop.Calendar
 
 		protected void OnAvailabilityItemCreated(object sender, RepeaterItemEventArgs e)
 		{
+			if(e.Item.DataItem == null)
+				return;
 			int uId = Convert.ToInt32(DataBinder.Eval(e.Item.DataItem, "UserId"));
 			AvailabilityCell a = (AvailabilityCell)e.Item.FindControl("availUser");
             if (Convert.ToDateTime(ocdpStart.SelectedDate) != DateTime.MinValue)
