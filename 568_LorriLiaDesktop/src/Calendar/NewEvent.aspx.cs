@@ -40,7 +40,7 @@ namespace LorriLia.Desktop.Calendar
                 int proxied_id = Convert.ToInt32(System.Web.HttpContext.Current.Session["1-1-Proxied"]);
                 UserInfoDB userInfoDB = new UserInfoDB();
                 LorriLia.BusinessLayer.Account.UserInfo proxiedUser = userInfoDB.GetUserInfo(proxied_id, SessionSettings.GroupId);
-                lblProxiedNewEvent.Text = ocr["New Event for: "] + proxiedUser.FirstName + "<br />";
+                lblProxiedNewEvent.Text = ocr["New Event for: "] + HttpUtility.HtmlEncode(proxiedUser.FirstName) + "<br />";
             }
             
             lblProxiedNewEvent.Visible = true;
