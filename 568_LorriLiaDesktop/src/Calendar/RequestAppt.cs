@@ -38,7 +38,7 @@ namespace LorriLia.Desktop.Calendar
         private int sharedItemId;
         private int shareFolderId;
         private bool isShareActive;
-        private static LorriLia.BusinessLayer.Extranet.ItemInfo sharedItemInfo;
+        private LorriLia.BusinessLayer.Extranet.ItemInfo sharedItemInfo;
         #endregion
         private void Page_Init(object sender, EventArgs e)
         {
