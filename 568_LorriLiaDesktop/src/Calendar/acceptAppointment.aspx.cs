@@ -54,26 +54,26 @@ namespace LorriLia.Desktop.Calendar
                     lblGid.Text = value;
                     break;
                 case "title":
-                    lblEventName.Text = value;
+                    lblEventName.Text = HttpUtility.HtmlEncode(value);
                     break;
                 case "note":
-                    lblDescription.Text = value;
+                    lblDescription.Text = HttpUtility.HtmlEncode(value);
                     break;
                 case "startTime":
-                    lblStartDatetime.Text = value;
+                    lblStartDatetime.Text = HttpUtility.HtmlEncode(value);
                     break;
                 case "duration":
-                    lblDuration.Text = value;
+                    lblDuration.Text = HttpUtility.HtmlEncode(value);
                     break;
                 case "fromName":
-                    lblFromName.Text = value;
-                    lblName.Text = value;
+                    lblFromName.Text = HttpUtility.HtmlEncode(value);
+                    lblName.Text = HttpUtility.HtmlEncode(value);
                     break;
                 case "fromEmail":
-                    lblFromEmail.Text = value;
+                    lblFromEmail.Text = HttpUtility.HtmlEncode(value);
                     break;
                 case "toEmail":
-                    lblToEmail.Text = value;
+                    lblToEmail.Text = HttpUtility.HtmlEncode(value);
                     break;
                 case "toId":
                     lblTid.Text = value;
@@ -88,14 +88,14 @@ namespace LorriLia.Desktop.Calendar
               
                 int eventId = new CalendarDB().InsertEvent(
                                EventType.Meeting,
-                               lblEventName.Text.Trim(),
+                               HttpUtility.HtmlDecode(lblEventName.Text).Trim(),
                                string.Empty,
                                string.Empty,
                                false,
                                Constants.NotAvailable,
-                               lblDescription.Text.Trim(),
-                               Convert.ToDateTime(lblStartDatetime.Text),
-                               Convert.ToDateTime(lblStartDatetime.Text).AddMinutes(Convert.ToInt32(lblDuration.Text)),
+                               HttpUtility.HtmlDecode(lblDescription.Text).Trim(),
+                               Convert.ToDateTime(HttpUtility.HtmlDecode(lblStartDatetime.Text)),
+                               Convert.ToDateTime(HttpUtility.HtmlDecode(lblStartDatetime.Text)).AddMinutes(Convert.ToInt32(HttpUtility.HtmlDecode(lblDuration.Text))),
                                EventShowAs.Tentative,
                                string.Empty, 
                                Constants.NotAvailable,
