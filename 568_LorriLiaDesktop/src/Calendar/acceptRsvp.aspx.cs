@@ -68,8 +68,8 @@ namespace LorriLia.Desktop.Calendar
 
             EventInfo ei = cdb.GetEvent(EventId, SessionSettings.UserTzInfo, SessionSettings.UserId, SessionSettings.GetConfigureInfo());
 
-            lblEventName.Text = ei.EventName;
-            lblDescription.Text = ei.EventDescription;
+            lblEventName.Text = HttpUtility.HtmlEncode(ei.EventName);
+            lblDescription.Text = HttpUtility.HtmlEncode(ei.EventDescription);
             lblStartDatetime.Text = ei.StartDatetime.ToString(DateTimeConst.MediumDateTimeFormat);
             lblEndDatetime.Text = ei.EndDatetime.ToString(DateTimeConst.MediumDateTimeFormat);
 
