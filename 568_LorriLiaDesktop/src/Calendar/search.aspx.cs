@@ -158,6 +158,7 @@ namespace LorriLia.Desktop.Calendar
 
         protected void OnEventsPageChanged(object sender, GridPageChangedEventArgs e)
         {
+            grdSearchEventsList.CurrentPageIndex = e.NewPageIndex;
             LoadEventGrid();
         }
         private void OnDescriptionSortCommand(object sender, GridSortCommandEventArgs e)
