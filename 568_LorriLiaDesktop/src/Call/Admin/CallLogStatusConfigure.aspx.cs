@@ -65,6 +65,10 @@ namespace LorriLia.Desktop.Call.Admin
                 LoadDropDownListValues();
                 LoadGrid();
             }
+            else
+            {
+                sortOrder = ddlListOrder.SelectedValue;
+            }
         }
 
         /// <summary>
@@ -256,6 +260,7 @@ namespace LorriLia.Desktop.Call.Admin
             else
             {
                 callLogDb.DeleteCallLogStatusValues(SessionSettings.GroupId, id);
+                GetListTypes();
                 LoadDropDownListValues();
             }
         }
