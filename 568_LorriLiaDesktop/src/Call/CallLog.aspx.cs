@@ -79,7 +79,7 @@ namespace LorriLia.Desktop.Call
             }
 
             this.btnBack.NavigateUrl = GetBackButtonUrl();
-            if(CallLogId != null)
+            if(Request.QueryString["calllog_id"] != null)
             {
                 this.lblCallLog.Text = "Edit Call Log";
             }
@@ -113,7 +113,7 @@ SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationTy
 
         protected void itemClicked(object sender, EventArgs e)
         {
-            string editCallLogUrl = string.Format("{0}{1}{2}", metaQueryString.ToString(ocr.AppPath("Desktop/Call/Calllog.aspx")), "&calllog_id=" + CallLogId, "&notIsFromTask=" + true.ToString());
+            string editCallLogUrl = string.Format("{0}{1}{2}", metaQueryString.ToString(ocr.AppPath("Desktop/Call/Calllog.aspx")), "&calllog_id=" + Request.QueryString["calllog_id"], "&notIsFromTask=" + true.ToString());
             this.hdnCallLogId.Value = editCallLogUrl;
 
             string closeScript = "<script type='text/javascript'>onCallLogWindowClose();</script>";
