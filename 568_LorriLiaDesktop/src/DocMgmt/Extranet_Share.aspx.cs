@@ -169,6 +169,7 @@ namespace LorriLia.Desktop.DocMgmt
                         sharedItemInfo.ItemDetailXml = createXml(sharedItemInfo.FeatureId, sharedItemInfo.FeatureName, shareFolderId);
                         var mgr = new ExtranetDb();
                         sharedItemId = mgr.InsertExtranetItem(sharedItemInfo, SessionSettings.GroupId, SessionSettings.UserId, string.Empty);
+                        sharedItemInfo.ItemId = sharedItemId;
                 }
 
                 private static string createXml(int featureId, string featureName, int shareFolderId, string password = "")
