@@ -244,6 +244,7 @@ namespace LorriLia.Desktop.DocMgmt
                 // we then upload the document and move on to the next.
                 if (bIsError == false)
                 {
+                    bool hasFailure = false;
                     foreach (UploadedFile uploadedFile in documentAttachment.FileCollection())
                     {
                         try
@@ -267,10 +268,12 @@ namespace LorriLia.Desktop.DocMgmt
                                 else if (retCode == DocumentStatus.NoSpaceAvailable)
                                 {
                                     outStr.Append(ocr["No Space Available."]);
+                                    hasFailure = true;
                                 }
                                 else
                                 {
                                     outStr.Append(ocr["failed"]);
+                                    hasFailure = true;
                                 }
                                 outStr.Append("  ");
                             }
@@ -278,12 +281,19 @@ namespace LorriLia.Desktop.DocMgmt
                         catch (Exception exc)
                         {
                             outStr.Append(exc.Message);
+                            hasFailure = true;
                         }
                         finally
                         {
                             outStr.Replace("\r\n", "");
                             outStr.Append(HttpUtility.UrlEncode("\n"));
                         }
+                    }
+                    if (hasFailure)
+                    {
+                        notifyMsg.Text = HttpUtility.HtmlEncode(outStr.ToString()).Replace(HttpUtility.UrlEncode("\n"), "\n");
+                        notifyMsg.Visible = true;
+                        return;
                     }
                     var url = ocr.AppPath("Desktop/docmgmt/view.aspx") + "?fid=" + hdnId.Value;
                     Response.Redirect(url);
