@@ -40,7 +40,7 @@ namespace LorriLia.Desktop.DocMgmt
 			btnCreate.ToolTip = ocr["Create the Folder"]; 
 			btnCancel.ToolTip = ocr["Return to the Previous Screen"]; 
 			valTxtFolderReq.ErrorMessage = ocr["*<br />Field cannot be empty"]; 
-			this.litLocation.Text = ocr["Root"] + (new LorriLia.DBLayer.Desktop.DocumentDB()).GetVirtualPath(folderId);
+			this.litLocation.Text = ocr["Root"] + HttpUtility.HtmlEncode((new LorriLia.DBLayer.Desktop.DocumentDB()).GetVirtualPath(folderId));
 		}
 
 
