@@ -362,7 +362,7 @@ namespace LorriLia.Desktop.DocMgmt
 
 					// Check the Destination folder is empty
 					bool b = ddb.IsFolderEmpty(System.Convert.ToInt32(hdnId.Value));
-					if(b == true){
+					if(b == false){
 						notifyMsg.Text = ocr["Error: Destination Folder is not empty"];
 						notifyMsg.Visible = true;
 						return;
