@@ -200,6 +200,21 @@ namespace LorriLia.Desktop.DocMgmt
 
         }
 
+        private void MarkFolderFailed(DataTable dt, DataRow folderRow)
+        {
+            folderRow["errorId"] = -1;
+            foreach (DataRow dr in dt.Rows)
+            {
+                if ((int)dr["srcParentId"] == (int)folderRow["folderId"] && (int)dr["errorId"] == 0)
+                {
+                    if ((int)dr["docId"] == LorriLia.Utils.Constants.NotAvailable)
+                        MarkFolderFailed(dt, dr);
+                    else
+                        dr["errorId"] = -1;
+                }
+            }
+        }
+
         protected void RemoveDocuments(DataTable dt)
         {
 
@@ -250,6 +265,10 @@ namespace LorriLia.Desktop.DocMgmt
                         {
                             FillDestIdInDataTable(dt, newFolderId, (int)dr["folderId"]);
                         }
+                        else
+                        {
+                            MarkFolderFailed(dt, dr);
+                        }
                     }
                 }
             }
@@ -274,6 +293,8 @@ namespace LorriLia.Desktop.DocMgmt
                         }
                         catch (Exception Ex)
                         {
+                            dr["errorId"] = -1;
+                            dr["comments"] = Ex.Message;
                             this.notifyMsg.Text = Ex.Message;
                             this.notifyMsg.Visible = true;
                             return;
@@ -300,7 +321,7 @@ namespace LorriLia.Desktop.DocMgmt
 
             // In case of move, first remove all documents.
             // At the end delete all folders.
-            if (isMove)
+            if (isMove && !IsError(dt))
                 RemoveDocuments(dt);
 
             return;
@@ -341,7 +362,10 @@ namespace LorriLia.Desktop.DocMgmt
                         // Do the Actual move.
                         ProcessMoveOrCopy(dt, isMove);
                         //The operation has been successful let us go back to the View Page.
-                        this.Response.Redirect(this.ocr.AppPath("Desktop/docmgmt/view.aspx") + "?fid=" + this.hdnId.Value);
+                        if (!IsError(dt))
+                            this.Response.Redirect(this.ocr.AppPath("Desktop/docmgmt/view.aspx") + "?fid=" + this.hdnId.Value);
+                        grdStatus.DataSource = dt.DefaultView;
+                        grdStatus.DataBind();
                     }
 
                     rowMiddle.Visible = false;
