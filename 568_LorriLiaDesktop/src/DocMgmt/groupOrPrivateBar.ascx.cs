@@ -46,7 +46,10 @@ namespace LorriLia.Desktop.DocMgmt
 				}
 
 				if (this.ViewState["isPrivate"] != null && this.IsPrivate) 
+				{
+					privateItem.Selected = true;
 					this.setPrivateGroup();
+				}
 				else
 					this.setThisGroup();
 			}
