@@ -132,7 +132,8 @@ namespace LorriLia.Desktop.DocMgmt
 				try
 				{
 					// The result is discarded; only whether parsing throws matters.
-					Convert.ToDouble(txtFileSize.Text.Trim());
+					if (txtFileSize.Text.Trim() != string.Empty)
+						Convert.ToDouble(txtFileSize.Text.Trim());
 				}
 				catch
 				{
