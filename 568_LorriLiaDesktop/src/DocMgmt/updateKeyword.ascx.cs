@@ -103,6 +103,9 @@ namespace LorriLia.Desktop.DocMgmt
                 // Both buttons save the keywords and the description together.
                 case "Keyword":
                 case "Description":
+                    DocumentInfo current = ddb.GetDocumentInfo(docId);
+                    oldKeyword = current.DocumentKeyword;
+                    oldDescr = current.DocumentDescription;
                     // Check to see if any changes were made, if not, diplay an error
                     if (txtKeywords.Text.Trim() == oldKeyword  && txtDesc.Text.Trim() == oldDescr)
                     {
