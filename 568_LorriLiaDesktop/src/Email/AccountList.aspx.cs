@@ -65,8 +65,7 @@ namespace LorriLia.Desktop.Email
             // Only the signed-in user's accounts are fetched, so the grid never lists another
             // user's accounts.
             emailAccountDataView = edb.GetEmailAccounts(SessionSettings.UserId).DefaultView;           
-            emailAccountDataView.RowFilter = "isDeletedAccount = 0";
-            emailAccountDataView.RowFilter = "IsNull(integrationId, 0) = 0";
+            emailAccountDataView.RowFilter = "isDeletedAccount = 0 AND IsNull(integrationId, 0) = 0";
             // Header captions are set by column position, so reordering the grid's columns in the
             // markup moves these labels with them.
             grdAccountListGrid.Columns[0].HeaderText = ocr["Account Name"];
