@@ -243,7 +243,7 @@ namespace LorriLia.Desktop.Email
             }
             if (retValue > 0 )
             {
-                if (IsOAuth2Connection)
+                if (IsOAuth2Connection && ViewState["refreshToken"] != null)
                 {
                     emailAccountInfo.EmailAccountId = retValue;
                     int result = SaveOAuth2Values(emailAccountInfo);
@@ -962,9 +962,9 @@ namespace LorriLia.Desktop.Email
                 IsEmailShare = chkEmailShare.Checked.Value,
                 DeleteFromServer = isImapServer ? "N" : (chkDeleteFromServer.Checked.Value ? "Y" : "N"),
                 ServerName = txtPopHost.Text.Trim()?.Length == 0 ? txtImapHost.Text.Trim() : txtPopHost.Text.Trim(),
-                PortNumber = Convert.ToInt32(port),
+                PortNumber = ToPortNumber(port),
                 OutgoingServerName = txtSmtpHost.Text.Trim(),
-                OutserverPortNumber = Convert.ToInt32(txtSMTPPort.Text.Trim()),
+                OutserverPortNumber = ToPortNumber(txtSMTPPort.Text.Trim()),
                 UserId = SessionSettings.UserId,
                 UserName = IsOAuth2Connection ? lblAuthEmail.Text : txtEmailId.Text.Trim(),
                 UserPassword = txtPassword.Text.Trim(),
@@ -1022,10 +1022,15 @@ namespace LorriLia.Desktop.Email
             return chkSend.Checked;
         }
 
+        private static int ToPortNumber(string text)
+        {
+            return Int32.TryParse(text, out var value) ? value : 0;
+        }
+
         private void ReadImapSettingsFromUI(EmailAccountInfo emailAccountInfo)
         {
             emailAccountInfo.ServerName = txtImapHost.Text.Trim();
-            emailAccountInfo.PortNumber = Convert.ToInt32(txtImapPortNum.Text);
+            emailAccountInfo.PortNumber = ToPortNumber(txtImapPortNum.Text);
             if (radImapNone.Checked)
             {
                 emailAccountInfo.InserverSecurity = "N";
@@ -1039,7 +1044,7 @@ namespace LorriLia.Desktop.Email
         private void ReadPopSettingsFromUI(EmailAccountInfo emailAccountInfo)
         {
             emailAccountInfo.ServerName = txtPopHost.Text.Trim();
-            emailAccountInfo.PortNumber = Convert.ToInt32(txtPopPortNum.Text);
+            emailAccountInfo.PortNumber = ToPortNumber(txtPopPortNum.Text);
             if (radPopNone.Checked)
             {
                 emailAccountInfo.InserverSecurity = "N";
@@ -1066,7 +1071,7 @@ namespace LorriLia.Desktop.Email
                 emailAccountInfo.OutserverSecurity = "T";
             }
 
-            emailAccountInfo.OutserverPortNumber = Convert.ToInt32(txtSMTPPort.Text);
+            emailAccountInfo.OutserverPortNumber = ToPortNumber(txtSMTPPort.Text);
         }
 
         private void BtnReset_Click(object sender, EventArgs e)
