@@ -338,10 +338,11 @@ namespace LorriLia.Desktop.Email
 				var name =
 					folders.Find(x => x.FolderId == Convert.ToInt32(FolderId))
 					       .Name;
+				// Escaped twice: the javascript: link is percent-decoded once before it runs.
 				return
 						string.Format(
 						"javascript:OpenRadWindow('AddRenameFolder.aspx?Mode=2&AccountId={0}&FolderID={1}&Name={2}','Rename Folder')",
-						AccountId, FolderId, name);
+						AccountId, FolderId, Uri.EscapeDataString(Uri.EscapeDataString(name ?? string.Empty)));
 			}
 		}
 
@@ -542,7 +543,7 @@ namespace LorriLia.Desktop.Email
 			errorMessage = string.Empty;
 			List<EmailInfo> emailInfo;
 			string folderFullName =
-				folders.Find(x => x.FolderId == FolderId).Name;
+				folders.Find(x => x.FolderId == FolderId).FullName;
 
 			int folderType =
 				folders.Find(x => x.FolderId == Convert.ToInt32(FolderId))
@@ -564,7 +565,11 @@ namespace LorriLia.Desktop.Email
 				int pageNo = 0;
 				if (Request.QueryString["FolderId"] != null)
 				{
-					AccountId = Convert.ToInt32(Request.QueryString["accountId"]);
+					if (Request.QueryString["accountId"] != null)
+					{
+						AccountId = Convert.ToInt32(Request.QueryString["accountId"]);
+						SetMailerObjects();
+					}
 					int requestedFolderId = Convert.ToInt32(Request.QueryString["FolderId"]);
 					if (IsFolderOfAccount(requestedFolderId))
 						FolderId = requestedFolderId;
@@ -969,10 +974,16 @@ namespace LorriLia.Desktop.Email
 		{
 			try
 			{
-				OCFolder folder = imapDB.GetImapFolderByFolderId(FolderId);
-				string errorMessage;
-				var emailInfo = _imapMailerDb.GetandSyncMessages((EmailFolderType) folder.FolderType, folder.FullName,
-				                                                 out errorMessage, SessionSettings.GetConfigureInfo(), false);
+				string errorMessage = string.Empty;
+				List<EmailInfo> emailInfo;
+				if (IsIMapServer)
+				{
+					OCFolder folder = imapDB.GetImapFolderByFolderId(FolderId);
+					emailInfo = _imapMailerDb.GetandSyncMessages((EmailFolderType) folder.FolderType, folder.FullName,
+					                                             out errorMessage, SessionSettings.GetConfigureInfo(), false);
+				}
+				else
+					emailInfo = PopMailerObject.GetMessages(FolderId, AccountId, SessionSettings.GetConfigureInfo());
 				if (emailInfo == null) throw new Exception("RadGrid1_NeedDataSource: no messages returned");
 				RadGrid1.DataSource = emailInfo;
 
