@@ -267,6 +267,8 @@ namespace LorriLia.Desktop.Email.Options{
 								break;			
 							case 4: sCondition = ocr["To or Cc"];
 								break;
+							case 5: sCondition = ocr["Account"];
+								break;
 						}
 
 						switch(conditionValueId){
