@@ -118,9 +118,6 @@ namespace LorriLia.Desktop.Email.Options{
 					break;
 			}
 
-			// Every save from this page clears the reply-to address.
-			emailPreferenceInfo.ReplyToAddress = string.Empty;
-			
 			Int32 returnvalue = edb.UpdateEmailPreference(emailPreferenceInfo);
 			// Here zero means success, unlike rule insertion where a positive value does. On
 			// success the user returns to the options page; otherwise they stay with an error
