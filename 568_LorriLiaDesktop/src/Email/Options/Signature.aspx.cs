@@ -329,9 +329,8 @@ namespace LorriLia.Desktop.Email.options
             if (!Page.IsValid)
                 return;
             notifyMsg.Text = string.Empty;
-            // All stored addresses for the user are deleted first and then inserted again from the
-            // entries. If the loop stops early, only the entries already processed remain stored.
-            edb.DeleteBlockedEmailAddress(SessionSettings.UserId);
+            // The entries are checked first. Only then are all stored addresses for the user
+            // deleted and inserted again from the entries.
             string txtvalue = string.Empty;
             foreach (AutoCompleteBoxEntry entry in autoCompleteBlockmailIds.Entries)
             {
@@ -342,12 +341,14 @@ namespace LorriLia.Desktop.Email.options
                     notifyMsg.Text = "Duplicate entries are not allowed";
                     return;
                 }
-                // An empty entry ends the save at that point without any message.
+                // An empty entry ends the save without any message, and nothing stored is changed.
                 if (entry.Text == string.Empty)
                     return;
-                edb.InsertBlockedEmailAddress(entry.Text, SessionSettings.UserId);
                 txtvalue = entry.Text;
             }
+            edb.DeleteBlockedEmailAddress(SessionSettings.UserId);
+            foreach (AutoCompleteBoxEntry entry in autoCompleteBlockmailIds.Entries)
+                edb.InsertBlockedEmailAddress(entry.Text, SessionSettings.UserId);
             notifyMsg.IsError = false;
             notifyMsg.Visible = true;
             notifyMsg.Text = "succesfully blocked email addresses.";
