@@ -416,7 +416,7 @@ namespace LorriLia.Desktop.Email.options
         /// </summary>
         private void OnMemberAddCommand(object sender, CommandEventArgs e)
         {
-            if (ddlSelectMember.SelectedIndex == 0 && ddlSelect.SelectedIndex == 0)
+            if ((cmbOption.SelectedValue == "ocMember" ? ddlSelect.SelectedIndex : ddlSelectMember.SelectedIndex) == 0)
             {
                 notifyMsg.Text = ocr["Please select the member to be added first"];
                 notifyMsg.Visible = true;
@@ -551,10 +551,10 @@ namespace LorriLia.Desktop.Email.options
             if (e.Item.ItemType == GridItemType.AlternatingItem || e.Item.ItemType == GridItemType.Item)
             {
                 Label lblName = (Label)e.Item.FindControl("lblName");
-                lblName.Text = Convert.ToString(DataBinder.Eval(e.Item.DataItem, "memberName"));
+                lblName.Text = HttpUtility.HtmlEncode(Convert.ToString(DataBinder.Eval(e.Item.DataItem, "memberName")));
 
                 Label lblEmailId = (Label)e.Item.FindControl("lblEmailAddress");
-                lblEmailId.Text = Convert.ToString(DataBinder.Eval(e.Item.DataItem, "memberEmailAddress"));
+                lblEmailId.Text = HttpUtility.HtmlEncode(Convert.ToString(DataBinder.Eval(e.Item.DataItem, "memberEmailAddress")));
 
                 LinkButton btnRemove = (LinkButton)e.Item.FindControl("btnRemove");
                 btnRemove.CommandArgument = Convert.ToString(DataBinder.Eval(e.Item.DataItem, "mailingListMemberId"));
