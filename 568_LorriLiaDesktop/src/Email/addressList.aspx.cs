@@ -104,7 +104,7 @@ namespace LorriLia.Desktop.Email
 			ddlMailingList.DataValueField = "mailingListId";
 			ddlMailingList.DataBind();
 			// No placeholder is inserted here, so the first mailing list sits at index 0 and
-			// cannot be added through the check below.
+			// the check below accepts it.
 			ddlMailingList.SelectedIndex = 0;
 
 			DataView dvUsers = edb.GetMailingListSelectionList(SessionSettings.UserId, SessionSettings.GroupId, SessionSettings.IsAdmin);
@@ -168,7 +168,7 @@ namespace LorriLia.Desktop.Email
 
 			if (e.CommandName == "addMailingList")
 			{
-				if (ddlMailingList.SelectedIndex > 0)
+				if (ddlMailingList.SelectedIndex >= 0)
 				{
 					UserDB udb = new UserDB();
 
@@ -314,7 +314,7 @@ type=""Telerik.Web.UI.WebResource"" verb=""*"" preCondition=""integratedMode"" /
 <body OnLoad=""uploadIds()"">
 <script language=""JavaScript"" type=""text/javascript"">
 
-this.$ = $telerik.$;
+this.$ = window.opener.$telerik.$;
  function uploadIds() 
  {
  var ele = window.opener.$find('" + alControl + @"');
@@ -329,7 +329,7 @@ var entry;
     for(var i =0;i<eId.length;i++)
     {
 alert(eId[i]);
-        entry = new Telerik.Web.UI.AutoCompleteBoxEntry();
+        entry = new window.opener.Telerik.Web.UI.AutoCompleteBoxEntry();
 alert('test');
         entry.set_text(eId[i]);
          ele.get_entries().add(entry);
@@ -367,9 +367,8 @@ alert('test');
 
 		protected void OnEmailListItemCreated(object sender, RepeaterItemEventArgs e)
 		{
-			// Only ListItemType.Item rows get the Remove link wired. AlternatingItem rows are left
-			// unchanged.
-			if (e.Item.ItemType == ListItemType.Item)
+			// ListItemType.Item and AlternatingItem rows get the Remove link wired.
+			if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem)
 			{
 				LinkButton lbSelected = (LinkButton)e.Item.FindControl("btnRemove");
 				lbSelected.Text = ocr["Remove"];
