@@ -53,7 +53,7 @@ namespace LorriLia.Desktop.Email
             tblResult.Visible = false;
 
             imgSave.ToolTip = "Save";
-            lblScreenTitle.Text = ocr.AppPath("Import Mailing List Members(csv format)");
+            lblScreenTitle.Text = ocr["Import Mailing List Members(csv format)"];
             grdResultList.AllowPaging = false;
 
             if (!Page.IsPostBack)
@@ -191,6 +191,8 @@ namespace LorriLia.Desktop.Email
                 }
                 grdResultList.DataSource = dtResult.DefaultView;
                 grdResultList.DataBind();
+                dtResult.TableName = "dtResult";
+                ViewState["dtResult"] = dtResult;
 
                 if (dtResult.Rows.Count == 0)
                 {
@@ -230,6 +232,8 @@ namespace LorriLia.Desktop.Email
 
         private void grdResultList_SortCommand(object source, Telerik.Web.UI.GridSortCommandEventArgs e)
         {
+            if (ViewState["dtResult"] != null)
+                dtResult = (DataTable)ViewState["dtResult"];
             grdResultList.DataSource = dtResult.DefaultView;
             grdResultList.DataBind();
         }
