@@ -174,10 +174,21 @@ namespace LorriLia.Desktop.Email
 						return;
 					}
 				}
-				esi.SizeValue1 = Convert.ToInt32(txtSize1.Text.Trim());
+				int sizeValue;
+				if (!int.TryParse(txtSize1.Text.Trim(), out sizeValue))
+				{
+					this.lblSize1ErrMsg.Visible = true;
+					return;
+				}
+				esi.SizeValue1 = sizeValue;
 				if (esi.EmailSearchBySize == EmailSearchBySize.Range)
 				{
-					esi.SizeValue2 = Convert.ToInt32(txtSize2.Text.Trim());
+					if (!int.TryParse(txtSize2.Text.Trim(), out sizeValue))
+					{
+						this.lblSize2ErrMsg.Visible = true;
+						return;
+					}
+					esi.SizeValue2 = sizeValue;
 				}
 				lblSize1ErrMsg.Visible = lblSize2ErrMsg.Visible = false;
 			}
