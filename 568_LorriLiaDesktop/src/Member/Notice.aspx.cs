@@ -172,11 +172,13 @@ namespace LorriLia.Desktop.Member
             if (!Page.IsValid)
             {
                 notifyMsg.Text = ocr["Error message"];
+                return;
             }
             else if (!(this.fromDate.SelectedDate.HasValue && this.toDate.SelectedDate.HasValue) ||
              (this.fromDate.SelectedDate.Value >= this.toDate.SelectedDate.Value))
             {
                 notifyMsg.Text = ocr["To Date should be greater than From Date"];
+                return;
             }
 
             switch (e.CommandName)
