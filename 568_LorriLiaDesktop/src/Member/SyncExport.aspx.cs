@@ -27,8 +27,8 @@ namespace LorriLia.Desktop.Member
 		protected void Page_Init(object sender, EventArgs e)
 		{
 			ocr = new LorriLia.Utils.OCResources();
-			// Callers with Sync access get all four option rows hidden.
-			if (SessionSettings.IsAllowed(Utils.AccessFunction.Sync))
+			// Callers without Sync access get all four option rows hidden.
+			if (!SessionSettings.IsAllowed(Utils.AccessFunction.Sync))
 			{
 				tr1.Visible = tr2.Visible = tr3.Visible = tr4.Visible = false;
 			}
