@@ -88,6 +88,7 @@ namespace LorriLia.Desktop.Task.Admin
                 // Only read on the first request; on postbacks sortOrder starts null unless a
                 // handler sets it, so later rebinds sort by Order.
                 sortOrder = taskDb.GetTaskFieldOrder(SessionSettings.GroupId, FieldType);
+                LoadGrid();
                 LoadDropDownListValues();
             }
         }
@@ -143,8 +144,10 @@ namespace LorriLia.Desktop.Task.Admin
                         SaveTaskTypes();
                         break;
                 }
-                // Refreshes the lists and DefaultValue only; the grid itself is not rebound here.
-                GetListTypes();
+                // Refreshes the lists and DefaultValue, then rebinds the grid and the combos.
+                sortOrder = ddlListOrder.SelectedValue;
+                LoadGrid();
+                LoadDropDownListValues();
                 lblAddErrorMsg.Visible = false;
             }
             else
@@ -303,6 +306,7 @@ namespace LorriLia.Desktop.Task.Admin
 
         protected void RadGrid1_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
         {
+            sortOrder = ddlListOrder.SelectedValue;
             this.RadGrid1.DataSource = GetListTypes();
         }
 
@@ -357,6 +361,8 @@ namespace LorriLia.Desktop.Task.Admin
             taskDb.DeleteTaskFieldTypes(SessionSettings.GroupId, fieldId, this.FieldType);
             // The grid is not rebound here; it relies on the grid asking for data again through
             // NeedDataSource.
+            sortOrder = ddlListOrder.SelectedValue;
+            GetListTypes();
             LoadDropDownListValues();
         }
 
