@@ -176,7 +176,11 @@ namespace LorriLia.Desktop.Task.Admin
             switch (AttributeVal)
             {
                 case "Status":
-                    properties.Status = ValidateProperties();
+                    properties.Status = new FieldProperties()
+                    {
+                        Mandatory = chkRequired.Checked,
+                        Visible = properties.Status.Visible,
+                    };
                     break;
                 case "AssignedTo":
                     properties.AssignedTo = ValidateProperties();
@@ -224,8 +228,8 @@ namespace LorriLia.Desktop.Task.Admin
         }
 
         /// <summary>
-        /// Builds new flags from the current checkbox states; for Status the visible box is hidden
-        /// and its state is still saved.
+        /// Builds new flags from the current checkbox states; Status does not use it, since its
+        /// visible box is hidden.
         /// </summary>
         private FieldProperties ValidateProperties()
         {
