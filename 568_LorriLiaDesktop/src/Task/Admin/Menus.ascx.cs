@@ -34,11 +34,9 @@ namespace LorriLia.Desktop.Task.Admin
         private void Page_Load(object sender, System.EventArgs e)
         {
             string metaEntity = MetaConstants.GetMetaEntityName(entityId);
-            // The path already holds "?id=", and GetMenuUrl appends a second "?id=...&name=...".
-            // With entityId 5 and Id 0, the result is "...?id=5?id=0&name=", so anything reading
-            // the first id sees "5?id=0".
-            SetNavigateUrl(1, GetMenuUrl("desktop/task/admin/taskproperties.aspx?id=" + ((int)entityId).ToString()));
-            SetNavigateUrl(2, GetMenuUrl("desktop/task/admin/RelatedInfo.aspx?id=" + ((int)entityId).ToString()));
+            // Each link carries a single "?id=" holding entityId, followed by "&name=".
+            SetNavigateUrl(1, ocr.AppPath(string.Format("desktop/task/admin/taskproperties.aspx?id={0}&name={1}", (int)entityId, Name)));
+            SetNavigateUrl(2, ocr.AppPath(string.Format("desktop/task/admin/RelatedInfo.aspx?id={0}&name={1}", (int)entityId, Name)));
         }
 
         protected string GetMenuUrl(string location)
