@@ -39,14 +39,14 @@ namespace LorriLia.Desktop.Task
         private TaskDB taskInfoDb = new TaskDB();
         protected OCRegarding regardingCtrl;
         public bool ReadOnly = false;
-        protected int ObjectId = TaskId;
+        protected int ObjectId;
         protected string TaskExistingAssignees = string.Empty;
         protected int TaskExistingUserId = -1;
         protected int TaskExistingOwnerId = -1;
         protected int ObjectTypeId = Convert.ToInt32(LorriLia.BusinessLayer.BusinessConstants.ObjectType.Task);
         public static TimeSpan totalTime;
         public string EditTaskUrl = "";
-        public static int TaskId;
+        public int TaskId;
 
         public TaskInfo taskInfo;
 
@@ -63,6 +63,7 @@ namespace LorriLia.Desktop.Task
             {
                 TaskId = Request.GetQueryInt("pkey", -1);
             }
+            ObjectId = TaskId;
             int mid = Request.GetQueryInt("mid", -1);
             SetCancelUrl(mid);
             SetRegardingControl(mid);
@@ -123,16 +124,29 @@ namespace LorriLia.Desktop.Task
                     ocr.AppPath(string.Format("projects/viewProject.aspx?pid={0}", projectId)) :
                     ocr.AppPath("Desktop/task/tasklist.aspx");
             }
-            if (!string.IsNullOrEmpty(Request.QueryString["returnUrl"]))
+            if (!string.IsNullOrEmpty(Request.QueryString["returnUrl"]) && IsLocalUrl(Request.QueryString["returnUrl"]))
             {
                 string url;
                 hypCancel.NavigateUrl = url = btnBack.NavigateUrl = Request.QueryString["returnUrl"]; 
             }
-            else
+            else if (string.IsNullOrEmpty(hypCancel.NavigateUrl))
             {
                 string url;
                 hypCancel.NavigateUrl = url = btnBack.NavigateUrl = ocr.AppPath("Desktop/task/tasklist.aspx");
             }
+        }
+
+        private bool IsLocalUrl(string url)
+        {
+            // Resolved against the request, since Mono reads a rooted path such as "/a.aspx" as an
+            // absolute file url.
+            Uri uri;
+            if (url.Any(char.IsControl) || url.StartsWith("//") || url.StartsWith("/\\") || url.StartsWith("\\") || !Uri.TryCreate(Request.Url, url, out uri))
+            {
+                return false;
+            }
+            return (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps) &&
+                   string.Equals(uri.Host, Request.Url.Host, StringComparison.OrdinalIgnoreCase);
         }
 
         private void SetRegardingControl(int mid)
