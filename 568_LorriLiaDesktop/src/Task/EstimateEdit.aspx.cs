@@ -294,6 +294,7 @@ namespace LorriLia.Desktop.Task
             Init += this.Page_Init;
             btnsave.Click += this.Btnsave_Click;
             btnDelete.Click += this.BtnDelete_Click;
+            btnCancel.Click += this.Btncancel_Click;
         }
 
         #endregion

@@ -9,8 +9,8 @@ namespace ASP
     /// <summary>
     /// Page class for ~/Desktop/Task/estimateedit.aspx (the estimate pop-up of the track time
     /// control), which no part holds: the notice, the record name, the date, the hours and minutes
-    /// with the current estimate, the notes, the user, the created and modified rows, and the save
-    /// and delete buttons.
+    /// with the current estimate, the notes, the user, the created and modified rows, and the save,
+    /// delete and cancel buttons.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class desktop_task_estimateedit_aspx : global::LorriLia.Desktop.Task.EstimateEdit, System.Web.SessionState.IRequiresSessionState
@@ -46,9 +46,10 @@ namespace ASP
             btnsave = Button("btnsave", "Save", "~/images/icons/Small/Save.gif");
             btnsave.Primary = true;
             btnDelete = Button("btnDelete", "Delete", null);
+            btnCancel = new LinkButton { ID = "btnCancel", Text = "Cancel", CssClass = "cancel-link" };
             Body = Document(this, Form("form1", new OCScriptManager { ID = "ScriptManager1" }, "\r\n<div class=\"topgap\">\r\n", notifyMsg, lblTask,
                 Table(null, Row(rdpDate, ocTxtFinalHrs, ocTxtMins, lblCurrentEstimate), Row(txtNotes), Row(ddlTracktimeUsers), groupCreatedBy, groupModifiedBy),
-                "\r\n<div class=\"topgap\">", btnsave, "\r\n", btnDelete, "</div>\r\n</div>\r\n"));
+                "\r\n<div class=\"topgap\">", btnsave, "\r\n", btnDelete, "\r\n", btnCancel, "</div>\r\n</div>\r\n"));
         }
 
         public override int GetTypeHashCode()
