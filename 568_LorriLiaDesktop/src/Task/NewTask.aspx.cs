@@ -596,7 +596,7 @@ namespace LorriLia.Desktop.Task
 
                     ht = GetUserInfo(userId1, SessionSettings.GroupId);
 
-                    new TemplateDB().SendGenericSystemEmail(TemplateNameId.TASK_NOTIFICATION,
+                    templateDB.SendGenericSystemEmail(TemplateNameId.TASK_NOTIFICATION,
                         SessionSettings.UserId, SessionSettings.GroupId,
                         "task", info.Subject, info.Description,
                         GetTaskEmailBody(info),
