@@ -361,8 +361,8 @@ namespace LorriLia.Desktop.Task
                 RadTextBox1.Text = notes;
                 groupCreatedBy.Visible = true;
                 groupModifiedBy.Visible = true;
-                lblCreatedByValue.Text = trackdInfo.CreatedUserName + "<label class='p-l-8 p-r-8 v-align-top'>On</label>" + trackdInfo.CreatedTimeStamp.ToString();
-                lblModifiedByValue.Text = trackdInfo.ModifiedUserName + "<label class='p-l-8 p-r-8 v-align-top'>On</label>" + trackdInfo.LastUpdatedTimeStamp.ToString();
+                lblCreatedByValue.Text = Server.HtmlEncode(trackdInfo.CreatedUserName) + "<label class='p-l-8 p-r-8 v-align-top'>On</label>" + trackdInfo.CreatedTimeStamp.ToString();
+                lblModifiedByValue.Text = Server.HtmlEncode(trackdInfo.ModifiedUserName) + "<label class='p-l-8 p-r-8 v-align-top'>On</label>" + trackdInfo.LastUpdatedTimeStamp.ToString();
             }
 
             if (oldtimeDetailInfo.TimesheetId != Constants.NotAvailable)
@@ -474,8 +474,12 @@ namespace LorriLia.Desktop.Task
             if (!IsRequestForAdd)
             {
                 var _trackTimeDb = new TrackTimeDb();
-                _trackTimeDb.DeleteTrackTimeByTrackId(TrackTimeId);
-                ClosePage();
+                var trackInfo = _trackTimeDb.GetTrackTimeInfoByTrackTimeId(TrackTimeId);
+                if (trackInfo != null && (SessionSettings.IsAdminOrCreator(trackInfo.CreatedByUserId) || trackInfo.UserId == SessionSettings.UserId))
+                {
+                    _trackTimeDb.DeleteTrackTimeByTrackId(TrackTimeId);
+                    ClosePage();
+                }
             }
         }
 
@@ -532,7 +536,7 @@ namespace LorriLia.Desktop.Task
         {
             TrackTimeInfo trackTimeInfo = GetTrackTimeInfoFromUI();
             trackTimeDb.UpdateTrackTimeByTrackId(trackTimeInfo);
-            ClosePage();
+            ClosePage(chkIsTimesheetEntry.Checked);
         }
 
         private void CreateTimesheetEntry(int tracktimeId)
