@@ -138,8 +138,8 @@ namespace ASP {
             // the script URL is built per request for this page.
             @__w.Write(global::LorriLia.Utils.OCHtmlControls.TimeProtectedUrl(this.Page, "~/Javascript/clipboard.min.js"));
             // ClipboardJS binds to elements with class 'btn'. The copy button rendered in
-            // __Rendercont carries only 'm-r-12' in its markup, so it is picked up only if
-            // something else adds 'btn' to it. The success message chooses between code and link
+            // __Rendercont carries 'btn' in its markup, so it is picked up by that binding.
+            // The success message chooses between code and link
             // wording by checking for '?type=code' in the address, which matches only when type is
             // the first query parameter.
             @__w.Write("\'></script>\r\n    <script type=\"text/javascript\">\r\n\r\n        //To copy the" +
@@ -191,7 +191,7 @@ namespace ASP {
                     "\n                    ");
             parameterContainer.Controls[2].RenderControl(@__w);
             @__w.Write("\r\n                </td>\r\n            </tr>\r\n            <tr>\r\n                <td cla" +
-                    "ss=\"p-t-16\">\r\n                    <button class=\"m-r-12\"\r\n                        data-c" +
+                    "ss=\"p-t-16\">\r\n                    <button class=\"btn m-r-12\"\r\n                        data-c" +
                     "lipboard-action=\"copy\"\r\n                        data-clipboard-target=\"#txtLoginCode" +
                     "\"\r\n                        onclick=\"emptyfunction(); return false;\">\r\n                " +
                     "        Copy to clipboard\r\n                    </button>\r\n                    ");
