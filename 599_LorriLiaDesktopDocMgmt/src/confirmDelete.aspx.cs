@@ -34,6 +34,8 @@ namespace LorriLia.Desktop.DocMgmt
 
             get 
             { 
+                if (Session["folderlist"] == null)
+                    return 0;
                 if (Session["foldersSkipped"] != null)
                 { 
                     return (((ArrayList)Session["folderlist"]).Count - ((ArrayList)Session["foldersSkipped"]).Count); 
@@ -164,7 +166,7 @@ namespace LorriLia.Desktop.DocMgmt
             da.Columns.Add(new DataColumn("isdoc", typeof(byte)));
             da.Columns.Add(new DataColumn("virtualPath", typeof(string)));
             da.Columns.Add(new DataColumn("rev", typeof(byte)));
-            da.Columns.Add(new DataColumn("docid", typeof(int)));
+            da.Columns.Add(new DataColumn("docid", typeof(string)));
             da.Columns.Add(new DataColumn("folderId", typeof(int)));
 
             Int16 iCnt = 0;
@@ -243,7 +245,7 @@ namespace LorriLia.Desktop.DocMgmt
                             chk.CheckedChanged += new EventHandler(chkFolders_CheckedChanged);
                             chk.Checked = false;
 
-                            r["comments"] = chk;
+                            r["comments"] = chk.Text;
                             r["virtualPath"] = folder.VirtualPath;
                             r["isdoc"] = (byte)0;
                             r["errorId"] = (int)DeleteMaster.Error.HasItems;
