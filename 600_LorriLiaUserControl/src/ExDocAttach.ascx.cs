@@ -134,10 +134,12 @@ namespace LorriLia.UserControl
 		{
 			if (e.Item.ItemType == GridItemType.AlternatingItem || e.Item.ItemType == GridItemType.Item )
 			{
-				if (!_isDelete)
+				LinkButton lbDoc = (LinkButton)e.Item.FindControl("lbDoc");
+				lbDoc.Command += new CommandEventHandler(OnDownloadFile);
+
+				if (_isDelete)
 				{
 					LinkButton ibDelete = (LinkButton)e.Item.FindControl("ibDelete");
-					LinkButton lbDoc = (LinkButton)e.Item.FindControl("lbDoc");
 
 					// The delete link's Text is set to the DeleteImgUrl value, so that value is
 					// rendered as the link content.
@@ -151,7 +153,6 @@ namespace LorriLia.UserControl
 					if (_deleteCmdHandler != null)
 						ibDelete.Command += _deleteCmdHandler;
 			
-					lbDoc.Command += new CommandEventHandler(OnDownloadFile);
 				}
 			}
 		}
@@ -181,7 +182,7 @@ namespace LorriLia.UserControl
 				lbDoc.CommandName = "Download";
 				lbDoc.CommandArgument = DataBinder.Eval(e.Item.DataItem, _columnNameDocID).ToString();
 
-				if (!_isDelete)
+				if (_isDelete)
 				{
 					LinkButton ibDelete = (LinkButton)e.Item.FindControl("ibDelete");
 
