@@ -99,9 +99,9 @@ namespace LorriLia.UserControl.Reports.Generic
         }
         private void HideField(ref ocreportdefault oRpt)
         {
-            // Hides columns after LastActiveField. The upper bound is exclusive, so the column
-            // numbered ReportFieldsLimit is never hidden here.
-            for (int i = Driver.LastActiveField + 1; i < MetaConstants.ReportFieldsLimit; i++)
+            // Hides columns after LastActiveField, up to and including the column numbered
+            // ReportFieldsLimit.
+            for (int i = Driver.LastActiveField + 1; i <= MetaConstants.ReportFieldsLimit; i++)
             {
                 ros["ocFieldHeader" + i.ToString()].ObjectFormat.EnableSuppress = true;
                 ros["ocField" + i.ToString()].ObjectFormat.EnableSuppress = true;
