@@ -149,6 +149,10 @@ namespace LorriLia.UserControl.TE
                 sbScript.AppendLine();
                 sbScript.AppendLine("}");
                 sbScript.AppendLine();
+                sbScript.AppendLine("function parseDateAR(s){ var f='" + dateFormat.Replace("\\", "\\\\").Replace("'", "\\'") + "'.match(/[a-z]+/g) || []; var v=s.match(/[0-9]+/g) || []; var d=1,m=0,y=0;");
+                sbScript.AppendLine(" for(var i=0;i<f.length;i++){ var n=parseInt(v[i],10); var c=f[i].charAt(0); if(c=='d') d=n; else if(c=='m') m=n-1; else if(c=='y') y=n; }");
+                sbScript.AppendLine(" return new Date(y,m,d); }");
+                sbScript.AppendLine();
                 sbScript.AppendLine(" function SaveExpAR(){");
                 sbScript.AppendLine("var amtAR = getChildElementWithId(OcCssDDparentInputBox, 'teVal');");
 
@@ -173,9 +177,9 @@ namespace LorriLia.UserControl.TE
                 sbScript.AppendLine("if(tbARTax.value.trim()!='' && valid1 == null){");
                 sbScript.AppendFormat("$get('{0}').style.display = 'block';{1}", Div.ClientID, Environment.NewLine);
                 sbScript.AppendLine("return; }");
-                // Dates are parsed with the browser's Date constructor. From must not be later
+                // Dates are parsed using the culture's short date pattern. From must not be later
                 // than To, otherwise the dateDif message is shown.
-                sbScript.AppendLine("if(new Date(tbARDateFrm.value.trim()) > new Date(tbARDateTo.value.trim())){");
+                sbScript.AppendLine("if(parseDateAR(tbARDateFrm.value.trim()) > parseDateAR(tbARDateTo.value.trim())){");
                 sbScript.AppendFormat("$get('{0}').style.display = 'block';{1}", dateDif.ClientID, Environment.NewLine);
                 sbScript.AppendLine("return; }");
                 // String replace swaps only the first backtick in each text for a quote, and field
