@@ -115,6 +115,7 @@ namespace LorriLia.UserControl.TE{
                 // "flag|modifiable" in the third part, for example "x:y:Y|N" gives Yes, locked.
                 sb.AppendLine("  if(dataStr.length==0 || dataStr.indexOf('|') == -1){");
                 sb.AppendLine(" eiAll = expItm.options[expItm.selectedIndex].value;");
+                sb.AppendLine("  tbATDepAP.value=''; tbATArrAP.value=''; tbATDepDate.value=''; tbATArrDate.value=''; tbATDesc.value=''; tbATTax.value=''; ddlATPayMethod.selectedIndex = 0;");
 
                 sb.AppendLine("  var detArr = eiAll.split(':');");
                 sb.AppendLine("  var bilArr = detArr[2].split('|');");
