@@ -172,13 +172,12 @@ namespace LorriLia.UserControl.TE
                     if (this._appId == Expense)
                     {
                         // The text before the first backquote is treated as the date. When it
-                        // differs from Date, every occurrence of that text in the string is
-                        // replaced, not only the first field. A string with no backquote makes
-                        // IndexOf return -1, and Substring then throws.
+                        // differs from Date, only that first field is replaced. A string with no
+                        // backquote makes IndexOf return -1, and Substring then throws.
                         string strDate = data.Substring(0, data.IndexOf('`'));
                         if (strDate != this.Date)
                         {
-                            data = data.Replace(strDate, this.Date);
+                            data = this.Date + data.Substring(strDate.Length);
                         }
                     }
 
