@@ -39,6 +39,7 @@ namespace LorriLia.UserControl
         /// row's markup must call getHiddenId first for both ids to use the same number.
         /// </summary>
         protected int rCount = 0;
+        private bool isSaved = false;
 
         protected System.Data.DataSet dsClientProject;
         protected StringBuilder selects;
@@ -162,6 +163,7 @@ namespace LorriLia.UserControl
 
                 gStsi.TimesheetTasks = taskList;
                 tdb.InsertTimesheetTasks(Utils.SessionSettings.GroupId, gStsi);
+                isSaved = true;
 
                 notifyMsg.Visible = true;
                 notifyMsg.IsError = false;
@@ -181,8 +183,12 @@ namespace LorriLia.UserControl
         {
             Save();
 
-            // Runs after Save even when the page was invalid or validation stopped the save, so
-            // the page still moves on.
+            // Stays on the page when the save did not complete, so the message can be seen.
+            if (!isSaved)
+            {
+                return;
+            }
+
             if (Request.QueryString["isWizard"] != null && Convert.ToBoolean(Request.QueryString["isWizard"]))
             {
                 GoToNextOrPreviousTab("BasicProfile");
@@ -277,6 +283,8 @@ namespace LorriLia.UserControl
                     {
                         // When taskAndProject id is Zero, it means Any type of Account and Project Ids
                         string[] arr = ss.Split(new char[] {','});
+                        accountids.Length = 0;
+                        projectids.Length = 0;
                         foreach (string s in arr)
                         {
                             selectedValues = s.Split(":".ToCharArray());
@@ -295,8 +303,8 @@ namespace LorriLia.UserControl
 
                         string accountIds = accountids.ToString().TrimEnd(new char[] {','});
                         string projectIds = projectids.ToString().TrimEnd(new char[] {','});
-                        ttsi.AccountId = Constants.NotAvailable;
-                        ttsi.ProjectId = Constants.NotAvailable;
+                        ttsi.AccountId = (accountIds.Length > 0 && accountIds.IndexOf(',') < 0) ? Convert.ToInt32(accountIds) : Constants.NotAvailable;
+                        ttsi.ProjectId = (projectIds.Length > 0 && projectIds.IndexOf(',') < 0) ? Convert.ToInt32(projectIds) : Constants.NotAvailable;
                     }
                     else
                     {
