@@ -41,6 +41,15 @@ namespace LorriLia.UserControl
 
         #region Methods (7)
 
+        /// <summary>
+        /// Sets the default values before markup values are applied.
+        /// </summary>
+        public TextBoxLimit()
+        {
+            MaxLength = 255;
+            JQueryEvent = true;
+        }
+
         #region Event handlers
 
         /// <summary>
@@ -48,11 +57,8 @@ namespace LorriLia.UserControl
         /// </summary>
         protected void PageInit(object sender, EventArgs e)
         {
-            // Defaults are set in Init, so values set in markup before that are overwritten; only
-            // values set after Init stay.
-            MaxLength = 255;
+            // Defaults are set in the constructor, so values set in markup are kept.
             clientScriptManager = Page.ClientScript;
-            JQueryEvent = true;
         }
 
         /// <summary>
