@@ -48,9 +48,8 @@ namespace LorriLia.UserControl
 
                 if (customDefinitionInfo != null)
                 {
-                    // Only "List" selects a combo item here, while other non-Text types set the
-                    // text box.
-                    if (customDefinitionInfo.Type == "List")
+                    // Any type other than "Text" selects a combo item here, matching the getter.
+                    if (customDefinitionInfo.Type != "Text")
                     {
                         Telerik.Web.UI.RadComboBoxItem rci = ddlCustom.Items.FindItemByValue(_selectedValue);
 
