@@ -188,6 +188,7 @@ namespace LorriLia.UserControl
                     // that order.
                     if (sourceRatingIndex != Constants.NotAvailable && sourceRatingCountIndex != Constants.NotAvailable)
                     {
+                        e.Cancel = true;
                         foreach (RadListBoxItem rb in e.Items)
                         {
                             if (rb.Value == "12")
