@@ -24,7 +24,7 @@ namespace ASP
 
             using (WebClient objWebClient = new WebClient())
             {
-                objWebClient.Headers.Add("Content-Type", "application/octet-stream");
+                Response.ContentType = "application/octet-stream";
                 objfilestream = new FileStream(_filePath, FileMode.Open, FileAccess.Read);
             }
 
