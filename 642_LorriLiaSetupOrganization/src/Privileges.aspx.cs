@@ -280,9 +280,8 @@ namespace LorriLia.Setup.Organization
 
         protected void Save(Object sender, System.EventArgs e)
         {
-            // All grants for this organisation are removed first and rebuilt only from boxes whose
-            // value attribute carries a non-zero grant, so a box without such a value ends with no
-            // stored row.
+            // All grants for this organisation are removed first and rebuilt only from checked
+            // boxes, so an unchecked box ends with no stored row.
             OrgRolePrivilege.DeleteForOrganization(OcUserLogin.OrganizationId);
             bool isCurrentOrganizationUpdate = false;
             string strMessage = null;
@@ -300,13 +299,15 @@ namespace LorriLia.Setup.Organization
                             CheckBox chkRoleOnOff = (CheckBox)riRoleItem.FindControl("chkRoleOnOff");
 
                             // The value attribute is written in rptRoleItem_ItemDataBound as
-                            // "grant,permissionId". Only this attribute is read here, not the
-                            // box's Checked state.
+                            // "grant,permissionId". A checked box without a bound grant takes the
+                            // role id of its column, in RoleDS order.
                             string strChkValue = chkRoleOnOff.Attributes["value"];
                             int granting = 0, permissionId = 0;
                             var values = strChkValue.Split(',');
-                            if (string.IsNullOrEmpty(values[0]))
+                            if (!chkRoleOnOff.Checked)
                                 granting = 0;
+                            else if (string.IsNullOrEmpty(values[0]) || values[0] == "0")
+                                granting = RoleDS.Tables[0].Rows[riRoleItem.ItemIndex].Field<int>(Role.tblFields.Id.ToString());
                             else
                                 granting = Convert.ToInt32(values[0]);
 
