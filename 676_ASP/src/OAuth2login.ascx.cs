@@ -167,8 +167,7 @@ namespace ASP
             // Every 500 ms the script reads the popup's "hdnstr" field, which works only while the
             // popup is on a page the browser lets this window read. When the field is non-empty
             // the timer stops, the popup closes and this page reloads with the value appended as
-            // ?code=. Note that "location + '?code='" adds a second '?' if the URL already has a
-            // query string.
+            // ?code=, or as &code= if the URL already has a query string.
             __w.Write("\", \"Google Authorization\", \'width=800, height=600\');\r\n        var pol" +
                     "lTimer = window.setInterval(function () {\r\n            // \r\n            var" +
                     " label = document.getElementById(\"lbltest\");\r\n            var hiddenField" +
@@ -176,7 +175,7 @@ namespace ASP
                     "Value = winPop.document.getElementById(\"txttest\");\r\n            if (hiddenFie" +
                     "ldValue != \"\") {\r\n                window.clearInterval(pollTimer);\r\n        " +
                     "        winPop.close();\r\n                window.location.href = window.locati" +
-                    "on + \'?code=\' + hiddenFieldValue\r\n            }\r\n            label.innerText " +
+                    "on + (window.location.search ? \'&code=\' : \'?code=\') + hiddenFieldValue\r\n            }\r\n            label.innerText " +
                     "= hiddenFieldValue;\r\n        }, 500)\r\n\r\n\r\n\r\n    }\r\n\r\n</script>\r\n\r\n<table" +
                     " class=\"topgap\">\r\n    <tr>\r\n        <td>\r\n            ");
             parameterContainer.Controls[1].RenderControl(__w);
