@@ -76,7 +76,7 @@ namespace LorriLia.CustomerPortal.Admin.Control
 
                 // Accepts only http, https, ftp and ftps addresses starting with a letter or digit
                 // host; anything else, including an empty box, is an error.
-                Regex _reValidation = new Regex(@"^(ht|f)tp(s?)\:\/\/[0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])*(:(0-9)*)*(\/?)([a-zA-Z0-9\-\.\?\,\'\/\\\+&amp;%\$#_]*)?$");
+                Regex _reValidation = new Regex(@"^(ht|f)tp(s?)\:\/\/[0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])*(:[0-9]*)*(\/?)([a-zA-Z0-9\-\.\?\,\'\/\\\+&amp;%\$#_=]*)?$");
                 Match _validationMatch = _reValidation.Match(this.tbTargetUrl.Text);
 
                 if (_validationMatch.Success)
