@@ -74,7 +74,15 @@ namespace LorriLia.CustomerPortal.Admin
         {
             string base32StringUrl = Request.QueryString["base32Url"];
             string base16StringUrl = BaseConversion.FromBase32Or64String(base32StringUrl);
-            return base16StringUrl;
+            return IsLocalUrl(base16StringUrl) ? base16StringUrl : string.Empty;
+        }
+        private bool IsLocalUrl(string url)
+        {
+            Uri target;
+            if (string.IsNullOrEmpty(url) || !Uri.TryCreate(Request.Url, url, out target))
+                return false;
+            return (target.Scheme == Uri.UriSchemeHttp || target.Scheme == Uri.UriSchemeHttps)
+                && string.Equals(target.Host, Request.Url.Host, StringComparison.OrdinalIgnoreCase);
         }
         private string GetNewShareUrl()
         {
