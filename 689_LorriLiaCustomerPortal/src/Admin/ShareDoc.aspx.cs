@@ -102,7 +102,8 @@ namespace LorriLia.CustomerPortal.Admin
             else
             {
                 sharedItemInfo = extranetDb.GetExtranetItem(itemId, SessionSettings.GroupId);
-                txtName.Text = sharedItemInfo.ItemName;
+                if (!Page.IsPostBack)
+                    txtName.Text = sharedItemInfo.ItemName;
                
             }
             txtUrl.Text = MapExtranetFeatureItemUrl;
