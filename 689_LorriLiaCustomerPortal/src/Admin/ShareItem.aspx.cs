@@ -550,11 +550,14 @@ namespace LorriLia.CustomerPortal.Admin
                         _sharedItemInfo.Restrictions = radEveryone.Checked ? Restrictions.Public : Restrictions.Secured;
                         _sharedItemInfo.Permissions = new PermissionItemCollection { ItemPermission = radEveryone.Checked ? ItemPermission.Public : ItemPermission.Secured };
 
-                        extranetDb.UpdateExtranetItem(_sharedItemInfo);
+                        if (_adminBase.IsEditable)
+                        {
+                            extranetDb.UpdateExtranetItem(_sharedItemInfo);
+                        }
                         chkEmail.Checked = true;
                     }
 
-                    if (radExtranet.Checked)
+                    if (radExtranet.Checked && _adminBase.IsEditable)
                     {
                         extranetDb.InsExtranetPermissions(ItemId, GetUsersFromUsersCombo());
                     }
