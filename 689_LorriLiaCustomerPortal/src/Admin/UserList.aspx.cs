@@ -364,6 +364,7 @@ namespace LorriLia.CustomerPortal.Admin
         protected void grdItems_PageIndexChanging(object sender, GridPageChangedEventArgs e)
         {
             ((OCGrid)sender).CurrentPageIndex = e.NewPageIndex;
+            LoadData();
         }
 
         protected void NewGridPage(object sender, GridViewPageEventArgs e)
