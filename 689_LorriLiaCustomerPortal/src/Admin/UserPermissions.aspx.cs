@@ -142,7 +142,7 @@ namespace LorriLia.CustomerPortal.Admin
                         {
                             return true;
                         }
-                        if (Convert.ToInt32(protection) == 0 || Convert.ToInt32(protection) == 1)
+                        if (!Convert.IsDBNull(protection) && (Convert.ToInt32(protection) == 0 || Convert.ToInt32(protection) == 1))
                         {
                             return true;
                         }
@@ -152,7 +152,7 @@ namespace LorriLia.CustomerPortal.Admin
                 }
                 else
                 {
-                    if (Convert.ToInt32(protection) == 0 || Convert.ToInt32(protection) == 1)
+                    if (!Convert.IsDBNull(protection) && (Convert.ToInt32(protection) == 0 || Convert.ToInt32(protection) == 1))
                     {
                         retVal = true;
                     }
@@ -173,6 +173,7 @@ namespace LorriLia.CustomerPortal.Admin
         private void grdItems_PageIndexChanging(object sender, GridPageChangedEventArgs e)
         {
             ((OCGrid)sender).CurrentPageIndex = e.NewPageIndex;
+            LoadData();
         }
 
         protected override void OnInit(EventArgs e)
