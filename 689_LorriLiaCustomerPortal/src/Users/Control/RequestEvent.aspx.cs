@@ -194,7 +194,7 @@ namespace LorriLia.CustomerPortal.Users.Control
 
         protected void Calendar_OnStartDayRender(object sender, DayRenderEventArgs e)
         {
-            var nonWorkingDays = GetNonWorkingDays(CalendarGroupProfile.WorkDays).Split(',');
+            var nonWorkingDays = GetNonWorkingDays(CalendarGroupProfile.WorkDays).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (var day in nonWorkingDays)
             {
                 if ((int) e.Day.Date.DayOfWeek == Convert.ToInt32(day))
