@@ -201,7 +201,7 @@ namespace LorriLia.CustomerPortal.Users.Control
 			caseNum.Text = details.CaseNumber;
 			caseStatus.Text = "Status: " + details.CaseStatusList.SelectedValue;
 			caseTitle.Text = details.Title;
-			caseDescription.Text = "Description: <label style='opacity:0.75'>" + GetFieldValue(details, TrackerFieldsNameId.Description) + "</label>";
+			caseDescription.Text = "Description: <label style='opacity:0.75'>" + new Ganss.Xss.HtmlSanitizer().Sanitize(GetFieldValue(details, TrackerFieldsNameId.Description)) + "</label>";
 		}
 
 		//*********************************************************************
@@ -466,7 +466,7 @@ namespace LorriLia.CustomerPortal.Users.Control
 			}
 
 			// Get Case Details
-			var trackerCaseDetails = new ExtranetDb().GetExtranetCaseDetails(settings.FeatureItem, SessionSettings.ExtranetOrgId, SessionSettings.ExtranetUserId);
+			var trackerCaseDetails = new ExtranetDb().GetExtranetCaseDetails(settings.FeatureItem, SessionSettings.ExtranetOrgId, settings.CaseID);
 
 			if (trackerCaseDetails == null)
 			{
