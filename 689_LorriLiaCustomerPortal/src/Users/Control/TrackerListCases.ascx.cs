@@ -77,7 +77,13 @@ namespace LorriLia.CustomerPortal.Users.Control
                 ErrorMsg.Visible = true;
                 return;
             }
-            DataSet extranetStatuses = trackerDB.GetTrackerExternalStatus(Constants.NotAvailable, _settings.ProjectID, _settings.IsSecure ? _settings.EMailAddress : Request.Cookies["emailAddress"].Value);
+            var emailCookie = Request.Cookies["emailAddress"];
+            if (!_settings.IsSecure && emailCookie == null)
+            {
+                grdCases.Visible = false;
+                return;
+            }
+            DataSet extranetStatuses = trackerDB.GetTrackerExternalStatus(Constants.NotAvailable, _settings.ProjectID, _settings.IsSecure ? _settings.EMailAddress : emailCookie.Value);
             var extranetStatusesTable = extranetStatuses.Tables[0];
             grdCases.Columns[0].HeaderText = extranetStatusesTable.Columns[1].ColumnName;
             grdCases.Columns[1].HeaderText = extranetStatusesTable.Columns[3].ColumnName;
