@@ -36,6 +36,10 @@ namespace LorriLia.Desktop.Email
                         Response.Redirect("~/Desktop/AuthorizationFailure.aspx");
                     }
                 }
+                else
+                {
+                    Response.Redirect("~/Desktop/AuthorizationFailure.aspx");
+                }
                
                 if (Request.QueryString["parentID"] != null)
                 {
