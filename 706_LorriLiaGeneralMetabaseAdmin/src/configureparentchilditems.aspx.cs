@@ -38,7 +38,7 @@ namespace LorriLia.General.Metabase.Admin
                     new Parameter("@iRelationTypeId",  DbType.Int32, intRelationId.ToString()),
                     new Parameter("@iPageIndex", DbType.Int32,grdParentChild.CurrentPageIndex.ToString()),
                     new Parameter("@iPageSize", DbType.Int32,grdParentChild.PageSize.ToString()),
-                    new Parameter("@bIncludeInactive", DbType.Boolean,"1")
+                    new Parameter("@bIncludeInactive", DbType.Boolean,"True")
                 }
             };
             SingleColumnFilter filter = SingleColumnFilter.CreateBetweenFilter(grdParentChild, 0, 1,24);
