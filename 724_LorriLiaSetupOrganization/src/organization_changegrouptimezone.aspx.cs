@@ -104,11 +104,11 @@ namespace LorriLia.Setup.Organization
                 }
             }
 
-            // Assumes the stored group timezone matches one of the option values or the empty
-            // placeholder; DropDownList throws ArgumentOutOfRangeException when SelectedValue is
-            // set to a value not in Items, which also happens when Get_TimezoneList returns null
-            // and the list stays empty.
-            ddlNewGroupList.SelectedValue = SCA.User.Group.Timezone;
+            // Selects the stored group timezone only when it matches one of the option values or
+            // the empty placeholder; otherwise the default selection is kept, since DropDownList
+            // throws ArgumentOutOfRangeException when SelectedValue is set to a value not in Items.
+            if (ddlNewGroupList.Items.FindByValue(SCA.User.Group.Timezone) != null)
+                ddlNewGroupList.SelectedValue = SCA.User.Group.Timezone;
             #endregion
         }
 
@@ -138,6 +138,11 @@ namespace LorriLia.Setup.Organization
 
                 // update userinfo
                 SCA.User.Group.Timezone = newTimezone;
+                SCA.User.Group.CustomText1 = txtCustom1.Text;
+                SCA.User.Group.CustomText2 = txtCustom2.Text;
+                SCA.User.Group.CustomText3 = txtCustom3.Text;
+                SCA.User.Group.CustomText4 = txtCustom4.Text;
+                SCA.User.Group.CustomText5 = txtCustom5.Text;
             }
             catch (Exception ex)
             {
