@@ -147,7 +147,7 @@ namespace LorriLia.Tracker.Admin
 			menuup.Select(6); // Select the Setting menu
 			menuup.Id = this.id;
 			menuup.Name = this.projName;
-			string url = ocr.AppPath(string.Format("tracker/caseList.aspx?pNum={0}&projName={1}", Request.QueryString["id"],Request.QueryString["name"]));
+			string url = ocr.AppPath(string.Format("tracker/caseList.aspx?pNum={0}&projName={1}", Request.QueryString["id"],HttpUtility.UrlEncode(Request.QueryString["name"])));
 			this.btnBack.NavigateUrl = OCResources.AddSignature(url, false);
 
 			helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.issue_tracker_administration.bulk_processing.html#issue_tracker.issue_tracker_administration.bulk_processing");
@@ -410,7 +410,7 @@ namespace LorriLia.Tracker.Admin
 			foreach (DataRow dr in ds.Tables[0].Rows)
 			{
 				if (id == Convert.ToInt32(dr[0]))
-					return (string)dr[position];
+					return Convert.IsDBNull(dr[position]) ? string.Empty : (string)dr[position];
 			}
 			return string.Empty;
 		}
