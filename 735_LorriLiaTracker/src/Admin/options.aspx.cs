@@ -120,9 +120,8 @@ namespace LorriLia.Tracker.Admin
          {
             throw err;
          }
-         // The back link uses the raw query values rather than the id and name loaded from the
-         // database.
-         backURL = ocr.AppPath(string.Format("tracker/caseList.aspx?pNum={0}&projName={1}", Request.QueryString["id"], Request.QueryString["name"]));
+         // The back link uses the id and name loaded from the database.
+         backURL = ocr.AppPath(string.Format("tracker/caseList.aspx?pNum={0}&projName={1}", id, HttpUtility.UrlEncode(projName)));
          this.btnBack.NavigateUrl = OCResources.AddSignature(backURL, false);
 
          // do not allow the user to change the appearance of the labels for case id and title
