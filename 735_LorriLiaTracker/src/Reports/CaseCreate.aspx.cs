@@ -156,6 +156,7 @@ namespace LorriLia.Tracker.Reports
         protected void grdReportList_PageIndexChanging(Object sender, Telerik.Web.UI.GridPageChangedEventArgs e)
         {
             ((OCGrid)sender).CurrentPageIndex = e.NewPageIndex;
+            ((OCGrid)sender).DataBind();
         }
 
         protected override void OnInit(EventArgs e)
