@@ -55,7 +55,7 @@ namespace LorriLia.Tracker.Reports
 		{
             base.Page_Load(sender, e);
 			string projName=Request.QueryString["projName"];
-			loc71.Text = Server.UrlDecode(projName); 
+			loc71.Text = Server.HtmlEncode(Server.UrlDecode(projName)); 
 
             menuup.Select(4);
             menuup.IsAppend = isAppend;
