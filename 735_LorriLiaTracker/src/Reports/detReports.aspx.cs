@@ -97,10 +97,9 @@ namespace LorriLia.Tracker.Reports
             loc71.Text = Server.UrlDecode(projName);
             if (!IsPostBack)
             {
-                // This sets the sort list's index before loadValues binds it. It needs at least
-                // eight items at this point, or setting the index throws. loadValues then
+                // This clears the sort list's selection before loadValues binds it. loadValues then
                 // reselects the item by its text.
-                ddlSortList.SelectedIndex = 7;
+                ddlSortList.SelectedIndex = -1;
                 loadValues();
             }
             menuup.Select(4);
