@@ -99,8 +99,9 @@ namespace LorriLia.Tracker.Reports
                 loadValues();
             }
             // The report is rebuilt on every request from the current selections. If the project
-            // has no list fields, SelectedItem is null here and this line throws.
-            showReport((TrackerFieldsNameId)Convert.ToInt32(ddlGroup.SelectedItem.Value));
+            // has no list fields, SelectedItem is null here and no report is shown.
+            if (ddlGroup.SelectedItem != null)
+                showReport((TrackerFieldsNameId)Convert.ToInt32(ddlGroup.SelectedItem.Value));
             //menu item is 'reports'
             menuup.Select(4);
             menuup.IsAppend = isAppend; // to show proj name in caption
