@@ -64,7 +64,7 @@ namespace LorriLia.Tracker {
 
         protected void Page_Load(object sender, System.EventArgs e) {
             if(IsPostBack) {
-                this.tbDisplayString.InnerHtml = OCString.OcDecode(Request.Form["hdnDisplayString"]);
+                this.tbDisplayString.InnerHtml = Server.HtmlEncode(OCString.OcDecode(Request.Form["hdnDisplayString"])).Replace("&lt;b&gt;", "<b>").Replace("&lt;/b&gt;", "</b>").Replace("&lt;br&gt;", "<br>");
             }
 
             base.Page_Load(sender, e);
