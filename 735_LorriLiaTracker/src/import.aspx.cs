@@ -360,6 +360,7 @@ namespace LorriLia.Tracker
 			{
 				notifyMsg.Text = ocr["Mandatory Field(s) are not mapped"];
 				notifyMsg.Visible = true;
+				return;
 			}
 			else
 			{
