@@ -132,13 +132,13 @@ namespace ASP {
                     "       achAcctType + \'\", \"achLast4\":\"\' + achLast4 +\r\n                            " +
                     " \'\", \"achRoutingLast4\":\"\' + achRoutingLast4 + \'\", \"object\":\"ach\"}}\';\r\n         " +
                     "           }\r\n                    $(\'#hfCardAcctDetails\').val(cardDtls);\r\n\r\n         " +
-                    "       }\r\n\r\n                __doPostBack(\'");
+                    "           __doPostBack(\'");
             // The BluePay handler posts back as btnPay, so the server runs the same Pay handling
-            // as a real click. It does this even after an error or a declined status, so the
-            // server must check hfCardToken and hfCardAcctDetails itself. UniqueID is read at
+            // as a real click. It does this only for an approved status; after an error or a
+            // declined status the message stays shown and no postback is made. UniqueID is read at
             // render, so it follows any renaming of btnPay or its containers.
             __w.Write(this.btnPay.UniqueID);
-            __w.Write("\',);\r\n            }\r\n        }\r\n\r\n        function stripeResponseHandler(status" +
+            __w.Write("\',);\r\n                }\r\n            }\r\n        }\r\n\r\n        function stripeResponseHandler(status" +
                     ", response) {\r\n            var $form = $(\'#form1\');\r\n            if (response.er" +
                     "ror) {\r\n                // Show the errors on the form\r\n                alert(respons" +
                     "e.error.message);\r\n            }\r\n            else {\r\n                // response cont" +
