@@ -141,9 +141,9 @@ namespace ASP
             __ctrl.ApplyStyleSheetSkin(this.Page);
             __ctrl.ID = "RadWizardStep2";
             __ctrl.Title = "Credentials";
-            // Typed Complete although it is shown first; the Telerik wizard treats a Complete step
+            // Typed as a normal Step since it is shown first; the Telerik wizard treats a Complete step
             // as the finishing step, so navigation from it differs from a normal Step.
-            __ctrl.StepType = Telerik.Web.UI.RadWizardStepType.Complete;
+            __ctrl.StepType = Telerik.Web.UI.RadWizardStepType.Step;
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl(@"
                 <fieldset>
                     <h3>To add the credentials go to the form and select Integration 
