@@ -150,7 +150,7 @@ namespace ASP
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control16(global::Telerik.Web.UI.HtmlChart.PlotArea.AxisLabelsAppearance @__ctrl) {
             ((global::Telerik.Web.UI.HtmlChart.PlotArea.AppearanceBase)(@__ctrl)).RotationAngle = 320;
-            ((global::Telerik.Web.UI.HtmlChart.PlotArea.LabelsAppearanceBase)(@__ctrl)).DataFormatString = "NO";
+            ((global::Telerik.Web.UI.HtmlChart.PlotArea.LabelsAppearanceBase)(@__ctrl)).DataFormatString = "N0";
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
