@@ -2316,7 +2316,9 @@ namespace ASP {
                     "ecked(true)) {\r\n                    btnOAuth2.set_checked(false);\r\n                }\r" +
                     "\n                if (btnOAuth2.get_checked(true)) {\r\n                    btnCredentials.s" +
                     "et_checked(false);\r\n                }\r\n\r\n            }\r\n\r\n            if (isoAuth2) {\r\n " +
-                    "               showCredentialsDiv(false);\r\n                comboboxue(\'3\');\r\n          " +
+                    "               showCredentialsDiv(false);\r\n                combobox = $find(\'");
+            __w.Write(this.radComboSelect.ClientID);
+            __w.Write("\');\r\n                combobox.set_value(\'3\');\r\n          " +
                     "      combobox.set_text(\'Gmail\');\r\n                combobox.disable();\r\n                 " +
                     "   accessDivContent(true);\r\n                chkSendOnClick(\r\n                    chk" +
                     "Send.checked = false);\r\n                chkReceiveOnClick(\r\n                    chkR" +
