@@ -56,7 +56,7 @@ namespace LorriLia.CRM.Accounts
 
 
             //can contain important admin specific settings
-            buttonBar.AddFontButton(8, ocr["Admin"], "icon-oc-admin buttonBarIcon", ocr.AppPath(string.Format("crm/admin/editMetaFields.aspx?udf=false&id={0}&retUrl={1}", (int)Me, (HttpContext.Current.Request.RawUrl))));
+            buttonBar.AddFontButton(8, ocr["Admin"], "icon-oc-admin buttonBarIcon", ocr.AppPath(string.Format("crm/admin/editMetaFields.aspx?udf=false&id={0}&retUrl={1}", (int)Me, HttpUtility.UrlEncode(HttpContext.Current.Request.RawUrl))));
 
 
         }
