@@ -140,6 +140,7 @@ namespace LorriLia.CRM.Accounts
 		protected void grdReportList_PageIndexChanging(object sender, Telerik.Web.UI.GridPageChangedEventArgs e)
 		{
 			((global::LorriLia.Component.Web.UI.OCGrid)sender).CurrentPageIndex = e.NewPageIndex;
+			((global::LorriLia.Component.Web.UI.OCGrid)sender).DataBind();
 		}
 
 		override protected void OnInit(EventArgs e)
