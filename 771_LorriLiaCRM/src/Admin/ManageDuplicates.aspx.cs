@@ -298,7 +298,7 @@ namespace LorriLia.CRM.Admin
             {
                 finalSets = (DataSet) ViewState["finalSets"];
                 sets = (DataSet) ViewState["dsresult"];
-                dtresult = sets.Tables[0];
+                dtresult = sets != null ? sets.Tables[0] : null;
                 aliasColumns = (ArrayList) ViewState["AliasColumns"];
                 actualColumns = (ArrayList) ViewState["ActualColumns"];
             }
@@ -602,17 +602,17 @@ namespace LorriLia.CRM.Admin
         {
             var checkDuplicates = new List<string>();
             var sec = ddlSecond.SelectedItem.Value;
-            // A field already chosen in an earlier dropdown is replaced with "0", so it is not
+            // A field already chosen in an earlier dropdown is replaced with "-1", so it is not
             // matched twice.
             if (sec != "0" && checkDuplicates.Contains(sec)) sec = "0";
             else checkDuplicates.Add(sec);
 
             var thr = ddlThird.SelectedItem.Value;
-            if (thr != "0" && checkDuplicates.Contains(thr)) thr = "0";
+            if (thr != "0" && checkDuplicates.Contains(thr)) thr = "-1";
             else checkDuplicates.Add(thr);
 
             var fou = ddlFourth.SelectedItem.Value;
-            if (fou != "0" && checkDuplicates.Contains(fou)) fou = "0";
+            if (fou != "0" && checkDuplicates.Contains(fou)) fou = "-1";
 
             // Response.Redirect ends the current response, so nothing after this call runs.
             Response.Redirect(string.Format("manageDuplicates.aspx?ddl1={0}&ddl2={1}&ddl3={2}&ddl4={3}&ddlsets={4}&id={5}&mode={6}", string.Empty, sec, thr, fou,
