@@ -482,7 +482,7 @@ namespace LorriLia.CRM.Campaign
 
 
 
-            if (selectedObjectIds.Count == 0)
+            if (selectedObjectIds == null || selectedObjectIds.Count == 0)
             {
                 notifyMsg.Text = ocr["Error: No recepients"];
             }
