@@ -367,9 +367,9 @@ namespace LorriLia.CRM.Campaign
 				Response.Redirect(strUrl.ToString());
 			}
             
-            // Here every value above -2, "All" (-1) included, marks the grid filtered. Only
-            // "Starred" does not.
-            if (mqs.FilterId>-2)
+            // As on page load, every row after "All Campaigns" (index 0) marks the grid filtered,
+            // "Starred" included.
+            if (ddlFilters.SelectedIndex > 0)
             {
                 ViewState["IsFiltered"] = true;
                 grdData.IsFiltered = true;
