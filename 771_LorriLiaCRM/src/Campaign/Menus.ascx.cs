@@ -55,9 +55,9 @@ namespace LorriLia.CRM.Campaign
 				"icon-oc-add buttonBarIcon", ocr.AppPath(String.Format("crm/campaign/new.aspx?mid={0}&eid={1}&pkey=0", ((int)Me).ToString(),ExternalId.ToString())));
 			this.buttonBar.AddFontButton(5,ocr["Tags"],
 				"icon-oc-tag buttonBarIcon", ocr.AppPath("CRM/Campaign/Tags.aspx?mid=") + ((int)Me).ToString());
-			// The current request's raw URL is appended as retUrl as-is.
+			// The current request's raw URL is URL-encoded and appended as retUrl.
 			this.buttonBar.AddFontButton(6,ocr["Admin"],
-				"icon-oc-admin buttonBarIcon", ocr.AppPath(String.Format("crm/admin/editMetaFields.aspx?udf=false&id={0}&retUrl={1}", ((int)Me).ToString(), HttpContext.Current.Request.RawUrl)));
+				"icon-oc-admin buttonBarIcon", ocr.AppPath(String.Format("crm/admin/editMetaFields.aspx?udf=false&id={0}&retUrl={1}", ((int)Me).ToString(), HttpUtility.UrlEncode(HttpContext.Current.Request.RawUrl))));
 			
 		}
 		#endregion
@@ -68,6 +68,8 @@ namespace LorriLia.CRM.Campaign
 		/// </summary>
 		protected void Page_Load(object sender, EventArgs e)
 		{
+			this.buttonBar.SetUrl(1, ocr.AppPath(String.Format("crm/campaign/list.aspx?mid={0}&eid={1}", ((int)Me).ToString(),ExternalId.ToString())));
+			this.buttonBar.SetUrl(4, ocr.AppPath(String.Format("crm/campaign/new.aspx?mid={0}&eid={1}&pkey=0", ((int)Me).ToString(),ExternalId.ToString())));
 
             if (SessionSettings.IsAllowed(AccessFunction.ManageTagsOrSavedSearch))
                 buttonBar.Show(5);
