@@ -189,7 +189,7 @@ namespace LorriLia.CRM.Competitor
             Rwda permission = new SecurityObjectDB().GetRwda(mqs.Me, (int)this.dv[0]["ownerId"], (int)this.dv[0]["id"]
             , SessionSettings.GetConfigureInfo());
 
-			main.IsMetaModifyable = permission.IsWrite;
+			main.IsMetaModifyable = widgetIsModifyable && permission.IsWrite;
             // Without read permission the request ends in an OCException.
             if (!permission.IsRead)
             {
