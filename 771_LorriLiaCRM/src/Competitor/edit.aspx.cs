@@ -65,9 +65,8 @@ namespace LorriLia.CRM.Competitor
                 sob = mdb.GetAccessPermission(mqs.Me, mqs.PrimaryKey, LorriLia.Utils.SessionSettings.UserId, SessionSettings.GroupId);
                 if (sob.AccessRead == false) throw new LorriLia.Utils.OCException("You are not authenticated to view this page");
 
-                // Without write access on the record, the form stays editable only if the user
-                // holds CompetitorsReadAll.
-                if (sob.AccessWrite == false && SessionSettings.IsAllowed(LorriLia.Utils.AccessFunction.CompetitorsReadAll) == false)
+                // Without write access on the record, the form is read-only.
+                if (sob.AccessWrite == false)
                 {
                     main.IsReadOnly = true;
                     btnTopSave.Visible = false;
