@@ -95,6 +95,7 @@ namespace LorriLia.CRM.Contacts
 			gridGroupByField.SortOrder = (cmbDate.SelectedValue == "0") ? GridSortOrder.Descending : GridSortOrder.Ascending;
 			gridGroupByExpression.GroupByFields.Add(gridGroupByField);
 
+			grdDailyCall.MasterTableView.GroupByExpressions.Clear();
 			grdDailyCall.MasterTableView.GroupByExpressions.Add(gridGroupByExpression);
 		}
 		#endregion
