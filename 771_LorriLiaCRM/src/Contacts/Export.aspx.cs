@@ -89,7 +89,7 @@ namespace LorriLia.CRM.Contacts
             barCode.Text = text;
 
             barCode.QRCodeSettings.Version = 7;
-            barCode.QRCodeSettings.DotSize = Math.Min(0, CalculateDotSize
+            barCode.QRCodeSettings.DotSize = Math.Max(0, CalculateDotSize
                     (barCode.QRCodeSettings.Version, (int)barCode.Width.Value, (int)barCode.Height.Value));
         }
 
