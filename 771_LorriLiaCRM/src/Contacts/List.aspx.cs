@@ -332,7 +332,7 @@ namespace LorriLia.CRM.Contacts
                 Response.Redirect(stringBuilder.ToString());
             }
 
-            if (mqs.FilterId > -2)
+            if (ddlFilters.SelectedIndex > 0)
             {
                 ViewState["IsFiltered"] = true;
                 grdData.IsFiltered = true;
