@@ -135,7 +135,7 @@ namespace LorriLia.CRM.Contacts
                     }
                     else
                     {
-                        Response.Redirect("javascript:showRadWindow();");
+                        ClientScript.RegisterStartupScript(this.GetType(), "showRadWindow", "showRadWindow();", true);
                     }
                     break;
                 case "Invoice":
@@ -145,7 +145,7 @@ namespace LorriLia.CRM.Contacts
                     }
                     else
                     {
-                        Response.Redirect("javascript:showRadWindow();");
+                        ClientScript.RegisterStartupScript(this.GetType(), "showRadWindow", "showRadWindow();", true);
                     }
                     break;
                 case "AddNew":
@@ -170,7 +170,7 @@ namespace LorriLia.CRM.Contacts
                     }
                     else
                     {
-                        Response.Redirect("javascript:showRadWindow();");
+                        ClientScript.RegisterStartupScript(this.GetType(), "showRadWindow", "showRadWindow();", true);
                     } break;
                 case "Accounts":
                     if (ValidateApplication((int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CRM_ACCOUNTS))
@@ -179,7 +179,7 @@ namespace LorriLia.CRM.Contacts
                     }
                     else
                     {
-                        Response.Redirect("javascript:showRadWindow();");
+                        ClientScript.RegisterStartupScript(this.GetType(), "showRadWindow", "showRadWindow();", true);
                     }
                     break;
                 case "CallList":
@@ -192,7 +192,7 @@ namespace LorriLia.CRM.Contacts
                     }
                     else
                     {
-                        Response.Redirect("javascript:showRadWindow();");
+                        ClientScript.RegisterStartupScript(this.GetType(), "showRadWindow", "showRadWindow();", true);
                     } break;
                 case "Export":
                     Response.Redirect(ocr.AppPath(string.Format("crm/ImportExport.aspx?mid={0}&eid={1}", ((int)me).ToString(), eid.ToString())));
