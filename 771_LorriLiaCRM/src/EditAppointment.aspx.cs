@@ -34,7 +34,7 @@ namespace LorriLia.CRM
         #endregion
 
         #region Member Variables
-        public static int EventId;
+        public int EventId;
         private bool isNotFromEvent = false;
         #endregion
 
