@@ -40,7 +40,7 @@ namespace LorriLia.CRM
             {
                 pName = Request.QueryString["pName"];
                 ownerId = Convert.ToInt32(Request.QueryString["ownerId"]);
-                isOwnerOrAdmin = (ownerId == Constants.NotAvailable) || SessionSettings.IsAdminOrCreator(ownerId);
+                isOwnerOrAdmin = SessionSettings.IsAdminOrCreator(ownerId);
                 caseCtrl.ExtranetTrackId = projInfo.ExtranetId;
             }
             else
