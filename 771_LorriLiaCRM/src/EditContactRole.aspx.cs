@@ -45,7 +45,7 @@ namespace LorriLia.CRM
             }
 
             lblEntity.Text = MetaConstants.GetMetaEntityName(mqs.Me);
-            lblName.Text = new LorriLia.DBLayer.Metabase.MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey);
+            lblName.Text = HttpUtility.HtmlEncode(new LorriLia.DBLayer.Metabase.MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey));
             editContactRole.ReturnUrl = mqs.ResponseUrl;
             editContactRole.ObjectTypeId = (int)mqs.Me;
             editContactRole.ObjectId = mqs.PrimaryKey;
