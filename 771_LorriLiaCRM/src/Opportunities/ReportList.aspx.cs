@@ -170,6 +170,7 @@ namespace LorriLia.CRM.Opportunities
 		protected void grdReportList_PageIndexChanging(object sender, Telerik.Web.UI.GridPageChangedEventArgs e)
 		{
 			((OCGrid)sender).CurrentPageIndex = e.NewPageIndex;
+			((OCGrid)sender).DataBind();
 		}
 
 		
