@@ -50,7 +50,7 @@ namespace LorriLia.CRM.Opportunities
             // The Tags link carries only mid, with no eid.
             buttonBar.AddFontButton(7, ocr["Tags"], "icon-oc-tag buttonBarIcon", ocr.AppPath("CRM/opportunities/Tags.aspx?mid=") + ((int)Me).ToString());
             // retUrl is the current request URL, so the admin page can return here.
-            buttonBar.AddFontButton(8, ocr["Admin"], "icon-oc-admin buttonBarIcon", ocr.AppPath(string.Format("crm/admin/editMetaFields.aspx?udf=false&id={0}&retUrl={1}", ((int)Me).ToString(), HttpContext.Current.Request.RawUrl)));
+            buttonBar.AddFontButton(8, ocr["Admin"], "icon-oc-admin buttonBarIcon", ocr.AppPath(string.Format("crm/admin/editMetaFields.aspx?udf=false&id={0}&retUrl={1}", ((int)Me).ToString(), HttpUtility.UrlEncode(HttpContext.Current.Request.RawUrl))));
         }
 
         /// <summary>
