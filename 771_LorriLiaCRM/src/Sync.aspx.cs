@@ -532,12 +532,15 @@ namespace LorriLia.CRM
                     {
                         exportString.Append(",");
                     }
-                    exportString.Append(OCString.ConvertToCsvString(MetaSelectSet.GetMetaValue(data, dr[i], i)));
-                    firstTime = false;
                     if(i == data.Tables[1].Columns.Count)
                     {
                         exportString.Append((string)dr[i]);
                     }
+                    else
+                    {
+                        exportString.Append(OCString.ConvertToCsvString(MetaSelectSet.GetMetaValue(data, dr[i], i)));
+                    }
+                    firstTime = false;
                 }
                 exportString.Append("\r\n");
             }
@@ -612,7 +615,7 @@ namespace LorriLia.CRM
                         tagGroupNamePanel.Attributes.Add("style", "font-weight:bold;");
                         tagNameLabel = new HtmlGenericControl("label");
                         tagGroupNamePanel.Controls.Add(tagNameLabel);
-                        tagNameLabel.InnerHtml = tagInfo.TagGroupName;
+                        tagNameLabel.InnerHtml = System.Web.HttpUtility.HtmlEncode(tagInfo.TagGroupName);
                     }
 
                     oldTagGroupName = tagInfo.TagGroupName;
@@ -626,7 +629,7 @@ namespace LorriLia.CRM
                 {
                     tagNameLabel.InnerHtml += "<br/>";
                 }
-                string strTagName = tagInfo.TagName;
+                string strTagName = System.Web.HttpUtility.HtmlEncode(tagInfo.TagName);
                 if (tagInfo.TagGroupName != "!Ungrouped Tags")
                 {
                     strTagName = "&nbsp;&nbsp; " + strTagName;
