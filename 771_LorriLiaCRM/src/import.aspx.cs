@@ -340,6 +340,8 @@ namespace LorriLia.CRM
 
             grdResultList.DataSource = dtResult.DefaultView;
             grdResultList.DataBind();
+            dtResult.TableName = "ImportResult";
+            ViewState["ImportResult"] = dtResult;
 
             //display the no. of entries not imported
             if (dtResult.Rows.Count == 0)
@@ -423,7 +425,8 @@ namespace LorriLia.CRM
 
         private void grdResultList_SortCommand(object source, Telerik.Web.UI.GridSortCommandEventArgs e)
         {
-            grdResultList.DataSource = dtResult.DefaultView;
+            DataTable resultTable = ViewState["ImportResult"] as DataTable ?? dtResult;
+            grdResultList.DataSource = resultTable.DefaultView;
             grdResultList.DataBind();
 
         }
