@@ -46,7 +46,7 @@ namespace LorriLia.CRM
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("projects.using_projects.html#projects.using_projects.creating_projects");
             SetFramework(false, (int)MetaConstants.GetApplicationTypeFromMetaEntity(mqs.Me), ocr["New Appointment"], helpurl, "");
             lblEntity.Text = MetaConstants.GetMetaEntityName(mqs.Me);
-            lblName.Text = new LorriLia.DBLayer.Metabase.MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey);
+            lblName.Text = HttpUtility.HtmlEncode(new LorriLia.DBLayer.Metabase.MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey));
             issueCtrl.SaveUrl = issueCtrl.CancelUrl = mqs.ResponseUrl;
         }
 
