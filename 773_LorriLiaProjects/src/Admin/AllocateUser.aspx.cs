@@ -100,13 +100,20 @@ namespace LorriLia.Projects.Admin
 
             var val = ddlCP.SelectedItem.Value;
             var selectedUsers = new Hashtable();
-            // "-1" keeps the controls hidden, but the value is still split and converted below.
-            // That conversion needs a value of the form "a:b".
+            // "-1" keeps the controls hidden and stops here, since the conversion below needs a
+            // value of the form "a:b".
             if(val != "-1")
             {
                 chkSendNotify.Visible = true;
                 btnSave.Visible = true;
                 list2List.Visible = true;
+            }
+            else
+            {
+                chkSendNotify.Visible = false;
+                btnSave.Visible = false;
+                list2List.Visible = false;
+                return;
             }
             // With no ':' in the value, idarr[1] does not exist and throws.
             var idarr = val.Split(':');
