@@ -187,7 +187,8 @@ namespace LorriLia.General
 
         protected void SLenDescription(object sender, ServerValidateEventArgs args)
         {
-            args.IsValid = args.Value.Length <= txtNotes.MaxLength || txtNotes.MaxLength == 0;
+            TextBox box = sender == valCustom2 ? payNotes : txtNotes;
+            args.IsValid = args.Value.Length <= box.MaxLength || box.MaxLength == 0;
         }
 
         private void PopulateDepartments()
