@@ -211,8 +211,7 @@ namespace ASP {
             // what rejects a blank start day. This name must match the text box ID exactly.
             @__ctrl.ControlToValidate = "txtDays";
             @__ctrl.Display = System.Web.UI.WebControls.ValidatorDisplay.Dynamic;
-            // The bounds are strings and are compared according to the validator's Type property,
-            // which is not set here.
+            @__ctrl.Type = System.Web.UI.WebControls.ValidationDataType.Integer;
             @__ctrl.MinimumValue = "0";
             @__ctrl.MaximumValue = "999";
             // With Dynamic display the message takes no space until it fails, so the leading break
