@@ -91,5 +91,35 @@ namespace LorriLia.Tests.Web
                 Assert.Contains("<td bgcolor=\"#000&quot; onmouseover=&quot;x\" height=\"80px\" align=\"center\" valign=\"top\">", body);
             }
         }
+
+        /// <summary>A rule action's days box with the range validator its markup builds.</summary>
+        public class DaysRange : System.MarshalByRefObject
+        {
+            public bool Accepts(string control, string validator, string days)
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var type = System.Type.GetType("ASP." + control + ", LorriLia", true);
+                var action = (System.Web.UI.UserControl)System.Activator.CreateInstance(type);
+                var box = (System.Web.UI.WebControls.TextBox)type.GetMethod("__BuildControltxtDays", flags).Invoke(action, null);
+                var range = (System.Web.UI.WebControls.BaseValidator)type.GetMethod(validator, flags).Invoke(action, null);
+                action.Controls.Add(box);
+                action.Controls.Add(range);
+                box.Text = days;
+                range.Validate();
+                return range.IsValid;
+            }
+        }
+
+        [Fact]
+        public void RuleActionDaysBoxesCompareDaysAsNumbers()
+        {
+            // Days run from 0 to 999: 1000 is past the range, though as text it sorts before "999".
+            foreach (var action in new[] { new[] { "general_rules_actions_contactmanager_createtask_ascx", "__BuildControl__control2" },
+                                           new[] { "general_rules_actions_contactmanager_dailycalllistrecurring_ascx", "__BuildControl__control13" } })
+            {
+                Assert.True(WebFolder.InDomain((DaysRange r) => r.Accepts(action[0], action[1], "30")));
+                Assert.False(WebFolder.InDomain((DaysRange r) => r.Accepts(action[0], action[1], "1000")));
+            }
+        }
     }
 }
