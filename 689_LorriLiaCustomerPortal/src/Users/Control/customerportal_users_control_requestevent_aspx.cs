@@ -46,11 +46,12 @@ namespace ASP
             lblErrmsg = new Label { ID = "lblErrmsg" };
             OcCaptcha1 = new OCCaptcha { ID = "OcCaptcha1", ValidatedTextBoxID = "txtCaptcha", ValidationGroup = "SubmitInfo" };
             tblMain = new HtmlTable { ID = "tblMain" };
-            tblMain.Rows.Add(Row(txtFromName, Required("rfvTxtFromName", txtFromName)));
-            tblMain.Rows.Add(Row(txtFromEmail, Required("rfvTxtFromEmail", txtFromEmail)));
+            tblMain.Rows.Add(Row(txtFromName, rfvTxtFromName = Required("rfvTxtFromName", txtFromName)));
+            tblMain.Rows.Add(Row(txtFromEmail, rfvTxtFromEmail = Required("rfvTxtFromEmail", txtFromEmail)));
             tblMain.Rows.Add(Row(txtTelephone));
             tblMain.Rows.Add(Row(lblDuration));
-            tblMain.Rows.Add(Row(ocdpStart, octpStart, lblStartTimezone, Required("RequiredFieldValidator1", ocdpStart), Required("RequiredFieldValidator2", octpStart)));
+            tblMain.Rows.Add(Row(ocdpStart, octpStart, lblStartTimezone, RequiredFieldValidator1 = Required("RequiredFieldValidator1", ocdpStart), RequiredFieldValidator2 = Required("RequiredFieldValidator2", octpStart)));
+            rfvTxtFromName.ValidationGroup = rfvTxtFromEmail.ValidationGroup = RequiredFieldValidator1.ValidationGroup = RequiredFieldValidator2.ValidationGroup = "SubmitInfo";
             tblMain.Rows.Add(Row(OCDateAlternateDate, OCTimeAlternateTime));
             tblMain.Rows.Add(Row(txtDescription, Custom("valEventDescCustom", txtDescription, sLenDescription)));
             tblMain.Rows.Add(Row(txtCaptcha, lblErrmsg, OcCaptcha1));
