@@ -40,7 +40,8 @@ namespace ASP
                 Custom("ValInpCurrPasswordCust", inpCurrPassword, sOldPasswordOkay, "*<br />The old password entered is not correct")));
             fields.Rows.Add(Row(inpNewPassword, Required("valInpNewPasswordReq", inpNewPassword, "*<br />New password cannot be empty!"),
                 Custom("valInpNewPasswordCust", inpNewPassword, sPasswordDistinct, "*<br />Old Password and New Password should be distinct")));
-            fields.Rows.Add(Row(inpReEnPassword, Custom("valInpReEnPasswordCust", inpReEnPassword, sComparePassword, "*<br />The new password and reentered password should match")));
+            fields.Rows.Add(Row(inpReEnPassword, valInpReEnPasswordCust = Custom("valInpReEnPasswordCust", inpReEnPassword, sComparePassword, "*<br />The new password and reentered password should match")));
+            valInpReEnPasswordCust.ValidateEmptyText = true;
             Add(container, "\r\n<div class=\"topgap\">\r\n", notifyMsg, "\r\n", fields, "\r\n", btnSubmit, "\r\n", hypCancel, "\r\n</div>\r\n");
         }
 
