@@ -2,8 +2,12 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
 using System.Xml.Linq;
 using Xunit;
 
@@ -15,6 +19,33 @@ namespace LorriLia.Tests.Web
         private readonly SiteFixture site;
 
         public SetupScreensSiteTests(SiteFixture site) { this.site = site; }
+
+        /// <summary>The PIN set-up page's length and match checks, built as the page builds them and run on a new PIN and its re-entry.</summary>
+        public class PinChecks : MarshalByRefObject
+        {
+            public bool Pass(string pin, string again)
+            {
+                Type type = Type.GetType("ASP.setup_personal_setuppin_aspx, LorriLia", true);
+                var page = (Page)Activator.CreateInstance(type);
+                Func<string, Control> build = id => (Control)type.GetMethod("__BuildControl" + id, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, null);
+                var boxes = new[] { (HtmlInputPassword)build("inpPin"), (HtmlInputPassword)build("inpReEnPin") };
+                boxes[0].Value = pin;
+                boxes[1].Value = again;
+                var checks = new[] { (BaseValidator)build("valInpPinCust"), (BaseValidator)build("valInpReEnPinCust") };
+                foreach (Control control in boxes.Cast<Control>().Concat(checks))
+                    page.Controls.Add(control);
+                foreach (BaseValidator check in checks)
+                    check.Validate();
+                return checks.All(check => check.IsValid);
+            }
+        }
+
+        [Fact]
+        public void PinSetupRefusesAShortPinWhoseReEntryIsLeftEmpty()
+        {
+            Assert.True(WebFolder.InDomain((PinChecks c) => c.Pass("1234", "1234")));
+            Assert.False(WebFolder.InDomain((PinChecks c) => c.Pass("12", "")));
+        }
 
         [Fact]
         public void OrganizationPersonalSettingsAndSitePagesSendStrangersToSessionOver()
