@@ -175,11 +175,11 @@ namespace ASP {
 
             // Eval reads the current row's data item. A null column becomes an empty string
             // through Convert.ToString, so the name slot is left blank rather than throwing.
-            @__ctrl.SetDataBoundString(0, System.Convert.ToString(Eval("name"), System.Globalization.CultureInfo.CurrentCulture));
+            @__ctrl.SetDataBoundString(0, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(Eval("name"), System.Globalization.CultureInfo.CurrentCulture)));
             
             // The e-mail fills the second bound slot, between "(" and ")". A row with no address
             // still shows an empty "()".
-            @__ctrl.SetDataBoundString(1, System.Convert.ToString(Eval("EmailAddress"), System.Globalization.CultureInfo.CurrentCulture));
+            @__ctrl.SetDataBoundString(1, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(Eval("EmailAddress"), System.Globalization.CultureInfo.CurrentCulture)));
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
