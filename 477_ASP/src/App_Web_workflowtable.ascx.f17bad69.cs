@@ -177,8 +177,8 @@ namespace ASP {
             Telerik.Web.UI.GridItem @__container = ((Telerik.Web.UI.GridItem)(@__ctrl.BindingContainer));
             // Convert.ToString turns a null or DBNull value into an empty string. A row with no
             // name or email therefore shows an empty name or "()" and does not throw.
-            @__ctrl.SetDataBoundString(0, System.Convert.ToString(this.Eval("FullName"), System.Globalization.CultureInfo.CurrentCulture));
-            @__ctrl.SetDataBoundString(1, System.Convert.ToString(this.Eval("EmailAddress"), System.Globalization.CultureInfo.CurrentCulture));
+            @__ctrl.SetDataBoundString(0, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(this.Eval("FullName"), System.Globalization.CultureInfo.CurrentCulture)));
+            @__ctrl.SetDataBoundString(1, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(this.Eval("EmailAddress"), System.Globalization.CultureInfo.CurrentCulture)));
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
