@@ -1323,12 +1323,12 @@ namespace ASP {
 # line 186 "C:\Backups\RendarexFeatureBranch2945\Sprint7.0 Build 7.0.29454.31299\Web\General\Workflow\setupWorkflow.aspx"
             // Eval reads "FullName" from the current row's data item. A data source without that
             // property makes Eval throw, and a null value turns into an empty string.
-            @__ctrl.SetDataBoundString(0, System.Convert.ToString(Eval("FullName"), System.Globalization.CultureInfo.CurrentCulture));
+            @__ctrl.SetDataBoundString(0, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(Eval("FullName"), System.Globalization.CultureInfo.CurrentCulture)));
             
             #line 186 "C:\Backups\RendarexFeatureBranch2945\Sprint7.0 Build 7.0.29454.31299\Web\General\Workflow\setupWorkflow.aspx"
-            // Slot 1 is the e-mail shown inside the brackets. Formatting uses the current culture,
-            // but both fields are expected to be plain text.
-            @__ctrl.SetDataBoundString(1, System.Convert.ToString(Eval("EmailAddress"), System.Globalization.CultureInfo.CurrentCulture));
+            // Slot 1 is the e-mail shown inside the brackets. Both fields are HTML-encoded before
+            // they are written into the markup.
+            @__ctrl.SetDataBoundString(1, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(Eval("EmailAddress"), System.Globalization.CultureInfo.CurrentCulture)));
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
