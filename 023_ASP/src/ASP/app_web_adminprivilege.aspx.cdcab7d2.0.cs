@@ -214,7 +214,7 @@ namespace ASP
                 Telerik.Web.UI.GridItem Container;
                 Target = ((System.Web.UI.DataBoundLiteralControl)(sender));
                 Container = ((Telerik.Web.UI.GridItem)(Target.BindingContainer));
-                Target.SetDataBoundString(0, System.Convert.ToString((this.Eval("lastName") + (", " + this.Eval("firstName"))), System.Globalization.CultureInfo.CurrentCulture));
+                Target.SetDataBoundString(0, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString((this.Eval("lastName") + (", " + this.Eval("firstName"))), System.Globalization.CultureInfo.CurrentCulture)));
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
@@ -278,14 +278,14 @@ namespace ASP
         }
         
         /// <summary>
-        /// Writes the address as plain literal text in the cell. Null gives an empty cell.
+        /// Writes the address HTML-encoded in the cell. Null gives an empty cell.
         /// </summary>
         public void __DataBind__control16(object sender, System.EventArgs e) {
                 System.Web.UI.DataBoundLiteralControl Target;
                 Telerik.Web.UI.GridItem Container;
                 Target = ((System.Web.UI.DataBoundLiteralControl)(sender));
                 Container = ((Telerik.Web.UI.GridItem)(Target.BindingContainer));
-                Target.SetDataBoundString(0, System.Convert.ToString(this.Eval("EmailAddress"), System.Globalization.CultureInfo.CurrentCulture));
+                Target.SetDataBoundString(0, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(this.Eval("EmailAddress"), System.Globalization.CultureInfo.CurrentCulture)));
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
