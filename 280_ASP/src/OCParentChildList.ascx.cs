@@ -18,10 +18,9 @@ namespace ASP
 
         protected void Page_Load(object o, EventArgs e)
         {
+            txtStr = IsShowText ? txt.ClientID : string.Empty;
             ddlCP.Attributes.Add("onchange", "FnChangeEntity('" + ddlCP.ClientID + "', '" + ddlTT.ClientID + "', '" + txtStr + "')");
             ddlTT.Attributes.Add("onchange", "FnChangeAttr('" + ddlCP.ClientID + "', '" + ddlTT.ClientID + "', '" + txtStr + "')");
-
-            txtStr = IsShowText ? txt.ClientID : string.Empty;
 
             // Invisible controls are not rendered at all.
             if (IsShowText == false)
@@ -60,7 +59,7 @@ namespace ASP
             sb.Append("', '");
             sb.Append(HttpUtility.JavaScriptStringEncode(ChildValue));
             sb.Append("', '");
-            // The fifth argument to FnInitTemplate is always an empty string.
+            sb.Append(txtStr);
             sb.Append("');");
             initialize = sb.ToString();
         }
