@@ -8,6 +8,6 @@
 </asp:DropDownList>
 <asp:TextBox ID="txtDayHour" runat="server" Columns="4"></asp:TextBox>
 hour(s)
-<asp:RegularExpressionValidator ID="regIsNumeric3" runat="server" ControlToValidate="txtDayHour" Display="Dynamic" ValidationExpression="^(\d{2}|\d{1})+(\.\d{1,2})?$" EnableClientScript="true" ErrorMessage="<br />*Only numeric values are accepted"></asp:RegularExpressionValidator>
+<asp:RegularExpressionValidator ID="regIsNumeric3" runat="server" ControlToValidate="txtDayHour" Display="Dynamic" ValidationExpression="^\d+(\.\d{1,2})?$" EnableClientScript="true" ErrorMessage="<br />*Only numeric values are accepted"></asp:RegularExpressionValidator>
  
  <asp:RequiredFieldValidator ID="validateDayHour" runat="server" ControlToValidate="txtDayHour" ForeColor="Red" ErrorMessage="<br />*Total amount of time worked cannot be empty!" Display="Dynamic"></asp:RequiredFieldValidator>
