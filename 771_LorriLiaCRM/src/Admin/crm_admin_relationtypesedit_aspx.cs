@@ -56,10 +56,10 @@ namespace ASP
             {
                 LinkButton btnSave = Link("btnSave", "Save", "icon-oc-save", "PerformInsert");
                 btnSave.ValidationGroup = "nameValidation";
-                btnSave.DataBinding += (s, e) => btnSave.Visible = grid.MasterTableView.IsItemInserted;
+                btnSave.DataBinding += (s, e) => btnSave.Visible = btnSave.BindingContainer is IGridInsertItem;
                 LinkButton btnUpdate = Link("btnUpdate", "Update", "icon-oc-save", "Update");
                 btnUpdate.ValidationGroup = "nameValidation";
-                btnUpdate.DataBinding += (s, e) => btnUpdate.Visible = grid.EditIndexes.Count > 0;
+                btnUpdate.DataBinding += (s, e) => btnUpdate.Visible = !(btnUpdate.BindingContainer is IGridInsertItem);
                 Add(c, btnSave, btnUpdate, Link("btnCancel", "Cancel", "icon-oc-cancel", "Cancel"));
             }, null);
             functions.ItemStyle.VerticalAlign = VerticalAlign.Top;
