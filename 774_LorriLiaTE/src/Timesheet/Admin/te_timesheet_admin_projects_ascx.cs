@@ -35,11 +35,11 @@ namespace ASP
             OcButton save = Templated("btnItemSave", "<i class=\"icon-oc-save buttonIcon\"></i>Save&nbsp;");
             save.CommandName = "PerformInsert";
             save.Primary = true;
-            save.DataBinding += (s, e) => save.Visible = grdProjectList.MasterTableView.IsItemInserted;
+            save.DataBinding += (s, e) => save.Visible = save.BindingContainer is IGridInsertItem;
             OcButton update = Templated("btnUpdate", "<i class=\"icon-oc-edit buttonIcon\"></i>Update&nbsp;");
             update.CommandName = "Update";
             update.Primary = true;
-            update.DataBinding += (s, e) => update.Visible = grdProjectList.EditIndexes.Count > 0;
+            update.DataBinding += (s, e) => update.Visible = !(update.BindingContainer is IGridInsertItem);
             OcButton cancel = Templated("btnItemCancel", "<i class=\"icon-oc-cancel buttonIcon\"></i>Cancel&nbsp;");
             cancel.CommandName = "Cancel";
             Add(c, new Label { ID = "lblEditProjectId", Visible = false }, Rows(new Control[] { new TextBox { ID = "txtProject" } },
