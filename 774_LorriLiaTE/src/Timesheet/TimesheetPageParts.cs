@@ -128,9 +128,9 @@ namespace ASP
             }, c =>
             {
                 ImageButton save = Action("btnSave", "PerformInsert", "save.gif");
-                save.DataBinding += (s, e) => save.Visible = grid.MasterTableView.IsItemInserted;
+                save.DataBinding += (s, e) => save.Visible = save.BindingContainer is IGridInsertItem;
                 ImageButton update = Action("btnUpdate", "Update", "save.gif");
-                update.DataBinding += (s, e) => update.Visible = grid.EditIndexes.Count > 0;
+                update.DataBinding += (s, e) => update.Visible = !(update.BindingContainer is IGridInsertItem);
                 Add(c, save, update, Action("btnCancel", "Cancel", "cancel.gif"));
             });
         }
