@@ -82,12 +82,12 @@ namespace ASP
             save.EnableViewState = true;
             save.CommandName = "PerformInsert";
             save.ValidationGroup = "Tag";
-            save.DataBinding += (s, e) => save.Visible = grdTags.MasterTableView.IsItemInserted;
+            save.DataBinding += (s, e) => save.Visible = save.BindingContainer is IGridInsertItem;
             var update = Button("btnUpdate", null, "<i class=\"icon-oc-save buttonIcon\"></i>Update&nbsp;", true);
             update.EnableViewState = true;
             update.CommandName = "Update";
             update.ValidationGroup = "Tag";
-            update.DataBinding += (s, e) => update.Visible = grdTags.EditIndexes.Count > 0;
+            update.DataBinding += (s, e) => update.Visible = !(update.BindingContainer is IGridInsertItem);
             var buttons = new HtmlTableCell { ColSpan = 3 };
             Add(buttons, save, "\r\n", update, "\r\n", new LinkButton { ID = "btnCancel", CommandName = "Cancel", CssClass = "cancel-link", Text = "Cancel" });
             var buttonRow = new HtmlTableRow();
