@@ -544,9 +544,9 @@ namespace ASP
         {
             LorriLia.Component.Web.UI.OcButton button = (LorriLia.Component.Web.UI.OcButton)sender;
             Telerik.Web.UI.GridItem container = (Telerik.Web.UI.GridItem)button.BindingContainer;
-            // The Save button shows only while the grid's insert form is open. This keeps
-            // PerformInsert from being sent from a row that is being edited.
-            button.Visible = this.RadGrid1.MasterTableView.IsItemInserted;
+            // The Save button shows only in the grid's insert form. This keeps PerformInsert
+            // from being sent from a row that is being edited.
+            button.Visible = container is Telerik.Web.UI.IGridInsertItem;
         }
 
         [DebuggerNonUserCode]
@@ -576,9 +576,9 @@ namespace ASP
         {
             LorriLia.Component.Web.UI.OcButton button = (LorriLia.Component.Web.UI.OcButton)sender;
             Telerik.Web.UI.GridItem container = (Telerik.Web.UI.GridItem)button.BindingContainer;
-            // The Update button shows whenever any row is in edit mode. It is the counterpart of
-            // the Save button: IsItemInserted drives insert, EditIndexes drives update.
-            button.Visible = this.RadGrid1.EditIndexes.Count > 0;
+            // The Update button shows in every edited row but the insert form. It is the
+            // counterpart of the Save button.
+            button.Visible = !(container is Telerik.Web.UI.IGridInsertItem);
         }
 
         [DebuggerNonUserCode]
