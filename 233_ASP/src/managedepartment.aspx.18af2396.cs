@@ -475,10 +475,10 @@ this.GetActiveStatus(this.Eval("IsActive"))
             @__ctrl = ((global::System.Web.UI.WebControls.ImageButton)(sender));
             GridItem Container;
             Container = ((GridItem)(@__ctrl.BindingContainer));
-            // Shown only while a new row is being inserted. For example, after "New Department" is
-            // clicked, IsItemInserted is true, so Save appears and Update stays hidden.
+            // Shown only in the new row's insert form. For example, after "New Department" is
+            // clicked, Save appears there and Update stays hidden.
             @__ctrl.Visible = 
-((RadGrid)(this.grdDepartments)).MasterTableView.IsItemInserted
+Container is IGridInsertItem
 ;
         }
         
@@ -502,10 +502,10 @@ this.GetActiveStatus(this.Eval("IsActive"))
             @__ctrl = ((global::System.Web.UI.WebControls.ImageButton)(sender));
             GridItem Container;
             Container = ((GridItem)(@__ctrl.BindingContainer));
-            // Shown only while at least one existing row is in edit mode. If an insert and an edit
-            // were open at the same time, both Save and Update would be visible in the form.
+            // Shown only in the forms of existing rows, so an insert and an edit open at the same
+            // time show one button each.
             @__ctrl.Visible = 
-(((RadGrid)(this.grdDepartments)).EditIndexes.Count > 0)
+!(Container is IGridInsertItem)
 ;
         }
         
