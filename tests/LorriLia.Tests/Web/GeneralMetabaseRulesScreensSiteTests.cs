@@ -1,8 +1,11 @@
+using System;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Web.UI;
+using System.Web.UI.WebControls;
 using Xunit;
 
 namespace LorriLia.Tests.Web
@@ -17,6 +20,24 @@ namespace LorriLia.Tests.Web
         private readonly SiteFixture site;
 
         public GeneralMetabaseRulesScreensSiteTests(SiteFixture site) { this.site = site; }
+
+        /// <summary>The timesheet rule condition's total hours control, loaded as the rule wizard loads it.</summary>
+        public class TotalHoursReader : MarshalByRefObject
+        {
+            public string NumericExpression()
+            {
+                Control condition = new Page().LoadControl(Type.GetType("ASP.general_rules_conditions_timesheet_totalhours_ascx, LorriLia"), null);
+                return ((RegularExpressionValidator)condition.FindControl("regIsNumeric1")).ValidationExpression;
+            }
+        }
+
+        [Fact]
+        public void TotalHoursRefusesALongNumberWithALetterAtOnce()
+        {
+            string expression = WebFolder.InDomain((TotalHoursReader r) => r.NumericExpression());
+            Assert.True(Regex.IsMatch("12", expression));
+            Assert.False(Regex.IsMatch(new string('1', 40) + "h", expression, RegexOptions.None, TimeSpan.FromSeconds(2)));
+        }
 
         [Fact]
         public void LinkedScreensBuildAndSendStrangersToSessionOver()
