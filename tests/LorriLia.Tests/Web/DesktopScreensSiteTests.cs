@@ -86,6 +86,15 @@ namespace LorriLia.Tests.Web
         }
 
         [Fact]
+        public void AppointmentAnswerShowsTheRequestTitleAsText()
+        {
+            string id = WebFolder.EncryptedQuery("uid=2&gid=1&title=Review <b>Q1</b>&note=Budget&startTime=2024-01-05 09:00&duration=30&fromName=Ann&fromEmail=ann@example.com");
+            string body = site.Get("Desktop/Calendar/acceptAppointment.aspx?type=Meeting&id=" + id, out var status, out _);
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.Contains(">Review &lt;b&gt;Q1&lt;/b&gt;<", body);
+        }
+
+        [Fact]
         public void TaskRelatedInfoShowsTheTaskAdministrationMenu()
         {
             // The page reads no session: it answers with its markup, the button bar of the task
