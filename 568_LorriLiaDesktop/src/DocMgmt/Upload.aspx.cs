@@ -60,8 +60,8 @@ namespace LorriLia.Desktop.DocMgmt
             btnBack.ToolTip = ocr["Return to the Previous Screen"];
             btnCancel.ToolTip = ocr["Return to the Previous Screen"];
 
-            litLocation.Text = ocr["Root"] + new DocumentDB().GetVirtualPath(folderId);
-            txtDestination.Text = litLocation.Text;
+            txtDestination.Text = ocr["Root"] + new DocumentDB().GetVirtualPath(folderId);
+            litLocation.Text = HttpUtility.HtmlEncode(txtDestination.Text);
 
             if (LorriLia.BusinessLayer.Framework.Constants.IsStandardEdition)
             {
