@@ -195,7 +195,7 @@ namespace LorriLia.Desktop.Email
             if (e.Item.ItemType == GridItemType.AlternatingItem || e.Item.ItemType == GridItemType.Item)
             {
                 Label lblFolderName = (Label)e.Item.FindControl("lblFolderName");
-                lblFolderName.Text = Convert.ToString(DataBinder.Eval(e.Item.DataItem, "emailFolderName"));
+                lblFolderName.Text = HttpUtility.HtmlEncode(Convert.ToString(DataBinder.Eval(e.Item.DataItem, "emailFolderName")));
 
                 Label lblMsgCount = (Label)e.Item.FindControl("lblMessageCount");
                 lblMsgCount.Text = Convert.ToString(DataBinder.Eval(e.Item.DataItem, "messageCount"));
