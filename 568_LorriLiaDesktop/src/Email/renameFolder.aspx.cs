@@ -61,7 +61,7 @@ namespace LorriLia.Desktop.Email
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			EmailFolderInfo efinfo = edb.GetEmailFolder(EmailFolderId);
-			lblFolderName.Text = efinfo.EmailFolderName;
+			lblFolderName.Text = System.Web.HttpUtility.HtmlEncode(efinfo.EmailFolderName);
 		}
 
 		private void hypCancel_Click(object source, System.EventArgs e)
