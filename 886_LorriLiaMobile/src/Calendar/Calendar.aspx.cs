@@ -79,7 +79,7 @@ namespace LorriLia.Mobile.Calendar
                 Label lblStartTime = (Label)e.Item.FindControl("lblStartTime");
                 Label lblEventName = (Label)e.Item.FindControl("lblEventName");
                 HyperLink hyp = (HyperLink)e.Item.FindControl("hypDetail");
-                lblEventName.Text = eventInfo.EventName;
+                lblEventName.Text = HttpUtility.HtmlEncode(eventInfo.EventName);
                 lblStartTime.Text = eventInfo.IsAllDayEvent ? "All Day" : eventInfo.StartDatetime.ToString("hh:mm tt") + " - " + eventInfo.EndDatetime.ToString("hh:mm tt");
                 hyp.NavigateUrl = "EventDetails.aspx?id=" + eventInfo.EventId.ToString();
             }
