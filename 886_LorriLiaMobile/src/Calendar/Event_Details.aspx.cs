@@ -111,7 +111,7 @@ namespace LorriLia.Mobile.Calendar
             hypDelete.Visible = !IsReadOnly(eInfo);
 
             lblEventType.Text = eInfo.EventType.ToString();
-            lblEventName.Text = eInfo.EventName;
+            lblEventName.Text = HttpUtility.HtmlEncode(eInfo.EventName);
             lblLocation.Text = eInfo.Location;
 
             
