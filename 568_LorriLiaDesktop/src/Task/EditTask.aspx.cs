@@ -729,7 +729,7 @@ namespace LorriLia.Desktop.Task
                         continue;
                     }
                     Hashtable assigneeInfo = GetUserInfo(uid, SessionSettings.GroupId);
-                    new TemplateDB().SendGenericSystemEmail(TemplateNameId.AssignedTask, SessionSettings.UserId, SessionSettings.GroupId, "task", 
+                    templateDB.SendGenericSystemEmail(TemplateNameId.AssignedTask, SessionSettings.UserId, SessionSettings.GroupId, "task", 
                         taskInfo.Subject, taskInfo.Description,
                         GetTaskEmailBody(taskInfo), assigneeInfo["name"].ToString(), assigneeInfo["email"].ToString(), 
                         string.Empty, fromUserInfo["name"].ToString(), fromUserInfo["email"].ToString());
