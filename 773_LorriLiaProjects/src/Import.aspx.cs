@@ -174,6 +174,8 @@ namespace LorriLia.Projects
                 
                 this.grdResultList.DataSource = dtResult.DefaultView;
                 this.grdResultList.DataBind();
+                this.dtResult.TableName = "dtResult";
+                ViewState["dtResult"] = this.dtResult;
                 if (this.dtResult.Rows.Count == 0)
                 {
                     this.lblResultSuccess.Text = (string)ocr["All entries successfully imported"];
@@ -218,6 +220,8 @@ namespace LorriLia.Projects
         }
         private void grdResultList_SortCommand(object sender, GridSortCommandEventArgs e)
         {
+            if (ViewState["dtResult"] != null)
+                this.dtResult = (DataTable)ViewState["dtResult"];
             this.grdResultList.DataSource = dtResult.DefaultView;
             this.grdResultList.DataBind();
         }
