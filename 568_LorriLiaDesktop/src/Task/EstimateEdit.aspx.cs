@@ -151,8 +151,8 @@ namespace LorriLia.Desktop.Task
                 }
                 groupCreatedBy.Visible = true;
                 groupModifiedBy.Visible = true;
-                lblCreatedByValue.Text = estimate.CreatedUserName + "<label class='p-l-8 p-r-8 v-align-top'>On</label>" + estimate.CreatedTimeStamp.ToString();
-                lblModifiedByValue.Text = estimate.ModifiedUserName + "<label class='p-l-8 p-r-8 v-align-top'>On</label>" + estimate.LastUpdatedTimeStamp.ToString();                
+                lblCreatedByValue.Text = Server.HtmlEncode(estimate.CreatedUserName) + "<label class='p-l-8 p-r-8 v-align-top'>On</label>" + estimate.CreatedTimeStamp.ToString();
+                lblModifiedByValue.Text = Server.HtmlEncode(estimate.ModifiedUserName) + "<label class='p-l-8 p-r-8 v-align-top'>On</label>" + estimate.LastUpdatedTimeStamp.ToString();                
             }
         }
 
