@@ -118,6 +118,7 @@ namespace LorriLia.UserControl.TE
                 // billable|modifiable.
                 sbScript.AppendLine("  if(dataStr.length==0 || dataStr.indexOf('|') == -1){");
                 sbScript.AppendLine(" eiAll = expItm.options[expItm.selectedIndex].value;");
+                sbScript.AppendLine("  tbARAgency.value=''; tbARCity.value=''; tbARDateFrm.value=''; tbARDateTo.value=''; tbARDesc.value=''; tbARTax.value=''; ddlARPayMethod.selectedIndex = 0;");
                 sbScript.AppendLine("  var detArr = eiAll.split(':');");
                 sbScript.AppendLine("  var bilArr = detArr[2].split('|');");
                 sbScript.AppendLine("  var billable = (bilArr[0]=='Y')? 0:1 ;");
