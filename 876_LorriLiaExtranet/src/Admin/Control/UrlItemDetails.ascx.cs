@@ -68,7 +68,7 @@ namespace LorriLia.Extranet.Admin.Control
             get
         {
 
-            Regex rg = new Regex (@"^(ht|f)tp(s?)\:\/\/[0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])*(:(0-9)*)*(\/?)([a-zA-Z0-9\-\.\?\,\'\/\\\+&amp;%\$#_]*)?$");
+            Regex rg = new Regex (@"^(ht|f)tp(s?)\:\/\/[0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])*(:[0-9]*)*(\/?)([a-zA-Z0-9\-\.\?\,\'\/\\\+&amp;%\$#_=]*)?$");
             Match   n = rg.Match(tbTargetUrl.Text);
             if(n.Success)
                 return false;
