@@ -79,7 +79,8 @@ namespace LorriLia.Extranet.Admin
             else
             {
                 sharedItemInfo = new ExtranetDB().GetExtranetItem(itemId, SessionSettings.GroupId);
-                txtName.Text = sharedItemInfo.ItemName;
+                if (!Page.IsPostBack)
+                    txtName.Text = sharedItemInfo.ItemName;
             }
 
             txtUrl.Text = MapExtranetFeatureItemUrl;
