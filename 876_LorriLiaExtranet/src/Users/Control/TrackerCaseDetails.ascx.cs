@@ -112,7 +112,7 @@ namespace LorriLia.Extranet.Users.Control
             caseNum.Text = caseDetails.CaseNumber;
             caseStatus.Text = caseDetails.CaseStatusList.SelectedValue;
             caseTitle.Text = caseDetails.Title;
-            caseDescription.Text = GetFieldValue(caseDetails, TrackerFieldsNameId.Description);
+            caseDescription.Text = new Ganss.Xss.HtmlSanitizer().Sanitize(GetFieldValue(caseDetails, TrackerFieldsNameId.Description));
             LoadStatus(caseDetails);
 
             StringBuilder sb = new StringBuilder();
