@@ -129,7 +129,7 @@ namespace LorriLia.Extranet.Users.Control
         #region Methods.
         protected void Calendar_OnStartDayRender(object sender, Telerik.Web.UI.Calendar.DayRenderEventArgs e) 
         {
-            string[] nonWorkingDays = GetNonWorkingDays(CalendarGroupProfile.WorkDays).Split(',');
+            string[] nonWorkingDays = GetNonWorkingDays(CalendarGroupProfile.WorkDays).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
            
             foreach (string day in nonWorkingDays)
             {
