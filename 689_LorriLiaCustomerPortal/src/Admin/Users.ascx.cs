@@ -150,6 +150,7 @@ namespace LorriLia.CustomerPortal.Admin
         protected void dgUsers_PageIndexChanging(object sender, GridPageChangedEventArgs e)
         {
             ((OCGrid)sender).CurrentPageIndex = e.NewPageIndex;
+            LoadData();
         }
 
         #endregion WebForm Specific Functions
