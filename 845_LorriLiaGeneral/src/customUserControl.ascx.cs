@@ -39,7 +39,7 @@ namespace LorriLia.General
 
                 if (customDefinitionInfo != null)
                 {
-                    if (customDefinitionInfo.Type == "List")
+                    if (customDefinitionInfo.Type != "Text")
                     {
                         // Items must already be loaded by SetupCustomCombo; if no item matches,
                         // the current selection is kept.
