@@ -50,6 +50,7 @@ namespace LorriLia.TE.Timesheet.Admin
         /// </summary>
         protected int numRows = 10;
         protected int rCount = 0;
+        private bool isSaved = false;
         #endregion
 
         #region Event Handler
@@ -199,6 +200,7 @@ namespace LorriLia.TE.Timesheet.Admin
                 }
                 gtiObj.TimesheetTasks = taskList;
                 timesheetDb.InsertTimesheetTasks(SessionSettings.GroupId, gtiObj);
+                isSaved = true;
                 notifyMsg.Visible = true;
                 notifyMsg.IsError = false;
                 notifyMsg.Text = "The current values are saved";
@@ -217,8 +219,13 @@ namespace LorriLia.TE.Timesheet.Admin
         private void btnSaveContinue_Command(object sender, CommandEventArgs e)
         {
             Save();
-            // Save always runs first; in wizard mode the next step is the Options tab, otherwise
-            // the page redirects to the fields page.
+            // Stays on the page when the save did not complete, so the message can be seen; in
+            // wizard mode the next step is the Options tab, otherwise the fields page.
+            if (!isSaved)
+            {
+                return;
+            }
+
             if (Request.QueryString["isWizard"] != null && Convert.ToBoolean(Request.QueryString["isWizard"]))
             {
                 GoToNextOrPreviousTab("BasicProfile");
