@@ -40,5 +40,27 @@ namespace LorriLia.Tests.Web
             Assert.Equal(HttpStatusCode.OK, status);
             Assert.Contains("sessionover.aspx", body);
         }
+
+        /// <summary>The link share's target box, checked as its share page checks it.</summary>
+        public class LinkShareTarget : MarshalByRefObject
+        {
+            public bool IsError(string control, string url)
+            {
+                Type type = Type.GetType(control + ", LorriLia", true);
+                object details = Activator.CreateInstance(type);
+                var fields = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                type.GetField("tbTargetUrl", fields).SetValue(details, new System.Web.UI.WebControls.TextBox { Text = url });
+                type.GetField("ErrorTag", fields).SetValue(details, new System.Web.UI.WebControls.Label());
+                return (bool)type.GetProperty("IsError").GetValue(details);
+            }
+        }
+
+        [Theory]
+        [InlineData("LorriLia.CustomerPortal.Admin.Control.UrlItemDetails")]
+        [InlineData("LorriLia.Extranet.Admin.Control.UrlItemDetails")]
+        public void LinkShareTakesAnAddressWithAPortAndAQuery(string control)
+        {
+            Assert.False(WebFolder.InDomain((LinkShareTarget r) => r.IsError(control, "http://intranet.example.com:8080/help.aspx?topic=2")));
+        }
     }
 }
