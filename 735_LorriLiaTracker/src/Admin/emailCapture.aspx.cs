@@ -69,7 +69,7 @@ namespace LorriLia.Tracker.Admin
             id = Convert.ToInt32(Request.QueryString["id"]);
             new SecurityObjectDB().CheckUrlSecurity(ObjectType.otTracker, SessionSettings.GetConfigureInfo(), id, -1, true);
             projName = new TrackerDB().GetProjectInfo(id).ProjectName;
-            string backURL = ocr.AppPath(string.Format("tracker/caseList.aspx?pNum={0}&projName={1}", id, Request.QueryString["name"]));
+            string backURL = ocr.AppPath(string.Format("tracker/caseList.aspx?pNum={0}&projName={1}", id, Server.UrlEncode(Request.QueryString["name"])));
             btnBack.NavigateUrl = OCResources.AddSignature(backURL, false);
             hypCancel.NavigateUrl = btnBack.NavigateUrl;
             // The POP client needs full trust; under medium trust only the notice is shown.
