@@ -142,7 +142,7 @@ namespace LorriLia.Tracker.Admin
                     break;
             }
             string redirectUrl = this.ocr.AppPath(String.Format("tracker/caseList.aspx?pNum={0}&projName={1}",
-                                Request.QueryString["id"], Request.QueryString["name"]));
+                                Request.QueryString["id"], Server.UrlEncode(Request.QueryString["name"])));
             // The case-list url gets a signature added before the redirect.
             Response.Redirect(OCResources.AddSignature(redirectUrl,false));
         }
