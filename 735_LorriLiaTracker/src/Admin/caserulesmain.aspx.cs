@@ -64,12 +64,10 @@ namespace LorriLia.Tracker.Admin
             projName = Request.QueryString["name"].ToString();
             litProjectName.Text = HttpUtility.HtmlEncode(projName);
 
-            // projName is appended without URL encoding, so names with '&' or '#' can break the
-            // next page's query.
-            hypNext.NavigateUrl = string.Format("{0}?id={1}&name={2}", ocr.AppPath("tracker/admin/bulkCopy.aspx"), secid.ToString(), projName);
+            hypNext.NavigateUrl = string.Format("{0}?id={1}&name={2}", ocr.AppPath("tracker/admin/bulkCopy.aspx"), secid.ToString(), Server.UrlEncode(projName));
 
-            // The back link uses the raw query values and is signed by AddSignature.
-            string urlref = ocr.AppPath(string.Format("tracker/caseList.aspx?pNum={0}&projName={1}", Request.QueryString["id"], Request.QueryString["name"]));
+            // The back link is signed by AddSignature.
+            string urlref = ocr.AppPath(string.Format("tracker/caseList.aspx?pNum={0}&projName={1}", Request.QueryString["id"], Server.UrlEncode(Request.QueryString["name"])));
             btnBack.NavigateUrl = OCResources.AddSignature(urlref, false);
 
             // UserID -1 is passed to the rule group together with the binder and session group.
