@@ -94,7 +94,7 @@ namespace LorriLia.Tracker.Reports
         {
             base.Page_Load(sender, e);
             //caption
-            loc71.Text = Server.UrlDecode(projName);
+            loc71.Text = Server.HtmlEncode(Server.UrlDecode(projName));
             if (!IsPostBack)
             {
                 // This clears the sort list's selection before loadValues binds it. loadValues then
