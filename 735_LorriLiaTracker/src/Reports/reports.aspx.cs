@@ -91,7 +91,7 @@ namespace LorriLia.Tracker.Reports
 
             
             //caption
-            loc71.Text = Server.UrlDecode(projName);
+            loc71.Text = Server.HtmlEncode(Server.UrlDecode(projName));
             // The group list is bound only on the first request; on postback view state keeps the
             // items and the user's selection.
             if (!IsPostBack)
