@@ -91,7 +91,7 @@ namespace LorriLia.Tracker.Reports
             base.Page_Load(sender, e);
             
 
-			loc71.Text = Server.UrlDecode(projName);
+			loc71.Text = Server.HtmlEncode(Server.UrlDecode(projName));
         
             menuup.Select(4);
             menuup.IsAppend = isAppend;
