@@ -59,7 +59,7 @@ namespace LorriLia.Tracker.Reports
             this.BusyBoxActivate = false;
             menuup.Select(4);
             menuup.IsAppend = isAppend; // to show proj name in caption
-            loc71.Text = Server.UrlDecode(projName);//caption
+            loc71.Text = Server.HtmlEncode(Server.UrlDecode(projName));//caption
             menuup.CreateQueryString = createQueryString();
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");//set the help url
             // The caption comes from menu item 4, so this must follow menuup.Select(4).
