@@ -129,7 +129,7 @@ namespace LorriLia.Tracker
         protected void Page_Load(object sender, EventArgs e)
         {
             base.Page_Load(sender, e);
-            locBinderName.Text = Server.UrlDecode(projName);
+            locBinderName.Text = Server.HtmlEncode(Server.UrlDecode(projName));
             litException.Visible = false;
 
             profileDb = new ProfileDB();
