@@ -77,7 +77,7 @@ namespace LorriLia.Tracker {
             this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.using_issue_tracker.searching_and_filtering_issues.html#issue_tracker.using_issue_tracker.searching_and_filtering_issues");
             base.SetFramework(false, 5, this.menuup.GetMenuItem(2).Text, this.helpurl, "");
 
-            projectName.Text = Server.UrlDecode(projName);
+            projectName.Text = Server.HtmlEncode(Server.UrlDecode(projName));
 
         }
 
