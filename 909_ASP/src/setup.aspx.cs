@@ -199,9 +199,9 @@ namespace ASP
             #line hidden
             @__ctrl.ID = "RadWizardStep1";
             @__ctrl.Title = "Credentials";
-            // The first step, "Credentials", is given the Complete step type, and the second,
-            // "Options", the ordinary Step type.
-            @__ctrl.StepType = global::Telerik.Web.UI.RadWizardStepType.Complete;
+            // The first step, "Credentials", and the second, "Options", are given the ordinary Step
+            // type.
+            @__ctrl.StepType = global::Telerik.Web.UI.RadWizardStepType.Step;
             
             #line 39 "lanrino_zenreno\General\Integration\GoogleForms\setup.aspx"
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
