@@ -216,7 +216,7 @@ namespace ASP {
             @__ctrl.ID = "RadWizardStep2";
             @__ctrl.ValidationGroup = "initialSetupValidationGroup";
             @__ctrl.Title = "Initial Setup";
-            @__ctrl.StepType = Telerik.Web.UI.RadWizardStepType.Complete;
+            @__ctrl.StepType = Telerik.Web.UI.RadWizardStepType.Step;
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                <fieldset>\r\n                    <div class=\"how-to-use\">\r\n                        <p>\r\n                            Follow this document for step-by-step instruction:\r\n                                    "));
             System.Web.UI.HtmlControls.HtmlAnchor @__ctrl1;
