@@ -44,7 +44,7 @@ namespace LorriLia.CRM.Competitor
             buttonBar.AddFontButton(4, ocr["Reports"], "icon-oc-report buttonBarIcon", reportUrl);
             buttonBar.AddFontButton(5, ocr["Tags"], "icon-oc-tag buttonBarIcon", ocr.AppPath("CRM/Competitor/Tags.aspx?mid=") + ((int)Me).ToString());
             // retUrl carries the current page so Admin can return to it.
-            buttonBar.AddFontButton(6, ocr["Admin"], "icon-oc-admin buttonBarIcon", ocr.AppPath(string.Format("crm/admin/editMetaFields.aspx?udf=false&id={0}&retUrl={1}", ((int)Me).ToString(), HttpContext.Current.Request.RawUrl)));
+            buttonBar.AddFontButton(6, ocr["Admin"], "icon-oc-admin buttonBarIcon", ocr.AppPath(string.Format("crm/admin/editMetaFields.aspx?udf=false&id={0}&retUrl={1}", ((int)Me).ToString(), HttpUtility.UrlEncode(HttpContext.Current.Request.RawUrl))));
         }
 
         protected void Page_Load(object sender, EventArgs e)
