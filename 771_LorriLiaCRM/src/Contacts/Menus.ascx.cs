@@ -79,7 +79,7 @@ namespace LorriLia.CRM.Contacts
                     ExternalId.ToString())));
             buttonBar.AddFontButton(10,ocr["Admin"],"icon-oc-admin buttonBarIcon",
                 ocr.AppPath(string.Format("crm/admin/editMetaFields.aspx?udf=false&id={0}&retUrl={1}",
-                    ((int) Me).ToString(), HttpContext.Current.Request.RawUrl)));
+                    ((int) Me).ToString(), HttpUtility.UrlEncode(HttpContext.Current.Request.RawUrl))));
             #endregion
         }
 
