@@ -61,7 +61,7 @@ namespace LorriLia.General.Metabase
             this.buttonBar.SetUrl(4, this.ocr.AppPath(string.Format("crm/{0}/new.aspx?mid={1}&eid={2}",
                 this.applicationName,((int)this.ParentEntityType).ToString(), LorriLia.Utils.SessionSettings.GroupId))); 
             this.buttonBar.SetText(5, this.ocr["Admin"]);
-            this.buttonBar.SetUrl(5, this.ocr.AppPath(string.Format("crm/admin/editMetaFields.aspx?udf=false&id=1&retURL={0}", HttpContext.Current.Request.RawUrl)));
+            this.buttonBar.SetUrl(5, this.ocr.AppPath(string.Format("crm/admin/editMetaFields.aspx?udf=false&id=1&retURL={0}", HttpUtility.UrlEncode(HttpContext.Current.Request.RawUrl))));
             this.buttonBar.SetText(6, this.ocr["Reports"]);
             this.buttonBar.SetUrl(6, this.ocr.AppPath(string.Format("crm/{0}/reportlist.aspx", this.applicationName)));
             this.buttonBar.SetText(7, this.ocr["Import/Export"]);
