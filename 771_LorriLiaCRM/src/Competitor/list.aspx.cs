@@ -385,8 +385,8 @@ namespace LorriLia.CRM.Competitor
             }
             #endregion "New Filter"
             #region Save and Starred
-            // Every id above -2 marks the grid as filtered. Only Starred (-2) does not.
-            if (mqs.FilterId > -2)
+            // As on page load, every row after "All" (index 0) marks the grid filtered.
+            if (ddlFilters.SelectedIndex > 0)
             {
                 ViewState["IsFiltered"] = true;
 
