@@ -347,9 +347,8 @@ namespace LorriLia.CRM.Accounts
 
             }
 
-            // Both -1 and saved filters (positive ids) count as filtered here; only the starred
-            // filter (-2) does not.
-            if (mqs.FilterId > -2)
+            // As on page load, every row after "All" (index 0) marks the grid filtered.
+            if (ddlFilters.SelectedIndex > 0)
             {
                 ViewState["IsFiltered"] = true;
                 grdData.IsFiltered = true;
