@@ -355,9 +355,8 @@ namespace LorriLia.CRM.Opportunities
 
             }
 
-            // Only ids of -2 and lower mark the grid unfiltered; -1 and saved filters mark it
-            // filtered.
-            if (mqs.FilterId > -2)
+            // As on page load, every row after "All" (index 0) marks the grid filtered.
+            if (ddlFilters.SelectedIndex > 0)
             {
                 ViewState["IsFiltered"] = true;
                 grdData.IsFiltered = true;
