@@ -126,6 +126,7 @@ namespace LorriLia.CRM.Contacts
         void grdReportList_PageIndexChanged(Object source, Telerik.Web.UI.GridPageChangedEventArgs e)
         {
             ((LorriLia.Component.Web.UI.OCGrid)source).CurrentPageIndex = e.NewPageIndex;
+            ((LorriLia.Component.Web.UI.OCGrid)source).DataBind();
         }
         protected void grdReportList_RowCreated(Object sender, Telerik.Web.UI.GridItemEventArgs e)
         {
