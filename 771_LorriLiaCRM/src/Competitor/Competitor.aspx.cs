@@ -218,7 +218,7 @@ namespace LorriLia.CRM.Competitor
             }
             this.menuup.ExternalId = this.mqs.ExternalId;
 
-            this.lblName.Text = new MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey);
+            this.lblName.Text = Server.HtmlEncode(new MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey));
 
             LorriLia.DBLayer.ActivityStreamDB activityStreamDb;
 
