@@ -50,7 +50,7 @@ namespace LorriLia.CRM
                 caseCtrl.ExtranetTrackId = projInfo.ExtranetId;
             }
             lblEntity.Text = MetaConstants.GetMetaEntityName(mqs.Me);
-            lblName.Text = new LorriLia.DBLayer.Metabase.MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey);
+            lblName.Text = Server.HtmlEncode(new LorriLia.DBLayer.Metabase.MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey));
             menuup.Mqs = mqs;
             menuup.ActiveMenuItem = -1;
             menuup.Text = ocr["New Issue"];
