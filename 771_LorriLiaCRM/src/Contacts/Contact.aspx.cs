@@ -346,7 +346,7 @@ namespace LorriLia.CRM.Contacts
             ConvertIsVisible();
             InitializePhoto(rwda.IsWrite);
 
-            lblName.Text = new MetaDB().GetMetaName(metaQueryString.Me, metaQueryString.PrimaryKey);
+            lblName.Text = Server.HtmlEncode(new MetaDB().GetMetaName(metaQueryString.Me, metaQueryString.PrimaryKey));
             RenderExtranet();
             AddAjaxManager();
 
