@@ -31,7 +31,7 @@ namespace LorriLia.CRM
             string entityName = MetaConstants.GetMetaEntityName(mqs.Me);
             editRelationship.ResponseUrl = BaseConversion.ToBase64String(mqs.ResponseUrl);
             lblEntity.Text = entityName;
-            lblName.Text = ": " + new LorriLia.DBLayer.Metabase.MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey);
+            lblName.Text = ": " + Server.HtmlEncode(new LorriLia.DBLayer.Metabase.MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey));
             BusyBoxActivate = false;
         }
 
