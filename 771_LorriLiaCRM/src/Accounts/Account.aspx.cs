@@ -204,7 +204,7 @@ namespace LorriLia.CRM.Accounts
             // Children can be added only with append rights.
             children.ReadOnly = !rwda.IsAppend;
             menuup.ExternalId = mqs.ExternalId;
-            lblName.Text = new MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey);
+            lblName.Text = Server.HtmlEncode(new MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey));
             ActivityStreamDB asdb = new ActivityStreamDB();
             StarInfo = asdb.GetStarredDetails(true, SessionSettings.UserId, SessionSettings.GroupId, LorriLia.Utils.Constants.NotAvailable,(int)mqs.Me,-1);
             starForDetails.IsObjectStarred = StarInfo.IsObjectStarred(mqs.PrimaryKey);
