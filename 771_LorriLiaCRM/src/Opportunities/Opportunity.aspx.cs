@@ -184,7 +184,7 @@ namespace LorriLia.CRM.Opportunities
             // Adding related items needs the append right, not write.
             children.ReadOnly = !rwda.IsAppend;
 
-            lblName.Text = new MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey);
+            lblName.Text = Server.HtmlEncode(new MetaDB().GetMetaName(mqs.Me, mqs.PrimaryKey));
 
 
             ActivityStreamDB objActDB = new ActivityStreamDB();
