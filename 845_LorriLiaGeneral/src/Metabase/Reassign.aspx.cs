@@ -60,7 +60,7 @@ namespace LorriLia.General.Metabase
 
             // Assign to the label so that we can back it up
             this.lblEntity.Text = MetaConstants.GetMetaEntityName(this.mqs.Me);
-            this.lblName.Text = new MetaDB().GetMetaName(this.mqs.Me, this.mqs.PrimaryKey);
+            this.lblName.Text = HttpUtility.HtmlEncode(new MetaDB().GetMetaName(this.mqs.Me, this.mqs.PrimaryKey));
 
 
             LoadValues();
@@ -156,7 +156,7 @@ namespace LorriLia.General.Metabase
                     subject.Append(lblEntity.Text); subject.Append(":"); subject.Append(lblName.Text);
 
                     TemplateDB db = new TemplateDB();
-                    db.SendGenericSystemEmail(TemplateNameId.GenericMetaEntity, SessionSettings.UserId, SessionSettings.GroupId, lblEntity.Text, lblName.Text, "Reassigned", string.Empty, assignName, assignEmail, string.Empty, ownerName, ownerEmail);
+                    db.SendGenericSystemEmail(TemplateNameId.GenericMetaEntity, SessionSettings.UserId, SessionSettings.GroupId, lblEntity.Text, HttpUtility.HtmlDecode(lblName.Text), "Reassigned", string.Empty, assignName, assignEmail, string.Empty, ownerName, ownerEmail);
                     db.DisconnectSMTP();
                 }
             }
