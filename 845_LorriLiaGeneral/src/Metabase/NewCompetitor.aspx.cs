@@ -23,7 +23,7 @@ namespace LorriLia.General.Metabase
             this.mqs = new MetaQueryString(this, SessionSettings.GroupId);
 
             this.lblEntity.Text = MetaConstants.GetMetaEntityName(mqs.Me);
-            this.lblName.Text = new MetaDB().GetMetaName(mqs.Me, this.mqs.PrimaryKey);
+            this.lblName.Text = Server.HtmlEncode(new MetaDB().GetMetaName(mqs.Me, this.mqs.PrimaryKey));
 
             childMe = (MetaConstants.MetaEntity)Convert.ToInt32(Request.QueryString["childMe"]);
             main.Mqs = new MetaQueryString(childMe, mqs.ExternalId, this.mqs.PrimaryKey);
