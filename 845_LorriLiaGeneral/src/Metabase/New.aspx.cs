@@ -50,7 +50,7 @@ namespace LorriLia.General.Metabase
             this.ocr = new OCResources();
             this.mqs = new MetaQueryString(this, SessionSettings.GroupId);
             lblEntity.Text = MetaConstants.GetMetaEntityName(this.mqs.Me);
-            lblName.Text = new MetaDB().GetMetaName(this.mqs.Me, this.mqs.PrimaryKey);
+            lblName.Text = HttpUtility.HtmlEncode(new MetaDB().GetMetaName(this.mqs.Me, this.mqs.PrimaryKey));
 
             // Get the child entity type
             childMe = (MetaConstants.MetaEntity) Convert.ToInt32(Request.QueryString["childMe"]);
