@@ -276,7 +276,7 @@ namespace LorriLia.CRM.Campaign
 			// request, including postbacks.
 			Rwda obj = new SecurityObjectDB().GetRwda(
 				this.mqs.Me, (int)dv[0]["ownerId"], (int)dv[0]["id"], SessionSettings.GetConfigureInfo());
-			main.IsMetaModifyable = obj.IsWrite;
+			main.IsMetaModifyable = isMetaEditable && obj.IsWrite;
 
 			// Lacking read rights stops the page with an exception rather than a redirect.
 			if (!obj.IsRead)
@@ -300,7 +300,7 @@ namespace LorriLia.CRM.Campaign
 			// Child items can be added only with append rights on the record.
 			children.ReadOnly = !obj.IsAppend;
 
-			lblName.Text = new MetaDB().GetMetaName(this.mqs.Me, mqs.PrimaryKey);
+			lblName.Text = HttpUtility.HtmlEncode(new MetaDB().GetMetaName(this.mqs.Me, mqs.PrimaryKey));
 			ActivityStreamDB actStream = new ActivityStreamDB();
 			this.StarInfo = actStream.GetStarredDetails(true,SessionSettings.UserId,SessionSettings.GroupId,Constants.NotAvailable,(int)this.mqs.Me,-1);
 			
