@@ -40,7 +40,7 @@ namespace LorriLia.General.Metabase
             this.ocr = new OCResources();
             this.mqs = new MetaQueryString(this, SessionSettings.GroupId);
             this.lblEntity.Text = MetaConstants.GetMetaEntityName(this.mqs.Me);
-            this.lblName.Text = new MetaDB().GetMetaName(this.mqs.Me, this.mqs.PrimaryKey);
+            this.lblName.Text = Server.HtmlEncode(new MetaDB().GetMetaName(this.mqs.Me, this.mqs.PrimaryKey));
             // A missing id converts to 0; NotAvailable marks a new case.
             this.cid = Convert.ToInt32(Request.QueryString["id"]);
             this.pId = Request.QueryString["pNum"];
@@ -49,9 +49,7 @@ namespace LorriLia.General.Metabase
                 this.pName = Request.QueryString["pName"];
 
                 this.ownerId = Convert.ToInt32(this.Request.QueryString["ownerId"]);
-                // For a new case, ownership comes from the query string; with no owner
-                // (NotAvailable) everyone counts as owner.
-                this.isOwnerOrAdmin = this.ownerId == LorriLia.Utils.Constants.NotAvailable || SessionSettings.IsAdminOrCreator(this.ownerId);
+                this.isOwnerOrAdmin = SessionSettings.IsAdminOrCreator(this.ownerId);
             }
             else
             {
