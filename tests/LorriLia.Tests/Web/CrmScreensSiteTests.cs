@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
+using System.Reflection;
 using Xunit;
 
 namespace LorriLia.Tests.Web
@@ -92,6 +94,29 @@ namespace LorriLia.Tests.Web
             body = site.Get("CRM/Campaign/Unsubscribe.aspx?id=GE", out status, out _);
             Assert.Equal(HttpStatusCode.InternalServerError, status);
             Assert.Contains("Digital signature is not found", body);
+        }
+
+        /// <summary>The contact's QR code page: its code sized on a 200 by 200 pixel box.</summary>
+        public class ContactQrCode : MarshalByRefObject
+        {
+            public int DotSize()
+            {
+                Type export = Type.GetType("ASP.crm_contacts_export_aspx, LorriLia");
+                object page = Activator.CreateInstance(export);
+                var barCode = (System.Web.UI.WebControls.WebControl)Activator.CreateInstance(Type.GetType("LorriLia.Component.Web.UI.OCBarcode, LorriLia.Component"));
+                barCode.Width = barCode.Height = System.Web.UI.WebControls.Unit.Pixel(200);
+                export.BaseType.GetField("barCode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, barCode);
+                export.BaseType.GetMethod("SetBarCode", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { "BEGIN:VCARD" });
+                object settings = barCode.GetType().GetProperty("QRCodeSettings").GetValue(barCode);
+                return (int)settings.GetType().GetProperty("DotSize").GetValue(settings);
+            }
+        }
+
+        [Fact]
+        public void ContactQrCodeGetsTheDotSizeThatFitsItsBox()
+        {
+            // Version 7 has 53 modules a side, so a 200 pixel box gives dots of 3 pixels.
+            Assert.Equal(3, WebFolder.InDomain((ContactQrCode r) => r.DotSize()));
         }
 
         [Fact]
