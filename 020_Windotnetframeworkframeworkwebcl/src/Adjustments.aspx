@@ -80,9 +80,9 @@
                                 <components1:OCGridTemplateColumn HeaderText="Actions"  ItemStyle-Width="125px" ItemStyle-HorizontalAlign="Center" ItemStyle-VerticalAlign="Middle">
                                     <EditItemTemplate>
                                      <asp:ImageButton ID="btnSave" runat="server" ImageUrl="~/images/icons/medium/save.gif"
-                                           Visible="<%# grdAdjustments.MasterTableView.IsItemInserted %>" CommandName="PerformInsert"></asp:ImageButton>
+                                           Visible="<%# Container is Telerik.Web.UI.IGridInsertItem %>" CommandName="PerformInsert"></asp:ImageButton>
                                     <asp:ImageButton ID="btnUpdate" runat="server" ImageUrl="~/images/icons/medium/save.gif"
-                                           Visible="<%# grdAdjustments.EditIndexes.Count > 0 %>" CommandName="Update"></asp:ImageButton>
+                                           Visible="<%# !(Container is Telerik.Web.UI.IGridInsertItem) %>" CommandName="Update"></asp:ImageButton>
                                     <asp:ImageButton ID="btnCancel" runat="server" ImageUrl="~/images/icons/medium/cancel.gif"
                                            CommandName="Cancel"></asp:ImageButton>
                                 </EditItemTemplate>
