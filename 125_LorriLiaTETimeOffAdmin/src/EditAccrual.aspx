@@ -75,9 +75,9 @@
                                 <oc:OCGridTemplateColumn HeaderText="Actions">
                                     <EditItemTemplate>
                                      <asp:ImageButton ID="btnSave" runat="server" ImageUrl="~/images/icons/medium/save.gif"
-                                         CommandName="PerformInsert" Visible='<%# grdAccruals.MasterTableView.IsItemInserted %>' />
+                                         CommandName="PerformInsert" Visible='<%# Container is Telerik.Web.UI.IGridInsertItem %>' />
                                     <asp:ImageButton ID="btnUpdate" runat="server" ImageUrl="~/images/icons/medium/save.gif"
-                                        CommandName="Update" Visible='<%# grdAccruals.EditIndexes.Count > 0 %>' />
+                                        CommandName="Update" Visible='<%# !(Container is Telerik.Web.UI.IGridInsertItem) %>' />
                                     <asp:ImageButton ID="btnCancel" runat="server" ImageUrl="~/images/icons/medium/cancel.gif"
                                         CommandName="Cancel" />
                                 </EditItemTemplate>
