@@ -208,14 +208,14 @@
                                 <tr>
                                     <td colspan="3">
                                         <oc:OcButton ID="btnItemSave" runat="server" CommandName="PerformInsert" ValidationGroup="Tag" ButtonType="StandardButton" Primary="true"
-                                            Visible='<%# grdTags.MasterTableView.IsItemInserted %>'>
+                                            Visible='<%# Container is Telerik.Web.UI.IGridInsertItem %>'>
                                             <ContentTemplate>
                                                 <i class="icon-oc-save buttonIcon"></i>Save&nbsp;
                                             </ContentTemplate>
                                         </oc:OcButton>
 
                                         <oc:OcButton ID="btnUpdate" runat="server" CommandName="Update" ValidationGroup="Tag" ButtonType="StandardButton" Primary="true"
-                                            Visible='<%# grdTags.EditIndexes.Count > 0 %>'>
+                                            Visible='<%# !(Container is Telerik.Web.UI.IGridInsertItem) %>'>
                                             <ContentTemplate>
                                                 <i class="icon-oc-save buttonIcon"></i>Update&nbsp;
                                             </ContentTemplate>
