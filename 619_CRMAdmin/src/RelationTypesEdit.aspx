@@ -79,8 +79,8 @@
                                         Functions
                                 </HeaderTemplate>
                                                 <EditItemTemplate>
-                                    <asp:LinkButton ID="btnSave" runat="server" ToolTip="Save" Text="<i class='icon-oc-save'></i>" CommandName="PerformInsert" ValidationGroup="nameValidation" Visible='<%# grdRelations.MasterTableView.IsItemInserted %>'></asp:LinkButton>
-                                    <asp:LinkButton ID="btnUpdate" runat="server" ToolTip="Update" Text="<i class='icon-oc-save'></i>" CommandName="Update" ValidationGroup="nameValidation" Visible='<%# grdRelations.EditIndexes.Count > 0 %>'></asp:LinkButton>
+                                    <asp:LinkButton ID="btnSave" runat="server" ToolTip="Save" Text="<i class='icon-oc-save'></i>" CommandName="PerformInsert" ValidationGroup="nameValidation" Visible='<%# Container is Telerik.Web.UI.IGridInsertItem %>'></asp:LinkButton>
+                                    <asp:LinkButton ID="btnUpdate" runat="server" ToolTip="Update" Text="<i class='icon-oc-save'></i>" CommandName="Update" ValidationGroup="nameValidation" Visible='<%# !(Container is Telerik.Web.UI.IGridInsertItem) %>'></asp:LinkButton>
                                     <asp:LinkButton ID="btnCancel" runat="server" ToolTip="Cancel" Text="<i class='icon-oc-cancel'></i>" CommandName="Cancel"></asp:LinkButton>
                                 </EditItemTemplate>
                                                 <ItemTemplate>
