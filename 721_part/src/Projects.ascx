@@ -72,12 +72,12 @@ Description: User control to edit project info
                                 </tr>
                                 <tr>
                                     <td colspan="2">
-                                        <oc_components:ocButton id='btnItemSave' CommandName='PerformInsert' ValidationGroup='ProjectValidationGroup' visible='<%# grdProjectList.MasterTableView.IsItemInserted %>' Primary='True' runat='server' ButtonType='StandardButton'>
+                                        <oc_components:ocButton id='btnItemSave' CommandName='PerformInsert' ValidationGroup='ProjectValidationGroup' visible='<%# Container is Telerik.Web.UI.IGridInsertItem %>' Primary='True' runat='server' ButtonType='StandardButton'>
                                         	<ContentTemplate>
                                         		<i class="icon-oc-save buttonIcon"></i>Save&nbsp;
                                         	</ContentTemplate> 
                                         </oc_components:ocButton>
-                                        <oc_components:ocButton id='btnUpdate' CommandName='Update' ValidationGroup='ProjectValidationGroup' visible='<%# grdProjectList.EditIndexes.Count > 0 %>' Primary='True' runat='server' ButtonType='StandardButton'>
+                                        <oc_components:ocButton id='btnUpdate' CommandName='Update' ValidationGroup='ProjectValidationGroup' visible='<%# !(Container is Telerik.Web.UI.IGridInsertItem) %>' Primary='True' runat='server' ButtonType='StandardButton'>
                                         	<ContentTemplate>
                                         		<i class="icon-oc-edit buttonIcon"></i>Update&nbsp;
                                         	</ContentTemplate> 
