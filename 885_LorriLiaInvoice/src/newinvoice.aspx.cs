@@ -672,7 +672,7 @@ namespace LorriLia.Invoice
                 this.ViewState["count"] = count;
                 this.ViewState["totalcount"] = dt.Rows.Count;
 
-                OcButton btnInsert = (OcButton)item.FindControl((item.OwnerTableView.IsItemInserted) ? "btnItemSave" : "btnUpdate");
+                OcButton btnInsert = (OcButton)item.FindControl((item is IGridInsertItem) ? "btnItemSave" : "btnUpdate");
                 btnInsert.Attributes.Add("onclick", string.Format("newconfirm('{0}', '{1}', '{2}', '{3}', '{4}', '{5}')", cost.ClientID, desc.ClientID, unitCost, description, count, dt.Rows.Count));
             }
         }
