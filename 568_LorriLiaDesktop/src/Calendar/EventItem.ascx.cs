@@ -110,8 +110,7 @@ namespace LorriLia.Desktop.Calendar
 
             if (publishId == string.Empty)
             {
-                // Internal links carry the event id as Base32.
-                return ocr.AppPath("desktop/calendar/editEvent.aspx") + "?id=" + BaseConversion.ToBase32String(o.ToString());
+                return ocr.AppPath("desktop/calendar/editEvent.aspx") + "?id=" + o.ToString();
             }
             else if (extranetUrl != string.Empty)
             {
