@@ -243,7 +243,7 @@ namespace LorriLia.Projects.Admin
                 tRestrictMail.attachments = null;
                 tRestrictMail.StandardTemplateNameId = TemplateNameId.ProjectAllocate;
 
-                new TemplateDB().SendProjectSystemEmail(tRestrictMail);
+                tDb.SendProjectSystemEmail(tRestrictMail);
             }
             catch (Exception x)
             {
