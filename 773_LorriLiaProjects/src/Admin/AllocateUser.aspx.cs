@@ -190,7 +190,7 @@ namespace LorriLia.Projects.Admin
                             StandardTemplateNameId = TemplateNameId.ProjectAllocationAlertToUser,
                             ProjectId = proj.ProjectId
                         };
-                        new TemplateDB().SendProjectSystemEmail(dMail);
+                        tDb.SendProjectSystemEmail(dMail);
                     }
                     catch (Exception ex)
                     {
@@ -199,8 +199,6 @@ namespace LorriLia.Projects.Admin
                         OCLogger.WriteException(new OCException(ex.Message));
                     }
                 }
-                // tDb is only created for the disconnect. Each mail is sent through its own
-                // TemplateDB instance.
                 tDb.DisconnectSMTP();
                 //update the DB
                 new ProjectDB().UpdateUsersRestricted(SessionSettings.GroupId, Convert.ToInt32(idarr[0]),
