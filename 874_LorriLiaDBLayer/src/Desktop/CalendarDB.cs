@@ -1563,7 +1563,7 @@ namespace LorriLia.DBLayer.Desktop
                 {
                     foreach (MeetingAttendeeInfo ma in removedAttendees)
                     {
-                        new TemplateDB().SendEventSystemEmail(TemplateNameId.MeetingAttendeesRemoved,
+                        templateDB.SendEventSystemEmail(TemplateNameId.MeetingAttendeesRemoved,
                             session.UserId, session.GroupId, eventInfo.EventId, meetingAttendeesListStr,
                             eventInfo.IsResourceReserved ? resourceDB.GetResourceInfo(eventInfo.ResourceId).ResourceName : string.Empty,
                             ma.Name, ma.EmailAddress, string.Empty,
