@@ -223,10 +223,9 @@ namespace LorriLia.TE.TimeOff.Admin
                 errorMessage = base.ErrorList.First();
             }
 
-            // A failed delete also opens an insert row filled with the deleted row's values before
-            // throwing.
+            // A failed delete leaves the row in the grid before throwing.
             OCMessageException exception = new OCMessageException(6104, errorMessage);
-            grdAccruals.MasterTableView.InsertItem(hashValues);
+            args.Canceled = true;
             throw exception;
         }
 
