@@ -543,9 +543,19 @@ namespace LorriLia.Extranet.Admin
 
         private void Wizard1CancelButtonClick(object sender, EventArgs e)
         {
-            Response.Redirect(!string.IsNullOrEmpty(CancelUrlBase32)
-                ? BaseConversion.FromBase32Or64String(CancelUrlBase32)
+            string cancelUrl = !string.IsNullOrEmpty(CancelUrlBase32) ? BaseConversion.FromBase32Or64String(CancelUrlBase32) : null;
+            Response.Redirect(IsLocalUrl(cancelUrl)
+                ? cancelUrl
                 : ocResources.AppPath("extranet/admin/adminstart.aspx"));
+        }
+
+        private bool IsLocalUrl(string url)
+        {
+            Uri target;
+            if (string.IsNullOrEmpty(url) || !Uri.TryCreate(Request.Url, url, out target))
+                return false;
+            return (target.Scheme == Uri.UriSchemeHttp || target.Scheme == Uri.UriSchemeHttps)
+                && string.Equals(target.Host, Request.Url.Host, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
