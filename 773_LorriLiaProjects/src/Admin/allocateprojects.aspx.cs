@@ -184,6 +184,10 @@ namespace LorriLia.Projects.Admin
                         // mail.
                         proj_id = (pi.ProjectId != Constants.NotAvailable) ? pi.ProjectId : Constants.NotAvailable;
                     }
+                    else
+                    {
+                        continue;
+                    }
                     if (projName == string.Empty)
                     {
                         projName = (!string.IsNullOrEmpty(pi.ProjectName)) ? pi.ProjectName : pi.ScreenName;
