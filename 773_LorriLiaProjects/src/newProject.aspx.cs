@@ -255,10 +255,6 @@ namespace LorriLia.Projects
                 return;
             }
 
-            // This returns either the picked account's id, the id of an account newly created from
-            // the typed text, or -1 when nothing was picked or typed.
-            int accountId = AddNewCustomer();
-
             DateTime datetimeStartDate = System.Convert.ToDateTime(ocdpStartDate.SelectedDate);
             DateTime datetimeEndDate = System.Convert.ToDateTime(ocdpEndDate.SelectedDate);
 
@@ -285,7 +281,17 @@ namespace LorriLia.Projects
                 notifyMsg.Text = ocr["End date must be equal to or later than start date."];
                 return;
             }
-            else if (accountId == LorriLia.Utils.Constants.NotAvailable)
+            if (GetUsersFromUsersCombo().Count == 0)
+            {
+                notifyMsg.Visible = true;
+                notifyMsg.Text = ocr["Error: At least one user must be selected"];
+                return;
+            }
+
+            // This returns either the picked account's id, the id of an account newly created from
+            // the typed text, or -1 when nothing was picked or typed.
+            int accountId = AddNewCustomer();
+            if (accountId == LorriLia.Utils.Constants.NotAvailable)
             {
                 notifyMsg.Visible = true;
                 notifyMsg.Text = ocr["All fields marked with * are required"];
