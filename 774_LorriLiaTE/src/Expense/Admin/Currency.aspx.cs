@@ -121,11 +121,12 @@ namespace LorriLia.TE.Expense.Admin
 
         #region Private Methods
         /// <summary>
-        /// On postbacks defaultCurrency stays empty, since it is only read on the first request, so
-        /// this branch rebinds the default picker rather than the add combo.
+        /// defaultCurrency is read again on each bind, so postbacks rebind the same control as the
+        /// first request.
         /// </summary>
         protected void LoadGrid()
         {
+            defaultCurrency = GetDefaultCode();
             DataTable dt = GetCurrencies(defaultCurrency);
             if (defaultCurrency.Equals(string.Empty))
             {
