@@ -226,6 +226,8 @@ namespace LorriLia.TE.Expense.Admin
         {
             int id = Convert.ToInt32(e.CommandArgument);
             expenseList = (ArrayList)ViewState["expenseList"];
+            int Count = expenseList.Count;
+            restoreExpenseTypes(ref expenseList, ref Count);
 
             if (id > 0)
             {
@@ -292,12 +294,18 @@ namespace LorriLia.TE.Expense.Admin
         }
 
         /// <summary>
-        /// Redirects to the profiles page whether or not save succeeds.
+        /// Redirects to the profiles page when save succeeds.
         /// </summary>
         private void btnSaveContinue_Command(object sender, CommandEventArgs e)
         {
-            save();
-            Response.Redirect(ocr.AppPath("te/expense/admin/profiles.aspx"));
+            if (save())
+            {
+                Response.Redirect(ocr.AppPath("te/expense/admin/profiles.aspx"));
+            }
+            else
+            {
+                error.Visible = true;
+            }
         }
 
         protected void OnSaveCommand(object source, CommandEventArgs e)
@@ -313,8 +321,8 @@ namespace LorriLia.TE.Expense.Admin
         }
 
         /// <summary>
-        /// Returns false only when a named row has no template type picked; when validation or the
-        /// template check fails it returns true without saving.
+        /// Returns false when a named row has no template type picked, or when validation or the
+        /// template check fails.
         /// </summary>
         private bool save()
         {
@@ -351,6 +359,10 @@ namespace LorriLia.TE.Expense.Admin
 
                     ViewState["expenseList"] = expenseList;
                 }
+            }
+            else
+            {
+                return false;
             }
             return true;
         }
