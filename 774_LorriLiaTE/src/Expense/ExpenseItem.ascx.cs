@@ -276,8 +276,7 @@ namespace LorriLia.TE.Expense
             // expense types are not kept across postbacks.
             CreateDefaultExpenseTasks();
             SetupHolidayData();
-            // Must be reset before DataBind. ItemDataBound increments it per day, and the old
-            // count would otherwise offset every cell.
+            // Reset before DataBind, since ItemDataBound increments it per day.
             columnNumber = 0;
             rpt.DataSource = PeriodicDataView;
             rpt.DataBind();
@@ -304,9 +303,10 @@ namespace LorriLia.TE.Expense
                 teDet.ShowDetailLink = IsShowDetail;
                 teDet.AppID = 7;
                 teDet.IsReadOnly = ReadOnly;
-                // GetIsMandatory reads columnNumber. ItemCreated for a day fires before its
-                // ItemDataBound increments the counter, so during binding this matches the cell
-                // being created.
+                // GetIsMandatory reads columnNumber. It is set from the item index here, so it
+                // matches the cell being created both during binding and when items are
+                // recreated from saved state.
+                columnNumber = e.Item.ItemIndex;
                 teDet.IsMandatory = GetIsMandatory();
 
                 DataRowView drv = (DataRowView)e.Item.DataItem;
@@ -473,8 +473,8 @@ namespace LorriLia.TE.Expense
                     teDet.TelephonePanel = TelephonePanel;
                     teDet.MileagePanel = MileagePanel;
                     teDet.DependsOn = PCChild;
-                    // Must stay the last step for a day item. Everything above, and ItemCreated
-                    // for this day, relies on the value before the increment.
+                    // Must stay the last step for a day item. Everything above relies on the
+                    // value before the increment.
                     columnNumber++;
                     break;
             }
