@@ -126,12 +126,12 @@ namespace LorriLia.TE.Expense
                 hypPrint.Visible = false;
             }
 
-            //To get user payroll info
-            UserInfoDB userDb = new UserInfoDB();
-            UserPayrollInfo = userDb.GetUserPayrollInfo(SessionSettings.UserId);
-
             expenseId = Convert.ToInt32(Request.QueryString["eid"]);
             expenseInfo = expenseDb.GetExpenseInfo(expenseId, null, true);
+
+            //To get user payroll info
+            UserInfoDB userDb = new UserInfoDB();
+            UserPayrollInfo = userDb.GetUserPayrollInfo(expenseInfo.UserId);
             expenseTypeInfo = expenseDb.GetExpenseTypes(SessionSettings.GroupId, expenseInfo.ExpenseId);
             profileInfo = new ProfileDB().GetExpenseGroupProfile(SessionSettings.GroupId);
             projectProfile = new ProfileDB().GetProjectGroupProfile(SessionSettings.GroupId);
@@ -152,15 +152,12 @@ namespace LorriLia.TE.Expense
         protected void Page_Load(object sender, EventArgs e)
         {
             ((PopupMaster)Master).Title = string.Empty;
-            if (this.Page.IsPostBack == false)
+            //To verify the security rights.
+            if (!SessionSettings.IsAdmin)
             {
-                //To verify the security rights.
-                if (!SessionSettings.IsAdmin)
-                {
-                    SecurityObjectDB securityDB = new SecurityObjectDB();
-                    securityDB.CheckUrlSecurity(BusinessConstants.ObjectType.ExpenseInfo, SessionSettings.GetConfigureInfo(),
-                                                               expenseId, SessionSettings.UserId, false);
-                }
+                SecurityObjectDB securityDB = new SecurityObjectDB();
+                securityDB.CheckUrlSecurity(BusinessConstants.ObjectType.ExpenseInfo, SessionSettings.GetConfigureInfo(),
+                                                           expenseId, SessionSettings.UserId, false);
             }
             OutputTemplate();
         }
@@ -222,7 +219,7 @@ namespace LorriLia.TE.Expense
                     billable = (detail.IsBillable == "Y"),
                     reimbursed = (detail.Reimbursed > 0),
                     reimbursed_amount = detail.Reimbursed,
-                    details = detail.Description,
+                    details = HttpUtility.HtmlEncode(detail.Description),
                     row_number = detail.SerialNumber,
                     project_name = GetProjectName(detail.AccountName, detail.ProjectName),
                     expense_type_name = detail.ExpenseName
@@ -230,7 +227,6 @@ namespace LorriLia.TE.Expense
                 if (detail.ExpenseTypeId == 6) // mileage
                 {
                     ExpenseMileageInfo mi = (ExpenseMileageInfo)detail;
-                    mi.Mileage = detail.Amount / profileInfo.CostPerMile;
                     item.details += string.Format(@"<br/>Miles: {0}</br/>Cost per mile: {1} {2}",
                         mi.Mileage, expenseInfo.CurrencyCode, profileInfo.CostPerMile);
                 }
