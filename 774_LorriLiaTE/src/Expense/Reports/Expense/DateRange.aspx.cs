@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Web;
@@ -157,7 +158,7 @@ namespace LorriLia.TE.Expense.Reports.Expense{
             // Dates are sent as MM/dd/yyyy strings, so any time of day is dropped. path and name
             // are passed by ref and filled from the report definition.
             ds = new ReportDB().GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]),
-                                          startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), string.Empty, string.Empty, ref path, ref name, reportDiskPath);
+                                          startDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), endDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), string.Empty, string.Empty, ref path, ref name, reportDiskPath);
 
             cv2.ds = ds;
             cv2.Visible = true;
