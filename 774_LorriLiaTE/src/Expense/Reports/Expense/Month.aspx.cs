@@ -69,10 +69,11 @@ namespace LorriLia.TE.Expense.Reports.Expense {
 
             //Month
             DateTimeFormatInfo dfi = new DateTimeFormatInfo();
-            // Uses invariant month names. MonthNames has 13 entries, the last one empty, so an
-            // index of 12 gives month 13 and DateTime throws.
+            // Uses invariant month names. MonthNames has 13 entries, the last one empty, so that
+            // entry is removed after binding.
             ddlMonth.DataSource = dfi.MonthNames;
             ddlMonth.DataBind();
+            ddlMonth.Items.RemoveAt(ddlMonth.Items.Count - 1);
             // Defaults are set in Init on every request. Posted selections are restored after Init
             // and override them.
             ddlMonth.SelectedIndex = DateTime.Now.Month - 1;
