@@ -262,7 +262,8 @@ namespace LorriLia.TE.Expense
                     {
                         ExpenseId = Convert.ToInt32(expDS.Tables[0].Rows[i]["expenseId"]),
                         ExpenseDetailId = Convert.ToInt32(expDS.Tables[0].Rows[i]["expenseDetailId"]),
-                        Reimbursed = Convert.ToDouble(Request.Form["reimb" + i.ToString()]),
+                        Reimbursed = string.IsNullOrEmpty(Request.Form["reimb" + i.ToString()])
+                            ? 0 : Convert.ToDouble(Request.Form["reimb" + i.ToString()]),
                         ReimbursedNote = Convert.ToString(Request.Form["note" + i.ToString()])
                     };
                 details.Add(expDetailInfo);
