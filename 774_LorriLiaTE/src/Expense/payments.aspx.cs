@@ -64,7 +64,7 @@ namespace LorriLia.TE.Expense
                 free.ShowOneLineAlert = true;
                 paymentTeamplate.Visible = false;
             }
-            if (isQueryStringExists)
+            if (isQueryStringExists && !IsPostBack)
             {
                 LoadData(userId, fromDate, toDate);
                 Telerik.Web.UI.RadComboBoxItem userItem = ddlUsers.Items.FindItemByValue(userId.ToString());
