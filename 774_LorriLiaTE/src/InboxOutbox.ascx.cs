@@ -269,7 +269,7 @@ public class InboxOutbox : System.Web.UI.UserControl
         }
         if (e.Item.ItemType == GridItemType.AlternatingItem || e.Item.ItemType == GridItemType.Item)
         {
-            if ((Convert.ToInt32(DataBinder.Eval(e.Item.DataItem, "isNew")) == 1))
+            if (e.Item.DataItem != null && (Convert.ToInt32(DataBinder.Eval(e.Item.DataItem, "isNew")) == 1))
             {
                 Label newText = (Label)e.Item.FindControl("lblNew");
                 newText.Text = ocr["&nbsp;New!"];
@@ -434,11 +434,11 @@ public class InboxOutbox : System.Web.UI.UserControl
                         ExpenseInfo ei = edb.GetExpenseInfo(id, null, true);
                         SetCommentsBulkApprove(ei, ci, edb);
                         WorkflowDB wfdb = new WorkflowDB();
-                        WorkflowDefinitionInfo wfdi = wfdb.GetWorkflowDefinitionInfo(ei.GroupId, ei.UserId, (int)ApplicationType.Timesheet);
+                        WorkflowDefinitionInfo wfdi = wfdb.GetWorkflowDefinitionInfo(ei.GroupId, ei.UserId, (int)ApplicationType.Expense);
                         WorkflowType wfType = (wfdi == null) ? WorkflowType.Position : wfdi.WorkflowType;
                         int wfdefId = (wfdi == null) ? Constants.NotAvailable : wfdi.WorkflowDefinitionId;
 
-                        ArrayList actions = wfdb.GetWorkflowActions((int)ApplicationType.Timesheet, stageId, wfType, id, wfdefId);
+                        ArrayList actions = wfdb.GetWorkflowActions((int)ApplicationType.Expense, stageId, wfType, id, wfdefId);
                         WorkflowActions ats = new WorkflowActions(actions);
 
                         WorkflowInfo wfi = new WorkflowInfo
