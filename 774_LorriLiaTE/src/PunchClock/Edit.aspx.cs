@@ -168,11 +168,12 @@ namespace LorriLia.TE.PunchClock
         protected void ButtonClick(object sender, EventArgs e)
         {
             PunchDayInfo[] rows = edit.GetPunchScreenInfo();
+            List<PunchDayInfo> toSave = new List<PunchDayInfo>();
             foreach (PunchDayInfo row in rows)
             {
                 // Days with no punches are skipped. Every pair's out time must be missing or not
-                // earlier than its in time. The first bad row stops the save, but earlier rows are
-                // already saved.
+                // earlier than its in time. The first bad row stops the save before any row is
+                // saved.
                 if (row.IsNotPunched())
                     continue;
                 if (((row.PunchTime1.OutTime == Constants.NotAvailable || row.PunchTime1.OutTime >= row.PunchTime1.InTime)) &&
@@ -180,7 +181,7 @@ namespace LorriLia.TE.PunchClock
                     ((row.PunchTime3.OutTime == Constants.NotAvailable || row.PunchTime3.OutTime >= row.PunchTime3.InTime)) &&
                     ((row.PunchTime4.OutTime == Constants.NotAvailable || row.PunchTime4.OutTime >= row.PunchTime4.InTime)))
                 {
-                    new PunchDB().SetPunchDay(row, SessionSettings.GetConfigureInfo());
+                    toSave.Add(row);
                 }
                 else
                 {
@@ -189,6 +190,10 @@ namespace LorriLia.TE.PunchClock
                     return;
                 }
 
+            }
+            foreach (PunchDayInfo row in toSave)
+            {
+                new PunchDB().SetPunchDay(row, SessionSettings.GetConfigureInfo());
             }
             Response.Redirect("default.aspx");
         }
