@@ -84,14 +84,16 @@ namespace LorriLia.TE.PunchClock
             {
                 foreach (PunchDayInfo pd in PunchDayInfos)
                 {
-                    if (pd.PunchTime1.OutTime != Constants.NotAvailable)
+                    if (pd.PunchTime1.OutTime != Constants.NotAvailable
+                        && pd.PunchTime1.InTime != Constants.NotAvailable)
                     {
                         total += pd.PunchTime1.OutTime;
                         total -= pd.PunchTime1.InTime; ;
                     }
                     if (PunchLimit > 1)
                     {
-                        if (pd.PunchTime2.OutTime != Constants.NotAvailable)
+                        if (pd.PunchTime2.OutTime != Constants.NotAvailable
+                            && pd.PunchTime2.InTime != Constants.NotAvailable)
                         {
                             total += pd.PunchTime2.OutTime;
                             total -= pd.PunchTime2.InTime;
@@ -99,7 +101,8 @@ namespace LorriLia.TE.PunchClock
                     }
                     if (PunchLimit > 2)
                     {
-                        if (pd.PunchTime3.OutTime != Constants.NotAvailable)
+                        if (pd.PunchTime3.OutTime != Constants.NotAvailable
+                            && pd.PunchTime3.InTime != Constants.NotAvailable)
                         {
                             total += pd.PunchTime3.OutTime;
                             total -= pd.PunchTime3.InTime;
@@ -107,7 +110,8 @@ namespace LorriLia.TE.PunchClock
                     }
                     if (PunchLimit > 3)
                     {
-                        if (pd.PunchTime4.OutTime != Constants.NotAvailable)
+                        if (pd.PunchTime4.OutTime != Constants.NotAvailable
+                            && pd.PunchTime4.InTime != Constants.NotAvailable)
                         {
                             total += pd.PunchTime4.OutTime;
                             total -= pd.PunchTime4.InTime;
