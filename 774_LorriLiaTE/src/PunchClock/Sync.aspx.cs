@@ -100,9 +100,9 @@ namespace LorriLia.TE.PunchClock
                         sb.Append(Convert.ToInt32(ds.Tables[0].Rows[i][j]) % 60);
                         continue;
                     }
-                    // Other values are written as plain text without quoting, so a comma inside a
-                    // value adds an extra field.
-                    sb.Append(ds.Tables[0].Rows[i][j].ToString());
+                    // Other values are written as text; a value containing a comma, quote or line
+                    // break is enclosed in quotes with inner quotes doubled.
+                    sb.Append(OCString.ConvertToCsvString(ds.Tables[0].Rows[i][j].ToString()));
                 }
                 sb.Append("\r\n");
             }
