@@ -150,6 +150,7 @@ namespace LorriLia.TE.TimeOff.Admin
         }
         private void btnSave_Click(object sender, EventArgs e)
         {
+            bool hasFailure = false;
             for (int i = 0; i < grdBulkAccruals.MasterTableView.Items.Count; i++)
             {
                 Label lbluserId = (Label)grdBulkAccruals.MasterTableView.Items[i].FindControl("lbluserId");
@@ -163,11 +164,13 @@ namespace LorriLia.TE.TimeOff.Admin
                     int flag = commomDB.InsNewUserAccrual(categoryId, Convert.ToInt32(lbluserId.Text), Convert.ToInt32(ddlAccruals.SelectedValue), Convert.ToDateTime(effdate), SessionSettings.UserId, DateTime.Now, SessionSettings.UserId, DateTime.Now);
                     if (flag == -1)
                     {
+                        notifyMsg.IsError = true;
                         notifyMsg.Text = "Accrual Policy with same date cannot be saved.";
                         notifyMsg.Visible = true;
+                        hasFailure = true;
 
                     }
-                    else
+                    else if (!hasFailure)
                     {
                         notifyMsg.IsError = false;
                         notifyMsg.Text = "Accrual policies are saved.";
