@@ -146,7 +146,7 @@ namespace LorriLia.TE.TimeOff.Admin
                     AdjustmentInfo adjInfo = e.Item.DataItem as AdjustmentInfo;
                     cmbUser.SelectedValue = adjInfo.UserId.ToString();
                     dpAdjustDate.SelectedDate = adjInfo.AdjustmentDate;
-                    ntAdjustHours.Text = adjInfo.AdjustmentHours.ToString();
+                    ntAdjustHours.Text = GetAdjustmentAmount(adjInfo.AdjustmentHours);
                     txtDescription.Text = adjInfo.Description;
                 }
             }
@@ -161,7 +161,7 @@ namespace LorriLia.TE.TimeOff.Admin
             }
 
             double dblAdjAmount = Convert.ToDouble(adjAmount);
-            dblAdjAmount = isTimeOffDay ? (dblAdjAmount * 8) : dblAdjAmount;
+            dblAdjAmount = isTimeOffDay ? (dblAdjAmount / 8) : dblAdjAmount;
             return dblAdjAmount.ToString();
         }
 
