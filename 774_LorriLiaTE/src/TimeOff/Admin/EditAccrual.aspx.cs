@@ -163,7 +163,7 @@ namespace LorriLia.TE.TimeOff.Admin
                 return;
             }
 
-            int result = commonDB.UpdUserAccrual(userAccrualId, categoryId, userId, Convert.ToInt32(currentAccrualId), Convert.ToDateTime(pd),
+            int result = commonDB.UpdUserAccrual(userAccrualId, categoryId, userId, Convert.ToInt32(ddlAccruals.SelectedValue), Convert.ToDateTime(pd),
                 SessionSettings.UserId, DateTime.Now);
 
             if (result == -1)
@@ -255,14 +255,6 @@ namespace LorriLia.TE.TimeOff.Admin
             }
 
             UserAccrualInfo useraccrualInfo = commonDB.GetTimeOffUserAccruals(categoryId, userId, SessionSettings.GroupId, Convert.ToDateTime(pd));
-            
-            //adding to timeoff adjustment, if new accrual policy has taken into account
-
-            if (useraccrualInfo._AccrualAmount > 0)
-            {
-                timeoffDB.InsTimeoffAdjustment(categoryId, userId, useraccrualInfo._AccrualAmount, Convert.ToDateTime(pd).AddDays(-1), "Accrual balance of "+ useraccrualInfo.AccrualPolicyName +" (previous policy).", SessionSettings.UserId, DateTime.Now, SessionSettings.UserId, DateTime.Now);
-            }
-
 
             int result =  commonDB.InsNewUserAccrual(categoryId, userId, Convert.ToInt32(ddlAccruals.SelectedValue.ToString()), Convert.ToDateTime(pd), SessionSettings.UserId, DateTime.Now, SessionSettings.UserId, DateTime.Now);
 
@@ -272,6 +264,12 @@ namespace LorriLia.TE.TimeOff.Admin
                 notifyMsg.Visible = true;
                 e.Canceled = true;
                 return;
+            }
+
+            //adding to timeoff adjustment, if new accrual policy has taken into account
+            if (useraccrualInfo._AccrualAmount > 0)
+            {
+                timeoffDB.InsTimeoffAdjustment(categoryId, userId, useraccrualInfo._AccrualAmount, Convert.ToDateTime(pd).AddDays(-1), "Accrual balance of "+ useraccrualInfo.AccrualPolicyName +" (previous policy).", SessionSettings.UserId, DateTime.Now, SessionSettings.UserId, DateTime.Now);
             }
         }
 
