@@ -117,7 +117,7 @@ namespace LorriLia.TE.TimeOff
             }
             loc1.Visible = ddlUsrList.Visible = SessionSettings.IsAdmin;
 
-            lblCategoryTitle.Text = String.Format("{0} for {1}", categoryName, isFromCategoryList == "Y"? "(" + DateTime.Now.Year.ToString() + ")" : " ");
+            lblCategoryTitle.Text = String.Format("{0} for {1}", HttpUtility.HtmlEncode(categoryName), isFromCategoryList == "Y"? "(" + DateTime.Now.Year.ToString() + ")" : " ");
 
             accrualHistory.isGetCurrentPeriod = isFromCategoryList == "Y";
 
@@ -187,6 +187,7 @@ namespace LorriLia.TE.TimeOff
         {
             accrualHistory.userId = Convert.ToInt32(ddlUsrList.SelectedItem.Value);
             accrualHistory.CurrentDate = Convert.ToDateTime(ocdpEndDate.SelectedDate);
+            accrualHistory.LoadAccrualData();
         }
 
         private void LoadData()
