@@ -599,6 +599,10 @@ namespace LorriLia.TE.TimeOff
                     {
                         lstatus.Text = TimeOffRequestStatus.Approved.ToString();
                     }
+                    if (lstatus.Text.Contains("Submitted"))
+                    {
+                        lstatus.Text = TimeOffRequestStatus.Submitted.ToString();
+                    }
                     // "Pending Cancellation" also contains "Pending" and maps to Submitted, since
                     // it does not contain "Cancelled".
                     if (lstatus.Text.Contains("Pending"))
