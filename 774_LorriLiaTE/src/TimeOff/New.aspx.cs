@@ -379,6 +379,9 @@ namespace LorriLia.TE.TimeOff
                 {
                     timeOffLog.WriteError("btnSubmit_Click", "Error :" + ex.Message);
                     timeOffLog.WriteError("btnSubmit_Click", "Error StackTrace :" + ex.StackTrace);
+                    notifyMsg.Text = "Failed to save time off request. Error: " + ex.Message;
+                    notifyMsg.Visible = true;
+                    return false;
                 }
             }
             else
@@ -396,6 +399,7 @@ namespace LorriLia.TE.TimeOff
                     timeOffLog.WriteError("btnSubmit_Click", "Error StackTrace :" + ex.StackTrace);
                     notifyMsg.Text = "Failed to update time off request. Error: " + ex.Message;
                     notifyMsg.Visible = true;
+                    return false;
                 }
             }
             return true;
@@ -437,7 +441,7 @@ namespace LorriLia.TE.TimeOff
                     {
                         var workflowType = Convert.ToInt32(Request.QueryString["wid"]);
                         workflowInfo.WorkflowTypeId = workflowType;
-                        if (workflowDb.UpdateUserWorkflow(workflowInfo, SessionSettings.GetConfigureInfo(), timeoffInfo.Hours, txtComments.Text) != 0)
+                        if (workflowDb.UpdateUserWorkflow(workflowInfo, SessionSettings.GetConfigureInfo(), timeOffRequest.TotalHours, txtComments.Text) != 0)
                         {
                             throw new Exception(ocr["User Workflow Setup failed"]);
                         }
