@@ -106,16 +106,15 @@ namespace LorriLia.TE.TimeOff
 			ProcessRecurring.CalculateReset(info, ref availableBal, ref nextResetDate, lastAccruedDate);
 			if (lastAccruedDate != DateTime.MinValue)
 			{
-				// Day-of-year difference, so it turns negative when the last accrual was in an
-				// earlier year.
-				int noOfCompletedPeriods = DateTime.Now.DayOfYear - lastAccruedDate.DayOfYear;			
+				// Whole days since the last accrual, counted across year changes.
+				int noOfCompletedPeriods = (DateTime.Now.Date - lastAccruedDate.Date).Days;			
 				int daysPerYear = DateTime.IsLeapYear(DateTime.Now.Year) ? 366 : 365;
 				int noOfPeriods = 0;
 						
 				if (info.AccrualPer == PolicyPeriod.Week.ToString())
 				{
 					nextAccrualDate = lastAccruedDate.AddDays((noOfCompletedPeriods/7) * 7);                    
-					TimeSpan span = new TimeSpan(nextAccrualDate.DayOfYear - lastAccruedDate.Date.DayOfYear, 0, 0, 0);
+					TimeSpan span = nextAccrualDate.Date - lastAccruedDate.Date;
 					// Whole weeks only, e.g. 17 days gives nextAccrualDate +14 days and 2 periods.
 					noOfPeriods = span.Days/7;								
 				}
@@ -126,11 +125,15 @@ namespace LorriLia.TE.TimeOff
 					noOfPeriods = lastAccruedDate.Year < DateTime.Now.Year ? 12 - (lastAccruedDate.Month - DateTime.Now.Month) : DateTime.Now.Month  - lastAccruedDate.Month;
 					if (noOfPeriods > 0)
 					{
-						nextAccrualDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, lastAccruedDate.Day);
+						nextAccrualDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, Math.Min(lastAccruedDate.Day, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month)));
 					}
 					// A next date still in the future means no period finished yet, so the last
 					// date is kept.
-					nextAccrualDate = nextAccrualDate.Date > DateTime.Now.Date ? lastAccruedDate : nextAccrualDate;                    
+					if (nextAccrualDate.Date > DateTime.Now.Date)
+					{
+						nextAccrualDate = lastAccruedDate;
+						noOfPeriods = 0;
+					}
 				}        
 				else if (info.AccrualPer == PolicyPeriod.Quarter.ToString())
 				{
@@ -139,9 +142,13 @@ namespace LorriLia.TE.TimeOff
 					noOfPeriods = noOfPeriods/3;
 					if (noOfPeriods > 0)
 					{
-						nextAccrualDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, lastAccruedDate.Day);
+						nextAccrualDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, Math.Min(lastAccruedDate.Day, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month)));
 					}                                
-					nextAccrualDate = nextAccrualDate.Date > DateTime.Now.Date ? lastAccruedDate : nextAccrualDate;
+					if (nextAccrualDate.Date > DateTime.Now.Date)
+					{
+						nextAccrualDate = lastAccruedDate;
+						noOfPeriods = 0;
+					}
 				}                             
 				else if (info.AccrualPer == PolicyPeriod.Year.ToString())
 				{
@@ -153,7 +160,7 @@ namespace LorriLia.TE.TimeOff
 					if (noOfCompletedPeriods >= daysPerYear)
 					{
 						noOfPeriods = 1;
-						nextAccrualDate = new DateTime(DateTime.Now.Year, lastAccruedDate.Month, lastAccruedDate.Day);                        
+						nextAccrualDate = lastAccruedDate.AddYears(DateTime.Now.Year - lastAccruedDate.Year);
 					}
 				}
                 
@@ -307,7 +314,7 @@ namespace LorriLia.TE.TimeOff
 									
 				if (periods > 0)
 				{
-					prevAccrualDate = new DateTime(currentDate.Year, currentDate.Month, startDate.Day);
+					prevAccrualDate = new DateTime(currentDate.Year, currentDate.Month, Math.Min(startDate.Day, DateTime.DaysInMonth(currentDate.Year, currentDate.Month)));
 				}
 				// Drops a period whose day is not yet reached, and adds one when currentDate is
 				// past the accrual day.
@@ -319,7 +326,7 @@ namespace LorriLia.TE.TimeOff
 				periods = periods/3;
 				if (periods > 0)
 				{
-					prevAccrualDate = new DateTime(currentDate.Year, currentDate.Month, startDate.Day);
+					prevAccrualDate = new DateTime(currentDate.Year, currentDate.Month, Math.Min(startDate.Day, DateTime.DaysInMonth(currentDate.Year, currentDate.Month)));
 				}			
 				periods = prevAccrualDate.Date > currentDate.Date ? periods - 1 : currentDate.Day > prevAccrualDate.Day ? periods + 1 : periods;				
 			}			
