@@ -191,7 +191,7 @@ namespace LorriLia.TE.Timesheet
 
 			DataTable newTable = new DataTable();
 			Type st = System.Type.GetType("System.String");
-			companyCode = groupInfo.Custom4;
+			companyCode = groupInfo.Custom4 ?? string.Empty;
 			// A two-character code is padded with "_". For example, "AB" becomes "AB_".
 			companyCode += (companyCode.Length == 2 ? "_" : String.Empty);
 			string batchId = DateTime.Now.ToString("yyMMddss");
