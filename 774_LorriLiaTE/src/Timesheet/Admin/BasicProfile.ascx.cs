@@ -48,9 +48,11 @@ namespace LorriLia.TE.Timesheet.Admin
             Img3.InnerHtml = "<i class=\"icon-oc-help ImgIcon\"></i>";
             if (!IsPostBack)
             {
-                // On first load the DCAA list defaults to its second item regardless of the stored
-                // IsDCAA; saving then writes that item unless it is changed.
-                ddlDCAA.SelectedIndex = 1;
+                // On first load the lists show the stored profile values.
+                ddlStartDay.SelectedIndex = ddlStartDay.Items.IndexOf(ddlStartDay.Items.FindByValue(((int)tgp.WeekStartDay).ToString()));
+                ddlIsAttachment.SelectedIndex = tgp.IsShowAttachment ? 0 : 1;
+                ddlTSSubmitNotification.SelectedIndex = ddlTSSubmitNotification.Items.IndexOf(ddlTSSubmitNotification.Items.FindByValue(tgp.TimesheetNotification.ToString()));
+                ddlDCAA.SelectedIndex = tgp.IsDCAA ? 0 : 1;
             }
         }
 
