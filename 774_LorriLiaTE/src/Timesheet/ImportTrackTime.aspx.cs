@@ -1165,6 +1165,7 @@ namespace LorriLia.TE.Timesheet
                             // Import Non-Billable
                             if (this.GroupTimesheetTaskInfo.IsAllowBillable(taskId) == "Y" || this.GroupTimesheetTaskInfo.IsBillable(taskId) != "Y")
                             {
+                                isAdd = false;
                                 if (timesheetDetailList.Count > 0)
                                 {
                                     totalSerials = this.GetPreviousSerialNumber(ttInfo, totalSerials, accountId, projectId, taskId, payrollId, "N", timesheetDetailList, out isExist, out timesheetDetailInfo);
@@ -1325,7 +1326,7 @@ namespace LorriLia.TE.Timesheet
             // so it can never roll over into the hours part.
             int min = (int)Math.Round(dur % 60 * 1.667);
             string t = hrs + "." + min.ToString("D2");
-            double.TryParse(t, System.Globalization.NumberStyles.Number, null, out d);
+            double.TryParse(t, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out d);
 
             return d;
         }
