@@ -140,7 +140,11 @@ namespace LorriLia.TE.Timesheet
 
                 if (UserId != SessionSettings.UserId)
                 {
-                    ddlProxy.Items.FindItemByValue(UserId.ToString()).Selected = true;
+                    var proxyItem = ddlProxy.Items.FindItemByValue(UserId.ToString());
+                    if (proxyItem != null)
+                    {
+                        proxyItem.Selected = true;
+                    }
                     btnArchive.Visible = false;
                     btnDelete.Visible = false;
                 }
@@ -325,6 +329,7 @@ namespace LorriLia.TE.Timesheet
             {
                 notifyMsg.Text = ocr["Error: Some items could not be deleted. Only timesheets with a status of Saved can be deleted from this screen."];
                 notifyMsg.Visible = true;
+                return;
             }
             else
             {
