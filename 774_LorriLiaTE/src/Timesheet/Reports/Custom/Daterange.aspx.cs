@@ -159,9 +159,9 @@ namespace LorriLia.TE.Timesheet.Reports.Custom
             ReportDB reportDB = new ReportDB();
             int reportId = Convert.ToInt32(Request.QueryString["id"]);
 
-            // Argument order here is from date, to date, user ids, then one empty string. "/" in
-            // the format is the culture's date separator.
-            ds = reportDB.GetReportData(SessionSettings.GroupId, reportId, fromdate.ToString("MM/dd/yyyy"), todate.ToString("MM/dd/yyyy"), userId, string.Empty, ref path, ref name, reportDiskPath);
+            // Argument order here is from date, to date, user ids, then one empty string. Dates
+            // are formatted with the invariant culture, so "/" stays a slash.
+            ds = reportDB.GetReportData(SessionSettings.GroupId, reportId, fromdate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), todate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), userId, string.Empty, ref path, ref name, reportDiskPath);
 
             cv2.ds = ds;
             cv2.Visible = true;
