@@ -153,7 +153,7 @@ namespace LorriLia.TE.Timesheet.Reports.General{
             // Dates are sent as MM/dd/yyyy strings, so any time of day is dropped. The two
             // trailing empty strings are unused filters.
             ds = new ReportDB().GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]),
-                                          startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), string.Empty, string.Empty, ref path, ref name, reportDiskPath);
+                                          startDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), endDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), string.Empty, string.Empty, ref path, ref name, reportDiskPath);
 
             cv2.ds = ds;
             cv2.Visible = true;
