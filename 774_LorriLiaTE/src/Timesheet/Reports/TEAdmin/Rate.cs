@@ -192,7 +192,7 @@ namespace LorriLia.TE.Timesheet.Reports.TEAdmin
             ReportDB rdb = new ReportDB();
             // Dates are passed as MM/dd/yyyy; path and name are filled by the call and then set on
             // the viewer.
-            ds = rdb.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), userName, SessionSettings.GroupId.ToString(), FromDate.ToString("MM/dd/yyyy"), ToDate.ToString("MM/dd/yyyy"), ref path, ref name, reportDiskPath);
+            ds = rdb.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), userName, SessionSettings.GroupId.ToString(), FromDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), ToDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), ref path, ref name, reportDiskPath);
 
             cv2.ds = ds;
             cv2.Visible = true;
