@@ -135,7 +135,7 @@ namespace LorriLia.TE.Timesheet.Reports.TEAdmin
 
             ReportDB rdb = new ReportDB();
             // Dates are formatted as MM/dd/yyyy, for example "12/01/2024".
-            ds = rdb.GetReportData(SessionSettings.GroupId, Convert.ToInt32(ViewState["reportId"]), FromDate.ToString("MM/dd/yyyy"), ToDate.ToString("MM/dd/yyyy"), taskName, string.Empty, ref path, ref name, reportDiskPath);
+            ds = rdb.GetReportData(SessionSettings.GroupId, Convert.ToInt32(ViewState["reportId"]), FromDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), ToDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), taskName, string.Empty, ref path, ref name, reportDiskPath);
 
             StringBuilder sb = new StringBuilder();
             sb.Append(reportName + " (");
