@@ -18,6 +18,7 @@ using LorriLia.DBLayer.Account;
 using LorriLia.Component.Web.UI;
 using LorriLia.BusinessLayer;
 using System.IO;
+using System.Globalization;
 
 namespace LorriLia.TE.Timesheet.Reports.TEAdmin
 {
@@ -203,7 +204,7 @@ namespace LorriLia.TE.Timesheet.Reports.TEAdmin
             ReportDB rdb = new ReportDB();
             // Dates are sent as MM/dd/yyyy, so 3 March 2024 becomes "03/03/2024"; path and name
             // come back from the call and drive the viewer.
-            ds = rdb.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), userName, SessionSettings.GroupId.ToString(), FromDate.ToString("MM/dd/yyyy"), ToDate.ToString("MM/dd/yyyy"), ref path, ref name, reportDiskPath);
+            ds = rdb.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), userName, SessionSettings.GroupId.ToString(), FromDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), ToDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), ref path, ref name, reportDiskPath);
 
 
             // Title takes the form "name: user (from-to)" in the medium date format.
