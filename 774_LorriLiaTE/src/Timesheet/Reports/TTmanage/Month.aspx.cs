@@ -53,9 +53,10 @@ namespace LorriLia.TE.Timesheet.Reports.TTmanage
             ViewState["reportName"] = reportName;
             ViewState["reportId"] = Request.QueryString["id"];
             System.Globalization.DateTimeFormatInfo mfi = new System.Globalization.DateTimeFormatInfo();
-            // MonthNames has 13 entries, the last one empty, so the list ends with a blank item.
+            // MonthNames has 13 entries, the last one empty, so the trailing blank item is removed.
             ddlMonth.DataSource = mfi.MonthNames;
             ddlMonth.DataBind();
+            ddlMonth.Items.RemoveAt(ddlMonth.Items.Count - 1);
             // The index is zero-based, which is why one is subtracted from the month number.
             ddlMonth.SelectedIndex = DateTime.Now.Month - 1;
             // The list covers twenty years, from ten years back up to nine years ahead.
@@ -105,8 +106,7 @@ namespace LorriLia.TE.Timesheet.Reports.TTmanage
             path = string.Empty;
             name = string.Empty;
 
-            // The month number is the selected index plus one, so the thirteenth, blank item would
-            // give month 13 and throw.
+            // The month number is the selected index plus one.
             DateTime fromDate = new DateTime(Convert.ToInt32(ddlYear.SelectedValue),Convert.ToInt32(ddlMonth.SelectedIndex+1),1);
             // One second before the next month starts, which is the last day of this month; for
             // February 2024 that is 02/29/2024.
