@@ -1018,9 +1018,12 @@ namespace LorriLia.TE.Timesheet
                         // "`0" is used when nothing is selected and no first child exists. No "|"
                         // appears in it, so taskId stays NotAvailable.
                         taskCombo = "`0";
+                        if (childTable == null)
+                        {
+                            childTable = getChildInfo(cssCombo.Split(NameValueDelimiter.ToCharArray())[0]);
+                        }
                         if (cssChild.SelectedIndex == -1)
                         {
-                            childTable = getChildInfo(string.Empty);
                             if (childTable.Rows.Count > 0)
                             {
                                 taskCombo = (string)childTable.Rows[0]["Value"];
@@ -1219,11 +1222,14 @@ namespace LorriLia.TE.Timesheet
                         postBackCache[(sno * multipleFactor) + i++] = cssCombo;
 
                         string taskCombo = cssChild.SelectedValue;
-                        // Typed child text with no selection is looked up by name. This relies on
-                        // childTable, which is only filled when the parent text was also typed
-                        // without a selection.
+                        // Typed child text with no selection is looked up by name among the
+                        // children of the chosen parent.
                         if (cssChild.SelectedValue == string.Empty && cssChild.Text != string.Empty)
                         {
+                            if (childTable == null)
+                            {
+                                childTable = getChildInfo(cssCombo.Split(NameValueDelimiter.ToCharArray())[0]);
+                            }
                             foreach (DataRow dr in childTable.Select("Name='" + cssChild.Text.Replace("'", "''") + "'"))
                             {
                                 taskCombo = dr["Value"].ToString();
