@@ -138,13 +138,10 @@ namespace LorriLia.TE.Timesheet
 
         protected void Page_Load(object sender, System.EventArgs e)
         {
-            if (!Page.IsPostBack)
+            if (!SessionSettings.IsAdmin)
             {
-                if (!SessionSettings.IsAdmin)
-                {
-                    LorriLia.DBLayer.Security.SecurityObjectDB sodb = new LorriLia.DBLayer.Security.SecurityObjectDB();
-                    sodb.CheckUrlSecurity(LorriLia.BusinessLayer.BusinessConstants.ObjectType.Timesheet, SessionSettings.GetConfigureInfo(), TimesheetId, SessionSettings.UserId, false);
-                }
+                LorriLia.DBLayer.Security.SecurityObjectDB sodb = new LorriLia.DBLayer.Security.SecurityObjectDB();
+                sodb.CheckUrlSecurity(LorriLia.BusinessLayer.BusinessConstants.ObjectType.Timesheet, SessionSettings.GetConfigureInfo(), TimesheetId, SessionSettings.UserId, false);
             }
         }        
 
