@@ -100,9 +100,8 @@ namespace LorriLia.TE.Timesheet {
         }
 
         private bool IsReportsAllowed() {
-            // Returns the negation of the REPORTS_MANAGE check, so this is true when that function
-            // is not allowed.
-            return (!SessionSettings.IsAllowed(AccessFunction.REPORTS_MANAGE));
+            // Returns the REPORTS_MANAGE check, so this is true when that function is allowed.
+            return (SessionSettings.IsAllowed(AccessFunction.REPORTS_MANAGE));
         }
 
         private void ImWelcome_Click(object sender, ImageMapEventArgs e) {
