@@ -196,7 +196,7 @@ namespace LorriLia.TE.Timesheet
             TimesheetInfo iri = new TimesheetInfo();
             isAutoCheckOut = Request.QueryString["outTime"] != null;
             hdnIsPostBack.Value = IsPostBack.ToString().ToLower();
-            lblTaskDate.Text = Request.QueryString["taskDate"];
+            lblTaskDate.Text = Server.HtmlEncode(Request.QueryString["taskDate"]);
             tdb = new TimesheetDB();
             timesheetId = Convert.ToInt32(Request.QueryString["tId"]);
             timesheetDetailId = Convert.ToInt32(Request.QueryString["tdId"]);
@@ -327,6 +327,11 @@ namespace LorriLia.TE.Timesheet
             }
 
             DateTime taskDate = Convert.ToDateTime(Request.QueryString["taskDate"]).Date;
+            if (dpOutTime.SelectedDate == null)
+            {
+                lblalert.Text = "Please select the out time.";
+                return;
+            }
             DateTime checkInTime = Convert.ToDateTime(dpInTime.SelectedDate);
             DateTime checkOutTime = Convert.ToDateTime(dpOutTime.SelectedDate);
 
