@@ -63,9 +63,9 @@ namespace LorriLia.TE.Timesheet
 				Show(9);
 
             if (SessionSettings.IsAllowed(AccessFunction.TIMESHEET_UPLOAD_AND_IMPORT))//#898 and ticket 2377//#1746
-				Show(3);
+				Show(4);
 			else
-				Hide(3);
+				Hide(4);
 
 			if (!SessionSettings.IsAllowed(AccessFunction.REPORTS_VIEW_REPORT))
 				Hide(5);
