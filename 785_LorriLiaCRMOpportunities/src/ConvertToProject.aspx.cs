@@ -49,15 +49,15 @@ namespace LorriLia.CRM.Opportunities
                 string destPath = System.IO.Path.Combine(destProjectPath, reqProject.ProjectPathName);
 
                 string baseTemplateFilePath = ConfigurationManager.AppSettings["BaseProjectTemplatesPath"].ToString();
-                string tempExtractPath = ConfigurationManager.AppSettings["TempExtractDocsPath"].ToString();
+                string tempExtractPath = System.IO.Path.Combine(ConfigurationManager.AppSettings["TempExtractDocsPath"].ToString(), Guid.NewGuid().ToString("N"));
+                System.IO.Directory.CreateDirectory(tempExtractPath);
 
                 ZipFiles iZipFiles = new ZipFiles();
 
                 iZipFiles.ExtractFileToDir(baseTemplateFilePath, tempExtractPath);
                 iZipFiles.CopyDirAndFiles(tempExtractPath, destPath);
-                // The shared temp folder is removed once copied. If extraction or copying throws,
-                // this line is skipped and the folder stays, and a later conversion extracts into
-                // the same location.
+                // The per-request temp folder is removed once copied. If extraction or copying throws,
+                // this line is skipped and the folder stays.
                 System.IO.Directory.Delete(tempExtractPath, true);
 
                 List<Contact> contacts = Opportunity.GetRecord(SessionInfo.BusinessID, this.OpportunityID).GetLeadContacts();
