@@ -231,11 +231,14 @@ namespace LorriLia.CustomerPortal.Admin
             }
             catch (Exception exSave)
             {
-                // A failed save is only logged; execution falls through to the success message
+                // A failed save is logged and reported as an error instead of the success message
                 // below.
                 ServiceLogHelper.WriteServiceLogInfo("exceotion OCTTSAdminGeneralConfigNeww saveall.");
 
                 ServiceLogHelper.WriteServiceLogInfo(exSave.ToString());
+                notifyMsg.SetMessage(NotificationType.Error, "Configuration could not be saved.");
+                notifyMsg.Visible = true;
+                return;
             }
 
             notifyMsg.SetMessage(NotificationType.Information, "Configuration has been updated successfully.");
