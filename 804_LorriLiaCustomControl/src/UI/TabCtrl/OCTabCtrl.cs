@@ -34,8 +34,8 @@ namespace LorriLia.CustomControl.UI.TabCtrl
         private string _tabMiddleImage = string.Empty;
         private string _pixelUrl = "pixel.gif";
         /// <summary>
-        /// The key is static and the same for every instance. The first control to register its
-        /// script wins, and that script holds that control's ClientID and CSS class names.
+        /// The key is static; each instance registers its script under this key plus its ClientID,
+        /// since that script holds that control's ClientID and CSS class names.
         /// </summary>
         private static string _clientScripKey = "oaTabCtrlKey";
         private Unit _tabSpace = Unit.Pixel(6);
@@ -60,8 +60,8 @@ namespace LorriLia.CustomControl.UI.TabCtrl
         //execute the code before complex iteam: div, Grid etc so that save value in new _activeTab.
         protected override void OnLoad(EventArgs e)
         {
-            if (Context.Request.Form["TabCtrlActiveTab"] != null)
-                _activeTab = Convert.ToInt32(Context.Request.Form["TabCtrlActiveTab"]);
+            if (Context.Request.Form[ClientID + "_TabCtrlActiveTab"] != null)
+                _activeTab = Convert.ToInt32(Context.Request.Form[ClientID + "_TabCtrlActiveTab"]);
             base.OnLoad(e);
         }
         #endregion
@@ -239,7 +239,7 @@ namespace LorriLia.CustomControl.UI.TabCtrl
                 //the outer table
                 output.Write(
                     "\n<div style=\"width: " + width + "\">\n" +
-                            "<input type=\"hidden\" name=\"TabCtrlActiveTab\" id=\"TabCtrlActiveTab\" value=\"" + _activeTab.ToString() + "\">" +
+                            "<input type=\"hidden\" name=\"" + ClientID + "_TabCtrlActiveTab\" id=\"" + ClientID + "_TabCtrlActiveTab\" value=\"" + _activeTab.ToString() + "\">" +
                         "<table width=\"100%\" border=\"0\" cellspacing=\"0\" cellpadding=\"0\">\n " +
                         " <tr>\n");
 
@@ -258,7 +258,7 @@ namespace LorriLia.CustomControl.UI.TabCtrl
 
                     // Tab names are written without HTML encoding.
                     output.Write(
-                    " <td id=\"" + idStr + "\" align=\"center\" onclick=\"javascript:tcSetActiveTab(this);\"\n" +
+                    " <td id=\"" + idStr + "\" align=\"center\" onclick=\"javascript:tcSetActiveTab_" + ClientID + "(this);\"\n" +
                     "      style=\"CURSOR: pointer; PADDING-RIGHT: 8px; PADDING-LEFT: 8px;" +
                             "BORDER-top: gray 1px solid; BORDER-RIGHT: gray 1px solid; BORDER-LEFT: gray 1px solid;");
                     // The counter is incremented after the comparison, so the first tab is
@@ -372,12 +372,12 @@ namespace LorriLia.CustomControl.UI.TabCtrl
             //this function will be deposited into our page and is used for the tab click.
             //basically it's straight javascript to show the selected panel and restyle the tabs.
             string script =
-           $"\r\n   var ctrlId=\"{ClientID}\";\r\n   var tabCnt={Panels.Count};\r\n   function tcSetActiveTab(obj)\r\n   {{\r\n   var arId = obj.id.split(\".\");\r\n   var pnlCnt = parseInt(arId[2]);\r\n   var tab = arId[0] + \".tab.\" + arId[2] + \".\";\r\n   var pnl = ctrlId + \"_pnl.\";\r\n   var tabNum = parseInt(arId[3]);\r\n   document.getElementById('TabCtrlActiveTab').value=arId[3];\r\n   for(var cnt=0; cnt<pnlCnt; cnt++)\r\n    {{\r\n    var _pnl = document.getElementById(pnl + cnt);\r\n    var _tab = document.getElementById(tab + cnt);\r\n    if(cnt==tabNum)\r\n     {{\r\n     _pnl.style.display = \"\";\r\n     _tab.style.borderBottom=\"none\";\r\n     _tab.className=\"{_cssClass}\";\r\n     }}\r\n    else\r\n     {{\r\n     _pnl.style.display = \"none\";\r\n     _tab.style.borderBottom=\"gray 1px solid\";\r\n     _tab.className=\"{CssClassNotSelected}\";\r\n     }}\r\n    }}\r\n   }}\r\n    ";
+           $"\r\n   var ctrlId=\"{ClientID}\";\r\n   var tabCnt={Panels.Count};\r\n   function tcSetActiveTab_{ClientID}(obj)\r\n   {{\r\n   var arId = obj.id.split(\".\");\r\n   var pnlCnt = parseInt(arId[2]);\r\n   var tab = arId[0] + \".tab.\" + arId[2] + \".\";\r\n   var pnl = \"{ClientID}_pnl.\";\r\n   var tabNum = parseInt(arId[3]);\r\n   document.getElementById('{ClientID}_TabCtrlActiveTab').value=arId[3];\r\n   for(var cnt=0; cnt<pnlCnt; cnt++)\r\n    {{\r\n    var _pnl = document.getElementById(pnl + cnt);\r\n    var _tab = document.getElementById(tab + cnt);\r\n    if(cnt==tabNum)\r\n     {{\r\n     _pnl.style.display = \"\";\r\n     _tab.style.borderBottom=\"none\";\r\n     _tab.className=\"{_cssClass}\";\r\n     }}\r\n    else\r\n     {{\r\n     _pnl.style.display = \"none\";\r\n     _tab.style.borderBottom=\"gray 1px solid\";\r\n     _tab.className=\"{CssClassNotSelected}\";\r\n     }}\r\n    }}\r\n   }}\r\n    ";
 
             // The ID of the clicked tab is written into the hidden field, so a postback restores
             // that tab.
-            if (!Page.ClientScript.IsClientScriptBlockRegistered(this.GetType(), _clientScripKey))
-                Page.ClientScript.RegisterClientScriptBlock(this.GetType(), _clientScripKey, script, true);
+            if (!Page.ClientScript.IsClientScriptBlockRegistered(this.GetType(), _clientScripKey + ClientID))
+                Page.ClientScript.RegisterClientScriptBlock(this.GetType(), _clientScripKey + ClientID, script, true);
         }
 
         #endregion
