@@ -373,8 +373,8 @@ namespace LorriLia.Setup.Organization
       }
 
       /// <summary>
-      /// Saves on/off, all-users and role blocks, then redirects. Any exception rolls back and is
-      /// swallowed with no message shown.
+      /// Saves on/off, all-users and role blocks, then redirects. Any exception rolls back and an
+      /// error message is shown.
       /// </summary>
       protected void Save(object sender, EventArgs e)
       {
@@ -391,6 +391,8 @@ namespace LorriLia.Setup.Organization
          catch (Exception)
          {
             lorriLiaDB.Rollback();
+            notify.Text = "Error while saving. The changes were not saved.";
+            notify.IsError = true;
          }
          finally
          {
