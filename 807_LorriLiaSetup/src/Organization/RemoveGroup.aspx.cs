@@ -44,7 +44,7 @@ namespace LorriLia.Setup.Organization {
         protected void Page_Init(object sender, EventArgs e) {
             this.master=(LorriLia.Setup.master.Setting)this.Master;
             this.ocr=new OCResources();
-            orgName.Text=LorriLia.Utils.SessionSettings.GroupName+ocr[" organization."];
+            orgName.Text=HttpUtility.HtmlEncode(LorriLia.Utils.SessionSettings.GroupName)+ocr[" organization."];
             notifyMsg.Visible=false;
             this.master.PrimaryButtonIcon="delete";
             this.master.PrimaryButtonText="Remove";
@@ -131,7 +131,7 @@ namespace LorriLia.Setup.Organization {
             dr.Close();
 
             if(isDataFound) {
-                string firstData=String.Format("{0}<b>{1}</b>{2}",this.ocr["Warning! You are about to delete the "],LorriLia.Utils.SessionSettings.GroupName,this.ocr[" organization from your account."]);
+                string firstData=String.Format("{0}<b>{1}</b>{2}",this.ocr["Warning! You are about to delete the "],HttpUtility.HtmlEncode(LorriLia.Utils.SessionSettings.GroupName),this.ocr[" organization from your account."]);
                 // The heading is inserted at the front after the loop, because whether it is
                 // needed is only known once all rows have been read.
                 SB.Insert(0,"<div class='screen-description'>"+firstData+this.ocr[" Please note that you still have the below listed information in this organization. You are advised to cancel out of this screen and review this information at various applications. If you still want to remove now, please see the instructions below.<br /><br />"]+"</div>");
