@@ -368,6 +368,13 @@ namespace LorriLia.Setup.Organization
             // This runs for every role. Emails are sent only for the role with id -2, and only
             // when every one of them succeeded.
             result = rdb.UpdateRoleUsers(selectedRoleId, SessionSettings.GroupId, newSelectedUserIds);
+            if (result != Constants.ReturnValue.Success)
+            {
+                lblErrMessage.Text = ocr["Can not update the users of this role."];
+                lblErrMessage.Visible = true;
+                return;
+            }
+            this.ViewState["userIds"] = string.Join(",", newSelectedUserIds);
             toast.Show();
 
 
@@ -557,7 +564,7 @@ namespace LorriLia.Setup.Organization
                 {
                     sb.Append("<br />");
                 }
-                sb.Append(r.RoleUserDescription);
+                sb.Append(HttpUtility.HtmlEncode(r.RoleUserDescription));
 
             }
 
