@@ -318,7 +318,7 @@ namespace LorriLia.Setup.Personal
                 // Redirect with true ends the response by aborting the thread. The catch below
                 // sees that abort, but it is rethrown at the end of the catch, so the redirect
                 // still completes.
-                Page.Response.Redirect(string.Format("{0}&success=1", Page.Request.Url), true);
+                Page.Response.Redirect(string.Format("{0}{1}success=1", Page.Request.Url, string.IsNullOrEmpty(Page.Request.Url.Query) ? "?" : "&"), true);
             }
             catch (Exception)
             {
