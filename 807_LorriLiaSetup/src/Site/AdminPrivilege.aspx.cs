@@ -173,9 +173,9 @@ namespace LorriLia.Setup.Site
                     // Group names are joined with break tags except after the last; an empty list
                     // leaves the label empty.
                     if (i++ != (groups.Count - 1))
-                        sb.AppendFormat("{0}<br />", gi.GroupName);
+                        sb.AppendFormat("{0}<br />", HttpUtility.HtmlEncode(gi.GroupName));
                     else
-                        sb.Append(gi.GroupName);
+                        sb.Append(HttpUtility.HtmlEncode(gi.GroupName));
                 }
                 Label lblGroupName = (Label)(e.Item.FindControl("lblGroupName"));
                 lblGroupName.Text = sb.ToString();
@@ -198,6 +198,7 @@ namespace LorriLia.Setup.Site
         protected void btnGrant_Click(object sender, EventArgs e)
         {
             int UsersChecked = 0;
+            bool failed = false;
 
             foreach (Telerik.Web.UI.GridDataItem item in this.grdAccountList.Items)
             {
@@ -224,6 +225,8 @@ namespace LorriLia.Setup.Site
                         {
                             this.notifyMsg.Text = this.ocr["There was an error in granting the Account Admin Privilege to the user."];
                             this.notifyMsg.Visible = true;
+                            this.notifyMsg.IsError = true;
+                            failed = true;
                         }
                         else
 
@@ -235,8 +238,8 @@ namespace LorriLia.Setup.Site
                 }
             }
 
-            // The success text overwrites any earlier error message, so an error in one row is
-            // replaced whenever at least one box was checked.
+            // The success text is shown only when no checked row failed; otherwise the error
+            // message stays.
             if (UsersChecked == 0)
             {
                 //user has not been selected
@@ -247,8 +250,11 @@ namespace LorriLia.Setup.Site
             {
                 // Display the notification message for successful granting of privilege.
                 this.notifyMsg.Visible = true;
-                this.notifyMsg.Text = "All the checked users are granted with account admin privilege access.";
-                this.notifyMsg.IsError = false;
+                if (!failed)
+                {
+                    this.notifyMsg.Text = "All the checked users are granted with account admin privilege access.";
+                    this.notifyMsg.IsError = false;
+                }
             }
         }
 
@@ -260,6 +266,7 @@ namespace LorriLia.Setup.Site
         protected void btnRevoke_Click(object sender, EventArgs e)
         {
             int UsersChecked = 0;
+            bool failed = false;
 
             foreach (Telerik.Web.UI.GridDataItem item in this.grdAccountList.Items)
             {
@@ -287,6 +294,8 @@ namespace LorriLia.Setup.Site
                         {
                             this.notifyMsg.Text = this.ocr["There was an error in revoking the Account Admin Privilege to the user."];
                             this.notifyMsg.Visible = true;
+                            this.notifyMsg.IsError = true;
+                            failed = true;
                         }
                         // Because this is a separate if rather than else-if, a result of minus one
                         // also reaches the else below and sets the label to No.
@@ -294,6 +303,8 @@ namespace LorriLia.Setup.Site
                         {
                             this.notifyMsg.Text = this.ocr["Can not revoke the Account Admin Privilege as this user is the last admin in the account."];
                             this.notifyMsg.Visible = true;
+                            this.notifyMsg.IsError = true;
+                            failed = true;
                         }
                         else
                         {
@@ -304,7 +315,7 @@ namespace LorriLia.Setup.Site
                 }
             }
 
-            // As in grant, the final success message replaces any error set for a single row.
+            // As in grant, the success message is shown only when no checked row failed.
             if (UsersChecked == 0)
             {
                 //user has not been selected
@@ -315,8 +326,11 @@ namespace LorriLia.Setup.Site
             {
                 // Display the notification message for successful revoking of privilege.
                 this.notifyMsg.Visible = true;
-                this.notifyMsg.Text = "All the checked users are revoked with account admin privilege access.";
-                this.notifyMsg.IsError = false;
+                if (!failed)
+                {
+                    this.notifyMsg.Text = "All the checked users are revoked with account admin privilege access.";
+                    this.notifyMsg.IsError = false;
+                }
             }
         }
         #endregion
