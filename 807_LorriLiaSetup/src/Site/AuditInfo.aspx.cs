@@ -111,6 +111,8 @@ namespace LorriLia.Setup.Site
             // If the from date cannot be parsed the method returns silently without a message;
             // only a bad to date reports an error.
             DateTime fromDate = DateTime.MinValue, toDate = DateTime.MinValue;
+            if (cmbUsers.SelectedValue == "")
+                return;
             // A value of -1 stands for "All" users and is passed through to the query unchanged.
             int selectedUserId = Convert.ToInt32(cmbUsers.SelectedValue);
             bool validDate = DateTime.TryParse(ocdpFromDate.SelectedDate.ToString(), out fromDate);
