@@ -153,9 +153,9 @@ namespace LorriLia.Setup.Site
                     // A break tag goes after every group name but the last; for groups A, B, C the
                     // label reads A, B and C on three lines with no trailing break.
                     if (i++ != (groups.Count - 1))
-                        sb.AppendFormat("{0}<br />", gi.GroupName);
+                        sb.AppendFormat("{0}<br />", HttpUtility.HtmlEncode(gi.GroupName));
                     else
-                        sb.Append(gi.GroupName);
+                        sb.Append(HttpUtility.HtmlEncode(gi.GroupName));
                 }
                 Label lblGroupName = (Label)(e.Item.FindControl("lblGroupName"));
                 lblGroupName.Text = sb.ToString();
@@ -198,7 +198,7 @@ namespace LorriLia.Setup.Site
                     {
                         TSUserNames += ", ";
                     }
-                    TSUserNames += str;
+                    TSUserNames += HttpUtility.HtmlEncode(str);
                     userInWorkflow = true;
                 }
                 else if (new WorkflowDB().IsUserInWorkflowRoute(userId, info, LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ExMobile, out str))
@@ -207,7 +207,7 @@ namespace LorriLia.Setup.Site
                     {
                         EXUserNames += ", ";
                     }
-                    EXUserNames += str;
+                    EXUserNames += HttpUtility.HtmlEncode(str);
                     userInWorkflow = true;
                 }
             }
@@ -260,7 +260,7 @@ namespace LorriLia.Setup.Site
                         // such group name is shown.
                         if (usrId == userId && groupAdmins.Count == 1)
                         {
-                            this.notifyMsg.Text = ocr["Error: The current user is the only administrator in organization/sub-organization: "] + gi.GroupName;
+                            this.notifyMsg.Text = ocr["Error: The current user is the only administrator in organization/sub-organization: "] + HttpUtility.HtmlEncode(gi.GroupName);
                             break;
                         }
                     }
@@ -292,10 +292,6 @@ namespace LorriLia.Setup.Site
                     }
                 }
 
-                // The grid is rebound after every attempt so removed users disappear from the
-                // list.
-                this.loadAccountListGrid();
-
                 if (this.notifyMsg.Text.Length > 0)
                 {
                     this.notifyMsg.Visible = true;
@@ -322,6 +318,12 @@ namespace LorriLia.Setup.Site
                     RemoveUser(userId);
                     UsersChecked = UsersChecked + 1;
                 }
+            }
+            // The grid is rebound once after all attempts so removed users disappear from the
+            // list.
+            if (UsersChecked > 0)
+            {
+                this.loadAccountListGrid();
             }
             // The count includes users that failed a check, so the no-selection message appears
             // only when no box was ticked at all.
