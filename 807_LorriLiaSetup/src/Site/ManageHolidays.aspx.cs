@@ -136,7 +136,7 @@ namespace LorriLia.Setup.Site
                 string iconPath = DataBinder.Eval(e.Item.DataItem, "IconPath").ToString();
                 string Name = DataBinder.Eval(e.Item.DataItem, "Name").ToString();
                 Label lblName = (Label)e.Item.FindControl("lblName");
-                lblName.Text = "<img src='" + ocr.ImagePath(iconPath) + "' class='p-r-4'></img>" + Name;
+                lblName.Text = "<img src='" + ocr.ImagePath(iconPath) + "' class='p-r-4'></img>" + Server.HtmlEncode(Name);
                 HyperLink hypEdit = (HyperLink)e.Item.FindControl("hypEdit");
                 hypEdit.NavigateUrl = string.Format("{0}&hId={1}", ocr.AppPath("Setup/Site/SetupHoliday.aspx?year=" + ddlSelectedYear.SelectedValue), holidayId);
                 LinkButton btnDelete = (LinkButton)e.Item.FindControl("btnDelete");
