@@ -65,7 +65,7 @@ namespace LorriLia.Setup.Site
                 {
                     ocdpDate.MinDate = new DateTime(year, 1, 1);
                     ocdpDate.MaxDate = new DateTime(year, 12, 31);
-                    ocdpDate.SelectedDate = new DateTime(year, DateTime.Now.Month, DateTime.Now.Day);
+                    ocdpDate.SelectedDate = new DateTime(year, DateTime.Now.Month, Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(year, DateTime.Now.Month)));
                     ddlIcons.Attributes.Add("OnClientLoad", string.Format("showselectedItemImage(0)"));
                 }
                 else
