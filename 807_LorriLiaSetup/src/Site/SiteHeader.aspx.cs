@@ -238,7 +238,7 @@ namespace LorriLia.Setup.Site
             if (imageHeight > 70)
             {
                 imgheight = 70;
-                imgwidth = (imageWidth * (7000 / imageHeight)) / 100;
+                imgwidth = (imageWidth * 70) / imageHeight;
                 yOffset = (70 - imgheight) / 2;
                 xOffset = 0;
             }
