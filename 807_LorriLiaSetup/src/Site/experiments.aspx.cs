@@ -134,7 +134,7 @@ namespace LorriLia.Setup.Site
                 var hidden_type = item.FindControl("hdnType") as HiddenField;
                 var type = hidden_type.Value;
 
-                // Text-type rows are not read back here, so they are saved as an empty string.
+                // Types with no branch below are saved as an empty string.
                 var result = string.Empty;
 
                 switch (type.ToLower())
@@ -149,6 +149,12 @@ namespace LorriLia.Setup.Site
                         var dropDownList = item.FindControl("dropDownList") as DropDownList;
 
                         result = dropDownList.SelectedValue;
+
+                        break;
+                    case "text":
+                        var textBox = item.FindControl("textBox") as TextBox;
+
+                        result = textBox.Text;
 
                         break;
                 }
