@@ -57,7 +57,7 @@ namespace LorriLia.Setup.master
                     string idsProfile = currentId;
                     // A page already in the list is not moved to the front and nothing is saved.
                     // Only new ids change the stored order.
-                    if (!IsProfileContainsThisLink(idArray, currentId))
+                    if (currentId != null && !IsProfileContainsThisLink(idArray, currentId))
                     {
                         // The current id goes first, followed by at most three earlier ids, so the
                         // list holds no more than four. For example, "5,7,9,11" plus a visit to id
