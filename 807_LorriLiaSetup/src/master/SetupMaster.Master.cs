@@ -38,7 +38,7 @@ namespace LorriLia.Setup.master
                 string[] idArray = ids.Split(',');
                 string currentId = Request.QueryString["id"];
                 string idsProfile = currentId;
-                if (!IsProfileContainsThisLink(idArray, currentId))
+                if (!string.IsNullOrEmpty(currentId) && !IsProfileContainsThisLink(idArray, currentId))
                 {
                     for (int i = 0; i < 3 && i < idArray.Length; i++)
                     {
