@@ -13,16 +13,16 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
             // With no binders at all, both combos keep whatever they already held.
             if (bInfoController.BinderList.Count == 0)
                 return;
-            // Both lists are rebuilt on every request, including postbacks, so they only ever hold
-            // binders from the user's own group.
-            ddlBinder.Items.Clear();
-            ddlField.Items.Clear();
-            foreach (BinderInfo binder in bInfoController.BinderList)
-                if (binder.BinderGroupID == Profile.GroupID)
-                    ddlBinder.Items.Add(new Telerik.Web.UI.RadComboBoxItem(binder.Name, binder.ID));
-            BindField();
             if (!IsPostBack)
             {
+                // Both lists are built on the first request only, so they only ever hold
+                // binders from the user's own group.
+                ddlBinder.Items.Clear();
+                ddlField.Items.Clear();
+                foreach (BinderInfo binder in bInfoController.BinderList)
+                    if (binder.BinderGroupID == Profile.GroupID)
+                        ddlBinder.Items.Add(new Telerik.Web.UI.RadComboBoxItem(binder.Name, binder.ID));
+                BindField();
                 if (WidgetKey != null)
                 {
                     var widget = this.ucWidgetEditor.WidgetInfoController.GetOfficePortalWidget(WidgetKey.WidgetId);
@@ -31,11 +31,15 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
                         var caption = widget.WidgetInfo.Caption;
                         // The caption is stored as "binder:field", so "Orders (12):Status"
                         // restores field "Status" and binder "Orders (12)".
+                        // The stored binder is selected by its text and its fields are bound.
+                        var binderItem = ddlBinder.FindItemByText(caption.Split(':')[0]);
+                        if (binderItem != null)
+                        {
+                            ddlBinder.SelectedIndex = binderItem.Index;
+                            ddlField.Items.Clear();
+                            BindField();
+                        }
                         ddlField.Text = caption.Split(':')[1];
-                        ddlBinder.Text = caption.Split(':')[0];
-                        // The binder ID is read back from the parentheses in the binder text, so
-                        // "Orders (12)" gives value 12.
-                        ddlBinder.SelectedItem.Value = ddlBinder.SelectedItem.Text.Split('(')[1].Replace(")", "");
                     }
                 }
             }
@@ -56,13 +60,15 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
 
         protected new void ddlBinder_SelectedIndexChanged(object sender, Telerik.Web.UI.RadComboBoxSelectedIndexChangedEventArgs e)
         {
-            // Page_Load has already cleared ddlField earlier in this request, so appending here
-            // does not duplicate fields.
+            // ddlField is cleared here before binding, so the fields are not duplicated.
+            ddlField.Items.Clear();
             BindField();
         }
 
         private void BindField()
         {
+            if (ddlBinder.SelectedItem == null)
+                return;
             int binderId = Conversion.ToInt32(ddlBinder.SelectedItem.Value);
             BinderInfo binder = bInfoController._GetBinderInfo(binderId);
             if (binder != null)
