@@ -190,10 +190,10 @@ namespace LorriLia.CustomerPortal.Admin
 
                 if (foundSharedShare != null)
                 {
-                    if (foundSharedShare.Name != txtName.Text)
+                    if (foundSharedShare.Name != txtName.Text && (foundSharedShare.Name == null || foundSharedShare.Name.Replace("\n", "") != txtName.Text))
                     {
 
-                        port.SharingDriver.SetSendingShareName(sendingShareId, foundSharedShare.Name);
+                        port.SharingDriver.SetSendingShareName(sendingShareId, txtName.Text);
                         //load 
                         port.GetCurrentPortalUser().LoadChildren(EnumEntity.SendingShare, true);
                         return false;
@@ -220,6 +220,9 @@ namespace LorriLia.CustomerPortal.Admin
         {
             port.SharingDriver.DeleteSendingShare(port.GetCurrentPortalUser().UserRSN, page.SendingShareId);
             loadNewSadingShare("0");
+            txtUrl.Text = "";
+            lbtnDel.Visible = false;
+            btnEmail.Visible = false;
         }
 
         #endregion
