@@ -35,8 +35,8 @@ namespace LorriLia.CustomerPortal.Users.Control
         }
 
         /// <summary>
-        /// Binding happens only on the first request. Postbacks rely on view state to keep the
-        /// status list, case fields and notes, so nothing is rebuilt here then.
+        /// Full binding happens only on the first request. Postbacks rely on view state to keep the
+        /// status list and notes, and only the case fields and extra-field controls are rebuilt then.
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -50,6 +50,8 @@ namespace LorriLia.CustomerPortal.Users.Control
                     BindData();
                     RefreshNote();
                 }
+                else
+                    BindData();
         }
         /// <summary>
         /// The stored procedure returns 0 on success. Any other value is reported as a failure and
