@@ -37,7 +37,7 @@ namespace ASP {
                     }
                     else
                     {
-                        OutputMessage = String.IsNullOrEmpty(Request.Form["loginFailureMessage"]) ?  this.loginFailureMessage : Request.Form["loginFailureMessage"];
+                        OutputMessage = String.IsNullOrEmpty(Request.Form["loginFailureMessage"]) ?  this.loginFailureMessage : HttpUtility.HtmlEncode(Request.Form["loginFailureMessage"]);
                     }
                 }
         }
