@@ -495,16 +495,27 @@ namespace ASP {
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));
             global::LorriLia.Component.Web.UI.OCScriptManager __ctrl1 = this.__BuildControlScriptManager1();
             @__parser.AddParsedSubObject(__ctrl1);
-            // doPrint swaps the whole body for the markup of divPrint, prints, then puts the saved
-            // body markup back, so the printout holds only the photo, main and children sections
+            // doPrint hides every element outside divPrint, prints, then shows them again, so the
+            // printout holds only the photo, main and children sections
             // and never the sticky bar or the checkboxes. Renaming divPrint in the markup below
             // breaks this lookup.
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    <script language=\"javascript\">\r\n        function doPrint(sender, args) {\r\n" +
-                        "            var printContents = document.getElementById(\"divPrint\").innerHTML;\r\n" +
-                        "            var originalContents = document.body.innerHTML;\r\n\r\n" +
-                        "            document.body.innerHTML = printContents;\r\n\r\n" +
+                        "            var node = document.getElementById(\"divPrint\");\r\n" +
+                        "            var hidden = [];\r\n" +
+                        "            while (node && node !== document.body) {\r\n" +
+                        "                var siblings = node.parentNode.children;\r\n" +
+                        "                for (var i = 0; i < siblings.length; i++) {\r\n" +
+                        "                    if (siblings[i] !== node) {\r\n" +
+                        "                        hidden.push([siblings[i], siblings[i].style.display]);\r\n" +
+                        "                        siblings[i].style.display = \"none\";\r\n" +
+                        "                    }\r\n" +
+                        "                }\r\n" +
+                        "                node = node.parentNode;\r\n" +
+                        "            }\r\n\r\n" +
                         "            window.print();\r\n\r\n" +
-                        "            document.body.innerHTML = originalContents;\r\n        }\r\n" +
+                        "            for (var j = 0; j < hidden.length; j++) {\r\n" +
+                        "                hidden[j][0].style.display = hidden[j][1];\r\n" +
+                        "            }\r\n        }\r\n" +
                         "        function CloseWindow(sender, args) {\r\n            self.close();\r\n        }\r\n" +
                         "    </script>\r\n        <fieldset class=\"stickyBar\">\r\n" +
                         "                <div class=\"d-inline-block f-right\">\r\n                    "));
