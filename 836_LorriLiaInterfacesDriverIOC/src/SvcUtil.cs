@@ -89,7 +89,7 @@ namespace LorriLia.Interfaces.Driver.IOC
 		{
 			// Null, DBNull and the empty string all yield the fallback i; any other value must
 			// convert to int, or Convert.ToInt32 throws.
-			return (Convert.IsDBNull(o) || o.Equals(string.Empty) ? i : Convert.ToInt32(o));
+			return (o == null || Convert.IsDBNull(o) || o.Equals(string.Empty) ? i : Convert.ToInt32(o));
 		}
 	}
 }
