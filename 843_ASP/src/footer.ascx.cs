@@ -91,7 +91,8 @@ namespace ASP {
             __w.Write(this.VDirMobileBower);
             __w.Write("js/nativedroid2.js\" type=\"text/javascript\"></script>\r\n<script src=\"");
             __w.Write(this.VDirMobileBower);
-            // fillEndTime adds 30 minutes and keeps the AM/PM text of the start value. It expects
+            // fillEndTime adds 30 minutes and keeps the AM/PM text of the start value, switching
+            // it when the hour rolls over to 12. It expects
             // "h:mm XM"; if the pattern does not match, match returns null and reading parts[1]
             // throws. For example, "10:45 AM" becomes "11:15 AM", and "12:40 PM" becomes hour 13,
             // which wraps to "1:10 PM". Minutes are zero-padded, so 0 becomes "00". fillEndDate
@@ -104,7 +105,7 @@ namespace ASP {
                     "1) ? \"AM\" : \"PM\";\r\n\r\n        var parts = startTimeString.match(/(\\d+)\\:(\\d+) (" +
                     "\\w+)/);\r\n        hours = parseInt(parts[1], 10);\r\n\r\n        minutes = parseInt" +
                     "(parts[2], 10);\r\n        if (minutes >= 30) {\r\n            hours = hours + 1;\r" +
-                    "\n            minutes -= 30;\r\n        }\r\n        else {\r\n            minutes +=" +
+                    "\n            minutes -= 30;\r\n            if (hours == 12) {\r\n                amPM = (amPM == \"AM\") ? \"PM\" : \"AM\";\r\n            }\r\n        }\r\n        else {\r\n            minutes +=" +
                     " 30;\r\n        }\r\n        if (hours == 13) {\r\n            hours = 1;\r\n        }" +
                     "\r\n        var endTimeString = hours + \":\" + (\"0\" + minutes).slice(-2) + \" \" + a" +
                     "mPM;\r\n\r\n        document.getElementById(endTimeId).value = endTimeString;\r\n    }" +
