@@ -301,7 +301,7 @@ namespace LorriLia.Tools.Utility
 			}
 			finally
 			{
-				if(conn!=null)
+				if(conn!=null && trans == null)
 					conn.Close();
 			}
 			return ds;
@@ -316,7 +316,7 @@ namespace LorriLia.Tools.Utility
 		{
 			bool isPresent = false;
 			DataSet ds = ExecuteSql("select * from sys.databases where name = '" + EscapeSqlLiteral(databaseName) + "'");
-			if(!isMaster)
+			if(ds.Tables.Count > 0)
 			{
 				if(ds.Tables[0].Rows.Count == 1)
 				{
@@ -408,12 +408,18 @@ namespace LorriLia.Tools.Utility
 			sqlStr = "ALTER DATABASE [" + dbName + "] SET SINGLE_USER WITH ROLLBACK IMMEDIATE";
 			if(log != null) log.WriteInfo("Tools.ChangeDatabaseCollation()", "Sql Statement: " + sqlStr);
 			ExecuteSql(sqlStr);
-			sqlStr = "ALTER DATABASE [" + dbName + "] COLLATE " + collation;
-			if(log != null) log.WriteInfo("Tools.ChangeDatabaseCollation()", "Sql Statement: " + sqlStr);
-			ExecuteSql(sqlStr);
-			sqlStr = "ALTER DATABASE [" + dbName + "]  SET MULTI_USER";
-			if(log != null) log.WriteInfo("Tools.ChangeDatabaseCollation()", "Sql Statement: " + sqlStr);
-			ExecuteSql(sqlStr);
+			try
+			{
+				sqlStr = "ALTER DATABASE [" + dbName + "] COLLATE " + collation;
+				if(log != null) log.WriteInfo("Tools.ChangeDatabaseCollation()", "Sql Statement: " + sqlStr);
+				ExecuteSql(sqlStr);
+			}
+			finally
+			{
+				sqlStr = "ALTER DATABASE [" + dbName + "]  SET MULTI_USER";
+				if(log != null) log.WriteInfo("Tools.ChangeDatabaseCollation()", "Sql Statement: " + sqlStr);
+				ExecuteSql(sqlStr);
+			}
 			if(log != null) log.WriteInfo("Tools.ChangeDatabaseCollation()", "Change Collation Successful");
 		}
 
@@ -599,6 +605,10 @@ namespace LorriLia.Tools.Utility
 					buf.Append(line);
 					buf.Append("\r\n");
 				}
+			}
+			if(!Constants.IsError && buf.ToString().Trim().Length > 0)
+			{
+				ExecuteSql(buf.ToString());
 			}
 			bool retVal = true;
 			if(Constants.IsError)
