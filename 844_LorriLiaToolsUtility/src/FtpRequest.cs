@@ -88,15 +88,16 @@ namespace LorriLia.Tools.Utility
 
                 foreach (string str in directoryList)
                 {
-                    directoryListArray = str.Split(" ".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                    directoryListArray = str.Split(" ".ToCharArray(), 4, StringSplitOptions.RemoveEmptyEntries);
+                    directoryListArray[directoryListArray.Length - 1] = directoryListArray[directoryListArray.Length - 1].TrimStart();
                     // Paths are built relative to DestinationFolder, e.g. path "a" and entry
                     // "b.txt" give "a/b.txt"; at the top level the bare entry name is used so
                     // Connect gets no leading slash.
                     name = path == string.Empty ? directoryListArray[directoryListArray.Length - 1] : path + "/" + directoryListArray[directoryListArray.Length - 1];
 
                     // The listing is assumed to be in the "<DIR>" style, where the third column
-                    // holds "<DIR>" for folders; names are taken from the last space-separated
-                    // column, so a name containing spaces yields only its final word.
+                    // holds "<DIR>" for folders; names are taken from the fourth column onward,
+                    // so a name may contain spaces.
                     if (directoryListArray[2].StartsWith("<DIR>"))
                     {
                         // Children are removed first because a remote folder must be empty before
@@ -212,9 +213,9 @@ namespace LorriLia.Tools.Utility
                     dirStream.Close();
                     dirResponse.Close();
 
-                    // The result of the recursive copy is ignored, so a failure in a subfolder
-                    // does not make the top-level copy return false.
-                    CopyFiles(folderSpec, currentFolder + "/" + folderName);
+                    // A failure in a subfolder ends the copy and makes the top-level copy
+                    // return false.
+                    if (!CopyFiles(folderSpec, currentFolder + "/" + folderName)) return false;
                 }
 
                 string[] files = Directory.GetFiles(folderSpec + "/" + currentFolder);
