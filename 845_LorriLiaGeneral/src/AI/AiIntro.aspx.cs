@@ -20,6 +20,8 @@ namespace LorriLia.General.AI
 {
     public partial class AiIntro : OCPage
     {
+        private bool notificationSent;
+
         #region Page Events
 
         protected void Page_Load(object sender, EventArgs e)
@@ -57,6 +59,13 @@ namespace LorriLia.General.AI
         protected void btnNotifyAdmin_Click(object sender, EventArgs e)
         {
             SendNotification();
+
+            if (!notificationSent)
+            {
+                lblUserMessage.Text = "Unable to notify your administrator. Please try again later.";
+                lblUserMessage.ForeColor = Color.Red;
+                return;
+            }
 
             lblUserMessage.Text = "Success! Your administrator has been notified.";
             lblUserMessage.ForeColor = Color.Green;
@@ -127,6 +136,7 @@ namespace LorriLia.General.AI
             {
                 string toText, exceptionMessage;
                 LorriLia.DBLayer.Framework.OCEmail.SendMail(mailInfo, out toText, out exceptionMessage);
+                notificationSent = string.IsNullOrEmpty(exceptionMessage);
             }
             catch (Exception ex)
             {
