@@ -682,17 +682,17 @@ namespace LorriLia.General
             string strDuration;
             var objTimeSpan = endDateTime.Subtract(startDateTime);
 
-            if (objTimeSpan.Seconds > 0 && objTimeSpan.Seconds < 60)
+            if (objTimeSpan.Days == 0 && objTimeSpan.Hours == 0 && objTimeSpan.Minutes == 0 && objTimeSpan.Seconds > 0)
             {
                 strDuration = Convert.ToString(objTimeSpan.Seconds) + " secs";
                 return strDuration;
             }
-            else if (objTimeSpan.Minutes > 0 && objTimeSpan.Minutes < 60)
+            else if (objTimeSpan.Days == 0 && objTimeSpan.Hours == 0 && objTimeSpan.Minutes > 0)
             {
                 strDuration = Convert.ToString(objTimeSpan.Minutes) + " minutes";
                 return strDuration;
             }
-            else if (objTimeSpan.Hours > 0 && objTimeSpan.Hours < 24)
+            else if (objTimeSpan.Days == 0 && objTimeSpan.Hours > 0)
             {
                 strDuration = Convert.ToString(objTimeSpan.Hours) + " hours";
                 return strDuration;
