@@ -72,10 +72,13 @@ namespace LorriLia.General
             free.Capability = capability;
             if (!string.IsNullOrEmpty(Request.QueryString["lastSeen"]))
             {
-                generalUserProfile = new ProfileDB().GetGeneralUserProfile(SessionSettings.UserId);
-                lastVisitedNotification = generalUserProfile.LastVisitedNotificationTime;
-                generalUserProfile.LastVisitedNotificationTime = DateTime.UtcNow;
-                new ProfileDB().SetGeneralUserProfile(SessionSettings.UserId, generalUserProfile);
+                if (!IsPostBack)
+                {
+                    generalUserProfile = new ProfileDB().GetGeneralUserProfile(SessionSettings.UserId);
+                    lastVisitedNotification = generalUserProfile.LastVisitedNotificationTime;
+                    generalUserProfile.LastVisitedNotificationTime = DateTime.UtcNow;
+                    new ProfileDB().SetGeneralUserProfile(SessionSettings.UserId, generalUserProfile);
+                }
                 cmbTimeFilter.Items.Insert(0, new RadComboBoxItem("Recent", "Recent"));
                 cmbTimeFilter.SelectedValue = "Recent";
             }
@@ -91,8 +94,13 @@ namespace LorriLia.General
                 Count = Convert.ToInt32(ViewState["count"]);
 
             }
+            if (ViewState["lastVisitedNotification"] != null)
+            {
+                lastVisitedNotification = (DateTime)ViewState["lastVisitedNotification"];
+            }
             if (!Page.IsPostBack)
             {
+                ViewState["lastVisitedNotification"] = lastVisitedNotification;
                 Count = 10;
                 LoadUserFilter();
                 LoadActivities();
