@@ -241,7 +241,8 @@ namespace LorriLia.General
             if (strobjectTitle.Contains("~"))
             {
                 string invoiceValues = strobjectTitle.Split('~')[1];
-                return "Invoice for " + HttpUtility.HtmlEncode(GetCurrency(invoiceValues));
+                string formattedValue = GetCurrency(invoiceValues);
+                return "Invoice for " + HttpUtility.HtmlEncode(formattedValue == string.Empty ? invoiceValues : formattedValue);
             }
             else return HttpUtility.HtmlEncode(strobjectTitle);
         }
@@ -256,8 +257,11 @@ namespace LorriLia.General
         }
         static string GetCurrency(string activityValue)
         {
-            double invoiceValue = Convert.ToDouble(activityValue.Split('-')[0].Trim());
-            string currency = activityValue.Split('-')[1].Trim();
+            int separatorIndex = activityValue.LastIndexOf('-');
+            double invoiceValue;
+            if (separatorIndex < 0 || !double.TryParse(activityValue.Substring(0, separatorIndex).Trim(), out invoiceValue))
+                return string.Empty;
+            string currency = activityValue.Substring(separatorIndex + 1).Trim();
 
             return invoiceValue.ToString("c", new InvoiceDB().GetCultureFromCurrency(currency));
         }
