@@ -201,9 +201,10 @@ namespace LorriLia.General
                     foreach (UserInfo userInfo in MembersList)
                     {
                         OCComboBoxItem comboItem = new OCComboBoxItem(OCConvert.ToFullName(userInfo.LastName, userInfo.FirstName, userInfo.EmailAddress), userInfo.UserId.ToString());
-                        // Items are appended without clearing first, so calling this twice in one
-                        // request lists each non-member twice.
-                        ddlMembersList.Items.Add(comboItem);
+                        // Items already present, such as those restored on a postback, are not
+                        // appended again.
+                        if (ddlMembersList.Items.FindItemByValue(comboItem.Value) == null)
+                            ddlMembersList.Items.Add(comboItem);
                     }
                 }
                 else //if no more user can then hide it
