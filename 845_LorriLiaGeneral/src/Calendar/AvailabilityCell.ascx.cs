@@ -44,10 +44,10 @@ namespace LorriLia.General.Calendar
         protected void OnAttendeeItemCreated(Object sender, RepeaterItemEventArgs e)
         {
 
-            if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem)
+            if ((e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem) && e.Item.DataItem != null)
             {
-                // DataItem is set only while binding. On postback rebuilds without DataBind, Eval
-                // would fail, but this control rebinds on every PreRender.
+                // DataItem is set only while binding. Postback rebuilds without DataBind are skipped,
+                // and this control rebinds on every PreRender.
                 String getRow = Convert.ToString(System.Web.UI.DataBinder.Eval(e.Item.DataItem, "Status"));
                 HtmlTableCell cColorStatus = (HtmlTableCell)e.Item.FindControl("availabilityCell");
 
