@@ -201,26 +201,28 @@ namespace LorriLia.General.Calendar
         {
             colorList = new List<NameValue>();
             string path = ocr.ResourceDiskPath("desktop/Calendar/classificationsColorScheme.xml");
-            XmlTextReader reader = new XmlTextReader(path);
-            // Turns off external resolution, so the reader never loads DTDs or entities referenced
-            // by the file.
-            reader.XmlResolver = null;
-            while (reader.Read())
+            using (XmlTextReader reader = new XmlTextReader(path))
             {
-                XmlNodeType nType = reader.NodeType;
-                if (nType == XmlNodeType.Element && reader.Name == "option")
+                // Turns off external resolution, so the reader never loads DTDs or entities referenced
+                // by the file.
+                reader.XmlResolver = null;
+                while (reader.Read())
                 {
-                    reader.MoveToFirstAttribute();
-                    string index = reader.Value;
-                    reader.MoveToNextAttribute();
-                    string text = reader.Value;
-                    reader.MoveToNextAttribute();
-                    index = index + "~" + reader.Value;
-                    reader.MoveToNextAttribute();
-                    index = index + "~" + reader.Value;
-                    reader.MoveToNextAttribute();
-                    index = index + "~" + reader.Value;
-                    colorList.Add(new NameValue(text, index));
+                    XmlNodeType nType = reader.NodeType;
+                    if (nType == XmlNodeType.Element && reader.Name == "option")
+                    {
+                        reader.MoveToFirstAttribute();
+                        string index = reader.Value;
+                        reader.MoveToNextAttribute();
+                        string text = reader.Value;
+                        reader.MoveToNextAttribute();
+                        index = index + "~" + reader.Value;
+                        reader.MoveToNextAttribute();
+                        index = index + "~" + reader.Value;
+                        reader.MoveToNextAttribute();
+                        index = index + "~" + reader.Value;
+                        colorList.Add(new NameValue(text, index));
+                    }
                 }
             }
         }
