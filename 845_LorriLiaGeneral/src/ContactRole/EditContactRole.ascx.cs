@@ -106,6 +106,7 @@ namespace LorriLia.General.ContactRole
                     contactList = (List<ContactRoleDetail>)ViewState["contactList"];
                 }
 
+                rptCount = 0;
                 rptContactRole.DataSource = contactList;
                 rptContactRole.DataBind();
             }
