@@ -173,6 +173,7 @@ public class DateNavigateBar : System.Web.UI.UserControl
     /// </summary>
     public void SetDate(CalendarView viewType, DateTime StartDate, DateTime EndDate)
     {
+        btnRightArrow.Enabled = true;
         switch (viewType)
         {
             case CalendarView.Month:
