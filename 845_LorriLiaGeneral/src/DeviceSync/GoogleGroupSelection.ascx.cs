@@ -54,17 +54,17 @@ namespace LorriLia.General.DeviceSync
                 if (IsAlreadySavedSyncDeviceInfo(oDsDeviceInfo) == true)
                 {
                     ViewState["userId"] = (String)oDsDeviceInfo.Tables[0].Rows[0]["user_name"];
-                    string refreshKeyTemp = OCSecurity.DecryptUrlSafeString((String)oDsDeviceInfo.Tables[0].Rows[0]["password"]);
+                    string refreshKeyTemp = (String)oDsDeviceInfo.Tables[0].Rows[0]["password"];
                     ViewState["refreshKey"] = refreshKeyTemp;
                 }
                 else
                 {
                     ViewState["userId"] = uid;
-                    ViewState["refreshKey"] = OCSecurity.DecryptUrlSafeString(pw);
+                    ViewState["refreshKey"] = pw;
                 }
                 
                 GoogleDriver oGoogleDriver = deviceSyncDb.GetGoogleDriver(ViewState["userId"].ToString(), string.Empty,
-                                                                          ViewState["refreshKey"].ToString());
+                                                                          OCSecurity.DecryptUrlSafeString((String)ViewState["refreshKey"]));
                 
                 if (oDsDeviceInfo != null && oGoogleDriver != null)
                 {
@@ -213,7 +213,7 @@ namespace LorriLia.General.DeviceSync
                     "Google",
                     "Google",
                     ViewState["userId"].ToString(),
-                    ViewState["refreshKey"].ToString(),
+                    OCSecurity.DecryptUrlSafeString((String)ViewState["refreshKey"]),
                     SessionSettings.UserId,
                     DateTime.Now);
 
