@@ -323,7 +323,7 @@ namespace LorriLia.General.DeviceSync
             catch (Exception ex)
             {
                 if (ex.Message == "Execution of request failed: https://www.google.com/m8/feeds/groups/default/full")
-                    return true;
+                    return false;
 
                 SetInvalidGoogleCredentialMessage(ex.Message);
                 return false;
@@ -636,7 +636,27 @@ namespace LorriLia.General.DeviceSync
                 //Save 
                 btnSave_Click(sender, e);
                 int deviceId = Convert.ToInt32(Request.QueryString["deviceId"]);
-                Thread syncThread = new Thread(() => deviceSyncDb.StartSync(deviceId, AccessToken));
+                string accessToken;
+                try
+                {
+                    accessToken = AccessToken;
+                }
+                catch (Exception ex)
+                {
+                    SetInvalidGoogleCredentialMessage(ex.Message);
+                    return;
+                }
+                Thread syncThread = new Thread(() =>
+                {
+                    try
+                    {
+                        deviceSyncDb.StartSync(deviceId, accessToken);
+                    }
+                    catch (Exception ex)
+                    {
+                        mLogger.WriteError("GoogleSyncOptions", ex.Message);
+                    }
+                });
                 syncThread.Start();
             }
         }
