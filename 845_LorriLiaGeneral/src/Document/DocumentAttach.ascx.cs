@@ -245,7 +245,7 @@ namespace LorriLia.General.Document{
         {
             decimal documentId = (decimal)oDocumentId;
             string documentName = (string)oDocumentName;
-            return string.Format("return ShowImageWindow({0}, \"{1}\" );", documentId, documentName);
+            return string.Format("return ShowImageWindow({0}, \"{1}\" );", documentId, System.Web.HttpUtility.JavaScriptStringEncode(documentName));
         }
 
         #region event handlers
