@@ -113,6 +113,7 @@ namespace LorriLia.General.Document
                 }
                 else
                 {
+                    scriptName = IsLocalScriptPath(scriptName) ? scriptName : "";
                     str = "<html>\n" +
                         "<body OnLoad=\"uploadIds()\">\n" +
                         "<script language=\"JavaScript\" type=\"text/javascript\">\n" +
@@ -190,6 +191,17 @@ namespace LorriLia.General.Document
 
         #region Private Functions
 
+        private static bool IsLocalScriptPath(string path)
+        {
+            if (String.IsNullOrEmpty(path) || path.IndexOf(':') >= 0) return false;
+            string p = path.Replace('\\', '/').TrimStart();
+            foreach (char c in p)
+            {
+                if (Char.IsControl(c)) return false;
+            }
+            return !p.StartsWith("//");
+        }
+
         private void setAttachedDocs()
         {
             DataTable tblAttachments = null;
@@ -223,11 +235,11 @@ namespace LorriLia.General.Document
 
             if (!Convert.ToBoolean(Request.QueryString["isdepend"]))
             {
-                Response.Redirect((ocr.AppPath("general/Document/OCDocAttach.aspx")) + "?cmd=close&ctrlnm=" + hdnControlName.Value + "&scriptnm=" + hdnScriptName.Value + "&didlist=" + hdnDocIdList.Value + "&rdidlist=" + hdnRemDocIdList.Value + "&dnamelist=" + dNameList);
+                Response.Redirect((ocr.AppPath("general/Document/OCDocAttach.aspx")) + "?cmd=close&ctrlnm=" + HttpUtility.UrlEncode(hdnControlName.Value) + "&scriptnm=" + HttpUtility.UrlEncode(hdnScriptName.Value) + "&didlist=" + HttpUtility.UrlEncode(hdnDocIdList.Value) + "&rdidlist=" + HttpUtility.UrlEncode(hdnRemDocIdList.Value) + "&dnamelist=" + HttpUtility.UrlEncode(dNameList));
             }
             else
             {
-                Response.Redirect((ocr.AppPath("general/Document/OCDocAttach.aspx")) + "?cmd=close&ctrlnm=contactphotoatch&scriptnm=" + hdnScriptName.Value + "&didlist=" + hdnDocIdList.Value + "&rdidlist=" + hdnRemDocIdList.Value + "&dnamelist=" + dNameList);
+                Response.Redirect((ocr.AppPath("general/Document/OCDocAttach.aspx")) + "?cmd=close&ctrlnm=contactphotoatch&scriptnm=" + HttpUtility.UrlEncode(hdnScriptName.Value) + "&didlist=" + HttpUtility.UrlEncode(hdnDocIdList.Value) + "&rdidlist=" + HttpUtility.UrlEncode(hdnRemDocIdList.Value) + "&dnamelist=" + HttpUtility.UrlEncode(dNameList));
 
             }
         }
