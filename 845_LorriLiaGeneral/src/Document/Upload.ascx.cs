@@ -49,6 +49,14 @@ namespace LorriLia.General.Document
             folderId = Convert.ToInt32(Request.QueryString["folderId"]);
             groupId = Convert.ToInt32(Request.QueryString["groupId"]);
             userId = Convert.ToInt32(Request.QueryString["userId"]);
+            if (userId > 0 && userId != SessionSettings.UserId)
+            {
+                userId = -1;
+            }
+            if (groupId > 0 && groupId != SessionSettings.GroupId)
+            {
+                groupId = -1;
+            }
 
             // default
             notifyMsg.Visible = false;
