@@ -57,8 +57,8 @@ namespace LorriLia.General.Document{
 
             float aspectRatio = (float)img.Width / (float)img.Height;
 
-            int calculatedWidth = aspectRatio >= 1 ? imageMaxWidth : Convert.ToInt32(imageMaxWidth * aspectRatio);
-            int calculatedHeight = aspectRatio >= 1 ? Convert.ToInt32(imageMaxHeight / aspectRatio) : imageMaxHeight;
+            int calculatedWidth = aspectRatio >= 1 ? imageMaxWidth : Convert.ToInt32(imageMaxHeight * aspectRatio);
+            int calculatedHeight = aspectRatio >= 1 ? Convert.ToInt32(imageMaxWidth / aspectRatio) : imageMaxHeight;
 
             return new Size(calculatedWidth, calculatedHeight);
         }
