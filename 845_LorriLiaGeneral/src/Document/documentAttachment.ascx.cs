@@ -95,10 +95,10 @@ namespace LorriLia.General.Document
 
         protected void Page_Load(object sender, System.EventArgs e)
         {
+            LastVisitedTime = Request.QueryString["lastVisited"] == null ? DateTime.Now : Convert.ToDateTime(Request.QueryString["lastVisited"]);
             this.LoadDocuments();
             ScriptManager sm = ScriptManager.GetCurrent(this.Page);
             sm.RegisterPostBackControl(this.grdDocuments);
-            LastVisitedTime = Request.QueryString["lastVisited"] == null ? DateTime.Now : Convert.ToDateTime(Request.QueryString["lastVisited"]);
         }
 
         public bool GetIsNewVisisble(object timeStamp)
@@ -196,7 +196,7 @@ namespace LorriLia.General.Document
                         break;
                     case 3: //link
                         lnkButton.Visible = false; hypButton.Visible = true;
-                        hypButton.Attributes.Add("onclick", String.Format("openDocumentFolder('{0}');return false;", docPath));
+                        hypButton.Attributes.Add("onclick", String.Format("openDocumentFolder('{0}');return false;", System.Web.HttpUtility.JavaScriptStringEncode(docPath)));
                         break;
                 }
 
@@ -241,7 +241,7 @@ namespace LorriLia.General.Document
 
                 if (sec.AccessRead == true)
                 {
-                    return string.Format("return ShowImageWindow({0}, \"{1}\" );", dDocumentId, sDocumentName);
+                    return string.Format("return ShowImageWindow({0}, \"{1}\" );", dDocumentId, System.Web.HttpUtility.JavaScriptStringEncode(sDocumentName));
                 }
                 else
                 {
@@ -265,6 +265,12 @@ namespace LorriLia.General.Document
                     {
                         case 0: // shortcut
                         case 2: //uploaded
+                            if (!CanReadDocument(documentId))
+                            {
+                                lblError.Text = ocr["You do not have permission to access this document"];
+                                lblError.Visible = true;
+                                return;
+                            }
                             DocumentInfo info = docDb.GetDocumentInfo(documentId);
                             if (!File.Exists(info.DocumentPath))
                             {
@@ -310,6 +316,12 @@ namespace LorriLia.General.Document
             {
                 case 0: // shortcut
                 case 2: //uploaded
+                    if (!CanReadDocument(documentId))
+                    {
+                        lblError.Text = ocr["You do not have permission to access this document"];
+                        lblError.Visible = true;
+                        return;
+                    }
                     DocumentInfo info = docDb.GetDocumentInfo(documentId);
                     if (!File.Exists(info.DocumentPath))
                     {
@@ -320,6 +332,11 @@ namespace LorriLia.General.Document
                     ReturnStatus sStatus = UpDownLoad.DownloadFile(info.DocumentName, info.DocumentPath);
                     break;
             }
+        }
+        private bool CanReadDocument(int documentId)
+        {
+            SecurityObjectDB sDB = new SecurityObjectDB();
+            return sDB.GetAccessInfoNew(SessionSettings.GroupId, SessionSettings.UserId, LorriLia.BusinessLayer.BusinessConstants.ObjectType.Document, documentId).AccessRead == true;
         }
         protected string downloadCommandArgument(object id, object type)
         {
