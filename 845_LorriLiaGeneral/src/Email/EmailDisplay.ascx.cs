@@ -3,6 +3,7 @@ using System.Text.RegularExpressions;
 using System.Net.Mail;
 using System.Net.Mime;
 using System.Collections.Generic;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
@@ -225,7 +226,7 @@ namespace LorriLia.General.Email
                     if (message.CcList.Count > 0)
                     {
                         for (int i = 0; i < message.CcList.Count; i++)
-                            cc += message.CcList[i].Email + "; ";
+                            cc += OCString.ConvertHtml(message.CcList[i].Email) + "; ";
                         lblCc.Text = cc;
                     }
                     else
@@ -255,12 +256,13 @@ namespace LorriLia.General.Email
 
             if (emailId != Constants.NotAvailable)
             {
-                AccountId = new EmailDB().GetEmailInfo(emailId).EmailAccountId;
-
                 emailInfo = new EmailDB().GetEmailInfo(emailId);
+                if (emailInfo != null)
+                    AccountId = emailInfo.EmailAccountId;
 
                 EmailAccountInfo accountInfo = new EmailDB().GetAccountType(AccountId);
-                FolderId = accountInfo.IsImapServer ?  emailInfo.ImapFolderId : emailInfo.EmailFolderId;
+                if (emailInfo != null && accountInfo != null)
+                    FolderId = accountInfo.IsImapServer ?  emailInfo.ImapFolderId : emailInfo.EmailFolderId;
 
                 CloseUrl += CloseUrl.Contains("?") ? "&" : "?";
                 CloseUrl = string.Format("{0}accountId={1}&folderId={2}&pageNo={3}", CloseUrl, AccountId, FolderId, pageNo);
@@ -427,17 +429,19 @@ namespace LorriLia.General.Email
                 string emailIdStr = BaseConversion.ToBase32String(emailId.ToString());
                 string fileName = DataBinder.Eval(e.Item.DataItem, "FileName").ToString();
                 
-                btnAttachmentName.CommandArgument = lblFileName.Text = fileName;
+                btnAttachmentName.CommandArgument = fileName;
+                lblFileName.Text = OCString.ConvertHtml(fileName);
+                string fileNameJs = HttpUtility.JavaScriptStringEncode(fileName).Replace("%", "%25");
                 
                 if (fileName.ToLower().EndsWith(".pdf"))
                 {
                     string fileNameStr = BaseConversion.ToBase32String(fileName);
-                    hypView.NavigateUrl = "javascript:{openRadWindow('" + ocr.AppPath("General/Document/Viewer/ViewPdf.aspx?emailId=") + emailIdStr + "&fileName=" + fileNameStr + "', 'View " + fileName + "')}";
+                    hypView.NavigateUrl = "javascript:{openRadWindow('" + ocr.AppPath("General/Document/Viewer/ViewPdf.aspx?emailId=") + emailIdStr + "&fileName=" + fileNameStr + "', 'View " + fileNameJs + "')}";
                 }
                 else if (Regex.IsMatch(fileName, @"\.(jpg|jpeg|png|gif|bmp)$", RegexOptions.IgnoreCase))
                 {
                     string fileNameStr = BaseConversion.ToBase32String(fileName);
-                    hypView.NavigateUrl = "javascript:{openRadWindow('" + ocr.AppPath("General/binaryImage.aspx?type=email&emailId=") + emailIdStr + "&fileName=" + fileNameStr + "', 'View " + fileName + "')}";              
+                    hypView.NavigateUrl = "javascript:{openRadWindow('" + ocr.AppPath("General/binaryImage.aspx?type=email&emailId=") + emailIdStr + "&fileName=" + fileNameStr + "', 'View " + fileNameJs + "')}";              
                 }                
                 else
                 {
@@ -453,7 +457,16 @@ namespace LorriLia.General.Email
         {
             string fileName = e.CommandArgument.ToString();
 
-            OCMailMessage message = ocMailer.LoadMessage(emailId, SessionSettings.UserId);
+            OCMailMessage message = null;
+            if (ocMailer != null)
+                message = ocMailer.LoadMessage(emailId, SessionSettings.UserId);
+            else if (emailQueueId != Constants.NotAvailable)
+            {
+                message = new OCMailMessage();
+                message.ReadFromFile(string.Format(@"{0}\{1}.eml", AppSettings.EmailQueueFolderpath, emailQueueId));
+            }
+            if (message == null)
+                return;
             foreach (AttachmentInfo attachment in message.AttachmentList)
             {
                 if (attachment.FileName == fileName)
