@@ -204,6 +204,7 @@ namespace LorriLia.General.Email
                 RedirectIfNoEmailAccounts();
 
                 SetuserPreferenceEmailAccount();
+                ExtractFromEmailAddressInfo();
             }
 
             // Runs on every request, including postbacks, because the editor's manager paths are
@@ -396,13 +397,13 @@ namespace LorriLia.General.Email
                 if (message.CcList.Count > 0)
                 {
                     for (var i = 0; i < message.CcList.Count; i++)
-                        ddlToEmails.Entries.Insert(0, new AutoCompleteBoxEntry(message.CcList[i].Email));
+                        ddlCcEmails.Entries.Insert(0, new AutoCompleteBoxEntry(message.CcList[i].Email));
                 }
 
                 if (message.BccList.Count > 0)
                 {
                     for (var i = 0; i < message.BccList.Count; i++)
-                        ddlToEmails.Entries.Insert(0, new AutoCompleteBoxEntry(message.BccList[i].Email));
+                        ddlBccEmails.Entries.Insert(0, new AutoCompleteBoxEntry(message.BccList[i].Email));
                 }
 
                 txtSubject.Text = message.Subject;
@@ -667,7 +668,7 @@ namespace LorriLia.General.Email
 
         private static string ConvertMessageFromTextToHtmlSimple(OCMailMessage message)
         {
-            return OCString.ConvertHtml(message.BasicHeader) + "<br/>" + OCString.ConvertHtml(message.HtmlBody);
+            return OCString.ConvertHtml(message.BasicHeader) + "<br/>" + OCString.ConvertHtml(message.Body);
         }
 
         private void BuildHtmlMessage(MailMessageInfo mailMessageInfo, string prevHtmlMailPart)
@@ -791,6 +792,12 @@ namespace LorriLia.General.Email
                         // Skipped for drafts. In that case nothing is sent and the user is only
                         // redirected to SaveUrl.
                         var errorMessage = SendEmailViaQueue(emailAccountId,message);
+                        if (!string.IsNullOrEmpty(errorMessage))
+                        {
+                            notifyMsg.Visible = true;
+                            notifyMsg.Text = "Error: " + OCString.ConvertHtml(errorMessage);
+                            return;
+                        }
 
                             if (_emailPreferenceInfo.IsSaveMessage)
                             {
@@ -810,7 +817,8 @@ namespace LorriLia.General.Email
                         
                     }
 
-                    Response.Redirect(isDraft ? SaveUrl : SendUrl);
+                    Response.Redirect(isDraft ? SaveUrl : SendUrl, false);
+                    Context.ApplicationInstance.CompleteRequest();
                 }
                 catch (Exception ex)
                 {
@@ -832,7 +840,7 @@ namespace LorriLia.General.Email
 
                 // Records reply, reply-all or forward status on the original email. Other commands
                 // leave its status as it was.
-                if (Command != string.Empty && EmailId != Constants.NotAvailable)
+                if (!isDraft && Command != string.Empty && EmailId != Constants.NotAvailable)
                 {
                     var emailInfo = _emailDb.GetEmailInfo(EmailId);
 
