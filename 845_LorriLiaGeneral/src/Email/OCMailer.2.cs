@@ -57,7 +57,8 @@ namespace LorriLia.General.Email
                     OCMailMessage oMsg = new OCMailer().LoadMessage(ei.EmailId, SessionSettings.UserId);
                     if (oMsg == null) continue;
                     ei.FromEmailAddress = oMsg.From.Email;
-                    ei.ToEmailAddress = oMsg.ToList[0].Email;
+                    if (oMsg.ToList.Count > 0)
+                        ei.ToEmailAddress = oMsg.ToList[0].Email;
                     ei.Subject = oMsg.Subject;
                     ei.Size = oMsg.Size;
                     ei.IsAttachmentPresent = oMsg.NumAttachments > 0;
@@ -210,6 +211,7 @@ namespace LorriLia.General.Email
                     uidls = ExtractNewUidls(hashTableOfEmailIds, uidls);
                     if (uidls.Count == 0)
                     {
+                        Client.Disconnect();
                         continue;
                     }
                     if (maximumEmailToReceive > Client.Count) {
@@ -599,7 +601,8 @@ namespace LorriLia.General.Email
                 eInfo.EmailStatus = EmailStatus.Unread;
                 eInfo.MessageId = message.MessageId;
                 eInfo.FromEmailAddress = message.From.Email;
-                eInfo.ToEmailAddress = message.ToList[0].Email;
+                if (message.ToList.Count > 0)
+                    eInfo.ToEmailAddress = message.ToList[0].Email;
                 eInfo.Subject = message.Subject;
                 eInfo.Priority = "Normal";
                 eInfo.IsAttachmentPresent = message.NumAttachments > 0;
@@ -710,12 +713,12 @@ namespace LorriLia.General.Email
                                 isConditionTrue = (messageField.IndexOf(conditionValueStr) == -1);
                                 break;
                             case 2:
-                                Regex re = new Regex("(\\b)(" + conditionValueStr + ")(\\b)");
+                                Regex re = new Regex("(\\b)(" + Regex.Escape(conditionValueStr) + ")(\\b)");
                                 Match match = re.Match(messageField);
                                 isConditionTrue = match.Success;
                                 break;
                             case 3:
-                                isConditionTrue = (messageField.IndexOf(conditionValueStr, 0) != -1);
+                                isConditionTrue = (messageField.IndexOf(conditionValueStr, 0) == 0);
                                 break;
                             case 4:
                                 isConditionTrue = messageField.Length > conditionValueStr.Length &&
