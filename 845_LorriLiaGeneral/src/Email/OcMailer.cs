@@ -99,7 +99,11 @@ namespace LorriLia.General.Email
                         continue;
                     }
                     uidls = ExtractNewUidls(emailsInFolder, uidls);
-                    if (uidls.Count == 0) continue;
+                    if (uidls.Count == 0)
+                    {
+                        oPop.Disconnect();
+                        continue;
+                    }
                     // The cap is clamped twice: first to the mailbox size on the server, then to
                     // the number of new UIDLs. This makes the GetRange call below always stay
                     // within the list.
@@ -549,7 +553,7 @@ namespace LorriLia.General.Email
                     EmailStatus = EmailStatus.Unread,
                     MessageId = message.MessageId,
                     FromEmailAddress = message.From.Email,
-                    ToEmailAddress = message.ToList[0].Email,
+                    ToEmailAddress = message.ToList.Count > 0 ? message.ToList[0].Email : string.Empty,
                     Subject = message.Subject,
 
                     Priority = "Normal",
@@ -697,9 +701,9 @@ namespace LorriLia.General.Email
                                 break;
                             case 2: //containswholeword
 
-                                // The condition value is inserted into the pattern without
-                                // escaping, so regex characters in it act as pattern syntax.
-                                var regex = new Regex(@"(\b)(" + conditionValue + @")(\b)");
+                                // The condition value is escaped before it goes into the pattern,
+                                // so regex characters in it are matched literally.
+                                var regex = new Regex(@"(\b)(" + Regex.Escape(conditionValue) + @")(\b)");
                                 var match = regex.Match(compStr);
                                 validCondition = match.Success;
                                 break;
