@@ -294,7 +294,7 @@ namespace LorriLia.General.Email
                 EmailInfo emailInfo = new EmailInfo
                 {
                     FromEmailAddress = ocMailMessage.From.Email,
-                    ToEmailAddress = ocMailMessage.ToList[0].Email,
+                    ToEmailAddress = ocMailMessage.ToList.Count > 0 ? ocMailMessage.ToList[0].Email : string.Empty,
                     MessageId = ocMailMessage.MessageId,
                     EmailFolderId = emailFolderId,  // inbox
                     EmailFolderTypeId = (int)EmailFolderType.UserDefined,
