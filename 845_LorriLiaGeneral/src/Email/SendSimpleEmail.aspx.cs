@@ -154,8 +154,11 @@ namespace LorriLia.General.Email
                 emailCtrl.ToEmailIds = usrIds;
             }
 
-            emailCtrl.Subject = sub;
-            emailCtrl.Body = body;
+            if (!IsPostBack)
+            {
+                emailCtrl.Subject = sub;
+                emailCtrl.Body = body;
+            }
         }
 
         private string GetSelectedUsers(PermissionItemCollection permissions)
