@@ -87,7 +87,7 @@ namespace LorriLia.General.Errors
                     ((OCBase)Page).SessionOver();
                 }
 
-                ViewState["FromEmailAddress"] = exception.Data["EmailAddress"].ToString();
+                ViewState["FromEmailAddress"] = exception.Data["EmailAddress"]?.ToString();
 
                 StringBuilder str = new StringBuilder();
 
