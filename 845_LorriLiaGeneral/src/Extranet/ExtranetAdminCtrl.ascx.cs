@@ -126,7 +126,7 @@ namespace LorriLia.General.Extranet {
 
             if (nPhotoHeight > 115) {
                 newHeight = 115;
-                newWidth = (nPhotoWidth * (11500 / nPhotoHeight)) / 100;
+                newWidth = Math.Max(1, (int)(((long)nPhotoWidth * 115) / nPhotoHeight));
 
                 nDestY = (115 - newHeight) / 2;
                 nDestX = 0;
