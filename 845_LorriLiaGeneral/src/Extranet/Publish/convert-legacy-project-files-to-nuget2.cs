@@ -363,14 +363,14 @@ namespace LorriLia.General.Extranet.Publish {
 
             for (int i = 0; i < dv.Count; i++) {
                 sb.Append("       <option value=\"");
-                sb.Append(isUdf ? dv[i][valueAlias] : string.Format("{0}~{1}", dv[i]["id"], dv[i][valueAlias]));
+                sb.Append(System.Web.HttpUtility.HtmlEncode(Convert.ToString(isUdf ? dv[i][valueAlias] : string.Format("{0}~{1}", dv[i]["id"], dv[i][valueAlias]))));
                 sb.Append("\"");
                 if (dv.Table.Columns.Contains("isDefault") &&
                     dv[i]["isDefault"].ToString() == "Y") {
                     sb.Append(" selected");
                 }
                 sb.Append(">");
-                sb.Append(dv[i][valueAlias]);
+                sb.Append(System.Web.HttpUtility.HtmlEncode(Convert.ToString(dv[i][valueAlias])));
                 sb.Append("</option>\n");
             }
             sb.Append("      </select>\n");
