@@ -167,6 +167,11 @@ namespace LorriLia.General.Extranet.PublishNew
                     {
                         trackerCaseInfo = RunTheRules(trackerCaseInfo, fieldNames);
                     }
+                    else
+                    {
+                        _error = "The issue could not be saved!";
+                        return false;
+                    }
                     if (!settings.IsSecure) 
                         SaveCookie(page, _nvc["userFullname"], _nvc["userEmail"]);
                     bool ret = SendEmailNotification(settings, caseId, projectId, trackerCaseInfo);
@@ -211,7 +216,7 @@ namespace LorriLia.General.Extranet.PublishNew
                 if (caseId != Constants.NotAvailable)
                 {
                     TrackerDB trackerDB = new TrackerDB();
-                    trackerDB.DeleteCase(settings.CaseID, settings.UserID, settings.GroupID, true);
+                    trackerDB.DeleteCase(caseId, settings.UserID, settings.GroupID, true);
                 }
                 _error = e.Message;
             }
