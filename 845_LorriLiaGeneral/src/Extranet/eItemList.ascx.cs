@@ -138,11 +138,17 @@ namespace LorriLia.General.Extranet {
         protected void btnRemoveShare_Click(object sender, EventArgs e) {
             int iCount = 0;
             notifyMsg.Visible = false;
+            List<ItemInfo> shownItems = edb.GetExtranetItemsForAppId(SessionSettings.GroupId, rbAppSpecific.Checked ? AppId : LorriLia.Utils.Constants.NotAvailable, (rbAll.Checked && AppId == (int)Constants.ApplicationType.Reports) ? string.Empty : SecondaryId, this.IsPublicEnabled);
             foreach(GridItem gridItm in grdItems.Items) {
                 CheckBox cbSelect = gridItm.FindControl("cbSelect") as CheckBox;
                 if(cbSelect.Checked) {
                     HiddenField hdfItemId = gridItm.FindControl("hdnItemId") as HiddenField;
-                    edb.DeleteExtranetItem(Convert.ToInt32(hdfItemId.Value));
+                    int itemId = Convert.ToInt32(hdfItemId.Value);
+                    ItemInfo item = shownItems.Find(i => Convert.ToInt32(i.ItemId) == itemId);
+                    if(item == null || !SessionSettings.IsAdminOrCreator(item.UserId)) {
+                        continue;
+                    }
+                    edb.DeleteExtranetItem(itemId);
                     iCount++;
                 }
             }
