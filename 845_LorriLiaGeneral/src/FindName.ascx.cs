@@ -137,6 +137,7 @@ public class FindName : OCBase
 	protected void grdNames_PageIndexChanging(object sender, Telerik.Web.UI.GridPageChangedEventArgs e)
 	{
         ((Component.Web.UI.OCGrid)sender).CurrentPageIndex=e.NewPageIndex;
+        populateData(sender, e);
 	}
 }
 }
