@@ -150,7 +150,7 @@ public class GroupOrPrivateBar : System.Web.UI.UserControl
             // book rather than the one selected.
             CreatedBy = dv[ddlAddressBook.SelectedIndex][3].ToString();
             CreatedTimestamp = Convert.ToDateTime(dv[ddlAddressBook.SelectedIndex][4]).ToString(DateTimeConst.MediumDateTimeFormat);
-            lblCreatedByAndOn.Text = ocr["Created By:&nbsp;"] + CreatedBy + "&nbsp;On&nbsp;" + CreatedTimestamp;   
+            lblCreatedByAndOn.Text = ocr["Created By:&nbsp;"] + HttpUtility.HtmlEncode(CreatedBy) + "&nbsp;On&nbsp;" + CreatedTimestamp;   
             if (selectedGroupId > 0)
             {
                 bool loadFirstGroup = false;            
@@ -283,7 +283,7 @@ public class GroupOrPrivateBar : System.Web.UI.UserControl
             {
                 CreatedBy = dt.Rows[i][3].ToString(); 
                 CreatedTimestamp = Convert.ToDateTime(dt.Rows[i][4]).ToString(DateTimeConst.MediumDateTimeFormat);
-                lblCreatedByAndOn.Text = ocr["Created By:&nbsp;"] + CreatedBy + "&nbsp;On&nbsp;" + CreatedTimestamp;
+                lblCreatedByAndOn.Text = ocr["Created By:&nbsp;"] + HttpUtility.HtmlEncode(CreatedBy) + "&nbsp;On&nbsp;" + CreatedTimestamp;
             }
         }
     }
