@@ -154,10 +154,12 @@ namespace LorriLia.General
         protected void ddlTemplate_SelectedIndexChanged(object sender, EventArgs e)
         {
             messageCollection = (NameValueCollection)ViewState["messageCollection"];
-            // Choosing the prompt item finds no entry, so the indexer returns null and Replace
-            // throws. Relative "App_Themes" references become application paths so images resolve
+            // Choosing the prompt item finds no entry, so the editor content is left as it is.
+            // Relative "App_Themes" references become application paths so images resolve
             // from this page.
-            ocEditor.Content = messageCollection[ddlTemplate.SelectedValue].Replace("App_Themes", ocr.AppPath("App_Themes"));
+            string template = messageCollection[ddlTemplate.SelectedValue];
+            if (template != null)
+                ocEditor.Content = template.Replace("App_Themes", ocr.AppPath("App_Themes"));
         }
 
         private void LoadImageManager()
