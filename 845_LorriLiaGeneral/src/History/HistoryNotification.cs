@@ -52,15 +52,22 @@ namespace LorriLia.General.History
                         // DateTime.Now is read once per user and this same value becomes the new
                         // last-notified time on success, so the next run starts exactly where this
                         // window ended.
-                        SendNotifications(userId, groupId, lastNotifiedTimestamp, DateTime.Now, excludeMyActivities);
+                        try
+                        {
+                            SendNotifications(userId, groupId, lastNotifiedTimestamp, DateTime.Now, excludeMyActivities);
+                        }
+                        catch (Exception userEx)
+                        {
+                            System.Diagnostics.Trace.TraceError("Exception while sending history notification: " + userEx);
+                        }
                     }
                 }
             }
             catch (Exception ex)
             {
-                // Any failure, for any user, ends the loop and is rethrown wrapped. Users after
-                // the failing one get nothing in this run.
-                throw new OCException("Exception while sending history notification.", ex);
+                // A failure for one user is traced and the loop goes on with the next user. Any
+                // other failure is traced and not rethrown, as this runs in a timer callback.
+                System.Diagnostics.Trace.TraceError("Exception while sending history notification: " + ex);
             }
         }
 
@@ -460,8 +467,8 @@ namespace LorriLia.General.History
                     {
                         string objectUrl3 =
                             new OCResources().CreateTrackingTicket(
-                                BusinessConstants.GetDetailPageUrlForApplications(activityInfo.ObjectId,
-                                    activityInfo.ObjectTypeId, Constants.NotAvailable, Constants.NotAvailable,
+                                BusinessConstants.GetDetailPageUrlForApplications(activityInfo.ParentObjectId,
+                                    activityInfo.ParentObjectTypeId, Constants.NotAvailable, Constants.NotAvailable,
                                     activityInfo.GroupId, -1, -1, ""), activityInfo.GroupId);
 
                         if (activityInfo.Finalvalue == string.Empty)
@@ -604,7 +611,10 @@ namespace LorriLia.General.History
                     string trackingUrl = GetTrackingUrl(activityInfo);
                     if (activityInfo.ParentObjectTypeId != Constants.NotAvailable)
                     {
-                        string objectUrl3 = trackingUrl;
+                        string objectUrl3 = new OCResources().CreateTrackingTicket(
+                            BusinessConstants.GetDetailPageUrlForApplications(activityInfo.ParentObjectId,
+                                activityInfo.ParentObjectTypeId, Constants.NotAvailable, Constants.NotAvailable,
+                                activityInfo.GroupId, -1, -1, ""), activityInfo.GroupId);
 
                         if (activityInfo.Finalvalue == string.Empty)
                         {
