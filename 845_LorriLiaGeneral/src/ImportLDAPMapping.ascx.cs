@@ -73,7 +73,11 @@ namespace LorriLia.General
                 {
                     if (importForAddressBookEntries && ds.Tables["property"].Rows[i]["oc"].ToString() == "Ldap_Account_Name")
                     {
-                        ds.Tables["property"].Rows[i].Delete();
+                        DataRow deletedRow = ds.Tables["property"].Rows[i];
+                        deletedRow.Delete();
+                        if (deletedRow.RowState == DataRowState.Detached)
+                            i--;
+                        continue;
                     }
                     propertyValues.Add(ds.Tables["property"].Rows[i]["ldap"].ToString());
                 }
