@@ -207,7 +207,10 @@ namespace LorriLia.General.Integration.AI
                     settings.EngineName = cmbEngine.SelectedValue;
                     settings.ModelName = cmbModel.SelectedValue;
                     string rawKey = txtClientId.Text.Trim();
-                    settings.CustomApiKey = OCSecurity.EncryptString(rawKey);
+                    var existing = aiDb.GetAiModelForGroupId(SessionSettings.GroupId);
+                    settings.CustomApiKey = (existing != null && rawKey == existing.CustomApiKey)
+                        ? rawKey
+                        : OCSecurity.EncryptString(rawKey);
                     settings.UseSharedKey = false;
                 }
 
