@@ -218,9 +218,9 @@ namespace LorriLia.General.Integration.AmazonSes
                 OutgoingServerName = txtServerName.Text.Trim(),
                 OutgoingServerUserName = txtUserName.Text.Trim(),
                 OutgoingServerUserPassword = txtPassword.Text.Trim(),
-                SpamThrottling = string.IsNullOrEmpty(txtSendingQuota.Text.Trim()) ? 0 : Convert.ToInt32(txtSendingQuota.Text.Trim()),
+                SpamThrottling = ParseIntOrZero(txtSendingQuota.Text),
                 LimitPeriod = 1440,
-                Rate = string.IsNullOrEmpty(txtMaxSendRate.Text.Trim()) ? 0 : Convert.ToInt32(txtMaxSendRate.Text.Trim()),
+                Rate = ParseIntOrZero(txtMaxSendRate.Text),
                 OutgoingServerNeedsAuthentication = true,
                 OutserverSecurity = "T",
                 OutserverPortNumber = 587,
@@ -230,6 +230,12 @@ namespace LorriLia.General.Integration.AmazonSes
 
             EmailDB emailDb = new EmailDB();
             emailDb.InsertEmailAccount(emailAccountInfo);
+        }
+
+        private static int ParseIntOrZero(string text)
+        {
+            int value;
+            return int.TryParse(text.Trim(), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out value) ? value : 0;
         }
 
         private void BtnNotificationTest_Click(object sender, EventArgs e)
