@@ -14,6 +14,7 @@ using System.Web.UI.HtmlControls;
 using static LorriLia.BusinessLayer.BusinessConstants;
 using Telerik.Web.UI.Calendar;
 using Newtonsoft.Json;
+using System.Globalization;
 using Constants = LorriLia.BusinessLayer.Framework.Constants;
 
 namespace LorriLia.General.Integration.AmazonSes
@@ -276,9 +277,9 @@ namespace LorriLia.General.Integration.AmazonSes
                 OutgoingServerName = txtServerName.Text.Trim(),
                 OutgoingServerUserName = txtUserName.Text.Trim(),
                 OutgoingServerUserPassword = password,
-                SpamThrottling = string.IsNullOrEmpty(txtSendingQuota.Text.Trim()) ? 0 : Convert.ToInt32(txtSendingQuota.Text.Trim()),
+                SpamThrottling = ParseCount(txtSendingQuota.Text),
                 LimitPeriod = 1440,
-                Rate = string.IsNullOrEmpty(txtMaxSendRate.Text.Trim()) ? 0 : Convert.ToInt32(txtMaxSendRate.Text.Trim()),
+                Rate = ParseCount(txtMaxSendRate.Text),
                 OutgoingServerNeedsAuthentication = true,
                 OutserverSecurity = "T",
                 OutserverPortNumber = 587,
@@ -288,6 +289,12 @@ namespace LorriLia.General.Integration.AmazonSes
 
             EmailDB emailDA = new EmailDB();
             emailDA.InsertEmailAccount(emailAccountInfo);
+        }
+
+        private static int ParseCount(string text)
+        {
+            int value;
+            return int.TryParse(text.Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out value) ? value : 0;
         }
 
         private void BtnNotificationTest_Click(object sender, EventArgs e)
