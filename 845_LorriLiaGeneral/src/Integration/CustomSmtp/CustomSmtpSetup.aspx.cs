@@ -119,7 +119,7 @@ namespace LorriLia.General.Integration.CustomSmtp
             }
             emailAccountInfo = new EmailAccountInfo()
             {                
-                Direction = LorriLia.BusinessLayer.BusinessConstants.EmailAccountDirection.Incoming,
+                Direction = LorriLia.BusinessLayer.BusinessConstants.EmailAccountDirection.Outgoing,
                 IntegrationId = integration.IntegrationId,
                 OutgoingServerName = txtServerName.Text.Trim(),
                 OutgoingServerUserName = txtUserName.Text.Trim(),
@@ -170,6 +170,11 @@ namespace LorriLia.General.Integration.CustomSmtp
 
         private void BtnSMTPTest_Click(object sender, EventArgs e)
         {
+            if (emailAccountInfo == null)
+            {
+                master.Notify("Please save the SMTP settings before testing.");
+                return;
+            }
             SmtpInfo smtpinfo = new SmtpInfo()
             {
                 Host = emailAccountInfo.OutgoingServerName,
@@ -177,8 +182,8 @@ namespace LorriLia.General.Integration.CustomSmtp
                 ConnectTimeout = 90,
                 LogonName = emailAccountInfo.OutgoingServerUserName,
                 LogonPassword = emailAccountInfo.OutgoingServerUserPassword,
-                Ssl = false,
-                StartTLS = true
+                Ssl = emailAccountInfo.OutserverSecurity == "S",
+                StartTLS = emailAccountInfo.OutserverSecurity == "T"
             };
 
             var mailinfo = new MailMessageInfo()
