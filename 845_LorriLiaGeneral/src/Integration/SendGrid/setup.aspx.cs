@@ -119,7 +119,7 @@ namespace LorriLia.General.Integration.SendGrid
         
         /// <summary>
         /// Called only when integration is non-null. Leaves emailAccountInfo null if no account is
-        /// linked, and BtnTest_Click reads its fields without checking.
+        /// linked.
         /// </summary>
         private void LoadUIValues()
         {
@@ -162,10 +162,9 @@ namespace LorriLia.General.Integration.SendGrid
                 if (integration != null)
                 {
                     // Resets the integration's stored data to an empty JSON object before the
-                    // email account is inserted.
+                    // email account is saved.
                     integrationDb.UpdateIntegration(integration.IntegrationId, "{}");
-                    // A new account row is inserted each time this step is passed, with no check
-                    // for an account that is already linked.
+                    // The linked account is updated, or inserted when none is linked yet.
                     InsertEmailAccount();
                 }
             }
@@ -194,8 +193,10 @@ namespace LorriLia.General.Integration.SendGrid
             // Fixed transport settings: port 587 with security "T", matching the StartTLS and
             // non-SSL choice used by the test send. LimitPeriod 1440 equals the number of minutes
             // in a day.
+            int emailAccountId = emailAccountInfo?.EmailAccountId ?? -1;
             emailAccountInfo = new EmailAccountInfo()
             {
+                EmailAccountId = emailAccountId,
                 Direction = BusinessLayer.BusinessConstants.EmailAccountDirection.SendOnly,
                 IntegrationId = integration.IntegrationId,
                 OutgoingServerName = txtServer.Text.Trim(),
@@ -209,7 +210,10 @@ namespace LorriLia.General.Integration.SendGrid
                 EmailAccountName = app.ToString()
             };
             EmailDB emailDb = new EmailDB();
-            emailDb.InsertEmailAccount(emailAccountInfo);
+            if (emailAccountId > 0)
+                emailDb.UpdateEmailAccount(emailAccountInfo);
+            else
+                emailDb.InsertEmailAccount(emailAccountInfo);
         }
         
         /// <summary>
@@ -218,6 +222,14 @@ namespace LorriLia.General.Integration.SendGrid
         /// </summary>
         private void BtnTest_Click(object sender, EventArgs e)
         {
+            if (emailAccountInfo == null)
+            {
+                lblResult.Text = "Failed";
+                lblResult.Attributes.CssStyle.Add("Color", "Red");
+                imgErrorMsg.Visible = false;
+                lblResult.Visible = true;
+                return;
+            }
            SmtpInfo smtpDetail = new SmtpInfo()
             {
                 Host = emailAccountInfo.OutgoingServerName,
