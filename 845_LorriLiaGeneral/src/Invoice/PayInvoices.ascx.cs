@@ -255,7 +255,7 @@ namespace LorriLia.General.Invoice
                 errorMsg = ocr["Please select payment gateway"];
                 return null;
             }
-            var selectedPayment = (GatewayProvider) Convert.ToInt32(Convert.ToSingle(rblPaymentList.SelectedValue));
+            var selectedPayment = (GatewayProvider) Convert.ToInt32(Convert.ToSingle(rblPaymentList.SelectedValue, System.Globalization.CultureInfo.InvariantCulture));
             var gateway = GatewayBase.GetProvider(selectedPayment);
             
 
