@@ -4,6 +4,7 @@ using LorriLia.BusinessLayer.Invoice;
 using LorriLia.BusinessLayer.Invoice.Helper;
 using LorriLia.Utils;
 using System.Collections.Generic;
+using System.Net;
 
 namespace LorriLia.General.Invoice
 {
@@ -52,11 +53,22 @@ namespace LorriLia.General.Invoice
             }
 
             log.WriteInfo("Payment Processing: Stripe:", "Charge Saved Card");
-            var customerId = GetCustomerId(invoiceTransactionInfo, transactionInvoiceObject);
+            string customerId;
+            try
+            {
+                customerId = GetCustomerId(invoiceTransactionInfo, transactionInvoiceObject);
+            }
+            catch (StripeException stripeException)
+            {
+                log.WriteError("Stripe payment failed", "Error: General.Invoice.Stripe.ProcessTransaction() >> " + stripeException.Message, stripeException);
+                transactionResult.TransactionError = stripeException.Message;
+                transactionResult.PaymentStatus = TransactionStatus.transaction_declined;
+                return transactionResult;
+            }
 
             var options = new ChargeCreateOptions
             {
-                Amount = Convert.ToInt32(invoiceTransactionInfo.Amount * 100), //make it as cents
+                Amount = Convert.ToInt32(invoiceTransactionInfo.Amount * (IsZeroDecimalCurrency(transactionInvoiceObject.Currency) ? 1 : 100)), //make it as cents
                 Currency = transactionInvoiceObject.Currency,
                 Description = $"Id: {transactionInvoiceObject.InvoiceId}; Number: {transactionInvoiceObject.Number}",
                 Customer = customerId,
@@ -102,12 +114,12 @@ namespace LorriLia.General.Invoice
                    $"&invId={transactionInvoiceObject.InvoiceId}" +
                    (string.Equals(stripeCharge.Status, "succeeded", StringComparison.CurrentCultureIgnoreCase) ? "&isSuccess=yes" : "") +
                    $"&card_id={((Card)stripeCharge.Source).Id}" +
-                  $"&addr1={buyer.Address1}" +
-                  $"&addr2={buyer.Address2}" +
-                  $"&city={buyer.City}" +
-                  $"&state={buyer.State}" +
-                  $"&country={buyer.Country}" +
-                  $"&zip={buyer.ZipCode}");
+                  $"&addr1={WebUtility.UrlEncode(buyer.Address1)}" +
+                  $"&addr2={WebUtility.UrlEncode(buyer.Address2)}" +
+                  $"&city={WebUtility.UrlEncode(buyer.City)}" +
+                  $"&state={WebUtility.UrlEncode(buyer.State)}" +
+                  $"&country={WebUtility.UrlEncode(buyer.Country)}" +
+                  $"&zip={WebUtility.UrlEncode(buyer.ZipCode)}");
                  
             }
             catch (StripeException stripeException)
@@ -162,6 +174,11 @@ namespace LorriLia.General.Invoice
             }
 
             return customer.Id;
+        }
+
+        private static bool IsZeroDecimalCurrency(string currency)
+        {
+            return string.Equals(currency, "JPY", StringComparison.OrdinalIgnoreCase);
         }
 
         private static bool IsBuyerExist(BusinessLayer.Invoice.Invoice transactionInvoiceObject)
@@ -233,14 +250,14 @@ namespace LorriLia.General.Invoice
 
                 var chargeOptions = new ChargeCreateOptions
                 {
-                    Amount = (long)(invoiceTransactionInfo.Amount * 100), //make it as cents
+                    Amount = (long)(invoiceTransactionInfo.Amount * (IsZeroDecimalCurrency(invoice.Currency) ? 1 : 100)), //make it as cents
                     Currency = invoice.Currency,
                     Description = $"Id: {invoice.InvoiceId}; Number: {invoice.Number}",
                     Customer = customer.Id
                 };
                 var chargeService = new ChargeService();
                 var charge = chargeService.Create(chargeOptions, requestOptions);
-                paymentStatusUrl += "&amount=" + (charge.Amount / 100d).ToString("#.##") +
+                paymentStatusUrl += "&amount=" + (charge.Amount / (IsZeroDecimalCurrency(invoice.Currency) ? 1d : 100d)).ToString("#.##") +
                        "&status=" + charge.Status +
                        "&trans_id=" + charge.Id +
                        "&card_type=" + ((Card)charge.Source).Brand +
@@ -249,12 +266,12 @@ namespace LorriLia.General.Invoice
                        $"&exp_yr={((Card)charge.Source).ExpYear}" +
                        "&card_id=" + ((Card)charge.Source).Id +
                        "&customer_id=" + customer.Id +
-                       "&addr1=" + buyer.Address1 +
-                       "&addr2=" + buyer.Address2 +
-                       "&city=" + buyer.City +
-                       "&state=" + buyer.State +
-                       "&country=" + buyer.Country +
-                       "&zip=" + buyer.ZipCode +
+                       "&addr1=" + WebUtility.UrlEncode(buyer.Address1) +
+                       "&addr2=" + WebUtility.UrlEncode(buyer.Address2) +
+                       "&city=" + WebUtility.UrlEncode(buyer.City) +
+                       "&state=" + WebUtility.UrlEncode(buyer.State) +
+                       "&country=" + WebUtility.UrlEncode(buyer.Country) +
+                       "&zip=" + WebUtility.UrlEncode(buyer.ZipCode) +
                        "&isSuccess=yes";
 
                 log.WriteInfo("Payment Processing: Stripe: Status", charge.Status);
@@ -272,7 +289,7 @@ namespace LorriLia.General.Invoice
                 paymentStatusUrl += "&exp_mo=";
                 paymentStatusUrl += "&exp_yr=";
                 paymentStatusUrl += "&isSuccess=no";
-                paymentStatusUrl += "&error=" + stripeException.Message;
+                paymentStatusUrl += "&error=" + WebUtility.UrlEncode(stripeException.Message);
             }
 
             return paymentStatusUrl;
