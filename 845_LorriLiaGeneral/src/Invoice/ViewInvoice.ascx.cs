@@ -352,7 +352,7 @@ namespace LorriLia.General.Invoice
                     IsExtranet = SessionSettings.IsExtranetUser;
                     invObj = (Invoice)ViewState["invObj"];
                     string senderEmail = IsExtranet ? invObj.BuyerInfo.Email : SessionSettings.EmailAddress;
-                    string receiverEmail = IsExtranet ? invObj.BuyerInfo.Email : SessionSettings.EmailAddress;
+                    string receiverEmail = IsExtranet ? invObj.SellerInfo?.InvoiceEmail : invObj.BuyerInfo.Email;
                     idb = new InvoiceDB();
 
                     InvoiceTransactionInfo d = new InvoiceTransactionInfo();
@@ -408,8 +408,10 @@ namespace LorriLia.General.Invoice
                 string imgName = node.Attributes["Name"].InnerText;
                 if (imgName == "watermark")
                 {
-                    Image img = Image.FromFile(this.ocr.DiskPath(watermarkImageFile));
-                    node.SelectSingleNode("//ms:ImageData", nsmgr).InnerText = ImageToBase64(img, ImageFormat.Jpeg);
+                    using (Image img = Image.FromFile(this.ocr.DiskPath(watermarkImageFile)))
+                    {
+                        node.SelectSingleNode("//ms:ImageData", nsmgr).InnerText = ImageToBase64(img, ImageFormat.Jpeg);
+                    }
                 }
                 if (imgName == "orglogo")
                 {
@@ -421,8 +423,10 @@ namespace LorriLia.General.Invoice
                     {
                         logopath = ocr.DiskPath("images/1by1.gif");
                     }
-                    Image img = Image.FromFile(logopath);
-                    node.LastChild.SelectNodes("//ms:ImageData", nsmgr)[1].InnerText = ImageToBase64(img, ImageFormat.Jpeg);
+                    using (Image img = Image.FromFile(logopath))
+                    {
+                        node.LastChild.SelectNodes("//ms:ImageData", nsmgr)[1].InnerText = ImageToBase64(img, ImageFormat.Jpeg);
+                    }
                 }
             }
             return xmlDoc;
