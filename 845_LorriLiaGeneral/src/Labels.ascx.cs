@@ -235,15 +235,15 @@ namespace LorriLia.General
                     HiddenField hdnColorID = (HiddenField)item.FindControl("hdnColorID");
                     string colorvalue = hdnColorID.Value;
 
-                    // An empty hidden value makes Convert.ToInt32 fail on "" and the index [1] go
-                    // out of range.
+                    // A row with no colour in the scheme has an empty hidden value and is skipped.
+                    if (colorvalue == string.Empty)
+                    {
+                        continue;
+                    }
                     int ObjectCount = Convert.ToInt32(colorvalue.Split('~')[0]);
                     string ObjectName = colorvalue.Split('~')[1];
-                    // Labels are fetched again for every row, and rows are matched to labels by
-                    // position. This relies on the same order and count as when the page was
-                    // bound.
-                    cs = new GeneralDB().GetClassifications(SessionSettings.GroupId, (EventType)(-1));
-                    int ID = cs[item.ItemIndex].LabelId;
+                    // Each row carries its own label id in the delete button's command argument.
+                    int ID = Convert.ToInt32(((LinkButton)item.FindControl("ibDelete")).CommandArgument);
 
                     string value = txtLabelName.Text;
                     value = GetStatusValueName(value);
