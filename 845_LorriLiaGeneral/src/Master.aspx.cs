@@ -204,7 +204,7 @@ namespace LorriLia.General
         {
             List<MenuItem> menuItems = this.frameworkDB.GetMenubar();
 
-            if (menuItems.Count >= 2)
+            if (menuItems.Count >= 3)
             {
                 var btnApplication = (RadToolBarButton) this.topMenu.FindItemByText("Applications");
                 btnApplication.Attributes.Add("onclick",
