@@ -96,7 +96,7 @@ namespace LorriLia.General.Metabase
 
                 ((System.Web.UI.WebControls.Label)(this.Parent.Parent.Controls[0])).Text = item.Text;
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
         }
 
@@ -120,7 +120,7 @@ namespace LorriLia.General.Metabase
 
             if (cmdAccounts.SelectedItem != null)
             {
-                combovalue = cmdAccounts.SelectedItem.Text;
+                combovalue = cmdAccounts.SelectedItem.Value;
             }
 
             return combovalue;
