@@ -330,6 +330,7 @@ namespace LorriLia.General.Metabase
                 notifyMsg.Text = "Incorrect time format.";
                 notifyMsg.IsError = true;
                 notifyMsg.Visible = true;
+                duration = -1;
             }
             return duration;
         }
@@ -361,6 +362,16 @@ namespace LorriLia.General.Metabase
             }
 
             int duration = GetDurationInSeconds(txtHrs.Value, txtMins.Value, txtSecs.Value);
+            if (duration == -1)
+            {
+                return;
+            }
+
+            if (startDateTime.SelectedDate == null)
+            {
+                errorDiv.InnerText = "*Start time should be selected.";
+                return;
+            }
 
             DateTime timestamp = (DateTime)startDateTime.SelectedDate;
             timestamp = OCDateTime.ConvertToUtc(timestamp, SessionSettings.UserTzInfo);
