@@ -61,7 +61,9 @@ namespace LorriLia.General.Metabase
                 this.ddlFirst.DataValueField = "id";
                 this.ddlFirst.DataBind();
                 this.ddlFirst.ClearSelection();
-                setListItem(this.ddlFirst.FindItemByValue(Convert.ToString(dtDropdownsFF.Select("columnName like 'email_address'")[0]["id"])));
+                DataRow[] emailRows = dtDropdownsFF.Select("columnName like 'email_address'");
+                if (emailRows.Length > 0)
+                    setListItem(this.ddlFirst.FindItemByValue(Convert.ToString(emailRows[0]["id"])));
                 this.noSelection = this.ocr["-- Ignore --"];
 
                 dtDropdowns.Rows[0]["name"] = noSelection;
