@@ -101,21 +101,17 @@ namespace LorriLia.General.Metabase
                             }
                                 break;
                         case "currency_id":
-                            returnArr.Add(this.ListValues.Tables[0].
-                                Select("id = " + dr[colNameStr].ToString())[0]["value"].ToString());
+                            returnArr.Add(this.LookupValue(this.ListValues.Tables[0], dr[colNameStr].ToString()));
                             break;
                         case "state_id":
-                            returnArr.Add(this.ListValues.Tables[1].
-                                Select("id = " + dr[colNameStr].ToString())[0]["value"].ToString());
+                            returnArr.Add(this.LookupValue(this.ListValues.Tables[1], dr[colNameStr].ToString()));
                             break;
                         case "source_id":
-                            returnArr.Add(this.ListValues.Tables[5].
-                                Select("id = " + dr[colNameStr].ToString())[0]["value"].ToString());
+                            returnArr.Add(this.LookupValue(this.ListValues.Tables[5], dr[colNameStr].ToString()));
                             break;
                         case "country_id":
                         case "other_country_id":
-                            returnArr.Add(this.ListValues.Tables[3].
-                                Select("id = " + dr[colNameStr].ToString())[0]["value"].ToString());
+                            returnArr.Add(this.LookupValue(this.ListValues.Tables[3], dr[colNameStr].ToString()));
                             break;
 
                         default:
@@ -125,6 +121,12 @@ namespace LorriLia.General.Metabase
                 }
             }
             return returnArr;
+        }
+
+        private string LookupValue(DataTable table, string id)
+        {
+            DataRow[] rows = table.Select("id = " + id);
+            return rows.Length > 0 ? rows[0]["value"].ToString() : string.Empty;
         }
 
         protected void rptColumnValues_ItemDataBound(Object sender, RepeaterItemEventArgs e)
