@@ -99,7 +99,7 @@ namespace LorriLia.General.Metabase
             if (retValue > 0)
             {
                 DocumentDB docDb = new DocumentDB();
-                docDb.RemoveAllMetaAttachments(mqs.Me, new System.Collections.Generic.List<int>() { competitorId }, SessionSettings.UserId);
+                docDb.RemoveAllMetaAttachments(main.Mqs.Me, new System.Collections.Generic.List<int>() { competitorId }, SessionSettings.UserId);
             }
 
             btnCancel_Click(sender, e);
