@@ -68,7 +68,7 @@ namespace LorriLia.General.Metabase
 
             if (!SessionSettings.IsAdminOrCreator((int)dv[0]["ownerId"]))
             {
-                LorriLia.BusinessLayer.Security.SecurityObject obj = new MetaDB().GetAccessPermission(MetaConstants.MetaEntity.Contact, this.contactId, SessionSettings.UserId, SessionSettings.GroupId);
+                LorriLia.BusinessLayer.Security.SecurityObject obj = new MetaDB().GetAccessPermission(this.childMe, this.contactId, SessionSettings.UserId, SessionSettings.GroupId);
                 if (!obj.AccessDelete)
                 {
                     this.canDelete = false;
@@ -135,9 +135,8 @@ namespace LorriLia.General.Metabase
             if (rowsAffected > 0)
             {
                 DocumentDB dlib = new DocumentDB();
-                // Attachments are removed under the parent's entity type, not childMe, though the
-                // id is the contact's.
-                dlib.RemoveAllMetaAttachments(this.mqs.Me, new System.Collections.Generic.List<int> { this.contactId }, SessionSettings.UserId);
+                // Attachments are removed under the child entity type, matching the contact's id.
+                dlib.RemoveAllMetaAttachments(this.childMe, new System.Collections.Generic.List<int> { this.contactId }, SessionSettings.UserId);
             }
             this.btnCancel_Click(sender, e);
         }
