@@ -477,10 +477,13 @@ namespace LorriLia.General.Metabase
             {
                 radCustom.Checked = true;
                 // A custom date is read positionally: characters 0-3 are the year, 4-5 the month
-                // and 6-7 the day, the same layout as the "yyyyMMdd" output in SetCondition.
+                // and 6-7 the day, the same layout as the "yyyyMMdd" output in SetCondition. The
+                // sortable "s" output has a dash after the year and after the month, so its
+                // positions shift by one and two.
+                int offset = condition.IndexOf('-') == 4 ? 1 : 0;
                 int year = Convert.ToInt32(condition.Substring(0, 4));
-                int month = Convert.ToInt32(condition.Substring(4, 2));
-                int day = Convert.ToInt32(condition.Substring(6, 2));
+                int month = Convert.ToInt32(condition.Substring(4 + offset, 2));
+                int day = Convert.ToInt32(condition.Substring(6 + 2 * offset, 2));
                 ocdpCustom.SelectedDate = new DateTime(year, month, day);
             }
         }
