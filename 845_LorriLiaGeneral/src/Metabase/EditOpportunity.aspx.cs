@@ -78,6 +78,11 @@ namespace LorriLia.General.Metabase
 
         private void btnSave_Click(object sender, System.EventArgs e)
         {
+            if (sob != null && (sob.AccessRead == false || sob.AccessAppend == false || sob.AccessWrite == false))
+            {
+                return;
+            }
+
             if (!Page.IsValid)
             {
                 notifyMsg.Text = ocr["Please check below for errors."];
