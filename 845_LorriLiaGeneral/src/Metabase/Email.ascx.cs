@@ -238,7 +238,7 @@ namespace LorriLia.General.Metabase
                     }
                     catch (Exception ex)
                     {
-                        notifyMsg.Text += "<b>" + emailAccount.EmailAccountName + "</b>: " + ex.Message + "<br/>";
+                        notifyMsg.Text += "<b>" + System.Web.HttpUtility.HtmlEncode(emailAccount.EmailAccountName) + "</b>: " + System.Web.HttpUtility.HtmlEncode(ex.Message) + "<br/>";
                         log?.WriteError("lnkNewEmail_Click", ex.Message);
                     }
                 }
