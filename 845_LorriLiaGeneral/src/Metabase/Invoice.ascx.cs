@@ -143,7 +143,7 @@ namespace LorriLia.General.Metabase
         /// </summary>
         public bool GetIsNewVisisble(object timeStamp)
         {
-            DateTime dt = Convert.ToDateTime(timeStamp);
+            DateTime dt = Convert.IsDBNull(timeStamp) ? DateTime.MinValue : Convert.ToDateTime(timeStamp);
             if (dt > this.LastVisitedTime)
                 return true;
             return false;
@@ -188,7 +188,8 @@ namespace LorriLia.General.Metabase
             }
             else
             {
-                double dbCalculated = Convert.ToDouble(dbtot) - Convert.ToDouble(dbtot) * Convert.ToDouble(discount) / 100;
+                double dbDiscount = Convert.IsDBNull(discount) ? 0 : Convert.ToDouble(discount);
+                double dbCalculated = Convert.ToDouble(dbtot) - Convert.ToDouble(dbtot) * dbDiscount / 100;
                 return GetCurrencyFormat(dbCur.ToString(), dbCalculated);
             }
         }
