@@ -51,8 +51,16 @@ namespace LorriLia.General.Metabase
             content.Append("</tr>");
             content.Append("<tr>");
             content.Append("<td>");
-            content.Append(
-                "<telerik:RadButton ID='btnEdit' runat='server' Primary='true' Text='Edit' CommandName='Edit' Width='70px'></telerik:RadButton>");
+            literal = new Literal();
+            literal.Text = content.ToString();
+            container.Controls.Add(literal);
+            Button btnEdit = new Button();
+            btnEdit.ID = "btnEdit";
+            btnEdit.Text = "Edit";
+            btnEdit.CommandName = "Edit";
+            btnEdit.Width = Unit.Pixel(70);
+            container.Controls.Add(btnEdit);
+            content = new StringBuilder();
             content.Append("</td>");
             content.Append("</tr>");
             content.Append("</table>");
