@@ -41,7 +41,7 @@ namespace LorriLia.General.Metabase
             this.ocr = new OCResources();
             try
             {
-                this.attributeName = Request.QueryString["aname"];
+                this.attributeName = Server.HtmlEncode(Request.QueryString["aname"]);
                 this.attributeId = Convert.ToInt32(Request.QueryString["aId"]);
                 this.textBoxId = Request.QueryString["tId"];
                 string tempString = Request.QueryString["noLink"];
