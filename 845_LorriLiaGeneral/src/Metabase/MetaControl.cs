@@ -294,7 +294,7 @@ namespace LorriLia.General.Metabase
 
             if (isInLineEditRequired)
             {
-                RenderHyperLink(ref tcell, isReadOnly, isRequired, value, rows, maxSize, id, ref ctrl, ctrl2.ClientID, totValue, pkId, false);
+                RenderHyperLink(ref tcell, isReadOnly, isRequired, value, rows, maxSize, id, ref ctrl, ctrl2.ClientID, totValue, pkId, isEditRestricted);
             }
 
             return ctrl;
@@ -374,7 +374,7 @@ namespace LorriLia.General.Metabase
 
             if (isInLineEditRequired)
             {
-                txt = RenderLookupTextBox(ref tcell, isReadOnly, isRequired, value, rows, maxSize, id, attributeId, leftName, ocr, ctrl.ClientID, Mqs.PrimaryKey, false);
+                txt = RenderLookupTextBox(ref tcell, isReadOnly, isRequired, value, rows, maxSize, id, attributeId, leftName, ocr, ctrl.ClientID, Mqs.PrimaryKey, isEditRestricted);
             }
 
             return txt;
@@ -565,7 +565,7 @@ namespace LorriLia.General.Metabase
                             string[] items = value.Split(',');
                             foreach (string str in items)
                             {
-                                if(str != string.Empty)
+                                if(str != string.Empty && ddl.Items.FindItemByValue(str) != null)
                                     ddl.Items.FindItemByValue(str).Checked = true;
                             }
                         }
@@ -810,7 +810,7 @@ namespace LorriLia.General.Metabase
                 }
 
                 string _sbValue = sbValue.ToString();
-                if (_sbValue.LastIndexOfAny(",".ToCharArray()) == (_sbValue.Length - 1))
+                if (_sbValue.Length > 0 && _sbValue.LastIndexOfAny(",".ToCharArray()) == (_sbValue.Length - 1))
                 {
                     _sbValue = _sbValue.Substring(0, _sbValue.Length - 1);
                 }
