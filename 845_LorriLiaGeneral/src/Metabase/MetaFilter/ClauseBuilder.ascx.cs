@@ -558,6 +558,11 @@ namespace LorriLia.General.Metabase.MetaFilter
                     nextNumber = PeekNextNumber(ruleIdStack, formElements);
                     ruleIdStack.Push(nextNumber);
                 }
+                else
+                {
+                    nextNumber = PeekNextNumber(ruleIdStack, formElements);
+                    ruleIdStack.Push(nextNumber);
+                }
             }
             xmlDesigner.Append("</Filter>");
 
