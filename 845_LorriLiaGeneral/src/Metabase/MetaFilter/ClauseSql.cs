@@ -44,6 +44,11 @@ namespace LorriLia.General.Metabase.MetaFilter
                             stack.Push(prependCharacter);
                             reader.MoveToElement();
                             conditionValuesStack.Push(combinationNode);
+                            if (reader.IsEmptyElement)
+                            {
+                                stack.Push(")");
+                                conditionValuesStack.Pop();
+                            }
                             break;
                         case "Cond":
                             int fieldId = Convert.ToInt32(reader.GetAttribute("attr"));
@@ -61,10 +66,12 @@ namespace LorriLia.General.Metabase.MetaFilter
                             {
                                 var values = new string[] { value };
                                 conditionSql = metaFilterDB.GetFilterTagCondition(allAttributes.metaEntity, ref dt, ref values, strOperator);
+                                conditionSql = NegateIfCombinationFalse(conditionValuesStack, conditionSql);
                             }
                             else if( fieldId == MetaConstants.ParentAccountAttributeId )
                             {
                                 conditionSql = metaFilterDB.GetParentSearchWhereClausePart(allAttributes.EntityId, Convert.ToInt32(value));
+                                conditionSql = NegateIfCombinationFalse(conditionValuesStack, conditionSql);
                             }
 
                             stack.Push(conditionSql);
@@ -85,6 +92,15 @@ namespace LorriLia.General.Metabase.MetaFilter
             }
             stack = reverseStack(stack);
             sqlStringBuilder.Append(PrefixToInfix(stack));
+        }
+
+        private static string NegateIfCombinationFalse(Stack<XmlNode> stack, string conditionSql)
+        {
+            if (stack.Count > 0 && stack.Peek().Attributes["value"] != null && stack.Peek().Attributes["value"].Value == CombinationValueFalse)
+            {
+                return string.Format(" NOT ({0})", conditionSql);
+            }
+            return conditionSql;
         }
 
         private AttributesWithListValues AllAttributes { get; set; }
@@ -272,7 +288,7 @@ namespace LorriLia.General.Metabase.MetaFilter
                     break;
                 case "ThisQuarter":
                     valueCheckLower = "DATEADD(QQ, DATEDIFF(QQ, 0, GETDATE()), 0)";
-                    valueCheckUpper = "DATEADD(QQ, DATEDIFF(QQ, -1, GETDATE()), -1)";
+                    valueCheckUpper = "DATEADD(QQ, DATEDIFF(QQ, 0, GETDATE()) + 1, 0)";
                     break;
                 case "Date":
                     valueCheckLower = string.Format("CAST('{0}' AS DATE)", value);
