@@ -977,7 +977,7 @@ namespace LorriLia.General.Metabase
                     DataSet ds = MetaDataSet.GetDataSet(Mqs);
                     foreach (DataRow dr in ds.Tables[1].Rows)
                     {
-                        new MetaDB().SetMetaOwner(Mqs.Me, SessionSettings.GroupId, (int)dr[0], Convert.ToInt32(ddlBulkReassign.SelectedValue), -1, OwnerLabel, ddlBulkReassign.SelectedItem.Text, SessionSettings.UserId, SessionSettings.GroupId);
+                        new MetaDB().SetMetaOwner(Mqs.Me, Mqs.ExternalId, (int)dr[0], Convert.ToInt32(ddlBulkReassign.SelectedValue), -1, OwnerLabel, ddlBulkReassign.SelectedItem.Text, SessionSettings.UserId, SessionSettings.GroupId);
                         trResultMsg.Visible = true;
                         lblResult.Text = ocr["All Items Successfully Reassigned"];
                         lblResult.ForeColor = Color.Green;
