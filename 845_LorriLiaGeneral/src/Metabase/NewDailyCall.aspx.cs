@@ -202,6 +202,10 @@ namespace LorriLia.General.Metabase
             {
                 return Ocr["Please Select Next Call Date"];
             }
+            if (rbNextCall.Checked && txtweeks.Text.Trim() == string.Empty)
+            {
+                return Ocr["Please enter number of weeks"];
+            }
             if (rbArbitary.Checked && ocdpManualDate1.SelectedDate == null)
             {
                 ocdpManualDate1.Enabled = true;
