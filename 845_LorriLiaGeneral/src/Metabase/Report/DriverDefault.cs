@@ -462,10 +462,11 @@ namespace LorriLia.General.Metabase.Report {
                         break;
                 }
             }
-            // The arithmetic is integer division before it is stored as a double, so the ratio is
-            // truncated. For example, (1128 - 10*4)/1024 gives 1, not 1.06. A total of zero throws
-            // DivideByZeroException.
-            MarginRatio = (_genReport.TotalPagePixel - (ReportCriteria.Margin *(count-1)))/total;
+            // The arithmetic is done in floating point, so the ratio keeps its fraction. For
+            // example, (1128 - 10*4)/1024 gives 1.06. With a total of zero the ratio is 1, leaving
+            // widths unscaled.
+            MarginRatio = (total == 0) ? 1.0
+                : (double)(_genReport.TotalPagePixel - (ReportCriteria.Margin *(count-1)))/total;
         }
         /// <summary>
         /// Inserts the position details into the criteria object for retrieval at a later
