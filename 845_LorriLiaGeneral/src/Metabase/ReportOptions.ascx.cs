@@ -191,6 +191,7 @@ namespace LorriLia.General.Metabase
             SetDropDownOrderForSum(ref ddlSum2, ref dt);
             // Margin choices run from 50 to 200 in steps of 25. A stored margin outside this set
             // cannot be selected in PopulateOptionUI.
+            ddlMargin.Items.Clear();
             ddlMargin.Items.Add(new System.Web.UI.WebControls.ListItem("50"));
             ddlMargin.Items.Add(new System.Web.UI.WebControls.ListItem("75"));
             ddlMargin.Items.Add(new System.Web.UI.WebControls.ListItem("100"));
@@ -254,6 +255,7 @@ namespace LorriLia.General.Metabase
         /// </summary>
         private void SetDropDownOrderForSum(ref System.Web.UI.WebControls.DropDownList ddl, ref DataTable dt)
         {
+            ddl.Items.Clear();
             foreach (DataRow dr in dt.Rows)
                 switch (MetaConstants.GetBasicType((MetaConstants.MetaType)(int)dr["type"]))
                 {
