@@ -146,7 +146,7 @@ namespace LorriLia.General.Metabase
             if (!Convert.IsDBNull(oName))
             {
                 sb.AppendFormat("<b>{0}</b>: ", ocr["Sub:"]);
-                sb.Append((string)oName);
+                sb.Append(System.Web.HttpUtility.HtmlEncode((string)oName));
             }
 
             if (!Convert.IsDBNull(oIsPrivate))
@@ -159,7 +159,7 @@ namespace LorriLia.General.Metabase
             if (!Convert.IsDBNull(oDescription) && oDescription != null && ((string)oDescription).Trim().Length > 0)
             {
                 sb.Append("<br/>");
-                sb.Append((string)oDescription);
+                sb.Append(System.Web.HttpUtility.HtmlEncode((string)oDescription));
             }
             return sb.ToString();
         }
