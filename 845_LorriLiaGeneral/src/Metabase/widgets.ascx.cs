@@ -52,12 +52,8 @@ namespace LorriLia.General.Metabase
 
         private const string FieldPrefix = "field";
         private const string OwnerLabel = "Owner";
-        /// <summary>
-        /// Static fields are shared by every instance in the process, so these addresses can carry
-        /// over between requests and users until setAddressForLocatingInMap runs again.
-        /// </summary>
-        public static string personalAddress;
-        public static string otherAddress;
+        public string personalAddress;
+        public string otherAddress;
         private int _parentId;
         private BusinessConstants.ObjectType _parentType;
         private DataSet dataSet;
@@ -372,12 +368,12 @@ namespace LorriLia.General.Metabase
             lookupId = (int)ds.Tables[0].Rows[posId]["lookUpId"];
             value = IsNew ? DBNull.Value : ds.Tables[1].Rows[0][posId];
             address += " " + MetaControl.ListValue(ds.Tables[lookupId], "value", "id", Convert.IsDBNull(value) ? "-1" : value.ToString());
-            // Kept in a static field because RenderEmptyRow reads it later when drawing the
+            // Kept in an instance field because RenderEmptyRow reads it later when drawing the
             // address section header.
             personalAddress = address;
 
             // Only contacts have a second ("other") address; Account and Employee leave
-            // otherAddress unchanged from its previous value.
+            // otherAddress unset.
             if (Mqs.Me == MetaConstants.MetaEntity.Contact)
             {
                 drs = ds.Tables[0].Select("columnName = 'other_address_1'");
