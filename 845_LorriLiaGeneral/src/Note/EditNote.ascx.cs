@@ -288,7 +288,7 @@ namespace LorriLia.General.Note
                 radiobuttonPublic.Checked = true;
             }
 
-            lblUserTime.Text = string.Format("Created by, {0}, {1} <br />On: {2}", dataRowNote["lastName"], dataRowNote["firstName"],
+            lblUserTime.Text = string.Format("Created by, {0}, {1} <br />On: {2}", Server.HtmlEncode(dataRowNote["lastName"].ToString()), Server.HtmlEncode(dataRowNote["firstName"].ToString()),
                                          ((DateTime)dataRowNote["createdDate"]).ToString(DateTimeConst.MediumDateTimeFormat));
 
             if (Convert.ToInt32(dataRowNote["notebookId"]) != Constants.NotAvailable)
@@ -456,6 +456,9 @@ namespace LorriLia.General.Note
             if (IsNoteOpenedInAPopupWindow)
                 OCString.CloseRadWindow();
 
+            if (string.IsNullOrEmpty(ReturnUrl))
+                Response.Redirect(ocr.AppPath("officeportal/notes/notelist.aspx"));
+
             if (appID == Constants.NotAvailable)
             {
                 if (!ReturnUrl.Contains("&cmode"))
@@ -504,6 +507,16 @@ namespace LorriLia.General.Note
             {
                 var path = string.Format("{0}\\{1}{2}", (cmbFolders.SelectedValue), rtbTemplateFileName.Text,
                                          (rtbTemplateFileName.Text.Contains(".htm") ? "" : ".html"));
+
+                var templateRoot = Path.GetFullPath(Constants.GetGroupNoteTemplatesPath(SessionSettings.GroupId)).TrimEnd('\\') + "\\";
+                if (!Path.GetFullPath(path).StartsWith(templateRoot, StringComparison.OrdinalIgnoreCase))
+                {
+                    notifyFileExists.Text = "Invalid file name or folder";
+                    notifyFileExists.Visible = true;
+                    RadNew.Visible = true;
+                    RadNew.VisibleOnPageLoad = true;
+                    return;
+                }
 
                 if (CheckIfFileAlreadyExist(path)) return;
 
