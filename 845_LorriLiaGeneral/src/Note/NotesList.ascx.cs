@@ -40,6 +40,7 @@ namespace LorriLia.General.Note
         public DataSet dataNotes = new DataSet();
         private bool IsAllNotes = false;
         private bool isAttachmentPresent = false;
+        private bool isNeedDataSource = false;
 
         protected OCResources ocr;
         protected LorriLia.UserControl.ToolTip toolTipTag;
@@ -216,7 +217,10 @@ namespace LorriLia.General.Note
                 if (this.dataNotes.Tables.Count != 0)
                 {
                     this.grdNotes.DataSource = this.dataNotes.Tables[0].DefaultView;
-                    this.grdNotes.DataBind();
+                    if (!this.isNeedDataSource)
+                    {
+                        this.grdNotes.DataBind();
+                    }
                 }
             }
         }
@@ -569,7 +573,7 @@ namespace LorriLia.General.Note
                 return input;
             }
 
-            string[] splitStrings = SearchString.Split(' ');
+            string[] splitStrings = SearchString.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
             foreach (var item in splitStrings)
             {
@@ -582,7 +586,9 @@ namespace LorriLia.General.Note
         protected void grdNote_NeedDataSource(object sender, Telerik.Web.UI.GridNeedDataSourceEventArgs e)
         {
             var notesDB = new NotesDB();
-            this.grdNotes.DataSource = notesDB.GetAllNotes(NoteBookId, ObjectTypeId, ObjectId, SessionSettings.UserId, SessionSettings.GroupId, SessionSettings.GetConfigureInfo()).Tables[0].DefaultView;
+            this.isNeedDataSource = true;
+            this.LoadNotes();
+            this.isNeedDataSource = false;
         }
 
         protected void rptDocument_ItemCommand(
