@@ -200,6 +200,8 @@ namespace LorriLia.General.OAuth2.Google
             ViewState["firstname"] = _googleAuthorize.UserInfo.FirstName;
             ViewState["lastname"] = _googleAuthorize.UserInfo.LastName;
             ViewState["domain"] = _googleAuthorize.Domain;
+            Session["googleRefreshToken"] = _googleAuthorize.RefreshToken;
+            Session["googleEmail"] = _googleAuthorize.UserInfo.Email;
         }
 
         /// <summary>
@@ -264,15 +266,15 @@ namespace LorriLia.General.OAuth2.Google
                 // second link is created.
                 if (!deviceSyncDb.IsUserLinked(txtEmail.Text.Trim(), "Google"))
                     deviceSyncDb.LinkUserToOAuthProvider(outUserId, txtEmail.Text.Trim(),
-                        "Google", (string)ViewState["domain"], _googleAuthorize.RefreshToken);
+                        "Google", (string)ViewState["domain"], (string)Session["googleRefreshToken"]);
                 else
                 {
-                    deviceSyncDb.SetUserProviderDetails(_googleAuthorize.UserInfo.Email, "Google",
-                        (string)ViewState["domain"], _googleAuthorize.RefreshToken);
+                    deviceSyncDb.SetUserProviderDetails((string)Session["googleEmail"], "Google",
+                        (string)ViewState["domain"], (string)Session["googleRefreshToken"]);
                 }
                 CreateLoginSession(outUserId);
                 SendInvitationEmail(password);
-                // Issues the forms-authentication cookie for the entered email and redirects.
+                // Issues the forms-authentication cookie for the session email and redirects.
                 BtnLogin_Click(sender, e);
             }
             catch (Exception exception)
@@ -457,11 +459,12 @@ namespace LorriLia.General.OAuth2.Google
         }
 
         /// <summary>
-        /// Uses the entered email, not the session email used by CreateLoginSession.
+        /// Uses the session email, as CreateLoginSession does, and only when a login session exists.
         /// </summary>
         private void BtnLogin_Click(object sender, EventArgs e)
         {
-            FormsAuthentication.RedirectFromLoginPage(txtEmail.Text.Trim(), true);
+            if (Session[Constants.LorriLiaSessionName] == null) return;
+            FormsAuthentication.RedirectFromLoginPage(SessionSettings.EmailAddress, true);
         }
 
         private void BtnNext_Click(object sender, EventArgs e)
