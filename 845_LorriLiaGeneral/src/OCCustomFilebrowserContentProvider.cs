@@ -433,7 +433,6 @@ namespace LorriLia.General
             //Get DB DocumentSpace
             //Recalculate DocumentSpace
             double documentSpace = (double)file.ContentLength / 1048576.0F;
-            documentDB.UpdateDocumentPhotoSpace(documentSpace, SessionSettings.GroupId);
             //When Document exceeded Account Quota - restrict (XDESK-1418)
             if (documentSpace + acctDocumentSpace > acctQuota)
             {
@@ -445,6 +444,8 @@ namespace LorriLia.General
                 p.ClientScript.RegisterStartupScript(p.GetType(), "SetHelpFileOnLoad", script);
                 return "Error : File can not be uploaded, because your Account disk space quota is exceeded.";
             }
+
+            documentDB.UpdateDocumentPhotoSpace(documentSpace, SessionSettings.GroupId);
 
             //Write the file using the new path
             file.SaveAs(virtFilePath);
@@ -590,6 +591,13 @@ namespace LorriLia.General
                     filesystem = filesystem.Replace('/', '\\');
                     filesystem = PathHelper.AddStartingSlash(filesystem, '\\');
                     string result = pair.Value + filesystem;
+                    string root = Path.GetFullPath(pair.Value).TrimEnd('\\');
+                    string fullPath = Path.GetFullPath(result).TrimEnd('\\');
+                    if (!fullPath.Equals(root, System.StringComparison.OrdinalIgnoreCase) &&
+                        !fullPath.StartsWith(root + "\\", System.StringComparison.OrdinalIgnoreCase))
+                    {
+                        return null;
+                    }
                     return result;
                 }
             }
