@@ -90,6 +90,7 @@ namespace LorriLia.General
                             break;
 
                     }
+                    editions.RemoveAll(delegate(AccountingEditionInfo info) { return info == null; });
                     break;
                 }
             }
