@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Web;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using LorriLia.Component.Web.UI;
@@ -98,7 +99,12 @@ namespace LorriLia.General
 
             if (AsyncUpload1.UploadedFiles.Count > 0 && Thumbnail.DataValue.Length > 0)
             {
-                InsertAttachment();
+                string uploadError = InsertAttachment();
+                if (!string.IsNullOrEmpty(uploadError))
+                {
+                    ClientScript.RegisterStartupScript(this.Page.GetType(), "uploaderror", "alert(" + HttpUtility.JavaScriptStringEncode(uploadError, true) + ");", true);
+                    return;
+                }
             }
 
             if (Convert.ToInt32(Request.QueryString["appid"]) == 22)
@@ -147,12 +153,12 @@ namespace LorriLia.General
                 }
             }
 
-            return string.Empty;
+            return error;
         }
 
         private void processRemoveIds()
         {
-            if (DocIdList != "null")
+            if (!string.IsNullOrEmpty(DocIdList) && DocIdList != "null")
             {
                 ReturnStatus status = this.ddb.RemoveAttachmentIfTemp(Convert.ToInt32(DocIdList), SessionSettings.UserId,
                                                             SessionSettings.IsAdmin);
