@@ -82,8 +82,19 @@ namespace LorriLia.General
 
         private static void RegisterCssLink(Page page, string id, string href)
         {
-            // Without a server-side head there is nowhere to add the link, so the stylesheet is
-            // silently skipped.
+            // During an async postback the head is not re-rendered, so the link is added on the client.
+            var scriptManager = ScriptManager.GetCurrent(page);
+            if (scriptManager != null && scriptManager.IsInAsyncPostBack)
+            {
+                string safeId = HttpUtility.JavaScriptStringEncode(id);
+                string cssJs = "if(!document.getElementById('" + safeId + "')){var l=document.createElement('link');l.id='" + safeId +
+                    "';l.rel='stylesheet';l.href='" + HttpUtility.JavaScriptStringEncode(href) +
+                    "';document.getElementsByTagName('head')[0].appendChild(l);}";
+                ScriptManager.RegisterStartupScript(page, page.GetType(), "OC_TOAST_CSS_" + id, cssJs, true);
+            }
+
+            // Without a server-side head there is nowhere to add the link on the server, so outside
+            // an async postback the stylesheet is silently skipped.
             if (page.Header == null) return; // Page must use <head runat="server">
 
             // Avoid duplicate <link> if multiple controls register assets
