@@ -43,7 +43,7 @@ namespace LorriLia.General
             // The "id" query value does double duty: "Y" marks a private upload, and any other
             // non-empty value is treated as a document id.
             isPrivate = !string.IsNullOrEmpty(Request.QueryString["id"]) && Request.QueryString["id"] == "Y";
-            DocIdList = string.IsNullOrEmpty(Request.QueryString["id"]) ? "null" : Request.QueryString["id"];
+            DocIdList = string.IsNullOrEmpty(Request.QueryString["id"]) || isPrivate ? "null" : Request.QueryString["id"];
 
             if (!IsPostBack)
             {
