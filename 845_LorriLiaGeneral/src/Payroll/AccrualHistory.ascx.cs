@@ -91,7 +91,10 @@ namespace LorriLia.General.Payroll
         protected void Page_PreRender(object sender, EventArgs e)
         {
             grdAccrualHistory.AllowPaging = false;
-            LoadAccrualData();
+            if (grdAccrualHistory.DataSource == null)
+            {
+                LoadAccrualData();
+            }
         }
 
         private bool isTimeOffDay = false;
