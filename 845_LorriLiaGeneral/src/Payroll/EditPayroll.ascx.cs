@@ -159,9 +159,9 @@ namespace LorriLia.General.Payroll
                 chkCalendar.Checked = false;
             }
 
-            // Runs after the edition check, so on a new category chkCalendar is checked again even
-            // when the edition check has just unchecked and disabled it.
-            if ( IsNewFlag == "Y" )
+            // Runs after the edition check, so on the first request for a new category chkCalendar
+            // is checked again even when the edition check has just unchecked and disabled it.
+            if ( IsNewFlag == "Y" && !IsPostBack )
             {
                 chkCalendar.Checked = true;
                 chkTimesheet.Checked = true;
