@@ -108,11 +108,11 @@ namespace LorriLia.General.Payroll
             // table, the available-time row and grid columns 4 and 5 are hidden.
             if (categoryType != null)
             {
-                lblName.Text = ocr["Time Off Category : "] + categoryName;
+                lblName.Text = ocr["Time Off Category : "] + HttpUtility.HtmlEncode(categoryName);
             }
             else
             {
-                lblName.Text = ocr["Payroll Category : "] + categoryName;
+                lblName.Text = ocr["Payroll Category : "] + HttpUtility.HtmlEncode(categoryName);
                 tblAccrualPolicy.Visible = false;
                 trAvailableTime.Visible = false;
                 grdOverhead.Columns[4].Visible = false;
