@@ -115,9 +115,8 @@ namespace LorriLia.General.Publish
 				{
 					case "Date":
 						validator.Append("if (IsInValidDate(document.pubform." + name + ", 'mm/dd/yyyy')) return false;\n");
-						// The hint is the current culture's short date pattern in lower case, e.g.
-						// M/d/yyyy becomes m/d/yyyy.
-						sb.Append("(" + System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.ToLower() + " format)");
+						// The hint shows the same month/day/year pattern that the script checks.
+						sb.Append("(mm/dd/yyyy format)");
 						break;
 
 					case "Email":
@@ -294,7 +293,7 @@ namespace LorriLia.General.Publish
 				// For UDF lists the option value is the text column itself; otherwise it is the
 				// row's "id" column. dv must have the valueAlias column and, when isUdf is false,
 				// an "id" column as well.
-				sb.Append((isUdf ? dv[i][valueAlias] : dv[i]["id"]).ToString());
+				sb.Append(HttpUtility.HtmlAttributeEncode((isUdf ? dv[i][valueAlias] : dv[i]["id"]).ToString()));
 				sb.Append("\"");
 
 				// isDefault is optional. Rows with "Y" are preselected.
@@ -304,7 +303,7 @@ namespace LorriLia.General.Publish
 				}
 
 				sb.Append(">");
-				sb.Append((dv[i][valueAlias]).ToString());
+				sb.Append(HttpUtility.HtmlEncode((dv[i][valueAlias]).ToString()));
 				sb.Append("</option>\n");
 			}
 			sb.Append("      </select>\n");
