@@ -157,12 +157,12 @@ namespace LorriLia.General.Publish
                 {
                     chkType = key.IndexOf(ValidateCheckBoxNamePrefix);
                     // Unchecked checkboxes are not posted at all, so each key found here is
-                    // forwarded with "1" regardless of its posted value.
+                    // forwarded with "1" unless its posted value is "0".
                     if (chkType == -1) continue; // not of the type we need
                 }
                 key = key.Substring(chkType, key.Length - chkType);
 
-                sb.Append(AddHiddenInput(key, "1"));
+                sb.Append(AddHiddenInput(key, coll[keys[i]] == "0" ? "0" : "1"));
             }
 
             // Values are trimmed, and an empty box gives an empty value.
