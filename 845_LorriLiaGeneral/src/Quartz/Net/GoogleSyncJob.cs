@@ -54,10 +54,9 @@ namespace LorriLia.General.Quartz.Net
                             if (!capability.IsAllowed)
                             {
                                 if (log != null) log.WriteInfo("RunScheduledReport()", string.Format("Deactivated Job Group: {0} - Capability not allowed", info.PrimaryId));
-                                // This return leaves the whole loop, so jobs after a disallowed
-                                // one wait for a later run; the finally still records the current
-                                // job's result.
-                                return;
+                                // Move on to the next waiting job; the finally still records the
+                                // current job's result.
+                                continue;
                             }
                             StartSync(info.PrimaryId);
                         }
