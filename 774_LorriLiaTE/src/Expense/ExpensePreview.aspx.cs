@@ -162,16 +162,13 @@ namespace LorriLia.TE.Expense
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            // The access check for this expense and the current user runs only on the first
-            // request, not on postbacks.
-            if (!this.Page.IsPostBack)
-            {
-                SecurityObjectDB so = new SecurityObjectDB();
-                so.CheckUrlSecurity(BusinessLayer.BusinessConstants.ObjectType.Expense,
-                                    SessionSettings.GetConfigureInfo(),
-                                    this.ExpenseId,
-                                    SessionSettings.UserId, false);
-            }
+            // The access check for this expense and the current user runs on every request,
+            // postbacks included.
+            SecurityObjectDB so = new SecurityObjectDB();
+            so.CheckUrlSecurity(BusinessLayer.BusinessConstants.ObjectType.Expense,
+                                SessionSettings.GetConfigureInfo(),
+                                this.ExpenseId,
+                                SessionSettings.UserId, false);
 
             ((General.PopupMaster)this.Master).Title = ocr["Expense Preview"];
         }
