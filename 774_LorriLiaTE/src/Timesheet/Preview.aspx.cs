@@ -300,7 +300,7 @@ namespace LorriLia.TE.Timesheet
             date = detail.TaskDate,
             hours = Convert.ToDecimal(detail.TimeDuration),
             billable = detail.IsBillable == "Y",
-            details = detail.Description,
+            details = HttpUtility.HtmlEncode(detail.Description),
             row_number = detail.SerialNumber,
             project_name = GetProjectName(detail.AccountName, detail.ProjectName),
             service_item_name = detail.TaskName,
