@@ -164,7 +164,7 @@ namespace LorriLia.TE.Expense.Reports.Custom
             ReportDB db = new ReportDB();
             // Dates are sent as MM/dd/yyyy text, and the report id comes straight from the query
             // string.
-            ds = db.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromdt.ToString("MM/dd/yyyy"), todt.ToString("MM/dd/yyyy"),
+            ds = db.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromdt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), todt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture),
                                  userId, string.Empty, ref path, ref name, reportDiskPath  );
             cv2.ds = ds;
             cv2.Visible = true;
