@@ -144,7 +144,7 @@ namespace LorriLia.TE.Expense.Reports.Expense
             // ref arguments.
             ds = new ReportDB()
                     .GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]),
-                                   fd.ToString("MM/dd/yyyy"), td.ToString("MM/dd/yyyy"),
+                                   fd.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), td.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture),
                                    string.Empty, string.Empty, ref path, ref name, reportDiskPath);
 
             cv2.ds = ds;
