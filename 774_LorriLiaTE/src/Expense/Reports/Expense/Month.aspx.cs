@@ -133,7 +133,7 @@ namespace LorriLia.TE.Expense.Reports.Expense {
              // month's last day, for example 02/29/2024 for February 2024.
              DateTime eDate = sDate.AddMonths(1).AddSeconds(-1);
              ds = new ReportDB().GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]),
-                                          sDate.ToString("MM/dd/yyyy"), eDate.ToString("MM/dd/yyyy"), string.Empty, string.Empty, ref path, ref name, reportDiskPath);
+                                          sDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), eDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), string.Empty, string.Empty, ref path, ref name, reportDiskPath);
 
              cv2.ds = ds;
              cv2.Visible = true;
