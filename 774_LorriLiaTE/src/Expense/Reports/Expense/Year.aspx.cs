@@ -111,7 +111,7 @@ namespace LorriLia.TE.Expense.Reports.Expense
             DateTime toDate = new DateTime(Convert.ToInt32(ddlYear.SelectedValue)+1, 1, 1).AddSeconds(-1);
 
             ReportDB db = new ReportDB();
-            ds = db.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromDate.ToString("MM/dd/yyyy"), toDate.ToString("MM/dd/yyyy"),
+            ds = db.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), toDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture),
                                   string.Empty, string.Empty, ref path, ref name, reportDiskPath);
             cv2.ds = ds;
             cv2.Visible = true;
