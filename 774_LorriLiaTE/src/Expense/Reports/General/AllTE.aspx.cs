@@ -134,7 +134,7 @@ namespace LorriLia.TE.Expense.Reports.General
             DateTime todt = toDate.getDate();
 
             ReportDB db = new ReportDB();
-            ds = db.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromdt.ToString("MM/dd/yyyy"), todt.ToString("MM/dd/yyyy"),
+            ds = db.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromdt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), todt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture),
                                   string.Empty, string.Empty , ref path, ref name, reportDiskPath );
             cv2.ds = ds;
             cv2.Visible = true;
