@@ -162,8 +162,8 @@ namespace LorriLia.TE.Expense.Reports.General
 			ds = new LorriLia.DBLayer.Framework.ReportDB().GetReportData(
 					LorriLia.Utils.SessionSettings.GroupId,
 					Convert.ToInt32(Request.QueryString["id"]),
-					dtFrom.ToString("MM/dd/yyyy"),
-					dtTo.ToString("MM/dd/yyyy"),
+					dtFrom.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture),
+					dtTo.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture),
 					userId,
 					string.Empty,
 					ref path, ref name, reportDiskPath);
