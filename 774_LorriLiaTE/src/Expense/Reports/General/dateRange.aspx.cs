@@ -133,7 +133,7 @@ namespace LorriLia.TE.Expense.Reports.General
            
             
             // The definitions file is fixed here and never taken from the query string.
-            ds = new ReportDB().GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromDt.ToString("MM/dd/yyyy"), toDt.ToString("MM/dd/yyyy"), userId, string.Empty,
+            ds = new ReportDB().GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromDt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), toDt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), userId, string.Empty,
                 ref path, ref name, ocr.ResourceDiskPath("reports/general.xml"));
 
             cv2.ds = ds;
