@@ -155,7 +155,7 @@ namespace LorriLia.TE.Expense.Reports.General
 
             // Only the start date is sent, in month/day/year form, with the user list in the
             // end-date slot; path and name come back by reference.
-            ds = rdb.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromDt.ToString("MM/dd/yyyy"), userId, string.Empty, string.Empty,
+            ds = rdb.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromDt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), userId, string.Empty, string.Empty,
                 ref path, ref name, reportDiskPath);
 
             cv2.ds = ds;
