@@ -516,6 +516,16 @@ namespace LorriLia.TE.Timesheet.Admin
             // are left alone.
             if (id > 0)
             {
+                try
+                {
+                    restoreTaskList(ref taskList);
+                }
+                catch (Exception ex)
+                {
+                    notifyMsg.IsError = Visible;
+                    notifyMsg.Text = ex.Message;
+                    return;
+                }
                 for (int i = 0; i < taskList.Count; ++i)
                 {
                     TimesheetTaskInfo ttInfo = (TimesheetTaskInfo)taskList[i];
