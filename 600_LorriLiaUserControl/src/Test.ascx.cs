@@ -544,6 +544,17 @@ namespace LorriLia.UserControl
             // changes; the database is not touched here.
             if (taskId > 0)
             {
+                try
+                {
+                    restoreTaskList(ref taskList);
+                }
+                catch (Exception exc)
+                {
+                    notifyMsg.IsError = this.Visible;
+                    notifyMsg.Text = exc.Message;
+                    return;
+                }
+
                 for (int iRow = 0; iRow < taskList.Count; iRow++)
                 {
                     BusinessLayer.TE.Timesheet.TimesheetTaskInfo tTaskInfo = (BusinessLayer.TE.Timesheet.TimesheetTaskInfo)taskList[iRow];
