@@ -59,7 +59,7 @@ namespace LorriLia.TE.TimeOff.Admin
             grdBulkAccruals.AllowPaging = grdBulkAccruals.AllowSorting = false;
             isFromPayrollPage = Convert.ToBoolean(Request.QueryString["isFromPayrollPage"]);
             categoryType = Request.QueryString["categoryType"];
-            lblTitle.Text = ocr["Bulk Accruals for " + categoryName];
+            lblTitle.Text = Server.HtmlEncode(ocr["Bulk Accruals for " + categoryName]);
             hypCancel.NavigateUrl = ocr.AppPath(String.Format("TE/TimeOff/Admin/SetUserAccrual.aspx?id={0}&categoryName={1}&isFromPayrollPage={2}&categoryType={3}", categoryId, categoryName, isFromPayrollPage, categoryType));
 
             //if navigating to categories admin page then display TO menu, or display timesheet menu
