@@ -160,7 +160,7 @@ namespace LorriLia.TE.Timesheet.Reports.General
 
             // Argument order here is date, user ids, then two empty strings. This differs from the
             // other report pages.
-            ds = reportDB.GetReportData(SessionSettings.GroupId, reportId, fromdate.ToString("MM/dd/yyyy"), userId, string.Empty, string.Empty, ref path, ref name, reportDiskPath);
+            ds = reportDB.GetReportData(SessionSettings.GroupId, reportId, fromdate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), userId, string.Empty, string.Empty, ref path, ref name, reportDiskPath);
 
             cv2.ds = ds;
             cv2.Visible = true;
