@@ -115,7 +115,7 @@ namespace LorriLia.TE.Timesheet.Reports.TEAdmin
             ReportDB rdb = new ReportDB();
             // The report id is read back from view state. Dates go as MM/dd/yyyy, and both of the
             // last two filters are left empty for this report.
-            ds = rdb.GetReportData(SessionSettings.GroupId, Convert.ToInt32(ViewState["reportId"]), FromDate.ToString("MM/dd/yyyy"), ToDate.ToString("MM/dd/yyyy"), string.Empty, string.Empty, ref path, ref name, reportDiskPath);
+            ds = rdb.GetReportData(SessionSettings.GroupId, Convert.ToInt32(ViewState["reportId"]), FromDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), ToDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), string.Empty, string.Empty, ref path, ref name, reportDiskPath);
 
             cv2.ds = ds;
 
