@@ -199,10 +199,9 @@ namespace LorriLia.TE.Timesheet.Reports.TEAdmin
             ReportDB reportDB = new ReportDB();
             int reportId = Convert.ToInt32(Request.QueryString["id"]);
 
-            // Argument order here is user id, group id as text, from date, to date. With
-            // "MM/dd/yyyy", "/" is the culture's date separator, so the exact text depends on the
-            // current culture.
-            ds = reportDB.GetReportData(SessionSettings.GroupId, reportId, userid, SessionSettings.GroupId.ToString(), fromdate.ToString("MM/dd/yyyy"), todate.ToString("MM/dd/yyyy"), ref path, ref name, reportDiskPath);
+            // Argument order here is user id, group id as text, from date, to date. Dates are
+            // formatted with the invariant culture, so "/" stays a slash.
+            ds = reportDB.GetReportData(SessionSettings.GroupId, reportId, userid, SessionSettings.GroupId.ToString(), fromdate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), todate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), ref path, ref name, reportDiskPath);
 
             cv2.ds = ds;
             cv2.Visible = true;
