@@ -130,8 +130,8 @@ namespace LorriLia.TE.Timesheet.Reports.TEAdmin
             ReportDB rdb = new ReportDB();
             // The report id is read from ViewState, which was filled from the query string during
             // Init.
-            ds = rdb.GetReportData(SessionSettings.GroupId, Convert.ToInt32(ViewState["reportId"]), fromDt.ToString("MM/dd/yyyy"), 
-                toDt.ToString("MM/dd/yyyy"), hourComparison, hour, ref path, ref name, reportDiskPath);
+            ds = rdb.GetReportData(SessionSettings.GroupId, Convert.ToInt32(ViewState["reportId"]), fromDt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), 
+                toDt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), hourComparison, hour, ref path, ref name, reportDiskPath);
 
             cv2.ds = ds;
             cv2.Visible = true;
