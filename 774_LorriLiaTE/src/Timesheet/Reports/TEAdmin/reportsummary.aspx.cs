@@ -129,7 +129,7 @@ namespace LorriLia.TE.Timesheet.Reports.TEAdmin
             // space, the non-billable one does not.
             string desc = ((billable == "Y")? "Billable Hours: ": "Non-Billable hours:");
             ReportDB db = new ReportDB();
-            ds = db.GetReportData(SessionSettings.GroupId, Convert.ToInt32(ViewState["reportId"]), fromdt.ToString("MM/dd/yyyy"), todt.ToString("MM/dd/yyyy"), 
+            ds = db.GetReportData(SessionSettings.GroupId, Convert.ToInt32(ViewState["reportId"]), fromdt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), todt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), 
                                   billable, string.Empty, ref path, ref name, reportDiskPath);
             sb.Append(reportName + " - ");
             sb.Append(desc);
