@@ -157,8 +157,8 @@ namespace LorriLia.TE.Timesheet.Reports.TTmanage
 			ds = new LorriLia.DBLayer.Framework.ReportDB().GetReportData(
 					LorriLia.Utils.SessionSettings.GroupId,
 					Convert.ToInt32(Request.QueryString["id"]),
-					dtFrom.ToString("MM/dd/yyyy"),
-					dtTo.ToString("MM/dd/yyyy"),
+					dtFrom.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture),
+					dtTo.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture),
 					string.Empty,
 					string.Empty,
 					ref path, ref name, reportDiskPath);
