@@ -114,7 +114,7 @@ namespace LorriLia.TE.Timesheet.Reports.TTmanage
             ReportDB db = new ReportDB();
             // Only the date part is sent, so the range runs from the first to the last calendar
             // day of the month.
-            ds = db.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromDate.ToString("MM/dd/yyyy"), toDate.ToString("MM/dd/yyyy"),
+            ds = db.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), toDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture),
                                   string.Empty,string.Empty, ref path, ref name, reportDiskPath);
             cv2.ds = ds;
             cv2.Visible = true;
