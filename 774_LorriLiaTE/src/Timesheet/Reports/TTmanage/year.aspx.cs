@@ -109,8 +109,8 @@ namespace LorriLia.TE.Timesheet.Reports.TTmanage
 
             ReportDB rdb = new ReportDB();
 
-            ds = rdb.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromDt.ToString("MM/dd/yyyy"), 
-                toDt.ToString("MM/dd/yyyy"), string.Empty, string.Empty, ref path, ref name, reportDiskPath);
+            ds = rdb.GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromDt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), 
+                toDt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), string.Empty, string.Empty, ref path, ref name, reportDiskPath);
             cv2.ds = ds;
             cv2.Visible = true;
 
