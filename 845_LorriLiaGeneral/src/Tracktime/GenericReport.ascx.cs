@@ -275,16 +275,16 @@ public class GenericReport : System.Web.UI.UserControl
     {
         string pnum=Convert.ToString(Request.QueryString["pNum"]);
         ReportDB rdb = new ReportDB();
-        ds = rdb.GetReportData(SessionSettings.GroupId, ReportTypeId, fDate.ToString("MM/dd/yyyy"),
-            tDate.ToString("MM/dd/yyyy"), pnum,
+        ds = rdb.GetReportData(SessionSettings.GroupId, ReportTypeId, fDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture),
+            tDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), pnum,
             string.Empty, ref this.path, ref this.name, reportDiskPath);
 
         ReportDB rdb2 = new ReportDB();
         // The second query uses the report type one above the current one, and its table is
         // attached as "temp1". Both calls pass path and name by ref, so the values left after this
         // second call are the ones the report uses.
-        DataSet ds2 = rdb2.GetReportData(SessionSettings.GroupId, ReportTypeId+1, fDate.ToString("MM/dd/yyyy"),
-            tDate.ToString("MM/dd/yyyy"), pnum,
+        DataSet ds2 = rdb2.GetReportData(SessionSettings.GroupId, ReportTypeId+1, fDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture),
+            tDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), pnum,
             string.Empty, ref this.path, ref this.name, reportDiskPath);
 
         // The table is renamed before Copy so that the copy keeps the "temp1" name when it is
@@ -306,8 +306,8 @@ public class GenericReport : System.Web.UI.UserControl
         ReportDB rdb = new ReportDB();
         // This local ds holds the raw rows and hides the field. The field is rebuilt below as the
         // summary table.
-        DataSet ds = rdb.GetReportData(SessionSettings.GroupId, ReportTypeId, fDate.ToString("MM/dd/yyyy"),
-            tDate.ToString("MM/dd/yyyy"), pnum,
+        DataSet ds = rdb.GetReportData(SessionSettings.GroupId, ReportTypeId, fDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture),
+            tDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), pnum,
             string.Empty, ref this.path, ref this.name, reportDiskPath);
 
         // The activity column list comes from the udf value of the first row, so an empty result
