@@ -458,14 +458,24 @@ namespace ASP {
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(" \r\n" +
                 "<script type=\"text/javascript\">\r\n" +
                 "    function doPrint(sender, args) {\r\n" +
-                "        var printContents = document.getElementById(\"divPrint\").innerHTML;\r\n" +
-                "        var originalContents = document.body.innerHTML;\r\n" +
-                "\r\n" +
-                "        document.body.innerHTML = printContents;\r\n" +
+                "        var node = document.getElementById(\"divPrint\");\r\n" +
+                "        var hidden = [];\r\n" +
+                "        while (node && node !== document.body) {\r\n" +
+                "            var siblings = node.parentNode.children;\r\n" +
+                "            for (var i = 0; i < siblings.length; i++) {\r\n" +
+                "                if (siblings[i] !== node) {\r\n" +
+                "                    hidden.push([siblings[i], siblings[i].style.display]);\r\n" +
+                "                    siblings[i].style.display = \"none\";\r\n" +
+                "                }\r\n" +
+                "            }\r\n" +
+                "            node = node.parentNode;\r\n" +
+                "        }\r\n" +
                 "\r\n" +
                 "        window.print();\r\n" +
                 "\r\n" +
-                "        document.body.innerHTML = originalContents;\r\n" +
+                "        for (var j = 0; j < hidden.length; j++) {\r\n" +
+                "            hidden[j][0].style.display = hidden[j][1];\r\n" +
+                "        }\r\n" +
                 "    }\r\n" +
                 "    function CloseWindow(sender, args) {\r\n" +
                 "        self.close();\r\n" +
