@@ -466,7 +466,7 @@ namespace LorriLia.Utils
 
         public static int ReplaceDBNull(object o, int i)
         {
-            return (Convert.IsDBNull(o) || o.Equals(string.Empty)) ? i : Convert.ToInt32(o);
+            return (o == null || Convert.IsDBNull(o) || o.Equals(string.Empty)) ? i : Convert.ToInt32(o);
         }
 
         public static string ReplaceDBNull(object o, string s)
@@ -476,7 +476,7 @@ namespace LorriLia.Utils
 
         public static double ReplaceDBNull(object o, double d)
         {
-            return (Convert.IsDBNull(o) || o.Equals(string.Empty)) ? d : Convert.ToDouble(o);
+            return (o == null || Convert.IsDBNull(o) || o.Equals(string.Empty)) ? d : Convert.ToDouble(o);
         }
 
         public static string RemoveStyleTagFromHtml(string html)
