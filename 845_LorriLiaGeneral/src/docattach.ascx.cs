@@ -61,14 +61,15 @@ namespace LorriLia.General
             lstAttachedDocuments.Rows = Rows;
             lstAttachedDocuments.Width = Unit.Pixel(ListWidth);
             lblNoAttachments.Text = ocr["None"];
-            if (!IsPostBack || Request.Form["inpEditUrl"] == null || Request.Form["inpEditUrl"] == string.Empty)
+            if (!IsPostBack || Request.Form["inpEditUrl"] == null || Request.Form["inpEditUrl"] == string.Empty || ViewState["inpEditUrl"] == null)
             {
                 hypEdit.NavigateUrl = GetEditUrl();
                 inpEditUrlStr = HttpUtility.UrlEncode(GetEditUrl());
+                ViewState["inpEditUrl"] = GetEditUrl();
             }
             else
             {
-                hypEdit.NavigateUrl = inpEditUrlStr = HttpUtility.UrlDecode(Request.Form["inpEditUrl"]);
+                hypEdit.NavigateUrl = inpEditUrlStr = (string)ViewState["inpEditUrl"];
             }
         }
 
