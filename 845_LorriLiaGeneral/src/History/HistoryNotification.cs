@@ -746,8 +746,11 @@ namespace LorriLia.General.History
 
         private static string GetCurrency(string activityValue)
             {
-                double activityvalueDiffamt = Convert.ToDouble(activityValue.Split('-')[0].Trim());
-                string CurrencyCode = activityValue.Split('-')[1].Trim();
+                int separatorIndex = activityValue.LastIndexOf('-');
+                double activityvalueDiffamt;
+                if (separatorIndex < 0 || !double.TryParse(activityValue.Substring(0, separatorIndex).Trim(), out activityvalueDiffamt))
+                    return string.Empty;
+                string CurrencyCode = activityValue.Substring(separatorIndex + 1).Trim();
                 return (activityvalueDiffamt.ToString("c",new LorriLia.DBLayer.Invoice.InvoiceDB().GetCultureFromCurrency(CurrencyCode)));
             }
 
