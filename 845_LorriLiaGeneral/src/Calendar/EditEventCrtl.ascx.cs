@@ -1028,6 +1028,7 @@ namespace LorriLia.General.Calendar
                     colorList.Add(key, value);
                 }
             }
+            xmlReader.Close();
         }
 
 
