@@ -125,6 +125,7 @@ namespace LorriLia.General
                     colorList.Add(new NameValue(text, value));
                 }
             }
+            reader.Close();
 
             Repeater colorsRepeater = (Repeater)ocwColors.ContentContainer.FindControl("rptColors");
             colorsRepeater.ItemDataBound += new RepeaterItemEventHandler(rptColors_ItemDataBound);
