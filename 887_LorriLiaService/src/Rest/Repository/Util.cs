@@ -596,6 +596,7 @@ namespace LorriLia.Service.Rest.Repository
                     clList.Add(new NameValue(text, color));
                 }
             }
+            xmlTextReader.Close();
 
             return clList;
         }
