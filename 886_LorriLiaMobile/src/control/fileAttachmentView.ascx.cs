@@ -44,7 +44,7 @@ namespace LorriLia.Mobile.control
         {
             decimal documentId = (decimal)oDocumentId;
             string documentName = (string)oDocumentName;
-            return string.Format(@"return ShowImageWindow({0}, ""{1}"" );", documentId, documentName);
+            return string.Format(@"return ShowImageWindow({0}, ""{1}"" );", documentId, System.Web.HttpUtility.JavaScriptStringEncode(documentName));
         }      
 
         public void LoadAttachments(int id, int appid, int appSid)
