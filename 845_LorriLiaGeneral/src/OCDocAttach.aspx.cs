@@ -87,6 +87,8 @@ namespace LorriLia.General
                 }
                 else
                 {
+                    string localPath = scriptName == null ? "" : scriptName.Replace('\\', '/').TrimStart();
+                    if (localPath.IndexOf(':') >= 0 || localPath.StartsWith("//") || System.Text.RegularExpressions.Regex.IsMatch(localPath, @"\p{Cc}")) scriptName = "";
                     retVal = "<html>\n<body OnLoad=\"uploadIds()\">\n<script language=\"JavaScript\" type=\"text/javascript\">\nfunction uploadIds() {\nvar cStr='';\ncStr += '"
                              + HttpUtility.JavaScriptStringEncode(scriptName) + "';\n"
                              + "cStr += '?DocIdList=" + HttpUtility.JavaScriptStringEncode(DocIdList) + "';\n"
