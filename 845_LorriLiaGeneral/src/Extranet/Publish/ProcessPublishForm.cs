@@ -121,6 +121,9 @@ namespace LorriLia.General.Extranet.Publish {
                     object[] objAry;
                     List<string> execptions;
                     RunRule(null, null, tci, pid, ci, out objAry, out execptions);
+                } else {
+                    _error = "The issue could not be saved!";
+                    return false;
                 }
                 TemplateNameId tnId;
                 if (settings.IsSecure)
