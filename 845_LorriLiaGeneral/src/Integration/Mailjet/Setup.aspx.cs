@@ -150,8 +150,7 @@ namespace LorriLia.General.Integration.Mailjet
                 if (this.integration != null)
                 {
                     this.integrationDb.UpdateIntegration(this.integration.IntegrationId, "{}");
-                    // Adds a new account on every pass through the first step; nothing here looks
-                    // for an existing one first.
+                    // Updates the linked account, or adds one when none is linked yet.
                     this.InsertEmailAccount();
                 }
             }
@@ -179,8 +178,10 @@ namespace LorriLia.General.Integration.Mailjet
         {
             // Port 587 with "T" security and StartTLS in the test send are saved as fixed values;
             // only server, login and password come from the form, trimmed.
+            int emailAccountId = this.emailAccountInfo?.EmailAccountId ?? -1;
             this.emailAccountInfo = new EmailAccountInfo()
             {
+                EmailAccountId = emailAccountId,
                 Direction = EmailAccountDirection.Outgoing,
                 IntegrationId = this.integration.IntegrationId,
                 OutgoingServerName = this.txtServer.Text.Trim(),
@@ -195,7 +196,10 @@ namespace LorriLia.General.Integration.Mailjet
             };
 
             LorriLia.DBLayer.Desktop.Email.EmailDB emailDB = new LorriLia.DBLayer.Desktop.Email.EmailDB();
-            emailDB.InsertEmailAccount(this.emailAccountInfo);
+            if (emailAccountId > 0)
+                emailDB.UpdateEmailAccount(this.emailAccountInfo);
+            else
+                emailDB.InsertEmailAccount(this.emailAccountInfo);
         }
 
         /// <summary>
@@ -204,6 +208,14 @@ namespace LorriLia.General.Integration.Mailjet
         /// </summary>
         private void BtnTest_Click(object sender, EventArgs e)
         {
+            if (this.emailAccountInfo == null)
+            {
+                this.lblResult.Text = "Failed";
+                this.lblResult.Attributes.CssStyle.Add("Color", "Red");
+                this.imgErrorMsg.Visible = false;
+                this.lblResult.Visible = true;
+                return;
+            }
             SmtpInfo smtpInfo = new SmtpInfo()
             {
                 Host = this.emailAccountInfo.OutgoingServerName,
