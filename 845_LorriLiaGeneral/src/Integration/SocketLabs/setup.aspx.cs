@@ -163,9 +163,8 @@ namespace LorriLia.General.Integration.SocketLabs
             {
                 if (integration != null)
                 {
-                    // Resets the integration's JSON to an empty object. A new outgoing account is
-                    // then inserted on every Next from the first step, so repeating the step adds
-                    // duplicates.
+                    // Resets the integration's JSON to an empty object. The linked outgoing account
+                    // is then updated, or inserted when none is linked yet.
                     integrationDb.UpdateIntegration(integration.IntegrationId, "{}");
                     InsertEmailAccount();
                 }
@@ -191,8 +190,10 @@ namespace LorriLia.General.Integration.SocketLabs
 
         private void InsertEmailAccount()
         {
+            int emailAccountId = emailAccountInfo?.EmailAccountId ?? -1;
             emailAccountInfo = new EmailAccountInfo()
             {
+                EmailAccountId = emailAccountId,
                 Direction = EmailAccountDirection.Outgoing,
                 IntegrationId = integration.IntegrationId,
                 OutgoingServerName = txtServer.Text.Trim(),
@@ -208,13 +209,24 @@ namespace LorriLia.General.Integration.SocketLabs
 
             EmailDB db = new EmailDB();
 
-            int emailAccountId = db.InsertEmailAccount(emailAccountInfo);
+            if (emailAccountId > 0)
+                db.UpdateEmailAccount(emailAccountInfo);
+            else
+                db.InsertEmailAccount(emailAccountInfo);
         }
 
         private void BtnTest_Click(object sender, EventArgs e)
         {
             // emailAccountInfo is only filled by LoadUIValues or InsertEmailAccount earlier in the
-            // same request. When neither ran, this throws a NullReferenceException.
+            // same request. When neither ran, the test fails.
+            if (emailAccountInfo == null)
+            {
+                lblResult.Text = "Failed";
+                lblResult.Attributes.CssStyle.Add("Color", "Red");
+                imgErrorMsg.Visible = false;
+                lblResult.Visible = true;
+                return;
+            }
             SmtpInfo smtpInfo = new SmtpInfo()
                                     {
                                         Host = emailAccountInfo.OutgoingServerName,
