@@ -140,8 +140,8 @@ namespace LorriLia.General.Integration.AmazonSes
             txtComplaintUrl.Text = bounceUrl + "notificationType=Complaint";
             txtDeliveryUrl.Text = bounceUrl + "notificationType=Delivery";
 
-            // emailAccountInfo is loaded only on this path. Both test handlers read it without a
-            // null check, so they need an existing account, which the Next click on "Initial
+            // emailAccountInfo is loaded only on this path. The notification test reads it without
+            // a null check, so it needs an existing account, which the Next click on "Initial
             // Setup" inserts.
             emailAccountInfo = emailDb.GetEmailAccountByIntegrationId(integration.IntegrationId);
 
@@ -203,16 +203,17 @@ namespace LorriLia.General.Integration.AmazonSes
                 var unParsedJson = JsonConvert.SerializeObject(json);
                 
                 integrationDb.UpdateIntegration(integration.IntegrationId, unParsedJson);
-                // An account is inserted on every Next from the initial step. The shown code does
-                // not check for an existing account first.
+                // The linked account is updated, or inserted when none is linked yet.
                 InsertEmailAccount();
             }
         }
 
         private void InsertEmailAccount()
         {
+            int emailAccountId = emailAccountInfo?.EmailAccountId ?? -1;
             emailAccountInfo = new EmailAccountInfo()
             {
+                EmailAccountId = emailAccountId,
                 Direction = EmailAccountDirection.Outgoing,
                 IntegrationId = integration.IntegrationId,
                 OutgoingServerName = txtServerName.Text.Trim(),
@@ -229,7 +230,10 @@ namespace LorriLia.General.Integration.AmazonSes
             };
 
             EmailDB emailDb = new EmailDB();
-            emailDb.InsertEmailAccount(emailAccountInfo);
+            if (emailAccountId > 0)
+                emailDb.UpdateEmailAccount(emailAccountInfo);
+            else
+                emailDb.InsertEmailAccount(emailAccountInfo);
         }
 
         private static int ParseIntOrZero(string text)
@@ -349,6 +353,14 @@ namespace LorriLia.General.Integration.AmazonSes
 
         private void BtnSMTPTest_Click(object sender, EventArgs e)
         {
+            if (emailAccountInfo == null)
+            {
+                lblResult.Text = "Failed";
+                lblResult.Attributes.CssStyle.Add("Color", "Red");
+                imgErrorMsg.Visible = false;
+                lblResult.Visible = true;
+                return;
+            }
             var smtpInfo = new LorriLia.Component.EMail.SmtpInfo
             {
                 Host = emailAccountInfo.OutgoingServerName,
