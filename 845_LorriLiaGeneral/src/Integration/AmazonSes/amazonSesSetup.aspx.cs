@@ -270,8 +270,10 @@ namespace LorriLia.General.Integration.AmazonSes
                 password = emailAccountInfo.OutgoingServerUserPassword;
             }
 
+            int emailAccountId = emailAccountInfo?.EmailAccountId ?? -1;
             emailAccountInfo = new BusinessLayer.Desktop.Email.EmailAccountInfo
             {
+                EmailAccountId = emailAccountId,
                 Direction = BusinessLayer.BusinessConstants.EmailAccountDirection.Sending,
                 IntegrationId = integration.IntegrationId,
                 OutgoingServerName = txtServerName.Text.Trim(),
@@ -288,7 +290,10 @@ namespace LorriLia.General.Integration.AmazonSes
             };
 
             EmailDB emailDA = new EmailDB();
-            emailDA.InsertEmailAccount(emailAccountInfo);
+            if (emailAccountId > 0)
+                emailDA.UpdateEmailAccount(emailAccountInfo);
+            else
+                emailDA.InsertEmailAccount(emailAccountInfo);
         }
 
         private static int ParseCount(string text)
@@ -395,6 +400,13 @@ namespace LorriLia.General.Integration.AmazonSes
 
         private void BtnSMTPTest_Click(object sender, EventArgs e)
         {
+            if (emailAccountInfo == null)
+            {
+                lblResult.Text = "Failed";
+                lblResult.Attributes.CssStyle.Add("Color", "Red");
+                lblResult.Visible = true;
+                return;
+            }
             SmtpInfo smtpInfo = new SmtpInfo
             {
                 Host = emailAccountInfo.OutgoingServerName,
