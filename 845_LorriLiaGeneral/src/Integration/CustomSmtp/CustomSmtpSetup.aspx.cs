@@ -117,8 +117,10 @@ namespace LorriLia.General.Integration.CustomSmtp
                 RadWizard1.WizardSteps[0].Active = true;
                 return;
             }
+            int emailAccountId = emailAccountInfo?.EmailAccountId ?? -1;
             emailAccountInfo = new EmailAccountInfo()
             {                
+                EmailAccountId = emailAccountId,
                 Direction = LorriLia.BusinessLayer.BusinessConstants.EmailAccountDirection.Outgoing,
                 IntegrationId = integration.IntegrationId,
                 OutgoingServerName = txtServerName.Text.Trim(),
@@ -133,7 +135,10 @@ namespace LorriLia.General.Integration.CustomSmtp
                 UserId = SessionSettings.UserId,
                 EmailAccountName = app.ToString(),
             };           
-            emailDb.InsertEmailAccount(emailAccountInfo);          
+            if (emailAccountId > 0)
+                emailDb.UpdateEmailAccount(emailAccountInfo);
+            else
+                emailDb.InsertEmailAccount(emailAccountInfo);
         }
 
         private bool GetSMTPParameters(string server, out int port, out bool isSsl, out bool isStartTls, out string errormessage)
