@@ -126,9 +126,9 @@ namespace LorriLia.General.Integration.CustomSmtp
                 OutgoingServerName = txtServerName.Text.Trim(),
                 OutgoingServerUserName = txtUserName.Text.Trim(),
                 OutgoingServerUserPassword = txtPassword.Text.Trim(),
-                SpamThrottling = string.IsNullOrEmpty(txtSendingQuota.Text.Trim()) ? 0 : Convert.ToInt32(txtSendingQuota.Text.Trim()),
+                SpamThrottling = ParseCount(txtSendingQuota.Text),
                 LimitPeriod = 1440,
-                Rate = string.IsNullOrEmpty(txtMaxSendRate.Text.Trim()) ? 0 : Convert.ToInt32(txtMaxSendRate.Text.Trim()),
+                Rate = ParseCount(txtMaxSendRate.Text),
                 OutgoingServerNeedsAuthentication = true,
                 OutserverSecurity = startTLS ?"T" : isSSL? "S" : "N",
                 OutserverPortNumber = port,
@@ -139,6 +139,12 @@ namespace LorriLia.General.Integration.CustomSmtp
                 emailDb.UpdateEmailAccount(emailAccountInfo);
             else
                 emailDb.InsertEmailAccount(emailAccountInfo);
+        }
+
+        private static int ParseCount(string text)
+        {
+            int value;
+            return int.TryParse(text.Trim(), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out value) ? value : 0;
         }
 
         private bool GetSMTPParameters(string server, out int port, out bool isSsl, out bool isStartTls, out string errormessage)
