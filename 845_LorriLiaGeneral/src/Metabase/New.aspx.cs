@@ -85,6 +85,11 @@ namespace LorriLia.General.Metabase
                 new MetaDB().UpdateMetaParentObject(childMe, this.mqs.Me, pk, this.mqs.PrimaryKey);
 
             }
+            else
+            {
+                notifyMsg.Visible = true;
+                return;
+            }
             btnCancel_Click(sender, e);
         }
         protected void btnCancel_Click(object sender, EventArgs e)
