@@ -57,6 +57,11 @@ namespace LorriLia.General.Metabase
                 new MetaDB().UpdateMetaParentObject(childMe, mqs.Me, retValue, mqs.PrimaryKey);
 
             }
+            else
+            {
+                notifyMsg.Visible = true;
+                return;
+            }
             btnCancel_Click(sender, e);
         }
 
