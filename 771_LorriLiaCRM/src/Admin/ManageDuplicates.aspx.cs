@@ -181,19 +181,15 @@ namespace LorriLia.CRM.Admin
             dtFieldForDropdowns.AcceptChanges();
         }
 
-        /// <summary>
-        /// Requires a fixed field whose columnName is email_address; otherwise the [0] index
-        /// throws.
-        /// </summary>
         private void InitializeFirstDropdown()
         {
             ddlSecond.DataSource = dtFixedFieldsDropdowns;
             ddlSecond.DataBind();
             ddlSecond.ClearSelection();
             //preselect with email address
-            setListItem(
-                ddlSecond.Items.FindItemByValue(
-                    Convert.ToString(dtFixedFieldsDropdowns.Select("columnName like 'email_address'")[0]["id"])));
+            DataRow[] emailRows = dtFixedFieldsDropdowns.Select("columnName like 'email_address'");
+            if (emailRows.Length > 0)
+                setListItem(ddlSecond.Items.FindItemByValue(Convert.ToString(emailRows[0]["id"])));
         }
 
         private void SetFixedFieldsDatasourceForDropdowns()
