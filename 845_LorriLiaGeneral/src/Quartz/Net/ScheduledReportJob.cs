@@ -30,9 +30,10 @@ namespace LorriLia.General.Quartz.Net
                     if (!capability.IsAllowed)
                     {
                         log?.WriteInfo ( "RunScheduledReport()",  string.Format ( "Deactivated Job Group: {0} - Capability not allowed", info.PrimaryId));
-                        // Returning stops the remaining reports for this run; the finally still
-                        // records this report's result.
-                        return;
+                        // Move on to the next report; the finally still records this report's
+                        // result.
+                        BackgroundJobError = string.Empty;
+                        continue;
                     }
                     // The error is cleared per report so one report's failure is not recorded
                     // against the next.
