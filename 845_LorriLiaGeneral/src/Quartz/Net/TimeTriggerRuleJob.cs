@@ -54,9 +54,7 @@ namespace LorriLia.General.Quartz.Net
                     if (!capability.IsAllowed)
                     {
                         if (log != null) log.WriteInfo("RunTimeTriggerRule()", string.Format("Deactivated Job Group: {0} - Capability not allowed", info.PrimaryId));
-                        // This return leaves the loop and also skips ProcessRuleTimedAction for
-                        // this run.
-                        return;
+                        continue;
                     }
                     if (! CheckIsJobValid(info, "Invalid: This rule is disabled or not valid"))
                         continue;
