@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using LorriLia.Install.Utility;
 using LorriLia.Tools.GenDb;
@@ -27,6 +28,17 @@ namespace LorriLia.Tests.Tools
             // A file of one line is taken as encrypted, and encrypted scripts are not decoded here.
             File.WriteAllText(file, "SELECT 1");
             Assert.Throws<NotSupportedException>(() => gen.GetBatch(file, false));
+        }
+
+        [Fact]
+        public void Db_RunsTheLastBatchOfAScriptThatEndsWithoutGo()
+        {
+            // A script of one batch with no GO after it: the batch goes to the server (none listens
+            // here, so the run fails) rather than being left out of a run that reports success.
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "CREATE TABLE a (id int)\r\nINSERT INTO a VALUES (1)\r\n");
+            var db = new Db("Data Source=127.0.0.1,1;Initial Catalog=LorriLia;User ID=sa;Password=x;Connect Timeout=5", new Log(Path.GetTempPath(), 0));
+            Assert.Throws<DataException>(() => db.ExecuteSqlFile(file));
         }
 
         [Fact]
