@@ -30,5 +30,13 @@ namespace LorriLia.Tests.Utils
             OCConvert.ExtractInfoFromMobileKey("abc.12", out user, out pin);
             Assert.Equal(new[] { -1, -1 }, new[] { user, pin });
         }
+
+        [Fact]
+        public void ReplaceDBNullGivesTheFallbackForAMissingValue()
+        {
+            // A value that is not there (a field not posted, a missing column) reads as null.
+            Assert.Equal(7, OCConvert.ReplaceDBNull((object)null, 7));
+            Assert.Equal(2.5, OCConvert.ReplaceDBNull((object)null, 2.5));
+        }
     }
 }
