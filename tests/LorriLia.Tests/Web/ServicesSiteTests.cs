@@ -47,6 +47,25 @@ namespace LorriLia.Tests.Web
             Assert.Equal("{\"d\":\"{\\\"count\\\":0, \\\"notifications\\\": []}\"}", body);
         }
 
+        /// <summary>The headline that the activity stream's page method writes for one change.</summary>
+        public class ActivityHeadline : MarshalByRefObject
+        {
+            public string Of(int objectTypeId, string action, string attributeName, string initialValue, string finalValue)
+            {
+                var heading = Type.GetType("LorriLia.General.ActivityStreamAjax, LorriLia", true)
+                    .GetMethod("GetActivityHeading", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+                return (string)heading.Invoke(null, new object[] { objectTypeId, action, -1, string.Empty, attributeName, initialValue, finalValue });
+            }
+        }
+
+        [Fact]
+        public void ActivityStreamHeadlineShowsANegativeInvoiceAmountAsItIs()
+        {
+            // A "-" is also the separator of "amount - currency"; a negative amount has no currency to format.
+            Assert.Equal("Invoice: Discount <b>Changed</b> to -25(from 10)", WebFolder.InDomain((ActivityHeadline h) =>
+                h.Of((int)LorriLia.BusinessLayer.BusinessConstants.ObjectType.Invoice, "Changed", "Discount", "10", "-25")));
+        }
+
         [Fact]
         public void WizardDriverSignInReachesTheDatabaseThroughTheService()
         {
