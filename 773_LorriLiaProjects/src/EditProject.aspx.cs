@@ -172,8 +172,6 @@ namespace LorriLia.Projects
             else
             {
 
-                _accountId = AddNewCustomer();
-
                 DateTime startDate = Convert.ToDateTime(ocdpStartDate.SelectedDate);
                 DateTime endDate = Convert.ToDateTime(ocdpEndDate.SelectedDate);
 
@@ -189,6 +187,7 @@ namespace LorriLia.Projects
                 }
                 else
                 {
+                    _accountId = AddNewCustomer();
                     notifyMsg.Visible = false;
                     projectInfo.ProjectName = txtName.Text.Trim();
                     projectInfo.ContactPerson = txtContactPerson.Text;
