@@ -962,9 +962,9 @@ namespace LorriLia.Desktop.Email
                 IsEmailShare = chkEmailShare.Checked.Value,
                 DeleteFromServer = isImapServer ? "N" : (chkDeleteFromServer.Checked.Value ? "Y" : "N"),
                 ServerName = txtPopHost.Text.Trim()?.Length == 0 ? txtImapHost.Text.Trim() : txtPopHost.Text.Trim(),
-                PortNumber = ToPortNumber(port),
+                PortNumber = port.SafeInt(0),
                 OutgoingServerName = txtSmtpHost.Text.Trim(),
-                OutserverPortNumber = ToPortNumber(txtSMTPPort.Text.Trim()),
+                OutserverPortNumber = txtSMTPPort.Text.Trim().SafeInt(0),
                 UserId = SessionSettings.UserId,
                 UserName = IsOAuth2Connection ? lblAuthEmail.Text : txtEmailId.Text.Trim(),
                 UserPassword = txtPassword.Text.Trim(),
@@ -1022,15 +1022,10 @@ namespace LorriLia.Desktop.Email
             return chkSend.Checked;
         }
 
-        private static int ToPortNumber(string text)
-        {
-            return Int32.TryParse(text, out var value) ? value : 0;
-        }
-
         private void ReadImapSettingsFromUI(EmailAccountInfo emailAccountInfo)
         {
             emailAccountInfo.ServerName = txtImapHost.Text.Trim();
-            emailAccountInfo.PortNumber = ToPortNumber(txtImapPortNum.Text);
+            emailAccountInfo.PortNumber = txtImapPortNum.Text.SafeInt(0);
             if (radImapNone.Checked)
             {
                 emailAccountInfo.InserverSecurity = "N";
@@ -1044,7 +1039,7 @@ namespace LorriLia.Desktop.Email
         private void ReadPopSettingsFromUI(EmailAccountInfo emailAccountInfo)
         {
             emailAccountInfo.ServerName = txtPopHost.Text.Trim();
-            emailAccountInfo.PortNumber = ToPortNumber(txtPopPortNum.Text);
+            emailAccountInfo.PortNumber = txtPopPortNum.Text.SafeInt(0);
             if (radPopNone.Checked)
             {
                 emailAccountInfo.InserverSecurity = "N";
@@ -1071,7 +1066,7 @@ namespace LorriLia.Desktop.Email
                 emailAccountInfo.OutserverSecurity = "T";
             }
 
-            emailAccountInfo.OutserverPortNumber = ToPortNumber(txtSMTPPort.Text);
+            emailAccountInfo.OutserverPortNumber = txtSMTPPort.Text.SafeInt(0);
         }
 
         private void BtnReset_Click(object sender, EventArgs e)
