@@ -85,8 +85,8 @@ namespace LorriLia.Desktop.Task.Admin
         {
             if (!IsPostBack)
             {
-                // Only read on the first request; on postbacks sortOrder starts null unless a
-                // handler sets it, so later rebinds sort by Order.
+                // Only read on the first request; on postbacks sortOrder starts null until a
+                // handler or NeedDataSource takes it from the order combo.
                 sortOrder = taskDb.GetTaskFieldOrder(SessionSettings.GroupId, FieldType);
                 LoadGrid();
                 LoadDropDownListValues();
