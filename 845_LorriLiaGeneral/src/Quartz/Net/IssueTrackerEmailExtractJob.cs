@@ -114,6 +114,7 @@ namespace LorriLia.General.Quartz.Net
             if (messages == null)
             {
                 log?.WriteError("TransferEmailsFromPopAccount", ocPop.LastErrorHtml, null);
+                throw new OCException(ExceptionType.SystemError, "Could not retrieve messages from pop server: " + ocPop.Host);
             }
             else if (messages.Count > 0)
             {
@@ -190,10 +191,10 @@ namespace LorriLia.General.Quartz.Net
 
             if (uidlsToBeInserted.Count > 0)
             {
-                // The UIDLs are stored before the download, so a message that fails to download is
-                // not fetched again on later runs.
-                trackerEmailDb.InsertTrackerUidls(trackerEmailInfo.ProjectId, uidlsToBeInserted);
+                // The UIDLs are stored after the download, so a message that fails to download is
+                // fetched again on later runs.
                 DownloadEmailsToTheBinder(trackerEmailInfo, uidlsToBeInserted, ocPop);
+                trackerEmailDb.InsertTrackerUidls(trackerEmailInfo.ProjectId, uidlsToBeInserted);
             }
 
             if (uidlsToBeDeleted.Count > 0)
