@@ -46,9 +46,17 @@ namespace LorriLia.General.Quartz.Net
                             htGateWays.Add(groupId, invoiceDb.GetGatewaysByGroup(groupId));
                         }
 
-                        // An exception thrown for one row leaves the loop, and the remaining
-                        // invoices wait for the next run.
-                        QueryPay(dr);
+                        // An exception thrown for one row is logged, and the remaining
+                        // invoices are still checked.
+                        try
+                        {
+                            QueryPay(dr);
+                        }
+                        catch (Exception rowExp)
+                        {
+                            log?.WriteError("ProcessRecurringInvoices()",
+                                "QueryPay failed for invoice " + dr["invoice_id"] + ". Error : " + rowExp.Message, null);
+                        }
                     }
                 }
             }
