@@ -35,34 +35,41 @@ namespace LorriLia.General.Quartz.Net
 
             foreach (DataRow dr in dt.Rows)
             {
-                var _payrollCategoryId = Convert.ToInt32(dr["payroll_category_id"]);
-                var _groupId = Convert.ToInt32(dr["group_id"]);
-                // Falls back to the joining date when the organization has no yearly date; if both
-                // are missing the year's date is built from 1 January.
-                DateTime _organizationYearlyDate = dr.SafeDbDateTime("organization_yearly_date", DateTime.MinValue);
-                if (_organizationYearlyDate == DateTime.MinValue) {
-                    _organizationYearlyDate = dr.SafeDbDateTime("joining_date", DateTime.MinValue);
+                try
+                {
+                    var _payrollCategoryId = Convert.ToInt32(dr["payroll_category_id"]);
+                    var _groupId = Convert.ToInt32(dr["group_id"]);
+                    // Falls back to the joining date when the organization has no yearly date; if both
+                    // are missing the year's date is built from 1 January.
+                    DateTime _organizationYearlyDate = dr.SafeDbDateTime("organization_yearly_date", DateTime.MinValue);
+                    if (_organizationYearlyDate == DateTime.MinValue) {
+                        _organizationYearlyDate = dr.SafeDbDateTime("joining_date", DateTime.MinValue);
+                    }
+                    // The yearly date is moved to this year; a 29 February date becomes 28 February in a
+                    // non-leap year.
+                    DateTime _yearlyDate = new DateTime(DateTime.Today.Year, _organizationYearlyDate.Month, Math.Min(_organizationYearlyDate.Day, DateTime.DaysInMonth(DateTime.Today.Year, _organizationYearlyDate.Month)));
+                    var _carryOverAmount = Convert.ToDouble(dr["carry_over_amount"]);
+                    var _carryOverExpires = OCConvert.ReplaceDBNull(dr["carry_over_expires"], string.Empty);
+                    var _userId = Convert.ToInt32(dr["user_id"]);
+                    log?.WriteInfo("TimeOffCarryOverJob >> RunCarryOverJob()", string.Format("Started running carryover job for user with userId: {0}", _userId));
+
+                    double finalBalance = 0;
+                    // The balance is taken as of the day before the yearly date, the last day of the
+                    // old period.
+                    new CommonDB().GetAccrualHistory(_payrollCategoryId, _userId, _groupId, ref finalBalance, _yearlyDate.AddDays(-1));
+
+                    var _userAccrualId = Convert.ToInt32(dr["user_accrual_id"]);
+                    log?.WriteInfo("TimeOffCarryOverJob >> RunCarryOverJob()", string.Format("Running carryover job for userId: {0}; finalBalance: {1} on {2}", _userId, finalBalance, _yearlyDate.AddDays(-1)));
+                    // -1 means no cap. Example: balance 12 with cap 5 carries 5; balance 3 with cap 5
+                    // carries 3; with -1, 12 carries 12.
+                    double _carryOverBalance = ((_carryOverAmount == -1) || (finalBalance < _carryOverAmount)) ? finalBalance : _carryOverAmount;
+                    objTimeoffDB.UpdTimeoffCarryOver(_userAccrualId, _carryOverBalance, _yearlyDate, _carryOverExpires);
+                    log?.WriteInfo("TimeOffCarryOverJob >> RunCarryOverJob()", string.Format("Ran carryover job successfully for userId: {0}; Carried Over Balance: {1} Expires by: {2}", _userId, _carryOverBalance, _carryOverExpires));
                 }
-                // The yearly date is moved to this year; a 29 February date throws in a non-leap
-                // year and ends the run for the remaining rows.
-                DateTime _yearlyDate = new DateTime(DateTime.Today.Year, _organizationYearlyDate.Month, _organizationYearlyDate.Day);
-                var _carryOverAmount = Convert.ToDouble(dr["carry_over_amount"]);
-                var _carryOverExpires = OCConvert.ReplaceDBNull(dr["carry_over_expires"], string.Empty);
-                var _userId = Convert.ToInt32(dr["user_id"]);
-                log?.WriteInfo("TimeOffCarryOverJob >> RunCarryOverJob()", string.Format("Started running carryover job for user with userId: {0}", _userId));
-
-                double finalBalance = 0;
-                // The balance is taken as of the day before the yearly date, the last day of the
-                // old period.
-                new CommonDB().GetAccrualHistory(_payrollCategoryId, _userId, _groupId, ref finalBalance, _yearlyDate.AddDays(-1));
-
-                var _userAccrualId = Convert.ToInt32(dr["user_accrual_id"]);
-                log?.WriteInfo("TimeOffCarryOverJob >> RunCarryOverJob()", string.Format("Running carryover job for userId: {0}; finalBalance: {1} on {2}", _userId, finalBalance, _yearlyDate.AddDays(-1)));
-                // -1 means no cap. Example: balance 12 with cap 5 carries 5; balance 3 with cap 5
-                // carries 3; with -1, 12 carries 12.
-                double _carryOverBalance = ((_carryOverAmount == -1) || (finalBalance < _carryOverAmount)) ? finalBalance : _carryOverAmount;
-                objTimeoffDB.UpdTimeoffCarryOver(_userAccrualId, _carryOverBalance, _yearlyDate, _carryOverExpires);
-                log?.WriteInfo("TimeOffCarryOverJob >> RunCarryOverJob()", string.Format("Ran carryover job successfully for userId: {0}; Carried Over Balance: {1} Expires by: {2}", _userId, _carryOverBalance, _carryOverExpires));
+                catch (Exception ex)
+                {
+                    log?.WriteError("TimeOffCarryOverJob >> RunCarryOverJob()", string.Format("Carryover job failed for userId: {0}. Error : {1}", dr["user_id"], ex.Message));
+                }
             }
         }
         /// <summary>
