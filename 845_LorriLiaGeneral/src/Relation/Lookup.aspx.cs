@@ -78,9 +78,10 @@ namespace LorriLia.General.Relation
 		protected string GetNavigateUrl(object oId, object oName)
 		{
 			int id = Convert.ToInt32(oId);
-			// Apostrophes are removed so the name cannot end the single-quoted JavaScript string
-			// early. The id goes through Convert.ToInt32, so only digits reach the script.
-			return string.Format("javascript:TransferClose('{0}', '{1}');", id, ((string) oName).Replace("'", ""));
+			// Apostrophes are removed, and the name is JavaScript-encoded (with % as \u0025 for the
+			// javascript: URL), so it stays inside the single-quoted string and the attribute. The id
+			// goes through Convert.ToInt32, so only digits reach the script.
+			return string.Format("javascript:TransferClose('{0}', '{1}');", id, System.Web.HttpUtility.JavaScriptStringEncode(((string) oName).Replace("'", "")).Replace("%", "\\u0025"));
 		}
 
 		protected void RegisterJs()
