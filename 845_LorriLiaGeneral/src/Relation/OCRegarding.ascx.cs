@@ -111,6 +111,7 @@ namespace LorriLia.General.Relation
         {
             set 
             {
+                if (!value) return;
                 cmbObjectTypes.Style.Add("display", "none");
                 cmbObjects.Style.Add("display", "none");
                
@@ -136,8 +137,7 @@ namespace LorriLia.General.Relation
             {
                 cmbObjects.SelectedValue = value.ToString();
                 int objTypeInt = Convert.ToInt32(cmbObjectTypes.SelectedValue);
-                int objectId = Convert.ToInt32(cmbObjects.SelectedValue);
-                SetButtonVisibility(objTypeInt, objectId);
+                SetButtonVisibility(objTypeInt, ParentObjectId);
                 litReadOnly.Text = (cmbObjects.SelectedValue == "" || cmbObjects.SelectedValue == "-1")
                     ? string.Empty
                     : "<div class='oc-subheader d-inline-block p-t-4'>" + BusinessConstants.GetObjectNameFromObjectType((BusinessConstants.ObjectType)objTypeInt) + " : " + HttpUtility.HtmlEncode(cmbObjects.SelectedItem.Text) + "</div>";
