@@ -111,9 +111,9 @@ namespace LorriLia.General.Relation
 
                     // ParentObjectId reads the posted hidden field, so this reflects what the user
                     // picked on the client, not the value assigned on the server.
-                    hypObject.Text = (ParentObjectId == Constants.NotAvailable) ? string.Empty : new MetaDB().GetMetaRegardingName(_parentObjectType, ParentObjectId);
+                    hypObject.Text = (ParentObjectId == Constants.NotAvailable) ? string.Empty : Server.HtmlEncode(new MetaDB().GetMetaRegardingName(ParentObjectType, ParentObjectId));
                     MetaQueryString qString = new MetaQueryString(MetaConstants.GetEntityFromObjectType(_parentObjectType), SessionSettings.GroupId, _parentObjectId);
-                    hypObject.NavigateUrl = string.Format("{0}?oType={1}&oId={2}", ocr.AppPath(DetailPath), (int)_parentObjectType, ParentObjectId);
+                    hypObject.NavigateUrl = string.Format("{0}?oType={1}&oId={2}", ocr.AppPath(DetailPath), (int)ParentObjectType, ParentObjectId);
 
                 }
 
@@ -296,7 +296,7 @@ namespace LorriLia.General.Relation
         protected void LoadControl()
         {
             hdnObjectId.Value = (_parentObjectId == Constants.NotAvailable) ? string.Empty : _parentObjectId.ToString();
-            hypObject.Text = (_parentObjectId == Constants.NotAvailable) ? string.Empty : new MetaDB().GetMetaRegardingName(_parentObjectType, _parentObjectId);
+            hypObject.Text = (_parentObjectId == Constants.NotAvailable) ? string.Empty : Server.HtmlEncode(new MetaDB().GetMetaRegardingName(_parentObjectType, _parentObjectId));
             MetaQueryString qString = new MetaQueryString(MetaConstants.GetEntityFromObjectType(_parentObjectType), SessionSettings.GroupId, _parentObjectId);
             hypObject.NavigateUrl = string.Format("{0}?oType={1}&oId={2}", ocr.AppPath(DetailPath), (int)_parentObjectType, _parentObjectId);
 
@@ -362,7 +362,7 @@ namespace LorriLia.General.Relation
 				function relTransferValue(id, name)
 				{
 					vHdn.value = id;
-					vText.innerHTML = name;
+					vText.innerText = name;
                     vImg.style.display = ""block"";
                     var radRelation = $find(vRelation.id);
 					var url = dtlPath + '?oType=' + radRelation.get_value() + '&oId=' + vHdn.value;
@@ -599,7 +599,7 @@ namespace LorriLia.General.Relation
         {
             if (isToolTip)
             {
-                return string.Format("<span>{0} : {1}</span>", _parentObjectType.ToString(), new MetaDB().GetMetaRegardingName(_parentObjectType, _parentObjectId));
+                return string.Format("<span>{0} : {1}</span>", _parentObjectType.ToString(), Server.HtmlEncode(new MetaDB().GetMetaRegardingName(_parentObjectType, _parentObjectId)));
             }
             else
             {
