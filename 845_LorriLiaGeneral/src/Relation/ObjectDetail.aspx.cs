@@ -32,6 +32,8 @@ namespace LorriLia.General.Relation
                 case BusinessConstants.ObjectType.Project:
                     ProjectDB projectDB = new ProjectDB();
                     pInfo = projectDB.GetProject(recordId);
+                    if (pInfo == null)
+                        break;
 
                     infoText.Append("Account Id: ");
                     infoText.Append(pInfo.AccountId);
@@ -49,7 +51,8 @@ namespace LorriLia.General.Relation
                     break;
             }
 
-            ((PopupMaster)Master).Title = ocr["Name - "] + OCString.ConvertHtml(pInfo.ProjectName);
+            if (pInfo != null)
+                ((PopupMaster)Master).Title = ocr["Name - "] + OCString.ConvertHtml(pInfo.ProjectName);
         }
 
         protected void Page_PreRender(object sender, System.EventArgs e)
