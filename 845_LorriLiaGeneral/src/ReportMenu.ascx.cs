@@ -19,6 +19,7 @@ namespace LorriLia.General
         public string pNum = string.Empty;
         public string projName = string.Empty;
         protected OCResources ocr;
+        private DataTable _permittedReports;
         public string Category { get { return _category; } set { _category = value; } }
         public string ReportXmlPath { get { return _reportXmlPath; } set { _reportXmlPath = value; } }
         public string CustomData { get { return _customData; } set { _customData = value; } }
@@ -107,6 +108,7 @@ namespace LorriLia.General
                 }
             }
 
+            _permittedReports = dtbl;
             if (dtbl.DefaultView.Count > 0)
             {
                 return SelectDistinct(dtbl.DefaultView, "subcategory").DefaultView;
@@ -133,9 +135,10 @@ namespace LorriLia.General
         {
             Repeater myRepeater = (Repeater)e.Item.FindControl("repNames");
             Label subCategory = (Label)e.Item.FindControl("subcategory");
-            // Each subcategory re-reads the report XML and filters it by category and subcategory.
-            // This filter does not repeat the group permission check.
-            DataView dv = getReportSummary(Category, subCategory.Text);
+            // Each subcategory filters, by subcategory, the reports that passed the group
+            // permission check in getReportParent.
+            DataView dv = new DataView(_permittedReports);
+            dv.RowFilter = "subcategory = '" + EscapeFilterValue(subCategory.Text) + "'";
             if (dv.Count == 0)
             {
                 notifyMsg.Visible = true;
