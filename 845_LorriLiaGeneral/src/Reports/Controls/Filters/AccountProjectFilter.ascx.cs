@@ -28,6 +28,8 @@ namespace LorriLia.General.Reports.Controls.Filters
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!String.IsNullOrEmpty(Request.QueryString["file"])) isedit = true;
+            // A tree restored from view state on postback keeps its nodes and checked state.
+            if (APTreeView.Nodes.Count > 0) return;
             DataSet dataSet = new DataSet();
             dataSet = new LorriLia.DBLayer.Reports.RdlReportDB().GetProjectClientOnGroup(SessionSettings.GroupId);
 
