@@ -46,6 +46,8 @@ namespace LorriLia.General.Reports.Controls.Filters.Contacts
             clauseBuilder.BASE_URL = Request.Url.AbsoluteUri;
             clauseBuilder.RuleDomain = "CrmFilter";
             clauseBuilder.FORM_KEY = "hSe1D2PqQjXNcTVp";
+            sessionOrgId = Utils.SessionSettings.IsExtranetUser ? Utils.SessionSettings.ExtranetOrgId : Utils.SessionSettings.GroupId;
+            ExternalId = sessionOrgId;
             clauseBuilder.AllAttributes = new Metabase.MetaFilter.AttributesWithListValues(Me, ExternalId);
             if (ConditionFilterData != null)
             {
@@ -74,8 +76,6 @@ namespace LorriLia.General.Reports.Controls.Filters.Contacts
                 rtNode.Visible = false;
                 litNoFilter.Visible = true;
             }
-            sessionOrgId = Utils.SessionSettings.IsExtranetUser ? Utils.SessionSettings.ExtranetOrgId : Utils.SessionSettings.GroupId;
-            ExternalId = sessionOrgId;
         }
 
         protected void Page_Load(object sender, EventArgs e)
