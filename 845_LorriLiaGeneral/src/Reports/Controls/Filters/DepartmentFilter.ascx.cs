@@ -33,7 +33,7 @@ namespace LorriLia.General.Reports.Controls.Filters
                 root.Nodes.Add(new RadTreeNode(item.DepartmentName, item.DepartmentId.ToString()));
             }
             
-            DeptTreeView.Nodes.Add(root);
+            if (DeptTreeView.Nodes.Count == 0) DeptTreeView.Nodes.Add(root);
 
             // Saved picks are checked by value; ids no longer in the list are skipped. With no
             // saved picks, all departments are checked.
