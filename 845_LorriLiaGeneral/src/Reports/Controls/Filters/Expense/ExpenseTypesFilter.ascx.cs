@@ -22,17 +22,20 @@ namespace LorriLia.General.Reports.Controls.Filters.Expense
         {
             if (!String.IsNullOrEmpty(Request.QueryString["file"])) isedit = true;
 
-            DataSet ds = new DataSet();
-            ds = new ExpenseDB().GetExpenseTypesForRdlc(SessionSettings.GroupId);
-
-            RadTreeNode Parent_Node = new RadTreeNode("Expense Types");
-            for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+            if (ExpenseTreeView.Nodes.Count == 0)
             {
-                DataRow dr = ds.Tables[0].Rows[i];
-                string content = string.Format("{0}", dr["expenseName"].ToString());
-                Parent_Node.Nodes.Add(new RadTreeNode(content, dr["expenseTypeUniqueId"].ToString()));
+                DataSet ds = new DataSet();
+                ds = new ExpenseDB().GetExpenseTypesForRdlc(SessionSettings.GroupId);
+
+                RadTreeNode Parent_Node = new RadTreeNode("Expense Types");
+                for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+                {
+                    DataRow dr = ds.Tables[0].Rows[i];
+                    string content = string.Format("{0}", dr["expenseName"].ToString());
+                    Parent_Node.Nodes.Add(new RadTreeNode(content, dr["expenseTypeUniqueId"].ToString()));
+                }
+                ExpenseTreeView.Nodes.Add(Parent_Node);
             }
-            ExpenseTreeView.Nodes.Add(Parent_Node);
 
             if (args != null)
             {
