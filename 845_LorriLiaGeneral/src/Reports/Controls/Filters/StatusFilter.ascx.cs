@@ -111,7 +111,7 @@ namespace LorriLia.General.Reports.Controls.Filters
 
         protected void Page_Load(object sender, System.EventArgs e)
         {
-            if (!IsPostBack)
+            if (!IsPostBack && this.args == null)
             {
                 this.StatusTreeView.CheckAllNodes();
             }
