@@ -33,24 +33,27 @@ namespace LorriLia.General.Reports.Controls.Filters.Timesheet
         protected void Page_Load(object sender, System.EventArgs e)
         {
             if (!string.IsNullOrEmpty(Request.QueryString["file"])) isedit = true;
-            DataSet tasksData = new DataSet();
-            tasksData = new TimesheetDB().GetTimesheetTasksForRdlc(SessionSettings.GroupId);
-
-            RadTreeNode enclosingNode = new RadTreeNode("Service Item");
-
-            for (int i = 0; i < tasksData.Tables[0].Rows.Count; i++)
+            if (this.TaskTreeView.Nodes.Count == 0)
             {
-                DataRow row = tasksData.Tables[0].Rows[i];
-                string strTaskName = row["taskName"].ToString();
+                DataSet tasksData = new DataSet();
+                tasksData = new TimesheetDB().GetTimesheetTasksForRdlc(SessionSettings.GroupId);
 
-                 if (strTaskName != string.Empty)
+                RadTreeNode enclosingNode = new RadTreeNode("Service Item");
+
+                for (int i = 0; i < tasksData.Tables[0].Rows.Count; i++)
                 {
-                    enclosingNode.Nodes.Add(new RadTreeNode(strTaskName, row["taskId"].ToString()));
+                    DataRow row = tasksData.Tables[0].Rows[i];
+                    string strTaskName = row["taskName"].ToString();
+
+                     if (strTaskName != string.Empty)
+                    {
+                        enclosingNode.Nodes.Add(new RadTreeNode(strTaskName, row["taskId"].ToString()));
+                    }
+
                 }
 
+                this.TaskTreeView.Nodes.Add(enclosingNode);
             }
-
-            this.TaskTreeView.Nodes.Add(enclosingNode);
 
             if (this.args != null)
             {
