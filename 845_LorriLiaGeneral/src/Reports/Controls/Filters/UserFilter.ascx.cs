@@ -50,7 +50,7 @@ namespace LorriLia.General.Reports.Controls.Filters
                 enclosingNode.Nodes.Add(new RadTreeNode(strName, row["userId"].ToString()));
             }
 
-            this.UsersTreeView.Nodes.Add(enclosingNode);
+            if (this.UsersTreeView.Nodes.Count == 0) this.UsersTreeView.Nodes.Add(enclosingNode);
 
             if (this.args != null)
             {
