@@ -37,20 +37,21 @@ namespace LorriLia.General.Reports.Controls.Filters
                     ddl.Items.Add(new ListItem(startYear.ToString()));
                 }
             }
-        }
-
-        protected void Page_Load(object sender, EventArgs e)
-        {
-            var node = this.YearTreeView.FindNodeByText("Year");
-            DropDownList ddl = node.Nodes[0].FindControl("ddlYears") as DropDownList;
             // Index 2 is three years before the current year. A saved year set afterwards
-            // overrides it, and SelectedValue throws if that year is not in the list.
+            // overrides it, and is added to the list first if it is not already there. Both are
+            // set here, before view state and posted values, so a year the user picked wins.
             if (!this.isedit)
                 ddl.SelectedIndex = 2;
             if (args != null)
             {
+                if (ddl.Items.FindByValue(args[0]) == null)
+                    ddl.Items.Add(new ListItem(args[0]));
                 ddl.SelectedValue = args[0];
             }
+        }
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
         }
 
         #endregion
