@@ -61,9 +61,9 @@ namespace LorriLia.General.Reports.Controls
         /// <param name="e">arguments</param>
         protected void Page_Load(object sender, EventArgs e)
         {
-            // Any non-empty "file" query value locks category and type. If the "file" key is
-            // absent, Equals is called on null and throws.
-            if (!Request.QueryString["file"].Equals(String.Empty))
+            // Any non-empty "file" query value locks category and type. An absent "file" key is
+            // treated like an empty value.
+            if (!String.IsNullOrEmpty(Request.QueryString["file"]))
             {
                 dlCategory.Enabled = false;
                 dlTypeList.Enabled = false;
@@ -148,12 +148,10 @@ namespace LorriLia.General.Reports.Controls
                 rheader.Enabled = true;
 
 
-                // Category index must match the position in RepApplication.Categories. That only
-                // holds while no category was skipped for having an empty type list in the
-                // RepApplication setter.
-                int iCategory = dlCategory.SelectedIndex;
+                // The category is looked up by its name, matching the entry the RepApplication
+                // setter added to the drop-down.
                 dlTypeList.Items.Clear();
-                foreach (ReportType t in RepApplication.Categories[iCategory].ReportTypeList)
+                foreach (ReportType t in selectedCategory().ReportTypeList)
                     dlTypeList.Items.Add(t.ReportTypeName);
                 fillTextBoxes();
             }
@@ -184,11 +182,22 @@ namespace LorriLia.General.Reports.Controls
             // Needs valid selections in both lists. In the custom branch ClearSelection runs
             // first, so SelectedIndex falls back to the first type of a dropdown list; an empty
             // type list throws.
-            ReportType lRepType = RepApplication.Categories[dlCategory.SelectedIndex].ReportTypeList[dlTypeList.SelectedIndex];
+            ReportType lRepType = selectedCategory().ReportTypeList[dlTypeList.SelectedIndex];
             rname.Text = lRepType.ReportName;
             rdesc.Text = lRepType.ReportTypeDesc;
             rheader.Text = lRepType.ReportTypeHeader;
             rfooter.Text = lRepType.ReportTypeFooter;
+        }
+
+        /// <summary>
+        /// Returns the first category with types whose name matches the selected drop-down text.
+        /// </summary>
+        private ReportCategory selectedCategory()
+        {
+            foreach (ReportCategory c in RepApplication.Categories)
+                if (c.ReportCategoryName == dlCategory.SelectedItem.Text && c.ReportTypeList.Count > 0)
+                    return c;
+            return null;
         }
 
         /// <summary>
@@ -205,9 +214,8 @@ namespace LorriLia.General.Reports.Controls
                     if (!dlCategory.Items.Contains(new ListItem(c.ReportCategoryName)) && c.ReportTypeList.Count > 0)
                         dlCategory.Items.Add(c.ReportCategoryName);
 
-                // SelectedIndex is -1 when dlCategory is empty, and indexing Categories with it
-                // throws.
-                foreach (ReportType t in RepApplication.Categories[dlCategory.SelectedIndex].ReportTypeList)
+                // SelectedItem is null when dlCategory is empty, and selectedCategory then throws.
+                foreach (ReportType t in selectedCategory().ReportTypeList)
                     if (!dlTypeList.Items.Contains(new ListItem(t.ReportTypeName)))
                         dlTypeList.Items.Add(t.ReportTypeName);
             }
