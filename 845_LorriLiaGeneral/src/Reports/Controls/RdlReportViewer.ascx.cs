@@ -343,7 +343,7 @@ namespace LorriLia.General.Reports.Controls
                 categoryId = (string)dr["category_id"];
                 TypeId = (string)dr["type_id"];
                 int secondaryId = (int)dr["secondary_id"];
-                isAdminOrCreator = SessionIsAdminOrCreator((int)dr["created_by_user_id"]) && SessionSettings.IsExtranetUser;
+                isAdminOrCreator = SessionIsAdminOrCreator((int)dr["created_by_user_id"]);
 
                 width = Convert.IsDBNull(dr["width"]) ? Constants.ReportDefaultWidth : Convert.ToDouble(dr["width"]);
                 height = Convert.IsDBNull(dr["height"]) ? Constants.ReportDefaultHeight : Convert.ToDouble(dr["height"]);
@@ -416,7 +416,8 @@ namespace LorriLia.General.Reports.Controls
                 {
                     uploadDir = OCConvert.ToUploadGroupPath(string.Format("{0}\\{1}\\", sessionOrgId, categoryId));
                 }
-                rdlcFile = dr["rdl_location"].ToString().Substring(rdlcFile.LastIndexOf("//") + 1);
+                string rdlLocation = dr["rdl_location"].ToString();
+                rdlcFile = rdlLocation.Substring(rdlLocation.LastIndexOf("//") + 1);
                 rdlcFile = uploadDir + rdlcFile;
 
                 #endregion
