@@ -215,18 +215,22 @@ namespace LorriLia.General.Reports.Controls
                 // NOW FILL THE VALUES
 
                 mpR.ColumnAlias = tbA.Text;
-                // Throws if the width box is empty or not a number; the onblur check runs only in
-                // the browser.
-                mpR.Width = Convert.ToInt32(tbW.Text);
-                // When "None" is chosen, only the sort flag is cleared and SortType keeps its
-                // earlier value.
+                // Keeps the earlier width if the width box is empty or not a number; the onblur
+                // check runs only in the browser.
+                int width;
+                if (int.TryParse(tbW.Text, out width))
+                    mpR.Width = width;
+                // When "None" is chosen, the sort flag is cleared and SortType is set to "None".
                 if (!ddlSt.SelectedValue.Equals("None"))
                 {
                     mpR.IsSortSelected = true;
                     mpR.SortType = ddlSt.SelectedValue;
                 }
                 else
+                {
                     mpR.IsSortSelected = false;
+                    mpR.SortType = ddlSt.SelectedValue;
+                }
                 AdvColList.Add(mpR);
             }
             return AdvColList;
