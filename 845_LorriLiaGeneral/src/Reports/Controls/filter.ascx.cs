@@ -47,7 +47,7 @@ namespace LorriLia.General.Reports.Controls
                     return rc.ReportCategoryName == fGeneral.Category;
                 }
                 );
-            fType = fCategory.ReportTypeList.Find(delegate(ReportType rt)
+            fType = fCategory == null ? null : fCategory.ReportTypeList.Find(delegate(ReportType rt)
             {
                 return rt.ReportTypeName == fGeneral.Type;
             }
@@ -159,7 +159,8 @@ namespace LorriLia.General.Reports.Controls
                 foreach (ReportFilter rf in fType.ReportFilterList)
                 {
                     IFilters ifc = phFilters.FindControl("fil_" + rf.ReportFilterName) as IFilters;
-                    sb.Append(ifc.GetLocValueString());
+                    if (ifc != null)
+                        sb.Append(ifc.GetLocValueString());
                     sb.Append("~");
                 }
             }
@@ -175,7 +176,8 @@ namespace LorriLia.General.Reports.Controls
                 IFilters ifc = phFilters.FindControl("fil_" + rf.ReportFilterName) as IFilters;
                 // The display string is used as a format string, so braces inside it are read as
                 // format items.
-                sb.AppendFormat(ifc.GetDisplayString());
+                if (ifc != null)
+                    sb.AppendFormat(ifc.GetDisplayString());
                 sb.Append(";");
             }
             return sb.ToString();
