@@ -180,11 +180,11 @@ namespace LorriLia.General.Rules.Actions.ContactManager
         {
             return string.Format("{0} <i>{1}</i> {2} <i>{3}</i> {4} <i>{5}</i> {6}",
                 ocr["Create Event with Subject:"],
-                txtTitle.Text.Trim(),
+                HttpUtility.HtmlEncode(txtTitle.Text.Trim()),
                 ocr["and starting"],
-                txtDays.Text.Trim(),
+                HttpUtility.HtmlEncode(txtDays.Text.Trim()),
                 ocr["days later and duration"],
-                txtDuration.Text.Trim(),
+                HttpUtility.HtmlEncode(txtDuration.Text.Trim()),
                 ocr["minutes"]);
         }
 
