@@ -173,8 +173,9 @@ namespace LorriLia.General.Rules.Actions.ContactManager
         {
             txtTitle.Text = arg1;
             txtDays.Text = arg2;
-            // Throws if the saved user id is no longer in this group's list of real users.
-            ddlUsers.SelectedValue = arg3;
+            // A saved user id that is no longer in this group's list of real users is not selected.
+            if (ddlUsers.Items.FindByValue(arg3) != null)
+                ddlUsers.SelectedValue = arg3;
         }
 
         public override void SaveValues(out string string1, out string string2, out string string3, out string string4)
@@ -189,7 +190,7 @@ namespace LorriLia.General.Rules.Actions.ContactManager
         {
             return string.Format("{0} <i>{1}</i> {2} <i>{3}</i> {4} <i>{5}</i>",
                 ocr["Create Task with Subject:"],
-                txtTitle.Text.Trim(),
+                HttpUtility.HtmlEncode(txtTitle.Text.Trim()),
                 ocr["and due date"],
                 txtDays.Text.Trim(),
                 ocr["days later and assign to"],
