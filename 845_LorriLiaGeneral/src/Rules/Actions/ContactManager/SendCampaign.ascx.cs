@@ -118,8 +118,8 @@ namespace LorriLia.General.Rules.Actions.ContactManager
 
 		public override string ToString()
 		{
-			return string.Format("{0} <i>{1}</i> {2} <i>{3}</i> {4} <i>{5}</i>", ocr["Send the Campaign:"], ddlCampaigns.SelectedItem.Text,
-				ocr["after"], txtDays.Text.Trim(), ocr["days using email Account"], ddlAccount.SelectedItem.Text);
+			return string.Format("{0} <i>{1}</i> {2} <i>{3}</i> {4} <i>{5}</i>", ocr["Send the Campaign:"], HttpUtility.HtmlEncode(ddlCampaigns.SelectedItem.Text),
+				ocr["after"], HttpUtility.HtmlEncode(txtDays.Text.Trim()), ocr["days using email Account"], HttpUtility.HtmlEncode(ddlAccount.SelectedItem.Text));
 		}
 
 		#endregion
