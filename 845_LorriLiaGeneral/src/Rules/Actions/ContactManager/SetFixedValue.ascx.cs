@@ -144,8 +144,7 @@ namespace LorriLia.General.Rules.Actions.ContactManager
         {
             appid = Convert.ToInt32(Request.QueryString["appid"]);
             string[] info = ddlField.SelectedValue.ToString().Split(new char[] { '_' });
-            // Also stores the meta type in mt, which GetSelectedValue and GetSelectedText read to
-            // tell checklists from single lists.
+            // Also stores the meta type in mt, which the checklist check below reads.
             mt = (MetaConstants.MetaType)Convert.ToInt16(info[2]);
             MetaConstants.MetaBasicType bt = GetMetaBasicType();
 
@@ -169,9 +168,8 @@ namespace LorriLia.General.Rules.Actions.ContactManager
                         {
                             foreach (string str in values)
                             {
-                                // FindByValue returns null for an id no longer in the lookup list,
-                                // which makes this line throw.
-                                if (str != string.Empty) lstValue.Items.FindByValue(str).Selected = true;
+                                // An id no longer in the lookup list is skipped.
+                                if (str != string.Empty && lstValue.Items.FindByValue(str) != null) lstValue.Items.FindByValue(str).Selected = true;
                             }
                         }
                     }
@@ -183,7 +181,7 @@ namespace LorriLia.General.Rules.Actions.ContactManager
 
                         fillFieldValues(ddlField.SelectedValue, appid);
 
-                        if (argument != string.Empty)
+                        if (argument != string.Empty && ddlValue.Items.FindByValue(argument) != null)
                         {
                             ddlValue.SelectedValue = argument;
                         }
@@ -331,6 +329,7 @@ namespace LorriLia.General.Rules.Actions.ContactManager
         protected string GetSelectedValue()
         {
             string values = string.Empty;
+            mt = (MetaConstants.MetaType)Convert.ToInt16(ddlField.SelectedValue.Split(new char[] { '_' })[2]);
             MetaConstants.MetaBasicType bt = GetMetaBasicType();
 
             switch (bt)
@@ -386,6 +385,7 @@ namespace LorriLia.General.Rules.Actions.ContactManager
         protected string GetSelectedText()
         {
             string values = string.Empty;
+            mt = (MetaConstants.MetaType)Convert.ToInt16(ddlField.SelectedValue.Split(new char[] { '_' })[2]);
             MetaConstants.MetaBasicType bt = GetMetaBasicType();
 
             switch (bt)
