@@ -63,7 +63,7 @@ namespace LorriLia.General.Rules.Actions.Timesheet
 
 		public override string ToString()
 		{
-			string message = radAction1.Checked ? txtError.Text : txtWarning.Text;
+			string message = HttpUtility.HtmlEncode(radAction1.Checked ? txtError.Text : txtWarning.Text);
 
 			if (radAction1.Checked)
 			{
