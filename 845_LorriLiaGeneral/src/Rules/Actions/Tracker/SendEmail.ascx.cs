@@ -125,7 +125,7 @@ namespace LorriLia.General.Rules.Actions.Tracker
 
 		public override string ToString()
 		{
-			return string.Format("{0} <i>{1}</i>", ocr["Send email to"], EmailTo.Text);
+			return string.Format("{0} <i>{1}</i>", ocr["Send email to"], HttpUtility.HtmlEncode(EmailTo.Text));
 		}
 
 		public override string IsValid()
