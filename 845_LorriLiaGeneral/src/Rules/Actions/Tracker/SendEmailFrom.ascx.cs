@@ -123,7 +123,11 @@ namespace LorriLia.General.Rules.Actions.Tracker
 		public override void LoadValues(string arg1, string arg2, string  arg3, string arg4)
 		{
 			//load value of selected item
-			ddlEmailToField.Items.FindByValue(arg1).Selected = true;
+			ListItem item = ddlEmailToField.Items.FindByValue(arg1);
+			if (item != null)
+			{
+				item.Selected = true;
+			}
 		}
 
 
