@@ -51,7 +51,8 @@ namespace LorriLia.General.Rules.Conditions.ConditionEscalation
             FillFields(pid);
             // Values are chosen by list position, not field id. Index 0 to 3 map to status,
             // criticality, category and kind, so FillFields must add them in that order. Any other
-            // index, such as -1 with an empty list, leaves ddFixList null and the loop throws.
+            // index, such as -1 with an empty list, leaves ddFixList null and lists only the
+            // placeholder.
             FillFieldValues(ddlField.SelectedIndex);
         }
         protected void Page_Load(object sender, EventArgs e)
@@ -115,7 +116,7 @@ namespace LorriLia.General.Rules.Conditions.ConditionEscalation
             ListItem item = new ListItem(Constants.Unspecified, Constants.NotAvailable.ToString()) {Selected = true};
             ddlValue.Items.Add(item);
             string key, value;
-            for (int i = 0; i < ddFixList.Count; i++)
+            for (int i = 0; ddFixList != null && i < ddFixList.Count; i++)
             {
                 key = ddFixList[i]["id"].ToString();
                 value = index <= 3 ? ddFixList[i]["value"].ToString() : ddFixList[i]["name"].ToString();
