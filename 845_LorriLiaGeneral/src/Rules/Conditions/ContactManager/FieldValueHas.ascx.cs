@@ -237,7 +237,6 @@ namespace LorriLia.General.Rules.Conditions.ContactManager
 					DataTable dt = dsContactManagerData.Tables[0];
 
                     int lookUpId = (int)dt.Rows[Convert.ToInt32(field[0])]["lookUpId"];
-                    bool isFixed = Convert.ToBoolean( dt.Rows[Convert.ToInt32(field[0])]["isFixed"]);
 
 					DataTable dataTable = dsContactManagerData.Tables[1];
 
@@ -260,7 +259,7 @@ namespace LorriLia.General.Rules.Conditions.ContactManager
                             foreach (DataRow row in dataTable.Rows)
                             {
 
-                                string val = isFixed ? row[colName].ToString() : "value";
+                                string val = row[colName].ToString();
                                 if (val.Equals(string.Empty))
                                 {
                                     if (valSearched.Trim().Equals(val.Trim()))
