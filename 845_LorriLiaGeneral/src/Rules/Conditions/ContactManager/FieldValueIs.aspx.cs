@@ -76,9 +76,10 @@ namespace LorriLia.General.Rules.Conditions.ContactManager
                     }
                 }
 
-                // If no drop-down field exists, SelectedValue is empty. Convert.ToInt32 of that
-                // first part then throws FormatException.
-                fillFieldValues(ddlField.SelectedValue, appid);
+                // If no drop-down field exists, SelectedValue is empty, so there is no value
+                // list to fill.
+                if (ddlField.SelectedValue != string.Empty)
+                    fillFieldValues(ddlField.SelectedValue, appid);
             }
             catch (Exception ex)
             {
