@@ -121,12 +121,11 @@ namespace LorriLia.General.Rules.Conditions.Timesheet
                         aux = tdi.AccountId < 0;                    
                         break;
                     case "1":
-                        // Find returns null when no task has this TaskId, and the next line would
-                        // then throw.
+                        // Find returns null when no task has this TaskId; that line counts as empty.
                         TimesheetTaskInfo tti = lstTimesheetTasks.Find(item => item.TaskId == tdi.TaskId);
 
                         // Counts as empty only when both name and code are empty.
-                        aux = tti.TaskName.Equals(string.Empty) && tti.TaskCode.Equals(string.Empty);
+                        aux = tti == null || (tti.TaskName.Equals(string.Empty) && tti.TaskCode.Equals(string.Empty));
                         break;
                     case "2":
                         aux = tdi.PayrollCategoryId < 0;
