@@ -75,6 +75,14 @@ namespace LorriLia.General.Rules.Conditions.Timesheet
             {
                 retVal = "Please enter a value in textbox.";
             }
+            else
+            {
+                double hours;
+                if (!Double.TryParse(this.txtTotalHours.Text, out hours))
+                {
+                    retVal = "Please enter a numeric value in textbox.";
+                }
+            }
             return retVal;
         }
 
