@@ -78,6 +78,12 @@ namespace LorriLia.General.Rules.Conditions.Timesheet
             {
                 strErrMsg = "Please enter a value in textbox.";
             }
+            else
+            {
+                double dayHour;
+                if (!double.TryParse(txtDayHour.Text, out dayHour))
+                    strErrMsg = "Please enter a numeric value in textbox.";
+            }
             return strErrMsg;
         }
 
