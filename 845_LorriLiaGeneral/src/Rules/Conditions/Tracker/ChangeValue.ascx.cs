@@ -129,6 +129,8 @@ namespace LorriLia.General.Rules.Conditions.Tracker
 				// not count as a change.
 				if(newval.Equals(Constants.Unspecified))//For Special case
 					newval=string.Empty;
+				if(oldVal.Equals(Constants.Unspecified))
+					oldVal=string.Empty;
 				if(!newval.Equals(oldVal))
 					return new RuleBaseConditionRet(true,null);
 				
