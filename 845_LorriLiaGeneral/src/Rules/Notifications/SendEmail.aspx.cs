@@ -27,7 +27,7 @@ namespace LorriLia.General.Rules.Notifications
 
         public override void SaveValues(out string string1, out string string2, out string string3, out string string4)
         {
-            string1 = "";
+            string1 = txtMail.Text;
             string2 = "";
             string3 = "";
             string4 = "";
