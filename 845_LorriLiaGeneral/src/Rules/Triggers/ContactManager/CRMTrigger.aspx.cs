@@ -135,6 +135,7 @@ namespace LorriLia.General.Rules.Triggers.ContactManager
             LoadAllFieldType();
             SortDDL(ddlField);
             SortDDL(ddlField1);
+            SetFieldControls();
         }
 
         protected void Page_Load(object sender, EventArgs e)
