@@ -203,11 +203,15 @@ namespace LorriLia.General.Rules
 
             List<ActionInfo> returnInfo = new List<ActionInfo>();
             int i = 0;
+            bool hasError = false;
             foreach (RuleBaseControls control in addedUIActionsList)
             {
-                IsErrorMsgEmpty = control.IsValid();
-                if (!String.IsNullOrEmpty(IsErrorMsgEmpty))
+                string validationMsg = control.IsValid();
+                if (!hasError)
+                    IsErrorMsgEmpty = validationMsg;
+                if (!String.IsNullOrEmpty(validationMsg))
                 {
+                    hasError = true;
                     continue;
                 }
                 string[] strings = control.ID.Split('_');
