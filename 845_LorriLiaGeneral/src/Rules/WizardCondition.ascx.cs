@@ -189,6 +189,7 @@ namespace LorriLia.General.Rules
         {
             StringBuilder strDisplayCondition = new StringBuilder();
             List<ConditionInfo> userCondList = new List<ConditionInfo>();
+            string firstErrorMsg = null;
 
             //We Already Saved Previous Argument on Page Change So Reading 
             //Argument & OperatorFlags - AND|OR
@@ -196,9 +197,12 @@ namespace LorriLia.General.Rules
             {
 
                 RuleBaseControls condCtrl = condFlagItem.GetConditionControlItem();
-                IsErrorMsgEmpty = condCtrl.IsValid();
+                string errorMsg = condCtrl.IsValid();
+                if (firstErrorMsg == null && !string.IsNullOrEmpty(errorMsg))
+                    firstErrorMsg = errorMsg;
+                IsErrorMsgEmpty = firstErrorMsg ?? errorMsg;
                 //gets the condition and saves it in the database only if it passes the validations
-                if (string.IsNullOrEmpty(IsErrorMsgEmpty))
+                if (string.IsNullOrEmpty(errorMsg))
                 {
                     string[] controlNameAndOrder = condCtrl.ID.Split('_');
                     string controlName = controlNameAndOrder[0];
