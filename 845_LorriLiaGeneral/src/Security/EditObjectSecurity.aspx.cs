@@ -99,7 +99,7 @@ namespace LorriLia.General.Security
 
 			this.lblAppl.Text = BusinessConstants.GetApplicationNameFromObjectType( oType );
 			this.lblObjType.Text = BusinessConstants.GetObjectNameFromObjectType( oType );
-			this.lblOwner.Text = this.oName ;
+			this.lblOwner.Text = HttpUtility.HtmlEncode(this.oName) ;
 			this.lblDesc.Text = this.description;
 
 			if ( id == 1 )
