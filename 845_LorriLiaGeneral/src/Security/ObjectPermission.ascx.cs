@@ -54,7 +54,7 @@ namespace LorriLia.General.Security
 			
 			ocr = new LorriLia.Utils.OCResources() ;
 			
-			hypCancel.NavigateUrl = SubmitRedirect;
+			hypCancel.NavigateUrl = CancelRedirect;
 
 			if (!IsPostBack )
 			{
@@ -122,7 +122,7 @@ namespace LorriLia.General.Security
 
 			sdb.UpdateSecurityInfo( so, LorriLia.Utils.SessionSettings.UserId ) ;
 
-			Response.Redirect( CancelRedirect ) ;
+			Response.Redirect( SubmitRedirect ) ;
 			
 		}
 
