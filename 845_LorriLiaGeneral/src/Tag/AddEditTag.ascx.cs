@@ -133,6 +133,18 @@ namespace LorriLia.General.Tag
                     tagGroup = this.txtTagGroup.Text.Trim();
                 }
                 groupId = this.tdb.InsertTagGroup(SessionSettings.GroupId, tagGroup);
+                if (groupId < 0)
+                {
+                    // The name already exists, so reuse that group's id.
+                    foreach (DataRow row in this.tdb.GetTagGroups(SessionSettings.GroupId).Rows)
+                    {
+                        if (string.Compare((string)row["groupName"], tagGroup, true) == 0)
+                        {
+                            groupId = System.Convert.ToInt32(row["tagGroupId"]);
+                            break;
+                        }
+                    }
+                }
             }
             return groupId;
         }
