@@ -139,7 +139,7 @@ namespace LorriLia.General.Tag
                 else if (this.cmbGroups1.Text.Trim() != string.Empty)
                 {
                     text = this.cmbGroups1.Text.Trim();
-                    // A negative id here means the name already exists; it is checked only after
+                    // A negative id here means the name already exists; it is checked before
                     // the tags are moved.
                     n = this.tdb.InsertTagGroup(SessionSettings.GroupId, text);
                 }
@@ -149,9 +149,9 @@ namespace LorriLia.General.Tag
                     this.notifyMsg.Visible = true;
                     return;
                 }
-                this.tdb.UpdateTagGroupId(this.TagIds, n);
-                // Reset so the move branch never reaches the duplicate-name error below.
-                n = 0;
+                // A negative id moves no tags and reaches the duplicate-name error below.
+                if (n >= 0)
+                    this.tdb.UpdateTagGroupId(this.TagIds, n);
             }
             else if (this.GroupNameEdit)
             {
