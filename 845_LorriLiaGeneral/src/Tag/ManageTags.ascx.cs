@@ -202,7 +202,7 @@ namespace LorriLia.General.Tag
 
         protected void lnkDeleteChecked_Click(object sender, EventArgs e)
         {
-            if (IsAnyBoxChecked())
+            if (SessionSettings.IsAllowed(AccessFunction.OperationsTag) && IsAnyBoxChecked())
             {
                 foreach (GridDataItem item in grdTags.Items)
                 {
@@ -276,7 +276,7 @@ namespace LorriLia.General.Tag
                     }
                 }
 
-                int tagGrpId = tdb.InsertTagGroup(SessionSettings.GroupId, "!!"); 
+                int tagGrpId = InsertTagGroup("!!");
                 tdb.UpdateTagGroupId(checkedTagIds, tagGrpId);
                 Page.Response.Redirect(Page.Request.Url.ToString(), true);
             }
@@ -344,6 +344,7 @@ namespace LorriLia.General.Tag
             {
                 lblMsg.Text = ocr["Error: Another Tag with the same name exists"];
                 lblMsg.Visible = true;
+                e.Canceled = true;
             }
         }
 
@@ -389,7 +390,25 @@ namespace LorriLia.General.Tag
                 {
                     grpName = ddlTagGroup.Text.Trim();
                 }
-                grpId = tdb.InsertTagGroup(SessionSettings.GroupId, grpName);
+                grpId = InsertTagGroup(grpName);
+            }
+            return grpId;
+        }
+
+        private int InsertTagGroup(string grpName)
+        {
+            int grpId = tdb.InsertTagGroup(SessionSettings.GroupId, grpName);
+            if (grpId < 0)
+            {
+                // The name already exists, so reuse that group's id.
+                foreach (DataRow drows in tdb.GetTagGroups(SessionSettings.GroupId).Rows)
+                {
+                    if (string.Compare((string)drows["groupName"], grpName, true) == 0)
+                    {
+                        grpId = Convert.ToInt32(drows["tagGroupId"]);
+                        break;
+                    }
+                }
             }
             return grpId;
         }
@@ -412,6 +431,7 @@ namespace LorriLia.General.Tag
             {
                 lblMsg.Text = ocr["Error: Another Tag with the same name exists"];
                 lblMsg.Visible = true;
+                e.Canceled = true;
             }
             else
                 LoadGridValues(Constants.NotAvailable);
