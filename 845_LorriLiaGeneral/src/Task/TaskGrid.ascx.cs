@@ -235,7 +235,10 @@ namespace LorriLia.General.Task
                 btnDelete.Visible = false;
             }
             else
+            {
+                btnDelete.Visible = true;
                 btnComplete.Visible = ddlFilter.SelectedValue != ((int)Task.TaskFilter.Completed).ToString();
+            }
         }
 
         private void GetSortInfo(ref string sortField, ref string sortOrder)
@@ -245,10 +248,11 @@ namespace LorriLia.General.Task
             // The sort string has the form "Field Order", e.g. "DueDate ASC" gives field "DueDate"
             // and order "ASC".
             string sortString = grdTasks.MasterTableView.SortExpressions.GetSortString();
-            if (sortString != null)
+            if (!string.IsNullOrEmpty(sortString))
             {
-                sortField = sortString.Split(' ')[0];
-                sortOrder = sortString.Split(' ')[1];
+                string[] sortParts = sortString.Split(',')[0].Trim().Split(' ');
+                sortField = sortParts[0];
+                sortOrder = sortParts.Length > 1 ? sortParts[1] : string.Empty;
             }
         }
         /// <summary>
