@@ -126,7 +126,7 @@ namespace LorriLia.General.task
 
 			if (isGetFreshData)
 			{
-				finishedTasks = _taskDb.GetSubTaskListByTaskId(taskId, maxNumofSubTasks, true, ref total);
+				finishedTasks = _taskDb.GetSubTaskListByTaskId(taskId, subtaskCount, true, ref total);
 				ViewState["totalFinishedTasks"] = total;
 			}
 
@@ -137,7 +137,7 @@ namespace LorriLia.General.task
 			}
 			else
 			{
-				if (subtasks.Count < total)
+				if (finishedTasks.Count < total)
 				{
 					ShowAllFinishTasks.Visible = true;
 					ShowLessFinishTasks.Visible = false;
@@ -170,7 +170,7 @@ namespace LorriLia.General.task
 
 		protected string ShowTitle(object oTitle, object oAssignedName, object oStatus)
 		{
-			var s = string.Format("{0} ({1})", oTitle, oAssignedName);
+			var s = string.Format("{0} ({1})", Server.HtmlEncode(Convert.ToString(oTitle)), oAssignedName);
 			return s;
 		}
 
@@ -322,7 +322,7 @@ namespace LorriLia.General.task
 
 				_lblsubtaskTitle.Text = string.Format("{0} {1}({2}) (on {3})",
 									_subtask.SubTaskNumber,
-									_subtask.Title,
+									Server.HtmlEncode(_subtask.Title),
 									_subtask.AssigneeName,
 									_subtask.ModifiedDateTime.ToShortDateString());
 
@@ -350,7 +350,7 @@ namespace LorriLia.General.task
 			if (subTaskInfo != null)
 			{
 				e.UpdatePanel.ContentTemplateContainer.Controls.Add(
-				new LiteralControl(subTaskInfo.Description));
+				new LiteralControl(Server.HtmlEncode(subTaskInfo.Description)));
 			}
 		}
 
