@@ -12,7 +12,7 @@ namespace LorriLia.General.task
 {
 	public partial class taskPreview : OCPage
 	{
-		public static int TaskId;
+		public int TaskId;
 
 		TaskDB taskInfoDb = new TaskDB();
 
@@ -36,10 +36,10 @@ namespace LorriLia.General.task
 		private void LoadTaskValues()
 		{
 			taskInfo = taskInfoDb.GetTaskInfo(TaskId, SessionSettings.UserId, SessionSettings.IsAdmin);
-			setKeyvalue("Title", taskInfo.Subject);
+			setKeyvalue("Title", Server.HtmlEncode(taskInfo.Subject));
 			setKeyvalue("Start Date", taskInfo.StartDate.ToString());
 			setKeyvalue("Due Date", taskInfo.DueDate.ToString());
-			setKeyvalue("Description", taskInfo.Description);
+			setKeyvalue("Description", Server.HtmlEncode(taskInfo.Description));
 			setKeyvalue("Assignees", taskInfo.TaskAssigneeNames);
 			setKeyvalue("Status", taskInfo.TaskStatusName);
 			setKeyvalue("Priority", taskInfo.TaskPriorityName);
