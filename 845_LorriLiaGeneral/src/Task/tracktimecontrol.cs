@@ -144,9 +144,9 @@ namespace LorriLia.General.task {
             if (isGetFreshData) {
                 // Get work note record
                 list = taskDb.GetWorkNotesByTaskId(this.ObjectId, this.ObjectTypeId, notesCount, ref totalWorkNotes);
-                this.ViewState["workNotesCount"] = this.maximumWorkNotes = totalWorkNotes;
+                this.ViewState["totalWorkNotes"] = this.maximumWorkNotes = totalWorkNotes;
             }
-            totalWorkNotes = Convert.ToInt32(this.ViewState["workNotesCount"]);
+            totalWorkNotes = Convert.ToInt32(this.ViewState["totalWorkNotes"]);
             this.litEmptyNotes.Visible = list.Count <= 0;
 
             this.rptWorkNotes.DataSource = list;
@@ -273,10 +273,13 @@ namespace LorriLia.General.task {
 
         private string FormatNote(string note) {
             if (note.Length > 100) {
-                note = note.Substring(0, 100) +
+                note = Server.HtmlEncode(note.Substring(0, 100)) +
                     "<span id='dots'>...</span><span id='more'>" +
-                    note.Substring(100) +
+                    Server.HtmlEncode(note.Substring(100)) +
                     "</span>&nbsp;<a class='myBtn' style='cursor: pointer'>More</a>";
+            }
+            else {
+                note = Server.HtmlEncode(note);
             }
             return note;
         }
