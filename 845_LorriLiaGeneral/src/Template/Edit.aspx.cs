@@ -921,7 +921,7 @@ namespace LorriLia.General.Template
                 return;
             }
 
-            string filePath =OCString.Concat(cmbFolders.SelectedValue,@"\",  rtbFileName.Text  ,(rtbFileName.Text.Contains(".htm")? "" : ".htm"));
+            string filePath =OCString.Concat(cmbFolders.SelectedValue,@"\",  Path.GetFileName(rtbFileName.Text)  ,(Path.GetFileName(rtbFileName.Text).Contains(".htm")? "" : ".htm"));
             if (File.Exists(filePath))
             {
                 if (chkOverwrite.Checked)
