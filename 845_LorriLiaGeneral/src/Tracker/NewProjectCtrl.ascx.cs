@@ -129,7 +129,9 @@ namespace LorriLia.General.Tracker
                     default:
                         cellHelp.Visible = true;
                         divCellHelp.Visible = true;
-                        ShowHelp(radList.SelectedItem.Text.Trim());
+                        string helpType = radList.SelectedItem.Text;
+                        int helpMarkupStart = helpType.IndexOf("&nbsp;<a target=", StringComparison.Ordinal);
+                        ShowHelp((helpMarkupStart >= 0 ? helpType.Substring(0, helpMarkupStart) : helpType).Trim());
                         break;
                 }
 
@@ -454,9 +456,9 @@ namespace LorriLia.General.Tracker
 
             try
             {
-                ds.ReadXml(xmlDataFile);
-                // The schema is read after the data here, while ItemClick reads the schema first.
+                // The schema is read before the data here, as ItemClick also does.
                 ds.ReadXmlSchema(xmlSchemaFile);
+                ds.ReadXml(xmlDataFile);
             }
             catch (Exception ex)
             {
