@@ -221,7 +221,7 @@ namespace LorriLia.General.Tracker
                 int udfIndex = (int)fieldDefinition["id"] - 15;
                 string fieldValue = trackerCaseInfo.GetUdf(udfIndex, (string)fieldDefinition["type"]);
 
-                bool isEmptyDisplayedField = (int) fieldDefinition["displayOrder"] != 0 && (fieldValue == string.Empty || fieldValue.Contains(Constants.Unspecified));
+                bool isEmptyDisplayedField = (int) fieldDefinition["displayOrder"] == 0 || (fieldValue == string.Empty || fieldValue.Contains(Constants.Unspecified));
                 if (!isEmptyDisplayedField)
                     fieldCollection.Add((string)fieldDefinition["name"], fieldValue);
                 fieldDefinitionIndex++;
@@ -344,7 +344,7 @@ namespace LorriLia.General.Tracker
                 btnEdit.Visible = true;
                 lnkSave.Visible = true;
                 ddlStatus.Enabled = true;
-                btnDelete.Visible = true;
+                btnDelete.Visible = SessionSettings.IsAdminOrCreator(trackerCaseInfo.CreatedById);
             }
             
             if(SessionSettings.IsAdmin || (securityObject.AccessDelete && SessionSettings.IsAllowed(AccessFunction.IssueTracker_DeleteIssues)))
@@ -503,7 +503,7 @@ namespace LorriLia.General.Tracker
 
         private void lnkSave_Click(object sender, EventArgs e)
         {
-            var olIssue = trackerCaseInfo;
+            var olIssue = trackerDb.GetFieldValues(issueId, SessionSettings.IsSessionExists());
             trackerCaseInfo.StatusId = Convert.ToInt32(ddlStatus.SelectedValue);
             trackerCaseInfo.Status = ddlStatus.SelectedItem.Text;
             UpdateCase(olIssue);
