@@ -133,6 +133,13 @@ namespace LorriLia.General.TrackTime
 				notify1.Visible = true;
 				return null;
 			}			
+			if(!ocDatePick.SelectedDate.HasValue)
+			{
+				notify1.Text = ocr["Please select a date"];
+				notify1.IsError = true;
+				notify1.Visible = true;
+				return null;
+			}
 			return new TracktimeInfo(tracktimeId, applicationId, primaryId, SessionSettings.UserId, SessionSettings.GroupId, ocDatePick.SelectedDate.Value, min, false, txtNotes.Text.Trim(), String.Empty, DateTime.MinValue, String.Empty, String.Empty, String.Empty, String.Empty);
 		}
 
