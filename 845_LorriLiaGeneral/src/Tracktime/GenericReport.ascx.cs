@@ -311,7 +311,12 @@ public class GenericReport : System.Web.UI.UserControl
             string.Empty, ref this.path, ref this.name, reportDiskPath);
 
         // The activity column list comes from the udf value of the first row, so an empty result
-        // throws here before any grouping.
+        // is handed back as it is before any grouping.
+        if (ds.Tables["temp"].Rows.Count == 0)
+        {
+            this.ds = ds;
+            return;
+        }
         string udf = ds.Tables["temp"].Rows[0]["udf"].ToString();
         string[] activities = udf.Split(',');
 
@@ -375,22 +380,21 @@ public class GenericReport : System.Web.UI.UserControl
             foreach (DataRow item2 in dataWithAcc)
             {
                 int x = (Int32)item2["Duration"];
-                // Minutes are split into hours and leftover minutes joined by a dot, then parsed
-                // as a float. For example, 90 minutes gives "1.30", which parses as 1.3, and 65
-                // minutes gives "1.5", which parses as 1.5.
-                string hr =  Convert.ToString(x / 60) + '.' + Convert.ToString(x % 60);
+                // Minutes are converted to decimal hours rounded to two places. For example, 90
+                // minutes gives 1.5 and 65 minutes gives 1.08.
+                double hr = Math.Round(x / 60.0, 2);
 
                 // The trackTimeType value must match one of the udf column names, or the indexer
                 // throws.
-                dr[item2["trackTimeType"].ToString()] = float.Parse(hr);
+                dr[item2["trackTimeType"].ToString()] = hr;
                 TotalActivities = TotalActivities + (Int32)item2["TotalActivities"];
                 TotalMinutes = TotalMinutes + x;
             }
 
             dr["TotalActivities"] = TotalActivities;
-            // Total hours use the same hours-dot-minutes form as each activity, so 150 total
-            // minutes gives "2.30", which parses as 2.3.
-            dr["TotalHours"] = float.Parse(Convert.ToString(TotalMinutes / 60) + '.' + Convert.ToString(TotalMinutes % 60));
+            // Total hours use the same decimal-hours form as each activity, so 150 total
+            // minutes gives 2.5.
+            dr["TotalHours"] = Math.Round(TotalMinutes / 60.0, 2);
             this.ds.Tables["temp"].Rows.Add(dr);
 
         }
