@@ -54,11 +54,11 @@ namespace LorriLia.General.TrackTime
 				Literal litWorkIcon = (Literal)e.Item.FindControl("litWorkIcon");
 				HyperLink hypEdit = (HyperLink)e.Item.FindControl("hypEdit");
 
-				lblNotes.Text = info.Notes;
+				lblNotes.Text = System.Web.HttpUtility.HtmlEncode(info.Notes);
 				string hoursString = ConvertToDecimalHoursString(info.Duration);
 				lblDur.Text = info.TrackTimeDate.ToString("MMM dd, yyyy") + " - " + hoursString + "h ";
 				litEstimateorDuration.Text = info.IsEstimate ?  " estimate" : " spent";
-                lblUser.Text = info.FullName;
+                lblUser.Text = System.Web.HttpUtility.HtmlEncode(info.FullName);
                 litWorkIcon.Text = info.IsEstimate ? string.Empty : "<i class=\"fa fa fa-user-clock\"></i>";
 				hypEdit.NavigateUrl = info.IsEstimate ? 
 					ShowEditModeWindow(false, info.EstimateId)
