@@ -71,10 +71,10 @@ namespace LorriLia.General
                 DataRow dr = dv[i].Row;
                 if ((string)dr["FeatureName"] != featureName)
                 {
-                    sbExtranetPrivileges.AppendFormat("<b>{0}</b><br/>", dr["FeatureName"]);
+                    sbExtranetPrivileges.AppendFormat("<b>{0}</b><br/>", HttpUtility.HtmlEncode(Convert.ToString(dr["FeatureName"])));
                     featureName = (string)dr["FeatureName"];
                 }
-                sbExtranetPrivileges.AppendFormat("&nbsp;&nbsp;&nbsp;&nbsp;{0}&nbsp;{1}<br/>", dr["ItemName"], ShowSecuredIcon(dr["Protection"]));
+                sbExtranetPrivileges.AppendFormat("&nbsp;&nbsp;&nbsp;&nbsp;{0}&nbsp;{1}<br/>", HttpUtility.HtmlEncode(Convert.ToString(dr["ItemName"])), ShowSecuredIcon(dr["Protection"]));
             }
             extranetPrivileges.Text = sbExtranetPrivileges.ToString();
         }
@@ -98,7 +98,7 @@ namespace LorriLia.General
 			for (int i = 0; i < dv.Count; i++)
 			{
 				DataRow dr = dv[i].Row;
-				allApplications.InnerHtml += (string)dr["name"] + "<br/>";
+				allApplications.InnerHtml += HttpUtility.HtmlEncode((string)dr["name"]) + "<br/>";
 			}
         }
 
