@@ -52,16 +52,6 @@ namespace LorriLia.General.Workflow
             cblNotifiableStatuses.Items.Add(new ListItem(ocr["Rejected"], "13"));
             cblNotifiableStatuses.Items.Add(new ListItem(ocr["Submitted"], "11"));
 
-            // The referrer is kept in ViewState so that the Cancel link returns to the page that
-            // opened this one. It is null when the browser sent no referrer, and then the link is
-            // left unset.
-            ViewState["UrlReferrer"] = Request.UrlReferrer;
-
-            if (ViewState["UrlReferrer"] != null)
-            {
-                hypCancel.NavigateUrl = ViewState["UrlReferrer"].ToString();
-            }
-
             string errMsg = ocr["(Do not allow creation of the %1% for selected User(s))"];
             
             lblErrorMsgOne.Visible = false;
@@ -124,6 +114,16 @@ namespace LorriLia.General.Workflow
 
                 PopulateBottomGrid(userInfos);
                 PopulateNotifiableStatus();
+
+                // The referrer is kept in ViewState so that the Cancel link returns to the page that
+                // opened this one. It is null when the browser sent no referrer, and then the link is
+                // left unset.
+                ViewState["UrlReferrer"] = Request.UrlReferrer;
+            }
+
+            if (ViewState["UrlReferrer"] != null)
+            {
+                hypCancel.NavigateUrl = ViewState["UrlReferrer"].ToString();
             }
             // The edition restrictions run on every request and after the controls are populated.
             // This way the disabled state is applied again on each postback and is not lost.
@@ -253,7 +253,10 @@ namespace LorriLia.General.Workflow
             // not show.
             int errorCode = workflowDB.SetupWorkflowDefinition(ApplicationId, wfType, userListArr, routings, notifications, SessionSettings.GroupId);
             if (errorCode != 0)
+            {
                 lblErrorMsgThree.Visible = true;
+                return;
+            }
 
             string workflowPath = "timesheet";
             switch (ApplicationId)
