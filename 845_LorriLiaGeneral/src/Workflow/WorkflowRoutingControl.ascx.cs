@@ -379,7 +379,7 @@ namespace LorriLia.General.Workflow
 
         private void ApproveCancellationButtonClicked(object sender, EventArgs e)
         {
-            // With no routing list, the fallback target is _submitTouserId, not _approveTouserId.
+            // With no routing list, the fallback target is _approveTouserId.
             if (_ddlRoutingList != null)
             {
                 if (_ddlRoutingList.SelectedIndex != 0)
@@ -393,14 +393,14 @@ namespace LorriLia.General.Workflow
             }
             else
             {
-                this.OnWorkflowButtonClick(new WorkflowRoutingEventArgs(WorkflowAction.ApproveCancellation, _submitTouserId, StageId));
+                this.OnWorkflowButtonClick(new WorkflowRoutingEventArgs(WorkflowAction.ApproveCancellation, _approveTouserId, StageId));
             }
             ((RadButton)sender).Enabled = true;
         }
 
         private void RejectCancellationButtonClicked(object sender, EventArgs e)
         {
-            // With no routing list, the fallback target is _submitTouserId, not _rejectTouserId.
+            // With no routing list, the fallback target is _rejectTouserId.
             if (_ddlRoutingList != null)
             {
                 if (_ddlRoutingList.SelectedIndex != 0)
@@ -414,7 +414,7 @@ namespace LorriLia.General.Workflow
             }
             else
             {
-                this.OnWorkflowButtonClick(new WorkflowRoutingEventArgs(WorkflowAction.RejectCancellation, _submitTouserId, StageId));
+                this.OnWorkflowButtonClick(new WorkflowRoutingEventArgs(WorkflowAction.RejectCancellation, _rejectTouserId, StageId));
             }
             ((RadButton)sender).Enabled = true;
         }
