@@ -211,9 +211,9 @@ namespace LorriLia.Projects.Admin
 
                     for (int ii = 0; ii < c.Projects.Count; ii++)
                     {
-                        // This lookup matches only two-part ids. Rows rewritten with the ":1"
-                        // suffix are not found by it.
-                        DataRow[] dtr = dt3.Select("id='" + c.Id.ToString() + ":" + c.Projects[ii].WorkorderId + "'");
+                        // This lookup matches two-part ids and rows rewritten with the ":1"
+                        // suffix.
+                        DataRow[] dtr = dt3.Select("id='" + c.Id.ToString() + ":" + c.Projects[ii].WorkorderId + "' OR id='" + c.Id.ToString() + ":" + c.Projects[ii].WorkorderId + ":1'");
 
                         if (dtr.Length == 0)
                         {
@@ -259,9 +259,9 @@ namespace LorriLia.Projects.Admin
 
                     string stringToCheck = hdn.Value;
                                          
-                    // The hidden value must be three colon-separated parts with a single trailing
+                    // The hidden value has two colon-separated parts and an optional third single
                     // digit. For "12:7:1", parts[0] is the customer and parts[1] the workorder.
-                    string myRegexStr = @"^\d+:\d+:[0-9]$";
+                    string myRegexStr = @"^\d+:\d+(:[0-9])?$";
 
                     if (System.Text.RegularExpressions.Regex.IsMatch(stringToCheck,myRegexStr))
                     {
