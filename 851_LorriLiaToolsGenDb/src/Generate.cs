@@ -79,13 +79,15 @@ namespace LorriLia.Tools.GenDb
             // Connects as sa to master because the target database does not exist yet.
             string newConn = string.Format("server={0};uid=sa;pwd={1};database=Master", serverName, saPwd);
             Db newDB = new Db(newConn, log);
+            Constants.IsError = false;
 
             newDB.CreateNewDatabase(databaseName, filePath);
             log.WriteInfo("Returns", Constants.IsError.ToString());
+            if (Constants.IsError)
+                return false;
 
             // Fills the new database right after creating it, including the Queries scripts.
-            this.PopulateNewDatabase(true);
-            return true;
+            return !this.PopulateNewDatabase(true);
         }
         public bool DeleteDatabase(string serverName, string saPwd, string databaseName)
         {
@@ -95,7 +97,7 @@ namespace LorriLia.Tools.GenDb
             // Closing brackets are doubled so the name stays inside the bracketed identifier.
             string sql = string.Format("DROP DATABASE [{0}]", (databaseName ?? string.Empty).Replace("]", "]]"));
 
-            DataSet ds = this.database.ExecuteSql(sql,null,null);
+            DataSet ds = new Db(newConn, log).ExecuteSql(sql,null,null);
             return true;
         }
         #endregion
@@ -164,30 +166,34 @@ namespace LorriLia.Tools.GenDb
                 // advances progress by this share, e.g. 20 files give 5 percent each.
                 percentage = 100 / (double)this.TotalFilesForUpgradeDb(4);
                 updatePercentage = percentage;
+                // The version is read before this transaction takes any locks; a read over a
+                // second connection would wait on them.
+                List<string> schemaPaths = this.GetSchemaPathsToUpgrade();
                 
                 // Constraints and indexes are removed before schema changes and rebuilt
                 // afterwards, so the change scripts can alter tables freely.
-                this.ExecuteBatch(string.Format(@"{0}\admin\RemoveConstraints.sql", _sqlFolder));
-                this.ExecuteBatch(string.Format(@"{0}\admin\removeIndexes.sql", _sqlFolder));                            
+                this.ExecuteBatch(string.Format(@"{0}\admin\RemoveConstraints.sql", _sqlFolder), sqlTransaction);
+                this.ExecuteBatch(string.Format(@"{0}\admin\removeIndexes.sql", _sqlFolder), sqlTransaction);
                
-                foreach (var schemaPath in this.GetSchemaPathsToUpgrade())
+                foreach (var schemaPath in schemaPaths)
                 {
-                    this.ExecuteBatch(schemaPath);
+                    this.ExecuteBatch(schemaPath, sqlTransaction);
                 }
               
-                // The version is read again after the change scripts, so the UTC conversion runs
-                // only when those scripts left the stored version below this threshold.
-                if (Util.GetCurrentVersionInNumber(database,log) < 101401)
+                // The version is read again after the change scripts, over the transaction, so
+                // the UTC conversion runs only when those scripts left the stored version below
+                // this threshold.
+                if (Utils.ConvertVersion((string)database.ExecuteSql("SELECT field_value FROM siteadministration WHERE id = 4", sqlTransaction, null).Tables[0].Rows[0][0]) < 101401)
                 {
                     //store all timestamp fields as UTC
                     updatePercentage = this.UpdateProgress(updatePercentage, "Executing - UpdTimezoneAllTimesToUtcSP");
                     // The stored procedure gets the local standard time zone name, with quotes
                     // doubled, and up to 3600 seconds to finish.
-                    database.ExecuteSql("EXEC UpdTimezoneAllTimesToUtcSP '" + TimeZone.CurrentTimeZone.StandardName.Replace("'", "''") + "'",null,3600);
+                    database.ExecuteSql("EXEC UpdTimezoneAllTimesToUtcSP '" + TimeZone.CurrentTimeZone.StandardName.Replace("'", "''") + "'",sqlTransaction,3600);
                 }
 
-                this.ExecuteBatch(string.Format(@"{0}\admin\AddConstraints.sql", _sqlFolder));
-                this.ExecuteBatch(string.Format(@"{0}\admin\CreateIndexes.sql", _sqlFolder));
+                this.ExecuteBatch(string.Format(@"{0}\admin\AddConstraints.sql", _sqlFolder), sqlTransaction);
+                this.ExecuteBatch(string.Format(@"{0}\admin\CreateIndexes.sql", _sqlFolder), sqlTransaction);
                 
                 sqlTransaction.Commit();
             }
