@@ -72,7 +72,7 @@ namespace LorriLia.OfficePortal.Announcement
             OCAccessSecurity.ProtectAccess(AccessFunction.OfficePortal_Average, ocr["You do not have permission to create announcement. Please contact your System Administrator"]);
 
             // Back button from the NewAnnounce page        
-            if (Request.QueryString["returnUrl"] == null)
+            if (Request.QueryString["returnUrl"] == null || !IsLocalUrl(Request.QueryString["returnUrl"]))
             {
                 btnBack.NavigateUrl = hypCancel.NavigateUrl = ocr.AppPath("officeportal/announcement/announcelist.aspx");
             }
@@ -169,6 +169,11 @@ namespace LorriLia.OfficePortal.Announcement
             this.annMessage.ImageManager.ContentProviderTypeName = typeof(OCCustomFilebrowserContentProvider).AssemblyQualifiedName;
             this.annMessage.ImageManager.ImageEditorFileSuffix = "";
             this.annMessage.ImageManager.MaxUploadFileSize = 2097152;
+        }
+
+        private static bool IsLocalUrl(string url)
+        {
+            return Uri.IsWellFormedUriString(url, UriKind.Relative) && !url.StartsWith("//") && !url.Contains("\\");
         }
 
         protected void sLenTitle(Object Sender, ServerValidateEventArgs args)
