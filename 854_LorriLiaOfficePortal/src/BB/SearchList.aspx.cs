@@ -99,7 +99,7 @@ namespace LorriLia.OfficePortal.BB
             if (o != null)
             {
                 if (o.ToString().Trim() != "")
-                    return ocr.AppPath("officeportal/bb/replyList.aspx") + "?id=" + o.ToString() + "&sf=" + searchFor ;
+                    return ocr.AppPath("officeportal/bb/replyList.aspx") + "?id=" + o.ToString() + "&sf=" + HttpUtility.UrlEncode(searchFor) ;
                 else
                     return "";
             }
@@ -112,7 +112,7 @@ namespace LorriLia.OfficePortal.BB
             if (o != null)
             {
                 if (o.ToString().Trim() != "")
-                    return ocr.AppPath("officeportal/bb/topicList.aspx") + "?id=" + o.ToString() + "&sf=" + searchFor ;
+                    return ocr.AppPath("officeportal/bb/topicList.aspx") + "?id=" + o.ToString() + "&sf=" + HttpUtility.UrlEncode(searchFor) ;
                 else
                     return "";
             }
