@@ -92,7 +92,7 @@ namespace LorriLia.OfficePortal.BB
             BbDB bdb = new BbDB();
             bdb.GetForumDetail(forumID, ref forumName, ref forumDesc, ref forumCreatorUserId);
 
-            hypForumName.NavigateUrl = ocr.AppPath("officeportal/bb/topicList.aspx") + "?forumID=" + forumID.ToString();
+            hypForumName.NavigateUrl = ocr.AppPath("officeportal/bb/topicList.aspx") + "?id=" + forumID.ToString();
 			hypForumName.Text = forumName;
 
 			valTopicNameReq.ErrorMessage = ocr["Value is required!<br>"];
