@@ -338,6 +338,8 @@ namespace LorriLia.OfficePortal.BB
 		protected void grdReplyList_RowCommand(object sender, GridCommandEventArgs e)
 		{
 			int replyId = Convert.ToInt32(e.CommandArgument.ToString());
+			System.Data.DataRow[] reply = bdb.GetReplies(topicID).Tables[0].Select("replyId=" + replyId);
+			if (reply.Length == 0 || !IsAdminOrCreator(Convert.ToInt32(reply[0]["replyPostedByUserId"]))) return;
             new BbDB().DeleteReply(replyId);
             Response.Redirect(ocr.AppPath("officeportal/bb/replyList.aspx") + "?id=" + topicID.ToString());
 		}
