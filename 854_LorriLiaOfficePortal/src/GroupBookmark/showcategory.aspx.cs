@@ -164,9 +164,9 @@ namespace LorriLia.OfficePortal.GroupBookmark
                 Label lblOn = (Label)e.Item.FindControl("lblOn");
                 lblOn.Text = ocr["On"];
 
-                int createdBy = Convert.ToInt32(DataBinder.Eval(e.Item.DataItem, "createdBy"));
                 LinkButton delBtn = (LinkButton)e.Item.FindControl("btnDelete");
-                delBtn.Visible = SessionSettings.IsAdminOrCreator(createdBy);
+                if (e.Item.DataItem != null)
+                    delBtn.Visible = SessionSettings.IsAdminOrCreator(Convert.ToInt32(DataBinder.Eval(e.Item.DataItem, "createdBy")));
                 delBtn.Text = "<i class=\"icon-oc-delete link-button-icon\"></i>";
                 delBtn.Attributes.Add("onclick", OCConvert.ToJavascriptConfirmString(ocr["Bookmark will be deleted. Continue?"]));
             }
@@ -187,7 +187,7 @@ namespace LorriLia.OfficePortal.GroupBookmark
         protected string createDescription(string Title, string descr, string url, int id)
 		{
             url = Utils.OCString.ConvertUrl(url);
-			return string.Format("<b>{0}</b> - {1} <a href=\"{3}\" target=\"_blank\">({3})</a>", Title, descr, ocr.AppPath("officeportal/groupbookmark/showcategory.aspx"), url, id);
+			return string.Format("<b>{0}</b> - {1} <a href=\"{3}\" target=\"_blank\">({3})</a>", Server.HtmlEncode(Title), Server.HtmlEncode(descr), ocr.AppPath("officeportal/groupbookmark/showcategory.aspx"), Server.HtmlEncode(url), id);
 		}
 
 		private void CategoryChanged( object sender, EventArgs e )
@@ -202,7 +202,10 @@ namespace LorriLia.OfficePortal.GroupBookmark
 		protected void grdGrpBkmrk_PageIndexChanging( Object sender, GridPageChangedEventArgs e )
 		{
 			((OCGrid)sender).CurrentPageIndex = e.NewPageIndex;
+			string selected = ddlSelCategory.SelectedValue;
 			LoadCategory();
+			ListItem selectedItem = ddlSelCategory.Items.FindByValue(selected);
+			if (selectedItem != null) ddlSelCategory.SelectedIndex = ddlSelCategory.Items.IndexOf(selectedItem);
 		}
 
 
