@@ -288,9 +288,9 @@ namespace LorriLia.OfficePortal.HomePage.Charts
         private bool GetPeriod(ref DateTime startDate, ref DateTime endDate)
         {
             String expensesPeriod = this.Period;
-            // Week number counted from 1 January in blocks of seven days, e.g. day 15 gives (15 /
-            // 7) + 1 = 3.
-            int weekOfTheYear = ((DateTime.Now.DayOfYear / 7) + 1);
+            // Week number counted from 1 January in blocks of seven days, e.g. day 15 gives ((15 -
+            // 1) / 7) + 1 = 3.
+            int weekOfTheYear = (((DateTime.Now.DayOfYear - 1) / 7) + 1);
             bool isAllTime = false;
 
             switch (expensesPeriod)
@@ -328,16 +328,16 @@ namespace LorriLia.OfficePortal.HomePage.Charts
                     break;
 
                 case "Last Week":
-                    // Start of the block numbered weekOfTheYear, e.g. day 15 gives 1 January plus
-                    // 14 days = 15 January.
-                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays((weekOfTheYear - 1) * 7);
-                    endDate = DateTime.Now;
+                    // Start of the block before weekOfTheYear, e.g. day 15 gives 1 January plus
+                    // 7 days = 8 January.
+                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays((weekOfTheYear - 2) * 7);
+                    endDate = startDate.AddDays(6);
                     break;
 
                 case "This Week":
-                    // Adds weekOfTheYear * 7 days, e.g. day 15 gives 1 January plus 21 days = 22
-                    // January.
-                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays(weekOfTheYear * 7);
+                    // Start of the block numbered weekOfTheYear, e.g. day 15 gives 1 January plus
+                    // 14 days = 15 January.
+                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays((weekOfTheYear - 1) * 7);
                     endDate = DateTime.Now;
                     break;
             }
