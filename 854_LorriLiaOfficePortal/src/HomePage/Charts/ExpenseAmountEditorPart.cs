@@ -82,9 +82,10 @@ namespace LorriLia.OfficePortal.HomePage.Charts
             cb.Checked = cv.Is3DChart;
             this.cbShowAll.Checked = cv.ShowAllData;
             this.dl.ClearSelection();
-            // FindByText returns null when the stored period is not in the list, which makes this
-            // line throw.
-            this.dl.Items.FindByText(cv.Period).Selected = true;
+            // FindByText returns null when the stored period is not in the list, in which case
+            // the selection is left as it is.
+            ListItem periodItem = this.dl.Items.FindByText(cv.Period);
+            if (periodItem != null) periodItem.Selected = true;
         }
     }
 }
