@@ -133,6 +133,7 @@ namespace LorriLia.OfficePortal.HomePage.Charts
             else
             {
                 lblNoData.Visible = false;
+                Chart1.Visible = true;
                 // DataBindTable creates one series for each column except caseDate, so each status
                 // becomes its own stacked series.
                 Chart1.DataBindTable(data.DefaultView, "caseDate");
@@ -240,9 +241,9 @@ namespace LorriLia.OfficePortal.HomePage.Charts
         private bool GetPeriod(ref DateTime startDate, ref DateTime endDate)
         {
             var period = Period;
-            // Day 1 gives week 1 and day 7 gives week 2, because the integer division starts a new
-            // week at each multiple of 7.
-            int weekOfYear = ((DateTime.Now.DayOfYear) / 7) + 1;
+            // Days 1 to 7 give week 1 and day 8 gives week 2, so each week is a block of seven
+            // days from 1 January.
+            int weekOfYear = ((DateTime.Now.DayOfYear - 1) / 7) + 1;
             var isAllTime = false;
             switch (period)
             {
@@ -271,15 +272,14 @@ namespace LorriLia.OfficePortal.HomePage.Charts
                     endDate = DateTime.Now;
                     break;
                 case "Last Week":
-                    // Example: on day 20 weekOfYear is 3, so the start is Jan 1 plus 14 days,
-                    // which is Jan 15.
-                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays(((weekOfYear) - 1) * 7);
-                    endDate = DateTime.Now;
+                    // Example: on day 20 weekOfYear is 3, so the start is Jan 1 plus 7 days,
+                    // which is Jan 8.
+                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays(((weekOfYear) - 2) * 7);
+                    endDate = startDate.AddDays(6);
                     break;
                 case "This Week":
-                    // Example: on day 20 this start is Jan 1 plus 21 days (Jan 22), which lies
-                    // after endDate.
-                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays((weekOfYear) * 7);
+                    // Example: on day 20 this start is Jan 1 plus 14 days (Jan 15).
+                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays(((weekOfYear) - 1) * 7);
                     endDate = DateTime.Now;
                     break;
             }
