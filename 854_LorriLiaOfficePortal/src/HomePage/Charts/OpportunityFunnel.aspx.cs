@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Web.UI.DataVisualization.Charting;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
@@ -104,9 +105,9 @@ namespace LorriLia.OfficePortal.HomePage.Charts
                 var isAllTime = GetPeriod(ref startDate, ref endDate);
                 if (!isAllTime)
                 {
-                    // The dates go into a DataTable filter; they are formatted with the current
-                    // culture and then wrapped in both quotes and #.
-                    var arr = data.Select(string.Format("OppDate >= '#{0}#' AND OppDate <= '#{1}#'", startDate.Date, endDate.Date));
+                    // The dates go into a DataTable filter as invariant-culture date literals
+                    // wrapped in #.
+                    var arr = data.Select(string.Format(CultureInfo.InvariantCulture, "OppDate >= #{0:MM/dd/yyyy}# AND OppDate <= #{1:MM/dd/yyyy}#", startDate.Date, endDate.Date));
                     // Clone copies the schema but no rows, so the result holds only rows that pass
                     // the filter.
                     data = removeExtraRowsAndUpdate(arr, data.Clone(), isAllTime);
@@ -181,7 +182,11 @@ namespace LorriLia.OfficePortal.HomePage.Charts
                     var arr = dataTable.Select("StageId = '" + dr["StageId"]?.ToString() + "'");
                     doneStages.Add((int)dr["StageId"]);
                     // Only the first row of each stage gets the count; later rows of that stage
-                    // keep their stored value and are imported as well if it is above 0.
+                    // are set to 0 so they are not imported.
+                    foreach (DataRow sameStageRow in arr)
+                    {
+                        sameStageRow["OppurtunityCount"] = 0;
+                    }
                     dr["OppurtunityCount"] = arr.Length;
                 }
             }
@@ -207,7 +212,7 @@ namespace LorriLia.OfficePortal.HomePage.Charts
         private bool GetPeriod(ref DateTime startDate, ref DateTime endDate)
         {
             string period = Period;
-            int weekOfYear = ((DateTime.Now.DayOfYear) / 7) + 1;
+            int weekOfYear = ((DateTime.Now.DayOfYear - 1) / 7) + 1;
             bool isAllTime = false;
             switch (period)
             {
@@ -236,11 +241,11 @@ namespace LorriLia.OfficePortal.HomePage.Charts
                     endDate = DateTime.Now;
                     break;
                 case "Last Week":
-                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays(((weekOfYear) - 1) * 7);
-                    endDate = DateTime.Now;
+                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays(((weekOfYear) - 2) * 7);
+                    endDate = startDate.AddDays(6);
                     break;
                 case "This Week":
-                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays((weekOfYear) * 7);
+                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays(((weekOfYear) - 1) * 7);
                     endDate = DateTime.Now;
                     break;
             }
