@@ -136,9 +136,9 @@ namespace LorriLia.OfficePortal.HomePage.Charts
         private bool GetPeriod(ref DateTime startDate, ref DateTime endDate)
         {
             var period = Period;
-            // Day 1 gives week 1 and day 7 gives week 2, because the integer division starts a new
-            // week at each multiple of 7.
-            int weekOfYear = ((DateTime.Now.DayOfYear) / 7) + 1;
+            // Days 1 to 7 give week 1 and day 8 gives week 2, so each week is a block of seven
+            // days from 1 January.
+            int weekOfYear = ((DateTime.Now.DayOfYear - 1) / 7) + 1;
             var isAllTime = false;
             switch (period)
             {
@@ -167,11 +167,11 @@ namespace LorriLia.OfficePortal.HomePage.Charts
                     endDate = DateTime.Now;
                     break;
                 case "Last Week":
-                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays(((weekOfYear) - 1) * 7);
-                    endDate = DateTime.Now;
+                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays(((weekOfYear) - 2) * 7);
+                    endDate = startDate.AddDays(6);
                     break;
                 case "This Week":
-                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays((weekOfYear) * 7);
+                    startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays(((weekOfYear) - 1) * 7);
                     endDate = DateTime.Now;
                     break;
             }
