@@ -357,8 +357,8 @@ namespace LorriLia.OfficePortal.HomePage.Charts
             string timePeriod = Period;
 
             // This is a week index counted from 1 January in 7-day blocks, not a calendar week.
-            // For example, day 10 gives 10/7+1 = 2.
-            int weekCount = (System.DateTime.Now.DayOfYear / 7) + 1;
+            // For example, day 10 gives (10-1)/7+1 = 2.
+            int weekCount = ((System.DateTime.Now.DayOfYear - 1) / 7) + 1;
             bool showAllData = false;
 
             switch (timePeriod)
@@ -397,16 +397,16 @@ namespace LorriLia.OfficePortal.HomePage.Charts
                     break;
 
                 case "Last Week":
-                    // Starts at the beginning of the current 7-day block. For example, on day 10
-                    // the start is 1 January plus 7 days, which is 8 January.
-                    startDate = new DateTime(System.DateTime.Now.Year, 1, 1).AddDays((weekCount - 1) * 7);
-                    endDate = System.DateTime.Now;
+                    // Covers the 7-day block before the current one. For example, on day 10
+                    // the start is 1 January and the end is 7 January.
+                    startDate = new DateTime(System.DateTime.Now.Year, 1, 1).AddDays((weekCount - 2) * 7);
+                    endDate = startDate.AddDays(6);
                     break;
 
                 case "This Week":
-                    // Starts one block after the current one, so for day 10 the start is 15
-                    // January. This is later than the end date set to now.
-                    startDate = new DateTime(System.DateTime.Now.Year, 1, 1).AddDays(weekCount * 7);
+                    // Starts at the beginning of the current 7-day block, so for day 10 the start
+                    // is 8 January.
+                    startDate = new DateTime(System.DateTime.Now.Year, 1, 1).AddDays((weekCount - 1) * 7);
                     endDate = System.DateTime.Now;
                     break;
 
