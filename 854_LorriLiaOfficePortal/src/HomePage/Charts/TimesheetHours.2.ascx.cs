@@ -251,9 +251,9 @@ namespace LorriLia.OfficePortal.HomePage.Charts
         private bool GetPeriod(ref DateTime startDate, ref DateTime endDate)
         {
             // Week number counts from January 1, not from a calendar week start: day of year 15
-            // gives 15/7+1 = 3, so "This Week" starts 14 days after January 1 whatever weekday
+            // gives (15-1)/7+1 = 3, so "This Week" starts 14 days after January 1 whatever weekday
             // that is.
-            int week = (DateTime.Now.DayOfYear / 7) + 1;
+            int week = ((DateTime.Now.DayOfYear - 1) / 7) + 1;
             bool showAll = false;
             switch (Period)
             {
@@ -288,10 +288,9 @@ namespace LorriLia.OfficePortal.HomePage.Charts
                     endDate = DateTime.Now;
                     break;
                 case "Last Week":
-                    // One block of seven days earlier than "This Week", and the end is still
-                    // today, so this range covers the previous block plus the current one.
+                    // The block of seven days before "This Week".
                     startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays((week - 2) * 7);
-                    endDate = DateTime.Now;
+                    endDate = startDate.AddDays(6);
                     break;
                 case "This Week":
                     startDate = new DateTime(DateTime.Now.Year, 1, 1).AddDays((week - 1) * 7);
