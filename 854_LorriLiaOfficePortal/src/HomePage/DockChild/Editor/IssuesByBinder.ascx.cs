@@ -55,6 +55,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
                 if (itemToSelect != null)
                 {
                     itemToSelect.Selected = true;
+                    PopulateFieldsDropDown();
                 }
             }
         }
@@ -86,10 +87,10 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
             get
             {
                 dynamic controlInfo = new JObject();
-                controlInfo.ProjectId = ddlBinder.SelectedItem.Value;
-                controlInfo.FieldId = ddlField.SelectedItem.Value;
-                controlInfo.ProjectName = ddlBinder.SelectedItem.Text;
-                controlInfo.FieldName = ddlField.SelectedItem.Text;
+                controlInfo.ProjectId = ddlBinder.SelectedItem != null ? ddlBinder.SelectedItem.Value : string.Empty;
+                controlInfo.FieldId = ddlField.SelectedItem != null ? ddlField.SelectedItem.Value : string.Empty;
+                controlInfo.ProjectName = ddlBinder.SelectedItem != null ? ddlBinder.SelectedItem.Text : string.Empty;
+                controlInfo.FieldName = ddlField.SelectedItem != null ? ddlField.SelectedItem.Text : string.Empty;
                 return JsonConvert.SerializeObject(controlInfo);
             }
             set
@@ -121,10 +122,15 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
         protected void PopulateFieldsDropDown()
         {
             string selectedBinderId = ddlBinder.SelectedValue;
+            if (string.IsNullOrEmpty(selectedBinderId))
+            {
+                ddlField.Items.Clear();
+                return;
+            }
 
             TrackerDB trackerDB = new TrackerDB();
-            // SelectedValue must parse as an integer; an empty binder list makes Convert.ToInt32
-            // throw.
+            // SelectedValue must parse as an integer; an empty binder list leaves the field list
+            // empty.
             DataSet dsBinderFields = trackerDB.GetFieldAliasNames(Convert.ToInt32(selectedBinderId));
 
             ddlField.Items.Clear();
