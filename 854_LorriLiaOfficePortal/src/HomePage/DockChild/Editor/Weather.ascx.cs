@@ -26,7 +26,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
         protected void Page_Load(object sender, EventArgs e)
         {
             // Only the city is restored; the radio list stays empty until the user searches again.
-            if (!string.IsNullOrEmpty(_controlInfo))
+            if (!Page.IsPostBack && !string.IsNullOrEmpty(_controlInfo))
             {
                 dynamic jsonData = JsonConvert.DeserializeObject(_controlInfo);
                 if (jsonData != null)
