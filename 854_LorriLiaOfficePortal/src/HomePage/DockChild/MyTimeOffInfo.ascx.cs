@@ -42,9 +42,8 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
                 double leftHours;
                 cdb.GetPayrollDetailForCategory(Convert.ToInt32(categoriesrow["payroll_category_id"]), Convert.ToInt32(SessionSettings.UserId), Convert.ToInt32(SessionSettings.GroupId), out usedHours, out leftHours);
 
-                // Categories with no used hours are skipped, so a user with accruals but no time
-                // taken gets the empty notice.
-                if (usedHours == 0) continue;
+                // Categories with neither used nor remaining hours are skipped.
+                if (usedHours == 0 && leftHours == 0) continue;
                 dt.Rows.Add(categoriesrow["payroll_full_name"], usedHours, leftHours);
             }
             return dt;
