@@ -31,6 +31,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
 			if (rld.Items.Count == 0)
 			{
 				nothing = ocr["[No new Users]"];
+				litNothing.Text = nothing;
 			}
 		}
 
