@@ -84,10 +84,10 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
             {
                 // Response.Redirect ends the request by default, so the break is not reached after
                 // a redirect.
-                case 0: Response.Redirect(ocr.AppPath(String.Format("desktop/member/searchResults.aspx?st={0}&sb=all&si=G", searchText.Text))); break;
-                case 1: Response.Redirect(ocr.AppPath(String.Format("Desktop/docmgmt/searchResults.aspx?textId=1&text={0}&sizeId=-1&size=0.0&dateId=-1&FromDate=&ToDate=", searchText.Text))); break;
+                case 0: Response.Redirect(ocr.AppPath(String.Format("desktop/member/searchResults.aspx?st={0}&sb=all&si=G", HttpUtility.UrlEncode(searchText.Text)))); break;
+                case 1: Response.Redirect(ocr.AppPath(String.Format("Desktop/docmgmt/searchResults.aspx?textId=1&text={0}&sizeId=-1&size=0.0&dateId=-1&FromDate=&ToDate=", HttpUtility.UrlEncode(searchText.Text)))); break;
                 // The CRM list pages take the trimmed search text through MetaQueryString. The
-                // people and document searches pass the raw text instead.
+                // people and document searches pass the untrimmed text, URL-encoded, instead.
                 case 2: qs = new MetaQueryString(MetaConstants.MetaEntity.Contact, SessionSettings.GroupId, Constants.NotAvailable, Constants.NotAvailable, Constants.NotAvailable, false, searchText.Text.Trim(), 1, 0, String.Empty, false, string.Empty);
                     Response.Redirect(qs.ToString(ocr.AppPath("CRM/Contacts/list.aspx"))); break;
                 case 3: qs = new MetaQueryString(MetaConstants.MetaEntity.Account, SessionSettings.GroupId, Constants.NotAvailable, Constants.NotAvailable, Constants.NotAvailable, false, searchText.Text.Trim(), 1, 0, String.Empty, false, string.Empty);
