@@ -192,6 +192,9 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
             TaskDB objTaskDB = new TaskDB();
             // Runs even when no rows are checked, passing an empty list.
             objTaskDB.ChangeTaskStatus(Task.TaskStatusCategory.Complete, checkedItems, SessionSettings.UserId);
+            grdTasks.DataSource = new TaskInfo[0];
+            grdTasks.DataBind();
+            LoadData();
         }
 
         private int getVal(DropDownList d)
