@@ -53,7 +53,7 @@ namespace LorriLia.OfficePortal.HomePage
         protected string ForPart( object name, object link )
         {
             string linkConv = (string)link;
-            string forPart  = linkConv == string.Empty ? name.ToString() : "<b>for</b>: <a href=\"" + link.ToString() + "\">" + name.ToString() + "</a> ";
+            string forPart  = linkConv == string.Empty ? HttpUtility.HtmlEncode( name.ToString() ) : "<b>for</b>: <a href=\"" + HttpUtility.HtmlAttributeEncode( link.ToString() ) + "\">" + HttpUtility.HtmlEncode( name.ToString() ) + "</a> ";
 
             return forPart;
         }
