@@ -183,6 +183,7 @@ namespace LorriLia.OfficePortal.HomePage
             }
             TaskDB tDB = new TaskDB();
             tDB.ChangeTaskStatus(O.Task.TaskStatusCategory.Close, iList, SessionSettings.UserId);
+            LoadData();
         }
 
         private int getVal(DropDownList d)
