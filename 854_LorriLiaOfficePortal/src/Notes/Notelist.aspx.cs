@@ -274,7 +274,13 @@ namespace LorriLia.OfficePortal.Notes
             }
             else
             {
-                nDb.DeleteNotebook(Convert.ToInt32(hdnNoteBookIdForDelete.Value), noteBookId, radDeleteNoteBookWithNotes.Checked);
+                int deleteNoteBookId;
+                if (!int.TryParse(hdnNoteBookIdForDelete.Value, out deleteNoteBookId)
+                    || nDb.GetNoteBooks(SessionSettings.GroupId, SessionSettings.UserId, true).Tables[0].Select("noteBookId = " + deleteNoteBookId).Length == 0)
+                {
+                    return;
+                }
+                nDb.DeleteNotebook(deleteNoteBookId, noteBookId, radDeleteNoteBookWithNotes.Checked);
 
                 LoadNoteBooksDropDwon();
                 if (noteBookId == -1 && cmbNotebookList.Items.Count > 0)
