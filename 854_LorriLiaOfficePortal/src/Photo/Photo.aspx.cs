@@ -163,7 +163,7 @@ namespace LorriLia.OfficePortal.Photo
 
         private void OnListItemCreated(object sender, GridItemEventArgs e)
         {
-            if (e.Item.ItemType == GridItemType.AlternatingItem || e.Item.ItemType == GridItemType.Item)
+            if ((e.Item.ItemType == GridItemType.AlternatingItem || e.Item.ItemType == GridItemType.Item) && e.Item.DataItem != null)
             {
 
                 //set visibility of delete linkbutton
