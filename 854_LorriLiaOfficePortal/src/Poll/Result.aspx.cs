@@ -64,7 +64,7 @@ namespace LorriLia.OfficePortal.Poll
                 documentAttachment.DA_formName = "poll";
                 documentAttachment.DA_UserId = SessionSettings.UserId;
             }
-            labPollq.Text = pollq;
+            labPollq.Text = HttpUtility.HtmlEncode(pollq);
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             sb.Append(numUsersVoted.ToString() + " " + ocr["out of"] + " " + totalUsers.ToString());
             sb.Append("(");
