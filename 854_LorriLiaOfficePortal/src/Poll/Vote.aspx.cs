@@ -76,7 +76,7 @@ namespace LorriLia.OfficePortal.Poll
                 loadData();
             }
 
-            lblPollq.Text = pollq;
+            lblPollq.Text = HttpUtility.HtmlEncode(pollq);
             lblAnon.Text = (anonymity == "Y") ? ocr["This poll is anonymous. Your name will not be shown in the result."] : ocr["This poll is not anonymous. Your name will be shown in the result."];
             lblResult.Text = (security == "Y") ? ocr["Results of this poll can be seen after the poll is closed."] : ocr["Final result of this poll can be seen after the vote is cast."];
             lblClosed.Text = (closeDate == DateTime.MinValue) ? ocr["Poll Will Be Closed By Creator Administrator"] : ocr["Vote Expires On"] + " " + closeDate.ToString(DateTimeConst.MediumDateTimeFormat) + ".";
