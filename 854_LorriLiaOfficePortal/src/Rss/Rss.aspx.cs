@@ -244,7 +244,17 @@ namespace LorriLia.OfficePortal.Rss
         protected void lbSelection_Click(object sender, CommandEventArgs e)
         {
             string url = e.CommandArgument.ToString();
-            setValues(url);
+            try
+            {
+                setValues(url);
+            }
+            catch
+            {
+                this.lblError.Text = this.ocr["There was an error retrieving the Newsfeed."];
+                this.rptAvailablePosts.Visible = false;
+                this.tdNoFields.Visible = true;
+                this.tdTitleDesc.Visible = false;
+            }
         }
 
         protected bool GetDescVisible()
