@@ -125,12 +125,20 @@ namespace LorriLia.OfficePortal.Rss
             return dtRSS;
         }
 
+        private void copyRows(DataTable src, DataTable dt, int start, int end)
+        {
+            for(int j = start; j < end && j < src.Rows.Count; j++)
+            {
+                dt.ImportRow(src.Rows[j]);
+            }
+        }
+
         protected void butAdd_Click(object sender, EventArgs e)
         {
             RssDB rssdb = new RssDB();
             DataRow dr;
             DataSet ds = rssdb.GetUserContentDS(SessionSettings.UserId);
-            DataTable dt = ds.Tables[0];
+            DataTable dt = ds.Tables.Count > 0 ? ds.Tables[0] : getEmptyDataTable();
             dr = dt.NewRow();
             dt.Rows.Add(dr);
             this.grdRSS.EditIndexes.Clear();
@@ -207,6 +215,11 @@ namespace LorriLia.OfficePortal.Rss
             DataTable dt = getEmptyDataTable();
             DataRow dr;
 
+            DataSet storedDs = new RssDB().GetUserContentDS(SessionSettings.UserId);
+            DataTable stored = storedDs.Tables.Count > 0 ? storedDs.Tables[0] : getEmptyDataTable();
+            int offset = this.grdRSS.CurrentPageIndex * this.grdRSS.PageSize;
+            copyRows(stored, dt, 0, offset);
+
             for(int i = 0; i < gic.Count; i++)
             {
                 //skip the deleted item
@@ -233,11 +246,10 @@ namespace LorriLia.OfficePortal.Rss
                 }
             }
 
+            copyRows(stored, dt, offset + gic.Count, stored.Rows.Count);
+
             // update user file
-            if(dt.Rows.Count > 0)
-            {
-                updateUserFile(dt);
-            }
+            updateUserFile(dt);
 
             BindData();    
         }
@@ -256,6 +268,11 @@ namespace LorriLia.OfficePortal.Rss
 
             if(this.Page.IsValid)
             {
+                DataSet storedDs = new RssDB().GetUserContentDS(SessionSettings.UserId);
+                DataTable stored = storedDs.Tables.Count > 0 ? storedDs.Tables[0] : getEmptyDataTable();
+                int offset = this.grdRSS.CurrentPageIndex * this.grdRSS.PageSize;
+                copyRows(stored, dt, 0, offset);
+
                 for(int i = 0; i < gic.Count; i++)
                 {
                     //if is edit, update txtbox
@@ -301,6 +318,8 @@ namespace LorriLia.OfficePortal.Rss
                         dt.Rows.Add(dr);
                     }
                 }
+
+                copyRows(stored, dt, offset + gic.Count, stored.Rows.Count);
 
                 // update user file
                 updateUserFile(dt);
