@@ -92,10 +92,10 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
             SyncPolicy policy, Log logger, string providerName, 
             string connectionString, ISyncBrokerCallBack callBack)
         {
-            // The logged arguments include the connection string.
+            // The connection string is not written to the log.
             logger?.WriteMethod(driverId.ToString(), "driver1", "driver2",
                 driver1Name, driver2Name, policy, string.Empty,
-                providerName, connectionString, string.Empty);
+                providerName, string.Empty, string.Empty);
 
             this.Logger = logger;
             this.brokerDriverId = driverId;
@@ -494,7 +494,7 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
             try
             {
                 // Execute the query to get all the non deleted items of the service in broker table
-                string sqlText = syncDbHelper.GetDeleteFromDriverSql(sourceDriverInfo.Action, this.brokerDriverId);
+                string sqlText = syncDbHelper.GetDeleteFromDriverSql(sourceDriverInfo.Action, serviceType.Type);
                 SyncDbData syncDbData = this.syncDbHelper.GetSyncDBData(sqlText);
                 DataSet brokerDataSet = syncDbData.SyncDataSet;
 
@@ -630,12 +630,10 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
 
             for (int rowCount = 0; rowCount < returnTargetDataSet.Tables[0].Rows.Count; rowCount++)
             { 
-                // Rows are paired by position: the i-th row returned by the target is taken to
-                // answer the i-th broker row. This holds only while the target returns one row per
-                // broker row, in the same order, with no broker rows skipped.
-                DataRow dataRow = brokerDataSet.Tables[0].Rows[rowCount];
+                // Each row returned by the target is matched to its broker row by the target sid.
                 DataRow targetReturnedRow = returnTargetDataSet.Tables[0].Rows[rowCount];
                 string brokerItemSid = targetReturnedRow["sid"].ReplaceDbNull (string.Empty);
+                DataRow dataRow = FindBrokerRow(brokerDataSet, targetDriverInfo.DriverId, brokerItemSid);
                 int errorNumber = targetReturnedRow["errorNumber"].ReplaceDbNull(0);
                 if(errorNumber != 0)
                 {
@@ -672,7 +670,7 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
 
                     // The returned time is written back only when the target reports a real one.
                     // DateTime.MinValue leaves the broker's target time as it was.
-                    if ((DateTime)targetReturnedRow["lastUpdateTime"] != DateTime.MinValue)
+                    if (dataRow != null && (DateTime)targetReturnedRow["lastUpdateTime"] != DateTime.MinValue)
                     {
                         dataRow[targetDriverInfo.UpdateTime] = targetReturnedRow["lastUpdateTime"];
                     }
@@ -680,6 +678,15 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
             }
             return syncSuccess;
 
+        }
+
+        private static DataRow FindBrokerRow(DataSet brokerDataSet, string column, string sid)
+        {
+            foreach (DataRow row in brokerDataSet.Tables[0].Rows)
+            {
+                if (row.RowState != DataRowState.Deleted && row[column].ReplaceDbNull(string.Empty) == sid) return row;
+            }
+            return null;
         }
 
         /// <summary>
@@ -720,10 +727,10 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
                             continue;
                         }
                     }
-                    // The fetched data row is picked by the same index as the broker row, so the
-                    // source driver must return rows in broker order. A skipped broker row still
-                    // uses up its index, because rowCount moves on past it.
-                    DataRow dataRow = dataSet.Tables[0].Rows[rowCount];
+                    // The fetched data row is picked by the source sid of the broker row, among the rows
+                    // whose sid has not been replaced yet.
+                    string sourceDriverSid = brokerDataRow[sourceDriverInfo.DriverId].ReplaceDbNull(string.Empty);
+                    DataRow dataRow = Array.Find(dataSet.Tables[0].Select("sid = '" + sourceDriverSid.Replace("'", "''") + "'"), r => !hashTable.ContainsValue(r));
                     // The source sid is replaced with the target sid so that the target driver
                     // updates its own copy of the item.
                     dataRow["sid"] = targetDriverSid; //Important Replacing the Sids
@@ -869,7 +876,7 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
                 Logger?.WriteDebug("InsertDataFromDriver Service Type:" + serviceType.Name + "; Source Driver: " + sourceDriverInfo.Name + "; Target Driver: " + targetDriverInfo.Name + " returnDataRow:", Logger?.ToPrint(returnDataSet));               
                 // Broker rows, returned rows and fetched source rows are all matched by index i. A
                 // broker row deleted above still occupies its index, and reading it throws. That
-                // exception is caught per row and only logged.
+                // exception is caught per row, logged and marks the step as failed.
                 for (int i = 0; i < returnDataSet.Tables[0].Rows.Count; i++)
                 {
                     try
@@ -899,7 +906,7 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
                             continue;                                                                                               
                         }
                         // brokerSidSet.Add throws when the target returns the same sid twice. That
-                        // exception is caught per row and only logged.
+                        // exception is caught per row, logged and marks the step as failed.
                         brokerSidSet.Add(targetDriverSid, sourceDriverGetDataByKeyDataSet.Tables[0].Rows[i]);
                         dataRow[targetDriverInfo.DriverId] = targetDriverSid; //The broker datrow has to be synced with the return data rows
                         dataRow[targetDriverInfo.UpdateTime] = targetReturnedRow["lastUpdateTime"];
@@ -907,6 +914,7 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
                     catch (Exception ex)
                     {
                         Logger?.WriteError("Broker::InsertDataFromDriver", ex.Message + " \r\n " + ex.StackTrace);
+                        syncSuccess = false;
 
                     }
                 }                     
@@ -916,9 +924,10 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
             }
             catch (Exception ex)
             {
-                // Unlike the update and delete steps, an exception here is logged and swallowed,
-                // not rethrown, so syncSuccess can still be true.
+                // Unlike the update and delete steps, an exception here is logged and not
+                // rethrown, and the step is reported as failed.
                 Logger?.WriteError("Broker::InsertDataFromDriver", " Message: " + ex.Message + " Error: " + ex.StackTrace);
+                syncSuccess = false;
             }              
             return syncSuccess;
         }
