@@ -168,7 +168,7 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
 		{
 			string sqlStr =
 				string.Format("Select * from SYNC_BROKER where {0}='ACTION_INIT' AND driverId={1}", srcDriverAction,
-					serviceType);
+					myDriverId);
 			return sqlStr;
 		}
 
