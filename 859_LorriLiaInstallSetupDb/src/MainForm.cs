@@ -439,8 +439,14 @@ namespace LorriLia.Install.SetupDb
                 {
                     int returnVal;
                     int id;
-                    returnVal = generate.RegisterUser(panelServerSetup1.AdminFirstName, panelServerSetup1.AdminLastName, panelServerSetup1.AdminEmailAddress, panelServerSetup1.AdminPassword, panelServerSetup1.GroupName, panelEdition1.IsFreeUser, panelServerSetup1.TimeZoneValue, out id, out returnVal);
-
+                    int registerResult = generate.RegisterUser(panelServerSetup1.AdminFirstName, panelServerSetup1.AdminLastName, panelServerSetup1.AdminEmailAddress, panelServerSetup1.AdminPassword, panelServerSetup1.GroupName, panelEdition1.IsFreeUser, panelServerSetup1.TimeZoneValue, out id, out returnVal);
+                    if (registerResult != 0)
+                    {
+                        returnMsg = "Could not register the administrator user.";
+                        Program.Log.WriteError("Register User", string.Format("{0} Result={1}", returnMsg, registerResult));
+                        MessageBox.Show(returnMsg, this.title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return -1;
+                    }
                 }
                 // The registry is written only for a local install and only while
                 // Program.ReturnValue is 0.
