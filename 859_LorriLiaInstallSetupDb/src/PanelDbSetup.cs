@@ -247,9 +247,9 @@ namespace LorriLia.Install.SetupDb
 
                 #region Existing Database Name
 
-                // If database exist return error
+                // If database exist on a new local install return error
                 bool isDatabasePresent = OClipMasterdb.IsDatabasePresent(DatabaseName,false);
-                if (isDatabasePresent)
+                if (isDatabasePresent && !_para.IsUpgrade && !Program.Para.IsRemoteInstall)
                 {
                     string Eerr = string.Format("Error 218: Database with '{0}' name is already exists. Choose a different database name. ", DatabaseName);
 
