@@ -315,7 +315,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks
             string d = duration.Remove(0, 2);
 
             string[] arrDuration = d.Split('H', 'M');
-            return Double.Parse(string.Format("{0}.{1}", arrDuration[0], arrDuration[1]));
+            return Double.Parse(string.Format("{0}.{1}", arrDuration[0], arrDuration[1].PadLeft(2, '0')));
         }
 
         /// <summary>
