@@ -1424,6 +1424,11 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
             pnlProgress.Visible = false;
             Cursor = Cursors.Default;
             btnSync.Enabled = true;
+            if (e.Error != null)
+            {
+                MessageBox.Show("Export Timesheets has finished with some errors. \r\nPlease refer to Log for more Details.", "Error !", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // The SetPayroll screen is only chained after SelectTS in the desktop timesheet chain.
             // In any other chain GetNext is null, and the success path runs even when mCount is
             // above zero.
@@ -1607,6 +1612,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                         catch (Exception ex)
                         {
                             mLogger.WriteError("MainForm:startTSExport", "Failed Exporting timesheets error: " + ex.Message, null);
+                            throw;
                         }
                     }else
                     {
@@ -1673,6 +1679,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
             catch (Exception ex)
             {
                 mLogger.WriteError("MainForm TimesheetExport", "Export Timesheets failed error: " + ex.Message, null);
+                throw;
             }
 
         }
