@@ -1390,7 +1390,11 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
             {
                 Cursor = Cursors.WaitCursor;
                 currentChainInstance.GetPrevious();
-                objCurrentHandler.Validate();
+                if (!objCurrentHandler.Validate())
+                {
+                    Cursor = Cursors.Default;
+                    return;
+                }
 
 
                 DoDisableControls();

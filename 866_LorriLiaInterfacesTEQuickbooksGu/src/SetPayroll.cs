@@ -60,7 +60,11 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
             {
                 mLogger.WriteInfo("SetPayroll", "Opted to Create a new Payroll for the Timesheets without Payroll.");
                 Props.PayrollTimeSheetOption = (int)PayrollOption.CreateANewPayroll;
-                InsertPayroll();
+                if (!InsertPayroll())
+                {
+                    MessageBox.Show("Could not create the new Payroll. Please refer to Log for more Details.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
             }
             return true;
         }
@@ -111,7 +115,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
             cbWages.Enabled = rbCreatePayroll.Checked;
             label1.Enabled = rbCreatePayroll.Checked;
         }
-        private void InsertPayroll()
+        private bool InsertPayroll()
         {
             mLogger.WriteInfo("SetPayroll", "Creating New Payroll for the Timesheets without Payroll.");
             // Clone copies the payroll table's schema without its rows, so the single new row must
@@ -129,13 +133,14 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
             // first output row is read.
             int errorNumber = (int)outputDs.Tables[0].Rows[0]["errorNumber"];
             // On a non-zero error the stored payroll id and name are left as they were, and
-            // Validate still returns true.
+            // Validate returns false.
             if (errorNumber == 0)
             {
                 string payrollSid = outputDs.Tables[0].Rows[0]["sid"].ToString();
                 Props.QuickBooksPayrollId = payrollSid;
                 Props.NewQuickBooksPayrollName = tbPayroll.Text;
             }
+            return errorNumber == 0;
         }
     }
 }
