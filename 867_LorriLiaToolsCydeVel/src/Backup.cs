@@ -202,7 +202,7 @@ namespace LorriLia.Tools.CydeVel
                 dtBackup = dtBackup.AddHours(backupTime);
 
                 //if time is close to the backup time, and latest backup is more than 2 hours back, then take a backup                
-                if (((DateTime.Now.Ticks - dtBackup.Ticks) < 1 * 1 * 3600 * 1e7) && ((DateTime.Now.Ticks - latestBackupTime.Ticks) > 2 * 3600 * 1e7))
+                if (((DateTime.Now.Ticks - dtBackup.Ticks) >= 0) && ((DateTime.Now.Ticks - dtBackup.Ticks) < 1 * 1 * 3600 * 1e7) && ((DateTime.Now.Ticks - latestBackupTime.Ticks) > 2 * 3600 * 1e7))
                 {
                     return true;
                 }
