@@ -90,8 +90,7 @@ will be removed
     -2:	Invalid command or command not supported.
     -9:	An unhandled exception occurred.
 				");
-                // The usage text lists -1, -2 and -9, but only -1 and -9 are returned here, and an
-                // unknown command still returns 0.
+                // The usage text lists -1, -2 and -9; -2 is returned below for an unknown command.
                 return -1;
             }
 
@@ -173,6 +172,7 @@ will be removed
             else
             {
                 Console.WriteLine("Error: command should be either backup or restore");
+                return -2;
             }
 
             return 0;
