@@ -1010,7 +1010,7 @@ namespace LorriLia.Tools.BelreRia
             if (isSendLogFile) Console.WriteLine("Sending Email with log file to LorriLia Team(" + ToList + ")");
             else Console.WriteLine("Sending Pre Notification to Users (" + ToList + ")");
 
-            foreach (string toList in ToList.Split(','))
+            foreach (string toList in ToList.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 System.Net.Mail.MailMessage msg = new System.Net.Mail.MailMessage();
                 msg.From = new System.Net.Mail.MailAddress("support@vendor.example", "LorriLia Support Team");
