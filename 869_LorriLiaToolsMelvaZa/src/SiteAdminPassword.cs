@@ -59,7 +59,10 @@ namespace LorriLia.Tools.MelvaZa
             ddlFunction.SelectedIndex = 0;
             grpMessage.Visible = true;
             grpChangeValues.Visible = false;
-            ShowAccountInformation();
+            if (cmbUsers.SelectedValue != null)
+            {
+                ShowAccountInformation();
+            }
             
             this.Cursor = Cursors.Default;
         }
@@ -228,6 +231,10 @@ namespace LorriLia.Tools.MelvaZa
         }
         private void ddlFunction_SelectionChangeCommitted(object sender, EventArgs e)
         {
+            if (cmbUsers.SelectedValue == null)
+            {
+                return;
+            }
             grpMessage.Visible = false;
             grpChangeValues.Visible = false;
 
