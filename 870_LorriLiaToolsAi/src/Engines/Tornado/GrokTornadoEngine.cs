@@ -4,6 +4,7 @@ using LlmTornado;
 using LlmTornado.Code;
 using LorriLia.Tools.Ai.Abstractions;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace LorriLia.Tools.Ai.Engines.Tornado
 {
@@ -36,9 +37,8 @@ namespace LorriLia.Tools.Ai.Engines.Tornado
                 messages,
                 (LlmTornado.Chat.Models.ChatModel)_modelId);
 
-            // Returns null when any link is missing; an empty Choices list would still throw on
-            // the index.
-            return response?.Choices?[0]?.Message?.Content;
+            // Returns null when any link is missing, including an empty Choices list.
+            return response?.Choices?.FirstOrDefault()?.Message?.Content;
         }
     }
 }
