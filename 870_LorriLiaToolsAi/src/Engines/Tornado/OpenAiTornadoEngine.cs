@@ -4,6 +4,7 @@ using LlmTornado;
 using LlmTornado.Code;
 using LorriLia.Tools.Ai.Abstractions;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace LorriLia.Tools.Ai.Engines.Tornado
 {
@@ -38,9 +39,8 @@ namespace LorriLia.Tools.Ai.Engines.Tornado
                 (LlmTornado.Chat.Models.ChatModel)_modelId
             );
 
-            // Returns null when any link is missing; an empty Choices list would still throw on
-            // the index.
-            return response?.Choices?[0]?.Message?.Content;
+            // Returns null when any link is missing or the Choices list is empty.
+            return response?.Choices?.FirstOrDefault()?.Message?.Content;
         }
     }
 }
