@@ -873,13 +873,28 @@ namespace LorriLia.Configuration
             }
             else
             {
+                int port, timeout;
+                if (!int.TryParse(txtSmtpPort.Text.Trim(), out port))
+                {
+                    notifyMsg.Text = "Error 403: SMTP Port should have an integer value.";
+                    notifyMsg.Visible = true;
+                    notifyMsg.IsError = true;
+                    return;
+                }
+                if (!int.TryParse(txtTimeout.Text.Trim(), out timeout))
+                {
+                    notifyMsg.Text = "Error 404: Timeout should have an integer value.";
+                    notifyMsg.Visible = true;
+                    notifyMsg.IsError = true;
+                    return;
+                }
                 SmtpInfo si = new SmtpInfo()
                 {
                     Host = txtEmailServer.Text.Trim(),
-                    Port = Convert.ToInt32(txtSmtpPort.Text.Trim()),
+                    Port = port,
                     Ssl = cmbSecurity.SelectedIndex == 1 ? true : false,
                     StartTLS = cmbSecurity.SelectedIndex == 2 ? true : false,
-                    ConnectTimeout = Convert.ToInt32(txtTimeout.Text.Trim()),
+                    ConnectTimeout = timeout,
                 };
                 if (chkAuthenticate.Checked)
                 {
