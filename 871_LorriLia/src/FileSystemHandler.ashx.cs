@@ -55,7 +55,7 @@ namespace LorriLia
             }
             // For .docx and .jpg, WriteFile ends the response, so only other extensions reach this
             // line.
-            Context.Response.WriteFile(path);
+            this.WriteFile(path, "application/octet-stream", this.Context.Response);
         }
 
         public bool IsReusable
