@@ -125,11 +125,13 @@ namespace LorriLia
                     ocPackageCtrl.CurrentEdition = (int)BusinessLayer.Account.Constants.Edition.Free;
                 }
 
-                SqlDataReader reader = new TimezoneDB().GetTimezones();
-                this.ddlTimezone.DataSource = reader;
-                this.ddlTimezone.DataTextField = ("timezone");
-                this.ddlTimezone.DataValueField = ("timezoneId");
-                this.ddlTimezone.DataBind();
+                using (SqlDataReader reader = new TimezoneDB().GetTimezones())
+                {
+                    this.ddlTimezone.DataSource = reader;
+                    this.ddlTimezone.DataTextField = ("timezone");
+                    this.ddlTimezone.DataValueField = ("timezoneId");
+                    this.ddlTimezone.DataBind();
+                }
             }
 
             if (AppSettings.BoxVersion)
