@@ -28,7 +28,7 @@ namespace LorriLia.Webhook
             {
                 // A key sent twice appears once with its values comma-joined, e.g. a=1&a=2 logs "a
                 // = 1,2".
-                sb.Append(key + " = " + data[key] + "<br/>");
+                sb.Append(System.Net.WebUtility.HtmlEncode(key) + " = " + System.Net.WebUtility.HtmlEncode(data[key]) + "<br/>");
             }
 
             Log.WriteInfo("Form Data", sb.ToString());
