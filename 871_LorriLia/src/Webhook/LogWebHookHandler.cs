@@ -24,7 +24,7 @@ namespace LorriLia.Webhook
             var jsonData = JsonConvert.SerializeObject(json, Formatting.Indented);
             // Spaces become &nbsp; and CRLF breaks become <br/>, so the indentation survives HTML
             // display; two indent spaces become &nbsp;&nbsp;.
-            Log.WriteInfo("Json", jsonData.Replace("\r\n", "<br/>")
+            Log.WriteInfo("Json", System.Net.WebUtility.HtmlEncode(jsonData).Replace("\r\n", "<br/>")
                 .Replace(" ", "&nbsp;"));
 
             context.Response = context.Request.CreateResponse();
