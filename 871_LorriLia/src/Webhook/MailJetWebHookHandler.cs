@@ -7,6 +7,8 @@ using LorriLia.DBLayer.Metabase;
 using LorriLia.Tools.Utility;
 using LorriLia.Utils;
 using System;
+using System.Net;
+using System.Net.Http;
 using System.Threading.Tasks;
 
 
@@ -47,7 +49,8 @@ namespace LorriLia.Webhook
             log.WriteDebug(nameof(MailJetWebHookHandler) + "." + nameof(ExecuteMailjet) + "(): Json data from Mailjet", webHookData.ToString());
 
             // An exception on any entry ends the loop. Events already saved earlier in the batch
-            // stay recorded, and the rest of the batch is dropped.
+            // stay recorded, and the request is answered with an error so the sender can send the
+            // batch again.
             try
             {
                 // This call sits inside the try, so anything it throws is logged and ends the
@@ -97,6 +100,7 @@ namespace LorriLia.Webhook
             {
                 // Failures are logged and the task returns false rather than throwing.
                 log.WriteError(nameof(ExecuteMailjet), ex.Message);
+                context.Response = new HttpResponseMessage(HttpStatusCode.InternalServerError);
                 return Task.FromResult(false);
             }
             return Task.FromResult(true);
