@@ -532,12 +532,12 @@ namespace LorriLia {
 		        this.ViewState.Remove("loginStep");
 		        this.ViewState.Remove("remindLater");
 		        this.ViewState["email"] = txtLogin.Value.Trim();
-                this.ViewState["pw"] = txtPassword.Value.Trim(); 
+                Session["loginPw"] = txtPassword.Value.Trim(); 
 		    }
 		   
 			
 			string errMsg;
-            int resultCode = ValidateLogin(this.ViewState["email"].ToString(), this.ViewState["pw"].ToString(), out errMsg, submitValue);
+            int resultCode = ValidateLogin(this.ViewState["email"].ToString(), Convert.ToString(Session["loginPw"]), out errMsg, submitValue);
 			if (resultCode < 0)
 			{
 				error.Text = errMsg;
@@ -554,7 +554,8 @@ namespace LorriLia {
 					SetLoginScreenCookie(string.Empty);
 				}
 				
-				FormsAuthentication.SetAuthCookie(txtLogin.Value.Trim(), false);
+				Session.Remove("loginPw");
+				FormsAuthentication.SetAuthCookie(this.ViewState["email"].ToString(), false);
                 UserDB userDb = new UserDB();
                 userDb.SetSuccessfulLoginDate(SessionSettings.UserId);
                 var userProfile = new ProfileDB().GetGeneralUserProfile(SessionSettings.UserId);
