@@ -160,7 +160,7 @@ namespace LorriLia.BusinessLayer.Account
 		{
 			get
 			{
-				return _cardNumber.Length > 12 ? _cardNumber.Substring(12, 4) : "";
+				return _cardNumber.Length > 12 ? _cardNumber.Substring(12, Math.Min(4, _cardNumber.Length - 12)) : "";
 			}
 		}
 
