@@ -491,17 +491,17 @@ namespace LorriLia.BusinessLayer.Account
                     default: ret = String.Empty; break;
                 }
 
-                // Only an empty string triggers this fallback. Each later non-empty number
+                // Only a null or empty string triggers this fallback. Each later non-empty number
                 // overwrites the one before it, so the last of work primary, work secondary, home,
                 // other and cell wins. For example, with work primary "111", cell "555" and no
                 // usable preference, the result is "555". The fax number is never a candidate.
-                if (ret == string.Empty)
+                if (string.IsNullOrEmpty(ret))
                 {
                     if (WorkPhonePrimary != string.Empty)
                         ret = WorkPhonePrimary;
                     if (WorkPhoneSecondary != string.Empty)
                         ret = WorkPhoneSecondary;
-                    if (HomePhone != string.Empty)
+                    if (!string.IsNullOrEmpty(HomePhone))
                         ret = HomePhone;
                     if (OtherPhone != string.Empty)
                         ret = OtherPhone;
