@@ -83,12 +83,12 @@ namespace LorriLia.BusinessLayer
                             numDaysBack = numDaysBack - 7;
                         startDate = selDate.AddDays(numDaysBack);
 
-                        // A remainder of 7 means selDate is in the second week of a cycle, so the
-                        // start moves to the next week start. For weeks before the anchor the
-                        // remainder is negative, so no shift happens.
-                        if (startDate.Subtract(curPayPeryodStart).Days % 14 > 0)
+                        // A remainder of 7, or -7 for weeks before the anchor, means selDate is in
+                        // the second week of a cycle, so the start moves back to the previous week
+                        // start.
+                        if (startDate.Subtract(curPayPeryodStart).Days % 14 != 0)
                         {
-                            startDate = startDate.AddDays(7);
+                            startDate = startDate.AddDays(-7);
                         }
                     } break;
                 case BusinessConstants.TimesheetPeriod.SemiMonthly:
