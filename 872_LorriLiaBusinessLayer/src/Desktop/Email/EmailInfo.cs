@@ -62,7 +62,8 @@ namespace LorriLia.BusinessLayer.Desktop.Email
             EmailFolderTypeId = OCConvert.ReplaceDBNull(dr["emailFolderTypeId"], Constants.NotAvailable);
             UserId = OCConvert.ReplaceDBNull(dr["userId"], Constants.NotAvailable);
             // Received, created, replied and forwarded times are stored in UTC and converted to
-            // the user's zone. A null first becomes MinValue and is then converted too.
+            // the user's zone. A null first becomes MinValue; a null replied or forwarded time
+            // then stays MinValue unconverted.
             ReceivedTimestamp = OCConvert.ReplaceDBNull(dr["receivedTimestamp"], DateTime.MinValue);
             if (tzinfo != null)
             {
@@ -74,13 +75,13 @@ namespace LorriLia.BusinessLayer.Desktop.Email
                 CreatedTimestamp = TimeZoneInfo.ConvertTimeFromUtc(CreatedTimestamp, tzinfo);
             }
             RepliedTimestamp = OCConvert.ReplaceDBNull(dr["repliedTimestamp"], DateTime.MinValue);
-            if (tzinfo != null)
+            if (tzinfo != null && RepliedTimestamp != DateTime.MinValue)
             {
                 RepliedTimestamp = TimeZoneInfo.ConvertTimeFromUtc(RepliedTimestamp, tzinfo);
             }
             ReplyToEmailId = OCConvert.ReplaceDBNull(dr["replyToEmailId"], Constants.NotAvailable);
             ForwardedTimestamp = OCConvert.ReplaceDBNull(dr["forwardedTimestamp"], DateTime.MinValue);
-            if (tzinfo != null)
+            if (tzinfo != null && ForwardedTimestamp != DateTime.MinValue)
             {
                 ForwardedTimestamp = TimeZoneInfo.ConvertTimeFromUtc(ForwardedTimestamp, tzinfo);
             }
