@@ -169,7 +169,7 @@ namespace LorriLia.BusinessLayer.Desktop
 		public String Dump()
 		{
 			String info = "periodicity " + Period.ToString() + "<br>";			
-			info += "weekday " + Weekday.ToString() + "<br>";			
+			info += "weekday " + Convert.ToString(Weekday) + "<br>";			
 			info += "isMonthlyDayBasis " + IsMonthlyDayBasis.ToString() + "<br>";			
 			info += "monthlyDayNum " + MonthlyDayNum.ToString() + "<br>";			
 			info += "monthlyDayMonthNum " + MonthlyDayMonthNum.ToString() + "<br>";			
@@ -291,7 +291,7 @@ namespace LorriLia.BusinessLayer.Desktop
 							}
 							else
 							{
-								dt = new DateTime(startDate.Year, startDate.Month, 1, startDate.Hour, startDate.Minute, startDate.Second).AddMonths(1);
+								dt = new DateTime(startDate.Year, startDate.Month, 1, startDate.Hour, startDate.Minute, startDate.Second).AddMonths(1).AddDays(MonthlyDayNum - 1);
 							}
 						}
 						while (IsRangeEndByDate && DateTime.Compare(dt.Date, RangeEndByDate) <= 0)
@@ -336,9 +336,9 @@ namespace LorriLia.BusinessLayer.Desktop
 						{                            
 							startDate = dt;
 							dates.Add( startDate );							
-							// Steps one month, then takes the wanted week and day again in that
-							// month rather than keeping the same day number.
-							dt = dt.AddMonths(1);							
+							// Steps MonthlyWeekMonthNum months, then takes the wanted week and day
+							// again in that month rather than keeping the same day number.
+							dt = dt.AddMonths(Math.Max(1, MonthlyWeekMonthNum));							
 							dt = OCDateTime.GetDayOfMonth(MonthlyWeekCount, MonthlyWeekDay, dt.Month, dt.Year);							
 							dt = dt.AddHours(startDate.Hour);
 							dt = dt.AddMinutes(startDate.Minute);
@@ -352,7 +352,7 @@ namespace LorriLia.BusinessLayer.Desktop
 							{
 								startDate = dt;
 								dates.Add(startDate);
-								dt = dt.AddMonths(1);
+								dt = dt.AddMonths(Math.Max(1, MonthlyWeekMonthNum));
 								dt = OCDateTime.GetDayOfMonth(MonthlyWeekCount, MonthlyWeekDay, dt.Month, dt.Year);							
 								dt = dt.AddHours(startDate.Hour);
 								dt = dt.AddMinutes(startDate.Minute);
