@@ -101,7 +101,7 @@ namespace LorriLia.BusinessLayer.Desktop
             // Regarding has no constructor parameter, so every constructor leaves it empty and
             // only its setter can fill it.
             this.Regarding = string.Empty;
-            this.TaskAssignments = string.Empty;
+            this.TaskAssignments = taskAssignments;
             this.CreatedByUserId = createdByUserId;
             this.CreatedByTimestamp = createdByTimestamp;
             this.ModifiedByUserId = modifiedByUserId;
