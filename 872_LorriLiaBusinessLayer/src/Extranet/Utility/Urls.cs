@@ -6,7 +6,7 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
 	{
 		public static string CreatePublicTrackerUrl(int groupId, int issueId, int projectId )
 		{
-			string bf32Text = OCSecurity.EncryptString(string.Format("{0},{1},{2}", Utils.SessionSettings.GroupId, issueId, projectId));
+			string bf32Text = OCSecurity.EncryptString(string.Format("{0},{1},{2}", groupId, issueId, projectId));
 			string encryptedId = Utils.BaseConversion.ToBase32String(bf32Text);
 			string url = string.Format("{0}CustomerPortal/users/control/publicTracker.aspx?id={1}", Utils.AppSettings.ExternalSiteRoot, encryptedId);
 			return url;
