@@ -61,7 +61,7 @@ namespace LorriLia.BusinessLayer.Extranet.Xml
 
 		public string ToXml()
 		{
-			return string.Format("<detailItem did=\"{0}\" name=\"{1}\">{2}</detailItem>", _did, _name, _items.ToXml());
+			return string.Format("<detailItem did=\"{0}\" name=\"{1}\">{2}</detailItem>", _did, System.Security.SecurityElement.Escape(_name), _items.ToXml());
 		}
 	}
 }
