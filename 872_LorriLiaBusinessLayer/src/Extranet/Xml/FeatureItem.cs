@@ -35,9 +35,12 @@ namespace LorriLia.BusinessLayer.Extranet.Xml
 			_id = System.Convert.ToInt32(dtFeatureItem.Rows[0]["fid"].ToString());
 			_value = dtFeatureItem.Rows[0]["name"].ToString();
 
+			if (ds.Tables["details"] == null)
+				return;
+
 			foreach(DataRow drDetails in ds.Tables["details"].Rows)
 			{
-				Details details = _items.Add((string)drDetails["type"],(string)drDetails["value"]);
+				Details details = _items.Add(drDetails["type"].ToString(),drDetails["value"].ToString());
 				
 				if(drDetails.Table.ChildRelations.Count >0)
 				{
@@ -110,7 +113,7 @@ namespace LorriLia.BusinessLayer.Extranet.Xml
 
         public string ToXml()
 		{
-			return string.Format("<featureItem fid=\"{0}\" name=\"{1}\">{2}</featureItem>", _id, _value, _items.ToXml());
+			return string.Format("<featureItem fid=\"{0}\" name=\"{1}\">{2}</featureItem>", _id, System.Security.SecurityElement.Escape(_value), _items.ToXml());
         }
 	}
 }
