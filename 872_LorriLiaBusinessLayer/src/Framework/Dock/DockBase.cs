@@ -128,14 +128,13 @@ namespace LorriLia.BusinessLayer.Framework.Dock
                 case "Last Week":
                     // This lands on the Monday of the previous week, because DayOfWeek counts
                     // Sunday as 0. On Wednesday 10th (3) it gives the 1st; on a Sunday it goes
-                    // back 6 days.
-                    startDate = utcDate.AddDays(-(int)utcDate.DayOfWeek - 6);
+                    // back 13 days.
+                    startDate = utcDate.AddDays(-(((int)utcDate.DayOfWeek + 6) % 7) - 7);
                     endDate = startDate.AddDays(6);
                     break;
                 case "This Week":
-                    // This lands on this week's Monday, except on a Sunday (0), where it gives the
-                    // next day, so the week shown is the coming one.
-                    startDate = utcDate.AddDays(-(int)utcDate.DayOfWeek + 1);
+                    // This lands on this week's Monday; on a Sunday (0) it goes back 6 days.
+                    startDate = utcDate.AddDays(-(((int)utcDate.DayOfWeek + 6) % 7));
                     endDate = startDate.AddDays(6);
                     break;
             }
