@@ -45,10 +45,11 @@ namespace LorriLia.BusinessLayer.Framework.Dock
         {
             get
             {
-                // This throws FormatException if ApplicationIds is empty or holds anything that is
-                // not a number. It throws NullReferenceException after the parameterless
-                // constructor, which leaves ApplicationIds null. For example, "1,3" gives [1, 3].
-                return ApplicationIds.Split(',').Select(int.Parse).ToList();
+                // This returns an empty list if ApplicationIds is empty, and throws
+                // FormatException if it holds anything that is not a number. It throws
+                // NullReferenceException after the parameterless constructor, which leaves
+                // ApplicationIds null. For example, "1,3" gives [1, 3].
+                return ApplicationIds.Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
             }
         }
 
