@@ -133,7 +133,7 @@ namespace LorriLia.BusinessLayer.Metabase
             sb.Append("&orderId=" + this.OrderId.ToString());
             // bool.ToString gives True or False, which Convert.ToBoolean reads back.
             sb.Append("&isDescending=" + this.IsDescending.ToString());
-            sb.Append("&searchStr=" + this.SearchStr);
+            sb.Append("&searchStr=" + System.Web.HttpUtility.UrlEncode(this.SearchStr));
             sb.Append("&pageNum=" + this.PageNum.ToString());
             sb.Append("&searchId=" + this.SearchId.ToString());
             sb.Append("&show=" + this.Show);
@@ -704,7 +704,7 @@ namespace LorriLia.BusinessLayer.Metabase
 
             sqlSelectStatement += isExactSearch ?
                         $@" and (tag.name = '{innerSearchString}' OR taggroup.name = '{innerSearchString}') " :
-                        $@" and (tag.name LIKE '%{innerSearchString}%' OR taggroup.name LIKE '%{innerSearchString}%') ";
+                        $@" and (tag.name LIKE '%{innerSearchString}%' ESCAPE '\' OR taggroup.name LIKE '%{innerSearchString}%' ESCAPE '\') ";
 
             return sqlSelectStatement;
         }
@@ -754,7 +754,8 @@ namespace LorriLia.BusinessLayer.Metabase
         /// </summary>
         private static string GetParentSearchWhereClausePart(ref System.Data.DataSet dsLists, MetaConstants.MetaEntity ma, string item, bool isExactSearch = false)
         {
-            item = FormatExactSearchString(item, isExactSearch);
+            if (isExactSearch)
+                item = FormatExactSearchString(item, isExactSearch);
             System.Data.DataTable dtSubscriberTypes = dsLists.Tables[dsLists.Tables.Count - 1];
             string subscrberTypes = string.Empty;
             foreach (System.Data.DataRow dr in dtSubscriberTypes.Rows)
@@ -780,6 +781,7 @@ namespace LorriLia.BusinessLayer.Metabase
         /// </summary>
         private static string GetSearchWhereClausePart(ref System.Data.DataSet dsLists, string item, int searchId, int filterId, bool isAlphabetSearch, bool isExactSearch)
         {
+            string listItem = isExactSearch ? FormatExactSearchString(item, isExactSearch) : item;
             item = FormatExactSearchString(item, isExactSearch);
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             string lhs;
@@ -820,7 +822,7 @@ namespace LorriLia.BusinessLayer.Metabase
 
                     case MetaConstants.MetaBasicType.List:
                         {
-                            System.Collections.Generic.List<int> listId = GetIdForList(ref dsLists, listCountValue, item, filterId);
+                            System.Collections.Generic.List<int> listId = GetIdForList(ref dsLists, listCountValue, listItem, filterId);
                             if (listId.Count == 0)
                             {
                                 // No list value matched, so -2 is used as the id and the field
