@@ -1346,9 +1346,9 @@ namespace LorriLia.BusinessLayer.Metabase
                 historyNotes.Append("Field ");
             }
 
-            // The title is placed between the italic tags as given, with no conversion, unlike the
-            // comment.
-            historyNotes.Append("<I>" + title + "</I> ");
+            // The title is converted the same way as the comment before it is placed between the
+            // italic tags.
+            historyNotes.Append("<I>" + OCString.ConvertHtml(title, false, true, true) + "</I> ");
             // The int is cast straight to MetaHistoryState, so an id outside 1..7 gives an empty
             // state word, not an error.
             historyNotes.Append(MetaHistoryStateString((MetaHistoryState)historyActionId));
