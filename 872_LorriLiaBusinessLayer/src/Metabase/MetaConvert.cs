@@ -578,6 +578,7 @@ namespace LorriLia.BusinessLayer.Metabase
                     case MetaConstants.MetaType.AccountList:
                     case MetaConstants.MetaType.OwnerList:
                     case MetaConstants.MetaType.UserList:
+                    case MetaConstants.MetaType.ParentChildList:
                         dt2.Columns[i].DataType = Type.GetType("System.String");
                         break;
                 }
