@@ -58,8 +58,8 @@ namespace LorriLia.BusinessLayer.Metabase {
 
             // List values are recognised by type name. Any type whose name contains
             // MetaListInfoCollection is cast and dumped item by item; all others use ToString.
-            if (Value.GetType().ToString().IndexOf("MetaListInfoCollection") == -1) {
-                str.Append(Value.ToString());
+            if (Value == null || Value.GetType().ToString().IndexOf("MetaListInfoCollection") == -1) {
+                str.Append(Value);
             } else {
                 str.Append(((MetaListInfoCollection)Value).Dump());
             }
