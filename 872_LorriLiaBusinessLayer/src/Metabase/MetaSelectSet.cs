@@ -170,6 +170,7 @@ namespace LorriLia.BusinessLayer.Metabase
 				metaType = (MetaConstants.MetaType)(short)dr["type"];
 				basicType = MetaConstants.GetBasicType(metaType);
 				lookUpId = (int)dr["lookUpId"];
+				val = "";
 				if (!isEmpty)
 				{
 					val = ds.Tables[1].Rows[0][counter];
