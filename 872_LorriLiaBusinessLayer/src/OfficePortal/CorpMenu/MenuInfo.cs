@@ -177,6 +177,9 @@ namespace LorriLia.BusinessLayer.OfficePortal.CorpMenu
             {
                 foreach(MenuCollectionInfo menuList in _menuLists.Values)
                 {
+                    if (menuList == null)
+                        continue;
+
                     for(int i = 0; i < menuList.Menus.Count; i++)
                     {
                         MenuItemInfo menu = (MenuItemInfo) menuList.Menus[i];
@@ -281,7 +284,7 @@ namespace LorriLia.BusinessLayer.OfficePortal.CorpMenu
                     }
                 }
 
-                for (int i = 0; i < miic.Menus.Count; i++)
+                for (int i = miic.Menus.Count - 1; i >= 0; i--)
                 {
                     MenuItemInfo mii = (MenuItemInfo) miic.Menus[i];
 
