@@ -65,20 +65,29 @@ namespace LorriLia.BusinessLayer.Service
         }
 
         /// <summary>
-        /// Builds an array one shorter than before, so exactly one entry with this groupId is
-        /// expected. With a single entry, the array becomes null rather than empty.
+        /// Builds an array without the entries that have this groupId. With a single matching
+        /// entry, the array becomes null rather than empty.
         /// </summary>
         public void RemoveSystemContent(int groupId)
         {
             if (_systemContents != null)
             {
-                if (_systemContents.Length == 1)
+                if (_systemContents.Length == 1 && _systemContents[0].GroupId == groupId)
                 {
                     _systemContents = null;
                 }
                 else
                 {
-                    SystemContent[] newSystemContents = new SystemContent[_systemContents.Length - 1];
+                    int matches = 0;
+                    for (int i = 0; i < _systemContents.Length; i++)
+                    {
+                        if (_systemContents[i].GroupId == groupId)
+                        {
+                            matches++;
+                        }
+                    }
+
+                    SystemContent[] newSystemContents = new SystemContent[_systemContents.Length - matches];
                     int j = 0;
                     for (int i = 0; i < _systemContents.Length; i++)
                     {
