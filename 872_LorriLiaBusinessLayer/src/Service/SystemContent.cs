@@ -87,7 +87,7 @@ namespace LorriLia.BusinessLayer.Service
                     int j = 0;
                     for (int i = 0; i < _groupContents.Length; i++)
                     {
-                        if (_groupContents[i].Sid != sid)
+                        if (_groupContents[i] == null || _groupContents[i].Sid != sid)
                         {
                             gcArray[j] = _groupContents[i];
                             j++;
