@@ -28,7 +28,7 @@ namespace LorriLia.BusinessLayer.Sync
 			_sReader = sReader ;
 			// A line with no colon matches nothing, so both groups are empty and the switch in
 			// _loadTable skips the line.
-			_reg		= new Regex("^(?<name>.+):(?<value>.+)");
+			_reg		= new Regex("^(?<name>[^:]+):(?<value>.+)");
 			_uInfo		= new UserInfo();
 			_isReaderConsumed = false ;
 			// Parsing starts at the reader's current position, so several cards can be read one
@@ -184,23 +184,23 @@ namespace LorriLia.BusinessLayer.Sync
 		}
 		private void _setTel(string[] ocKey , string[] ocVal) 
 		{
-			// Reset for each TEL line, so a PREF on an earlier line does not push this number to
-			// the secondary slot.
-			_isPrimaryFound = false ;
-			if (_hasString(ocKey,"PREF") == true) 
+			// A PREF line fills the primary slot; once it is found, other work lines go to the
+			// secondary slot. A work fax line is not a work phone.
+			bool isPref = _hasString(ocKey,"PREF");
+			if (isPref == true) 
 			{
 				_uInfo.WorkPhonePrimary = ocVal[0];
 				_isPrimaryFound = true; 
 			}
 			
-			if (_hasString(ocKey,"WORK") == true)
+			if ((isPref == false) && (_hasString(ocKey,"WORK") == true) && (_hasString(ocKey,"FAX") == false))
 			{
 				if (_isPrimaryFound == true)
 					_uInfo.WorkPhoneSecondary = ocVal[0];
 				else
 					_uInfo.WorkPhonePrimary = ocVal[0];
 			}
-			if ((_hasString(ocKey,"VOICE") == true) || (_hasString(ocKey,"TYPE=VOICE") == true)) 
+			if ((isPref == false) && ((_hasString(ocKey,"VOICE") == true) || (_hasString(ocKey,"TYPE=VOICE") == true))) 
 			{
 				if (_isPrimaryFound == true)
 					_uInfo.WorkPhoneSecondary = ocVal[0];
@@ -209,7 +209,7 @@ namespace LorriLia.BusinessLayer.Sync
 			}
 			if ((_hasString(ocKey,"HOME") == true) || (_hasString(ocKey,"TYPE=HOME") == true))
 				_uInfo.HomePhone = ocVal[0];
-			if ((_hasString(ocKey,"MOBILE") == true) || (_hasString(ocKey,"TYPE=MOBILE") == true))
+			if ((_hasString(ocKey,"MOBILE") == true) || (_hasString(ocKey,"TYPE=MOBILE") == true) || (_hasString(ocKey,"CELL") == true))
 				_uInfo.CellPhone = ocVal[0];
 			if ((_hasString(ocKey,"FAX") == true) || (_hasString(ocKey,"TYPE=FAX") == true))
 				_uInfo.FaxNumber = ocVal[0];
@@ -324,14 +324,14 @@ namespace LorriLia.BusinessLayer.Sync
 			_vCardArray = new ArrayList();
 			
 			// Opened again from the start so that the first card's parse sees the header lines
-			// validated above.
-			sr = new StringReader(fileContent);
+			// validated above. Trailing blank lines are cut so that they add no empty card.
+			sr = new StringReader(fileContent.TrimEnd());
 			bool doIt = true;
 			while (doIt == true)
 			{
 				OCVCard ocVcard = new OCVCard(sr);
-				// The loop ends once a card reports that it stopped on an END line.
-				doIt = !ocVcard.isReaderConsumed ;
+				// The loop goes on while a card stopped on an END line and more input remains.
+				doIt = ocVcard.isReaderConsumed && (sr.Peek() != -1);
 				_vCardArray.Add(ocVcard);
 			}
 
