@@ -296,7 +296,7 @@ namespace LorriLia.BusinessLayer.Sync
 					rec.WeeklyCount = Convert.ToInt32(parts[0].Substring(1));
 					for (int i = 1; i < parts.Length - 1; i++)
 					{
-						rec.Weekdays.Add(this.WeekDayCode(parts[i + 1].ToUpper()));
+						rec.Weekdays.Add(this.WeekDayCode(parts[i].ToUpper()));
 					}
 					break;
 				case "M":
@@ -317,6 +317,7 @@ namespace LorriLia.BusinessLayer.Sync
 				rec.RangeOccurrencesCount = Constants.NotAvailable;
 				rec.RangeEndByDate = this.ToUserTimeZone(rangestart);
 			}
+			this.eventInfo.Recurrence = rec;
 		}
 
 		/// <summary>
@@ -406,7 +407,7 @@ namespace LorriLia.BusinessLayer.Sync
 			{
 				stringWriter.WriteLine("RESOURCES:" + this.eventInfo.ResourceName);
 			}
-			stringWriter.WriteLine("TRANSP:OPAQUE");
+			stringWriter.WriteLine(this.eventInfo.ShowAs == EventShowAs.Free ? "TRANSP:TRANSPARENT" : "TRANSP:OPAQUE");
 			if (this.eventInfo.url != string.Empty)
 			{
 				stringWriter.WriteLine("URL:" + this.eventInfo.url);
