@@ -34,6 +34,7 @@ namespace LorriLia.BusinessLayer.TE.Expense.Json
 
       // An empty "expDt" string becomes DateTime.MinValue, which stands for no date.
       ExpDt = ConvertJsonObjectToDate(jsonObject["expDt"]);
+      ExpType = Convert.ToInt32(jsonObject["expType"]);
       Desc = jsonObject["desc"];
       Bill = jsonObject["bill"];
       BillMod = jsonObject["billMod"];
