@@ -403,9 +403,8 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
 				case Constants.AccrualPeriod.Yearly:
 				    var yearStartDate = new DateTime(currentDate.Year, AccrualYearlyDate.Month, AccrualYearlyDate.Day);
 				    // If this year's boundary lies after the period start, the previous year is
-				    // used. This goes back one year from currentDate itself, not from the
-				    // boundary.
-				    if (yearStartDate > accrualPeriodInfo.StartDate) yearStartDate = currentDate.AddYears(-1);
+				    // used. This goes back one year from the boundary.
+				    if (yearStartDate > accrualPeriodInfo.StartDate) yearStartDate = yearStartDate.AddYears(-1);
 				    if (currentDate.Date == currentPeriodStartDate.Date) currentPeriodStartDate = yearStartDate;
 				    currentDate = yearStartDate;
 					break;
@@ -428,9 +427,9 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
 			{
 				case Constants.AccrualPeriod.Weekly:
 					// Days forward to the next StartDayOfWeek; minus one second gives the end of
-					// the day before it. Zero days gives the end of the previous day.
+					// the day before it. Zero days becomes seven, giving the end of that week.
 					var tempCount = (int)(StartDayOfWeek) - (int)(currentDate.DayOfWeek);
-					if (tempCount < 0)
+					if (tempCount <= 0)
 					{
 						tempCount += 7;
 					}
