@@ -111,9 +111,9 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
                 return 0;
             }
 
-            // The passed-in untilDate is replaced here. A yearly grant always covers the full year
-            // from the implementation start.
-            untilDate = AccrualImplementationStartDate.AddYears(1);
+            // The passed-in untilDate is replaced here. A yearly grant always runs to the end of
+            // the current accrual year.
+            untilDate = CurrentPeriodAccrualYearlyDate.AddYears(1);
             // Prorated example: a start 73 days before the year end gives 73/365 = 0.2 of the
             // per-period amount.
             double accrualValue = AccrualInfo.Prorate ? (untilDate - startDate).TotalDays / 365 * AccrualInfo.AccrualPerPeriod : AccrualInfo.AccrualPerPeriod;
@@ -148,13 +148,14 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
 
             months += AccrualInfo.AccrualAvailableAtBeginOrEndOfPeriod == Constants.AccrualAvailabilty.BeginOfThePeriod ? 1 : 0;
 
-            // Proration uses the policy's effective-start month, not startDate. The first month
-            // counts only from the effective start day, inclusive.
+            // Proration uses the policy's effective-start month and applies only in the accrual
+            // year that contains it. The first month counts only from the effective start day,
+            // inclusive.
             int daysInCurrentMonth = DateTime.DaysInMonth(AccrualInfo.AccrualEffectiveStartDate.Year, AccrualInfo.AccrualEffectiveStartDate.Month);
             // Example: a start on the 21st of a 30-day month leaves 10 days, so 10/30 of a period.
             int leftOverDays = (daysInCurrentMonth - AccrualInfo.AccrualEffectiveStartDate.Day)  + 1;
 
-            double proratedValue = (AccrualInfo.Prorate) ? (double)leftOverDays / (double)daysInCurrentMonth * AccrualInfo.AccrualPerPeriod : AccrualInfo.AccrualPerPeriod;
+            double proratedValue = (AccrualInfo.Prorate && startDate == AccrualInfo.AccrualEffectiveStartDate) ? (double)leftOverDays / (double)daysInCurrentMonth * AccrualInfo.AccrualPerPeriod : AccrualInfo.AccrualPerPeriod;
 
             // The first month takes the prorated value and each later month the full rate. With
             // months at 0 this can go negative, hence the clamp.
