@@ -27,8 +27,9 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
 
                 return _AccrualAmount.ToString("#0.00"); 
             }
-			// double.Parse uses the current culture and throws on empty or null input.
-			set { _AccrualAmount = double.Parse(value); }
+			// double.Parse uses the current culture. An empty or null value, as the getter writes
+			// for zero on time-off rows, reads back as 0.
+			set { _AccrualAmount = string.IsNullOrEmpty(value) ? 0 : double.Parse(value); }
 		}
 
 		public string UsedAmount {
@@ -43,7 +44,7 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
                 }
 				return _UsedAmount.ToString ("#0.00");
 				}
-			set { _UsedAmount = double.Parse (value); }
+			set { _UsedAmount = string.IsNullOrEmpty (value) ? 0 : double.Parse (value); }
 		}
 
         public string Balance
