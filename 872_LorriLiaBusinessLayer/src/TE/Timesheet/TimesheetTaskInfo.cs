@@ -169,8 +169,8 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
         }
 
         /// <summary>
-        /// The cast throws for an object that is not a TimesheetTaskInfo. A TaskId of -1 on the
-        /// other task always sorts first. The this == null checks can never be true on an instance
+        /// The cast throws for an object that is not a TimesheetTaskInfo. A TaskId of -1 on either
+        /// task always sorts first. The this == null checks can never be true on an instance
         /// call.
         /// </summary>
         public int CompareTo(object obj)
@@ -188,8 +188,8 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
             {
                 return 1;
             }
-            else if (info.TaskId == -1)
-                return -1;
+            else if (info.TaskId == -1 || this._taskId == -1)
+                return (info.TaskId == -1).CompareTo(this._taskId == -1);
             else
                 return this._taskId.CompareTo(info.TaskId);
         }
