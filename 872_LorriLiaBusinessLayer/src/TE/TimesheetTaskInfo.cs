@@ -217,9 +217,11 @@ namespace LorriLia.BusinessLayer.TE
                 return 1;
             }
 
-            // Any task compares as lower than one whose id is -1, even another task with id -1.
-            // Sorting therefore does not put -1 ids in a consistent place.
+            // Any other task compares as lower than one whose id is -1, and two tasks with id -1
+            // compare as equal. Sorting therefore puts -1 ids at the end.
+            if (this._taskId == -1 && firstTask.TaskId == -1) return 0;
             if (firstTask.TaskId == -1) return -1;
+            if (this._taskId == -1) return 1;
             return this._taskId.CompareTo(firstTask.TaskId);           
         }
         #endregion
