@@ -96,8 +96,8 @@ namespace LorriLia.BusinessLayer.Tracker
 				// it stays empty when that set has no rows.
 				_createdByName							= string.Empty;
 				AssignedId								= OCConvert.ReplaceDBNull(sqlDataReader["assignedId"], Utils.Constants.NotAvailable);
-				AssignedName							= (string)sqlDataReader["assignedName"];
-				AssignedEmailAddress					= (string)sqlDataReader["assignedEmail"];
+				AssignedName							= OCConvert.ReplaceDBNull(sqlDataReader["assignedName"], string.Empty);
+				AssignedEmailAddress					= OCConvert.ReplaceDBNull(sqlDataReader["assignedEmail"], string.Empty);
 				ExternalItemId							= Convert.ToInt32(sqlDataReader["ExternalItemId"]);
 				ProjectId								= Convert.ToInt32(sqlDataReader["ProjectId"]);
 
