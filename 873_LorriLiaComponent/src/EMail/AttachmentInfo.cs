@@ -16,6 +16,7 @@ namespace LorriLia.Component.EMail
 
         public AttachmentInfo()
         {
+            mimeEntity = new MimePart();
             FileName = string.Empty;
             Size = 0;
         }
@@ -35,6 +36,8 @@ namespace LorriLia.Component.EMail
             set
             {
                 // Writes both places so either lookup returns the new name.
+                if (mimeEntity.ContentDisposition == null)
+                    mimeEntity.ContentDisposition = new ContentDisposition();
                 mimeEntity.ContentDisposition.FileName = value;
                 mimeEntity.ContentType.Name = value;
             }
@@ -105,11 +108,13 @@ namespace LorriLia.Component.EMail
         {
             get
             {
-                return mimeEntity.ContentType.Name;
+                return mimeEntity.ContentType.MimeType;
             }
             set
             {
-                mimeEntity.ContentType.Name = value;
+                var parsed = MimeKit.ContentType.Parse(value);
+                mimeEntity.ContentType.MediaType = parsed.MediaType;
+                mimeEntity.ContentType.MediaSubtype = parsed.MediaSubtype;
             }
         }
 
