@@ -3,14 +3,10 @@ using MailKit;
 namespace LorriLia.Component.EMail {
 
     /// <summary>
-    /// A folder record as stored locally; the constructor sets every field except AccountId and
-    /// ParentId, which keep their default of 0.
+    /// A folder record as stored locally; the constructor sets every field, AccountId and
+    /// ParentId to 0.
     /// </summary>
     public class OCDbFolder : OCFolder, IOCFolder {
-
-        public int AccountId { get; set; }
-
-        public int ParentId { get; set; }
 
         public int FolderType { get; set; }
 
@@ -23,6 +19,8 @@ namespace LorriLia.Component.EMail {
             this.FolderId = folderId;
             this.UidValidity = uidValidity;
             this.FolderType = folderType;
+            this.AccountId = 0;
+            this.ParentId = 0;
         }
 
     }
