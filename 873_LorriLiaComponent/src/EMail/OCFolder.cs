@@ -57,10 +57,11 @@ namespace LorriLia.Component.EMail
                 }
                 else
                 {
-                    // The prefix must start the full name, ignoring case. Otherwise Name stays as
-                    // it was.
+                    // The prefix must start the full name, ignoring case, and be followed by a
+                    // separator, a character that is not a letter or digit. Otherwise Name stays
+                    // as it was.
                     int ind = folder.FullName.IndexOf(prefix, StringComparison.OrdinalIgnoreCase);
-                    if (ind == 0)
+                    if (ind == 0 && folder.FullName.Length > prefix.Length && !char.IsLetterOrDigit(folder.FullName[prefix.Length]))
                     {
                         // Skips one character after the prefix, the hierarchy separator.
                         folder.Name = folder.FullName.Substring(prefix.Length + 1);
