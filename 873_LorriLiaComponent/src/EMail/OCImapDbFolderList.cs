@@ -40,6 +40,7 @@ namespace LorriLia.Component.EMail {
                 // Ids run 0, 1, 2… in visit order, so a folder always gets a lower id than its
                 // subfolders.
                 OCDbFolder ocImapDbFolder = new OCDbFolder(folder.Name, folder.FullName, -1, 0, 0, this.folderId++, 0);
+                ocImapDbFolder.ParentId = this.GetParentId(ocImapDbFolder);
                 this.OcImapDbFolderList.Add(ocImapDbFolder);
 
                 // Subfolders are added right after their parent, before the parent's next sibling.
@@ -50,15 +51,16 @@ namespace LorriLia.Component.EMail {
         }
 
         /// <summary>
-        /// The parent is taken as the highest-id folder whose full name occurs inside this one; -1
-        /// means none.
+        /// The parent is taken as the highest-id folder whose full name starts this one and is
+        /// followed there by a separator (not a letter or digit); -1 means none.
         /// </summary>
         private int GetParentId(OCDbFolder ocImapDbFolder) {
             int parentId = -1;
             for (int i = 0; i < this.OcImapDbFolderList.Count; i++) {
                 OCDbFolder dbFolder = this.OcImapDbFolderList[i];
 
-                if (ocImapDbFolder.FullName.Contains(dbFolder.FullName) && ocImapDbFolder.FullName.Length > dbFolder.FullName.Length) {
+                if (ocImapDbFolder.FullName.StartsWith(dbFolder.FullName, StringComparison.Ordinal) && ocImapDbFolder.FullName.Length > dbFolder.FullName.Length
+                    && !char.IsLetterOrDigit(ocImapDbFolder.FullName[dbFolder.FullName.Length])) {
                     if (dbFolder.FolderId > parentId)
                         parentId = dbFolder.FolderId;
                 }
