@@ -643,7 +643,7 @@ namespace LorriLia.Component.EMail
                         break;
                 }
 
-                priority = value;
+                this.message.Headers[HeaderId.Priority] = priority;
             }
         }
         
