@@ -328,7 +328,7 @@ namespace LorriLia.Component.EMail
                 pop3Client.Connect(Host, effectivePort, socketOptions);
                 Capabilities = pop3Client.Capabilities;
 
-                if (isAuthenticate && IsSaslAuthenticationSupported)
+                if (isAuthenticate)
                 {
                     Authenticate(LogonName, LogonPassword, AccessToken);
                 }
