@@ -485,21 +485,25 @@ namespace LorriLia.Component.EMail
       }
 
       /// <summary>
-      /// Returns the highest FolderId among folders whose FullName appears inside this one's and is
-      /// shorter, or -1 when none match. This is a substring test, so "Inbox/A" matches both
-      /// "Inbox" and "A", and the higher id wins over the longer name.
+      /// Returns the FolderId of the folder with the longest FullName that starts this one's and is
+      /// followed there by a separator (a character that is not a letter or digit), or -1 when none
+      /// match. So "Inbox/A/B" matches "Inbox" and "Inbox/A", "Inbox/AB" matches "Inbox" but not
+      /// "Inbox/A", and the longer name wins.
       /// </summary>
       public static int GetParentId(OCFolder ocFolder, List<OCFolder> OcFolderList)
       {
          int parentId = -1;
+         int parentLength = -1;
 
          for (int i = 0; i < OcFolderList.Count; i++)
          {
             OCFolder existingFolder = OcFolderList[i];
-            if (ocFolder.FullName.Contains(existingFolder.FullName) && ocFolder.FullName.Length > existingFolder.FullName.Length)
+            if (ocFolder.FullName.StartsWith(existingFolder.FullName, StringComparison.Ordinal) && ocFolder.FullName.Length > existingFolder.FullName.Length
+                && !char.IsLetterOrDigit(ocFolder.FullName[existingFolder.FullName.Length]))
             {
-               if (existingFolder.FolderId > parentId)
+               if (existingFolder.FullName.Length > parentLength)
                {
+                  parentLength = existingFolder.FullName.Length;
                   parentId = existingFolder.FolderId;
                }
             }
