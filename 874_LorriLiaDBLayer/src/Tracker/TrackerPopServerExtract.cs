@@ -70,7 +70,7 @@ namespace LorriLia.DBLayer.Tracker
             if (mbMailMessage == null)
             {
                 log.WriteError("TransferEmailsFromPopAccount", ocPop.LastErrorHtml);
-                return;
+                throw new OCException(ExceptionType.OtherException, "Could not retrieve messages from pop server: " + ocPop.Host);
             }
 
             if (mbMailMessage.Count > 0)
@@ -154,10 +154,10 @@ namespace LorriLia.DBLayer.Tracker
             // Any new item downlod to store
             if (addedUidls.Count > 0)
             {
-                // Ids are stored before download, so a message that fails to download is not
+                // Ids are stored after download, so a message that fails to download is
                 // retried on later runs.
-                trackerEmailDb.InsertTrackerUidls(trackerEmailInfo.ProjectId, addedUidls);
                 DownloadEmailsToTheBinder(trackerEmailInfo, addedUidls, ocPop, log);
+                trackerEmailDb.InsertTrackerUidls(trackerEmailInfo.ProjectId, addedUidls);
             }
 
             // Remove item from Database where item not exist on email server
