@@ -26,8 +26,8 @@ namespace LorriLia.General.Reports.Controls.Filters
         }
 
         /// <summary>
-        /// The tree is rebuilt on every load from the projects of the session's group: the node
-        /// text is the "value" column and the node value is "id".
+        /// The tree is built from the projects of the session's group, unless view state restored
+        /// it: the node text is the "value" column and the node value is "id".
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -41,7 +41,7 @@ namespace LorriLia.General.Reports.Controls.Filters
                 DataRow dr = dsProject.Tables[0].Rows[i];
                 rootNode.Nodes.Add(new RadTreeNode(dr["value"].ToString(), dr["id"].ToString()));
             }
-            this.ProjectTreeView.Nodes.Add(rootNode);
+            if (this.ProjectTreeView.Nodes.Count == 0) this.ProjectTreeView.Nodes.Add(rootNode);
             // Saved ids are checked where they still exist; ids not found are ignored.
             if (args != null)
             {
