@@ -34,7 +34,7 @@ namespace LorriLia.General.Reports.Controls.Filters
                 root.Nodes.Add(new RadTreeNode(string.Format("{0}({1})", item.PayrollFullName, item.PayrollCode), item.PayrollCategoryId.ToString()));
             }
 
-            PayrollTreeView.Nodes.Add(root);
+            if (PayrollTreeView.Nodes.Count == 0) PayrollTreeView.Nodes.Add(root);
 
             if (args!=null)
             {
