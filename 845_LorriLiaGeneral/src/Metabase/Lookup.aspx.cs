@@ -162,7 +162,7 @@ namespace LorriLia.General.Metabase
             }
             else
             {
-                return @"javascript:{TransferValue('" + LorriLia.Utils.OCString.EscapeJavascriptComment(name, 0) + @"');}";
+                return @"javascript:{TransferValue('" + System.Web.HttpUtility.JavaScriptStringEncode(name).Replace("%", "\\u0025") + @"');}";
             }
         }
 
