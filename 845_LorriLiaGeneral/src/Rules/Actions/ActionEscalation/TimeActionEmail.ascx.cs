@@ -79,7 +79,7 @@ namespace LorriLia.General.Rules.Actions.ActionEscalation
             {
                 return string.Empty;
             }
-            return string.Format("{0} <i>{1}</i>", ocResources["Send Email to"], txtEmail.Text);
+            return string.Format("{0} <i>{1}</i>", ocResources["Send Email to"], HttpUtility.HtmlEncode(txtEmail.Text));
         }
 
         #region IRulebaseActionControls Members
