@@ -407,7 +407,7 @@ namespace LorriLia.General.Tracker
 				btnEdit.Visible = true;
 				lnkSave.Visible = true;
 				ddlStatus.Enabled = true;
-				btnDelete.Visible = true;
+				btnDelete.Visible = SessionSettings.IsAdminOrCreator(trackerCaseInfo.CreatedById);
 			}
 			if (SessionSettings.IsAdmin || (securityObject.AccessDelete && SessionSettings.IsAllowed(AccessFunction.IssueTrackerDelete)))
 			{
@@ -551,7 +551,7 @@ namespace LorriLia.General.Tracker
 
 		private void lnkSave_Click(object sender, EventArgs e)
 		{
-			TrackerCaseInfo oldCaseInfo = trackerCaseInfo;
+			TrackerCaseInfo oldCaseInfo = trackerDb.GetFieldValues(issueId, SessionSettings.IsSessionExists());
 			trackerCaseInfo.StatusId = Convert.ToInt32(ddlStatus.SelectedValue);
 			trackerCaseInfo.Status = ddlStatus.SelectedItem.Text;
 			UpdateCase(oldCaseInfo);
