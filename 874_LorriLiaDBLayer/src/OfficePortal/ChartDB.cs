@@ -34,9 +34,9 @@ namespace LorriLia.DBLayer.OfficePortal
         /// </summary>
         public bool GetPeriod(string period, ref DateTime startDate, ref DateTime endDate)
         {
-            // Week number from the day of the year, for example day 45 gives 45 / 7 = 6, plus 1,
+            // Week number from the day of the year, for example day 45 gives 44 / 7 = 6, plus 1,
             // so week 7.
-            int weekOfYear = (DateTime.Now.DayOfYear / 7) + 1;
+            int weekOfYear = ((DateTime.Now.DayOfYear - 1) / 7) + 1;
             bool isAll = false;
 
             switch (period)
@@ -69,15 +69,15 @@ namespace LorriLia.DBLayer.OfficePortal
                     endDate = DateTime.UtcNow;
                     break;
                 case "Last Week":
+                    // Start is Jan 1 plus (week - 2) * 7 days. For week 7 that is Jan 1 plus 35
+                    // days, which is Feb 5.
+                    startDate = (new DateTime(DateTime.UtcNow.Year, 1, 1)).AddDays((weekOfYear - 2) * 7);
+                    endDate = startDate.AddDays(6);
+                    break;
+                case "This Week":
                     // Start is Jan 1 plus (week - 1) * 7 days. For week 7 that is Jan 1 plus 42
                     // days, which is Feb 12.
                     startDate = (new DateTime(DateTime.UtcNow.Year, 1, 1)).AddDays((weekOfYear - 1) * 7);
-                    endDate = DateTime.UtcNow;
-                    break;
-                case "This Week":
-                    // Start is Jan 1 plus week * 7 days. For week 7 that is Jan 1 plus 49 days,
-                    // which is Feb 19.
-                    startDate = (new DateTime(DateTime.UtcNow.Year, 1, 1)).AddDays(weekOfYear * 7);
                     endDate = DateTime.UtcNow;
                     break;         
                 default:
