@@ -317,6 +317,7 @@ namespace LorriLia.General.Note
         protected void btnDelete_Click(object sender, EventArgs e)
         {
             var noteDb = new NotesDB();
+            if (noteDb.GetNoteBooks(SessionSettings.GroupId, -1, false).Tables[0].Select("noteBookId = " + Convert.ToInt32(hdnNoteBookIdForDelete.Value)).Length == 0) return;
             noteDb.DeleteNotebook(Convert.ToInt32(hdnNoteBookIdForDelete.Value), Convert.ToInt32(cmbNoteBooks.SelectedValue), radDeleteNoteBookWithNotes.Checked);
             LoadNotes();
             this.Page.Response.Redirect(this.Page.Request.Url.ToString(), true);
