@@ -599,11 +599,10 @@ namespace LorriLia.Utils
                     if (IsMonthlyDayBasis)
                     {
                         // When MonthlyDayNum does not exist in the start month (31 in a 30-day
-                        // month), the first occurrence moves to the 1st of the next month. Later
-                        // steps keep that day.
+                        // month), the first occurrence moves to that day of the next month.
                         DateTime dt = IsValidDate(startDate.Year.ToString(), startDate.Month.ToString(), this.MonthlyDayNum.ToString()) ?
                             new DateTime(startDate.Year, startDate.Month, this.MonthlyDayNum, startDate.Hour, startDate.Minute, startDate.Second)
-                            : new DateTime(startDate.Year, startDate.Month, 1, startDate.Hour, startDate.Minute, startDate.Second).AddMonths(1);
+                            : new DateTime(startDate.Year, startDate.Month, 1, startDate.Hour, startDate.Minute, startDate.Second).AddMonths(1).AddDays(this.MonthlyDayNum - 1);
 
                         while (IsRangeEndByDate && (DateTime.Compare(dt.Date, RangeEndByDate) <= 0))
                         {
@@ -641,9 +640,9 @@ namespace LorriLia.Utils
                         {
                             startDate = dt;
                             ary.Add(startDate);
-                            // Steps one month and recomputes the nth weekday in that month,
-                            // because the same weekday rank falls on a different day each month.
-                            dt = dt.AddMonths(1);
+                            // Steps MonthlyWeekMonthNum months and recomputes the nth weekday in
+                            // that month, because the same weekday rank falls on a different day.
+                            dt = dt.AddMonths(Math.Max(1, this.MonthlyWeekMonthNum));
                             dt = LorriLia.Tools.Utility.DateHelper.GetDateOfMonth(this.MonthlyWeekCount, this.MonthlyWeekDay, dt.Month, dt.Year);
 
                             dt = dt.Add(startDate.TimeOfDay);
@@ -655,7 +654,7 @@ namespace LorriLia.Utils
                             {
                                 startDate = dt;
                                 ary.Add(startDate);
-                                dt = dt.AddMonths(1);
+                                dt = dt.AddMonths(Math.Max(1, this.MonthlyWeekMonthNum));
                                 dt = LorriLia.Tools.Utility.DateHelper.GetDateOfMonth(this.MonthlyWeekCount, this.MonthlyWeekDay, dt.Month, dt.Year);
 
                                 dt = dt.Add(startDate.TimeOfDay);
