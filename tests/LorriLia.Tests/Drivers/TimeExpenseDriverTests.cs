@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using LorriLia.Interfaces.Driver.LorriLia;
 using LorriLia.Interfaces.Driver.Peachtree;
 using LorriLia.Interfaces.TE.Quickbooks;
@@ -30,6 +31,17 @@ namespace LorriLia.Tests.Drivers
                 Assert.Equal(DBNull.Value, rows[1]["custGuid"]);
             }
             finally { File.Delete(path); }
+        }
+
+        [Fact]
+        public void QuickBooksDuration_ReadInWritesBackTheSameMinutes()
+        {
+            // GetDataSet reads a record's "PT7H5M" into hours.minutes, and Insert sends that value out again.
+            var driver = new TimesheetDriver(null);
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            double time = (double)typeof(TimesheetDriver).GetMethod("ProcessDuration", flags).Invoke(driver, new object[] { "PT7H5M" });
+            Assert.Equal(7.05, time);
+            Assert.Equal("PT7H05M", typeof(TimesheetDriver).GetMethod("InsertDuration", flags).Invoke(driver, new object[] { time }));
         }
     }
 }
