@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.TE.Expense;
 using LorriLia.BusinessLayer.TE.Expense.Json;
 using LorriLia.BusinessLayer.TE.Timesheet;
@@ -32,6 +33,15 @@ namespace LorriLia.Tests.BusinessLayer
             var row = ts.GetRow(0);
             Assert.Equal(7, row.Count);
             Assert.Equal(0, ((TimesheetDetailInfo)row[1]).TimeDuration);
+        }
+
+        [Fact]
+        public void BiweeklyPeriod_BothWeeksStartOnTheCycleStart()
+        {
+            // Cycles run from Monday 5 January 2026; Wednesday the 7th is in its first week, the 14th in its second.
+            var payrollStart = new DateTime(2026, 1, 5);
+            Assert.Equal(payrollStart, Utility.GetStartDate(new DateTime(2026, 1, 7), DayOfWeek.Monday, payrollStart, BusinessConstants.TimesheetPeriod.BiWeekly));
+            Assert.Equal(payrollStart, Utility.GetStartDate(new DateTime(2026, 1, 14), DayOfWeek.Monday, payrollStart, BusinessConstants.TimesheetPeriod.BiWeekly));
         }
 
         [Fact]
