@@ -89,6 +89,15 @@ namespace LorriLia.Tests.Component
         }
 
         [Fact]
+        public void FolderParentIsTheLongestWholeFolderNameBeforeIt()
+        {
+            var folders = new List<OCFolder> { new OCFolder { FullName = "Inbox", FolderId = 1 }, new OCFolder { FullName = "Inbox/Project", FolderId = 2 },
+                                               new OCFolder { FullName = "Projects", FolderId = 9 }, new OCFolder { FullName = "Inbox/Projects", FolderId = 3 } };
+
+            Assert.Equal(3, Util.GetParentId(new OCFolder { FullName = "Inbox/Projects/x" }, folders));
+        }
+
+        [Fact]
         public void SenderIsReplacedAndAnEmptyBccClearsTheList()
         {
             var message = new OCMailMessage();
