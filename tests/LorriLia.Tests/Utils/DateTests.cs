@@ -24,6 +24,13 @@ namespace LorriLia.Tests.Utils
         }
 
         [Fact]
+        public void MonthlyDayMissingFromTheStartMonthFallsOnThatDayOfTheNext()
+        {
+            // April has no 31st, so a rule for the 31st begun in April first falls on 31 May.
+            Assert.Equal(new[] { new DateTime(2026, 5, 31, 9, 0, 0) }, Dates("RRULE:FREQ=MONTHLY;BYMONTHDAY=31;COUNT=1", new DateTime(2026, 4, 10, 9, 0, 0)));
+        }
+
+        [Fact]
         public void DurationsTurnBetweenColonAndDecimalHours()
         {
             bool ok;
