@@ -479,8 +479,8 @@ namespace LorriLia.Tracker.admin
                 Response.Write(row.proj_id + "<br />");
                 Response.Write(HttpUtility.HtmlEncode(row.name));
                 Response.Write(Convert.ToString(row.issue_id));
-                Response.Write("field_11= " + (row.Iscol_rel_item_udf1Null() ? 0 : row.col_rel_item_udf1));
                 int item_id = row.Iscol_rel_item_udf1Null() ? 0 : row.col_rel_item_udf1;
+                Response.Write("field_11= " + item_id);
                 int item_id2 = row.Iscol_rel_item_udf2Null() ? 0 : row.col_rel_item_udf2;
                 switch (PROJECT_ITEM_ADAPTER.GetDataByIssueId(tgtIssue.proj_id, tgtIssue.issue_id).Count)
                 {
