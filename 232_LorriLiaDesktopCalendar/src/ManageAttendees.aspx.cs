@@ -77,17 +77,14 @@ namespace LorriLia.Desktop.Calendar
             // together, so a partly filled set is never kept.
             else if (ApplicationInstance.UIHelper.AttendeeCollection != null)
             {
-                bool hasNullKey = false;
                 foreach (object key in ApplicationInstance.UIHelper.AttendeeCollection.Keys)
                 {
                     if (ApplicationInstance.UIHelper.AttendeeCollection[key.ToString()] == null)
                     {
-                        hasNullKey = true;
+                        this.RemoveOldAttendeeCollection();
                         break;
                     }
                 }
-                if (hasNullKey)
-                    this.RemoveOldAttendeeCollection();
             }
 
         }
