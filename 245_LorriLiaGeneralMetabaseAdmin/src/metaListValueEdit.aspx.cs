@@ -210,8 +210,7 @@ namespace LorriLia.General.Metabase.Admin
             }
 
             // Find matches the query-string name exactly; when none matches, no default is used.
-            var _metaEntry = _metalistList.Find(f => f.Name == Request.QueryString["name"]);
-            string _fieled = _metaEntry == null ? null : _metaEntry.DefaultValue;
+            string _fieled = _metalistList.Find(f => f.Name == Request.QueryString["name"])?.DefaultValue;
 
             // A null default leaves the drop-down at whatever item it selects by default.
             if (_fieled != null)
