@@ -62,7 +62,7 @@ namespace LorriLia.Desktop.Task.Admin
 
                 string propertyName = Convert.ToString(row[OCTaskProperty.PropertyName], System.Globalization.CultureInfo.CurrentCulture);
 
-                // Based on the cell value, hide the field in the task form
+                // Based on the cell value, show the field in the task form
                 Boolean visible = Convert.ToBoolean(row[OCTaskProperty.Visible], System.Globalization.CultureInfo.CurrentCulture);
 
                 // A visible field gets its hidden-field value set to the pair "Name,NameNull". The
