@@ -75,14 +75,7 @@ namespace LorriLia.Desktop.Member
                     {
                         if (exportType == 1)
                         {
-                            string vcard = exportToVCard();
-                            Response.Clear();
-                            Response.ContentType = "text/x-vcard";
-                            Response.AddHeader("Content-Disposition", "attachment; filename=contacts.vcf");
-                            Response.Write(vcard);
-                            Response.Flush();
-                            Response.SuppressContent = true;
-                            HttpContext.Current.ApplicationInstance.CompleteRequest();
+                            LorriLia.Utils.UpDownLoad.Download("contacts.vcf", exportToVCard(), "text/x-vcard");
                         }
                     }
                     else
