@@ -136,11 +136,8 @@ namespace LorriLia.TE.Expense
 
             // Every non-cash-advance payment is subtracted from the balance.
             DataRow[] pRow = paymentDt.Select("PaymentMode<>'cashAdvance'");
-            if (pRow != null && pRow.Length > 0)
-            {
-                foreach (DataRow r in pRow)
-                    bal -= (decimal)r["PaymentAmount"];
-            }
+            foreach (DataRow r in pRow)
+                bal -= (decimal)r["PaymentAmount"];
 
             return ocr.__(String.Format("{0:f2}", bal));
         }
