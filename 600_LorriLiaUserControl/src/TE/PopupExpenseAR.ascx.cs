@@ -150,7 +150,7 @@ namespace LorriLia.UserControl.TE
                 sbScript.AppendLine();
                 sbScript.AppendLine("}");
                 sbScript.AppendLine();
-                sbScript.AppendLine("function parseDateAR(s){ var f='" + dateFormat.Replace("\\", "\\\\").Replace("'", "\\'") + "'.match(/[a-z]+/g) || []; var v=s.match(/[0-9]+/g) || []; var d=1,m=0,y=0;");
+                sbScript.AppendLine("function parseDateAR(s){ var f='" + HttpUtility.JavaScriptStringEncode(dateFormat) + "'.match(/[a-z]+/g) || []; var v=s.match(/[0-9]+/g) || []; var d=1,m=0,y=0;");
                 sbScript.AppendLine(" for(var i=0;i<f.length;i++){ var n=parseInt(v[i],10); var c=f[i].charAt(0); if(c=='d') d=n; else if(c=='m') m=n-1; else if(c=='y') y=n; }");
                 sbScript.AppendLine(" return new Date(y,m,d); }");
                 sbScript.AppendLine();
