@@ -53,11 +53,10 @@ namespace LorriLia.UserControl
         #region Event handlers
 
         /// <summary>
-        /// Sets the default values of this instance.
+        /// Keeps the page's client script manager.
         /// </summary>
         protected void PageInit(object sender, EventArgs e)
         {
-            // Defaults are set in the constructor, so values set in markup are kept.
             clientScriptManager = Page.ClientScript;
         }
 
