@@ -448,8 +448,8 @@ namespace LorriLia.CRM.Contacts
                         // for this id.
                         DateTime recurringDate = firstCall.CallDate.GetClosestRecurringDate(firstCall.RecurrenceFrequency);
                         new MetaDB().ReplaceDailyCallListRecurringDate(firstCall.DailyCallListId, recurringDate);
-                        message = GetDailyCallMessage(firstCall).Replace(firstCall.CallDate.ToString("MMM dd, yyyy"),
-                            recurringDate.ToString("MMM dd, yyyy"));
+                        firstCall.CallDate = recurringDate;
+                        message = GetDailyCallMessage(firstCall);
                     }
                 }
             }
