@@ -262,8 +262,7 @@ namespace LorriLia.TE.Expense
                     {
                         ExpenseId = Convert.ToInt32(expDS.Tables[0].Rows[i]["expenseId"]),
                         ExpenseDetailId = Convert.ToInt32(expDS.Tables[0].Rows[i]["expenseDetailId"]),
-                        Reimbursed = string.IsNullOrEmpty(Request.Form["reimb" + i.ToString()])
-                            ? 0 : Convert.ToDouble(Request.Form["reimb" + i.ToString()]),
+                        Reimbursed = OCConvert.ReplaceDBNull(Request.Form["reimb" + i.ToString()], 0.0),
                         ReimbursedNote = Convert.ToString(Request.Form["note" + i.ToString()])
                     };
                 details.Add(expDetailInfo);
