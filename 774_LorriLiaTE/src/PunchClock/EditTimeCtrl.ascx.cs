@@ -78,8 +78,8 @@ namespace LorriLia.TE.PunchClock
         /// </summary>
         public int GetCurrentTimeValue()
         {
-            int hr = ddlHr.Visible ? Convert.ToInt32(ddlHr.SelectedValue) : (string.IsNullOrEmpty(lblHr.Text) ? Constants.NotAvailable : Convert.ToInt32(lblHr.Text));
-            int min = ddlMin.Visible ? Convert.ToInt32(ddlMin.SelectedValue) : (string.IsNullOrEmpty(lblMin.Text) ? Constants.NotAvailable : Convert.ToInt32(lblMin.Text));
+            int hr = ddlHr.Visible ? Convert.ToInt32(ddlHr.SelectedValue) : OCConvert.ReplaceDBNull(lblHr.Text, Constants.NotAvailable);
+            int min = ddlMin.Visible ? Convert.ToInt32(ddlMin.SelectedValue) : OCConvert.ReplaceDBNull(lblMin.Text, Constants.NotAvailable);
             if (hr == Constants.NotAvailable && min == Constants.NotAvailable)
                 return Constants.NotAvailable;
             else
