@@ -319,12 +319,6 @@ namespace LorriLia.Setup.Site
                     UsersChecked = UsersChecked + 1;
                 }
             }
-            // The grid is rebound once after all attempts so removed users disappear from the
-            // list.
-            if (UsersChecked > 0)
-            {
-                this.loadAccountListGrid();
-            }
             // The count includes users that failed a check, so the no-selection message appears
             // only when no box was ticked at all.
             if (UsersChecked == 0)
@@ -333,6 +327,12 @@ namespace LorriLia.Setup.Site
                 this.notifyMsg.Text = "Please select a user to delete";
                 this.notifyMsg.IsError = true;
                 this.notifyMsg.Visible = true;
+            }
+            else
+            {
+                // The grid is rebound once after all attempts so removed users disappear from the
+                // list.
+                this.loadAccountListGrid();
             }
         }
 
