@@ -15,8 +15,8 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
                 return;
             if (!IsPostBack)
             {
-                // Both lists are built on the first request only, so they only ever hold
-                // binders from the user's own group.
+                // Both lists are built on the first request only, and hold only binders from
+                // the user's own group.
                 ddlBinder.Items.Clear();
                 ddlField.Items.Clear();
                 foreach (BinderInfo binder in bInfoController.BinderList)
