@@ -143,7 +143,7 @@ namespace LorriLia.General.Metabase
         /// </summary>
         public bool GetIsNewVisisble(object timeStamp)
         {
-            DateTime dt = Convert.IsDBNull(timeStamp) ? DateTime.MinValue : Convert.ToDateTime(timeStamp);
+            DateTime dt = OCConvert.ReplaceDBNull(timeStamp, DateTime.MinValue);
             if (dt > this.LastVisitedTime)
                 return true;
             return false;
@@ -188,8 +188,7 @@ namespace LorriLia.General.Metabase
             }
             else
             {
-                double dbDiscount = Convert.IsDBNull(discount) ? 0 : Convert.ToDouble(discount);
-                double dbCalculated = Convert.ToDouble(dbtot) - Convert.ToDouble(dbtot) * dbDiscount / 100;
+                double dbCalculated = Convert.ToDouble(dbtot) - Convert.ToDouble(dbtot) * OCConvert.ReplaceDBNull(discount, 0d) / 100;
                 return GetCurrencyFormat(dbCur.ToString(), dbCalculated);
             }
         }
