@@ -68,7 +68,7 @@ namespace LorriLia.General.Invoice
 
             var options = new ChargeCreateOptions
             {
-                Amount = Convert.ToInt32(invoiceTransactionInfo.Amount * (IsZeroDecimalCurrency(transactionInvoiceObject.Currency) ? 1 : 100)), //make it as cents
+                Amount = Convert.ToInt32(invoiceTransactionInfo.Amount * (IsZeroDecimalCurrency(transactionInvoiceObject.Currency) ? 1 : 100)), //make it as the smallest currency unit
                 Currency = transactionInvoiceObject.Currency,
                 Description = $"Id: {transactionInvoiceObject.InvoiceId}; Number: {transactionInvoiceObject.Number}",
                 Customer = customerId,
@@ -250,7 +250,7 @@ namespace LorriLia.General.Invoice
 
                 var chargeOptions = new ChargeCreateOptions
                 {
-                    Amount = (long)(invoiceTransactionInfo.Amount * (IsZeroDecimalCurrency(invoice.Currency) ? 1 : 100)), //make it as cents
+                    Amount = (long)(invoiceTransactionInfo.Amount * (IsZeroDecimalCurrency(invoice.Currency) ? 1 : 100)), //make it as the smallest currency unit
                     Currency = invoice.Currency,
                     Description = $"Id: {invoice.InvoiceId}; Number: {invoice.Number}",
                     Customer = customer.Id
