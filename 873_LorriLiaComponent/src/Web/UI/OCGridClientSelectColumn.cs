@@ -11,6 +11,7 @@ namespace LorriLia.Component.Web.UI
 		{
 			// The copy is a new column of this type.
 			OCGridClientSelectColumn column = new OCGridClientSelectColumn();
+			column.CopyBaseProperties(this);
 			return column;
 		}
 	}
