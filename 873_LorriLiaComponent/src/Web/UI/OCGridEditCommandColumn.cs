@@ -7,10 +7,11 @@ namespace LorriLia.Component.Web.UI {
     public class OCGridEditCommandColumn :GridEditCommandColumn {
         #region  METHODS
         /// <summary>
-        /// The clone is a new default instance, so property values are not carried over.
+        /// The clone is a new instance with the base property values carried over.
         /// </summary>
         public override GridColumn Clone() {
             OCGridEditCommandColumn clone = new OCGridEditCommandColumn();
+            clone.CopyBaseProperties(this);
             return clone;
         }
         #endregion
