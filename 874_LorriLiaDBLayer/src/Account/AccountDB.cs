@@ -130,7 +130,7 @@ public class AccountDB : LorriLiaDB
 				accountInfo.Package = (Convert.IsDBNull(dataReader["package"]) ? Constants.NotAvailable : Convert.ToInt32(dataReader["package"]));
 				if (dataReader["lastModifiedTimestamp"] != DBNull.Value)
 				{
-					accountInfo.LastModifiedTimestamp = Convert.ToDateTime(dataReader["lastModifiedTimestamp"]);
+					accountInfo.LastModifiedTimestamp = ((!isExtranetUser && SessionSettings.IsSessionExists() && SessionSettings.GroupId > 0) ? OCDateTime.ConvertToUserTz(Convert.ToDateTime(dataReader["lastModifiedTimestamp"])) : Convert.ToDateTime(dataReader["lastModifiedTimestamp"]));
 				}
 				else
 				{
