@@ -293,8 +293,8 @@ namespace LorriLia.DBLayer.Account
 				groupInfo.Custom4 = dataReader["custom4"].ToString();
 				groupInfo.Custom5 = dataReader["custom5"].ToString();
 				groupInfo.ParentGroupId = Convert.ToInt32(dataReader["parentGroupId"]);
-				groupInfo.TimezoneId = Convert.ToInt32(dataReader["timezoneId"]);
-				groupInfo.AccountId = Convert.ToInt32(dataReader["accountId"]);				
+				groupInfo.TimezoneId = OCConvert.ReplaceDBNull(dataReader["timezoneId"], -1);
+				groupInfo.AccountId = OCConvert.ReplaceDBNull(dataReader["accountId"], -1);
 			}
 		}
 
@@ -311,7 +311,7 @@ namespace LorriLia.DBLayer.Account
 
 			try
 			{
-				groupId = CreateGroup(groupName, tzId, session, isSendEmail);
+				groupId = CreateGroup(groupName, tzId, session, false);
 
                 // A negative id from the insert procedure is reported to the caller as -100, and
                 // no members are added.
@@ -322,6 +322,10 @@ namespace LorriLia.DBLayer.Account
 				else
 				{
 					// When no users are given, status stays 0 even though the group was created.
+					if(userCount == 0)
+					{
+						Commit();
+					}
 					if(userCount > 0)
 					{
 						// Each entry must parse as an integer; a bad entry throws, the transaction
