@@ -100,10 +100,13 @@ namespace LorriLia.DBLayer.Account
                             break;
                     }
                 }
-                // The commit also runs when a non-zero status stopped the loop, so removals from
-                // groups before the refusing one stay in place. A history row is written whether
+                // When a non-zero status stopped the loop, removals from groups before the refusing
+                // one are rolled back. A history row is written whether
                 // or not the removal went through.
-                Commit();
+                if (errorStatus != 0)
+                    Rollback();
+                else
+                    Commit();
                 ActivityTrackerInfo aInfo = new ActivityTrackerInfo
                 {
                     ParentObjectTypeId = Constants.NotAvailable,
@@ -123,10 +126,10 @@ namespace LorriLia.DBLayer.Account
             }
             catch (Exception e)
             {
-                // Exceptions are logged and not rethrown. The caller then gets the last status
-                // read, which is 0 if the failure came before any status was read.
+                // Exceptions are logged and rethrown as a DB exception.
                 Rollback();
                 OCLogger.WriteException(e);
+                throw new OCException(LorriLia.Utils.ExceptionType.DBException, e);
             }
             finally
             {
