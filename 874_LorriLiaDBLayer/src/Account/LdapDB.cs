@@ -117,32 +117,36 @@ namespace LorriLia.DBLayer.Account
 				valid = false;
 			}
 
-			// Each flag is tried in turn and the first one that binds ends the chain, so the order
+			// When a password is given, only the first bind above is made. Otherwise each flag is
+			// tried in turn and the first one that binds ends the chain, so the order
 			// decides which flag is used when several would work.
-			if (!valid)
-				valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.Secure);
-			if (!valid)
-				valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.FastBind);
-			if (!valid)
-				valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.None);
-			// The anonymous attempt is made only when both name and password ended up null, so
-			// supplied credentials are never retried as an anonymous bind.
-			if (!valid && accountName == null && accountPassword == null)
-				valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.Anonymous);
-			if (!valid)
-				valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.Delegation);
-			if (!valid)
-				valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.Encryption);
-			if (!valid)
-				valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.ReadonlyServer);
-			if (!valid)
-				valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.Sealing);
-			if (!valid)
-				valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.Encryption);
-			if (!valid)
-				valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.ServerBind);
-			if (!valid)
-				valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.Signing);
+			if (accountPassword == null)
+			{
+				if (!valid)
+					valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.Secure);
+				if (!valid)
+					valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.FastBind);
+				if (!valid)
+					valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.None);
+				// The anonymous attempt is made only when both name and password ended up null, so
+				// supplied credentials are never retried as an anonymous bind.
+				if (!valid && accountName == null && accountPassword == null)
+					valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.Anonymous);
+				if (!valid)
+					valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.Delegation);
+				if (!valid)
+					valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.Encryption);
+				if (!valid)
+					valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.ReadonlyServer);
+				if (!valid)
+					valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.Sealing);
+				if (!valid)
+					valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.Encryption);
+				if (!valid)
+					valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.ServerBind);
+				if (!valid)
+					valid = this.IsValidAccount (serverName, accountName, accountPassword, AuthenticationTypes.Signing);
+			}
 
 			// Only the entry from the first attempt is closed here; each per-flag overload manages
 			// its own entry.
