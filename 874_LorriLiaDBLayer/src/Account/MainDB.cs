@@ -213,6 +213,7 @@ namespace LorriLia.DBLayer.Account
             if (userLoginInfo == null)
             {
                 errMessage = "Invalid Login credentials.";
+                dataReader.Close();
                 return null;
             }
 
@@ -258,6 +259,8 @@ namespace LorriLia.DBLayer.Account
 					}
 				}
 			}
+
+			dataReader.Close();
 
 			if (ctString.Length == 0)
 				return false;
@@ -971,6 +974,7 @@ namespace LorriLia.DBLayer.Account
 			if (userLoginInfo == null)
 			{
 				errMessage = "Error: Invalid Login or Password.";
+				dataReader.Close();
 				return null;
 			}
 
