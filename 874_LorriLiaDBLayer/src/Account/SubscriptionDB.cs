@@ -282,9 +282,15 @@ namespace LorriLia.DBLayer.Account
 
             // Splits on the last separator: the last space for FirstLastName, otherwise the last
             // comma. For example, "Ana Maria Lopez" gives ["Ana Maria", "Lopez"], and "Lopez, Ana"
-            // gives ["Lopez", "Ana"]. A name without the separator makes Substring throw
-            // ArgumentOutOfRangeException.
+            // gives ["Lopez", "Ana"]. A name without the separator is returned whole in the first
+            // element, with an empty second element.
             int idxLastSeperator = inputMode == SortByName.FirstLastName ? name.LastIndexOf(" ") : name.LastIndexOf(",");
+            if (idxLastSeperator < 0)
+            {
+                fullName[0] = name.Trim();
+                fullName[1] = string.Empty;
+                return fullName;
+            }
 
             fullName[0] = name.Substring(0, idxLastSeperator).Trim();
             fullName[1] = name.Substring(idxLastSeperator + 1).Trim();
