@@ -570,13 +570,16 @@ namespace LorriLia.DBLayer.Account
 			AddParameter("@userIds", userIds, 4000);
 			ExecuteNonQuery();
 
+			if (!isSendEmail)
+				return;
+
 			string[] administratorIds = userIds.Split(",".ToCharArray());
 			foreach (string id in administratorIds)
 			{
 				try
 				{
 					var user = new UserInfoDB().GetUserInfo(Convert.ToInt32(id), session.GroupId);
-					TemplateNameId templateNameId = (isGrant && isSendEmail) ? TemplateNameId.GroupAdminGranted : TemplateNameId.GroupAdminRevoked;
+					TemplateNameId templateNameId = isGrant ? TemplateNameId.GroupAdminGranted : TemplateNameId.GroupAdminRevoked;
 					new TemplateDB().SendGroupSystemEmail(templateNameId, session.UserId, session.GroupId,
 						OCConvert.ToFullName(user.FirstName, user.LastName, SortByName.SortFirstName), 
 						user.EmailAddress, string.Empty, session.Name, session.EmailAddress);
@@ -601,7 +604,7 @@ namespace LorriLia.DBLayer.Account
 
 		public void ResetPassword(int userId, string password, bool isEmail, ConfigureInfo session)
 		{
-			ResetPasswordInDatabase(session.GroupId, userId, password);
+			password = ResetPasswordInDatabase(session.GroupId, userId, password);
 			if(isEmail)
 			{
 				UserInfoDB uDB = new UserInfoDB();
