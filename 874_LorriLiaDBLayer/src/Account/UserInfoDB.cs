@@ -158,8 +158,8 @@ namespace LorriLia.DBLayer.Account
 					userInfo.LdapAccountName = Convert.IsDBNull(dr["ldapAccountName"]) ?
 						string.Empty : dr["ldapAccountName"].ToString();
 					userInfo.IsCodeActivated = dr["isCodeActivated"].ToString() == "Y";
-					// HomeAddressId is never set in this method, so the home address object takes
-					// whatever id the UserInfo already held.
+					// Both address ids are read from the row before their address objects are built.
+					userInfo.HomeAddressId = Convert.ToInt32(dr["homeAddressId"]);
 					userInfo.WorkAddressId = Convert.ToInt32(dr["workAddressId"]);
 					userInfo.WorkAddress = new AddressInfo()
 					{
@@ -426,8 +426,8 @@ namespace LorriLia.DBLayer.Account
 		}
 
 		/// <summary>
-		/// Always returns 0; failures surface only as exceptions. The payroll start date is sent as
-		/// is, with no MinValue-to-null mapping like the other dates.
+		/// Always returns 0; failures surface only as exceptions. The payroll start date, like the
+		/// other dates, is sent without a value when it is MinValue.
 		/// </summary>
 		public int SetUserPayrollInfo(int createdUserId, int userId, UserPayrollInfo upi)
 		{
@@ -436,7 +436,14 @@ namespace LorriLia.DBLayer.Account
 			AddParameter("@userId", userId);
 			AddParameter("@timesheetPeriod", (int)upi.TimesheetPeriod);
 			AddParameter("@employeeId", upi.EmployeeId, 40);
-			AddParameter("@payrollStartDate", upi.PayrollStartDate);
+			if (upi.PayrollStartDate == DateTime.MinValue)
+			{
+				AddParameter("@payrollStartDate", SqlDbType.DateTime, 8);
+			}
+			else
+			{
+				AddParameter("@payrollStartDate", upi.PayrollStartDate);
+			}
 			if (upi.JoiningDate == DateTime.MinValue)
 			{
 				AddParameter("@joiningDate", SqlDbType.DateTime, 8);
