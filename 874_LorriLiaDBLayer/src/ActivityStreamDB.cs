@@ -370,7 +370,7 @@ namespace LorriLia.DBLayer
                     continue;
                 }
                 // A private entry is decided only by the privacy table's is_read, and a missing
-                // privacy row means read. Base, role and user rules never reach it.
+                // privacy row means public. Base, role and user rules never reach a private entry.
                 bool isPrivate = GetIsPrivate(privacyDt, historyId);
                 bool isApplicationRead = GetIsSecurityApplicationRead(privacyDt, historyId);
                 if (isPrivate)
@@ -427,9 +427,9 @@ namespace LorriLia.DBLayer
             foundRows = securityTable.Select("history_id = '" + historyId + "'");
             if (foundRows.Length == 0)
             {
-                // A missing privacy row allows reading, which lets the public path go on to the
-                // other checks only when is_read is false.
-                return true;
+                // A missing privacy row does not allow reading by itself, so the public path goes
+                // on to the other checks.
+                return false;
             }
             else
                 return Convert.ToBoolean(foundRows[0]["is_read"]);
