@@ -393,7 +393,10 @@ namespace LorriLia.DBLayer.Desktop
 			AddParameter("@workState", uf.WorkAddress.State, 20);
 			AddParameter("@workZip", uf.WorkAddress.Zip, 10);
 			AddParameter("@workCountry", uf.WorkAddress.Country, 50);
-			AddParameter("@workCountryId", uf.WorkAddress.CountryId);
+			if(uf.WorkAddress.CountryId == -1)
+				AddParameter("@workCountryId", System.Data.SqlDbType.Int, 4);
+			else
+				AddParameter("@workCountryId", uf.WorkAddress.CountryId);
 			AddParameter("@homeAddressId", uf.HomeAddressId);
 			AddParameter("@homeLine1", uf.HomeAddress.Line1, 50);
 			AddParameter("@homeLine2", uf.HomeAddress.Line2, 50);
@@ -401,7 +404,10 @@ namespace LorriLia.DBLayer.Desktop
 			AddParameter("@homeState", uf.HomeAddress.State, 20);
 			AddParameter("@homeZip", uf.HomeAddress.Zip, 10);
 			AddParameter("@homeCountry", uf.HomeAddress.Country, 50);
-			AddParameter("@homeCountryId", uf.HomeAddress.CountryId);
+			if(uf.HomeAddress.CountryId == -1)
+				AddParameter("@homeCountryId", System.Data.SqlDbType.Int, 4);
+			else
+				AddParameter("@homeCountryId", uf.HomeAddress.CountryId);
 			AddParameter("@workPhonePrimary", uf.WorkPhonePrimary, 25);
 			AddParameter("@workPhoneSecondary", uf.WorkPhoneSecondary, 25);
 			AddParameter("@faxNumber", uf.FaxNumber, 25);
@@ -418,12 +424,11 @@ namespace LorriLia.DBLayer.Desktop
 			else
 				AddParameter("@birthDate", uf.BirthDate);
 
-			// The custom fields are sized 30 here but 50 in InsertAddress, so values of 31 to 50
-			// characters are cut on update.
-			AddParameter("@udf1Name", uf.CustomField1, 30);
-			AddParameter("@udf1Value", uf.CustomField2, 30);
-			AddParameter("@udf2Name", uf.CustomField3, 30);
-			AddParameter("@udf2Value", uf.CustomField4, 30);
+			// The custom fields are sized 50, the same as in InsertAddress.
+			AddParameter("@udf1Name", uf.CustomField1, 50);
+			AddParameter("@udf1Value", uf.CustomField2, 50);
+			AddParameter("@udf2Name", uf.CustomField3, 50);
+			AddParameter("@udf2Value", uf.CustomField4, 50);
 			AddParameter("@organization", uf.Organization, 100);
 			AddParameter("@homePage", uf.HomePage, 255);
 			AddParameter("@location", uf.Location, 100);
