@@ -1636,10 +1636,11 @@ namespace LorriLia.DBLayer.Desktop
 
                 DateTime remindAt;
                 // The time zone used for the remind-at time is the session's when the owner is the
-                // logged-in user. Otherwise it is looked up through TimezoneDB by the owner's user
-                // id.
+                // logged-in user. Otherwise it is looked up through TimezoneDB from the owner's
+                // profile time zone id.
                 LorriLia.Utils.TimeZoneInfo eventTzInfo = eventInfo.EventUserId == session.UserId
-                    ? session.UserTzInfo : timezoneDB.GetTimeZoneFromId(eventInfo.EventUserId);
+                    ? session.UserTzInfo : timezoneDB.GetTimeZoneFromId(
+                        new ProfileDB().GetGeneralUserProfile(eventInfo.EventUserId).UserTimezoneId);
 
                 // if it's a "group" or "meeting" event don't store it in the user timezone but rather store it in the UTC
                 // this is because the event is meant for multiple users. and the messages are created based on a per user timezone
@@ -2227,9 +2228,9 @@ namespace LorriLia.DBLayer.Desktop
             int retVal;
             EventInfo originalEvent = GetEvent(id, session.UserTzInfo, session.UserId, session);
             LorriLia.Utils.TimeZoneInfo tzinfo = new TimezoneDB().GetTimeZoneFromId(originalEvent.TimezoneId);
-            // Only the start time is converted to UTC here. The end time is passed to the
-            // availability update as GetEvent returned it.
+            // The start and end times are converted to UTC here before the availability update.
             originalEvent.StartDatetime = OCDateTime.ConvertToUtc(originalEvent.StartDatetime, tzinfo);
+            originalEvent.EndDatetime = OCDateTime.ConvertToUtc(originalEvent.EndDatetime, tzinfo);
 
             InitTransaction(IsolationLevel.ReadUncommitted);
             EventInfo newEvent;
