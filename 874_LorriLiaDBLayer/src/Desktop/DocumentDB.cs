@@ -761,6 +761,7 @@ namespace LorriLia.DBLayer.Desktop
                     try
                     {
                         OCFile.DeleteFile(documentPath, true);
+                        OCFile.DeleteFile(Path.GetDirectoryName(documentPath) + "\\" + OCFile.GetFileNameWithRevision(docInfo.DocumentName, docInfo.Rev), true);
                         string thumbPath = String.Format("{0}\\_thumb\\{1}", Path.GetDirectoryName(documentPath), Path.GetFileName(documentPath));
                         OCFile.DeleteFile(thumbPath, true);
                         result = ReturnStatus.Success;
@@ -871,9 +872,8 @@ namespace LorriLia.DBLayer.Desktop
 			{
 				if ((int)IsPostedFileValid(postedFile) != 0)
 				{
-					// This status is overwritten below by the stored procedure's result, so an
-					// invalid name still goes on to the procedure check.
-					result = DocumentStatus.DocumentPreInsertStatus.InvalidFileName;
+					// An invalid name is reported at once, without the procedure check.
+					return DocumentStatus.DocumentPreInsertStatus.InvalidFileName;
 				}
 				else
 				{
@@ -1047,11 +1047,12 @@ namespace LorriLia.DBLayer.Desktop
 			}
 			else
 			{
+				reader.Close();
 				string userUploadPath = OCConvert.ToUploadUserPath(userId.ToString());
 				if(!Directory.Exists(userUploadPath))
 				{
-					// This calls SetupUserFolder while the reader is still open, and the reader is
-					// closed only after this branch.
+					// The reader is closed above, because SetupUserFolder reuses the command on
+					// the same connection.
 					if (SetupUserFolder(userId) == ReturnStatus.Success)
 					{
 						result = ReturnStatus.Success;
@@ -1310,7 +1311,7 @@ namespace LorriLia.DBLayer.Desktop
                 docRev = sRev == -1 ? 1 : sRev;
 
 
-                int keyId = IsDocumentInFolder(folderId, fileNameWoRev, docRev);
+                int keyId = IsDocumentInFolder(folderId, fileNameOrig, docRev);
                 if (keyId != Constants.NotAvailable)
                 {                   
                     lockedById = GetDocumentInfo(keyId).LockedByUserId;
@@ -1397,7 +1398,7 @@ namespace LorriLia.DBLayer.Desktop
             return applicationId != 0;
         }
         /// <summary>
-        /// Returns the id of the first document whose base name and revision both match, or
+        /// Returns the id of the first document whose name and revision both match, or
         /// NotAvailable.
         /// </summary>
         private int IsDocumentInFolder(int folderId, string fileName, int docRev)
@@ -1814,7 +1815,11 @@ namespace LorriLia.DBLayer.Desktop
 					string oldPath = Path.GetDirectoryName(docInfo.DocumentPath);
 					string newName = docInfo.DocumentName;
                     
-					if (OCFile.IsFileAvailable(oldPath + "\\" + oldName))
+					if (OCFile.IsFileAvailable(oldPath + "\\" + OCFile.GetFileNameWithRevision(oldName, docInfo.Rev)))
+					{
+                        File.Move(oldPath + "\\" + OCFile.GetFileNameWithRevision(oldName, docInfo.Rev), oldPath + "\\" + OCFile.GetFileNameWithRevision(newName, docInfo.Rev));
+					}
+					else if (OCFile.IsFileAvailable(oldPath + "\\" + oldName))
 					{
                         File.Move(oldPath + "\\" + oldName, oldPath + "\\" + newName);
 					}
