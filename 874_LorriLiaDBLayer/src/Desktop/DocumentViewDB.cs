@@ -316,9 +316,10 @@ namespace LorriLia.DBLayer.Desktop
             string sortType = isAscending ? "ASC" : "DESC";
 
             // sortColumn is put straight into the sort expression, so it must name a column of
-            // these tables.
+            // these tables; a document-only column leaves the folders in their stored order.
             DataView view = new DataView(dtFolder, "parentFolderId = " + folderId.ToString(),
-                                    sortColumn + " " + sortType, DataViewRowState.CurrentRows);
+                                    !String.IsNullOrEmpty(sortColumn) && !dtFolder.Columns.Contains(sortColumn) ?
+                                    String.Empty : sortColumn + " " + sortType, DataViewRowState.CurrentRows);
 
             DataTable dtOutput = this.CreateOutputTable();
 
