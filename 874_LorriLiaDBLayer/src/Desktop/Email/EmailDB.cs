@@ -455,12 +455,13 @@ namespace LorriLia.DBLayer.Desktop.Email
 		public int GetInboxFolderId(int userId)
 		{
 			// The names in this table are the localized ones, plus the prompt row. NotAvailable is
-			// returned when no name equals "Inbox" exactly.
+			// returned when no name equals the localized Inbox text exactly.
 			DataTable table= GetEmailFolderNames(userId);
+			string inboxName = new OCResources()["Inbox"];
 
 			foreach(DataRow row in table.Rows)
 			{
-				if ((string)row["emailFolderName"]=="Inbox")
+				if ((string)row["emailFolderName"]==inboxName)
 				{
 					return Convert.ToInt32(row["emailFolderId"]);
 				}
@@ -998,8 +999,8 @@ namespace LorriLia.DBLayer.Desktop.Email
 		
 			if(emailIds.Count > batchSize)
 			{	
-				DeleteEmailInfo(emailIds.GetRange(0,batchSize));
 				DeleteEmailFileAndFolderIfExists(emailIds.GetRange(0,batchSize));
+				DeleteEmailInfo(emailIds.GetRange(0,batchSize));
 				batchDelete(emailIds.GetRange(batchSize, emailIds.Count - batchSize),userId);
 			}
 			else
@@ -1470,7 +1471,7 @@ namespace LorriLia.DBLayer.Desktop.Email
 					dr = dt.NewRow();
 					string key = string.Empty;
 					dr["memberUserId"] = key = contactDr["Id"].ToString() + "~" + ((int)BusinessLayer.Desktop.Email.IdType.Account).ToString();
-					dr["memberNameAndEmail"] = OCConvert.ToFullName(contactDr["FullName"], SortByName.FirstName) + "(" + (string)contactDr["Email"] + ")";
+					dr["memberNameAndEmail"] = OCConvert.ToFullName(contactDr["FullName"], SortByName.FirstName) + "(" + contactDr["Email"].ToString() + ")";
 					DataRow drFind = dt.Rows.Find(key);
 					if (drFind == null && !contactDr["Email"].ToString().Trim().Equals(string.Empty))
 					{
