@@ -115,9 +115,9 @@ namespace LorriLia.DBLayer.Desktop.Email
             }
             catch (Exception)
             {
-                // The failure is swallowed: the caller gets no exception and the list is not
-                // stored.
+                // The transaction is rolled back and the exception is passed on to the caller.
                 Rollback();
+                throw;
             }
             finally
             {
