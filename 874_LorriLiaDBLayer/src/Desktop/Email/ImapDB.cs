@@ -104,8 +104,8 @@ namespace LorriLia.DBLayer.Desktop.Email
             this.AddParameter("@FolderName", folderInfo.Name);
             this.AddParameter("@folderfullName", folderInfo.FullName);
             // The uid fields are uint in OCFolder but the procedure takes int, so a value above
-            // int.MaxValue becomes negative in the database; GetFolderFromReader then fails to
-            // turn it back into a uint.
+            // int.MaxValue becomes negative in the database; GetFolderFromReader casts it back
+            // into the same uint.
             this.AddParameter("@Uidvalidity", (int)folderInfo.UidValidity);
             this.AddParameter("@UidNext", (int)folderInfo.UidNext);
             this.AddParameter("@UidLastSeen", (int)folderInfo.LastUidSeen);
@@ -258,11 +258,11 @@ namespace LorriLia.DBLayer.Desktop.Email
             var folderTypeId = Convert.ToInt32(reader["folder_type_id"]);
             var folderFullname = Convert.ToString(reader["folder_fullname"]);
             var folderName = Convert.ToString(reader["folder_name"]);
-            // Convert.ToUInt32 throws OverflowException on a negative stored value, which is what
-            // a uid above int.MaxValue turns into when written back.
-            var uidValidity = Convert.ToUInt32(reader["uid_validity"]);
-            var uidNext = Convert.ToUInt32(reader["uid_next"]);
-            var uidLastSeen = Convert.ToUInt32(reader["uid_last_seen"]);
+            // A uid above int.MaxValue is stored as a negative int, so the stored int is cast
+            // back to uint to recover the original value.
+            var uidValidity = unchecked((uint)Convert.ToInt32(reader["uid_validity"]));
+            var uidNext = unchecked((uint)Convert.ToInt32(reader["uid_next"]));
+            var uidLastSeen = unchecked((uint)Convert.ToInt32(reader["uid_last_seen"]));
 
             return new OCFolder()
                 {
@@ -288,11 +288,11 @@ namespace LorriLia.DBLayer.Desktop.Email
             this.AddParameter("@folderId", folderInfo.FolderId);
             this.AddParameter("@folderName", folderInfo.Name);
             this.AddParameter("@folderFullname", folderInfo.FullName);
-            // Convert.ToInt32 on a uint above int.MaxValue throws OverflowException, where the
-            // casts in InsertsImapFolder wrap instead.
-            this.AddParameter("@uidValidity", Convert.ToInt32(folderInfo.UidValidity));
-            this.AddParameter("@uidNext", Convert.ToInt32(folderInfo.UidNext));
-            this.AddParameter("@uidLastSeen", Convert.ToInt32(folderInfo.LastUidSeen));
+            // A uint above int.MaxValue is cast as in InsertsImapFolder, so it is stored negative
+            // and GetFolderFromReader casts it back.
+            this.AddParameter("@uidValidity", (int)folderInfo.UidValidity);
+            this.AddParameter("@uidNext", (int)folderInfo.UidNext);
+            this.AddParameter("@uidLastSeen", (int)folderInfo.LastUidSeen);
             this.ExecuteNonQuery();
         }
 
