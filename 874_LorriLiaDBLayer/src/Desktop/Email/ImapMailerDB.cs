@@ -193,13 +193,17 @@ namespace LorriLia.DBLayer.Desktop.Email
                         // connection. This keeps the cached imapServer used by foreground calls
                         // out of concurrent use.
                         SemaphoreIds.Wait(_emailAccountId, SemaphoreId.Operation.IMapServer);
-
-                        using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                        try
                         {
-                            imapInstance.SyncAndSaveFolders(_emailAccountId);
+                            using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                            {
+                                imapInstance.SyncAndSaveFolders(_emailAccountId);
+                            }
                         }
-
-                        SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                        finally
+                        {
+                            SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                        }
                     });
 
                 }
@@ -271,11 +275,17 @@ namespace LorriLia.DBLayer.Desktop.Email
                     // The full background fetch is queued on every call, even when the folder was
                     // populated recently.
                     SemaphoreIds.Wait(_emailAccountId, SemaphoreId.Operation.IMapServer);
-                    using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                    try
                     {
-                        imapInstance.FetchMessagesInBackground(_emailAccountId, emailFolderType, folderFullName);
+                        using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                        {
+                            imapInstance.FetchMessagesInBackground(_emailAccountId, emailFolderType, folderFullName);
+                        }
                     }
-                    SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    finally
+                    {
+                        SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    }
                 });
             }
             catch (Exception ex)
@@ -314,11 +324,17 @@ namespace LorriLia.DBLayer.Desktop.Email
                     // Exceptions inside these tasks are never seen by the catch blocks of the
                     // calling methods.
                     SemaphoreIds.Wait(_emailAccountId, SemaphoreId.Operation.IMapServer);
-                    using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                    try
                     {
-                        imapInstance.DeleteSelectedEmails(uIdList, folderId);
+                        using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                        {
+                            imapInstance.DeleteSelectedEmails(uIdList, folderId);
+                        }
                     }
-                    SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    finally
+                    {
+                        SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    }
                 });
             }
             catch (Exception ex)
@@ -344,10 +360,11 @@ namespace LorriLia.DBLayer.Desktop.Email
                 //The ids of the compose emails will be passed to the Local Database Delete Email
                 //Rather than Moving theses Emails as Imap Emails to destination folder 
                 //It will moved into ImapEmailTable and the Id will be updated to Email Table.
-                ImapServer imapInstance = SetIMapAccount(_emailAccountId);
-
-                //Locally Move Emails
-                imapInstance.MoveEmails(emailIds, (int)sourceFolderId, (int)destinationFolderId);
+                using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                {
+                    //Locally Move Emails
+                    imapInstance.MoveEmails(emailIds, (int)sourceFolderId, (int)destinationFolderId);
+                }
 
                 //Delete From Email Table where it is Moved to ImapEmail Table.
 
@@ -385,11 +402,17 @@ namespace LorriLia.DBLayer.Desktop.Email
                 {
                     SemaphoreIds.Wait(_emailAccountId, SemaphoreId.Operation.IMapServer);
 
-                    using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                    try
                     {
-                        imapInstance.CreateFolder(parentId, folderName);
+                        using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                        {
+                            imapInstance.CreateFolder(parentId, folderName);
+                        }
                     }
-                    SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    finally
+                    {
+                        SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    }
                 });
 
                 return folderId;
@@ -420,12 +443,17 @@ namespace LorriLia.DBLayer.Desktop.Email
                 {
                     SemaphoreIds.Wait(_emailAccountId, SemaphoreId.Operation.IMapServer);
 
-                    using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                    try
                     {
-                        imapInstance.RenameFolder(folderId, dbFolderInfo, folderName);
+                        using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                        {
+                            imapInstance.RenameFolder(folderId, dbFolderInfo, folderName);
+                        }
                     }
-
-                    SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    finally
+                    {
+                        SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    }
                 });
             }
             catch (Exception ex)
@@ -455,11 +483,17 @@ namespace LorriLia.DBLayer.Desktop.Email
                 {
                     SemaphoreIds.Wait(_emailAccountId, SemaphoreId.Operation.IMapServer);
 
-                    using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                    try
                     {
-                        imapInstance.DeleteFolder(deleteFolderId, folderInfo);
+                        using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                        {
+                            imapInstance.DeleteFolder(deleteFolderId, folderInfo);
+                        }
                     }
-                    SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    finally
+                    {
+                        SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    }
                 });
             }
             catch (Exception ex)
@@ -490,11 +524,17 @@ namespace LorriLia.DBLayer.Desktop.Email
                 {
                     SemaphoreIds.Wait(_emailAccountId, SemaphoreId.Operation.IMapServer);
 
-                    using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                    try
                     {
-                        imapInstance.UpdatEmailHeaderByStarFlags(folderId, emailIds, isStarred);
+                        using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                        {
+                            imapInstance.UpdatEmailHeaderByStarFlags(folderId, emailIds, isStarred);
+                        }
                     }
-                    SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    finally
+                    {
+                        SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    }
                 });
             }
             catch (Exception ex)
@@ -522,11 +562,17 @@ namespace LorriLia.DBLayer.Desktop.Email
                 {
                     SemaphoreIds.Wait(_emailAccountId, SemaphoreId.Operation.IMapServer);
 
-                    using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                    try
                     {
-                        imapInstance.UpdatEmailHeaderByReadFlags(folderId, emailIds, isRead);
+                        using (ImapServer imapInstance = SetIMapAccount(_emailAccountId))
+                        {
+                            imapInstance.UpdatEmailHeaderByReadFlags(folderId, emailIds, isRead);
+                        }
                     }
-                    SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    finally
+                    {
+                        SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    }
                 });
             }
             catch (Exception ex)
@@ -589,22 +635,23 @@ namespace LorriLia.DBLayer.Desktop.Email
 
                 // This uses its own connection instead of the cache, and it does not take the
                 // per-account semaphore.
-                ImapServer imapInstance = new ImapServer(emailAccountInfo, log);
-
-                List<OCFolder> imapFolders = imapInstance.GetFolders();
-
-                foreach (OCFolder imapFolder in imapFolders)
+                using (ImapServer imapInstance = new ImapServer(emailAccountInfo, log))
                 {
-                    // isFastLoad selects the fast fetch or the full fetch for every folder.
-                    if (isFastLoad)
+                    List<OCFolder> imapFolders = imapInstance.GetFolders();
+
+                    foreach (OCFolder imapFolder in imapFolders)
                     {
-                        imapInstance.FetchNewMessagesFast(emailAccountInfo.EmailAccountId,
-                            (EmailFolderType)imapFolder.FolderType, imapFolder.FullName);
-                    }
-                    else
-                    {
-                        imapInstance.FetchMessagesInBackground(emailAccountInfo.EmailAccountId,
-                            (EmailFolderType)imapFolder.FolderType, imapFolder.FullName);
+                        // isFastLoad selects the fast fetch or the full fetch for every folder.
+                        if (isFastLoad)
+                        {
+                            imapInstance.FetchNewMessagesFast(emailAccountInfo.EmailAccountId,
+                                (EmailFolderType)imapFolder.FolderType, imapFolder.FullName);
+                        }
+                        else
+                        {
+                            imapInstance.FetchMessagesInBackground(emailAccountInfo.EmailAccountId,
+                                (EmailFolderType)imapFolder.FolderType, imapFolder.FullName);
+                        }
                     }
                 }
             }
@@ -667,16 +714,23 @@ namespace LorriLia.DBLayer.Desktop.Email
                 EmailFolderType folderType = isDraft ? EmailFolderType.Draft : EmailFolderType.Sent;
 
                 ImapServer imapInstance = new ImapServer(emailAccountInfo, null);
+                imapInstance.Dispose();
 
                 Task.Run(() =>
                 {
                     SemaphoreIds.Wait(_emailAccountId, SemaphoreId.Operation.IMapServer);
 
-                    using (ImapServer imapInstance1 = SetIMapAccount(_emailAccountId))
+                    try
                     {
-                        imapInstance1.AppendMessageToFolder(message, folderType, "");
+                        using (ImapServer imapInstance1 = SetIMapAccount(_emailAccountId))
+                        {
+                            imapInstance1.AppendMessageToFolder(message, folderType, "");
+                        }
                     }
-                    SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    finally
+                    {
+                        SemaphoreIds.Release(_emailAccountId, SemaphoreId.Operation.IMapServer);
+                    }
                 });
                 // 0 (zero) indicates success
                 messageCopySaved = 0;
