@@ -108,6 +108,7 @@ namespace LorriLia.DBLayer.Desktop.Email
             if (connection.Success)
             {
                 _connectionCount++;
+                _isConnected = true;
                 _log?.WriteInfo($"{nameof(ImapServer)}.{nameof(Connect)}",
                     $"{nameof(ImapServer)}: " + $"Connection Created: {_connectionCount}");
             }
@@ -137,7 +138,7 @@ namespace LorriLia.DBLayer.Desktop.Email
                 {
                     if (_isConnected)
                     {
-                        OcImap.Disconnect();
+                        _ocImap.Disconnect();
                         _connectionCount--;
                         _log?.WriteInfo($"{nameof(ImapServer)}.{nameof(Dispose)}",
                             $"{nameof(ImapServer)}: " + $"Connection Destroyed: {_connectionCount}");
@@ -720,10 +721,9 @@ namespace LorriLia.DBLayer.Desktop.Email
                     // nothing happens.
                     case 10: // Others Folder 
                         var personalFolders = OcImap.IMapPersonalFoldersLegacy();
-                        // The existence test is a substring match over every full name, so the new
-                        // name is refused when it appears inside any existing path. Example:
-                        // "Work" is blocked by "Archive/Work2".
-                        var isExists = personalFolders.Any(a => a.FullName.Contains(fullName));
+                        // The existence test is an exact match over every full name, so the new
+                        // name is refused only when a folder with that exact full name exists.
+                        var isExists = personalFolders.Any(a => a.FullName == fullName);
                         if (isExists == false)
                         {
                             var folder = OcImap.GetFolder((EmailFolderType)folderInfo.FolderType, folderInfo.FullName);
@@ -765,9 +765,9 @@ namespace LorriLia.DBLayer.Desktop.Email
                 var folderInfo = _imapDb.GetImapFolderByFolderId(parentFolderId);
 
                 var personalFolders = OcImap.IMapPersonalFoldersLegacy();
-                // This uses the same substring test as RenameFolder, so a name contained in any
+                // This uses the same exact-match test as RenameFolder, so a name equal to an
                 // existing full name is silently not created.
-                var isExists = personalFolders.Any(a => a.FullName.Contains(folderName));
+                var isExists = personalFolders.Any(a => a.FullName == folderName);
                 if (isExists == false)
                 {
                     IMailFolder parentFolder;
