@@ -171,8 +171,8 @@ namespace LorriLia.DBLayer.Desktop.Email
                             }
                             else
                             {
-                                errorMessage = "Access token returned null value";
-                                return;
+                                errorMessage += "[ " + dr["serverName"] + ": Access token returned null value ], ";
+                                continue;
                             }
                         }
 
@@ -546,7 +546,8 @@ namespace LorriLia.DBLayer.Desktop.Email
                 List<string> Uids = CreateUidsToDelte(uids);
                 PopServer = SetPopAccount(_accountId);
 
-                PopServer.DeleteByUidlList(Uids);
+                if (PopServer.Connect())
+                    PopServer.DeleteByUidlList(Uids);
 
             }
             catch (Exception ex)
