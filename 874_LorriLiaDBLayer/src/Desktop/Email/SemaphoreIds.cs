@@ -24,21 +24,26 @@ namespace LorriLia.DBLayer.Desktop.Email
     public class SemaphoreIds
     {
         /// <summary>
-        /// The static list has no locking of its own, so concurrent Add calls can race.
+        /// The static list has no locking of its own, so every access to it locks the list.
         /// </summary>
         static List<SemaphoreId> Semaphores = new List<SemaphoreId>();
 
         static void Add(int id, SemaphoreId.Operation operation)
         {
-            SemaphoreId saved = Find(id, operation);
-            // One entry per id and operation pair, created the first time Wait is called.
-            if (saved == null)
-                Semaphores.Add(new SemaphoreId() { SemaphoreAccount = new SemaphoreSlim(1, 1), Id = id, SemaphoreOperation = operation });
+            lock (Semaphores)
+            {
+                SemaphoreId saved = Find(id, operation);
+                // One entry per id and operation pair, created the first time Wait is called.
+                if (saved == null)
+                    Semaphores.Add(new SemaphoreId() { SemaphoreAccount = new SemaphoreSlim(1, 1), Id = id, SemaphoreOperation = operation });
+            }
         }
 
         static SemaphoreId Find(int id, SemaphoreId.Operation operation)
         {
-            SemaphoreId semaphoreId = Semaphores.Find(x => x.Id == id && x.SemaphoreOperation == operation);
+            SemaphoreId semaphoreId;
+            lock (Semaphores)
+                semaphoreId = Semaphores.Find(x => x.Id == id && x.SemaphoreOperation == operation);
             return semaphoreId;
         }
 
