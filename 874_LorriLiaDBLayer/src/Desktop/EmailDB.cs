@@ -486,7 +486,7 @@ namespace LorriLia.DBLayer.Desktop
 
 			foreach (DataRow dr in efTable.Rows)
 			{
-				if ((string) dr["emailFolderName"] == "Inbox")
+				if ((string) dr["emailFolderName"] == new OCResources()["Inbox"])
 				{
 					return Convert.ToInt32(dr["emailFolderId"]);
 				}
@@ -1419,7 +1419,7 @@ namespace LorriLia.DBLayer.Desktop
 					// The CRMContact suffix keeps contact ids apart from user ids that happen to
 					// have the same number.
 					drs["memberUserId"] = id = contactRow["Id"].ToString() + "~" + ((int)IdType.Account).ToString();
-					drs["memberNameAndEmail"] = string.Format("{0}({1})", OCConvert.ToFullName(contactRow["FullName"], SortByName.LastNameFirstName), (string)contactRow["Email"]);
+					drs["memberNameAndEmail"] = string.Format("{0}({1})", OCConvert.ToFullName(contactRow["FullName"], SortByName.LastNameFirstName), contactRow["Email"].ToString());
 
 					DataRow foundRow = mlsTable.Rows.Find(id);
 					if ((foundRow == null) 
