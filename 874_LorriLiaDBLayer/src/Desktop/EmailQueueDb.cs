@@ -178,9 +178,18 @@ namespace LorriLia.DBLayer.Desktop
                 }
 
                 int emailQueueId = emailQueueInfo.EmailQueueId;
-                // This throws when the .eml file is gone, and nothing in this loop catches it, so
-                // the entries after it are not processed in this run.
-                var filePath = this.GetEmailFilePath(emailQueueId);
+                // This throws when the .eml file is gone. The entry is then recorded as failed and
+                // the loop moves on to the next entry.
+                string filePath;
+                try
+                {
+                    filePath = this.GetEmailFilePath(emailQueueId);
+                }
+                catch (Exception ex)
+                {
+                    this.UpdateEmailInQueue(emailQueueId, emailQueueInfo.Status != "Success" ? ++emailQueueInfo.Retried : 0, "Failed", ex.Message, null);
+                    continue;
+                }
                 OCMailMessage ocMailMessage = new OCMailMessage();
                 ocMailMessage.ReadFromFile(filePath);
                 string errorMessage;
@@ -285,7 +294,7 @@ namespace LorriLia.DBLayer.Desktop
                     string subject = $"Email could not be Sent: {emailQueueInfo.Subject}";
                     AccountDB accountDbT = new AccountDB();
                     var emailAddressInfo = accountDbT.GetTemplateEmailSender(emailQueueInfo.SiteId.Value);
-                    var to = emailQueueInfo.To;
+                    var to = emailAddressInfo.ToString();
                     var body = $@"
                             Email could not be Sent:<br/>
                                 Subject: {emailQueueInfo.Subject}<br/>
@@ -294,7 +303,7 @@ namespace LorriLia.DBLayer.Desktop
                             <br/>
                             More details can be found at Settings > Site Settings > Email Queue Log";
                     var mail = new OCMailMessage { Subject = subject, From = emailAddressInfo, HtmlBody = body };
-                    // The notice goes to the original recipient list, not to the sender address.
+                    // The notice goes to the template sender address.
                     mail.SetTo(to);
                     var emailDb = new EmailQueueDb();
                     // The notice is queued with no account, so it goes out through the config
