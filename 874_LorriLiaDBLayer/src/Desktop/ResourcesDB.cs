@@ -150,9 +150,9 @@ namespace LorriLia.DBLayer.Desktop
                     ExecuteNonQuery();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                throw new OCException(ExceptionType.DATABASE_EXP, ex);
             }
             return rId;
         }
