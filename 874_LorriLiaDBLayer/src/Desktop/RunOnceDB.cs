@@ -7,6 +7,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 
 namespace LorriLia.DBLayer.Desktop
@@ -147,11 +148,10 @@ namespace LorriLia.DBLayer.Desktop
             foreach (DataRow dr in reccurrEvents.Tables[0].Rows)
             {
                 // Only rows with a "<br>" tag in any case are converted. The split below replaces
-                // only the upper-case "<BR>", so a row tagged in lower case gives a single
-                // element, and reading index 1 then throws.
+                // the tag in any case as well.
                 if (dr["repeat_info_text"].ToString().ToLower().Contains("<br>"))
                 {
-                    string[] reccurenceInfo = dr["repeat_info_text"].ToString().Replace("<BR>", "~").Split('~');
+                    string[] reccurenceInfo = Regex.Replace(dr["repeat_info_text"].ToString(), "<br>", "~", RegexOptions.IgnoreCase).Split('~');
                     TimezoneDB tzDB = new TimezoneDB(connectionString);
                     // Every event's times are converted to UTC using time zone id 12, whatever the
                     // account's own zone is.
@@ -163,17 +163,16 @@ namespace LorriLia.DBLayer.Desktop
                     string dtstart = string.Empty;
                     string dtend = string.Empty;
 
-                    // Both branches format the dates the same way. "hh" is the 12-hour clock, so
-                    // 13:00 and 01:00 both come out as "01".
+                    // Both branches format the dates the same way. "HH" is the 24-hour clock.
                     if (end.Subtract(start).Days == 1 && start.Hour == 12 && start.Minute == 0)
                     {
-                        dtstart = OCDateTime.ConvertToUtc(start, tzInfo).ToString("ddMMyyyy'T'hhmmss");
-                        dtend = OCDateTime.ConvertToUtc(end, tzInfo).ToString("ddMMyyyy'T'hhmmss");
+                        dtstart = OCDateTime.ConvertToUtc(start, tzInfo).ToString("ddMMyyyy'T'HHmmss");
+                        dtend = OCDateTime.ConvertToUtc(end, tzInfo).ToString("ddMMyyyy'T'HHmmss");
                     }
                     else
                     {
-                        dtstart = OCDateTime.ConvertToUtc(start, tzInfo).ToString("ddMMyyyy'T'hhmmss");
-                        dtend = OCDateTime.ConvertToUtc(end, tzInfo).ToString("ddMMyyyy'T'hhmmss");
+                        dtstart = OCDateTime.ConvertToUtc(start, tzInfo).ToString("ddMMyyyy'T'HHmmss");
+                        dtend = OCDateTime.ConvertToUtc(end, tzInfo).ToString("ddMMyyyy'T'HHmmss");
                     }
 
 
@@ -207,6 +206,7 @@ namespace LorriLia.DBLayer.Desktop
                     }
 
 
+                    int statementStart = sqlBuilder.Length;
                     sqlBuilder.Append("UPDATE events set repeat_info_text = '");
                     // Marks where this row's rule text begins, so that only that text gets its
                     // quotes doubled below.
@@ -251,9 +251,9 @@ namespace LorriLia.DBLayer.Desktop
                         // The days here are separated by comma and space, unlike the comma-only
                         // list from GetWeekDaysForWeekly.
                         string BYDAY = "Mo, Tu, We, Th, Fr";
-                        // This skips 14 characters after "Reccur Every", whereas the weekly branch
-                        // skips 13, so the word taken here starts one character later.
-                        string INTERVAL = (reccurenceInfo[0].Contains("Reccur Every")) ? "INTERVAL=" + reccurenceInfo[0].Substring(reccurenceInfo[0].IndexOf("Reccur Every") + 14).Split(' ')[0] + ";" : "";
+                        // This skips 13 characters after the start of "Reccur Every", as the
+                        // weekly branch does.
+                        string INTERVAL = (reccurenceInfo[0].Contains("Reccur Every")) ? "INTERVAL=" + reccurenceInfo[0].Substring(reccurenceInfo[0].IndexOf("Reccur Every") + 13).Split(' ')[0] + ";" : "";
 
                         if (reccurenceInfo[1].Contains("End after:"))
                         {
@@ -314,7 +314,7 @@ namespace LorriLia.DBLayer.Desktop
                         // Looks for "Every" in a segment that starts "Yearly on the". If "Every"
                         // is absent, IndexOf returns -1 and the substring starts at index 5.
                         string BYMONTH = ReccurenceUtils.GetMonthFromStr(reccurenceInfo[0].Substring(reccurenceInfo[0].IndexOf("Every") + 6).Split(' ')[0]);
-                        string BYDAY = ReccurenceUtils.GetWeekDaysForMonthly(reccurenceInfo[0].Substring(reccurenceInfo[0].IndexOf("on day") + 7));
+                        string BYDAY = ReccurenceUtils.GetWeekDaysForMonthly(reccurenceInfo[0].Substring(reccurenceInfo[0].IndexOf("on the") + 7));
 
                         if (reccurenceInfo[1].Contains("End after:"))
                         {
@@ -324,6 +324,11 @@ namespace LorriLia.DBLayer.Desktop
                         {
                             sqlBuilder.Append(string.Format(yearlyByDayEndByStr, dtstart, dtend, BYMONTH, BYDAY, endDateStr));
                         }
+                    }
+                    if (sqlBuilder.Length == ruleStart)
+                    {
+                        sqlBuilder.Length = statementStart;
+                        continue;
                     }
                     // Doubles the single quotes inside the generated rule only, so the quotes that
                     // delimit the SQL literal stay single.
