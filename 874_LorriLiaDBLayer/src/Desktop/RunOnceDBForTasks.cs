@@ -38,7 +38,7 @@ namespace LorriLia.DBLayer.Desktop
                 {
                     // The first segment holds the repeat pattern and the second holds the range
                     // ("End after: N" or "End by <date>").
-                    string[] repeatStrs = taskDr["repeat_text_info"].ToString().Replace("<BR>", "~").Split('~');
+                    string[] repeatStrs = System.Text.RegularExpressions.Regex.Replace(taskDr["repeat_text_info"].ToString(), "<br>", "~", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Split('~');
                     string repeatCase = repeatStrs[0];
                     string rangeCase = repeatStrs[1];
 
@@ -104,7 +104,7 @@ namespace LorriLia.DBLayer.Desktop
                         // Every Weekday always maps to the fixed Monday to Friday set in the
                         // weekly template.
                         string weekdays = "Mo, Tu, We, Th, Fr";
-                        string interval = repeatCase.Contains("Reccur Every") ? "INTERVAL=" + repeatCase.Substring(repeatCase.IndexOf("Reccur Every") + 14).Split(' ')[0] + ";" : "";
+                        string interval = repeatCase.Contains("Reccur Every") ? "INTERVAL=" + repeatCase.Substring(repeatCase.IndexOf("Reccur Every") + 13).Split(' ')[0] + ";" : "";
                         if (rangeCase.Contains("End after:"))
                         {
                             sb.Append(string.Format(weeklyEndAfterStr, weekdays, interval, rangeCase.Split(' ')[2]));
