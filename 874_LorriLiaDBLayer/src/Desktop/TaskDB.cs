@@ -556,7 +556,7 @@ namespace LorriLia.DBLayer.Desktop
         public DateTime GetExistingClockValue(int taskId, int object_type_id, int userId)
         {
             SetSPDataAdapter("GetClockValuesSp");
-            AddParameter("@task_id", taskId);
+            AddParameter("@object_id", taskId);
             AddParameter("@object_type_id", object_type_id);
             AddParameter("@user_id", userId);
             DataTable dt = Fill().Tables[0];
