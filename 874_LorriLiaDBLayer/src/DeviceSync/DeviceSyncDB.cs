@@ -67,6 +67,7 @@ namespace LorriLia.DBLayer.DeviceSync {
                     errMsg = SyncNow(deviceId, accessToken);
                 }
                 catch (Exception e) {
+                    errMsg = "Error Message :" + e.Message;
                     mLogger?.WriteError("Start Sync", e.Message);
                     throw new Exception("Google Sync Error", e);
                 }
@@ -521,12 +522,13 @@ namespace LorriLia.DBLayer.DeviceSync {
                             throw new OCException(ExceptionType.LorriLiaException, ($"Incorrect Provider: {providerInfo.ProviderName}"));
                     }
 
-                    // The helpers return null on failure, which would throw NullReferenceException
-                    // here.
-                    providerInfo.AccessToken = providerInfoFromRefToken.AccessToken;
-                    providerInfo.ExpirationTime = providerInfoFromRefToken.ExpirationTime.ToUniversalTime();
-                    UpdateAccessTokenByEmailAccountIdSP(providerInfo.EmailAccountId,
-                         providerInfo.ProviderId, providerInfo.AccessToken, providerInfo.ExpirationTime);
+                    // The helpers return null on failure, in which case the stored token is kept.
+                    if (providerInfoFromRefToken != null) {
+                        providerInfo.AccessToken = providerInfoFromRefToken.AccessToken;
+                        providerInfo.ExpirationTime = providerInfoFromRefToken.ExpirationTime.ToUniversalTime();
+                        UpdateAccessTokenByEmailAccountIdSP(providerInfo.EmailAccountId,
+                             providerInfo.ProviderId, providerInfo.AccessToken, providerInfo.ExpirationTime);
+                    }
                 }
             }
             return (providerInfo);
