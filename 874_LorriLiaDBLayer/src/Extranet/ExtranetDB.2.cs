@@ -765,8 +765,8 @@ namespace LorriLia.DBLayer.Extranet
                     {
                         // Field ids of 15 and above are user-defined fields. They map onto Udfs
                         // from index 0, so field id 17 reads Udfs[2].
-                        id -= 15;
-                        fieldValue = ti.Udfs[id] != null ? ti.Udfs[id].ToString() : string.Empty;
+                        int udfIndex = id - 15;
+                        fieldValue = ti.Udfs[udfIndex] != null ? ti.Udfs[udfIndex].ToString() : string.Empty;
                                                 
                     }
                     
@@ -833,10 +833,11 @@ namespace LorriLia.DBLayer.Extranet
             }
             catch (Exception e)
             {
-                // Swallowing the exception here means the method returns normally even when the
+                // The exception is passed on after the rollback, so callers learn that the
                 // permissions were not written.
                 _error = e.Message;
                 Rollback();
+                throw new OCException(ExceptionType.DALStreamThrough, e);
             }
         }
 
