@@ -1401,21 +1401,27 @@ namespace LorriLia.DBLayer.Extranet
                 SetSPCommand("GetFeatureParameterFromProjectIdSP");
                 AddParameter("@projectId", projectId);
 
-                // This method neither closes the reader nor calls Close.
-                SqlDataReader sdr = ExecuteReader();
-                // The last non-empty first-column value wins; no rows, or only empty values, give
-                // an empty string.
-                while (sdr.Read())
+                // The reader is disposed after reading and Close runs in the finally block.
+                using (SqlDataReader sdr = ExecuteReader())
                 {
-                    if (sdr[0].ToString() != string.Empty)
+                    // The last non-empty first-column value wins; no rows, or only empty values, give
+                    // an empty string.
+                    while (sdr.Read())
                     {
-                        featureParameter = sdr[0].ToString();
+                        if (sdr[0].ToString() != string.Empty)
+                        {
+                            featureParameter = sdr[0].ToString();
+                        }
                     }
                 }
             }
             catch (Exception ex)
             {
                 throw new OCException(ExceptionType.DataBaseError, ex);
+            }
+            finally
+            {
+                Close();
             }
 
             return featureParameter;
