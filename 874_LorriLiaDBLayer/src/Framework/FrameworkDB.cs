@@ -305,7 +305,10 @@ namespace LorriLia.DBLayer.Framework
 				{
 					childMenuItem.Children = new List<MenuItem>();
 					if(nav.MoveToChild(XPathNodeType.Element)) 
+					{
 						GetChildMenuItems(nav,childMenuItem,false);
+						nav.MoveToParent();
+					}
 
 				}
 				if (!isTopLevel)
