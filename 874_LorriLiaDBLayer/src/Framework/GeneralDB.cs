@@ -449,7 +449,8 @@ public class GeneralDB : LorriLiaDB
 		SqlConnection selectConnection = new SqlConnection(AppSettings.ConnectionString);
 		SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(text, selectConnection);
 		sqlDataAdapter.SelectCommand.CommandType = CommandType.Text;
-		DataSet dataSet = Fill();
+		DataSet dataSet = new DataSet();
+		sqlDataAdapter.Fill(dataSet);
 		// Protection is set when the row is missing or its value is 0; any nonzero value clears
 		// it.
 		Constants.IsCodeProtected = dataSet.Tables[0].Rows.Count == 0 || Convert.ToInt32(dataSet.Tables[0].Rows[0]["Protector"]) == 0;
@@ -500,7 +501,7 @@ public class GeneralDB : LorriLiaDB
 	{
 		SetSPDataAdapter("GetGeneralClassificationSP");
 		AddParameter("@labelId", labelId);
-		SqlDataReader sqlDataReader = ExecuteReader();
+		using SqlDataReader sqlDataReader = ExecuteReader();
 		sqlDataReader.Read();
 		// If no row exists, Read returns false and the column access throws.
 		Classification result = new Classification(labelId, (string)sqlDataReader["color"], (string)sqlDataReader["name"]);
