@@ -56,16 +56,15 @@ namespace LorriLia.DBLayer.Framework.Migrate
             int recordsAffected = dataAdapter.Fill(rows);
 
             // Only requests with request_period 2 that span more than one day and hold exactly
-            // 8.00 hours are recalculated. If no row matches, CopyToDataTable throws and the step
-            // fails.
+            // 8.00 hours are recalculated. If no row matches, the step does nothing.
             var neededTimeOffRequests = rows.Tables[0].AsEnumerable().Where(row =>
-                (row.Field<Decimal>("request_period") == 2 && row.Field<DateTime>("end_date").Subtract(row.Field<DateTime>("start_date")).TotalDays > 1 && row.Field<Decimal>("hours") == 8.00m)).CopyToDataTable();
+                (row.Field<Decimal>("request_period") == 2 && row.Field<DateTime>("end_date").Subtract(row.Field<DateTime>("start_date")).TotalDays > 1 && row.Field<Decimal>("hours") == 8.00m)).ToList();
 
             int accountId = -1;
             int groupId = -1;
             List<HolidaysInfo> holidaysList = null;
             List<DayOfWeek> workDays = null;
-            foreach (DataRow dataRow in neededTimeOffRequests.Rows)
+            foreach (DataRow dataRow in neededTimeOffRequests)
             {
                 // The ids come back as decimal columns, so they are cast to int before comparing.
                 int temp = (int)dataRow.Field<Decimal>("account_id");
