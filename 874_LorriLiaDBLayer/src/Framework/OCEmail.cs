@@ -77,7 +77,7 @@ namespace LorriLia.DBLayer.Framework
                 Body = body
             };
 
-            return SendMail(mailMessageInfo, out errorMessage, out sessionLogHtml);
+            return SendMail(mailMessageInfo, out sessionLogHtml, out errorMessage);
         }
 
         #endregion
@@ -181,7 +181,7 @@ namespace LorriLia.DBLayer.Framework
                 Attachments = attachments
             };
 
-             return SendMail(mailMessageInfo, out errorMessage, out smtpLogSession);
+             return SendMail(mailMessageInfo, out smtpLogSession, out errorMessage);
 
         }
 
