@@ -464,7 +464,7 @@ namespace LorriLia.DBLayer.Framework
 			try{
 				ExecuteNonQuery();
 				//building the notifications string
-				processNotifications(workflowInfo,(string) GetParameterValue("@notifications"),workflowInfo.ApplicationId,(string)GetParameterValue("@updates"),session,totalAmount,lastComment);
+				processNotifications(workflowInfo,OCConvert.ReplaceDBNull(GetParameterValue("@notifications"),string.Empty),workflowInfo.ApplicationId,OCConvert.ReplaceDBNull(GetParameterValue("@updates"),string.Empty),session,totalAmount,lastComment);
 			}
 			catch(Exception ex){
 				throw new OCException(ExceptionType.General,ex);
@@ -683,7 +683,7 @@ namespace LorriLia.DBLayer.Framework
 				wai.Action = (WorkflowAction) Convert.ToInt32(ds.Tables[tableIndex].Rows[0]["actionId"]);
 				wai.ActionName = ds.Tables[tableIndex].Rows[0]["action"].ToString();
 				if(ds.Tables[tableIndex].Rows[0]["actionType"]!=DBNull.Value){
-					wai.ActionType = ds.Tables[tableIndex].Rows[0]["actionId"].ToString();
+					wai.ActionType = ds.Tables[tableIndex].Rows[0]["actionType"].ToString();
 				}
 				wai.RouteToUserId = Convert.ToInt32(ds.Tables[tableIndex].Rows[0]["routeToUserId"]);
 				wai.RouteToUserLastName = (string)ds.Tables[tableIndex].Rows[0]["routeToUserLastName"];
