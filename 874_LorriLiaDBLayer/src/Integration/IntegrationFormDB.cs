@@ -153,12 +153,12 @@ namespace LorriLia.DBLayer.Integration
 
             if (string.IsNullOrEmpty(integrationFormPreferences.Tags) == false) // Tagging on new contacts
             {
-                string[] selectedTagIds = integrationFormPreferences.Tags.Split(';');
+                string[] selectedTagIds = integrationFormPreferences.Tags.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string tagId in selectedTagIds)
                 {
-                    // Tags is a ';'-separated list of integer ids. An empty or non-numeric piece,
-                    // for example from a trailing ';', throws here after the contact already
-                    // exists.
+                    // Tags is a ';'-separated list of integer ids. Empty pieces, for example from a
+                    // trailing ';', are skipped; a non-numeric piece throws here after the contact
+                    // already exists.
                     int iId = Convert.ToInt32(tagId);
                     new TagDB().InsertTagObject(iId, ObjectType.Contact, entityId, session.UserId);
                 }
