@@ -56,11 +56,10 @@ namespace LorriLia.DBLayer.Integration
             int indexOfPlus = toEmailAddr.IndexOf("+");
             int indexOfAt = toEmailAddr.IndexOf("@");
 
-            if (indexOfPlus > 0 && indexOfAt > 0 && indexOfPlus <= indexOfAt)
+            if (indexOfPlus > 0 && indexOfAt > 0 && indexOfPlus + 2 <= indexOfAt)
             {
                 var strIntegrationId = toEmailAddr.Substring(indexOfPlus + 2, indexOfAt - indexOfPlus - 2);
-                integrationId = Convert.ToInt32(strIntegrationId);
-                return true;
+                return int.TryParse(strIntegrationId, out integrationId);
             }
 
             return false;
