@@ -101,14 +101,14 @@ namespace LorriLia.DBLayer.Invoice
                         filterSqlCondition += " and irt.template_type_id = 1";
                         break;
                     case InvoiceListFilter.ThisWeek:
-                        filterSqlCondition = " and invoice_date > " + String.Format("convert(datetime, convert(char(8), {0}, 112))", "dateadd(dd, 1 - datepart(dw, getdate()), getdate())");
-                        filterSqlCondition += " and invoice_date < " + String.Format("convert(datetime, convert(char(8), {0}, 112))", ("dateadd(dd, 1 - datepart(dw, getdate()), getdate()) + 6"));
+                        filterSqlCondition = " and invoice_date >= " + String.Format("convert(datetime, convert(char(8), {0}, 112))", "dateadd(dd, 1 - datepart(dw, getdate()), getdate())");
+                        filterSqlCondition += " and invoice_date <= " + String.Format("convert(datetime, convert(char(8), {0}, 112))", ("dateadd(dd, 1 - datepart(dw, getdate()), getdate()) + 6"));
                         filterSqlCondition += " and invoice_status<>'Success'";
                         filterSqlCondition += " and invoice_status<>'Void'";
                         filterSqlCondition += " and irt.template_type_id = 1";
                         break;
                     case InvoiceListFilter.LastWeek:
-                        filterSqlCondition = " and invoice_date > DATEADD(wk, DATEDIFF(wk, 6, getDate()), -1)"; 
+                        filterSqlCondition = " and invoice_date >= DATEADD(wk, DATEDIFF(wk, 6, getDate()), -1)"; 
                         filterSqlCondition += " and invoice_date < DATEADD(wk, DATEDIFF(wk, 5, getDate()), -1)";
                         filterSqlCondition += " and invoice_status<>'Success'";
                         filterSqlCondition += " and invoice_status<>'Void'";
@@ -122,42 +122,42 @@ namespace LorriLia.DBLayer.Invoice
                         filterSqlCondition += " and irt.template_type_id = 1";
                         break;
                     case InvoiceListFilter.ThisMonth:
-                        filterSqlCondition = " and invoice_date > dateadd(dd, 0, datediff(dd, 0,dateadd(m,0,dateadd(dd,-(day(getdate())-1),getdate()))))";
-                        filterSqlCondition  += " and invoice_date < dateadd(dd, 0, datediff(dd, 0,dateadd(m,0,dateadd(m,1,getdate())-day(dateadd(m,1,getdate())))))";
+                        filterSqlCondition = " and invoice_date >= dateadd(dd, 0, datediff(dd, 0,dateadd(m,0,dateadd(dd,-(day(getdate())-1),getdate()))))";
+                        filterSqlCondition  += " and invoice_date <= dateadd(dd, 0, datediff(dd, 0,dateadd(m,0,dateadd(m,1,getdate())-day(dateadd(m,1,getdate())))))";
                         filterSqlCondition += " and invoice_status<>'Success'";
                         filterSqlCondition += " and invoice_status<>'Void'";
                         filterSqlCondition += " and irt.template_type_id = 1";
                         break;
                     case InvoiceListFilter.LastMonth:
-                        filterSqlCondition = " and invoice_date > dateadd(dd, 0, datediff(dd, 0, dateadd(m,-1,dateadd(dd,-(day(getdate())-1),Convert(datetime, getdate(), 110)))))";
-                        filterSqlCondition += " and invoice_date < dateadd(dd, 0, datediff(dd, 0,dateadd(m,-1,dateadd(m,1,getdate())-day(dateadd(m,1,getdate())))))";
+                        filterSqlCondition = " and invoice_date >= dateadd(dd, 0, datediff(dd, 0, dateadd(m,-1,dateadd(dd,-(day(getdate())-1),Convert(datetime, getdate(), 110)))))";
+                        filterSqlCondition += " and invoice_date <= dateadd(dd, 0, datediff(dd, 0,dateadd(m,-1,dateadd(m,1,getdate())-day(dateadd(m,1,getdate())))))";
                         filterSqlCondition += " and invoice_status<>'Success'";
                         filterSqlCondition += " and invoice_status<>'Void'";
                         filterSqlCondition += " and irt.template_type_id = 1";
                         break;
                     case InvoiceListFilter.NextMonth:
-                        filterSqlCondition = " and invoice_date > dateadd(dd, 0, datediff(dd, 0,dateadd(m,1,dateadd(dd,-(day(getdate())-1),getdate()))))";
-                        filterSqlCondition += " and invoice_date < dateadd(dd, 0, datediff(dd, 0,dateadd(m,1,dateadd(m,1,getdate())-day(dateadd(m,1,getdate())))))";
+                        filterSqlCondition = " and invoice_date >= dateadd(dd, 0, datediff(dd, 0,dateadd(m,1,dateadd(dd,-(day(getdate())-1),getdate()))))";
+                        filterSqlCondition += " and invoice_date <= dateadd(dd, 0, datediff(dd, 0,dateadd(m,1,dateadd(m,1,getdate())-day(dateadd(m,1,getdate())))))";
                         filterSqlCondition += " and invoice_status<>'Success'";
                         filterSqlCondition += " and invoice_status<>'Void'";
                         filterSqlCondition += " and irt.template_type_id = 1";
                         break;
                     case InvoiceListFilter.ThisYear:
-                        filterSqlCondition = " and invoice_date > dateadd(yy, datediff(yy,0, getdate()), 0)";
+                        filterSqlCondition = " and invoice_date >= dateadd(yy, datediff(yy,0, getdate()), 0)";
                         filterSqlCondition += " and invoice_date < dateadd(ms,-3,dateadd(yy, datediff(yy,0,getdate())+1, 0))";
                         filterSqlCondition += " and invoice_status<>'Success'";
                         filterSqlCondition += " and invoice_status<>'Void'";
                         filterSqlCondition += " and irt.template_type_id = 1";
                         break;
                     case InvoiceListFilter.LastYear:
-                        filterSqlCondition = " and invoice_date > convert(datetime, convert(char(8), dateadd(yy, datediff(yy,0, getdate())-1, 0), 112))";
+                        filterSqlCondition = " and invoice_date >= convert(datetime, convert(char(8), dateadd(yy, datediff(yy,0, getdate())-1, 0), 112))";
                         filterSqlCondition += " and invoice_date < dateadd(ms,-3,dateadd(yy, datediff(yy,0,getdate()), 0))";
                         filterSqlCondition += " and invoice_status<>'Success'";
                         filterSqlCondition += " and invoice_status<>'Void'";
                         filterSqlCondition += " and irt.template_type_id = 1";
                         break;
                     case InvoiceListFilter.NextYear:
-                        filterSqlCondition = " and invoice_date > convert(datetime, convert(char(8), dateadd(yy, datediff(yy,0, getdate())+1, 0), 112))";
+                        filterSqlCondition = " and invoice_date >= convert(datetime, convert(char(8), dateadd(yy, datediff(yy,0, getdate())+1, 0), 112))";
                         filterSqlCondition += " and invoice_date < dateadd(ms,-3,dateadd(yy, datediff(yy,0,getdate())+2, 0))";
                         filterSqlCondition += " and invoice_status<>'Success'";
                         filterSqlCondition += " and invoice_status<>'Void'";
@@ -452,7 +452,10 @@ namespace LorriLia.DBLayer.Invoice
             }
             else
             {
-                nextInvoiceNum = invChar  + (Convert.ToInt32(currentNumber) + 1).ToString();
+                string nextNumber = (Convert.ToInt32(currentNumber) + 1).ToString();
+                if (nextNumber.Length > currentNumber.ToString().Length && invChar.EndsWith("0"))
+                    invChar = invChar.Substring(0, invChar.Length - 1);
+                nextInvoiceNum = invChar  + nextNumber;
             }
 
                 return nextInvoiceNum;
@@ -1338,7 +1341,7 @@ namespace LorriLia.DBLayer.Invoice
                 return new CultureInfo("en-US");
 
             IEnumerable<CultureInfo> ci = CultureInfo.GetCultures(CultureTypes.SpecificCultures).Where(
-                (CultureInfo ci2) => (new RegionInfo(ci2.LCID).ISOCurrencySymbol == isoCurrencySymbol));
+                (CultureInfo ci2) => (new RegionInfo(ci2.Name).ISOCurrencySymbol == isoCurrencySymbol));
 
             CultureInfo tmpCulture = ci.FirstOrDefault();
             if (tmpCulture == null)
@@ -1561,6 +1564,7 @@ namespace LorriLia.DBLayer.Invoice
         public void UpdateRecurringAndGenerateSelfPay(RecurringMaster recurringMaster, Hashtable hashtable,
             InvoiceTransactionInfo transactionInfo, List<DateTime> allRecurringDates)
         {
+            bool isRolledBack = false;
 
             InitTransaction(IsolationLevel.ReadUncommitted);
             try
@@ -1581,12 +1585,14 @@ namespace LorriLia.DBLayer.Invoice
             }
             catch (Exception rEx)
             {
+                isRolledBack = true;
                 Rollback();
                 throw new OCException(ExceptionType.DatabaseException, rEx);
             }
             finally
             {
-                Commit();
+                if (!isRolledBack)
+                    Commit();
                 Close();
             }
 
@@ -1625,6 +1631,7 @@ namespace LorriLia.DBLayer.Invoice
             List<DateTime> allRecurringDates, GenericTransactionInfo gti)
         {
             ArrayList arlNewIds = new ArrayList();
+            bool isRolledBack = false;
 
             InitTransaction(IsolationLevel.ReadUncommitted);
             try
@@ -1680,14 +1687,16 @@ namespace LorriLia.DBLayer.Invoice
 
 
             }
-            catch (Exception)
+            catch (Exception rEx)
             {
+                isRolledBack = true;
                 Rollback();
-                
+                throw new OCException(ExceptionType.DatabaseException, rEx);
             }
             finally
             {
-                Commit();
+                if (!isRolledBack)
+                    Commit();
                 Close();
             }
         }
