@@ -26,6 +26,7 @@ namespace LorriLia.DBLayer
         private string _dBConnString = String.Empty;
         private SqlParameterCollection _spc = null;
         private int _commitCount = 0;
+        private bool _ownsConnection = true;
         #endregion
         private string _lastSPName = String.Empty;
 
@@ -68,6 +69,7 @@ namespace LorriLia.DBLayer
             this._ocDataAdapter = odb._ocDataAdapter;
             this._commitCount = odb._commitCount;
             this._dBConnString = odb._dBConnString;
+            this._ownsConnection = false;
         }
 
         private void Initialize(string connString, bool isSync)
@@ -677,7 +679,8 @@ namespace LorriLia.DBLayer
         {
             this._spc = null; // resets the parameters.
             this.CloseConnection();
-            this._ocConnection?.Dispose();
+            if (_ownsConnection)
+                this._ocConnection?.Dispose();
         }        
         #endregion        
 
