@@ -342,7 +342,7 @@ namespace LorriLia.DBLayer.Metabase
                         case MetaConstants.MetaType.Time:
                             if ( Convert.IsDBNull ( mi.Value ) )
                             {
-                                if ( hashVal.ToString () != "NULL" )
+                                if ( hashVal.ToString () != "NULL" && hashVal.ToString () != string.Empty )
                                     isEquals = Convert.ToDateTime ( hashVal ) == DateTime.MinValue;
                             }
                             else
