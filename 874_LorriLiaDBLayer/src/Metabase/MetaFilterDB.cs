@@ -224,15 +224,16 @@ namespace LorriLia.DBLayer.Metabase
                 string sqlString = string.Empty;
                 foreach (string strItem in rhVals)
                 {
-                    if (sqlString != string.Empty)
+                    string part = GetParentSearchWhereClausePart(externalId, strItem);
+                    if (sqlString != string.Empty && part != string.Empty)
                     {
                         sqlString += " or ";
                     }
                     // Each value is matched against group names on its own, and the matches are
                     // ORed together. A value with no matching group adds nothing.
-                    sqlString += GetParentSearchWhereClausePart(externalId, strItem);
+                    sqlString += part;
                 }
-                return sqlString;
+                return sqlString != string.Empty ? "(" + sqlString + ")" : sqlString;
             }
 
             MetaConstants.MetaBasicType bt;
@@ -253,19 +254,20 @@ namespace LorriLia.DBLayer.Metabase
             if (drCond == null) return "";
 
             // The LHS must be built before SetCalculatedFieldDropDown runs. GetSelectLHS
-            // recognises calculated fields by their CALCULATEDFIELD type, and the next call
-            // overwrites that type.
+            // recognises calculated fields by their CALCULATEDFIELD type, which dt keeps because
+            // only a copy is changed below.
             lhs = GetSelectLHS(drCond);
-            // After this call a calculated field carries its output type, so the switch below
+            // In the copy a calculated field carries its output type, so the switch below
             // chooses the comparison for the value the formula produces rather than for the field
             // itself.
-            SetCalculatedFieldDropDown(ref dt);
-            bt = MetaConstants.GetBasicType((MetaConstants.MetaType)(short)drCond["type"]);
+            DataTable dtOut = dt.Copy();
+            SetCalculatedFieldDropDown(ref dtOut);
+            bt = MetaConstants.GetBasicType((MetaConstants.MetaType)(short)dtOut.Rows[dt.Rows.IndexOf(drCond)]["type"]);
 
             switch (bt)
             {
                 case MetaConstants.MetaBasicType.Text:
-                    filterCondition = GetFilterTextCondition(ref rhVals, ops, lhs);
+                    filterCondition = GetFilterTextCondition(ref rhVals, cond.FFunc == MetaConstants.FilterFunction.CONTAINS ? "{}" : ops, lhs);
                     break;
 
                 case MetaConstants.MetaBasicType.List:
@@ -321,7 +323,7 @@ namespace LorriLia.DBLayer.Metabase
 
         public string GetParentSearchWhereClausePart(int groupId, int itemId)
         {
-            return " (contactmeta.parent_object_type = " + (int)ObjectType.CONTACT_GROUP + " and contactmeta.parent_object_id = " + itemId.ToString() + "))";
+            return " (contactmeta.parent_object_type = " + (int)ObjectType.CONTACT_GROUP + " and contactmeta.parent_object_id = " + itemId.ToString() + ")";
         }
 
         /// <summary>
@@ -415,9 +417,8 @@ namespace LorriLia.DBLayer.Metabase
                     // with no selection are excluded.
                     strb.Append((bool)dr["isFixed"] ? "-1" : "''");
                     strb.Append(")");
-                    // No spaces are needed around "like". The LHS ends with ')' and the value
-                    // starts with a quote.
-                    strb.Append("like");
+                    // Spaces around "like" keep it apart from an unquoted numeric value.
+                    strb.Append(" like ");
                     strb.Append(vals);
                     strb.Append(")");
                 }
@@ -495,13 +496,13 @@ namespace LorriLia.DBLayer.Metabase
                     break;
                 case DateInterval.NEXTWEEK: //add 1 because Sqldate starts from Sun
                     isBetweenCondition = true;
-                    dateLower = string.Format("convert(datetime, convert(char(8), {0}, 112))", "dateadd(dd, 1 - datepart(dw, getdate()), getdate()) - 14");
-                    dateUpper = string.Format("convert(datetime, convert(char(8), {0}, 112))", "dateadd(dd, 1 - datepart(dw, getdate()), getdate()) - 8");
+                    dateLower = string.Format("convert(datetime, convert(char(8), {0}, 112))", "dateadd(dd, 1 - datepart(dw, getdate()), getdate()) + 7");
+                    dateUpper = string.Format("convert(datetime, convert(char(8), {0}, 112))", "dateadd(dd, 1 - datepart(dw, getdate()), getdate()) + 13");
                     break;
                 case DateInterval.NEXTMONTH:
                     isBetweenCondition = true;
-                    dateLower = string.Format("convert(datetime, convert(char(8), {0}, 112))", "dateadd(m,-2,dateadd(dd,-(day(getdate())-1),getdate()))");
-                    dateUpper = string.Format("convert(datetime, convert(char(8), {0}, 112))", "dateadd(m,-2,dateadd(m,1,getdate())-day(dateadd(m,1,getdate())))");
+                    dateLower = string.Format("convert(datetime, convert(char(8), {0}, 112))", "dateadd(m,1,dateadd(dd,-(day(getdate())-1),getdate()))");
+                    dateUpper = string.Format("convert(datetime, convert(char(8), {0}, 112))", "dateadd(m,2,getdate())-day(dateadd(m,2,getdate()))");
                     break;
                 case DateInterval.THISWEEK:
                     isBetweenCondition = true;
@@ -609,11 +610,11 @@ namespace LorriLia.DBLayer.Metabase
                 and taggroup.org_id = {3} 
                 and {{0}}
                 )
-            ", table, (ops == "!=" ? "not in " : "in "), (int)obj, tgtable);
+            ", table, (ops == " <> " || ops == "!=" ? "not in " : "in "), (int)obj, tgtable);
 
 
-            string subfilter = GetFilterTextCondition(ref rhVals, ops, "tag.name");
-            subfilter = "(" + subfilter + " OR " + GetFilterTextCondition(ref rhVals, ops, "taggroup.name") + ")";
+            string subfilter = GetFilterTextCondition(ref rhVals, ops == " <> " ? " = " : ops, "tag.name");
+            subfilter = "(" + subfilter + " OR " + GetFilterTextCondition(ref rhVals, ops == " <> " ? " = " : ops, "taggroup.name") + ")";
 
             // Whitespace is compressed before the second Format, so the text inside subfilter is
             // not changed.
@@ -652,8 +653,7 @@ namespace LorriLia.DBLayer.Metabase
                 // 'Sm%'. " <> " turns into NOT LIKE.
                 if (val.IndexOf("*") != -1)  //the value has wild card
                 {
-                    ops = (ops == " <> " ? " NOT LIKE '" : " LIKE '");
-                    strb.Append(ops);
+                    strb.Append(ops == " <> " ? " NOT LIKE '" : " LIKE '");
                     strb.Append(val.Replace("'", "''").Replace("*", "%"));
                     strb.Append("'");
                 }
