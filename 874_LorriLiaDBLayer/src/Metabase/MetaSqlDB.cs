@@ -811,9 +811,9 @@ namespace LorriLia.DBLayer.Metabase
                         dt.Columns.RemoveAt(ctr);
                     }
                 }
-                // Rows are only marked by Delete above. AcceptChanges on the data table does not
-                // commit the metabase table, so the deleted rows there stay in the Deleted state.
-                dt.AcceptChanges();
+                // Rows are only marked by Delete above. AcceptChanges on the whole data set
+                // commits both tables, so the deleted metabase rows are removed.
+                ds.AcceptChanges();
             }
             return ds;
         }
