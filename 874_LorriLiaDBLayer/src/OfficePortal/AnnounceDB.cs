@@ -84,7 +84,7 @@ namespace LorriLia.DBLayer.OfficePortal
             SetSPCommand("UpdAnnounceDateSP");
 
 			AddParameter("@announceId", announceId);
-			AddParameter("@expDate", DateTime.Now);
+			AddParameter("@expDate", DateTime.UtcNow);
 			ExecuteNonQuery();
 		}
 
