@@ -275,7 +275,10 @@ namespace LorriLia.DBLayer.OfficePortal
 					if(isAttachUpdated==ReturnStatus.Success)
 						Commit();
 					else
+					{
 						Rollback();
+						retValue = Constants.NotAvailable;
+					}
 				}
 				else
 				   Commit();
@@ -314,7 +317,7 @@ namespace LorriLia.DBLayer.OfficePortal
 					retValue = docDB.MarkDocumentActive(docIdList, topicId, currentUserId, groupId);
 				}				
 
-				if(remDocIdList!=null && remDocIdList!="null" && remDocIdList!=string.Empty)
+				if(retValue==ReturnStatus.Success && remDocIdList!=null && remDocIdList!="null" && remDocIdList!=string.Empty)
 				{
 					retValue = docDB.RemoveAttachments(remDocIdList);
 				}
