@@ -343,9 +343,10 @@ namespace LorriLia.DBLayer.OfficePortal
                 insertUserChoices(pollId, vOption, userId);
                 Commit();
             }
-            catch
+            catch (Exception ex)
             {
                 Rollback();
+                throw new OCException(ExceptionType.DBInsert, ex);
             }
             finally
             {
