@@ -442,8 +442,7 @@ namespace LorriLia.DBLayer.Projects
         }
 
         /// <summary>
-        /// Returns null when no row is found. Address columns are cast straight to string, so a
-        /// DBNull in any of them throws InvalidCastException.
+        /// Returns null when no row is found. A DBNull address column is read as an empty string.
         /// </summary>
         public ClientInfo GetAccount(int accountId)
         {
@@ -459,12 +458,12 @@ namespace LorriLia.DBLayer.Projects
 
                 ci = new ClientInfo();
                 ci.AccountId = Convert.ToInt32(dr["accountId"]);
-                ci.StreetAddress1 = (string)dr["streetaddress1"];
-                ci.StreetAddress1 = (string)dr["streetaddress1"];
-                ci.City = (string)dr["city"];
-                ci.State = (string)dr["state"];
-                ci.Zip = (string)dr["zipCode"];
-                ci.Country = (string)dr["country"];
+                ci.StreetAddress1 = OCConvert.ReplaceDBNull(dr["streetaddress1"], String.Empty);
+                ci.StreetAddress2 = OCConvert.ReplaceDBNull(dr["streetaddress2"], String.Empty);
+                ci.City = OCConvert.ReplaceDBNull(dr["city"], String.Empty);
+                ci.State = OCConvert.ReplaceDBNull(dr["state"], String.Empty);
+                ci.Zip = OCConvert.ReplaceDBNull(dr["zipCode"], String.Empty);
+                ci.Country = OCConvert.ReplaceDBNull(dr["country"], String.Empty);
                 ci.GroupId = Convert.ToInt32(dr["groupId"]);
 
                 if (dr["name"] != DBNull.Value)
