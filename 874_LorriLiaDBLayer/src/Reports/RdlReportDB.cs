@@ -84,11 +84,9 @@ namespace LorriLia.DBLayer.Reports
                     {
                         if (reportFilterLocation.Equals(s[1].ToLower()))
                         {
-                            // The match just above is case-insensitive, but this lookup uses the
-                            // filter's location as written, so it only succeeds when the stored
-                            // text has the same casing. If it doesn't, the lookup returns null and
-                            // unboxing null to bool throws.
-                            reportType.ReportFilterList[i].IsSelectedForEndUser = (bool)selectedFilterValues[reportType.ReportFilterList[i].ReportFilterLocation];
+                            // The match just above is case-insensitive, and this lookup uses the
+                            // stored location text, which is the exact key added above.
+                            reportType.ReportFilterList[i].IsSelectedForEndUser = (bool)selectedFilterValues[s[1]];
                             // A stored filter with only a name and a location has no arguments, so
                             // the type's existing Arguments stay as they were.
                             if (s.Length > 2)
@@ -503,8 +501,7 @@ namespace LorriLia.DBLayer.Reports
                 AddParameter("@rdl_location", rdlcLocation);
                 AddParameter("@secondary_id", secondaryId);
                 // Invariant culture keeps the decimal point a '.' whatever the server's culture,
-                // so 8.5 is sent as "8.5" and never as "8,5". UpdateRdlReport and the default-size
-                // inserts use the current culture.
+                // so 8.5 is sent as "8.5" and never as "8,5".
                 AddParameter("@width", generalObject.Width.ToString(CultureInfo.InvariantCulture));
                 AddParameter("@height", generalObject.Height.ToString(CultureInfo.InvariantCulture));
                 AddOutputParameter("@retIndex", SqlDbType.Int, 4);
@@ -571,8 +568,8 @@ namespace LorriLia.DBLayer.Reports
             AddParameter("@modified_by_user_id", userId);
             AddParameter("@modified_by_timestamp", DateTime.Now);
             AddParameter("@secondary_id", secondaryId);
-            AddParameter("@width", Constants.ReportDefaultWidth.ToString());
-            AddParameter("@height", Constants.ReportDefaultHeight.ToString());
+            AddParameter("@width", Constants.ReportDefaultWidth.ToString(CultureInfo.InvariantCulture));
+            AddParameter("@height", Constants.ReportDefaultHeight.ToString(CultureInfo.InvariantCulture));
 
             AddOutputParameter("@retIndex", SqlDbType.Int, 4);
             ExecuteNonQuery();
@@ -627,8 +624,8 @@ namespace LorriLia.DBLayer.Reports
             AddParameter("@created_by_timestamp", DateTime.Now);
             AddParameter("@modified_by_user_id", userId);
             AddParameter("@modified_by_timestamp", DateTime.Now);
-            AddParameter("@width", Constants.ReportDefaultWidth.ToString());
-            AddParameter("@height", Constants.ReportDefaultHeight.ToString());
+            AddParameter("@width", Constants.ReportDefaultWidth.ToString(CultureInfo.InvariantCulture));
+            AddParameter("@height", Constants.ReportDefaultHeight.ToString(CultureInfo.InvariantCulture));
 
             AddOutputParameter("@retIndex", SqlDbType.Int, 4);
             ExecuteNonQuery();
@@ -746,8 +743,8 @@ namespace LorriLia.DBLayer.Reports
             AddParameter("@modified_by_user_id", userId);
             AddParameter("@modified_by_timestamp", DateTime.Now);
             AddParameter("@secondary_id", reportinfo.SecondaryId);
-            AddParameter("@width", Constants.ReportDefaultWidth.ToString());
-            AddParameter("@height", Constants.ReportDefaultHeight.ToString());
+            AddParameter("@width", Constants.ReportDefaultWidth.ToString(CultureInfo.InvariantCulture));
+            AddParameter("@height", Constants.ReportDefaultHeight.ToString(CultureInfo.InvariantCulture));
 
             AddOutputParameter("@retIndex", SqlDbType.Int, 4);
             ExecuteNonQuery();
@@ -784,8 +781,8 @@ namespace LorriLia.DBLayer.Reports
                 AddParameter("@description", generalObject.Description.Trim());
                 AddParameter("@header", generalObject.Header.Trim());
                 AddParameter("@footer", generalObject.Footer.Trim());
-                AddParameter("@width", generalObject.Width.ToString());
-                AddParameter("@height", generalObject.Height.ToString());
+                AddParameter("@width", generalObject.Width.ToString(CultureInfo.InvariantCulture));
+                AddParameter("@height", generalObject.Height.ToString(CultureInfo.InvariantCulture));
 
                 ExecuteNonQuery();
 
