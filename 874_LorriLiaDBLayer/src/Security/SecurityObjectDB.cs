@@ -363,22 +363,22 @@ namespace LorriLia.DBLayer.Security
 							DataRow dr = dtRolesForUsers.Rows[i];
 							if(so.RoleId == Convert.ToInt32(dr["roleId"]))
 							{
-								// The same role object is reused for each user of the role, so its
-								// UserId and rights change on every match; the copy below keeps
-								// each user's stored value apart.
-								so.UserId = Convert.ToInt32(dr["userId"]);
+								// Each user of the role gets an own copy of the role object, so
+								// rights merged for one user do not reach the next.
+								SecurityObject userSO = new SecurityObject(so);
+								userSO.UserId = Convert.ToInt32(dr["userId"]);
 								
 								// if there was defined an user with the security than make an OR befor overwriting it
-								SecurityObject tmpSO = (SecurityObject)htUsers[so.UserId];
+								SecurityObject tmpSO = (SecurityObject)htUsers[userSO.UserId];
 								if(tmpSO != null)
 								{	// Deny has preferency so only find the Allow to increase
-									so.AccessRead |= tmpSO.AccessRead;
-									so.AccessWrite |= tmpSO.AccessWrite;
-									so.AccessAppend |= tmpSO.AccessAppend;
-									so.AccessDelete |= tmpSO.AccessDelete;
+									userSO.AccessRead |= tmpSO.AccessRead;
+									userSO.AccessWrite |= tmpSO.AccessWrite;
+									userSO.AccessAppend |= tmpSO.AccessAppend;
+									userSO.AccessDelete |= tmpSO.AccessDelete;
 								}
-								// Create a new security object to overwrite (like this no instances will be replaced)
-								htUsers[so.UserId] = new SecurityObject(so);
+								// Store the user's own security object to overwrite (like this no instances will be replaced)
+								htUsers[userSO.UserId] = userSO;
 							}
 						}
 					}
