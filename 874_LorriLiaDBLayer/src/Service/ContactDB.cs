@@ -139,15 +139,14 @@ namespace LorriLia.DBLayer.Service
                     }
                 }
 
-                // The value is stored in htFields before the list conversion below, so the insert
-                // gets the original text rather than the converted list value.
-                if (mv.AttrId != Constants.NotAvailable)
-                    htFields[mv.AttrId] = mv.Val;
-                else
+                // The list conversion runs before the value is stored in htFields, so the insert
+                // gets the converted list value.
+                if (mv.AttrId == Constants.NotAvailable)
                     continue;
 
                 if (MetaConstants.GetBasicType(type) == MetaConstants.MetaBasicType.LIST)
                     mv.Val = MetaConvert.GetListValueFromText(dsMetaFields, lookupId, mv.Val);
+                htFields[mv.AttrId] = mv.Val;
             }
 
             newContactId = meta.Insert(MetaConstants.MetaEntity.CONTACT, groupId, htFields, session.UserId, out _);
