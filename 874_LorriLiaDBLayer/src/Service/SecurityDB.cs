@@ -208,7 +208,10 @@ namespace LorriLia.DBLayer.Service
 				foreach (SecurityObject so in sos)
 				{
 					if(sdb.DeleteSecurityInfo(so.ObjectType,so.ObjectId,so.RoleId,so.UserId,so.GroupId)!=0)
+					{
 						rdb.Rollback();
+						return OCServiceReturnStatus.Failure;
+					}
 				}
 
 				rdb.Commit();
