@@ -59,10 +59,10 @@ namespace LorriLia.DBLayer.Service
 		{                        
 			int returnValue=Constants.NotAvailable;
 			DateTime originalLocationLastModified=DateTime.MinValue;			
-			Desktop.TaskDB tdb=new Desktop.TaskDB();
+			tdb=new Desktop.TaskDB();
 
-			// The transaction belongs to the field tdb created by UpdateDb, while the insert uses
-			// a local instance, so this method expects UpdateDb to have set the field first.
+			// The transaction and the insert both use the field tdb set just above, so a
+			// direct call works as well as one from UpdateDb.
 			this.tdb.InitTransaction();
 			
 			try
