@@ -60,10 +60,9 @@ namespace LorriLia.DBLayer.Service
 		public OCServiceReturnStatus AddNewDb(OCTasks octs,ConfigureInfo session)
 		{
 			int returnValue=Constants.NotAvailable;
-			Desktop.TaskDB tdb=new Desktop.TaskDB();
 
-			// The field tdb has to be set beforehand, as UpdateDb does; the inserts go through a
-			// separate local instance.
+			// The field tdb has to be set beforehand, as UpdateDb does; the inserts go through that
+			// same instance.
 			this.tdb.InitTransaction();
 			DateTime originalLocationLastModified=DateTime.MinValue;
 
@@ -114,7 +113,6 @@ namespace LorriLia.DBLayer.Service
 		/// </summary>
 		public OCServiceReturnStatus DeleteDb(DBConstants.ProcessWhichEvent pwe, OCTasks octs, int userId, int groupId, bool isAdmin)
 		{
-			Desktop.TaskDB tdb=new Desktop.TaskDB();
             DBConstants.ReturnValue returnValue = DBConstants.ReturnValue.Success;
 
 			this.tdb.InitTransaction();
