@@ -92,7 +92,9 @@ namespace LorriLia.DBLayer.Service
             // Checksum is written in the sortable "s" format, e.g. 2020-01-31T13:45:00, the same
             // form the signature lists use, so the two can be compared as strings.
             ocm.DestinationCheckSum = txnCheckSumUserDetail.ToString("s");
-            // targetId is never reassigned here, so the destination id is always built from 0.
+            // The destination id is built from the new user id that AddMembers returns through
+            // memberResult.
+            targetId = memberResult;
             ocm.DestinationId = new OCService(ocu.ServiceType, targetId).Sid;
             ocm.IsOkay = true;
             #endregion
