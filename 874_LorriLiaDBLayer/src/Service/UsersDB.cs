@@ -116,7 +116,7 @@ namespace LorriLia.DBLayer.Service
         /// </summary>
         public string CreateNewPersonalAddressBook(string addressBookName, int groupId, int userId)
         {
-            new AddressBookDB().CreateAddressBook(groupId, userId, addressBookName, false);
+            groupId = new AddressBookDB().CreateAddressBook(groupId, userId, addressBookName, false);
             if (groupId == Constants.NotAvailable)
             {
                 lastError = addressBookName + " - Cannot be created, either the group exists or your do not adequate permission";
