@@ -156,7 +156,7 @@ namespace LorriLia.DBLayer.TE
         /// <summary>
         /// Writes every row for one payroll category inside a single transaction. Any failure is
         /// logged and rolls the whole batch back instead of keeping part of it. The exception is
-        /// not rethrown, so callers cannot tell success from rollback. The connection is closed
+        /// then rethrown, so callers can tell success from rollback. The connection is closed
         /// either way.
         /// </summary>
         public void UpdTePayrollOverheads(DataTable dt, int payrollCategoryId)
@@ -178,6 +178,7 @@ namespace LorriLia.DBLayer.TE
             {
                 OCLogger.WriteException(ex);
                 Rollback();
+                throw;
             }
             finally
             {
@@ -382,10 +383,10 @@ namespace LorriLia.DBLayer.TE
             AddParameter("@userId", userId);
             var dt = Fill().Tables[0];
 
-            // An admin with no matching workflow row may edit. Zero rows for a non-admin reach the
-            // row 0 access below.
-            if (dt.Rows.Count == 0 && isAdmin)
-                return false;
+            // An admin with no matching workflow row may edit. Zero rows for a non-admin mean the
+            // item is read-only.
+            if (dt.Rows.Count == 0)
+                return !isAdmin;
 
             if (Convert.IsDBNull(dt.Rows[0]["is_modifiable"])) return true;
 
