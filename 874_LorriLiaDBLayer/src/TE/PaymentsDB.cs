@@ -89,9 +89,8 @@ namespace LorriLia.DBLayer.TE
                 // payment mode and description.
                 ArrayList list = db.GetExpenseDetails(expenseId);
 
-                // If no detail in the list matches a row, expDetailinfo ends up as the last item
-                // scanned, which is then changed and added for that row; with an empty list it
-                // stays null and null is added.
+                // If no detail in the list matches a row, expDetailinfo stays null and no entry
+                // is added for that row.
                 foreach (DataRow dr in ds.Tables[0].Select())
                 {
                     ExpenseDetailInfo expDetailinfo = null;
@@ -99,9 +98,9 @@ namespace LorriLia.DBLayer.TE
                     {
                         // The list items are updated in place, so the returned entries are the
                         // same objects ExpenseDB returned, not copies.
-                        expDetailinfo = src;
-                        if (expDetailinfo.ExpenseDetailId == Convert.ToInt32(dr["expenseDetailId"]))
+                        if (src.ExpenseDetailId == Convert.ToInt32(dr["expenseDetailId"]))
                         {
+                            expDetailinfo = src;
                             expDetailinfo.Reimbursed = Convert.IsDBNull(dr["Reimbursed"]) ? Convert.ToSingle(0) : Convert.ToDouble(dr["Reimbursed"]);
                             expDetailinfo.ReimbursedNote = Convert.IsDBNull(dr["Note"]) ? string.Empty : Convert.ToString(dr["Note"]);
                             expDetailinfo.PaymentMode = Convert.IsDBNull(dr["PaymentMode"]) ? string.Empty : Convert.ToString(dr["PaymentMode"]);
@@ -149,7 +148,8 @@ namespace LorriLia.DBLayer.TE
                             break;
                         }
                     }
-                    expenses.Add(expDetailinfo);
+                    if (expDetailinfo != null)
+                        expenses.Add(expDetailinfo);
                 }
             }
             catch (Exception ex)
@@ -218,11 +218,11 @@ namespace LorriLia.DBLayer.TE
                 }
                 Commit();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // A failure is rolled back but not rethrown, so the caller gets no sign that
-                // nothing was saved.
+                // A failure is rolled back and passed on to the caller.
                 Rollback();
+                throw new OCException(ex.Message, ex);
             }
         }
 
