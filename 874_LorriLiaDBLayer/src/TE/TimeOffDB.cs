@@ -1067,7 +1067,7 @@ namespace LorriLia.DBLayer.TE
                     // next line moves it back a year if that day is still ahead. For example, a
                     // joined date in month 9, read while today is in month 3, gives month 9 of the
                     // previous year.
-                    DateTime yearlyDate = new DateTime(DateTime.Today.Year, joinedDate.Month, joinedDate.Day);
+                    DateTime yearlyDate = new DateTime(DateTime.Today.Year, joinedDate.Month, Math.Min(joinedDate.Day, DateTime.DaysInMonth(DateTime.Today.Year, joinedDate.Month)));
                     if (yearlyDate > DateTime.Today)
                         yearlyDate = yearlyDate.AddYears(-1);
 
