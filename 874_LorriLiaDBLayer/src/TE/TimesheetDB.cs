@@ -1517,11 +1517,11 @@ namespace LorriLia.DBLayer.TE
 
 			if (tci.Comment == string.Empty)
 			{
-				AddParameter("@comment",SqlDbType.NVarChar,255);
+				AddParameter("@comment",SqlDbType.NVarChar,2048);
 			}	
 			else
 			{
-				AddParameter("@comment",tci.Comment,255);
+				AddParameter("@comment",tci.Comment,2048);
 			}	
 
 			AddParameter("@groupId",groupId);
