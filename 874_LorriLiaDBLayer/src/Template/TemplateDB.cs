@@ -895,9 +895,9 @@ namespace LorriLia.DBLayer.Template
 		private string GetUserTimezoneString(TimeZoneInfo timeZoneInfo)
 		{
 			var tzval = timeZoneInfo.TimeZoneVal;
-			var strTz = string.Format("{0}.{1}", Math.Floor(timeZoneInfo.TimeZoneVal / (double)60),
-												 timeZoneInfo.TimeZoneVal % 60);
-			return "(GMT" + (tzval >= 0 ? "+" : string.Empty) + Convert.ToDouble(strTz).ToString("n2").Replace('.', ':') +
+			var strTz = string.Format("{0}.{1}", Math.Floor(Math.Abs(timeZoneInfo.TimeZoneVal) / (double)60),
+												 Math.Abs(timeZoneInfo.TimeZoneVal) % 60);
+			return "(GMT" + (tzval >= 0 ? "+" : "-") + Convert.ToDouble(strTz).ToString("n2").Replace('.', ':') +
 				   ")";
 		}
 
@@ -927,6 +927,7 @@ namespace LorriLia.DBLayer.Template
 					{
 						var localizedDate = (DateTime)dataValue;
 						if (itemConstants == ItemConstants.Event && (name == "StartDateTime" || name == "EndDateTime"))
+						{
                             //Convert the base date time to user timezone
 							if (attendeeUserId > 0)
 							{
@@ -948,6 +949,11 @@ namespace LorriLia.DBLayer.Template
 									hashTable[string.Format("{0}.{1}", objectItem.Name, name)] = localizedDate.ToString(DateTimeConst.MediumDateTimeFormat);
 								}
 							}
+						}
+						else
+						{
+							hashTable[string.Format("{0}.{1}", objectItem.Name, name)] = localizedDate;
+						}
 					}
 					else
 					{
@@ -1009,11 +1015,11 @@ namespace LorriLia.DBLayer.Template
 
 			//5. Build the Announcement Hashtable
 			dataReader.NextResult();
-			if (hashtable["Announcement.Description"] != null)
-				hashtable["Announcement.Description"] = OCString.OcDecode((string)hashtable["Announcement.Description"]).Replace(@"\r\n", "<br />");
-
 			while (dataReader.Read())
 				AddTemplateObjectValue(hashtable, ItemConstants.Announcement, dataReader, templateMailInfo, -1);
+
+			if (hashtable["Announcement.Description"] != null)
+				hashtable["Announcement.Description"] = OCString.OcDecode((string)hashtable["Announcement.Description"]).Replace(@"\r\n", "<br />");
 
 			//6. Build the BBForm Hashtable
 			dataReader.NextResult();
@@ -1281,7 +1287,7 @@ namespace LorriLia.DBLayer.Template
 				};
 				TemplateInfo tmi = GetTemplateInfo(reader);
 				campaignInfo.TemplateInfo = tmi;
-				campaignInfo.IsRecurring = Convert.IsDBNull(reader["isRecurring"]) | Convert.ToBoolean(reader["isRecurring"]);
+				campaignInfo.IsRecurring = Convert.IsDBNull(reader["isRecurring"]) || Convert.ToBoolean(reader["isRecurring"]);
 				campaignInfo.IsMailMerge = (bool)reader["isMailMerge"];
 				arCampaign.Add(campaignInfo);
 			}
@@ -1562,53 +1568,66 @@ namespace LorriLia.DBLayer.Template
 		public DataTable GetAllCampaignsForContact(int contactId)
 		{
 			InitTransaction();
-			SetSPCommand("GetAllCampaignForContactSP");
-			AddParameter("@contactId", contactId);
-
-			var dtOut = new DataTable();
-			dtOut.Columns.Add(new DataColumn("campaignId", Type.GetType("System.Int32")));
-			dtOut.Columns.Add(new DataColumn("templateId", Type.GetType("System.Int32")));
-			dtOut.Columns.Add(new DataColumn("campaignEmailId", Type.GetType("System.Int32")));
-			dtOut.Columns.Add(new DataColumn("name", Type.GetType("System.String")));
-			dtOut.Columns.Add(new DataColumn("status", Type.GetType("System.String")));
-			dtOut.Columns.Add(new DataColumn("sentUser", Type.GetType("System.String")));
-			dtOut.Columns.Add(new DataColumn("dateSent", Type.GetType("System.DateTime")));
-			dtOut.Columns.Add(new DataColumn("lastOpenedDate", Type.GetType("System.DateTime")));
-
-			using (var reader = ExecuteReader())
+			try
 			{
-				DataRow dr;
-				while (reader.Read())
-				{
-					dr = dtOut.NewRow();
-					dr["campaignId"] = Constants.NotAvailable;
-					dr["templateId"] = Convert.ToInt32(reader["templateId"]);
-					dr["campaignEmailId"] = reader["campaignEmailId"];
-					dr["name"] = reader["name"];
-					dr["status"] = reader["status"];
-					dr["sentUser"] = reader["sentUser"];
-					dr["dateSent"] = OCDateTime.ConvertToUserTz(Convert.ToDateTime(reader["dateSent"]));
-					dr["lastOpenedDate"] = Convert.IsDBNull(reader["lastOpened"]) ? DateTime.MinValue : OCDateTime.ConvertToUserTz(Convert.ToDateTime(reader["lastOpened"]));
-					dtOut.Rows.Add(dr);
-				}
+				SetSPCommand("GetAllCampaignForContactSP");
+				AddParameter("@contactId", contactId);
 
-				reader.NextResult();
+				var dtOut = new DataTable();
+				dtOut.Columns.Add(new DataColumn("campaignId", Type.GetType("System.Int32")));
+				dtOut.Columns.Add(new DataColumn("templateId", Type.GetType("System.Int32")));
+				dtOut.Columns.Add(new DataColumn("campaignEmailId", Type.GetType("System.Int32")));
+				dtOut.Columns.Add(new DataColumn("name", Type.GetType("System.String")));
+				dtOut.Columns.Add(new DataColumn("status", Type.GetType("System.String")));
+				dtOut.Columns.Add(new DataColumn("sentUser", Type.GetType("System.String")));
+				dtOut.Columns.Add(new DataColumn("dateSent", Type.GetType("System.DateTime")));
+				dtOut.Columns.Add(new DataColumn("lastOpenedDate", Type.GetType("System.DateTime")));
 
-				while (reader.Read())
+				using (var reader = ExecuteReader())
 				{
-					dr = dtOut.NewRow();
-					dr["campaignId"] = reader["campaignId"];
-					dr["templateId"] = reader["templateid"];
-					dr["campaignEmailId"] = Constants.NotAvailable;
-					dr["name"] = reader["name"];
-					dr["status"] = "Scheduled";
-					dr["sentUser"] = string.Empty;
-					dr["dateSent"] = reader["dateSent"];
-					dr["lastOpenedDate"] = DateTime.MinValue;
-					dtOut.Rows.Add(dr);
+					DataRow dr;
+					while (reader.Read())
+					{
+						dr = dtOut.NewRow();
+						dr["campaignId"] = Constants.NotAvailable;
+						dr["templateId"] = Convert.ToInt32(reader["templateId"]);
+						dr["campaignEmailId"] = reader["campaignEmailId"];
+						dr["name"] = reader["name"];
+						dr["status"] = reader["status"];
+						dr["sentUser"] = reader["sentUser"];
+						dr["dateSent"] = OCDateTime.ConvertToUserTz(Convert.ToDateTime(reader["dateSent"]));
+						dr["lastOpenedDate"] = Convert.IsDBNull(reader["lastOpened"]) ? DateTime.MinValue : OCDateTime.ConvertToUserTz(Convert.ToDateTime(reader["lastOpened"]));
+						dtOut.Rows.Add(dr);
+					}
+
+					reader.NextResult();
+
+					while (reader.Read())
+					{
+						dr = dtOut.NewRow();
+						dr["campaignId"] = reader["campaignId"];
+						dr["templateId"] = reader["templateid"];
+						dr["campaignEmailId"] = Constants.NotAvailable;
+						dr["name"] = reader["name"];
+						dr["status"] = "Scheduled";
+						dr["sentUser"] = string.Empty;
+						dr["dateSent"] = reader["dateSent"];
+						dr["lastOpenedDate"] = DateTime.MinValue;
+						dtOut.Rows.Add(dr);
+					}
 				}
+				Commit();
+				return dtOut;
 			}
-			return dtOut;
+			catch
+			{
+				Rollback();
+				throw;
+			}
+			finally
+			{
+				Close();
+			}
 		}
 
 		public String GetCampaignSentEmailText(int campaignEmailId)
