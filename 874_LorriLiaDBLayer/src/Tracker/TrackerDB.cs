@@ -390,7 +390,7 @@ namespace LorriLia.DBLayer.Tracker
             AddParameter("@filterValue", 0);
             AddParameter("@lastVisitedDatetime", DateTime.Now);
             AddParameter("@searchExpression", trackerCaseListInfo.SearchExpression(searchArrayList, searchStr.Replace("'", "''"), fieldNames, true), 2048);
-            AddParameter("@showNew", SqlDbType.Bit, showAll ? 1 : 0);            
+            AddParameter("@showNew", showAll ? 1 : 0);            
 
             DataSet dataSet = Fill();
 
@@ -524,6 +524,7 @@ namespace LorriLia.DBLayer.Tracker
                     else
                     {
                         Rollback();
+                        retVal = trackerCaseInfo.CaseId = Constants.NotAvailable;
                     }
                 }
                 else
@@ -802,12 +803,15 @@ namespace LorriLia.DBLayer.Tracker
                     if (tciOld.GetUdf(udfNum, "Text") != tci.GetUdf(udfNum, "Text"))
                     {
                         string finalValue = tci.GetUdf(udfNum, "Text");
+                        string oldValue = tciOld.GetUdf(udfNum, "Text");
                         if (row["type"].ToString() == Constants.UdfBooleanName)
                         {
                             finalValue = OCConvert.ConvertTrackerBooleanDBToScreen(finalValue);
+                            oldValue = OCConvert.ConvertTrackerBooleanDBToScreen(oldValue);
                         }
 
                         SetParameterValue("@columnName", row["name"]);
+                        SetParameterValue("@oldValue", oldValue);
                         SetParameterValue("@finalValue", finalValue);
                         ExecuteNonQuery();
                     }
@@ -899,7 +903,7 @@ namespace LorriLia.DBLayer.Tracker
                     returnStatus = documentDB.MarkDocumentActive(docIdList, caseId, session.UserId, session.GroupId);
                 }
 
-                if (remDocIdList != null && remDocIdList != "null" && remDocIdList != string.Empty)
+                if (returnStatus == ReturnStatus.DatabaseOperationSuccessful && remDocIdList != null && remDocIdList != "null" && remDocIdList != string.Empty)
                 {
                     returnStatus = documentDB.RemoveAttachments(remDocIdList);
                 }
