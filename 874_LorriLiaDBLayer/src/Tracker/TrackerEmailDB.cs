@@ -429,6 +429,10 @@ namespace LorriLia.DBLayer.Tracker
                     issueDescription = OCString.ConvertHtml(issueDescription);
                     issueDescription += "<br/>** String size exceeded **";
                 }
+                else
+                {
+                    issueDescription = OCString.ConvertHtml(issueDescription);
+                }
             }
             // Inline related-content image tags are swapped for a text placeholder, because those
             // images are saved as separate attachments on the issue.
