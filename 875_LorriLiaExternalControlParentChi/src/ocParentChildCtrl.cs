@@ -134,7 +134,7 @@ namespace LorriLia.ExternalControl.ParentChild
 
                         // Later matches overwrite earlier ones, so with duplicate child values the
                         // last one wins.
-                        if (item[1].Equals(_childSelectedValue))
+                        if (item.Length > 1 && item[1].Equals(_childSelectedValue))
                             _childSelectedIndex = j - 1;
                     }
                     // Only the first parent with a matching value is used, so duplicate parent
