@@ -186,8 +186,8 @@ namespace LorriLia.Extranet.Admin.Component
           
             det = fi.Items.Add ("Security","0");
             di = det.Items.Add(-1, secInfo);
-            di.Items.Add (pswd,txtPassword.Text.Trim());
-            var expDate = txtExpire.SelectedDate != null ? txtExpire.SelectedDate.Value.ToString("yyyy-MM-dd") : string.Empty;
+            di.Items.Add (pswd,chkPassword.Checked ? txtPassword.Text.Trim() : string.Empty);
+            var expDate = chkExpiryDate.Checked && txtExpire.SelectedDate != null ? txtExpire.SelectedDate.Value.ToString("yyyy-MM-dd") : string.Empty;
             di.Items.Add("ExpirationDate", expDate);
 
             return fi.ToXml();
