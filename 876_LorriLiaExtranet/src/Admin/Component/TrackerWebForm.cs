@@ -88,7 +88,7 @@ namespace LorriLia.Extranet.Admin.Component {
             // The tracking-ticket panel shows only for the public form.
             this.pnlTrackingTicket.Visible = !IsSecured;
             this.hdnBinderID.Value = SecondaryID;
-            this.lblBinder.Text = projectName;
+            this.lblBinder.Text = System.Web.HttpUtility.HtmlEncode(projectName);
         }
         
         private string GetShareName() {
@@ -315,7 +315,7 @@ namespace LorriLia.Extranet.Admin.Component {
 
             // Details for binder info.
             detail = details.Items.Add(-1, @"Project");
-            detail.Items.Add(@"name", this.lblBinder.Text);
+            detail.Items.Add(@"name", System.Web.HttpUtility.HtmlDecode(this.lblBinder.Text));
             // Falls back to the id kept in view state by LoadData when the hidden field comes back
             // empty.
             if (string.IsNullOrEmpty(this.hdnBinderID.Value)) {
