@@ -499,9 +499,9 @@ namespace LorriLia.Extranet.Admin.Control {
             step0Details.Items.Add("Mode", Request.Form[this.ddlDetailWindow.UniqueID]);
 
             // step5 (StartWindow)
-            dts = fi.Items.Add(ocr["step"], "5");
+            dts = fi.Items.Add("step", "5");
             step0Details = dts.Items.Add(-1, "StartWindow");
-            step0Details.Items.Add(ocr["Text"], this.txtHome.Text);
+            step0Details.Items.Add("Text", this.txtHome.Text);
 
             return fi.ToXml();
         }
