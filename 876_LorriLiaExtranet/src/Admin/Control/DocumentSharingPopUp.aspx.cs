@@ -271,6 +271,7 @@ namespace LorriLia.Extranet.Admin.Control
                     // Setting addressLink.FolderId is what moves the grid, because LoadGrid reads
                     // the folder from addressLink.
                     ViewState["folderId"] = Convert.ToInt32(commandArgument);
+                    folderId = commandArgument;
                     
                     addressLink.FolderId = Convert.ToInt32(ViewState["folderId"]);
 
@@ -465,11 +466,12 @@ namespace LorriLia.Extranet.Admin.Control
                 string fldStr = string.Empty;
                 string docStr = string.Empty;
 
-                if (IsCheckboxTicked(ref fldStr, ref docStr))
+                if (IsCheckboxTicked(ref fldStr, ref docStr) || ViewState["documentIds"] != null)
                 {
                     string pageIndex = ((OCGrid)sender).CurrentPageIndex.ToString();
 
-                    ViewState["documentIds"] = getValueString(pageIndex);
+                    string valueString = getValueString(pageIndex);
+                    ViewState["documentIds"] = valueString != string.Empty ? valueString : null;
                 }
             }
 
