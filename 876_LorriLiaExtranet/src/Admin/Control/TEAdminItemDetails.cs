@@ -58,7 +58,12 @@ namespace LorriLia.Extranet.Admin.Control
             // Bound only while empty, so on postback the restored items and selection are not
             // thrown away by a rebind.
             if (lstReports.Items.Count <= 0)
+            {
                 LoadListBox();
+                // Re-apply a report id stored by LoadData before the list was bound.
+                ListItem stored = (selectedReportId != "0") ? lstReports.Items.FindByValue(selectedReportId) : null;
+                if (stored != null) stored.Selected = true;
+            }
             if (!IsEditable)
             {
                 lstReports.Enabled = false;
