@@ -204,9 +204,11 @@ namespace LorriLia.Extranet.Admin
                 {
                     case -1:
                         notifyMsg.Text = ocr["Setup information could not be saved"];
+                        notifyMsg.Visible = true;
                         break;
                     case -2:
                         notifyMsg.Text = ocr["You do not have permission to save this item"];
+                        notifyMsg.Visible = true;
                         break;
                     default:
                         Response.Redirect(ocr.AppPath("extranet/admin/AdminStart.aspx"));
