@@ -270,7 +270,7 @@ namespace LorriLia.Extranet.Admin
 
                     // Hashtable.Add throws on a repeated selector, and an empty line makes
                     // values[0] throw.
-                    htCSS.Add(values[0].Trim('.'), values[1].Trim());
+                    htCSS.Add(values[0].Trim('.'), values.Length > 1 ? values[1].Trim() : string.Empty);
                 }
             }
         }
