@@ -129,7 +129,7 @@ namespace LorriLia.Extranet.Admin
                         }
                         else
                         {
-                            if (Convert.ToInt32(protection) == 0 || Convert.ToInt32(protection) == 1)
+                            if (!CheckBoxIsEnabled(protection))
                             {
                                 isChecked = true;
                                 return isChecked;
@@ -140,7 +140,7 @@ namespace LorriLia.Extranet.Admin
                 }
                 else
                 {
-                    if (Convert.ToInt32(protection) == 0 || Convert.ToInt32(protection) == 1)
+                    if (!CheckBoxIsEnabled(protection))
                     {
                         isChecked = true;
                     }
