@@ -111,7 +111,7 @@ namespace LorriLia.Extranet
 			{
 				//Save User login ID in Cookie
 				SetCookieForUserId();
-				FormsAuthentication.SetAuthCookie(txtLogin.Value.Trim(), false);
+				FormsAuthentication.SetAuthCookie(emailAddress, false);
 
 				var ci = new ConfigureInfo(userInfo.UserID, userInfo.OrganizationId, emailAddress);
 
