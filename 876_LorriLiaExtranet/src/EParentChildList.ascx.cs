@@ -75,9 +75,9 @@ namespace LorriLia.Extranet
 			script.Append("', '");
 			script.Append(ddlTT.ClientID);
 			script.Append("', '");
-			script.Append(ParentValue);
+			script.Append(HttpUtility.JavaScriptStringEncode(ParentValue));
 			script.Append("', '");
-			script.Append(ChildValue);   
+			script.Append(HttpUtility.JavaScriptStringEncode(ChildValue));   
 			script.Append("', '");
 			script.Append("');");
 			
