@@ -131,6 +131,7 @@ namespace LorriLia.Extranet.Users.Control
 						inputForm.Visible = false;
 						tdSave.Visible = false;
 						btnCancel.Text = ocres["Return"];
+						return;
 					}
 				}
 
