@@ -202,9 +202,9 @@ namespace LorriLia.Extranet.Users.Control
         protected void FillCalendarEvents(DateTime sltDatetime)
         {
             rptrHeader = GetRepeaterHeader(sltDatetime);
-            // The window runs from midnight of the chosen day to the same time on the next day.
+            // The window runs from midnight of the chosen day to midnight of the next day.
             // Events are returned in the user's zone and filtered to this user and group.
-            DataSet dsEvent = (new CalendarDB()).GetEvents(sltDatetime.Date, sltDatetime.AddDays(1), GroupSelection.Current, userTimeZoneInfo, serverTimeZoneInfo, userId, groupId, -1, -1, string.Empty);            
+            DataSet dsEvent = (new CalendarDB()).GetEvents(sltDatetime.Date, sltDatetime.Date.AddDays(1), GroupSelection.Current, userTimeZoneInfo, serverTimeZoneInfo, userId, groupId, -1, -1, string.Empty);            
             rptrCalendarEvents.DataSource = dsEvent;
             rptrCalendarEvents.DataBind();
         }
@@ -299,6 +299,11 @@ namespace LorriLia.Extranet.Users.Control
 
         protected void btnSave_Click(object sender, EventArgs e)
         {
+            Page.Validate("emailCheck");
+            if (!Page.IsValid)
+            {
+                return;
+            }
             DateTime startTime;
 
             // If none of the radios is checked, the else branch falls through to alternateTime.
@@ -306,6 +311,13 @@ namespace LorriLia.Extranet.Users.Control
             {
                 DateTime customDateWithTime;
                 DateTime sltStartDate = Convert.ToDateTime(ocdpStart.SelectedDate);
+                if (octpStart.SelectedDate == null)
+                {
+                    notifyMsg.IsError = true;
+                    notifyMsg.Text = ocr["Please select a time"];
+                    notifyMsg.Visible = true;
+                    return;
+                }
                 // The time picker's date part is discarded. Only its time of day is added to the
                 // date chosen in the date picker.
                 customDateWithTime = sltStartDate.Add(octpStart.SelectedDate.Value.TimeOfDay);
@@ -338,7 +350,7 @@ namespace LorriLia.Extranet.Users.Control
                                                          Constants.NotAvailable,
                                                          txtDescription.Text.Trim(),
                                                          sltStartTimeUTC,
-                                                         startTime.AddMinutes(Convert.ToDouble(txtDuration.Text)),
+                                                         sltStartTimeUTC.AddMinutes(Convert.ToDouble(txtDuration.Text)),
                                                          EventShowAs.Out,
                                                          string.Empty,
                                                          Constants.NotAvailable,
