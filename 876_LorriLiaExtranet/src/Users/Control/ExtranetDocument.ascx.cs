@@ -44,7 +44,7 @@ namespace LorriLia.Extranet.Users.Control
     private const int featureId = 52;
     private const string featureName = "Drop Site";
     private const string featureItemName = "Dropsite Share";
-    private static ItemInfo sharedItemInfo;
+    private ItemInfo sharedItemInfo;
     protected System.Web.UI.WebControls.Panel panPassword;
     protected System.Web.UI.WebControls.Label lblPassword;
     protected System.Web.UI.WebControls.TextBox txtPassword;
