@@ -99,7 +99,8 @@ namespace LorriLia.Extranet.Users.Control
 		private void OnGetDetails(object sender, CommandEventArgs e)
 		{
 			_settings.CaseID = Convert.ToInt32(e.CommandArgument);
-			((SecureIssueTrackerUserCtrl)Parent).SetViewState("caseId", _settings.CaseID);
+			if (_settings.IsSecure) ((SecureIssueTrackerUserCtrl)Parent).SetViewState("caseId", _settings.CaseID);
+			else ((PublicIssueTrackerUserCtrl)Parent).SetViewState("caseId", _settings.CaseID);
 			if (_settings.IsSecure) ((SecureIssueTrackerUserCtrl)Parent).SetMode(IssueTrackerInputMode.Detail);
 			else ((PublicIssueTrackerUserCtrl)Parent).SetMode(IssueTrackerInputMode.Detail);
 		}
