@@ -126,7 +126,7 @@ namespace LorriLia.Extranet.Users.Control
                     <tr>
                         <td style='white-space: nowrap'>{0}:</td>
                         <td style='padding-right: 10px;'>{1}</td>
-                    </tr>", detail.FieldDisplayLabel, detail.FieldValue);
+                    </tr>", detail.FieldDisplayLabel, HttpUtility.HtmlEncode(detail.FieldValue));
                 }
             }
             litDetails.Text = sb.ToString();
@@ -277,10 +277,18 @@ namespace LorriLia.Extranet.Users.Control
                 // This resets the TimeZone to the UTC Server time zone. 
                 ConfigureInfo cinfo = new ProfileDB().GetLoginSession(userId, settings.GroupID);
                 cinfo.UserTzInfo = cinfo.ServerTzInfo;
+                object previousSession = HttpContext.Current.Session[Constants.LorriLiaSessionName];
                 HttpContext.Current.Session[Constants.LorriLiaSessionName] = cinfo;
 
-                documentAttachment.ObjectId = objectId;
-                documentAttachment.InsertAndRemoveAttachments(false);
+                try
+                {
+                    documentAttachment.ObjectId = objectId;
+                    documentAttachment.InsertAndRemoveAttachments(false);
+                }
+                finally
+                {
+                    HttpContext.Current.Session[Constants.LorriLiaSessionName] = previousSession;
+                }
             }
 
             Response.Redirect(Request.RawUrl);
