@@ -146,6 +146,7 @@ namespace LorriLia.Extranet.Users.Control
         protected void grdCases_PageIndexChanging(object sender, GridPageChangedEventArgs e)
         {
             grdCases.CurrentPageIndex = e.NewPageIndex;
+            LoadData();
         }
     }
 }
