@@ -177,7 +177,7 @@ namespace LorriLia.Extranet.Users
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			sb.Append("<a href=\"");
 			sb.Append("ExtranetTrackerRight.aspx?valx=");
-			sb.Append(coll["valx"]);
+			sb.Append(HttpUtility.HtmlAttributeEncode(coll["valx"]));
 			sb.Append("&type=1");
 			sb.Append("&top=");
 			sb.Append(id.ToString());
@@ -196,7 +196,7 @@ namespace LorriLia.Extranet.Users
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			sb.Append("<a href=\"");
 			sb.Append("ExtranetTrackerRight.aspx?valx=");
-			sb.Append(coll["valx"]);
+			sb.Append(HttpUtility.HtmlAttributeEncode(coll["valx"]));
 			sb.Append("&type=2");
 			sb.Append("&top=");
 			sb.Append(parId.ToString());
