@@ -124,6 +124,7 @@ namespace LorriLia.Extranet.Users
                 if (!UserIsAuthenticated())
                 {
                     error = ocr["You are not authenticated to view this page. Please contact the administrator."];
+                    this.hasStartupError = true;
                     ShowError();
                     return;
                 }
@@ -136,9 +137,12 @@ namespace LorriLia.Extranet.Users
             {
                 List<LorriLia.BusinessLayer.Account.UserInfo> users = new LorriLia.DBLayer.Account.UserDB().GetUsersByGroup(SortByName.UserName, this._groupId, LorriLia.Utils.UserType.Active, null);
                 ArrayList groupAdmins = ( new GroupDB()).GetGroupAdmins(_groupId);
-                var user = users.Find(info => info.UserId == (int)groupAdmins[0]);
-                Utils.ConfigureInfo cInfo = new LorriLia.Utils.ConfigureInfo(user.UserId, this._groupId, user.EmailAddress);
-                HttpContext.Current.Session[Constants.ExtranetSessionName] = cInfo;
+                var user = groupAdmins.Count > 0 ? users.Find(info => info.UserId == (int)groupAdmins[0]) : null;
+                if (user != null)
+                {
+                    Utils.ConfigureInfo cInfo = new LorriLia.Utils.ConfigureInfo(user.UserId, this._groupId, user.EmailAddress);
+                    HttpContext.Current.Session[Constants.ExtranetSessionName] = cInfo;
+                }
             }
         }
 
@@ -149,7 +153,7 @@ namespace LorriLia.Extranet.Users
                 return;
             }
             header.IsExtranetHome = false;
-            header.HomePageUrl = Feature.homePageUrl;
+            header.HomePageUrl = Urls.GetExtranetHomePageUrl(this._groupId);
             header.GroupId = this._groupId;
             LoadControl();
 
