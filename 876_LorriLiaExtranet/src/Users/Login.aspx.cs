@@ -166,7 +166,7 @@ namespace LorriLia.Extranet.Users
             //Create New Session
             SetCookieForUserId();
 
-            System.Web.Security.FormsAuthentication.SetAuthCookie(txtLogin.Value.Trim(), false);
+            System.Web.Security.FormsAuthentication.SetAuthCookie(emailAddress.Trim(), false);
             ProfileDB profileDB = new ProfileDB();
             LorriLia.Utils.ConfigureInfo sessionInfo = profileDB.GetLoginSession(user.UserID, this._groupId);
             GeneralUserProfile userProfile = profileDB.GetGeneralUserProfile(user.UserID);
