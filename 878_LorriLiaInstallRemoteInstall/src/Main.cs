@@ -247,6 +247,8 @@ namespace LorriLia.Install.RemoteInstall
             catch (Exception ex)
             {
                  log.WriteError("LorriLia SetupDB Installer",  ex.Message);
+                 MessageBox.Show(ex.Message, "LorriLia SetupDB Installer");
+                 return false;
             }
             finally
             {
