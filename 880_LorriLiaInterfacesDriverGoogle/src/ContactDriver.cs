@@ -797,11 +797,11 @@ namespace LorriLia.Interfaces.Driver.Google
       string notes = DriverUtils.ReplaceDBNull(dr["description"], string.Empty);
       if (notes != string.Empty)
       {
-        // The marker is appended only when there were no user notes. When user notes follow, they
-        // are joined with a single newline and no marker, so FillDataRow keeps the whole text as
-        // the description on the next read.
+        // The marker is appended after the description. When user notes follow, they are placed
+        // below the marker, so FillDataRow reads only the text before the marker as the
+        // description on the next read.
         userData = userData == string.Empty ? notes + "\n\n*** Do not write below this line or remove this line ***" :
-                                              notes + "\n" + userData;
+                                              notes + "\n" + standardOCNoteString + "\n" + userData;
       }
 
       contactItem.Content = userData;
