@@ -65,6 +65,7 @@ namespace LorriLia.Interfaces.Driver.Google
             catch (Exception e)
             {
                 mLogger?.WriteError("Driver.Google.ContactDriver.GetSignature", "Error: " + e.Message);
+                throw;
             }
 
             return dsSchema;
@@ -151,8 +152,9 @@ namespace LorriLia.Interfaces.Driver.Google
             catch (System.Exception e)
             {
                 // An exception drops every result, even for contacts that may already have been
-                // created.
+                // created; one error row is returned instead.
                 mLogger?.WriteError("Driver.Google.ContactDriver.Insert", "Error: " + e.Message);
+                AddErrorRow(dsReturnValueSchema, e.Message);
             }
             return dsReturnValueSchema;
         }
@@ -188,6 +190,7 @@ namespace LorriLia.Interfaces.Driver.Google
             catch (System.Exception e)
             {
                 mLogger?.WriteError("Driver.Google.ContactDriver.Update", "Error: " + e.Message);
+                AddErrorRow(dsReturnValueSchema, e.Message);
             }
             return dsReturnValueSchema;
         }
@@ -350,6 +353,14 @@ namespace LorriLia.Interfaces.Driver.Google
                 dataRow["tag"] = signature.Tag;
                 mLogger?.WriteDebug("Google.ContactDriver::FillReturnDataRow", "Successfully got contact details from Google, SID : " + dataRow["sid"]);
             }
+        }
+
+        private void AddErrorRow(DataSet dsReturnValueSchema, string message)
+        {
+            DataRow dataRow = dsReturnValueSchema.Tables[0].NewRow();
+            dataRow["errorNumber"] = -1;
+            dataRow["errorDescription"] = message;
+            dsReturnValueSchema.Tables[0].Rows.Add(dataRow);
         }
 
         #endregion
