@@ -20,7 +20,7 @@ namespace LorriLia.Interfaces.Driver.Peachtree
         private Log mLogger;
 
         /// <summary>
-        /// Insert appends to this file and GetDataSet deletes and rebuilds it, so both share one
+        /// Insert and GetDataSet each delete and rebuild this file, so both share one
         /// file under the application base directory.
         /// </summary>
         private string mFilePath = AppDomain.CurrentDomain.BaseDirectory + "Customers.xml";
@@ -42,8 +42,8 @@ namespace LorriLia.Interfaces.Driver.Peachtree
                 appObj = PeachtreeUtil.getApplication;
                 String[] retGUID = null;
                 mLogger.WriteInfo("Driver-PeachTree-Account", "Started Creating accounts xml file");
-                // AddCustomerXML loads any existing Customers.xml and appends to it, so customers
-                // left over from an earlier run are in the file and get imported again.
+                // AddCustomerXML starts Customers.xml afresh, so only the customers in ds are
+                // in the file and get imported.
                 AddCustomerXML(ds);
                 mLogger.WriteInfo("Driver-PeachTree-Account", "Completed Creating accounts xml file");
                 mLogger.WriteInfo("Driver-PeachTree-Account", "Started exporting accounts from xml file to PeachTree Accounting");
@@ -207,13 +207,15 @@ namespace LorriLia.Interfaces.Driver.Peachtree
         }
 
         /// <summary>
-        /// Builds one PAW_Customer element per row and appends it under the existing root, creating
-        /// a bare PAW_Customers root file when none exists.
+        /// Builds one PAW_Customer element per row into a fresh Customers.xml under a new
+        /// PAW_Customers root.
         /// </summary>
         private void AddCustomerXML(DataSet ds)
         {
             XmlDocument myXmlDoc = new XmlDocument();
             myXmlDoc.XmlResolver = null;
+            if (File.Exists(mFilePath))
+                File.Delete(mFilePath);
             try
             {
                 myXmlDoc.Load(mFilePath);
