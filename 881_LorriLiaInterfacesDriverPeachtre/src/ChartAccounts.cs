@@ -62,13 +62,17 @@ namespace LorriLia.Interfaces.Driver.Peachtree
                                 }
                             }
                             // A row is added for every record, even one with no ID or Description
-                            // tag. Any failure is swallowed and returns the rows read so far.
+                            // tag. Any failure is logged and passed on to the caller.
                             ds.Tables[0].Rows.Add(dr);
                         }
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Trace.TraceError("ChartAccounts.GetDataSet failed: " + ex);
+                throw;
+            }
             return ds;
         }
     }
