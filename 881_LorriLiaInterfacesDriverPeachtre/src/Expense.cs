@@ -60,9 +60,8 @@ namespace LorriLia.Interfaces.Driver.Peachtree
                         {
                             mLogger.WriteInfo("Driver-PeachTree-Expense", "Started exporting Expense detail with id " + dr["sid"].ToString() + " to PeachTree Accounting");
                             String[] retGUID = null;
-                            // If expenseAddXml returns early because neither the customer nor the
-                            // job resolved, Expenses.xml is not rewritten, and the import below
-                            // reads whatever the file last held.
+                            // If neither the customer nor the job resolves, expenseAddXml throws
+                            // before Expenses.xml is rewritten, and the row is reported as failed.
                             expenseAddXml(dr, ++tkt);
                             Import objImport = (Import)appObj.CreateImporter(PeachwIEObj.PeachwIEObj_ExpenseTicketsRegister);
                             objImport.ClearImportFieldList();
@@ -155,7 +154,7 @@ namespace LorriLia.Interfaces.Driver.Peachtree
 
                 // At least one of the customer or the job must resolve to an ID. Otherwise no file
                 // is written.
-                if (cust.Equals(empty) && job.Equals(empty)) { return; }
+                if (cust.Equals(empty) && job.Equals(empty)) { throw new Exception("Neither the customer nor the project of expense " + dr["sid"].ToString() + " could be matched."); }
                 /* Rows */
                 XmlNode element = myXmlDoc.DocumentElement;
                 // The ticket element has the same name as the root element and is nested inside
