@@ -61,6 +61,10 @@ namespace LorriLia.Interfaces.Driver.Peachtree
             catch (Exception exp)
             {
                 PeachtreeUtil.LogException(mLogger, "PT >> ExpenseTypes >> Insert >>", "Failed to Insert ExpenseTypes ", exp);
+                DataRow errorRow = dsReturnValue.Tables[0].NewRow();
+                errorRow["errorNumber"] = System.Runtime.InteropServices.Marshal.GetHRForException(exp);
+                errorRow["errorDescription"] = exp.Message;
+                dsReturnValue.Tables[0].Rows.Add(errorRow);
             }
             return dsReturnValue;
         }
