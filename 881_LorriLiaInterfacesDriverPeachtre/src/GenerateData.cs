@@ -154,7 +154,7 @@ namespace LorriLia.Interfaces.Driver.Peachtree
                                                 {
                                                     dr["payIndex"] = count;
                                                     dr["rate"] = node.InnerText;
-                                                    ds.Tables[0].Rows.Add(dr);
+                                                    ds.Tables[0].Rows.Add(dr.ItemArray);
                                                 }
                                                 if (node.InnerText.Equals("0.00"))
                                                     countZero++;
