@@ -155,8 +155,8 @@ namespace LorriLia.Interfaces.Driver.Peachtree
         }
 
         /// <summary>
-        /// Opens the company only once per process. After that it returns empty without checking
-        /// the credentials again. A non-empty result is a message meant for the user.
+        /// Opens the company only once until closeCompany. Until then it returns empty without
+        /// checking the credentials again. A non-empty result is a message meant for the user.
         /// </summary>
         public static string openCompany(string userId, string passWord)
         {
@@ -169,12 +169,13 @@ namespace LorriLia.Interfaces.Driver.Peachtree
         }
 
         /// <summary>
-        /// Throws NullReferenceException if no company was ever opened. App is left set afterwards,
-        /// so openCompany will not log in again.
+        /// Throws NullReferenceException if no company was ever opened. App is cleared afterwards,
+        /// so the next openCompany logs in again.
         /// </summary>
         public static void closeCompany()
         {
             App.CloseCompany();
+            App = null;
         }
         #region AppObject  
         private static string AppObject(string userId, string passWord)
@@ -185,10 +186,12 @@ namespace LorriLia.Interfaces.Driver.Peachtree
                 App = (PW.Application)Login.GetApplication(userId, passWord);
 
                 #region Company Open
-                // The company file is opened only if Peachtree has none open. If another company
-                // is already open, it is left as it is.
-                if (App.CompanyPath == String.Empty)
+                // The company file is opened unless it is already the open one. If another company
+                // is already open, it is closed first.
+                if (App.CompanyPath == String.Empty || new DirectoryInfo(App.CompanyPath).FullName.ToLower() != CompanyFilePath.ToLower())
                 {
+                    if (App.CompanyPath != String.Empty)
+                        App.CloseCompany();
                     // Using the earlier saved company path, we try to open the company
                     App.OpenCompany(CompanyFilePath);
 
