@@ -65,6 +65,11 @@ namespace LorriLia.Interfaces.Driver.Peachtree
             catch (Exception ex)
             {
                 PeachtreeUtil.LogException(mLogger, "PT >> ServiceItems >> Insert >>", "Failed to Insert ServiceItems ", ex);                
+                System.Data.DataRow drError = dsReturnValue.Tables[0].NewRow();
+                drError["sid"] = string.Empty;
+                drError["errorNumber"] = System.Runtime.InteropServices.Marshal.GetHRForException(ex);
+                drError["errorDescription"] = ex.Message;
+                dsReturnValue.Tables[0].Rows.Add(drError);
             }
 
             return dsReturnValue;
@@ -153,11 +158,13 @@ namespace LorriLia.Interfaces.Driver.Peachtree
 
 
         /// <summary>
-        /// Appends one PAW_Item per row; only a missing file starts a fresh PAW_Items root, any
-        /// other load error propagates to Insert's catch.
+        /// Writes one PAW_Item per row into a fresh Services.xml under a new PAW_Items root.
         /// </summary>
         private void serviceAddXml(DataSet ds)
         {
+            // Removed first so the import only sees the rows written here.
+            if (File.Exists(mFilePath)) File.Delete(mFilePath);
+
             XmlDocument xDoc = new XmlDocument();
 
             try
