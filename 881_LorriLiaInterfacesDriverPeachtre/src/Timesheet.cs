@@ -160,9 +160,10 @@ namespace LorriLia.Interfaces.Driver.Peachtree
             }
 
 
-            // With neither customer nor job found, nothing is saved and the previous row's file
-            // remains; the import that follows still runs on that file.
-            if (custID.Equals(empty) && jobID.Equals(empty)) return;
+            // With neither customer nor job found, nothing is saved and the row is reported as
+            // failed.
+            if (custID.Equals(empty) && jobID.Equals(empty))
+                throw new Exception("Customer or project for the timesheet could not be found");
             //Headers Begins
             XmlNode Node = xDoc.DocumentElement;
 
@@ -269,11 +270,9 @@ namespace LorriLia.Interfaces.Driver.Peachtree
 
             //Converting duration into the format as Peachtree requires
             double hrs = Convert.ToDouble(dr["timeDuration"]);
-            // Hours are shown with two decimals and the point made a colon, e.g. 1.5 becomes
-            // "1.50" then "1:50", so the part after the colon is hundredths of an hour, not
-            // minutes.
-            string tm = hrs.ToString("f2");
-            tm = tm.Replace('.',':');
+            // Hours are shown as hours and minutes, e.g. 1.5 becomes "1:30".
+            int totalMin = (int)Math.Round(hrs * 60);
+            string tm = (totalMin / 60).ToString() + ":" + (totalMin % 60).ToString("D2");
 
             XmlElement Duration = xDoc.CreateElement("Duration");
             Duration.InnerText = tm;
