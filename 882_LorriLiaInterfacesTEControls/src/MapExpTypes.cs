@@ -267,14 +267,15 @@ namespace LorriLia.Interfaces.TE.Controls
         }
 
         /// <summary>
-        /// Example: "(A) = (B)" is trimmed to "A) = (B". Then the first '(' and the first ')' are
-        /// removed, giving "A = B".
+        /// Example: "(A) = (B)" is trimmed to "A) = (B". Then the ')' and '(' around the
+        /// separator are removed, giving "A = B".
         /// </summary>
         public string ProcessUnMapString(string str, char [] splCharArray)
         {
-            str = str.Trim(new char[] { splCharArray[0], splCharArray[1] });
-            str = str.Remove(str.IndexOf(splCharArray[0]), 1);  
-            str = str.Remove(str.IndexOf(splCharArray[1]), 1);   
+            str = str.Substring(1, str.Length - 2);
+            int pos = str.IndexOf(splCharArray[1] + mSeperator + splCharArray[0]);
+            str = str.Remove(pos + 1 + mSeperator.Length, 1);
+            str = str.Remove(pos, 1);
             return str;
         }
         #endregion
