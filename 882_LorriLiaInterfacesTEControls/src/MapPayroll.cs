@@ -81,7 +81,8 @@ namespace LorriLia.Interfaces.TE.Controls
 			mLogger.WriteInfo("MapPayroll","Entering into Mapping Payroll screen");
 			FillPayrollList1();
 			FillPayrollList2();
-			// This runs before isInitialized is set, so the combo events it triggers are ignored.
+			isInitialized = false;
+			// This runs while isInitialized is false, so the combo events it triggers are ignored.
 			FillEmptyPayroll();
 			FillMapLists();
 			isInitialized = true;
