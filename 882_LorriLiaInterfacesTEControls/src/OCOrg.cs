@@ -44,6 +44,8 @@ namespace LorriLia.Interfaces.TE.Controls
             // already saved it. With none, the screen does not validate.
             if (cmbOrganization.Items.Count > 1)
             {
+                if (cmbOrganization.SelectedValue == null)
+                    return false;
                 Properties.Settings.Default.OrgID = cmbOrganization.SelectedValue.ToString();
                 Properties.Settings.Default.OrgName = cmbOrganization.Text.ToString();
                 Properties.Settings.Default.Save();
