@@ -10,7 +10,7 @@ namespace LorriLia.Interfaces.TE.Mapping
     /// <summary>
     /// Each collection is null until its first Add or a load from XML that contains it, so Get and
     /// Remove callers must expect a NullReferenceException on a category that was never filled,
-    /// while the Contains methods return false instead.
+    /// while the Contains methods return false and GetPayrollDriver2Item uses its fallback instead.
     /// </summary>
     [Serializable]
     public class TEMapping
@@ -280,7 +280,7 @@ namespace LorriLia.Interfaces.TE.Mapping
         /// </summary>
         public TEItem GetPayrollDriver2Item(string driver1Id)
         {
-            TEItem item = this.GetDriver2Item(this.PayRollItems, driver1Id);
+            TEItem item = this.PayRollItems == null ? null : this.GetDriver2Item(this.PayRollItems, driver1Id);
             if (item == null && !this.IsUnsetPayrollItemEmpty())
             {
                 item = this.UnsetPayrollItem;
@@ -678,13 +678,16 @@ namespace LorriLia.Interfaces.TE.Mapping
 
         /// <summary>
         /// Writes the XML with StreamWriter's default UTF-8 encoding, replacing any existing file.
-        /// If serialization fails, SerializeObject returns null and the file is left empty. The
-        /// writer is not closed if an exception is thrown.
+        /// If serialization fails, SerializeObject returns null and the existing file is left
+        /// untouched. The writer is not closed if an exception is thrown.
         /// </summary>
         public void toXML(string fileName)
         {
+            string xml = SerializeObject(this);
+            if (xml == null)
+                return;
             TextWriter xw = new StreamWriter(fileName);
-            xw.Write(SerializeObject(this));
+            xw.Write(xml);
             xw.Close();
         }
 
