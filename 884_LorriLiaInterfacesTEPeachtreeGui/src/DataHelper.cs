@@ -417,9 +417,9 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                 for (int i = 0; i < exportingds.Tables[0].Rows.Count; i++)
                 {
                     DataRow r = exportingds.Tables[0].Rows[i];
-                    // A DBNull accountSid is looked up as an empty string.
+                    // A DBNull accountSid is read as an empty string and left unmapped.
                     string acctid = Convert.IsDBNull(r["accountSid"]) ? string.Empty : r["accountSid"].ToString();
-                    if (acctid.Trim().Length < 0)
+                    if (acctid.Trim().Length == 0)
                     {
                     }
                     else
@@ -768,9 +768,9 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                 for (int i = 0; i < exportingds.Tables[0].Rows.Count; i++)
                 {
                     DataRow r = exportingds.Tables[0].Rows[i];
-                    // A DBNull accountSid is looked up as an empty string.
+                    // A DBNull accountSid is read as an empty string and left unmapped.
                     string acctid = Convert.IsDBNull(r["accountSid"])?string.Empty:r["accountSid"].ToString();
-                    if (acctid.Trim().Length < 0)
+                    if (acctid.Trim().Length == 0)
                     {
                     }
                     else
