@@ -109,8 +109,11 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
             Properties.Settings.Default.OcPassword = "";
             Properties.Settings.Default.OrgID = "";
             Properties.Settings.Default.OrgName = "";
+            Properties.Settings.Default.PeachTreeLocation = "";
+            TEData.Mapping = new TEMapping();
             // Without Save the cleared values would not persist.
             Properties.Settings.Default.Save();
+            this.SetPTOption();
 
         }
 
