@@ -191,9 +191,9 @@ namespace LorriLia.Invoice.Admin
 					this.txtNotes.Text = profileObj.Notes;
 					this.ddlCurrency.ClearSelection();
 					this.ddlCountry.ClearSelection();
-					// The country is matched by display text while the save stores the item value;
+					// The country is matched by item value, as stored by the save;
 					// a missing match leaves nothing selected.
-					this.SetListItem(ddlCountry.Items.FindItemByText((string) profileObj.Country.ToString())) ;
+					this.SetListItem(ddlCountry.Items.FindItemByValue((string) profileObj.Country.ToString())) ;
 					this.SetListItem(ddlCurrency.Items.FindItemByValue((string) profileObj.Currency.ToString())) ;
 					tbInvoicePrefix.Text = profileObj.InvoicePrefix ;
 				}
@@ -342,7 +342,17 @@ namespace LorriLia.Invoice.Admin
             int fullImageHeight = 115;
             string uploadPath = LorriLia.Utils.Constants.GetUploadApplicationPath(SessionSettings.GroupId, 31, -2);
             string fileName = OCConvert.ToUploadGroupPath(uploadPath) + "\\logo.gif";
-			Bitmap sourceImage = ((Bitmap)System.Drawing.Image.FromStream((Stream) inpPhotoName.PostedFile.InputStream));
+			Bitmap sourceImage;
+			try
+			{
+				sourceImage = ((Bitmap)System.Drawing.Image.FromStream((Stream) inpPhotoName.PostedFile.InputStream));
+			}
+			catch (ArgumentException)
+			{
+				notifyMsg.Text = ocr["Not a valid image file."];
+				notifyMsg.Visible = true;
+				return false;
+			}
 			int imgSourceWidth = sourceImage.Width;
             int srcHeight = sourceImage.Height;
 			int firstMarginHeight1 = 0;
@@ -351,7 +361,7 @@ namespace LorriLia.Invoice.Admin
             {
                 fullImageHeight = 115;
                 // The width scales with the height, e.g. 460x230 becomes 230x115.
-                fullImageWidth = (imgSourceWidth * 115) / srcHeight;
+                fullImageWidth = Math.Max(1, (imgSourceWidth * 115) / srcHeight);
 				// fullImageHeight is already 115 here, so this margin is always 0.
 				secondMarginHeight1 = (115 - fullImageHeight)/2;
 				firstMarginHeight1 = 0;
