@@ -60,11 +60,10 @@ namespace LorriLia.Invoice.Admin
             TextBox txtDesc = ((TextBox) e.Item.FindControl("txtDesc"));
             termHash["description"] = txtDesc.Text.Trim();
             OCNumericTextBox tb = (OCNumericTextBox)e.Item.FindControl("tbDiscount");
-            // Unlike insert, update converts the numeric boxes directly, so an empty discount or
-            // due-days box throws here instead of falling back to 0.
-            termHash["discount"] = Convert.ToInt32(tb.Text.Trim());
+            // As in insert, an empty discount or due-days box is stored as 0.
+            termHash["discount"] = tb.Text.Trim() == string.Empty ? 0 : Convert.ToInt32(tb.Text.Trim());
             tb = (OCNumericTextBox)e.Item.FindControl("tbDueDays");
-            termHash["no_of_days"] = Convert.ToInt32(tb.Text.Trim());
+            termHash["no_of_days"] = tb.Text.Trim() == string.Empty ? 0 : Convert.ToInt32(tb.Text.Trim());
 
             // The name is checked only after both numbers are converted, so a conversion failure
             // comes before the empty-name message.
