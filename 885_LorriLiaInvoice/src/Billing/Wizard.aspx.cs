@@ -251,9 +251,8 @@ namespace LorriLia.Invoice.Billing
                         var description = (System.Web.UI.WebControls.Literal)gridItem.FindControl("litDescription");
                         var date = (System.Web.UI.WebControls.Literal)gridItem.FindControl("litDate");
                         // Ids are collected as a comma list for marking entries as invoiced.
-                        // Contains is a substring test, so an id such as 12 is skipped when 123 is
-                        // already in the list.
-                        itemIds = itemIds.Contains(hdnId.Value) ? itemIds : itemIds + "," + hdnId.Value;
+                        // Each id is matched whole between commas, so it is added only once.
+                        itemIds = ("," + itemIds + ",").Contains("," + hdnId.Value + ",") ? itemIds : itemIds + "," + hdnId.Value;
                         // Rows are grouped by consecutive runs of the same name, so the grid must
                         // be ordered by person. A name that reappears after another person starts
                         // a second summary line.
@@ -318,7 +317,7 @@ namespace LorriLia.Invoice.Billing
                         var hdnId = (System.Web.UI.WebControls.HiddenField)gridItem.FindControl("hdnId");
                         var description = (System.Web.UI.WebControls.Literal)gridItem.FindControl("litDescription");
                         var date = (System.Web.UI.WebControls.Literal)gridItem.FindControl("litDate");
-                        itemIds = itemIds.Contains(hdnId.Value) ? itemIds : itemIds + "," + hdnId.Value;
+                        itemIds = ("," + itemIds + ",").Contains("," + hdnId.Value + ",") ? itemIds : itemIds + "," + hdnId.Value;
                         // lastName holds the previous row's date here, not a name. Grouping
                         // depends on the grid being ordered by date.
                         if (date.Text != lastName)
@@ -371,7 +370,7 @@ namespace LorriLia.Invoice.Billing
                         var hdnId = (System.Web.UI.WebControls.HiddenField)gridItem.FindControl("hdnId");
                         var description = (System.Web.UI.WebControls.Literal)gridItem.FindControl("litDescription");
                         var date = (System.Web.UI.WebControls.Literal)gridItem.FindControl("litDate");
-                        itemIds = itemIds.Contains(hdnId.Value) ? itemIds : itemIds + "," + hdnId.Value;
+                        itemIds = ("," + itemIds + ",").Contains("," + hdnId.Value + ",") ? itemIds : itemIds + "," + hdnId.Value;
                         var item = new InvoiceItem
                                         {
                                             UnitCost = string.IsNullOrEmpty(rate.Text) ? 0 : Convert.ToDouble(rate.Text),
