@@ -348,7 +348,7 @@ namespace LorriLia.Invoice
                     // false from onclick stops the postback.
                     if (dr["invoice_status"].ToString() == "Void" || dr["invoice_status"].ToString() == "Success")
                     {
-                        string m1 = String.Format("This is a {0} Invoice, do you still want to edit the invoice",GetStatus(dr["invoice_status"].ToString()));
+                        string m1 = String.Format("This is a {0} Invoice, do you still want to edit the invoice", dr["invoice_status"].ToString() == "Success" ? "Paid in Full" : dr["invoice_status"].ToString());
                         btnInvoiceEdit.Attributes.Add("onclick", "javascript:{val=window.confirm('" + ocr[m1] + "?');if (!val)return false;}");
                     }
                 }
@@ -580,6 +580,10 @@ namespace LorriLia.Invoice
             StringBuilder ids = new StringBuilder();
             CheckBox cb;
             GridDataItem dataItem;
+            if (dsInvoices == null)
+            {
+                dsInvoices = idb.GetInvoiceListByFilter((int)orgId, (Helper.InvoiceListFilter)Convert.ToInt32(ddlFilters.SelectedValue), false, true, Convert.ToString(ViewState["searchStr"]));
+            }
             for (int i = 0; i < grdTopRecInvoices.MasterTableView.Items.Count; i++)
             {
                 dataItem = (GridDataItem)grdTopRecInvoices.MasterTableView.Items[i];
@@ -692,7 +696,7 @@ namespace LorriLia.Invoice
         {
             // The search text goes through GetStatus so that typing a status label searches by its
             // stored code.
-            ViewState["searchStr"] = GetStatus(RadSearchBox1.Text.Trim());
+            ViewState["searchStr"] = (RadSearchBox1.Text.Trim() == "Paid in Full" || RadSearchBox1.Text.Trim() == "Partially Paid") ? GetStatus(RadSearchBox1.Text.Trim()) : RadSearchBox1.Text.Trim();
             LoadInvoices();
         }
 
@@ -705,7 +709,7 @@ namespace LorriLia.Invoice
         protected void NewCaseListPage(object sender, GridPageChangedEventArgs e)
         {
             OCGrid grid = (OCGrid)sender;            
-            grid.CurrentPageIndex = e.NewPageIndex;
+            grid.CurrentPageIndex = currentPageIndex = e.NewPageIndex;
             LoadInvoices();
         }
 
@@ -796,7 +800,7 @@ namespace LorriLia.Invoice
             if (e.CommandName == "Search")
             {
                 // This is the same label-to-code conversion as in btnSearch_Click.
-                ViewState["searchStr"] = GetStatus(RadSearchBox1.Text.Trim());
+                ViewState["searchStr"] = (RadSearchBox1.Text.Trim() == "Paid in Full" || RadSearchBox1.Text.Trim() == "Partially Paid") ? GetStatus(RadSearchBox1.Text.Trim()) : RadSearchBox1.Text.Trim();
                 LoadInvoices();
             }
         }
