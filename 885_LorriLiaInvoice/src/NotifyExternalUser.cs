@@ -43,8 +43,11 @@ namespace LorriLia.Invoice
             catch (WebException ex)
             {
                 HttpWebResponse response = (HttpWebResponse)ex.Response;
-                StreamReader response_stream1 = new StreamReader(response.GetResponseStream());
-                string responsestring1 = response_stream1.ReadToEnd();
+                if (response != null)
+                {
+                    StreamReader response_stream1 = new StreamReader(response.GetResponseStream());
+                    string responsestring1 = response_stream1.ReadToEnd();
+                }
             }
 
             if (webresponse != null)
