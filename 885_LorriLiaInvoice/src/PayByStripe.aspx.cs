@@ -120,12 +120,15 @@ namespace LorriLia.Invoice
                 StripePublicKey = gateWayInfo.BusinessAccount;
 
 
-            ddlCountry.Items.Clear();
-            var ds = new DBLayer.Framework.GeneralDB().GetCountries(false, false);
-            ddlCountry.DataSource = ds;
-            ddlCountry.DataTextField = "name";
-            ddlCountry.DataValueField = "id";
-            ddlCountry.DataBind();
+            if (!IsPostBack)
+            {
+                ddlCountry.Items.Clear();
+                var ds = new DBLayer.Framework.GeneralDB().GetCountries(false, false);
+                ddlCountry.DataSource = ds;
+                ddlCountry.DataTextField = "name";
+                ddlCountry.DataValueField = "id";
+                ddlCountry.DataBind();
+            }
         }
 
         protected override void OnInit(EventArgs e)
