@@ -98,7 +98,7 @@ namespace LorriLia.Invoice
                     int userQuantity = Convert.ToInt32(Request.Form["userQuantity"]);
 
                     var priceService = new Stripe.PriceService();
-                    var price = priceService.Get(this.hdnUserPriceId.Value);
+                    var price = priceService.Get(this.hdnUserPriceId.Value, new Stripe.PriceGetOptions { Expand = new List<string> { "product" } });
 
                     this.lblProduct.Text = string.Format("{0} ({1} user(s))", price.Product.Name, userQuantity);
                     this.lblPeriod.Text = price.Recurring.Interval.ToString();
@@ -173,6 +173,7 @@ namespace LorriLia.Invoice
                     catch (StripeException ex)
                     {
                         Console.WriteLine($"Failed to create subscription.{ex}");
+                        throw;
                     }
                 }
                 else
@@ -341,12 +342,12 @@ namespace LorriLia.Invoice
                         + string.Format("&exp_yr={0}", card.ExpYear)
                         + "&card_id=" + card.Id
                         + "&customer_id=" + cust.Id
-                        + "&addr1=" + cust.Address.Line1
-                        + "&addr2=" + cust.Address.Line2
-                        + "&city=" + cust.Address.City
-                        + "&state=" + cust.Address.State
-                        + "&country=" + cust.Address.Country
-                        + "&zip=" + cust.Address.PostalCode
+                        + "&addr1=" + HttpUtility.UrlEncode(cust.Address.Line1)
+                        + "&addr2=" + HttpUtility.UrlEncode(cust.Address.Line2)
+                        + "&city=" + HttpUtility.UrlEncode(cust.Address.City)
+                        + "&state=" + HttpUtility.UrlEncode(cust.Address.State)
+                        + "&country=" + HttpUtility.UrlEncode(cust.Address.Country)
+                        + "&zip=" + HttpUtility.UrlEncode(cust.Address.PostalCode)
                         + "&isSuccess=yes&REBID=" + subscriptionId;
                     Response.Redirect(transURL);
                     #endregion
