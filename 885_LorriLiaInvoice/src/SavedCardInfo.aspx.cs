@@ -29,8 +29,8 @@ namespace LorriLia.Invoice
             string cardExpiryYear = Request.QueryString["cardExpiryYear"];
 
             litBrand.Text = GetCardBrandIcon(cardBrand);
-            lblCardNumber.Text = "•••• " + cardLast4;
-            lblExpiry.Text = cardExpiryMonth + "/" + cardExpiryYear;
+            lblCardNumber.Text = "•••• " + Server.HtmlEncode(cardLast4);
+            lblExpiry.Text = Server.HtmlEncode(cardExpiryMonth) + "/" + Server.HtmlEncode(cardExpiryYear);
             tdMsg.Style.Add("background", "lightGreen");
         }
 
