@@ -45,7 +45,7 @@ namespace LorriLia.Invoice
                 invoice.InternalMemo = Request.Form["InternalMemo"];
                 invoice.CreatedUser = invoice.ModifiedUser = user;
                 invoice.Organization = Organization;
-                int accid = (Request.Form["OCAccountMetaId"].ToString() == string.Empty) ? -1 : Convert.ToInt32(Request.Form["OCAccountMetaId"]);
+                int accid = string.IsNullOrEmpty(Request.Form["OCAccountMetaId"]) ? -1 : Convert.ToInt32(Request.Form["OCAccountMetaId"]);
                 invoice.Account = (new MetaDB()).CreateOrRetriveAccountMeta(accid, Organization, user,
                 Request.Form["accountName"], Request.Form["accountNumber"],
                 Request.Form["mainPhone"], Request.Form["otherPhone"],
@@ -82,7 +82,7 @@ namespace LorriLia.Invoice
                 invoice.Total = total;
 
                 string tmpnum = idb_local.ProcessInvoice(invoice);
-                int customDataId = idb_local.InsertInvoiceCustomData(invoice.InvoiceId, BaseConversion.FromBase64UrlSafeString(Request.Form["customData"].Replace("'","\"")), Request.Form["notifyUrl"], Request.Form["successUrl"], Request.Form["cancelUrl"]);
+                int customDataId = idb_local.InsertInvoiceCustomData(invoice.InvoiceId, BaseConversion.FromBase64UrlSafeString((Request.Form["customData"] ?? string.Empty).Replace("'","\"")), Request.Form["notifyUrl"], Request.Form["successUrl"], Request.Form["cancelUrl"]);
 
                 Response.Redirect(ocr.AppPath("invoice/payInvoice.aspx?orgId=" + Organization + "&invId=" + invoice.InvoiceId + "&custom_Id=" + customDataId + ((string.IsNullOrEmpty(Request.Form["LoggedInUserId"])) ? "" : "&LoggedInUserId=" + Request.Form["LoggedInUserId"])));
             }
