@@ -609,11 +609,11 @@ namespace LorriLia.Invoice
 
         public static string Message
         {
-            get { return NewInvoice.message; }
-            set { NewInvoice.message = value; }
+            get { return System.Web.HttpContext.Current.Session["NewInvoice.Message"] as string; }
+            set { System.Web.HttpContext.Current.Session["NewInvoice.Message"] = value; }
         }
 
-        [System.Web.Services.WebMethod]
+        [System.Web.Services.WebMethod(EnableSession = true)]
         public static void ConfirmMesssage(string message)
         {
             Message = message;
@@ -673,7 +673,7 @@ namespace LorriLia.Invoice
                 this.ViewState["totalcount"] = dt.Rows.Count;
 
                 OcButton btnInsert = (OcButton)item.FindControl((item is IGridInsertItem) ? "btnItemSave" : "btnUpdate");
-                btnInsert.Attributes.Add("onclick", string.Format("newconfirm('{0}', '{1}', '{2}', '{3}', '{4}', '{5}')", cost.ClientID, desc.ClientID, unitCost, description, count, dt.Rows.Count));
+                btnInsert.Attributes.Add("onclick", string.Format("newconfirm('{0}', '{1}', '{2}', '{3}', '{4}', '{5}')", cost.ClientID, desc.ClientID, unitCost, System.Web.HttpUtility.JavaScriptStringEncode(description), count, dt.Rows.Count));
             }
         }
 
@@ -818,7 +818,7 @@ namespace LorriLia.Invoice
 
                 if (newitem != null)
                 {
-                    btnInsert.Attributes.Add("onclick", string.Format("newconfirm('{0}', '{1}', '{2}', '{3}', '{4}', '{5}')", edUnitCost.ClientID, edItemDesc.ClientID, newitem.UnitCost, newitem.ItemDescription, newitem.Count, newitem.Totalcount));
+                    btnInsert.Attributes.Add("onclick", string.Format("newconfirm('{0}', '{1}', '{2}', '{3}', '{4}', '{5}')", edUnitCost.ClientID, edItemDesc.ClientID, newitem.UnitCost, System.Web.HttpUtility.JavaScriptStringEncode(newitem.ItemDescription), newitem.Count, newitem.Totalcount));
                 }
             }
             if (e.Item is GridHeaderItem)
@@ -1387,6 +1387,7 @@ namespace LorriLia.Invoice
             {
                 invObj.GrandTotal += GetRowTotal(itm);
             }
+            invObj.GrandTotal = invObj.GrandTotal - ((invObj.GrandTotal * (double)invObj.Discount) / 100);
             invObj.IsNew = isNew;
             if (isNew)
             {
