@@ -216,7 +216,7 @@ namespace LorriLia.Invoice
 			if (emailAddress == string.Empty)
 				SetSendEmailVisibility(false);
 			else
-				SetSendEmailVisibility(true);
+				SetSendEmailVisibility(invObj.RecurringInfo == null && invObj.ParentInvoiceId == 0);
 
 			DataTable dtSupportedCurrencies = GetSupportedCurrencies();
 			if (dtSupportedCurrencies.Select("code = '" + invObj.Currency + "'").Length == 0)
