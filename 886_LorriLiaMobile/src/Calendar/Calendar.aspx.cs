@@ -37,13 +37,13 @@ namespace LorriLia.Mobile.Calendar
                     calEvents.SelectedDate = System.DateTime.Today;
             }
             calEvents.VisibleDate = calEvents.SelectedDate;
-            GetEventsFromStore();
         }      
         protected void Page_PreRender(object sender, EventArgs e)
         {
             HyperLink hypNew = (HyperLink)headPart.FindControl("hypNew");
             hypNew.Visible = true;
             hypNew.NavigateUrl =_ocr.AppPath("Mobile/Calendar/EditEvent.aspx?selDate=" + calEvents.SelectedDate.ToString(Mobile.Utils.Constants.DateFormat));
+            GetEventsFromStore();
             LoadEvents();
         }
         private void LoadEvents()
@@ -70,6 +70,9 @@ namespace LorriLia.Mobile.Calendar
             DateTime lastOfMonth = dtFirstOfSelectedMonth.AddMonths(1).AddSeconds(-1);
             eventsSelectedMonthList = calendarDb.GetEventsInfo(dtFirstOfSelectedMonth, lastOfMonth, GroupSelection.Own, SessionSettings.GetConfigureInfo(), -1, -1, "", true);
             eventsSelectedDayList = eventsSelectedMonthList.Where(startDate => startDate.StartDatetime.Date == calEvents.SelectedDate.Date).ToList();
+            DateTime dtFirstOfVisibleMonth = new DateTime(calEvents.VisibleDate.Year, calEvents.VisibleDate.Month, 1);
+            if (dtFirstOfVisibleMonth != dtFirstOfSelectedMonth)
+                eventsSelectedMonthList = calendarDb.GetEventsInfo(dtFirstOfVisibleMonth, dtFirstOfVisibleMonth.AddMonths(1).AddSeconds(-1), GroupSelection.Own, SessionSettings.GetConfigureInfo(), -1, -1, "", true);
         }
         protected void rptEvents_ItemDataBound(object sender, System.Web.UI.WebControls.RepeaterItemEventArgs e)
         {
