@@ -119,7 +119,7 @@ namespace LorriLia.Mobile.Calendar
                 lblErrorAttendee.Visible = false;
                 if(lstAttendees.Items.FindByValue(ddlAttendees.SelectedValue) == null)
                 {
-                    lblDefaultAttendee.Text += ("<br/>" + ddlAttendees.SelectedItem.Text);
+                    lblDefaultAttendee.Text += ("<br/>" + HttpUtility.HtmlEncode(ddlAttendees.SelectedItem.Text));
                     lstAttendees.Items.Add(new ListItem(ddlAttendees.SelectedItem.Text, ddlAttendees.SelectedValue));
                 }
             }
@@ -132,7 +132,7 @@ namespace LorriLia.Mobile.Calendar
             {
                 if (lstAttendees.SelectedIndex != -1)
                 {
-                    lblDefaultAttendee.Text = lblDefaultAttendee.Text.Replace(lstAttendees.SelectedItem.Text, "");
+                    lblDefaultAttendee.Text = lblDefaultAttendee.Text.Replace(HttpUtility.HtmlEncode(lstAttendees.SelectedItem.Text), "");
                     lblDefaultAttendee.Text = lblDefaultAttendee.Text.Replace("<br/><br/>", "<br/>");
                     lstAttendees.Items.RemoveAt(lstAttendees.SelectedIndex);
                     lblErrorAttendee.Visible = false;
