@@ -33,7 +33,7 @@ namespace LorriLia.Mobile
         private string ExtractUserAutoLoginCode()
         {
 
-            string eachText = Request.Url.AbsoluteUri.Substring(Request.Url.AbsoluteUri.LastIndexOf("/") + 1);
+            string eachText = Request.Url.AbsolutePath.Substring(Request.Url.AbsolutePath.LastIndexOf("/") + 1);
             return (eachText.ToLower() == "default.aspx" ? string.Empty : eachText);
 
         }
