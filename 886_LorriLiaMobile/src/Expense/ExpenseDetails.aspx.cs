@@ -295,7 +295,7 @@ namespace LorriLia.Mobile.Expense
                     amt += "0";
 
                 litDuration.Text = amt;
-                litDesc.Text = edi.Description;
+                litDesc.Text = HttpUtility.HtmlEncode(edi.Description);
             }
         }
 
