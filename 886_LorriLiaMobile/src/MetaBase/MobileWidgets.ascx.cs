@@ -443,6 +443,8 @@ namespace LorriLia.Mobile.MetaBase
                         case MetaConstants.MetaType.REGIONALCALENDAR:
                             {
                                 var ddl = (DropDownList)ctrl;
+                                if (ddl == null)
+                                    break;
                                 var selectedValue = ddl.SelectedValue;
                                 CheckIfRequiredFieldEmpty(fieldName, type, isRequired, selectedValue);
                                 htCapturedWidgets[attributeId] = selectedValue;
@@ -532,7 +534,7 @@ namespace LorriLia.Mobile.MetaBase
             {
                 RowFilter = "sectionType = " + sectionType
             };
-            for (var i = 0; (i < attributes.Count); i++)
+            for (var i = 0; (i < attributeDataView.Count); i++)
             {
                 var positionId = (int)attributeDataView[i]["posId"];
                 var columnName = (string)attributeDataView[i]["columnname"];
@@ -578,7 +580,7 @@ namespace LorriLia.Mobile.MetaBase
             {
                 RowFilter = string.Format("sectionType = {0}", sectionType)
             };
-            for (var i = 0; (i < attributes.Count); i++)
+            for (var i = 0; (i < attributeDataView.Count); i++)
             {
                 var positionId = (int)attributeDataView[i]["posId"];
                 var columnName = (string)attributeDataView[i]["columnname"];
