@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Web;
 using System.Web.UI;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.DBLayer.OfficePortal;
@@ -80,7 +81,7 @@ namespace LorriLia.Mobile.MetaBase
 
             // The heading counts all rows in the table, not just the ones shown.
             litNoteHeading.Text = $"Notes ({notesDataView.Table.Rows.Count})";
-            hypNew.NavigateUrl = _ocr.AppPath($"Mobile/Notes/EditNote.aspx?parentMid={MetaId}&parentpkId={PrimaryKey}&fid={FilterId}&srchid={SearchId}&searchStr={SearchString}&pid={ProjectId}&pName={ProjectName}");
+            hypNew.NavigateUrl = _ocr.AppPath($"Mobile/Notes/EditNote.aspx?parentMid={MetaId}&parentpkId={PrimaryKey}&fid={FilterId}&srchid={SearchId}&searchStr={HttpUtility.UrlEncode(SearchString)}&pid={ProjectId}&pName={HttpUtility.UrlEncode(ProjectName)}");
         }
 
         protected void lnkGetMore_Click(object sender, EventArgs eventArgs)
@@ -94,7 +95,7 @@ namespace LorriLia.Mobile.MetaBase
 
         protected string GetEditUrl(object id)
         {
-            return _ocr.AppPath($"Mobile/Notes/EditNote.aspx?id={id}&parentMid={MetaId}&parentpkId={PrimaryKey}&fid={FilterId}&srchid={SearchId}&searchStr={SearchString}&pid={ProjectId}&pName={ProjectName}");
+            return _ocr.AppPath($"Mobile/Notes/EditNote.aspx?id={id}&parentMid={MetaId}&parentpkId={PrimaryKey}&fid={FilterId}&srchid={SearchId}&searchStr={HttpUtility.UrlEncode(SearchString)}&pid={ProjectId}&pName={HttpUtility.UrlEncode(ProjectName)}");
         }
 
         protected string GetDateLine(object firstName, object lastName, object createdDate)
