@@ -283,7 +283,7 @@ namespace LorriLia.Mobile.MetaBase
                         name1 = "Event Name";
                         value1 = drowView1["eventName"].ToString() + "\t";
                         name2 = "Starts";
-                        value2 = Convert.ToDateTime(drowView1["startTime"]) == System.DateTime.MinValue ? "&nbsp;" : Convert.ToDateTime(drowView1["startTime"]).ToString(Utils.Constants.DateTimeFormat);
+                        value2 = Convert.ToDateTime(drowView1["startTime"]) == System.DateTime.MinValue ? "\u00A0" : Convert.ToDateTime(drowView1["startTime"]).ToString(Utils.Constants.DateTimeFormat);
                         if (!this.ReadOnly)
                         {
                             postBackURL = string.Format(this._ocr.AppPath("Mobile/Calendar/EditEvent.aspx?id={0}&parentMid={1}&parentpkId={2}&fid={3}&srchid={4}&searchStr={5}"), drowView1[0].ToString(), MetaId, pkId, filterId, searchId, searchStr);
@@ -294,7 +294,7 @@ namespace LorriLia.Mobile.MetaBase
                         name1 = "Campaign Name";
                         value1 = drowView1["name"].ToString() + "\t";
                         name2 = "Date Sent";
-                        value2 = Convert.ToDateTime(drowView1["dateSent"]) == DateTime.MinValue ? "&nbsp;" : Convert.ToDateTime(drowView1["dateSent"]).ToString(Utils.Constants.DateTimeFormat);
+                        value2 = Convert.ToDateTime(drowView1["dateSent"]) == DateTime.MinValue ? "\u00A0" : Convert.ToDateTime(drowView1["dateSent"]).ToString(Utils.Constants.DateTimeFormat);
                     }
                     else if (drowView1.Row.Table.Columns[0].ColumnName.ToLower() == "emailid")
                     {
@@ -311,7 +311,7 @@ namespace LorriLia.Mobile.MetaBase
                     name1 = "Subject";
                     value1 = task.Subject + "\t";
                     name2 = "Due Date";
-                    value2 = (task.DueDate == System.DateTime.MinValue ? "&nbsp;" : task.DueDate.ToString(Utils.Constants.DateTimeFormat));
+                    value2 = (task.DueDate == System.DateTime.MinValue ? "\u00A0" : task.DueDate.ToString(Utils.Constants.DateTimeFormat));
                     if (!this.ReadOnly || SessionSettings.IsAllowed(AccessFunction.ManageTasks))
                     {
                         postBackURL = string.Format(this._ocr.AppPath("Mobile/Tasks/EditTask.aspx?id={0}&parentMid={1}&parentpkId={2}&fid={3}&srchid={4}&searchStr={5}"), task.TaskId, MetaId, pkId, filterId, searchId, searchStr);
@@ -341,33 +341,33 @@ namespace LorriLia.Mobile.MetaBase
         {
             Literal lit = new Literal();
 
-            lit.Text = "<div  class='default' style='margin: 0;padding-bottom: 10px;'><span class='name'>" + name1 + "</span></div><div data-role='fieldcontain' class='default' style='margin: 0;padding-bottom: 10px;'><span class='value' >&nbsp;";
+            lit.Text = "<div  class='default' style='margin: 0;padding-bottom: 10px;'><span class='name'>" + HttpUtility.HtmlEncode(name1) + "</span></div><div data-role='fieldcontain' class='default' style='margin: 0;padding-bottom: 10px;'><span class='value' >&nbsp;";
             divContent.Controls.Add(lit);
 
             if (name2.Equals(string.Empty))
             {
                 lit = new Literal();
-                lit.Text = "\t" + value1 + "</span></div>";
+                lit.Text = "\t" + HttpUtility.HtmlEncode(value1) + "</span></div>";
                 divContent.Controls.Add(lit);
             }
             else if (postBackURL != string.Empty)
             {
                 lit = new Literal();
-                lit.Text = "\t" + value1;
+                lit.Text = "\t" + HttpUtility.HtmlEncode(value1);
                 lit.Text += ("<a href='" + HttpUtility.HtmlAttributeEncode(postBackURL) + "'  data-role='button' runat='server' tooltip='Edit' data-icon='edit' data-iconpos='notext' data-inline='true' data-mini='true'" + ">Edit</a></span></div>" +
-                            "<div  style='margin: 0px;padding-top: 10px;'><span class='name'>" + name2 + "</span></div>" +
+                            "<div  style='margin: 0px;padding-top: 10px;'><span class='name'>" + HttpUtility.HtmlEncode(name2) + "</span></div>" +
                              "<div data-role='fieldcontain' style='margin: 0px;padding-top: 10px;'><span style='font-weight: 400 !important;word-wrap:break-word;white-space:pre-line;'>&nbsp;");
-                lit.Text += (value2 + "\t");
+                lit.Text += (HttpUtility.HtmlEncode(value2) + "\t");
                 lit.Text += ("</span></div>");
                 divContent.Controls.Add(lit);
             }
             else
             {
                 lit = new Literal();
-                lit.Text = "\t" + value1;
-                lit.Text += ("</span></div><div style='margin: 0px;padding-top: 10px;border-top: 1px solid #ccc;'><span class='name'>" + name2 + "</span></div>" +
+                lit.Text = "\t" + HttpUtility.HtmlEncode(value1);
+                lit.Text += ("</span></div><div style='margin: 0px;padding-top: 10px;border-top: 1px solid #ccc;'><span class='name'>" + HttpUtility.HtmlEncode(name2) + "</span></div>" +
                             "<div data-role='fieldcontain' style='margin: 0px;padding-top: 10px;'><span style='font-weight: 400 !important;word-wrap:break-word;white-space:pre-line;'>&nbsp;");
-                lit.Text += (value2 + "\t");
+                lit.Text += (HttpUtility.HtmlEncode(value2) + "\t");
                 lit.Text += ("</span></div>");
                 divContent.Controls.Add(lit);
             }
