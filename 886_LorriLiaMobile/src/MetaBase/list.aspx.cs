@@ -90,7 +90,7 @@ namespace LorriLia.Mobile.MetaBase
                                                                              filterId, searchId, searchStr, MetaId));
             lblheader = ((Label)headPart.FindControl("lblheader"));
 
-            if (IsPostBack)
+            if (!IsPostBack && ddlSort.Items.FindByValue("name") != null)
             {
                 ddlSort.SelectedValue = "name";
             }
