@@ -102,6 +102,8 @@ namespace LorriLia.Mobile.Notes
                 this.divHideForNew.Visible = false;
                 lblHeader.Text = "New Notes";
             }
+            if (ViewState["id"] != null)
+                id = (int)ViewState["id"];
 
 
 
@@ -186,11 +188,17 @@ namespace LorriLia.Mobile.Notes
                 
 
                 #region attachments
+                litError.Visible = false;
                 if (attachmentUploadr.PostedFile != null && attachmentUploadr.PostedFile.ContentLength > 0)
                 {
                     InsertAttachments(attachmentUploadr.PostedFile.InputStream);
                 }
                 attachments.RemoveAttachments();
+                if (litError.Visible)
+                {
+                    ViewState["id"] = id;
+                    return;
+                }
                
 
 
