@@ -74,7 +74,7 @@ namespace LorriLia.Mobile.Notes
                 DataTable dtNotes = nDb.GetNotesFromNoteBookId(Convert.ToInt32(dr["noteBookId"])).Tables[0];
                 strNotesContent += string.Format(
                                         @"<div data-role=""collapsible"" data-collapsed-icon=""carat-d"" 
-                                                data-expanded-icon=""carat-u""> <h4><span name"">{0}</span></h4>", dr["noteBookName"].ToString()); 
+                                                data-expanded-icon=""carat-u""> <h4><span name"">{0}</span></h4>", HttpUtility.HtmlEncode(dr["noteBookName"].ToString())); 
 
                 foreach (DataRow drNote in dtNotes.Rows)
                 {
@@ -91,8 +91,9 @@ namespace LorriLia.Mobile.Notes
                                                 {2}
                                             </span> {3}                     
                                         </a>
-                                    </li>",
-                                        "Details.aspx?id=" + drNote["noteId"].ToString(), OCString.ConvertFromHtml(drNote["note"].ToString(), false), GetCreatedByNamewithDate(drNote["firstName"].ToString(), drNote["lastName"].ToString(), Convert.ToDateTime(drNote["createddate"])), noteBorderStyle);
+                                    </li>
+                                    </ul>",
+                                        "Details.aspx?id=" + drNote["noteId"].ToString(), OCString.ConvertFromHtml(drNote["note"].ToString(), false), HttpUtility.HtmlEncode(GetCreatedByNamewithDate(drNote["firstName"].ToString(), drNote["lastName"].ToString(), Convert.ToDateTime(drNote["createddate"]))), noteBorderStyle);
                 }
                 strNotesContent += "</div>";
             }
