@@ -95,6 +95,11 @@ namespace LorriLia.Mobile.Tasks
 				
 				lblheader.Text= "Edit Task";
 			}
+			if (ViewState["id"] != null)
+			{
+				id = (int)ViewState["id"];
+				isNew = false;
+			}
 			
 			/*** Top Menu  link ***/
 
@@ -155,8 +160,7 @@ namespace LorriLia.Mobile.Tasks
 				taskInfo.IsPrivate = ddlPrivate.SelectedValue == "Y";
 				taskInfo.TaskTypeId = Convert.ToInt32(string.IsNullOrEmpty(ddlTaskType.SelectedValue) ? "-1": ddlTaskType.SelectedValue);
 				
-				if(txtNotes.Text != string.Empty)
-					taskInfo.Description = txtNotes.Text;
+				taskInfo.Description = txtNotes.Text;
 				
 					
 					TaskDB taskDataSaver = new TaskDB();
@@ -175,15 +179,20 @@ namespace LorriLia.Mobile.Tasks
 					}
 				
 					// If there is an attachment, save it
+					 bool uploadFailed = false;
 					 if((attachmentUploadr.PostedFile != null) && 
 						(attachmentUploadr.PostedFile.ContentLength > 0))
 					{
                         InsertAttachments(attachmentUploadr.PostedFile.InputStream);
+                        uploadFailed = lblError.Visible;
                        
 					}
                      // Delete the attachments 
                      attachments.RemoveAttachments();
-					 btnCancel_ServerClick(sender,e);				
+					 if (!uploadFailed)
+						 btnCancel_ServerClick(sender,e);				
+					 else
+						 ViewState["id"] = id;
 			}
 		}
         #region importance
