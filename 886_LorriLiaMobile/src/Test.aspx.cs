@@ -49,7 +49,7 @@ namespace LorriLia.Mobile
             var Hamburger = headPart.FindControl("Menubutton");
             Hamburger.Visible = false;
 
-            fileAttachmentView Attachmentview = new fileAttachmentView();
+            Attachmentview = (fileAttachmentView)fileAttachmentView1;
             Attachmentview.LoadAttachments(433, 21, 1);
         }
 
