@@ -38,7 +38,7 @@ namespace LorriLia.Mobile.Timesheet
         protected TimesheetGroupProfile timesheetGroupProfile;
 
         protected OCResources _ocr = null;
-        static List<ParentChildInfo> pcList;
+        List<ParentChildInfo> pcList;
 
         private LorriLia.DBLayer.TE.TimesheetDB timesheetDb;
         private LorriLia.BusinessLayer.TE.Timesheet.TimesheetInfo timesheetInfo;
@@ -95,6 +95,7 @@ namespace LorriLia.Mobile.Timesheet
             ProjectGroupProfile projectGroupProfile = new ProfileDB().GetProjectGroupProfile(SessionSettings.GroupId);
 
             pcList = timesheetDb.GetParentChildNodes(SessionSettings.GroupId, timesheetInfo.UserId, timesheetInfo.TimesheetId);
+            Session["EditDetail.pcList"] = pcList;
 
             lblCustomerProject.InnerText = projectGroupProfile.AccountAlias + ": " + projectGroupProfile.ProjectAlias;
             lblTask.InnerText = timesheetGroupProfile.ServiceItemAlias;
@@ -120,9 +121,10 @@ namespace LorriLia.Mobile.Timesheet
             liDesc.Visible = timesheetGroupProfile.IsShowDetail;
         }
 
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public static string LoadClientData(string selectedValue)
         {
+            List<ParentChildInfo> pcList = (List<ParentChildInfo>)HttpContext.Current.Session["EditDetail.pcList"];
             ParentChildInfo pChild = pcList.Find(delegate (ParentChildInfo pi)
             {
                 return pi.Value == selectedValue;
@@ -306,7 +308,7 @@ namespace LorriLia.Mobile.Timesheet
                         return pi.Value == pcParent.SelectedValue;
                     });
 
-                    pcChild.DataSource = pInfo.ChildNodes;
+                    pcChild.DataSource = pInfo?.ChildNodes;
                     pcChild.DataValueField = "Value";
                     pcChild.DataTextField = "Text";
                     pcChild.DataBind();
@@ -318,8 +320,13 @@ namespace LorriLia.Mobile.Timesheet
                             return pi.Text == tdInfo.TaskName;
                         });
 
-                        pcChild.SelectedValue = pChildInfo.Value;
-                        pcChild.SelectedItem.Text = pChildInfo.Text;
+                        if (pChildInfo != null)
+                        {
+                            pcChild.SelectedValue = pChildInfo.Value;
+                            pcChild.SelectedItem.Text = pChildInfo.Text;
+                        }
+                        else
+                            pcChild.SelectedIndex = 0;
                     }
                     else
                     {
@@ -335,7 +342,7 @@ namespace LorriLia.Mobile.Timesheet
 
                     string[] data = pcChild.SelectedValue.Split('|');
 
-                    ddlBillable.Enabled = data[2] == "Y";
+                    ddlBillable.Enabled = data.Length > 2 && data[2] == "Y";
                     ddlBillable.SelectedValue = tdInfo.IsBillable;
 
                     string tempDuration = tdInfo.TimeDuration.ToString();
