@@ -314,10 +314,10 @@ namespace LorriLia.Mobile.Timesheet
                     btnEdit.HRef = string.Format(_ocr.AppPath("Mobile/Timesheet/EditDetail.aspx?tid={0}&did={1}&Ttype={2}&stageId={3}&wid={4}"), timesheetDetailInfo.TimesheetId, timesheetDetailInfo.TimesheetDetailId, (int)Ttype, _stageId, Request.QueryString["wid"]);
 
                 litDate.Text = timesheetDetailInfo.TaskDate.ToString("MMM dd yyyy");
-                litAcc.Text = timesheetDetailInfo.AccountName;
-                litPro.Text = timesheetDetailInfo.ProjectName;
-                litSvcItem.Text = timesheetDetailInfo.TaskName;
-                litPayroll.Text = timesheetDetailInfo.PayrollCode;
+                litAcc.Text = HttpUtility.HtmlEncode(timesheetDetailInfo.AccountName);
+                litPro.Text = HttpUtility.HtmlEncode(timesheetDetailInfo.ProjectName);
+                litSvcItem.Text = HttpUtility.HtmlEncode(timesheetDetailInfo.TaskName);
+                litPayroll.Text = HttpUtility.HtmlEncode(timesheetDetailInfo.PayrollCode);
                 litBillable.Text = timesheetDetailInfo.IsBillable == "Y" ? "Yes" : "No";
                 string tolal = timesheetDetailInfo.TimeDuration.ToString();
                 if (!tolal.Contains("."))
@@ -325,7 +325,7 @@ namespace LorriLia.Mobile.Timesheet
                 else if (tolal.Split('.')[1].Length == 1)
                     tolal += "0";
                 litDuration.Text = tolal + " hrs";
-                litDesc.Text = timesheetDetailInfo.Description;
+                litDesc.Text = HttpUtility.HtmlEncode(timesheetDetailInfo.Description);
             }
         }
 
