@@ -74,12 +74,12 @@ namespace LorriLia.Mobile.Tracker
             menuButton.Visible = false;
             //header text change
             Label lblheader = (Label)headPart.FindControl("lblheader");
-            lblheader.Text = trackerCaseInfo.Title;
+            lblheader.Text = Server.HtmlEncode(OCString.OcDecode(trackerCaseInfo.Title));
 
  
             // Adding values to the labels
             ldlCaseIdVal.Text = space + trackerCaseInfo.CaseNum;
-            lblTitleVal.Text = space + trackerCaseInfo.Title;
+            lblTitleVal.Text = space + Server.HtmlEncode(OCString.OcDecode(trackerCaseInfo.Title));
             lblCreated.Text = fieldNames.CreateUserName + ":";
             lblCreatedVal.Text = space + trackerCaseInfo.CreatedByName + " on " + trackerCaseInfo.CreatedDate.ToString(DateTimeConst.MediumDateTimeFormat);
             lblModified.Text = fieldNames.ModifiedUserName + ":";
