@@ -138,15 +138,15 @@ namespace LorriLia.Mobile.Tracker
                     txtTitle.Text = OCString.OcDecode(tci.Title);
                     txtDesc.Text = OCString.ConvertFromHtml(tci.Description, false);
                     ddlCategory.ClearSelection();
-                    ddlCategory.Items.FindByValue(tci.CategoryId.ToString()).Selected = true;
+                    OCHtmlProperties.SelectDropDownItemByValue(ddlCategory, tci.CategoryId.ToString());
                     ddlStatus.ClearSelection();
-                    ddlStatus.Items.FindByValue(tci.StatusId.ToString()).Selected = true;
+                    OCHtmlProperties.SelectDropDownItemByValue(ddlStatus, tci.StatusId.ToString());
                     ddlCriticality.ClearSelection();
-                    ddlCriticality.Items.FindByValue(tci.CriticalityId.ToString()).Selected = true;
+                    OCHtmlProperties.SelectDropDownItemByValue(ddlCriticality, tci.CriticalityId.ToString());
                     ddlKind.ClearSelection();
-                    ddlKind.Items.FindByValue(tci.KindId.ToString()).Selected = true;
+                    OCHtmlProperties.SelectDropDownItemByValue(ddlKind, tci.KindId.ToString());
                     ddlAssigned.ClearSelection();
-                    ddlAssigned.Items.FindByValue(tci.AssignedId.ToString()).Selected = true;
+                    OCHtmlProperties.SelectDropDownItemByValue(ddlAssigned, tci.AssignedId.ToString());
                     txtResolution.Text = OCString.ConvertFromHtml(tci.Resolution, false);
                     txtComments.Text = OCString.ConvertFromHtml(tci.Comments, false);
                 }
