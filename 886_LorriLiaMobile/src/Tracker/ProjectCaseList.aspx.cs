@@ -200,11 +200,11 @@ namespace LorriLia.Mobile.Tracker
             {
                 DataRowView dr = (DataRowView)e.Item.DataItem;
                 Label lblSNo = (Label)e.Item.FindControl("lblSNo");
-                lblSNo.Text = Convert.ToString(dr[caseId]);
+                lblSNo.Text = Server.HtmlEncode(Convert.ToString(dr[caseId]));
 
                 Label lblCase = (Label)e.Item.FindControl("lblCase");
-                lblCase.Text = Convert.ToString(dr[caseTitle]);
-                lblCase.Text = (lblCase.Text.Trim() == string.Empty) ? Convert.ToString(dr[caseDescription]) : lblCase.Text;
+                lblCase.Text = Server.HtmlEncode(OCString.OcDecode(Convert.ToString(dr[caseTitle])));
+                lblCase.Text = (lblCase.Text.Trim() == string.Empty) ? Server.HtmlEncode(OCString.OcDecode(Convert.ToString(dr[caseDescription]))) : lblCase.Text;
 
                 LinkButton lnkDetail = (LinkButton)e.Item.FindControl("lnkDetail");
                 lnkDetail.CommandArgument = string.Format("{0},{1},{2}", Convert.ToString(dr[caseId]), Convert.ToString(dr["cid"]), this.projectId);
