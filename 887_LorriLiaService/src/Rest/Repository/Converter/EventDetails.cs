@@ -181,18 +181,18 @@ namespace LorriLia.Service.Rest.Repository.Converter
                 detailForms.IsReminderSelected = true;
                 detailForms.WhoToRemind = details.Reminder.To;
                 string whenToReminder = "0";
-                // Minutes are turned into a unit code: 1 to 59 gives "m:N", 60 to 720 gives whole
-                // hours, and more than 720 gives whole days. For example, 90 gives "h:1" and 1500
+                // Minutes are turned into a unit code: 1 to 59 gives "m:N", 60 to 1439 gives whole
+                // hours, and 1440 or more gives whole days. For example, 90 gives "h:1" and 1500
                 // gives "d:1". Zero or a negative value stays "0".
                 if (details.Reminder.BeforeMinutes > 0 && details.Reminder.BeforeMinutes < 60)
                 {
                     whenToReminder = string.Format("m:{0}", details.Reminder.BeforeMinutes);
                 }
-                else if (details.Reminder.BeforeMinutes >= 60 && details.Reminder.BeforeMinutes <= 720)//12 hours
+                else if (details.Reminder.BeforeMinutes >= 60 && details.Reminder.BeforeMinutes < 1440)
                 {
                     whenToReminder = string.Format("h:{0}", details.Reminder.BeforeMinutes / 60);
                 }
-                else if (details.Reminder.BeforeMinutes > 720)
+                else if (details.Reminder.BeforeMinutes >= 1440)
                 {
                     whenToReminder = string.Format("d:{0}", details.Reminder.BeforeMinutes / 60 / 24);
                 }
