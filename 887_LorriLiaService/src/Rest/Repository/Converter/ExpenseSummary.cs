@@ -19,7 +19,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
 
             var sid = Util.EncryptSerial(OCServiceType.Expense, itemId);
             var userId = expenseRow.SafeDbInt("userId");
-            var userUniqueId = Util.EncryptSerial(OCServiceType.Expense, userId);
+            var userUniqueId = Util.EncryptSerial(OCServiceType.Employee, userId);
             var fromDate = expenseRow.SafeDbDateTime("weekStarting").ToString("yyyy-MM-dd");
             var toDate = expenseRow.SafeDbDateTime("weekEnding").AddDays(-1).ToString("yyyy-MM-dd");
 
