@@ -75,8 +75,9 @@ namespace LorriLia.Service.Rest.Repository.Converter
                             break;
                     }
                     // Lookup column names other than contact, account or campaign are encrypted
-                    // with OCServiceType.None; an empty or non-numeric value throws.
-                    value = Util.EncryptSerial(sysType, Convert.ToInt32(value));
+                    // with OCServiceType.None; an empty value stays empty and a non-numeric value throws.
+                    if (!string.IsNullOrEmpty(value))
+                        value = Util.EncryptSerial(sysType, Convert.ToInt32(value));
                 }
                 
                 section.SectionEntries.Add(new Model.Json.SectionEntry
