@@ -289,12 +289,12 @@ namespace LorriLia.Service.Rest.Repository.Converter
                 tempTime = $"m:{taskDetail.Reminder.BeforeMinutes}";
                 taskInfo.RemindAtDatetime = new TimeSpan(0, Convert.ToInt32(tempTime.Split(':')[1]), 0);
             }
-            else if (taskDetail.Reminder.BeforeMinutes >= 60 && taskDetail.Reminder.BeforeMinutes <= 720)
+            else if (taskDetail.Reminder.BeforeMinutes >= 60 && taskDetail.Reminder.BeforeMinutes < 1440)
             {
                 tempTime = $"h:{taskDetail.Reminder.BeforeMinutes / 60}";
                 taskInfo.RemindAtDatetime = new TimeSpan(Convert.ToInt32(tempTime.Split(':')[1]), 0, 0);
             }
-            else if (taskDetail.Reminder.BeforeMinutes > 720)
+            else if (taskDetail.Reminder.BeforeMinutes >= 1440)
             {
                 tempTime = $"d:{taskDetail.Reminder.BeforeMinutes / 60 / 24}";
                 taskInfo.RemindAtDatetime = new TimeSpan(Convert.ToInt32(tempTime.Split(':')[1]), 0, 0,0);
