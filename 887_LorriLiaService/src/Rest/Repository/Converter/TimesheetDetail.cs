@@ -131,7 +131,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
             if (!string.IsNullOrEmpty(detailModel.ModifiedUserSid) && detailModel.ModifiedUserSid != "-1")
             {
                 Util.DecryptSerial(detailModel.ModifiedUserSid, out sType, out objId, out parentObjectId);
-                modifiedByUserSid = isInsert ? configureInfo.UserId : objId;
+                modifiedByUserSid = configureInfo.UserId;
             }
 
             TimesheetDetailInfo myInfo = new TimesheetDetailInfo();
