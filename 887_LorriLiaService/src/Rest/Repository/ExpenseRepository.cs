@@ -120,10 +120,11 @@ namespace LorriLia.Service.Rest.Repository
                     throw ex;
                 }
 
-                // The ETag comes from the creation time's ticks, so it stays the same when the
+                // The ETag comes from a hash of the returned summary, so it changes when the
                 // report is edited later.
-                eTag = expenseInfo.CreatedTimestamp.Ticks.ToString();
-                return Converter.ExpenseSummary.ToModel(expenseInfo, configureInfo);
+                ExpenseSummary expenseModel = Converter.ExpenseSummary.ToModel(expenseInfo, configureInfo);
+                eTag = GetETag(new List<ExpenseSummary> { expenseModel });
+                return expenseModel;
             }
             catch (Exception ex)
             {
