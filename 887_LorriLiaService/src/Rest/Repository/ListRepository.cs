@@ -22,14 +22,13 @@ namespace LorriLia.Service.Rest.Repository
         { }
 
         /// <summary>
-        /// Returns always same hash because data will not change.
+        /// Returns a hash of the list values, so it changes when the data changes in the database.
         /// </summary>
         /// <param name="list"></param>
         /// <returns></returns>
         protected override string GetETag(List<List> list)
         {
-            // The ETag is a constant, so clients may cache list values as if they never change.
-            return "Does not Change";
+            return Util.GetMD5(list);
         }
         #endregion
 
