@@ -97,6 +97,10 @@ namespace LorriLia.Service.Rest.Repository {
                 OCServiceType ocServiceType = OCServiceType.Unknown;
                 Util.DecryptSerial(id, out ocServiceType, out metaId, out ownerId);
 
+                if (ocServiceType != OCServiceType.ContactDetail) {
+                    throw new System.Exception("Incorrect type of data (id is a type of Contact)");
+                }
+
                 DataView ownerInfo = new DBLayer.Metabase.MetaDB().GetMetaOwnerInfo(MetaConstants.MetaEntity.Contact, configureInfo.GroupId, metaId);
 
                 if (!configureInfo.IsAdminOrCreator((int)ownerInfo[0]["ownerId"]))
