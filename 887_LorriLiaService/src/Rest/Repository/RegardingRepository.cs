@@ -64,10 +64,10 @@ namespace LorriLia.Service.Rest.Repository
                 // "Acme". Rows whose Name is null would throw here.
                 List<RegardingItem> filteredList = regardingItemList.FindAll(t => t.Name.ToLower().Contains(searchStr.ToLower()));
                 int totalCount;
-                // Paging counts are based on every loaded row, not on the filtered list, and the
-                // filtered list is returned without slicing to a page.
-                pageParameter = GetPageParameter(datatable.Rows.Count, queryParameters, out totalCount);
-                return filteredList;
+                // Paging counts are based on the filtered list, and the requested page of it is
+                // returned.
+                pageParameter = GetPageParameter(filteredList.Count, queryParameters, out totalCount);
+                return filteredList.Skip(pageParameter.StartIndex).Take(totalCount).ToList();
             }
             catch (Exception ex)
             {
