@@ -199,7 +199,8 @@ namespace LorriLia.Service.Rest.Repository
                 inputDataSet.Tables[0].Rows[0]["sid"] = sid;
                 DataSet resultDataSet = Update(configureInfo, inputDataSet);
                 if (!DBUtils.IsDataSetEmpty(resultDataSet) && (int)resultDataSet.Tables[0].Rows[0]["errorNumber"] == 0) {
-                    SetReturnProperties(entity, (string)resultDataSet.Tables[0].Rows[0]["sid"], (DateTime)resultDataSet.Tables[0].Rows[0]["lastUpdateTime"]);
+                    SetPropertyForEntity(entity, "sid", (string)resultDataSet.Tables[0].Rows[0]["sid"]);
+                    SetPropertyForEntity(entity, "modifiedDate", (DateTime)resultDataSet.Tables[0].Rows[0]["lastUpdateTime"]);
                     return entity;
                 }
                 else {
