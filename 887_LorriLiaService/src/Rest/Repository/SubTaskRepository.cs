@@ -115,7 +115,7 @@ namespace LorriLia.Service.Rest.Repository
         {
             if (taskInfo.AssignedUsers.Find(x => x.UserId == configureInfo.UserId) != null || configureInfo.IsAdminOrCreator(taskInfo.TaskOwnerId))
             {
-                return false;
+                return true;
             }
             if (configureInfo.IsAllowed(Utils.AccessFunction.RW) && taskInfo.AccessWrite)
             {
