@@ -31,6 +31,9 @@ namespace LorriLia.Service.Rest.Repository
                 Util.DecryptSerial(sid, out OCServiceType st, out int Id, out int taskId);
                 var toId = Id;
 
+                SecurityObjectDB securityDB = new SecurityObjectDB();
+                securityDB.CheckUrlSecurity(ObjectType.TimeOffIndex, configureInfo, toId, configureInfo.UserId, false);
+
                 var timeoffInfo = new TimeOffDB().GetTimeOffInfo(toId);
                 var timeoffGroupProfile = new ProfileDB().GetTimeOffGroupProfile(configureInfo.GroupId);
 
