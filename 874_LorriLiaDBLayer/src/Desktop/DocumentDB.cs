@@ -726,6 +726,7 @@ namespace LorriLia.DBLayer.Desktop
                         {
                             File.Delete(documentPath);
                         }
+                        OCFile.DeleteFile(Path.GetDirectoryName(documentPath) + "\\" + OCFile.GetFileNameWithRevision(docInfo.DocumentName, docInfo.Rev), true);
                         result = ReturnStatus.Success;
                     }
                     catch(Exception ex)
