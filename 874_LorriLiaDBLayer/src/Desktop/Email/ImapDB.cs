@@ -363,7 +363,7 @@ namespace LorriLia.DBLayer.Desktop.Email
             {
                 while (reader.Read())
                 {
-                    uids.Add(Convert.ToUInt32(reader["email_uid"]));
+                    uids.Add(unchecked((uint)Convert.ToInt32(reader["email_uid"])));
                 }
             }
 
@@ -822,7 +822,7 @@ namespace LorriLia.DBLayer.Desktop.Email
                 // compared with the server's state and stored again.
                 var lInfo = new OCImapCacheInfo()
                 {
-                    MessageUniqueId = Convert.ToUInt32(row["email_uid"]),
+                    MessageUniqueId = unchecked((uint)Convert.ToInt32(row["email_uid"])),
                     IsDeleted = Convert.ToBoolean(row["is_deleted"]),
                     IsRead = Convert.ToBoolean(row["is_read"]),
                     IsStarred = Convert.ToBoolean(row["is_starred"]),
