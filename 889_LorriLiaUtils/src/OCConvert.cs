@@ -320,6 +320,12 @@ namespace LorriLia.Utils
         {
             var retVal = new string[2];
             var index = inputMode == SortByName.FirstName ? name.LastIndexOf(" ") : name.LastIndexOf(",");
+            if (index < 0)
+            {
+                retVal[0] = name.Trim();
+                retVal[1] = string.Empty;
+                return retVal;
+            }
             retVal[0] = name.Substring(0, index).Trim();
             retVal[1] = name.Substring(index + 1).Trim();
             return retVal;
