@@ -136,6 +136,10 @@ namespace LorriLia.DBLayer.Desktop.Email
                 OCLogger.WriteError(imapServer?.OcImap.SessionLogHtml() ?? "imapserver is null");
                 throw new Exception(ex.Message, ex.InnerException);
             }
+            finally
+            {
+                imapServer?.Dispose();
+            }
         }
 
         /// <summary>
