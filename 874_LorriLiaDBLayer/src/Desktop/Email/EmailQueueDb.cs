@@ -484,14 +484,14 @@ namespace LorriLia.DBLayer.Desktop.Email
                     break;
                 // Newscast email
                 case (int)DBConstants.PostActionType.EmailApplication:
-                    // Only failed newscast emails with a site get a notice back to the recipient
-                    // address.
+                    // Only failed newscast emails with a site get a notice, sent to the template
+                    // sender address.
                     if (emailQueueInfo.SiteId == null || isSuccess)
                         break;
                     var subject = "Email could not be Sent: " + emailQueueInfo.Subject;
                     var accountDB = new AccountDB();
                     var from = accountDB.GetTemplateEmailSender((int)(emailQueueInfo.SiteId));
-                    var to = emailQueueInfo.To;
+                    var to = from.Email;
                     var mailMessageInfo = new MailMessageInfo
                     {
                         Subject = subject,
