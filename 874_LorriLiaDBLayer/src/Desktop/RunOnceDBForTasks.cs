@@ -42,6 +42,7 @@ namespace LorriLia.DBLayer.Desktop
                     string repeatCase = repeatStrs[0];
                     string rangeCase = repeatStrs[1];
 
+                    int statementStart = sb.Length;
                     sb.Append("UPDATE tasks set repeat_text_info = '");
                     // Marks where the rule value begins, so only that value is quote-escaped later
                     // and the SQL around it stays as written.
@@ -163,7 +164,7 @@ namespace LorriLia.DBLayer.Desktop
                     else if (repeatCase.StartsWith("Yearly on the"))
                     {
                         string MonthStr = ReccurenceUtils.GetMonthFromStr(repeatCase.Substring(repeatCase.IndexOf("Every") + 6).Split(' ')[0]);
-                        string WeekDayStr = ReccurenceUtils.GetWeekDaysForMonthly(repeatCase.Substring(repeatCase.IndexOf("on day") + 7));
+                        string WeekDayStr = ReccurenceUtils.GetWeekDaysForMonthly(repeatCase.Substring(repeatCase.IndexOf("on the") + 7));
                         if (rangeCase.Contains("End after:"))
                         {
                             sb.Append(string.Format(yearlyByDayEndAfterStr, MonthStr, WeekDayStr, rangeCase.Split(' ')[2]));
@@ -175,9 +176,14 @@ namespace LorriLia.DBLayer.Desktop
 
                     }
 
-                    // If no pattern branch matched, the value here is empty and the task's
-                    // description is set to an empty string.
+                    // If no pattern branch matched, the value here is empty and no statement is
+                    // written for the task.
                     string ruleValue = sb.ToString(valueStart, sb.Length - valueStart);
+                    if (ruleValue.Length == 0)
+                    {
+                        sb.Length = statementStart;
+                        continue;
+                    }
                     sb.Length = valueStart;
                     // Single quotes in the value are doubled so they stay inside the SQL string
                     // literal.
