@@ -918,6 +918,7 @@ namespace LorriLia.DBLayer.Extranet
             {
                 _error = ex.Message;
                 Rollback();
+                throw new OCException(ExceptionType.DataBaseError, ex);
             }
         }
 
