@@ -1407,6 +1407,10 @@ namespace LorriLia.DBLayer.Extranet
             {
                 throw new OCException(ExceptionType.DALStreamThrough, e);
             }
+            finally
+            {
+                Close();
+            }
 
             return ret;
         }
