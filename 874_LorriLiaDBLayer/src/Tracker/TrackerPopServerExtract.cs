@@ -58,10 +58,10 @@ namespace LorriLia.DBLayer.Tracker
                     // connect can lead to disconnecting that old one again; errors here are only
                     // logged.
                     if (objOcPop != null) try { objOcPop.Disconnect(); log.WriteInfo("Pop Server", "Disconnected"); } catch (Exception exx) { log.WriteInfo("Pop Server", "Cannot disconnect pop server: " + exx.Message); }
-                    // Disposed inside the loop, after the first mailbox.
-                    log.Dispose();
                 }
             }
+            // Disposed after all mailboxes are handled.
+            log.Dispose();
         }
 
         private static void DownloadEmailsToTheBinder(TrackerEmailInfo trackerEmailPopInfo, List<string> uidls, OCPop ocPop, Log log)
