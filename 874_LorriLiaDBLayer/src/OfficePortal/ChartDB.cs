@@ -36,7 +36,7 @@ namespace LorriLia.DBLayer.OfficePortal
         {
             // Week number from the day of the year, for example day 45 gives 44 / 7 = 6, plus 1,
             // so week 7.
-            int weekOfYear = ((DateTime.Now.DayOfYear - 1) / 7) + 1;
+            int weekOfYear = ((DateTime.UtcNow.DayOfYear - 1) / 7) + 1;
             bool isAll = false;
 
             switch (period)
@@ -364,14 +364,21 @@ namespace LorriLia.DBLayer.OfficePortal
                 }          
             }
 
+            DateTime startDate = DateTime.Now, endDate = DateTime.Now;
+            bool isAllTime = GetPeriod(period, ref startDate, ref endDate);
+
             foreach (DataRow dr in ds.Tables[1].Rows)
             {
                 if (!isAllUsers && (int)dr[userCol] != SessionSettings.UserId)
                     continue;
 
+                DateTime oppDate = ((DateTime)dr[dateCol]).Date;
+                if (!isAllTime && (oppDate < startDate || oppDate > endDate))
+                    continue;
+
                 // Each opportunity adds one row with count 1. Its creation date is cut to the day,
                 // and its name stays empty until the lookup step.
-                dt.Rows.Add(1,dr[stageCol],"",((DateTime)dr[dateCol]).Date);
+                dt.Rows.Add(1,dr[stageCol],"",oppDate);
             }
 
             System.Collections.Generic.List<int> lst = new System.Collections.Generic.List<int>();
@@ -404,10 +411,8 @@ namespace LorriLia.DBLayer.OfficePortal
                     }
                 }
             }
-            // The period filter runs after grouping and includes both ends. It tests only the date
-            // kept from the first opportunity of each stage.
-            DateTime startDate = DateTime.Now, endDate = DateTime.Now;
-            bool isAllTime = GetPeriod(period, ref startDate, ref endDate);
+            // Opportunities were already filtered by period, including both ends, before
+            // grouping, so this check keeps every stage.
             if (isAllTime)
                 return dt2;
             DataTable dt3 = dt2.Clone();
