@@ -156,7 +156,7 @@ namespace LorriLia.General.Integration.Wufoo
             {
                 // Tags are stored as ids joined by ';', for example "4;17" for tags 4 and 17,
                 // which is the format GetSelectedTags writes.
-                string[] sptags = preferenceValues.Tags.Split(new char[] { ';' });
+                string[] sptags = preferenceValues.Tags.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string strId in sptags)
                 {
                     // Only ids still in the tag list are checked, so a tag deleted since the save
