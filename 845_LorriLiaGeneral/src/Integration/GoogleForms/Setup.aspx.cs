@@ -127,7 +127,7 @@ namespace LorriLia.General.Integration.GoogleForms
 
             if (!string.IsNullOrEmpty(integrationPrefs.Tags))
             {
-                var tags = integrationPrefs.Tags.Split(';');
+                var tags = integrationPrefs.Tags.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string val in tags)
                 {
                     DataRow[] rows = lists.Tables[2].Select("id=" + val);
