@@ -173,12 +173,11 @@ namespace LorriLia.CustomerPortal.Admin.Component
 
             d = fi.Items.Add("Security", "0");
             di = d.Items.Add(-1, "SecurityInfo");
-            // The password is saved even when the checkbox is off, since only the text is read
-            // here.
-            di.Items.Add("Password", txtPassword.Text.Trim());
-            // Saved as yyyy-MM-dd, or empty when no date is picked, which LoadData reads back as
-            // the option being off.
-            string exprDate = txtExpire.SelectedDate != null ? ((DateTime)txtExpire.SelectedDate).ToString("yyyy-MM-dd") : null;
+            // The password is saved only while its checkbox is on.
+            di.Items.Add("Password", chkPassword.Checked ? txtPassword.Text.Trim() : string.Empty);
+            // Saved as yyyy-MM-dd, or empty when the checkbox is off or no date is picked, which
+            // LoadData reads back as the option being off.
+            string exprDate = chkExpiryDate.Checked && txtExpire.SelectedDate != null ? ((DateTime)txtExpire.SelectedDate).ToString("yyyy-MM-dd") : null;
             if (exprDate == null)
             {
                 exprDate = string.Empty;
