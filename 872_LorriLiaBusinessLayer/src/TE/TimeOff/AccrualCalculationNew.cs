@@ -33,13 +33,13 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
         public DateTime AccrualYearlyDate { get; set; }
         /// <summary>
         /// Takes month and day from AccrualYearlyDate and the year from CurrentDate. A Feb 29
-        /// yearly date throws in a non-leap year.
+        /// yearly date becomes Feb 28 in a non-leap year.
         /// </summary>
         public DateTime AccrualYearlyDateForThisYear
         {
             get
             {
-                return new DateTime(CurrentDate.Year, AccrualYearlyDate.Month, AccrualYearlyDate.Day);
+                return new DateTime(CurrentDate.Year, AccrualYearlyDate.Month, Math.Min(AccrualYearlyDate.Day, DateTime.DaysInMonth(CurrentDate.Year, AccrualYearlyDate.Month)));
             }
         }
         public DateTime CurrentDate { get; set; }
