@@ -71,7 +71,7 @@ namespace LorriLia.Interfaces.Driver.Google.People
 
         /// <summary>
         /// The person to send: the group membership is added when groupId is given; the
-        /// description is kept above the note marker when there are no user notes.
+        /// description is kept above the note marker and the user notes below it.
         /// </summary>
         internal JObject ToPerson(string groupId)
         {
@@ -106,7 +106,7 @@ namespace LorriLia.Interfaces.Driver.Google.People
                 p["birthdays"] = new JArray(new JObject { ["date"] = new JObject { ["year"] = BirthDate.Value.Year, ["month"] = BirthDate.Value.Month, ["day"] = BirthDate.Value.Day } });
             string userData = this["notes"];
             if (this["description"] != string.Empty)
-                userData = userData == string.Empty ? this["description"] + "\n" + NoteMarker : this["description"] + "\n" + userData;
+                userData = userData == string.Empty ? this["description"] + "\n" + NoteMarker : this["description"] + "\n" + NoteMarker + "\n" + userData;
             p["biographies"] = new JArray(new JObject { ["value"] = userData, ["contentType"] = "TEXT_PLAIN" });
             if (groupId != null)
                 p["memberships"] = new JArray(new JObject { ["contactGroupMembership"] = new JObject { ["contactGroupResourceName"] = groupId } });
