@@ -33,8 +33,8 @@ namespace LorriLia.Interfaces.Driver.Peachtree
             {   //PT Login
                 appObj = PeachtreeUtil.getApplication;
 
-                // Stays null if the import throws, in which case the catch below logs and the
-                // return table gets no rows at all.
+                // Stays null if the import throws, in which case the catch below logs and adds
+                // an error row.
                 string[] guids = null;
 
                 // New code to add Parent info in project file (prerequisite for PT project import: Project MUST have a customer/parent - defined)
@@ -71,9 +71,14 @@ namespace LorriLia.Interfaces.Driver.Peachtree
             }
             catch (Exception ex)
             {
-                // Any failure, including in building the XML, is only logged; the caller sees it
-                // as fewer return rows, not as an error row.
+                // Any failure, including in building the XML, is logged and reported to the
+                // caller as an error row.
                 PeachtreeUtil.LogException(mLogger, "PT >> Projects >> Insert >>", "Failed to Insert Projects ", ex);                
+                System.Data.DataRow drError = dsReturnValue.Tables[0].NewRow();
+                drError["sid"] = string.Empty;
+                drError["errorNumber"] = System.Runtime.InteropServices.Marshal.GetHRForException(ex);
+                drError["errorDescription"] = ex.Message;
+                dsReturnValue.Tables[0].Rows.Add(drError);
             }
 
             return dsReturnValue;
@@ -178,11 +183,13 @@ namespace LorriLia.Interfaces.Driver.Peachtree
 
 
         /// <summary>
-        /// Writes one PAW_Job per DataSet row into Projects.xml, appending to an existing file or
-        /// starting a new PAW_Jobs root when it cannot be loaded.
+        /// Writes one PAW_Job per DataSet row into a fresh Projects.xml under a new PAW_Jobs root.
         /// </summary>
         private void jobAddXml(DataSet ds)
         {
+            // Removed first so the import only sees the rows written here.
+            if (File.Exists(mFilePath)) File.Delete(mFilePath);
+
             XmlDocument xDoc = new XmlDocument();
 
             DataSet Cust_ds = new DataSet();
