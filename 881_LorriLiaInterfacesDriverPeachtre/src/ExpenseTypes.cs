@@ -34,8 +34,8 @@ namespace LorriLia.Interfaces.Driver.Peachtree
                 appObj = PeachtreeUtil.getApplication;
                 String[] retGUID = null;
                 mLogger.WriteInfo("Driver-PeachTree-ExpenseTypes", "Started Creating Expense Types xml file");
-                // Like the customer file, this file is appended to and not recreated, so earlier
-                // rows are imported again.
+                // Like the customer file, this file is recreated, so only the rows in ds are
+                // imported.
                 ExpenseTypesAddXml(ds);
                 mLogger.WriteInfo("Driver-PeachTree-ExpenseTypes", "Completed Creating Expense Types xml file");
                 mLogger.WriteInfo("Driver-PeachTree-ExpenseTypes", "Started exporting Expense Types from xml file to PeachTree Accounting");
@@ -143,6 +143,8 @@ namespace LorriLia.Interfaces.Driver.Peachtree
         {
             XmlDocument myXmlDoc = new XmlDocument();
             myXmlDoc.XmlResolver = null;
+            if (File.Exists(mFilePath))
+                File.Delete(mFilePath);
             try
             {
                 myXmlDoc.Load(mFilePath);
