@@ -32,8 +32,7 @@ namespace LorriLia.Interfaces.Driver.Peachtree
 
         /// <summary>
         /// Adds one return row per GUID the importer hands back, each with errorNumber 0. If
-        /// anything throws, the error is logged and dsReturnValue is returned with whatever rows it
-        /// already had.
+        /// anything throws, the error is logged and an error row is added to dsReturnValue.
         /// </summary>
         public DataSet Insert(DataSet ds, DataSet dsReturnValue)
         {
@@ -70,6 +69,11 @@ namespace LorriLia.Interfaces.Driver.Peachtree
             catch (Exception exp)
             {
                 PeachtreeUtil.LogException(mLogger, "PT >> Account >> Insert >>", "Failed to insert account ", exp);
+                DataRow drError = dsReturnValue.Tables[0].NewRow();
+                drError["sid"] = string.Empty;
+                drError["errorNumber"] = System.Runtime.InteropServices.Marshal.GetHRForException(exp);
+                drError["errorDescription"] = exp.Message;
+                dsReturnValue.Tables[0].Rows.Add(drError);
             }
             return dsReturnValue;
         }
