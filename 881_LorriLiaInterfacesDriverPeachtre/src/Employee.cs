@@ -27,8 +27,8 @@ namespace LorriLia.Interfaces.Driver.Peachtree
         }
 
         /// <summary>
-        /// Returns dsReturnValue. Failures are logged and swallowed, so a failed import just yields
-        /// fewer or no rows and the caller gets no exception.
+        /// Returns dsReturnValue. Failures are logged and added as an error row, and the caller
+        /// gets no exception.
         /// </summary>
         public DataSet Insert(DataSet ds, DataSet dsReturnValue)
         {
@@ -68,6 +68,11 @@ namespace LorriLia.Interfaces.Driver.Peachtree
             catch (Exception ex)
             {
                 PeachtreeUtil.LogException(mLogger, "PT >> Employee >> Insert >>", "Failed to Insert Employee ", ex);
+                DataRow drError = dsReturnValue.Tables[0].NewRow();
+                drError["sid"] = string.Empty;
+                drError["errorNumber"] = System.Runtime.InteropServices.Marshal.GetHRForException(ex);
+                drError["errorDescription"] = ex.Message;
+                dsReturnValue.Tables[0].Rows.Add(drError);
             }
             return dsReturnValue;
         }
