@@ -96,6 +96,11 @@ namespace LorriLia.Interfaces.Driver.Peachtree
             catch (Exception ex)
             {
                 PeachtreeUtil.LogException(mLogger, "PT >> Timesheet >> Insert >>", "Failed to Insert Timesheet ", ex);                
+                System.Data.DataRow drError = dsReturnValue.Tables[0].NewRow();
+                drError["sid"] = string.Empty;
+                drError["errorNumber"] = System.Runtime.InteropServices.Marshal.GetHRForException(ex);
+                drError["errorDescription"] = ex.Message;
+                dsReturnValue.Tables[0].Rows.Add(drError);
             }
 
             return dsReturnValue;
