@@ -92,6 +92,11 @@ namespace LorriLia.Interfaces.Driver.Peachtree
                 catch (Exception exp)
                 {
                     PeachtreeUtil.LogException(mLogger, "PT >> Expense >> Insert >>", "Failed to Insert Expense ", exp);
+                    DataRow errorRow = dsReturnValue.Tables[0].NewRow();
+                    errorRow["sid"] = string.Empty;
+                    errorRow["errorNumber"] = System.Runtime.InteropServices.Marshal.GetHRForException(exp);
+                    errorRow["errorDescription"] = exp.Message;
+                    dsReturnValue.Tables[0].Rows.Add(errorRow);
                 }
                 return dsReturnValue;
             }
