@@ -127,7 +127,7 @@ namespace LorriLia.Interfaces.TE.Controls
                 DataRow dr = dtMap.Rows[lbACMaps.SelectedIndex];
 
                 string acctNames = dr["name"].ToString();
-                // Parsing assumes account names contain no '(', ')' or '='. "(Sales) = (Income)"
+                // Parsing assumes account names contain no '='. "(Sales) = (Income)"
                 // becomes "Sales = Income", which splits into "Sales" and "Income".
                 acctNames = ProcessUnMapString(acctNames, mSplCharArr);
 
@@ -239,14 +239,15 @@ namespace LorriLia.Interfaces.TE.Controls
         }
 
         /// <summary>
-        /// Removes the outer brackets, then the first remaining '(' and ')'. For example, "(A) =
-        /// (B)" becomes "A) = (B", then "A) = B", then "A = B".
+        /// Removes the outer brackets, then the ')' and '(' around the separator. For example,
+        /// "(A) = (B)" becomes "A) = (B", then "A = B".
         /// </summary>
         public string ProcessUnMapString(string str, char[] splCharArray)
         {
-            str = str.Trim(splCharArray[0], splCharArray[1]);
-            str = str.Remove(str.IndexOf(splCharArray[0]), 1);
-            str = str.Remove(str.IndexOf(splCharArray[1]), 1);
+            str = str.Substring(1, str.Length - 2);
+            int pos = str.IndexOf(splCharArray[1] + mSeperator + splCharArray[0]);
+            str = str.Remove(pos + 1 + mSeperator.Length, 1);
+            str = str.Remove(pos, 1);
             return str;
         }
     }
