@@ -140,8 +140,8 @@ namespace LorriLia.Interfaces.TE.Controls
 				string name = drow["name"].ToString();
 
 				// The display text is "(name1) = (name2)". Without the brackets it splits on '='
-				// the same way as the sid text "id1 = id2". Both names and ids must be free of '='
-				// and brackets, or the two halves will not come back intact.
+				// the same way as the sid text "id1 = id2". Both names and ids must be free of '=',
+				// or the two halves will not come back intact.
 				name = ProcessUnMapString(name,mSplCharArr);
 
 				string[] names = name.Split(mSplitChar);
@@ -229,18 +229,17 @@ namespace LorriLia.Interfaces.TE.Controls
 		}
 
 		/// <summary>
-		/// For "(Ann) = (Ann B)", trimming the ends gives "Ann) = (Ann B". Dropping the first '('
-		/// gives "Ann) = Ann B", and dropping the first ')' gives "Ann = Ann B". Only the first
-		/// bracket of each kind left after trimming is removed.
+		/// For "(Ann) = (Ann B)", dropping the outer brackets gives "Ann) = (Ann B". Dropping the
+		/// ')' and '(' around the separator gives "Ann = Ann B". Brackets inside a name are kept.
 		/// </summary>
 		public string ProcessUnMapString(string str, char[] splCharArray)
 		{
 			// Remove outer braces
-			str = str.Trim(splCharArray[0],splCharArray[1]);
-			// Remove start brace
-			str = str.Remove(str.IndexOf(splCharArray[0]),1);
-			//Remove ending brace
-			str = str.Remove(str.IndexOf(splCharArray[1]),1);
+			str = str.Substring(1, str.Length - 2);
+			// Remove the braces around the separator
+			int pos = str.IndexOf(splCharArray[1] + mSeperator + splCharArray[0]);
+			str = str.Remove(pos + 1 + mSeperator.Length, 1);
+			str = str.Remove(pos, 1);
 			return str;
 		}
 
