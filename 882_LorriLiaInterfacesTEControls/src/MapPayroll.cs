@@ -170,8 +170,7 @@ namespace LorriLia.Interfaces.TE.Controls
 				string name = drow["name"].ToString();
 
 				// For example, "(Regular) = (Hourly)" becomes "Regular = Hourly" and splits at
-				// '=', matching an sid text such as "5 = 9". Names and ids must not contain '=' or
-				// brackets.
+				// '=', matching an sid text such as "5 = 9". Names and ids must not contain '='.
 				name = ProcessUnMapString(name,mSplCharArr);
 
 				string[] names = name.Split(mSplitChar);
@@ -299,11 +298,11 @@ namespace LorriLia.Interfaces.TE.Controls
 		public string ProcessUnMapString(string str, char[] splCharArray)
 		{
 			// Remove outer braces
-			str = str.Trim(splCharArray[0],splCharArray[1]);
-			// Remove start brace
-			str = str.Remove(str.IndexOf(splCharArray[0]),1);
-			//Remove ending brace
-			str = str.Remove(str.IndexOf(splCharArray[1]),1);
+			str = str.Substring(1, str.Length - 2);
+			// Remove the braces around the separator
+			int pos = str.IndexOf(splCharArray[1] + mSeperator + splCharArray[0]);
+			str = str.Remove(pos + 1 + mSeperator.Length, 1);
+			str = str.Remove(pos, 1);
 			return str;
 		}
 
