@@ -174,7 +174,7 @@ namespace LorriLia.Interfaces.TE.Controls
                 String name = dr["name"].ToString();
 
                 // Turns "(Visa) = (Credit Card)" into "Visa = Credit Card" before splitting on
-                // '='. A name that itself contains '=' or parentheses will split wrongly.
+                // '='. A name that itself contains '=' will split wrongly.
                 name = ProcessUnMapString(name, mSplCharArr);
                 String[] str = name.Split(mSplitChar);
 
@@ -272,15 +272,15 @@ namespace LorriLia.Interfaces.TE.Controls
             return tble;
         }
         /// <summary>
-        /// Strips the outer parentheses, then removes the first '(' and first ')' left, both inside
-        /// the " = " join. Assumes both characters are present; IndexOf returning -1 makes Remove
-        /// throw.
+        /// Strips the outer parentheses, then removes the ')' and '(' around the " = " join.
+        /// Assumes the join is present; IndexOf returning -1 makes Remove throw.
         /// </summary>
         public String ProcessUnMapString(String str, char[] splCharArray)
         {
-            str = str.Trim(splCharArray[0], splCharArray[1]);
-            str = str.Remove(str.IndexOf(splCharArray[0]), 1);
-            str = str.Remove(str.IndexOf(splCharArray[1]), 1);
+            str = str.Substring(1, str.Length - 2);
+            int pos = str.IndexOf(splCharArray[1] + mSeperator + splCharArray[0]);
+            str = str.Remove(pos + 1 + mSeperator.Length, 1);
+            str = str.Remove(pos, 1);
             return str;
         }
         #endregion
