@@ -411,12 +411,13 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                 {
                     DataRow dr = ds.Tables[0].Rows[i];
                     string accountSid = Convert.IsDBNull(dr["accountSid"]) ? string.Empty : dr["accountSid"].ToString();
-                    if (accountSid.Trim().Length < 0)
-                        continue;
-                    TEItem item = TEData.Mapping.GetAccountDriver1Item(accountSid);
-                    // Overwrites the selected row in place, so ExportList.Projects holds LorriLia
-                    // account ids after this call.
-                    dr["accountSid"] = item.Id;
+                    if (accountSid.Trim().Length > 0)
+                    {
+                        TEItem item = TEData.Mapping.GetAccountDriver1Item(accountSid);
+                        // Overwrites the selected row in place, so ExportList.Projects holds LorriLia
+                        // account ids after this call.
+                        dr["accountSid"] = item.Id;
+                    }
 
                     // Cut off project names longer than 46 characters before exporting to LorriLia
                     String ProjectName = Convert.ToString(dr["projectName"]);
@@ -780,7 +781,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                 {
                     DataRow dr = ds.Tables[0].Rows[i];
                     string accountSid = Convert.IsDBNull(dr["accountSid"]) ? string.Empty : dr["accountSid"].ToString();
-                    if (accountSid.Trim().Length < 0)
+                    if (accountSid.Trim().Length == 0)
                         continue;
                     TEItem item = TEData.Mapping.GetAccountDriver2Item(accountSid);
                     // Changes the selected row itself, so ExportList.Projects keeps QuickBooks
