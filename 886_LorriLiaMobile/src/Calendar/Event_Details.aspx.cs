@@ -112,7 +112,7 @@ namespace LorriLia.Mobile.Calendar
 
             lblEventType.Text = eInfo.EventType.ToString();
             lblEventName.Text = HttpUtility.HtmlEncode(eInfo.EventName);
-            lblLocation.Text = eInfo.Location;
+            lblLocation.Text = HttpUtility.HtmlEncode(eInfo.Location);
 
             
             if (eInfo.IsAllDayEvent)
@@ -128,7 +128,7 @@ namespace LorriLia.Mobile.Calendar
             }
 
             lblAllDay.Text = (eInfo.IsAllDayEvent ? "Yes" : "No"); 
-            lblDesc.Text = eInfo.EventDescription;
+            lblDesc.Text = HttpUtility.HtmlEncode(eInfo.EventDescription);
             popup1.Visible = false;
             popup2.Visible = false;
         }
