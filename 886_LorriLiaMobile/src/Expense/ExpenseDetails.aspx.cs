@@ -271,10 +271,10 @@ namespace LorriLia.Mobile.Expense
 
                 litDate.Text = edi.ExpenseDate.ToString("MMM dd yyyy");
                 if (edi.ProjectName == string.Empty)
-                    litAccPro.Text = "&nbsp;" + edi.AccountName;
+                    litAccPro.Text = "&nbsp;" + HttpUtility.HtmlEncode(edi.AccountName);
                 else
-                    litAccPro.Text = edi.AccountName + "/" + edi.ProjectName;
-                litExpType.Text = edi.ExpenseName;
+                    litAccPro.Text = HttpUtility.HtmlEncode(edi.AccountName + "/" + edi.ProjectName);
+                litExpType.Text = HttpUtility.HtmlEncode(edi.ExpenseName);
                 switch (edi.PaymentMethodId)
                 {
                     case 1:
