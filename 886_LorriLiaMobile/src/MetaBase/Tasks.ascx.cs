@@ -38,7 +38,7 @@ namespace LorriLia.Mobile.MetaBase
             litTaskHeading.Text = $"Tasks ({taskInfo.Length})";
             // The filter, search id and search string travel in the link so the edit page can
             // return to the same list context.
-            hypNew.NavigateUrl = _ocr.AppPath($"Mobile/Tasks/EditTask.aspx?parentMid={MetaId}&parentpkId={PrimaryKey}&fid={FilterId}&srchid={SearchId}&searchStr={SearchString}");
+            hypNew.NavigateUrl = _ocr.AppPath($"Mobile/Tasks/EditTask.aspx?parentMid={MetaId}&parentpkId={PrimaryKey}&fid={FilterId}&srchid={SearchId}&searchStr={System.Web.HttpUtility.UrlEncode(SearchString)}");
         }
 
         protected string GetTaskPriority(object taskPriority)
@@ -68,7 +68,7 @@ namespace LorriLia.Mobile.MetaBase
 
         protected string GetEditUrl(object id)
         {
-            return _ocr.AppPath($"Mobile/Tasks/EditTask.aspx?id={id}&parentMid={MetaId}&parentpkId={PrimaryKey}&fid={FilterId}&srchid={SearchId}&searchStr={SearchString}");
+            return _ocr.AppPath($"Mobile/Tasks/EditTask.aspx?id={id}&parentMid={MetaId}&parentpkId={PrimaryKey}&fid={FilterId}&srchid={SearchId}&searchStr={System.Web.HttpUtility.UrlEncode(SearchString)}");
         }
     }
 }
