@@ -36,7 +36,7 @@ namespace LorriLia.Mobile.MetaBase
             rptInner.DataBind();
             litEventHeading.Text = string.Format("Events ({0})", tblEvents.Count);
             string currentDate = DateTime.Now.ToShortDateString();
-            hypNew.NavigateUrl = _ocr.AppPath(string.Format("Mobile/Calendar/EditEvent.aspx?parentMid={0}&parentpkId={1}&fid={2}&srchid={3}&searchStr={4}&selDate={5}", MetaId, PrimaryKey, FilterId, SearchId, SearchString, currentDate));
+            hypNew.NavigateUrl = _ocr.AppPath(string.Format("Mobile/Calendar/EditEvent.aspx?parentMid={0}&parentpkId={1}&fid={2}&srchid={3}&searchStr={4}&selDate={5}", MetaId, PrimaryKey, FilterId, SearchId, System.Web.HttpUtility.UrlEncode(SearchString), currentDate));
             
        }
 		#endregion
@@ -53,7 +53,7 @@ namespace LorriLia.Mobile.MetaBase
 
         protected string GetEditUrl(object id)
         {
-            return _ocr.AppPath(string.Format("Mobile/Calendar/EditEvent.aspx?id={0}&parentMid={1}&parentpkId={2}&fid={3}&srchid={4}&searchStr={5}", id, MetaId, PrimaryKey, FilterId, SearchId, SearchString));
+            return _ocr.AppPath(string.Format("Mobile/Calendar/EditEvent.aspx?id={0}&parentMid={1}&parentpkId={2}&fid={3}&srchid={4}&searchStr={5}", id, MetaId, PrimaryKey, FilterId, SearchId, System.Web.HttpUtility.UrlEncode(SearchString)));
         }
 
         protected string GetDurationText(object duration)
