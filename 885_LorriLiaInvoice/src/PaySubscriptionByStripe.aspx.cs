@@ -87,7 +87,7 @@ namespace LorriLia.Invoice
                     MetaDB metaDB = new MetaDB();
                     hdnOcAcctMetaId.Value = metaDB.CreateOrRetriveAccountMeta
                                 (
-                                Request.Form["OCAccountMetaId"].ToString() == string.Empty ? -1 : Convert.ToInt32(Request.Form["OCAccountMetaId"]), orgId, userId, Request.Form["accountName"], Request.Form["accountNumber"], Request.Form["mainPhone"], Request.Form["otherPhone"], Request.Form["fax"], Request.Form["address1"], Request.Form["address2"], Request.Form["city"], Request.Form["zipcode"], Request.Form["email_address"]
+                                string.IsNullOrEmpty(Request.Form["OCAccountMetaId"]) ? -1 : Convert.ToInt32(Request.Form["OCAccountMetaId"]), orgId, userId, Request.Form["accountName"], Request.Form["accountNumber"], Request.Form["mainPhone"], Request.Form["otherPhone"], Request.Form["fax"], Request.Form["address1"], Request.Form["address2"], Request.Form["city"], Request.Form["zipcode"], Request.Form["email_address"]
                               ).ToString();
                     hdnOcAcctId.Value = Request.Form["ExtAcctId"];
 
