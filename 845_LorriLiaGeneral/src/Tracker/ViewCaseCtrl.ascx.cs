@@ -469,7 +469,7 @@ namespace LorriLia.General.Tracker
 			ProjectName = string.IsNullOrEmpty(ProjectName) ? Request.QueryString["projName"] : ProjectName;
 			lblProjName.Text = ocr["Binder:"] + " " + HttpUtility.HtmlEncode(ProjectName);
 			lblCaseNum.Text = trackerCaseInfo.CaseNum + ": ";
-			lblCaseTitle.Text = OCString.OcDecode(trackerCaseInfo.Title);
+			lblCaseTitle.Text = HttpUtility.HtmlEncode(OCString.OcDecode(trackerCaseInfo.Title));
 			ViewState["NotesDisplayId"] = trackerCaseInfo.CaseNum; //For save notes
 			litArchived.Visible = !trackerCaseInfo.IsActive;
 			Session["CaseTitleFromControl"] = trackerCaseInfo.CaseNum + ": " + OCString.OcDecode(trackerCaseInfo.Title);
