@@ -408,7 +408,7 @@ namespace LorriLia.General.Tracker
             }
             lblProjName.Text = ocr["Binder:"] + " " + Server.HtmlEncode(ProjectName);
             lblCaseNum.Text = trackerCaseInfo.CaseNum + ": ";
-            lblCaseTitle.Text = OCString.OcDecode(trackerCaseInfo.Title);
+            lblCaseTitle.Text = Server.HtmlEncode(OCString.OcDecode(trackerCaseInfo.Title));
             ctrlNotes.DisplayId = trackerCaseInfo.CaseNum;
             ViewState["NotesDisplayId"] = trackerCaseInfo.CaseNum;
             litArchived.Visible = !trackerCaseInfo.IsActive;
