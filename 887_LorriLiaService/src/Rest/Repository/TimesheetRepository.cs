@@ -123,10 +123,11 @@ namespace LorriLia.Service.Rest.Repository
                     throw ex;
                 }
 
-                // The ETag is built from the creation time, so later edits to a timesheet do not
+                // The ETag is a hash of the returned summary, so later edits to a timesheet
                 // change it.
-                eTag = timesheetInfo.CreatedTimestamp.Ticks.ToString();
-                return Converter.Timesheet.ToModel(timesheetInfo, configureInfo);
+                TimesheetSummary timesheetModel = Converter.Timesheet.ToModel(timesheetInfo, configureInfo);
+                eTag = GetETag(new List<TimesheetSummary> { timesheetModel });
+                return timesheetModel;
             }
             catch (Exception ex)
             {
