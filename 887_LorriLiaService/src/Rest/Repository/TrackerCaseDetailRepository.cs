@@ -61,8 +61,6 @@ namespace LorriLia.Service.Rest.Repository
                     throw new Exception("Tracker case detail not found in LorriLia");
                 }
 
-                eTag = trackerCaseInfo.CreatedDate.Ticks.ToString();
-
                 TrackerCaseDetail detail = Converter.TrackerCaseDetail.ToModel(trackerCaseInfo, configureInfo);
 
                 if (trackerCaseInfo.ObjectId != Constants.NotAvailable)
@@ -72,6 +70,7 @@ namespace LorriLia.Service.Rest.Repository
                 }
 
                 detail.SecurityObj = SetObjectSecurity(trackerCaseInfo, configureInfo);
+                eTag = GetETag(new List<TrackerCaseDetail> { detail });
                 return detail;
             }
             catch (Exception ex)
