@@ -137,11 +137,10 @@ namespace LorriLia.Service.Rest.Repository
                     throw new Exception("Timesheet detail not found in LorriLia");
                 }
 
-                // Set the eTag to the created timestamp
-                eTag = timesheetDetail.CreatedByTimestamp.Ticks.ToString();
-
                 var timesheetDetailModel = Converter.TimesheetDetail.ToModel(timesheetDetail, configureInfo);
                 timesheetDetailModel.Comments = editableComments;
+                // Set the eTag to a hash of the returned entry
+                eTag = GetETag(new List<TimesheetDetail> { timesheetDetailModel });
                 return timesheetDetailModel;
             }
             catch (Exception ex)
