@@ -46,8 +46,9 @@ namespace LorriLia.Service.Rest.Repository
                     }
                 }
 
-                eTag = timeoffInfo.StartDate.Ticks.ToString();
-                return Converter.TimeOffDetail.ToModel(timeoffInfo, timeoffGroupProfile, taskId, configureInfo);
+                TimeOffDetail timeOffModel = Converter.TimeOffDetail.ToModel(timeoffInfo, timeoffGroupProfile, taskId, configureInfo);
+                eTag = GetETag(new List<TimeOffDetail> { timeOffModel });
+                return timeOffModel;
             }
             catch (Exception ex)
             {
