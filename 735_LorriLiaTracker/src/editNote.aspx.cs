@@ -30,7 +30,7 @@ namespace LorriLia.Tracker {
             if (Session["CaseTitleFromControl"] != null)
             {
                 string caseTitle = Session["CaseTitleFromControl"].ToString();
-                lblCaseNum.Text = caseTitle;
+                lblCaseNum.Text = Server.HtmlEncode(caseTitle);
                 Session.Remove("CaseTitleFromControl");
             }
             this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("notes.using_notes.html#notes.using_notes");
