@@ -63,12 +63,12 @@ namespace LorriLia.Mobile.MetaBase
             searchStr = Request.QueryString["searchStr"];
             hypNew = (HyperLink)headPart.FindControl("hypNew");
             hypNew.Visible = true;
-            hypNew.NavigateUrl = this._ocr.AppPath(string.Format("Mobile/Metabase/Edit.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}", MetaId, filterId, searchId, searchStr));
+            hypNew.NavigateUrl = this._ocr.AppPath(string.Format("Mobile/Metabase/Edit.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}", MetaId, filterId, searchId, HttpUtility.UrlEncode(searchStr)));
             hypNew.Text = "New";
 
             hypList = (HyperLink)headPart.FindControl("hypList");
             hypList.Visible = true;
-            hypList.NavigateUrl = this._ocr.AppPath(string.Format("Mobile/Metabase/list.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}", MetaId, filterId, searchId, searchStr));
+            hypList.NavigateUrl = this._ocr.AppPath(string.Format("Mobile/Metabase/list.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}", MetaId, filterId, searchId, HttpUtility.UrlEncode(searchStr)));
 
             MetaConstants.MetaEntity entity = MetaConstants.MetaEntity.None;
 
@@ -127,7 +127,7 @@ namespace LorriLia.Mobile.MetaBase
                             childRpt.DataSource = calDataView;
                             childRpt.DataBind();
                             newChild.Text = "New";
-                            newChild.NavigateUrl = string.Format(this._ocr.AppPath("Mobile/Calendar/EditEvent.aspx?parentMid={0}&parentpkId={1}&fid={2}&srchid={3}&searchStr={4}&selDate={5}"), MetaId, pkId, filterId, searchId, searchStr, DateTime.Now.ToShortDateString());
+                            newChild.NavigateUrl = string.Format(this._ocr.AppPath("Mobile/Calendar/EditEvent.aspx?parentMid={0}&parentpkId={1}&fid={2}&srchid={3}&searchStr={4}&selDate={5}"), MetaId, pkId, filterId, searchId, HttpUtility.UrlEncode(searchStr), DateTime.Now.ToShortDateString());
                         }
                         break;
                     case ObjectType.Task:
@@ -137,7 +137,7 @@ namespace LorriLia.Mobile.MetaBase
                                 false, false, false, true, LorriLia.Utils.Constants.NotAvailable, SessionSettings.GetConfigureInfo());
                             lit.Text = "Tasks (" + taskInfo.Length.ToString() + ")";
                             newChild.Text = "New";
-                            newChild.NavigateUrl = string.Format(this._ocr.AppPath("Mobile/Tasks/EditTask.aspx?parentMid={0}&parentpkId={1}&fid={2}&srchid={3}&searchStr={4}"), MetaId, pkId, filterId, searchId, searchStr);
+                            newChild.NavigateUrl = string.Format(this._ocr.AppPath("Mobile/Tasks/EditTask.aspx?parentMid={0}&parentpkId={1}&fid={2}&srchid={3}&searchStr={4}"), MetaId, pkId, filterId, searchId, HttpUtility.UrlEncode(searchStr));
                             childRpt.DataSource = taskInfo;
                             childRpt.DataBind();
                             if (!SessionSettings.IsAllowed(AccessFunction.ManageTasks))
@@ -188,7 +188,7 @@ namespace LorriLia.Mobile.MetaBase
                             childRpt.DataSource = relatedContacts;
                             childRpt.DataBind();
                             lit.Text = "Contacts (" + relatedContacts.Table.Rows.Count.ToString() + ")";
-                            newChild.NavigateUrl = string.Format(this._ocr.AppPath("Mobile/Metabase/Edit.aspx?mid=2&parentMid={0}&parentpkId={1}&fid={2}&srchid={3}&searchStr={4}"), MetaId, pkId, filterId, searchId, searchStr);
+                            newChild.NavigateUrl = string.Format(this._ocr.AppPath("Mobile/Metabase/Edit.aspx?mid=2&parentMid={0}&parentpkId={1}&fid={2}&srchid={3}&searchStr={4}"), MetaId, pkId, filterId, searchId, HttpUtility.UrlEncode(searchStr));
                             newChild.Text = "New";
                             if (!SessionSettings.IsAllowed(AccessFunction.AccountsAndContactsNew))
                                 hypNew.Visible = false;
@@ -202,7 +202,7 @@ namespace LorriLia.Mobile.MetaBase
                             childRpt.DataSource = relatedOpps;
                             childRpt.DataBind();
                             lit.Text = "Opportunities (" + relatedOpps.Table.Rows.Count.ToString() + ")";
-                            newChild.NavigateUrl = string.Format(this._ocr.AppPath("Mobile/Metabase/Edit.aspx?mid=12&parentMid={0}&parentpkId={1}&fid={2}&srchid={3}&searchStr={4}"), MetaId, pkId, filterId, searchId, searchStr);
+                            newChild.NavigateUrl = string.Format(this._ocr.AppPath("Mobile/Metabase/Edit.aspx?mid=12&parentMid={0}&parentpkId={1}&fid={2}&srchid={3}&searchStr={4}"), MetaId, pkId, filterId, searchId, HttpUtility.UrlEncode(searchStr));
                             newChild.Text = "New";
                             if (!SessionSettings.IsAllowed(AccessFunction.OpportunityNew))
                                 hypNew.Visible = false;
@@ -263,7 +263,7 @@ namespace LorriLia.Mobile.MetaBase
                         value2 = drowView1["company"].ToString() + "\t";
                         if (!this.ReadOnly || SessionSettings.IsAllowed(AccessFunction.AccountsAndContactsEdit))
                         {
-                            postBackURL = string.Format(this._ocr.AppPath("Mobile/Metabase/Edit.aspx?mid=2&id={0}&parentMid={1}&parentpkId={2}&fid={3}&srchid={4}&searchStr={5}"), drowView1[0].ToString(), MetaId, pkId, filterId, searchId, searchStr);
+                            postBackURL = string.Format(this._ocr.AppPath("Mobile/Metabase/Edit.aspx?mid=2&id={0}&parentMid={1}&parentpkId={2}&fid={3}&srchid={4}&searchStr={5}"), drowView1[0].ToString(), MetaId, pkId, filterId, searchId, HttpUtility.UrlEncode(searchStr));
                         }
                     }
                     else if (drowView1.Row.Table.Columns[0].ColumnName.ToLower() == "opportunityid")
@@ -274,7 +274,7 @@ namespace LorriLia.Mobile.MetaBase
                         value2 = drowView1["opportunityStage"].ToString() + "\t";
                         if (!this.ReadOnly || SessionSettings.IsAllowed(AccessFunction.OpportunityEdit))
                         {
-                            postBackURL = string.Format(this._ocr.AppPath("Mobile/Metabase/Edit.aspx?mid=12&id={0}&parentMid={1}&parentpkId={2}&fid={3}&srchid={4}&searchStr={5}"), drowView1[0].ToString(), MetaId, pkId, filterId, searchId, searchStr);
+                            postBackURL = string.Format(this._ocr.AppPath("Mobile/Metabase/Edit.aspx?mid=12&id={0}&parentMid={1}&parentpkId={2}&fid={3}&srchid={4}&searchStr={5}"), drowView1[0].ToString(), MetaId, pkId, filterId, searchId, HttpUtility.UrlEncode(searchStr));
                         }
 
                     }
@@ -286,7 +286,7 @@ namespace LorriLia.Mobile.MetaBase
                         value2 = Convert.ToDateTime(drowView1["startTime"]) == System.DateTime.MinValue ? "\u00A0" : Convert.ToDateTime(drowView1["startTime"]).ToString(Utils.Constants.DateTimeFormat);
                         if (!this.ReadOnly)
                         {
-                            postBackURL = string.Format(this._ocr.AppPath("Mobile/Calendar/EditEvent.aspx?id={0}&parentMid={1}&parentpkId={2}&fid={3}&srchid={4}&searchStr={5}"), drowView1[0].ToString(), MetaId, pkId, filterId, searchId, searchStr);
+                            postBackURL = string.Format(this._ocr.AppPath("Mobile/Calendar/EditEvent.aspx?id={0}&parentMid={1}&parentpkId={2}&fid={3}&srchid={4}&searchStr={5}"), drowView1[0].ToString(), MetaId, pkId, filterId, searchId, HttpUtility.UrlEncode(searchStr));
                         }
                     }
                     else if (drowView1.Row.Table.Columns[0].ColumnName.ToLower() == "campaignid")
@@ -314,7 +314,7 @@ namespace LorriLia.Mobile.MetaBase
                     value2 = (task.DueDate == System.DateTime.MinValue ? "\u00A0" : task.DueDate.ToString(Utils.Constants.DateTimeFormat));
                     if (!this.ReadOnly || SessionSettings.IsAllowed(AccessFunction.ManageTasks))
                     {
-                        postBackURL = string.Format(this._ocr.AppPath("Mobile/Tasks/EditTask.aspx?id={0}&parentMid={1}&parentpkId={2}&fid={3}&srchid={4}&searchStr={5}"), task.TaskId, MetaId, pkId, filterId, searchId, searchStr);
+                        postBackURL = string.Format(this._ocr.AppPath("Mobile/Tasks/EditTask.aspx?id={0}&parentMid={1}&parentpkId={2}&fid={3}&srchid={4}&searchStr={5}"), task.TaskId, MetaId, pkId, filterId, searchId, HttpUtility.UrlEncode(searchStr));
                     }
                 }
                 else if (e.Item.DataItem is ContactRoleDetail)
