@@ -61,21 +61,21 @@ namespace LorriLia.Mobile.MetaBase
 
             if (parentMid != LorriLia.Utils.Constants.NotAvailable)
             {
-                redirectUrl = string.Format(_ocr.AppPath("Mobile/MetaBase/RelatedFields.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}&pkId={4}"), parentMid, filterId, searchId, searchStr,parentpkId);
+                redirectUrl = string.Format(_ocr.AppPath("Mobile/MetaBase/RelatedFields.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}&pkId={4}"), parentMid, filterId, searchId, System.Web.HttpUtility.UrlEncode(searchStr),parentpkId);
             }
             else if (pkId == "")
             {
-                redirectUrl = string.Format(_ocr.AppPath("Mobile/MetaBase/list.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}"), MetaId, filterId, searchId, searchStr);
+                redirectUrl = string.Format(_ocr.AppPath("Mobile/MetaBase/list.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}"), MetaId, filterId, searchId, System.Web.HttpUtility.UrlEncode(searchStr));
             }
             else
             {
-                redirectUrl = string.Format(_ocr.AppPath("Mobile/MetaBase/details.aspx?mid={0}&pkId={1}&fid={2}&srchid={3}&searchStr={4}"), MetaId, pkId, filterId, searchId, searchStr);
+                redirectUrl = string.Format(_ocr.AppPath("Mobile/MetaBase/details.aspx?mid={0}&pkId={1}&fid={2}&srchid={3}&searchStr={4}"), MetaId, pkId, filterId, searchId, System.Web.HttpUtility.UrlEncode(searchStr));
             }
             
             Label headerText = (Label)this.headPart.FindControl("lblheader");
             HyperLink list= (HyperLink)this.headPart.FindControl("hypList");
             list.Visible = true;
-            list.NavigateUrl=_ocr.AppPath(string.Format("Mobile/Metabase/list.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}", MetaId, filterId, searchId, searchStr));
+            list.NavigateUrl=_ocr.AppPath(string.Format("Mobile/Metabase/list.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}", MetaId, filterId, searchId, System.Web.HttpUtility.UrlEncode(searchStr)));
             list.Text = "<i class='zmdi zmdi-long-arrow-left zmd - 3x'></i>";
 
             switch (MetaId)
