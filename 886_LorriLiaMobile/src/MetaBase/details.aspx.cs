@@ -112,12 +112,12 @@ namespace LorriLia.Mobile.MetaBase
             
             HyperLink list = (HyperLink)this.headPart.FindControl("hypList");
             list.Visible = true;
-            list.NavigateUrl=ocr.AppPath(string.Format("Mobile/Metabase/list.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}", MetaEntityId, filterId, searchId, searchStr));
+            list.NavigateUrl=ocr.AppPath(string.Format("Mobile/Metabase/list.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}", MetaEntityId, filterId, searchId, System.Web.HttpUtility.UrlEncode(searchStr)));
             
             HyperLink New = (HyperLink)this.headPart.FindControl("hypNew");
             Label headerText = (Label)this.headPart.FindControl("lblheader");
             New.Visible = true;
-            New.NavigateUrl=ocr.AppPath(string.Format("Mobile/Metabase/Edit.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}", MetaEntityId, filterId, searchId, searchStr));
+            New.NavigateUrl=ocr.AppPath(string.Format("Mobile/Metabase/Edit.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}", MetaEntityId, filterId, searchId, System.Web.HttpUtility.UrlEncode(searchStr)));
 
             if (MetaEntityId != (Int32)MetaConstants.MetaEntity.Contact)
             {
@@ -271,13 +271,13 @@ namespace LorriLia.Mobile.MetaBase
         #endregion
         protected void btnCancel_ServerClick(object sender, EventArgs e)
         {
-            string url = string.Format(ocr.AppPath("mobile/Metabase/list.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}"), MetaEntityId, filterId , searchId , searchStr );
+            string url = string.Format(ocr.AppPath("mobile/Metabase/list.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}"), MetaEntityId, filterId , searchId , System.Web.HttpUtility.UrlEncode(searchStr) );
             Response.Redirect(url);
         }
 
         protected void btnEdit_ServerClick(object sender, EventArgs e)
         {
-            string url = string.Format(ocr.AppPath("mobile/Metabase/Edit.aspx?mid={0}&pkId={1}&fid={2}&srchid={3}&searchStr={4}"), MetaEntityId, pkId, filterId, searchId, searchStr);
+            string url = string.Format(ocr.AppPath("mobile/Metabase/Edit.aspx?mid={0}&pkId={1}&fid={2}&srchid={3}&searchStr={4}"), MetaEntityId, pkId, filterId, searchId, System.Web.HttpUtility.UrlEncode(searchStr));
             Response.Redirect(url);
         }
 
