@@ -87,7 +87,7 @@ namespace LorriLia.Mobile.MetaBase
             hypNew = ((HyperLink)headPart.FindControl("hypNew"));
             hypNew.Visible = true;
             hypNew.NavigateUrl = ocr.AppPath(string.Format("Mobile/Metabase/Edit.aspx?fid={0}&srchid={1}&searchStr={2}&mid={3}",
-                                                                             filterId, searchId, searchStr, MetaId));
+                                                                             filterId, searchId, HttpUtility.UrlEncode(searchStr), MetaId));
             lblheader = ((Label)headPart.FindControl("lblheader"));
 
             if (!IsPostBack && ddlSort.Items.FindByValue("name") != null)
@@ -246,7 +246,7 @@ namespace LorriLia.Mobile.MetaBase
                     // Column 0 of each row is passed as pkId, and the current filter and search
                     // values are carried along so the detail page can lead back to this same list.
                     hypDetail.NavigateUrl = string.Format(ocr.AppPath("Mobile/Metabase/details.aspx?mid={0}&pkId={1}&fid={2}&srchid={3}&searchStr={4}"),
-                                                        MetaId, drv[0].ToString(), filterId, searchId, searchStr);
+                                                        MetaId, drv[0].ToString(), filterId, searchId, HttpUtility.UrlEncode(searchStr));
 
                     string primaryName = string.Empty;
 
@@ -294,7 +294,7 @@ namespace LorriLia.Mobile.MetaBase
             // A filter change sends srchid=-2, while a search sends srchid=0; both go back through
             // the query string, so the result can be bookmarked or reloaded.
             Response.Redirect(string.Format(ocr.AppPath("Mobile/Metabase/list.aspx?mid={0}&fid={1}&srchid=-2&searchStr={2}"),
-                              MetaId, ddlFilter.SelectedValue, txtSerach.Text));
+                              MetaId, ddlFilter.SelectedValue, HttpUtility.UrlEncode(txtSerach.Text)));
         }
 
         protected void lnkBtn_Command(object sender, CommandEventArgs e)
@@ -315,7 +315,7 @@ namespace LorriLia.Mobile.MetaBase
             if (txtSerach.Text.Trim().Length > 1)
             {
                 Response.Redirect(string.Format(ocr.AppPath("Mobile/Metabase/list.aspx?mid={0}&fid={1}&srchid=0&searchStr={2}"),
-                              MetaId, ddlFilter.SelectedValue, txtSerach.Text));
+                              MetaId, ddlFilter.SelectedValue, HttpUtility.UrlEncode(txtSerach.Text)));
             }
             else
             {
