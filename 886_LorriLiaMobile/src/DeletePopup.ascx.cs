@@ -85,7 +85,7 @@ namespace LorriLia.Mobile
             }
 
             //Redirect to list page after delete
-            string urlStr = string.Format(ocr.AppPath("mobile/MetaBase/List.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}"), Request.QueryString["mid"], Request.QueryString["fid"], Request.QueryString["srchid"], Request.QueryString["searchStr"]);
+            string urlStr = string.Format(ocr.AppPath("mobile/MetaBase/List.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}"), Request.QueryString["mid"], Request.QueryString["fid"], Request.QueryString["srchid"], HttpUtility.UrlEncode(Request.QueryString["searchStr"]));
             Response.Redirect(urlStr);
         }
         //Delete Event
@@ -116,7 +116,7 @@ namespace LorriLia.Mobile
            
             MobileDB dBcastracker = new MobileDB();
             dBcastracker.DeleteCase(caseId, SessionSettings.UserId, SessionSettings.GroupId, SessionSettings.IsAdmin);
-            Response.Redirect(string.Format(ocr.AppPath("Mobile/Tracker/ProjectCaseList.aspx?pid={0}&pName={1}"), projId, projName));
+            Response.Redirect(string.Format(ocr.AppPath("Mobile/Tracker/ProjectCaseList.aspx?pid={0}&pName={1}"), projId, HttpUtility.UrlEncode(projName)));
         }
         // Delete for timesheet IdividualDetails           
         protected void DeleteTimesheetIndividualDetail()
