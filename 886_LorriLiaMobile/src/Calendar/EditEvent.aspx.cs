@@ -75,7 +75,7 @@ namespace LorriLia.Mobile.Calendar
             {
                 ObjectTypeId = (int)MetaConstants.GetObjectTypeFromEntity((MetaConstants.MetaEntity)metadataId);
                 redirectUrl = ocr.AppPath(string.Format("Mobile/MetaBase/details.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}&pkId={4}",
-                    metadataId, Request.QueryString["filterId"], Request.QueryString["searchId"], Request.QueryString["searchStr"], Request.QueryString["parentpkId"]));
+                    metadataId, Request.QueryString["filterId"], Request.QueryString["searchId"], HttpUtility.UrlEncode(Request.QueryString["searchStr"]), Request.QueryString["parentpkId"]));
             }
             else
             {
