@@ -50,7 +50,7 @@ namespace LorriLia.Mobile.Notes
             if (metaTypeId == (int)LorriLia.BusinessLayer.Metabase.MetaConstants.MetaEntity.Cases)
             
                 {
-                    redirectUrl = ocr.AppPath(string.Format("Mobile/Tracker/CaseDetail.aspx?cid={0}&pid={1}&pName={2}", parentpkId,pid,pName));
+                    redirectUrl = ocr.AppPath(string.Format("Mobile/Tracker/CaseDetail.aspx?cid={0}&pid={1}&pName={2}", parentpkId,pid,System.Web.HttpUtility.UrlEncode(pName)));
                     ObjectTypeId = (int)LorriLia.BusinessLayer.BusinessConstants.ObjectType.Cases;
                     
                 }
@@ -58,7 +58,7 @@ namespace LorriLia.Mobile.Notes
             else if (metaTypeId != Constants.NotAvailable)
             {
                 ObjectTypeId = (int)MetaConstants.GetObjectTypeFromEntity((MetaConstants.MetaEntity)metaTypeId);
-                redirectUrl = ocr.AppPath(String.Format("Mobile/MetaBase/details.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}&pkId={4}", metaTypeId, filterId, searchId, searchStr, parentpkId));
+                redirectUrl = ocr.AppPath(String.Format("Mobile/MetaBase/details.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}&pkId={4}", metaTypeId, filterId, searchId, System.Web.HttpUtility.UrlEncode(searchStr), parentpkId));
             }
             else
             {
