@@ -71,7 +71,7 @@ namespace LorriLia.Mobile.Tasks
 				ObjectTypeId = Convert.ToInt32(MetaConstants.GetObjectTypeFromEntity((MetaConstants.MetaEntity)parentMId));
 				redirectUrl = string.Format("../MetaBase/details.aspx?mid={0}&fid={1}&srchid={2}&searchStr={3}&pkId={4}",
                     parentMId, Request.QueryString["filterId"], Request.QueryString["searchId"],
-                    Request.QueryString["searchStr"], Request.QueryString["parentpkId"]);
+                    System.Web.HttpUtility.UrlEncode(Request.QueryString["searchStr"]), Request.QueryString["parentpkId"]);
 				
 			}
 			else
