@@ -1,0 +1,28 @@
+using System.IO;
+using System.Linq;
+using LorriLia.DBLayer.Framework;
+using Xunit;
+
+namespace LorriLia.Tests.DBLayer
+{
+    /// <summary>The application frame's menu bar, as FrameworkDB reads it from appmenus.xml.</summary>
+    public class FrameworkDBTests
+    {
+        [Fact]
+        public void MenuItemsAfterANestedItemAreKept()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "<AppMenus><Menubar><LeftMenu><MenubarItem mId=\"0\">"
+                + "<MenubarItem mId=\"1\"><MenubarItem mId=\"2\"><MenubarItem mId=\"5\" /></MenubarItem><MenubarItem mId=\"3\" /></MenubarItem>"
+                + "<MenubarItem mId=\"4\" />"
+                + "</MenubarItem></LeftMenu></Menubar></AppMenus>");
+            try
+            {
+                var menu = new FrameworkDB(path).GetMenubar().Single();
+                Assert.Equal(new[] { 1, 4 }, menu.Children.Select(m => m.Id));
+                Assert.Equal(new[] { 2, 3 }, menu.Children[0].Children.Select(m => m.Id));
+            }
+            finally { File.Delete(path); }
+        }
+    }
+}
