@@ -6,6 +6,7 @@ using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Desktop.Tasks;
 using LorriLia.Service.Rest.Model.Xsd.Note;
 using LorriLia.Service.Rest.Repository;
+using LorriLia.Utils;
 using Xunit;
 using Converter = LorriLia.Service.Rest.Repository.Converter;
 using Json = LorriLia.Service.Rest.Model.Json;
@@ -91,6 +92,27 @@ namespace LorriLia.Tests.Service
             Assert.Equal("Call", Assert.Single(lists.TaskType).Name);
             Assert.Equal(new[] { "-1", "1" }, lists.Priority.ConvertAll(p => p.Id));
             Assert.Empty(lists.Users);
+        }
+
+        [Fact]
+        public void RemindersUnderADayAreKeptInHours()
+        {
+            // 780 minutes (13 hours) before.
+            var reminder = new Json.Reminder { To = "me@example.com", BeforeMinutes = 780 };
+            var ev = new Json.EventDetails
+            {
+                IsAllDayEvent = true, StartDateTime = "2025-03-01", EndDateTime = "2025-03-01", EventType = new Json.GenericItem { Id = "3" },
+                Label = new Json.Label { Id = "" }, ShowTimeAs = new Json.GenericItem { Id = "" }, Reminder = reminder
+            };
+            Assert.Equal("h:13", Converter.EventDetails.FromModel(ev, new ConfigureInfo()).WhenToRemind);
+
+            var task = new Json.TaskDetail
+            {
+                Parent = new Json.Regarding { Value = new Json.RegardingItem { Id = "-1" } }, TaskPriorityId = "1", TaskTypeId = "1", TaskStatusId = "1",
+                Tags = new List<Json.TaskItem>(), Reminder = reminder
+            };
+            var info = Converter.TaskDetail.FromModel(task, new ConfigureInfo());
+            Assert.Equal(("h:13", TimeSpan.FromHours(13)), (info.WhenToRemind, info.RemindAtDatetime));
         }
     }
 }
