@@ -4,6 +4,7 @@ using System.Data;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Account;
 using LorriLia.BusinessLayer.Desktop.Tasks;
+using LorriLia.BusinessLayer.Metabase;
 using LorriLia.Service.Rest.Model.Xsd.Note;
 using LorriLia.Service.Rest.Repository;
 using LorriLia.Utils;
@@ -113,6 +114,18 @@ namespace LorriLia.Tests.Service
             };
             var info = Converter.TaskDetail.FromModel(task, new ConfigureInfo());
             Assert.Equal(("h:13", TimeSpan.FromHours(13)), (info.WhenToRemind, info.RemindAtDatetime));
+        }
+
+        [Fact]
+        public void AnEmptyLookupValueStaysEmpty()
+        {
+            var meta = new DataSet();
+            meta.Tables.Add(Table("sectionId:Int32,sectionName:String,id:Int32,type:Int32,columnName:String,isReadOnly:Boolean,isVisible:Boolean,name:String",
+                new object[] { 1, "Main", 7, (int)MetaConstants.MetaType.Lookup, "referred_by", false, true, "Referred by" }));
+            meta.Tables.Add(Table("7:String", new object[] { DBNull.Value }));
+
+            var entry = Assert.Single(Assert.Single(Converter.MetaDetail.ToModel(meta, new ConfigureInfo()).Sections).SectionEntries);
+            Assert.Equal("", entry.Value);
         }
     }
 }
