@@ -21,6 +21,19 @@ namespace LorriLia.Tests.Component
         }
 
         [Fact]
+        public void SelectAndEditColumnClonesKeepTheirSettings()
+        {
+            var select = new OCGridClientSelectColumn { UniqueName = "colSelect", HeaderText = "Pick" };
+            var edit = new OCGridEditCommandColumn { UniqueName = "colEdit", EditText = "Change" };
+
+            var selectCopy = Assert.IsType<OCGridClientSelectColumn>(select.Clone());
+            var editCopy = Assert.IsType<OCGridEditCommandColumn>(edit.Clone());
+
+            Assert.Equal(("colSelect", "Pick"), (selectCopy.UniqueName, selectCopy.HeaderText));
+            Assert.Equal(("colEdit", "Change"), (editCopy.UniqueName, editCopy.EditText));
+        }
+
+        [Fact]
         public void AttributeListsSplitIntoNamesAndValues()
         {
             var attributes = WebParser.ExtractAttributes("class=\"a b\" data-x='1' size=3 class=\"c\"");
