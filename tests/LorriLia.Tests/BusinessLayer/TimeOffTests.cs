@@ -32,6 +32,20 @@ namespace LorriLia.Tests.BusinessLayer
         }
 
         [Fact]
+        public void AYearlyDateOf29FebruaryFallsOn28FebruaryInOtherYears()
+        {
+            var calc = Policy(Constants.AccrualPeriod.Monthly, Constants.AccrualAvailabilty.EndOfThePeriod, 8, false);
+            calc.AccrualInfo.AccrualEffectiveStartDate = new DateTime(2024, 3, 1);
+            calc.AccrualYearlyDate = new DateTime(2024, 2, 29);
+            calc.CurrentDate = new DateTime(2025, 6, 15);
+            calc.AccrualImplementationStartDate = new DateTime(2024, 3, 1);
+
+            Assert.Equal(new DateTime(2025, 2, 28), calc.AccrualYearlyDateForThisYear);
+            // The accrual year starts on 28 February: February to June is four months.
+            Assert.Equal(4 * 8, calc.GetAccrualUntilDate(new DateTime(2025, 6, 10)));
+        }
+
+        [Fact]
         public void AccrualPeriods_SplitAtPolicyChangeAndYearlyDate()
         {
             AccrualInfo a = new AccrualInfo { AccrualEffectiveStartDate = new DateTime(2023, 1, 1) }, b = new AccrualInfo { AccrualEffectiveStartDate = new DateTime(2023, 9, 1) };
