@@ -82,6 +82,15 @@ namespace LorriLia.Tests.Web
         }
 
         [Fact]
+        public void MobileSignInShowsAFailedLogin()
+        {
+            // Where a failed sign-in returns: the query is no login code.
+            string body = site.Get("Mobile/default.aspx?err=true", out var status, out _);
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.Contains("Login Failed. Please check the Username and Password.", body);
+        }
+
+        [Fact]
         public void DockCatalogueNamesServedControlsOnceEach()
         {
             var catalogue = new DataSet();
