@@ -1,9 +1,13 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Xml.Linq;
 using LorriLia.Interfaces.Driver.LorriLia;
 using LorriLia.Interfaces.Driver.Peachtree;
 using LorriLia.Interfaces.TE.Quickbooks;
+using LorriLia.Tools.Utility;
 using Xunit;
 
 namespace LorriLia.Tests.Drivers
@@ -29,6 +33,26 @@ namespace LorriLia.Tests.Drivers
                 Assert.Equal(2, rows.Count);
                 Assert.Equal("C1", rows[0]["custID"]);
                 Assert.Equal(DBNull.Value, rows[1]["custGuid"]);
+            }
+            finally { File.Delete(path); }
+        }
+
+        [Fact]
+        public void PeachtreeCustomerInsertWritesOnlyTheCustomersGiven()
+        {
+            // Customers.xml holds a customer from an earlier run; with no Peachtree the import fails.
+            string path = AppDomain.CurrentDomain.BaseDirectory + "Customers.xml";
+            File.WriteAllText(path, "<PAW_Customers><PAW_Customer><ID>C1</ID></PAW_Customer></PAW_Customers>");
+            var customers = new DataSet();
+            customers.Tables.Add().Columns.AddRange("accountId,accountName,isArchive,primaryContact,address1,address2,city,state,zip,country,mainPhone,otherPhone,emailAddress,accountNumber,webSite"
+                .Split(',').Select(c => new DataColumn(c)).ToArray());
+            customers.Tables[0].Rows.Add("C2");
+            var result = new DataSet();
+            result.Tables.Add().Columns.AddRange(new[] { new DataColumn("sid"), new DataColumn("errorNumber"), new DataColumn("errorDescription") });
+            try
+            {
+                new Account(new Log(Path.GetTempPath(), 0)).Insert(customers, result);
+                Assert.Equal(new[] { "C2" }, XDocument.Load(path).Descendants("ID").Select(id => id.Value));
             }
             finally { File.Delete(path); }
         }
