@@ -265,12 +265,7 @@ namespace LorriLia.General.Document
                     {
                         case 0: // shortcut
                         case 2: //uploaded
-                            if (!CanReadDocument(documentId))
-                            {
-                                lblError.Text = ocr["You do not have permission to access this document"];
-                                lblError.Visible = true;
-                                return;
-                            }
+                            if (!CanReadDocument(documentId)) return;
                             DocumentInfo info = docDb.GetDocumentInfo(documentId);
                             if (!File.Exists(info.DocumentPath))
                             {
@@ -316,12 +311,7 @@ namespace LorriLia.General.Document
             {
                 case 0: // shortcut
                 case 2: //uploaded
-                    if (!CanReadDocument(documentId))
-                    {
-                        lblError.Text = ocr["You do not have permission to access this document"];
-                        lblError.Visible = true;
-                        return;
-                    }
+                    if (!CanReadDocument(documentId)) return;
                     DocumentInfo info = docDb.GetDocumentInfo(documentId);
                     if (!File.Exists(info.DocumentPath))
                     {
@@ -333,10 +323,17 @@ namespace LorriLia.General.Document
                     break;
             }
         }
+        /// <summary>
+        /// Shows the no-permission error and returns false when the user may not read the document.
+        /// </summary>
         private bool CanReadDocument(int documentId)
         {
             SecurityObjectDB sDB = new SecurityObjectDB();
-            return sDB.GetAccessInfoNew(SessionSettings.GroupId, SessionSettings.UserId, LorriLia.BusinessLayer.BusinessConstants.ObjectType.Document, documentId).AccessRead == true;
+            if (sDB.GetAccessInfoNew(SessionSettings.GroupId, SessionSettings.UserId, LorriLia.BusinessLayer.BusinessConstants.ObjectType.Document, documentId).AccessRead == true)
+                return true;
+            lblError.Text = ocr["You do not have permission to access this document"];
+            lblError.Visible = true;
+            return false;
         }
         protected string downloadCommandArgument(object id, object type)
         {
