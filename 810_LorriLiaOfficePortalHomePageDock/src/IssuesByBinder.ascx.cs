@@ -36,7 +36,6 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
                         if (binderItem != null)
                         {
                             ddlBinder.SelectedIndex = binderItem.Index;
-                            ddlField.Items.Clear();
                             BindField();
                         }
                         ddlField.Text = caption.Split(':')[1];
@@ -60,13 +59,13 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
 
         protected new void ddlBinder_SelectedIndexChanged(object sender, Telerik.Web.UI.RadComboBoxSelectedIndexChangedEventArgs e)
         {
-            // ddlField is cleared here before binding, so the fields are not duplicated.
-            ddlField.Items.Clear();
             BindField();
         }
 
         private void BindField()
         {
+            // ddlField is cleared before binding, so the fields are not duplicated.
+            ddlField.Items.Clear();
             if (ddlBinder.SelectedItem == null)
                 return;
             int binderId = Conversion.ToInt32(ddlBinder.SelectedItem.Value);
