@@ -190,7 +190,7 @@ namespace LorriLia.CustomerPortal.Admin
 
                 if (foundSharedShare != null)
                 {
-                    if (foundSharedShare.Name != txtName.Text && (foundSharedShare.Name == null || foundSharedShare.Name.Replace("\n", "") != txtName.Text))
+                    if (foundSharedShare.Name != txtName.Text && foundSharedShare.Name?.Replace("\n", "") != txtName.Text)
                     {
 
                         port.SharingDriver.SetSendingShareName(sendingShareId, txtName.Text);
