@@ -84,7 +84,7 @@ namespace LorriLia.General.Quartz.Net
                                     // out only after all groups are done, so any exception on a
                                     // later group loses every queued email, although the earlier
                                     // updates remain saved.
-                                    timesheetDB.UpdateTimesheetDetailInfo(timesheetDetail, OCConvert.ReplaceDBNull(dr["modifiedbyUserId"], -1), ref actualUTCTime);
+                                    timesheetDB.UpdateTimesheetDetailInfo(timesheetDetail, timesheetDetail.ModifiedByUserId, ref actualUTCTime);
                                     lstCheckoutInfo.Add(new AutoCheckoutEmailInfo
                                     {
                                         EmailAddress = Convert.ToString(dr["userEmial"]),
