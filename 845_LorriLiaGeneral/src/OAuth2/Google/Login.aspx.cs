@@ -463,7 +463,7 @@ namespace LorriLia.General.OAuth2.Google
         /// </summary>
         private void BtnLogin_Click(object sender, EventArgs e)
         {
-            if (Session[Constants.LorriLiaSessionName] == null) return;
+            if (!SessionSettings.IsSessionExists()) return;
             FormsAuthentication.RedirectFromLoginPage(SessionSettings.EmailAddress, true);
         }
 
