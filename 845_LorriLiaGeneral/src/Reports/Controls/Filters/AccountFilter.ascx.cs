@@ -29,16 +29,13 @@ namespace LorriLia.General.Reports.Controls.Filters
             DataSet dataSet = new DataSet();
             dataSet = new LorriLia.DBLayer.Account.AccountDB().GetAccountsForRdlc(SessionSettings.GroupId);
 
-            if (AcctTreeView.Nodes.Count == 0)
+            RadTreeNode root = new RadTreeNode("Account");
+            for (int i = 0; i < dataSet.Tables[0].Rows.Count; i++)
             {
-                RadTreeNode root = new RadTreeNode("Account");
-                for (int i = 0; i < dataSet.Tables[0].Rows.Count; i++)
-                {
-                    DataRow row = dataSet.Tables[0].Rows[i];                
-                    root.Nodes.Add(new RadTreeNode(row["value"].ToString(), row["id"].ToString()));               
-                }            
-                AcctTreeView.Nodes.Add(root);
-            }
+                DataRow row = dataSet.Tables[0].Rows[i];                
+                root.Nodes.Add(new RadTreeNode(row["value"].ToString(), row["id"].ToString()));               
+            }            
+            if (AcctTreeView.Nodes.Count == 0) AcctTreeView.Nodes.Add(root);
 
             // LoadValues runs before Load, so restored picks are in args by now. With none,
             // checking the root node checks every account, which is the default for a new report.
