@@ -22,20 +22,17 @@ namespace LorriLia.General.Reports.Controls.Filters.Expense
         {
             if (!String.IsNullOrEmpty(Request.QueryString["file"])) isedit = true;
 
-            if (ExpenseTreeView.Nodes.Count == 0)
-            {
-                DataSet ds = new DataSet();
-                ds = new ExpenseDB().GetExpenseTypesForRdlc(SessionSettings.GroupId);
+            DataSet ds = new DataSet();
+            ds = new ExpenseDB().GetExpenseTypesForRdlc(SessionSettings.GroupId);
 
-                RadTreeNode Parent_Node = new RadTreeNode("Expense Types");
-                for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
-                {
-                    DataRow dr = ds.Tables[0].Rows[i];
-                    string content = string.Format("{0}", dr["expenseName"].ToString());
-                    Parent_Node.Nodes.Add(new RadTreeNode(content, dr["expenseTypeUniqueId"].ToString()));
-                }
-                ExpenseTreeView.Nodes.Add(Parent_Node);
+            RadTreeNode Parent_Node = new RadTreeNode("Expense Types");
+            for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+            {
+                DataRow dr = ds.Tables[0].Rows[i];
+                string content = string.Format("{0}", dr["expenseName"].ToString());
+                Parent_Node.Nodes.Add(new RadTreeNode(content, dr["expenseTypeUniqueId"].ToString()));
             }
+            if (ExpenseTreeView.Nodes.Count == 0) ExpenseTreeView.Nodes.Add(Parent_Node);
 
             if (args != null)
             {
