@@ -33,27 +33,24 @@ namespace LorriLia.General.Reports.Controls.Filters.Timesheet
         protected void Page_Load(object sender, System.EventArgs e)
         {
             if (!string.IsNullOrEmpty(Request.QueryString["file"])) isedit = true;
-            if (this.TaskTreeView.Nodes.Count == 0)
+            DataSet tasksData = new DataSet();
+            tasksData = new TimesheetDB().GetTimesheetTasksForRdlc(SessionSettings.GroupId);
+
+            RadTreeNode enclosingNode = new RadTreeNode("Service Item");
+
+            for (int i = 0; i < tasksData.Tables[0].Rows.Count; i++)
             {
-                DataSet tasksData = new DataSet();
-                tasksData = new TimesheetDB().GetTimesheetTasksForRdlc(SessionSettings.GroupId);
+                DataRow row = tasksData.Tables[0].Rows[i];
+                string strTaskName = row["taskName"].ToString();
 
-                RadTreeNode enclosingNode = new RadTreeNode("Service Item");
-
-                for (int i = 0; i < tasksData.Tables[0].Rows.Count; i++)
+                 if (strTaskName != string.Empty)
                 {
-                    DataRow row = tasksData.Tables[0].Rows[i];
-                    string strTaskName = row["taskName"].ToString();
-
-                     if (strTaskName != string.Empty)
-                    {
-                        enclosingNode.Nodes.Add(new RadTreeNode(strTaskName, row["taskId"].ToString()));
-                    }
-
+                    enclosingNode.Nodes.Add(new RadTreeNode(strTaskName, row["taskId"].ToString()));
                 }
 
-                this.TaskTreeView.Nodes.Add(enclosingNode);
             }
+
+            if (this.TaskTreeView.Nodes.Count == 0) this.TaskTreeView.Nodes.Add(enclosingNode);
 
             if (this.args != null)
             {
