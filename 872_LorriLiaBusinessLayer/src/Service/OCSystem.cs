@@ -78,15 +78,7 @@ namespace LorriLia.BusinessLayer.Service
                 }
                 else
                 {
-                    int matches = 0;
-                    for (int i = 0; i < _systemContents.Length; i++)
-                    {
-                        if (_systemContents[i].GroupId == groupId)
-                        {
-                            matches++;
-                        }
-                    }
-
+                    int matches = System.Array.FindAll(_systemContents, sc => sc.GroupId == groupId).Length;
                     SystemContent[] newSystemContents = new SystemContent[_systemContents.Length - matches];
                     int j = 0;
                     for (int i = 0; i < _systemContents.Length; i++)
