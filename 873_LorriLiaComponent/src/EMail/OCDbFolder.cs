@@ -3,8 +3,8 @@ using MailKit;
 namespace LorriLia.Component.EMail {
 
     /// <summary>
-    /// A folder record as stored locally; the constructor sets every field, AccountId and
-    /// ParentId to 0.
+    /// A folder record as stored locally; the constructor sets every field, with AccountId and
+    /// ParentId at 0.
     /// </summary>
     public class OCDbFolder : OCFolder, IOCFolder {
 
