@@ -91,7 +91,7 @@ namespace LorriLia.Mobile.Notes
         {
             decimal iDocumentId = (decimal)oDocumentId;
             string sFileName = (string)oDocumentName;
-            return string.Format("return ShowImageWindow({0}, \"{1}\" );", iDocumentId, System.Web.HttpUtility.JavaScriptStringEncode(sFileName));
+            return string.Format("return ShowImageWindow({0}, \"{1}\" );", iDocumentId, HttpUtility.JavaScriptStringEncode(sFileName));
         }
         protected void RemoveDocuments()
         {
