@@ -87,7 +87,7 @@ namespace LorriLia.Mobile.Notes
 
             Decimal DocumentId = (Decimal)oDocumentId;
             string DocumentName = (String)oDocumentName;
-            return string.Format("return ShowImageWindow({0}, \"{1}\" );", DocumentId, System.Web.HttpUtility.JavaScriptStringEncode(DocumentName));
+            return string.Format("return ShowImageWindow({0}, \"{1}\" );", DocumentId, HttpUtility.JavaScriptStringEncode(DocumentName));
 
         }
 
