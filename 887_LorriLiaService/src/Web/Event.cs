@@ -20,6 +20,7 @@ namespace LorriLia.Service.Web
     /// <summary>Implements Event class</summary>
 	internal class Event : ServiceBase
     {
+        [ThreadStatic]
         private static int lastRepeatingSequenceId = -1;
 
         /// <summary>Serializes event info to output data set</summary>
@@ -66,7 +67,7 @@ namespace LorriLia.Service.Web
         /// <summary>Returns Lock state i.e. If true then user cannot update the event</summary>
         private static bool IsLock(int creatorId, int eventUserId, ConfigureInfo configureInfo)
         {
-            return !configureInfo.IsAdminOrCreator(creatorId) && eventUserId != creatorId;
+            return !configureInfo.IsAdminOrCreator(creatorId) && eventUserId != configureInfo.UserId;
         }
 
         /// <summary>Returns Meerting attendees string</summary>
@@ -219,7 +220,7 @@ namespace LorriLia.Service.Web
 
             eInfo.ParentObjectType = Convert.IsDBNull(drow["parentObjectServiceType"]) ? eInfo.ParentObjectType : GetObjectTypeFromServiceType((Utils.OCServiceType)drow["parentObjectServiceType"]);
             eInfo.ParentObjectId = Convert.IsDBNull(drow["parentObjectSid"]) ? eInfo.ParentObjectId : Utils.Service.PrimaryId((string)drow["parentObjectSid"], Util.IsEncrypt(option));
-            eInfo.LabelId = GetLabelIdFromLabelName(configureInfo.GroupId, drow["labelName"]);
+            eInfo.LabelId = Convert.IsDBNull(drow["labelName"]) ? eInfo.LabelId : GetLabelIdFromLabelName(configureInfo.GroupId, drow["labelName"]);
         }
 
         /// <summary>Gets Event info from input data row</summary>
@@ -278,8 +279,8 @@ namespace LorriLia.Service.Web
                 throw new SoapException("Event end time must be specified", SoapException.ClientFaultCode);
             }
             eInfo.EndDatetime = (DateTime)drow["endDateTime"];
-            eInfo.EventUserId = OCConvert.ReplaceDBNull(drow["eventUserSid"], Constants.NotAvailable);
-            eInfo.EventUserId = (eInfo.EventUserId == Constants.NotAvailable) ? configureInfo.UserId : LorriLia.Utils.Service.PrimaryId((string)drow["eventUserSid"], Util.IsEncrypt(option));
+            string eventUserSid = OCConvert.ReplaceDBNull(drow["eventUserSid"], string.Empty);
+            eInfo.EventUserId = (eventUserSid == string.Empty) ? configureInfo.UserId : LorriLia.Utils.Service.PrimaryId(eventUserSid, Util.IsEncrypt(option));
 
             eInfo.Location = OCConvert.ReplaceDBNull(drow["eventLocation"], string.Empty);
             SetRecurrenceInfoInEventInfo(eInfo, drow);
@@ -545,12 +546,12 @@ namespace LorriLia.Service.Web
                     }
                     else
                     {
-                        GetEventInfoUpdate(dataRow, ref eInfo, configureInfo, option);
                         if (IsLock(eInfo.CreatedByUserId, eInfo.EventUserId, configureInfo))
                         {
                             AddReturnValue(dsReturn, sid, Constants.NotAvailable, DateTime.MinValue, -2, "Warning: User does not have permission to update this data in LorriLia. Update request is ignored.");
                             continue;
                         }
+                        GetEventInfoUpdate(dataRow, ref eInfo, configureInfo, option);
                         if (!IsValidateEInfo(ref dsReturn, eInfo, sid))
                             continue;
 
@@ -579,6 +580,7 @@ namespace LorriLia.Service.Web
             TextReader readSchema = new StringReader(GetXmlSchema());
             dsReturn.ReadXmlSchema(readSchema);
             readSchema.Close();
+            lastRepeatingSequenceId = -1;
             foreach (string sid in sids.Split(" ".ToCharArray()))
             {
                 if (serviceSubGroup == -1)
@@ -596,7 +598,7 @@ namespace LorriLia.Service.Web
         /// <summary>Returns data dataset using the session configuration</summary>
         internal static DataSet GetDataSet(int serviceSubType, string columnNumbers, string filterName, string sortClause)
         {
-            return GetDataSet((OCServiceType)(-1), columnNumbers, filterName, sortClause, SessionSettings.GetConfigureInfo(), MetaEntityOptionEnum.None);
+            return GetDataSet((OCServiceType)serviceSubType, columnNumbers, filterName, sortClause, SessionSettings.GetConfigureInfo(), MetaEntityOptionEnum.None);
         }
 
         /// <summary>Returns data dataset based on all dependent orientations (the sid contained in select key). <remarks>This does not return assigned-to information.</remarks></summary>
@@ -640,6 +642,7 @@ namespace LorriLia.Service.Web
             CalendarDB edb = new CalendarDB();
             List<EventInfo> events = edb.GetEventsInfo(DateTime.Today.AddYears(-1), DateTime.Today.AddYears(1), GroupSelection.MyGroup, configureInfo,
                                                 (int)BusinessConstants.GetObjectTypeFromServiceType(serviceSubType), LorriLia.Utils.Service.PrimaryId(tag, Util.IsEncrypt(option)), "event_id", false);
+            lastRepeatingSequenceId = -1;
             foreach (EventInfo eventInfo in events)
             {
                 if (IsRepeatingSequence(eventInfo))
