@@ -105,7 +105,7 @@ namespace LorriLia.Service.Web
                     result = invite.AddMember(SessionSettings.GroupId, drOCUser["firstName"].ToString(), drOCUser["lastName"].ToString(), drOCUser["emailAddress"].ToString().Trim(), password, SessionSettings.UserId, string.Empty, out userId);
 
                     // Send invitation e-mail
-                    bool isEmailed = invite.SendInvitationEMail(2, OCConvert.ToFullName(drOCUser["lastName"].ToString(), drOCUser["firstName"].ToString()), drOCUser["emailAddress"].ToString().Trim(), string.Empty, password, SessionSettings.GetConfigureInfo());
+                    bool isEmailed = userId != Constants.NotAvailable && invite.SendInvitationEMail(2, OCConvert.ToFullName(drOCUser["lastName"].ToString(), drOCUser["firstName"].ToString()), drOCUser["emailAddress"].ToString().Trim(), string.Empty, password, SessionSettings.GetConfigureInfo());
 
                     // Return result
                     string sid = Utils.Service.GetSerial(OCServiceType.Member, userId, false, -1);
