@@ -30,6 +30,7 @@ namespace LorriLia.Service.Web
 {
 	public class MetaEntity : ServiceBase
 	{
+		[ThreadStatic]
 		internal static int SearchId;
 		public static String GetXmlSchema(MetaConstants.MetaEntity me)
 		{
@@ -476,15 +477,15 @@ namespace LorriLia.Service.Web
 
 			DataSet ds = new MetaDB().GetDataAll(me, configureInfo.GroupId, configureInfo, "created_by_date_time DESC");
 
-			if (filterName.StartsWith("Search:"))
+			if (!string.IsNullOrEmpty(filterName) && filterName.StartsWith("Search:"))
 			{
 				string filter = filterName.Substring(7).Trim().ToLower();
 				for (int i = ds.Tables[1].Rows.Count - 1; i >= 0; i--)
 				{
 					DataRow drTemp = ds.Tables[1].Rows[i];
-					if (((string)drTemp[2]).Trim().ToLower().IndexOf(filter) == -1 &&
-					((string)drTemp[3]).Trim().ToLower().IndexOf(filter) == -1 &&
-					((string)drTemp[10]).Trim().ToLower().IndexOf(filter) == -1)
+					if (Convert.ToString(drTemp[2]).Trim().ToLower().IndexOf(filter) == -1 &&
+					Convert.ToString(drTemp[3]).Trim().ToLower().IndexOf(filter) == -1 &&
+					Convert.ToString(drTemp[10]).Trim().ToLower().IndexOf(filter) == -1)
 						ds.Tables[1].Rows.RemoveAt(i);
 				}
 			}
@@ -643,6 +644,10 @@ namespace LorriLia.Service.Web
 				case MetaConstants.MetaEntity.Account:
 					serial = LorriLia.Utils.Service.GetSerial(OCServiceType.RestAccount, primaryKey, Util.IsEncrypt(option), -1);
 					break;
+				case MetaConstants.MetaEntity.Opportunity:
+				case MetaConstants.MetaEntity.Campaign:
+					serial = LorriLia.Utils.Service.GetSerial(GetServiceTypeFromMetaEntity(me), primaryKey, Util.IsEncrypt(option), -1);
+					break;
 				default:
 					throw new SoapException("Serial Id for this service type is not implemented", SoapException.ClientFaultCode);
 			}
@@ -693,13 +698,14 @@ namespace LorriLia.Service.Web
 		private static void SetContactPhotoAndNotes(MetaConstants.MetaEntity me, DataRow drowReturn, int id, ConfigureInfo configureInfo)
 		{
 			// For photos
+			string photoError = String.Empty;
 			if (!Convert.IsDBNull(drowReturn["photoBytes"]))
 			{
 				DocumentDB db = new DocumentDB();
 				Stream strmByte = new MemoryStream((byte[])drowReturn["photoBytes"]);
 				String doc = db.GetDocumentPhotoId(id, (int)OCEntityType.Contact, (int)me);
 				ProcessRemoveIds(doc, configureInfo);
-				InsertAttachment(strmByte, id, configureInfo);
+				photoError = InsertAttachment(strmByte, id, configureInfo);
 			}
 
 			// For notes
@@ -709,6 +715,9 @@ namespace LorriLia.Service.Web
 				notesDb.InsertNote(configureInfo.UserId, configureInfo.GroupId, (int)MetaConstants.GetObjectTypeFromEntity(me), id,
 					drowReturn["notes"].ToString(), string.Empty, string.Empty, Constants.NotAvailable, string.Empty, configureInfo.GroupId);
 			}
+
+			if (!String.IsNullOrEmpty(photoError))
+				throw new Exception(photoError);
 		}
 
 		/// <summary>
