@@ -34,6 +34,15 @@ namespace LorriLia.Service.Web
         private static void ProcessElementByKeyWithSubtype(DataSet ds, string sid, int serviceSubGroup, ConfigureInfo configureInfo, MetaEntityOptionEnum option)
         {
             string strErrorMessage = ValidateSidAndApplication(sid, (OCServiceType)serviceSubGroup, option);
+            if (strErrorMessage != string.Empty)
+            {
+                DataRow drNew = ds.Tables[0].NewRow();
+                drNew["sid"] = sid;
+                drNew["isLock"] = false;
+                drNew["tag"] = strErrorMessage;
+                ds.Tables[0].Rows.Add(drNew);
+                return;
+            }
 
             NotesDB obj = new NotesDB();
             var dsAll = obj.GetAllNotes(Constants.NotAvailable, (int)GetObjectTypeFromServiceType((OCServiceType)serviceSubGroup),
@@ -156,7 +165,7 @@ namespace LorriLia.Service.Web
             }
 
             string sid = string.Empty;
-            if (filterName.StartsWith("ParentSid:"))
+            if (!string.IsNullOrEmpty(filterName) && filterName.StartsWith("ParentSid:"))
             {
                 // 10 is the length of "ParentSid:". The rest is trimmed and lower-cased, so
                 // "ParentSid: AB12" yields "ab12".
@@ -391,8 +400,8 @@ namespace LorriLia.Service.Web
                         {
                             string subject = OCConvert.ReplaceDBNull(dr["subject"], string.Empty);
                             string description = OCConvert.ReplaceDBNull(dr["description"], string.Empty);
-                            int groupId = Convert.IsDBNull(dr["isPrivate"]) ? configureInfo.GroupId :
-                                ((bool)dr["isPrivate"] ? -1 : configureInfo.GroupId);
+                            int groupId = (Convert.IsDBNull(dr["isPrivate"]) ? OCConvert.ReplaceDBNull(rs.Tables[0].Rows[0]["isPrivate"], true) :
+                                (bool)dr["isPrivate"]) ? -1 : configureInfo.GroupId;
                             // The notebook is always taken from the stored note, so an update
                             // never moves a note to another notebook.
                             int notebookid = OCConvert.ReplaceDBNull(rs.Tables[0].Rows[0]["notebookId"], -1);
