@@ -222,6 +222,7 @@ namespace LorriLia.Service.Web
 
             foreach (DataRow dr in notes.Rows)
             {
+                timestamp = DateTime.MinValue;
                 try
                 {
                     sid = (String)dr["sid"];
