@@ -136,7 +136,7 @@ namespace LorriLia.Service.Web
             {
                 result = "Error: Site invalid, sid is requested for invalid site";
             }
-            else if (Utils.Service.IsApplicationOk(sid, OCServiceType.TaskPane, Util.IsEncrypt(option)))
+            else if (!Utils.Service.IsApplicationOk(sid, ost, Util.IsEncrypt(option)))
             {
                 result = "Error: Site invalid, sid is requested for invalid site";
             }
