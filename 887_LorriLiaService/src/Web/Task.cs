@@ -175,7 +175,7 @@ namespace LorriLia.Service.Web
         internal static DataSet GetDataSet(int serviceSubType, string columnNumbers,
            String filterName, String sortClause)
         {
-            return GetDataSet((OCServiceType)(-1),columnNumbers,filterName,sortClause,
+            return GetDataSet((OCServiceType)serviceSubType,columnNumbers,filterName,sortClause,
                 SessionSettings.GetConfigureInfo(),MetaEntityOptionEnum.None);
         }
         public static DataSet GetDataSet(OCServiceType serviceSubType, string columnNumbers,
@@ -634,7 +634,7 @@ namespace LorriLia.Service.Web
                 }
                 else
                 {
-                    sid = (string)dr["sid"];
+                    sid = OCConvert.ReplaceDBNull(dr["sid"], String.Empty);
                     AddReturnValue(newDataSet, sid, tId, DateTime.MinValue, -1,
                         "Error: Could not insert the note");
                 }
