@@ -123,8 +123,8 @@ xmlns:msdata=""urn:schemas-microsoft-com:xml-msdata"">
 			DataRow dr                 = null;
 			int dscolumnmappingcounter = 0;
 
-			// Each sid's merge fields are rebuilt from scratch, so every sid gets the same set of
-			// keys.
+			// Each sid's merge fields are rebuilt from scratch; a sid whose campaign values cannot
+			// be read gets fewer keys than one whose values can.
 			foreach(string sid in sids.Split(" ".ToCharArray()))
 			{
 				msg   = string.Empty;
@@ -184,17 +184,27 @@ xmlns:msdata=""urn:schemas-microsoft-com:xml-msdata"">
 					ds.Tables[0].Rows.Add(dr);
 				}
 
+				// A key that the header row lacks (a later sid with more keys) gets a column of its own.
+				foreach(string mapping in htFieldsWithKeys.Keys)
+				{
+					if(System.Array.IndexOf(ds.Tables[0].Rows[0].ItemArray, mapping, 3) == -1)
+					{
+						ds.Tables[0].Columns.Add(new DataColumn("Col" + (ds.Tables[0].Columns.Count - 3).ToString(), System.Type.GetType("System.String")));
+						ds.Tables[0].Rows[0][ds.Tables[0].Columns.Count - 1] = mapping;
+					}
+				}
+
 				dr				= ds.Tables[0].NewRow();
 				dr["sid"]		= sid;
 				dr["isLock"]	= true;
-				dr["tag"]		= "";
-				// Values are written by position, so they line up with the header only while each
-				// sid's table has the same key count and enumeration order as the first one. With
-				// more keys, the column index would run past the table.
+				dr["tag"]		= msg;
+				// Values are looked up by the field name held in the header row, so each value
+				// lands in the column of its own field.
 				dscolumnmappingcounter = 3;
-				foreach(string htkeyvalue in htFieldsWithKeys.Keys)
+				for (; dscolumnmappingcounter < ds.Tables[0].Columns.Count; dscolumnmappingcounter++)
 				{
-					dr[dscolumnmappingcounter++] = (string) htFieldsWithKeys[htkeyvalue];
+					string headerkey = (string) ds.Tables[0].Rows[0][dscolumnmappingcounter];
+					dr[dscolumnmappingcounter] = (object)(string) htFieldsWithKeys[headerkey] ?? System.DBNull.Value;
 				}
 				
 				ds.Tables[0].Rows.Add(dr);
