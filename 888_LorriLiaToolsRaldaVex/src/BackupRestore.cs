@@ -477,7 +477,11 @@ namespace LorriLia.Tools.RaldaVex
                         td.Principal.LogonType = TaskLogonType.InteractiveToken;
                     }
                 }
-                ts.RootFolder.RegisterTaskDefinition(BackupRestore.ScheduleTaskName, td);
+                if (schedulerInfo.TaskPwd.Equals(string.Empty))
+                    ts.RootFolder.RegisterTaskDefinition(BackupRestore.ScheduleTaskName, td);
+                else
+                    ts.RootFolder.RegisterTaskDefinition(BackupRestore.ScheduleTaskName, td, TaskCreation.CreateOrUpdate,
+                        schedulerInfo.TaskUserName, schedulerInfo.TaskPwd, TaskLogonType.Password);
             }
             catch (Exception ex)
             {
