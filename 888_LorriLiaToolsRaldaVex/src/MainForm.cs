@@ -358,6 +358,15 @@ namespace LorriLia.Tools.RaldaVex
         {
             btnCancel.Enabled = true;
             btnCancel.Text = done;
+            if (e.Error != null)
+            {
+                mLog.WriteError("MainForm:ProcessDone()", e.Error.Message, null);
+                btnBack.Visible = true;
+                swapButtons();
+                if (objCurrentHandler is PanelResult)
+                    ((PanelResult)objCurrentHandler).EndProcess(mLog.FilePath);
+                return;
+            }
             // The result is empty on success. Otherwise it holds a log file path, and Back is
             // shown in Next's place so the user can go back and try again.
             if ((string)e.Result != string.Empty)
