@@ -152,14 +152,14 @@ namespace LorriLia.Tools.RaldaVex
 
             if (SettingNode != null)
             {
-                SettingNode.InnerText = propVal.SerializedValue.ToString();
+                SettingNode.InnerText = Convert.ToString(propVal.SerializedValue);
             }
             else
             {
                 if (IsRoaming(propVal.Property))
                 {
                     SettingNode = SettingsXML.CreateElement(propVal.Name);
-                    SettingNode.InnerText = propVal.SerializedValue.ToString();
+                    SettingNode.InnerText = Convert.ToString(propVal.SerializedValue);
                     SettingsXML.SelectSingleNode(SETTINGSROOT).AppendChild(SettingNode);
                 }
                 else
@@ -181,7 +181,7 @@ namespace LorriLia.Tools.RaldaVex
                     }
 
                     SettingNode = SettingsXML.CreateElement(propVal.Name);
-                    SettingNode.InnerText = propVal.SerializedValue.ToString();
+                    SettingNode.InnerText = Convert.ToString(propVal.SerializedValue);
                     MachineNode.AppendChild(SettingNode);
                 }
             }
