@@ -34,6 +34,11 @@ namespace LorriLia.Tools.RaldaVex
                 mLog.WriteInfo("Scheduled Backup","BackupLocation is : "+Properties.Settings.Default.BackupLocation);
                 mLog.WriteInfo("Scheduled Backup","PreserveQuantity is : "+Properties.Settings.Default.PreserveQuantity.ToString());
                 mLog.WriteInfo("Scheduled Backup","SelectedActions found : "+(Properties.Settings.Default.SelectedBackups!=null).ToString());
+                if(Properties.Settings.Default.SelectedBackups==null)
+                {
+                    mLog.WriteError("Scheduled Backup","No backup selection has been saved",null);
+                    return -1;
+                }
                 mLog.WriteInfo("Scheduled Backup","SelectedActions Count : "+Properties.Settings.Default.SelectedBackups.Count.ToString());
                 mLog.WritePass("Scheduled Backup","Scheduled Backup Initialised");
 
