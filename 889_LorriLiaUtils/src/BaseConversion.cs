@@ -156,6 +156,7 @@ namespace LorriLia.Utils
             str = str.ToUpper();
 
             // all UC
+            if (numBytes == 0) return bytes;
             if (str.Length < 3)
             {
                 bytes[0] = (byte)(ValidChars.IndexOf(str[0]) | ValidChars.IndexOf(str[1]) << 5);
