@@ -318,16 +318,16 @@ namespace LorriLia.Utils
             // Text after the colon must be a bare number, so "2:30 PM" gives 14*60+30 = 870.
             int colonPos = strippedTime.IndexOf(":");
 
-            // Midnight is 12 AM, so its hour becomes 0; every PM hour gets 12 added, so "12:15 PM"
-            // becomes 24*60+15 = 1455 rather than noon.
+            // Midnight is 12 AM, so its hour becomes 0; every PM hour but 12 gets 12 added, so
+            // "12:15 PM" becomes 12*60+15 = 735.
             int hours = Int32.Parse(strippedTime.Substring(0, colonPos));
 
             // midnight is 12 am -> 0
             if (am && hours == 12)
                 hours = 0;
 
-            // even if 12 pm, need to add 12 hours still
-            if (!am)
+            // noon is 12 pm -> 12, other pm hours get 12 added
+            if (!am && hours != 12)
                 hours = hours + 12;
 
             //minutes to hours
@@ -684,9 +684,9 @@ namespace LorriLia.Utils
                 if (m.Success)
                 {
                     // new DateTime throws on values that pass the regex but are not a valid date,
-                    // such as a month of 13. A two-digit year is taken literally, so "08" becomes
-                    // year 8.
-                    parsed_date = new DateTime(int.Parse(m.Groups["year"].Value), int.Parse(m.Groups["month"].Value), int.Parse(m.Groups["day"].Value));
+                    // such as a month of 13. A two-digit year is expanded by the current calendar,
+                    // so "08" becomes 2008.
+                    parsed_date = new DateTime(System.Globalization.CultureInfo.CurrentCulture.Calendar.ToFourDigitYear(int.Parse(m.Groups["year"].Value)), int.Parse(m.Groups["month"].Value), int.Parse(m.Groups["day"].Value));
                     // The matched text is removed from str, which the caller receives back by ref
                     // with the date taken out.
                     str = str.Replace(m.ToString(), "");
@@ -703,7 +703,7 @@ namespace LorriLia.Utils
                     RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 if (m.Success)
                 {
-                    parsed_date = new DateTime(int.Parse(m.Groups["year"].Value), int.Parse(m.Groups["month"].Value), int.Parse(m.Groups["day"].Value));
+                    parsed_date = new DateTime(System.Globalization.CultureInfo.CurrentCulture.Calendar.ToFourDigitYear(int.Parse(m.Groups["year"].Value)), int.Parse(m.Groups["month"].Value), int.Parse(m.Groups["day"].Value));
                     str = str.Replace(m.ToString(), "");
                     return true;
                 }
@@ -718,7 +718,7 @@ namespace LorriLia.Utils
                     RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 if (m.Success)
                 {
-                    parsed_date = new DateTime(int.Parse(m.Groups["year"].Value), int.Parse(m.Groups["month"].Value), int.Parse(m.Groups["day"].Value));
+                    parsed_date = new DateTime(System.Globalization.CultureInfo.CurrentCulture.Calendar.ToFourDigitYear(int.Parse(m.Groups["year"].Value)), int.Parse(m.Groups["month"].Value), int.Parse(m.Groups["day"].Value));
                     str = str.Replace(m.ToString(), "");
                     return true;
                 }
@@ -733,7 +733,7 @@ namespace LorriLia.Utils
                     RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 if (m.Success)
                 {
-                    parsed_date = new DateTime(int.Parse(m.Groups["year"].Value), int.Parse(m.Groups["month"].Value), int.Parse(m.Groups["day"].Value));
+                    parsed_date = new DateTime(System.Globalization.CultureInfo.CurrentCulture.Calendar.ToFourDigitYear(int.Parse(m.Groups["year"].Value)), int.Parse(m.Groups["month"].Value), int.Parse(m.Groups["day"].Value));
                     str = str.Replace(m.ToString(), "");
                     return true;
                 }
@@ -748,7 +748,7 @@ namespace LorriLia.Utils
                     RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 if (m.Success)
                 {
-                    parsed_date = new DateTime(int.Parse(m.Groups["year"].Value), int.Parse(m.Groups["month"].Value), int.Parse(m.Groups["day"].Value));
+                    parsed_date = new DateTime(System.Globalization.CultureInfo.CurrentCulture.Calendar.ToFourDigitYear(int.Parse(m.Groups["year"].Value)), int.Parse(m.Groups["month"].Value), int.Parse(m.Groups["day"].Value));
                     str = str.Replace(m.ToString(), "");
                     return true;
                 }
@@ -763,7 +763,7 @@ namespace LorriLia.Utils
                     RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 if (m.Success)
                 {
-                    parsed_date = new DateTime(int.Parse(m.Groups["year"].Value), int.Parse(m.Groups["month"].Value), int.Parse(m.Groups["day"].Value));
+                    parsed_date = new DateTime(System.Globalization.CultureInfo.CurrentCulture.Calendar.ToFourDigitYear(int.Parse(m.Groups["year"].Value)), int.Parse(m.Groups["month"].Value), int.Parse(m.Groups["day"].Value));
                     str = str.Replace(m.ToString(), "");
                     return true;
                 }
@@ -828,7 +828,7 @@ namespace LorriLia.Utils
                         month_value = 12;
                         break;
                 }
-                parsed_date = new DateTime(int.Parse(m.Groups["year"].Value), month_value, int.Parse(m.Groups["day"].Value));
+                parsed_date = new DateTime(System.Globalization.CultureInfo.CurrentCulture.Calendar.ToFourDigitYear(int.Parse(m.Groups["year"].Value)), month_value, int.Parse(m.Groups["day"].Value));
                 return true;
             }
             #endregion
