@@ -236,8 +236,8 @@ namespace LorriLia.Utils
             // not today.
             int totalDaysFromStart = (int)(nextDate - startDate).TotalDays;
             // An interval of zero throws DivideByZeroException here, and a start date after today
-            // gives a negative remainder that pushes the result past one interval.
-            int daysFromLastContact = totalDaysFromStart % recurringInterval;
+            // gives a negative remainder that is brought back into the range of one interval.
+            int daysFromLastContact = ((totalDaysFromStart % recurringInterval) + recurringInterval) % recurringInterval;
             int daysToNextContact = recurringInterval - daysFromLastContact;
             var days = TimeSpan.FromDays(daysToNextContact);
             DateTime nextContact = nextDate + days;
