@@ -81,7 +81,7 @@ namespace LorriLia.Utils
         public static bool DeleteDirectory(string directoryPath)
         {
             // Blocks on the async retry loop by reading Result.
-            Task<bool> task = TryDeleteDirectory(directoryPath);
+            Task<bool> task = Task.Run(() => TryDeleteDirectory(directoryPath));
             return task.Result;
         }
 
@@ -210,9 +210,8 @@ namespace LorriLia.Utils
                 strFileName = fullName.Substring(0, period);
             }
 
-            // The underscore position is taken in fullName but used to cut strFileName, so both
-            // must agree up to that point.
-            period = fullName.LastIndexOf("_");
+            // The underscore position is taken in strFileName, the name without its extension.
+            period = strFileName.LastIndexOf("_");
             if (period == -1)
             {
                 fileName = strFileName;
