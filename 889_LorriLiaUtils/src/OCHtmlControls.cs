@@ -152,8 +152,9 @@ namespace LorriLia.Utils
 
             function IsTextAreaFull(valStr)
             {{
-	            valStr = trim(valStr.value);
-	            if (valStr.Length > 2000)
+	            var obj = valStr;
+	            valStr = trim(obj.value);
+	            if (valStr.length > 2000)
 	            {{
 		            alert(""{1}"");
 		            obj.focus();
