@@ -176,6 +176,7 @@ namespace LorriLia.Utils
             var listItem = dropDownList.Items.FindByValue(searchValue);
             if (listItem != null)
             {
+                dropDownList.ClearSelection();
                 listItem.Selected = true;
             }
         }
