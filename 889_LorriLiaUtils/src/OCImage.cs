@@ -145,9 +145,9 @@ namespace LorriLia.Utils
                     // directory, not at outFilePath.
                     if (iconFolderPath.Length > 0)
                     {
-                        // Substring(1) strips the dot. A file with no extension makes Substring
-                        // throw inside this catch block.
-                        string fileExtension = System.IO.Path.GetExtension(fileName).Substring(1);
+                        // TrimStart strips the dot. A file with no extension yields an empty
+                        // extension and falls back to the generic icon.
+                        string fileExtension = System.IO.Path.GetExtension(fileName).TrimStart('.');
                         string iconPath = string.Format(@"{0}\{1}.png", iconFolderPath, fileExtension);
                         if (!File.Exists(iconPath))
                         {
@@ -277,7 +277,7 @@ namespace LorriLia.Utils
                 // Checks for JPEG, GIF and PNG signatures by decoding the first four bytes with
                 // the default code page. BMP is not among them, so .bmp files return false even
                 // though GetImageFormatFromFileExtension accepts them.
-                string[] formatTypes = new[] { "ÿØ", "GIF", Encoding.Default.GetString(new[] { (byte)0x89, (byte)0x50, (byte)0x4E, (byte)0x47 }) };
+                string[] formatTypes = new[] { Encoding.Default.GetString(new[] { (byte)0xFF, (byte)0xD8 }), "GIF", Encoding.Default.GetString(new[] { (byte)0x89, (byte)0x50, (byte)0x4E, (byte)0x47 }) };
 
                 imageStream.Read(header, 0, header.Length);
 
@@ -286,8 +286,9 @@ namespace LorriLia.Utils
                 {
                     try
                     {
-                        // The stream position is already past the header. Full decoding confirms
+                        // The stream is rewound after the header read. Full decoding confirms
                         // the file is really an image, not just one with a matching signature.
+                        imageStream.Seek(0, SeekOrigin.Begin);
                         System.Drawing.Image.FromStream(imageStream).Dispose();
                         imageStream.Close();
                         return true;
