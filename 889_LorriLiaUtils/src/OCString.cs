@@ -511,8 +511,9 @@ namespace LorriLia.Utils
 					{
 						// This is reached for the last character of input, and for a lone line
 						// break followed by ordinary text. In that second case the line break
-						// character is appended to the record.
-						currentLine.Append(cStr);
+						// character is not appended to the record.
+						if (nextChar != '\n' && nextChar != '\r')
+							currentLine.Append(cStr);
 					}
 				}
 				else
@@ -742,11 +743,11 @@ namespace LorriLia.Utils
 			{
 				case 0:
 					// quote
-					returthis = name.Replace(@"'", @"\'");
+					returthis = name.Replace(@"\", @"\\").Replace(@"'", @"\'");
 					break;
 				case 1:
 					// double quote
-					returthis = name.Replace("\"", "\\\"");
+					returthis = name.Replace(@"\", @"\\").Replace("\"", "\\\"");
 					break;
 				case 2:
 					// double quote and quote - encrypt
@@ -756,7 +757,7 @@ namespace LorriLia.Utils
 					break;
 				case 3:
 					// double quote and quote
-					name = name.Replace(@"'", @"\'");
+					name = name.Replace(@"\", @"\\").Replace(@"'", @"\'");
 					returthis = name.Replace("\"", "\\\"");
 					break;
 			}
@@ -774,10 +775,10 @@ namespace LorriLia.Utils
 			string[] allowedFormats = pattern.Split(",".ToCharArray());
 			foreach (string fileFormat in allowedFormats)
 			{
-				// This is a plain suffix test, so a pattern entry "*.doc" matches only names that
-				// end in "*.doc". Entries are not trimmed, so a space after a comma stops
-				// matching.
-				if (fileName.ToUpper().EndsWith(fileFormat.ToUpper()))
+				// This is a plain suffix test after a leading star is removed, so a pattern entry
+				// "*.doc" matches names that end in ".doc". Entries are not trimmed, so a space
+				// after a comma stops matching.
+				if (fileName.ToUpper().EndsWith(fileFormat.TrimStart('*').ToUpper()))
 				{
 					return String.Empty;
 				}
