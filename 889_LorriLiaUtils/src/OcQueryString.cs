@@ -28,11 +28,11 @@ namespace LorriLia.Utils
 			if (value != null)
 			{
 				int result;
-				// When the assertion is not enforced, a value that fails to parse returns 0, not
-				// the default.
+				// When the assertion is not enforced, a value that fails to parse returns the
+				// default.
 				bool isParsed = int.TryParse(value, out result);
 				Contract.Assert(isParsed);
-				return result;
+				return isParsed ? result : defaultValue;
 			}
 			return defaultValue;
 		}
@@ -43,11 +43,11 @@ namespace LorriLia.Utils
 			if (value != null)
 			{
 				bool result;
-				// An unparsable value returns false here, not the default, when the assertion is
+				// An unparsable value returns the default here when the assertion is
 				// not enforced.
 				bool isParsed = bool.TryParse(value, out result);
 				Contract.Assert(isParsed);
-				return result;
+				return isParsed ? result : defaultValue;
 			}
 			return defaultValue;
 		}
