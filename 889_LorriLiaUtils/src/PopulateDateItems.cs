@@ -258,8 +258,8 @@ namespace LorriLia.Utils
                 string strNum = (i + 100).ToString().Substring(1);
                 RadComboBoxItem lr = new RadComboBoxItem(strNum, strNum);
                 // Maps the 24-hour clock onto 1 to 12, e.g. hour 15 selects "03"; hours 0 and 12
-                // match no item, so nothing is preselected at midnight or noon.
-                if (dt != DateTime.MinValue && (i == dt.Hour || i == (dt.Hour - 12)))
+                // both select "12".
+                if (dt != DateTime.MinValue && (i == dt.Hour || i == (dt.Hour - 12) || (i == 12 && dt.Hour == 0)))
                 {
                     dr.SelectedIndex = -1;
                     lr.Selected = true;
@@ -275,7 +275,7 @@ namespace LorriLia.Utils
             {
                 string strNum = (i + 100).ToString().Substring(1);
                 ListItem lr = new ListItem(strNum, strNum);
-                if (dt != DateTime.MinValue && (i == dt.Hour || i == (dt.Hour - 12)))
+                if (dt != DateTime.MinValue && (i == dt.Hour || i == (dt.Hour - 12) || (i == 12 && dt.Hour == 0)))
                 {
                     dr.SelectedIndex = -1;
                     lr.Selected = true;
