@@ -93,6 +93,10 @@ namespace LorriLia.Utils
                     }
                 }
             }
+            catch (System.Threading.ThreadAbortException)
+            {
+                throw;
+            }
             catch (Exception exc)
             {
                 throw new OCException("Could not get the Configuration Info: ", exc);
