@@ -170,10 +170,19 @@ namespace LorriLia.Utils
 			byte[] bytes = new byte[iSize];
 			Stream myFileStream = pFile.InputStream ;
 			myFileStream.Read(bytes,0,iSize);
-			char[] characters = new char[iSize];
-			for (int i = 0; i< bytes.Length; i++)
+			char[] characters;
+			try
 			{
-				characters[i] = (char) bytes[i];
+				characters = new UTF8Encoding(false, true).GetChars(bytes);
+			}
+			catch (DecoderFallbackException)
+			{
+				// Text that is not UTF-8 (an ANSI file) keeps one char per byte.
+				characters = new char[iSize];
+				for (int i = 0; i< bytes.Length; i++)
+				{
+					characters[i] = (char) bytes[i];
+				}
 			}
 			return new string(characters); 
 		}
@@ -269,7 +278,7 @@ namespace LorriLia.Utils
 								Directory.CreateDirectory(directoryPath);
 							}
 
-							using( FileStream fs = File.OpenWrite(filePath))
+							using( FileStream fs = File.Create(filePath))
 							{
 								try
 								{
