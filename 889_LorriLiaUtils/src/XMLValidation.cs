@@ -11,6 +11,7 @@ namespace LorriLia.Utils
 
 		public string ValidateXml(string xmlFile, string xsdFile)
 		{
+			errorMessage = string.Empty;
 			try
 			{
 				XmlTextReader xmlreader = new XmlTextReader(xmlFile);
