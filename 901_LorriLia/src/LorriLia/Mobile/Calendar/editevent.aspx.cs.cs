@@ -132,21 +132,32 @@ namespace LorriLia.Mobile.Calendar
                         string location = HttpUtility.UrlEncode(txtLocation.Text);   
                         string createdBy = conv.encrypt(Profile.User.UserID.ToString(), true, true);
                         var check = true;
-                        if (startDate == "mm/dd/yyyy")
+                        if (startDate == "mm/dd/yyyy" || sDate == "")
                         {
                             lblError.Visible = false;
                             DisplayMessage.Text = "Start date has an invalid value should be in mm/dd/yyyy format";
+                            check = false;
                         }
-                        else if (txtEndDate.Text == "mm/dd/yyyy")
+                        else if (txtEndDate.Text == "mm/dd/yyyy" || eDate == "")
                         {
                             DisplayMessage.Text = "End date has an invalid value should be in mm/dd/yyyy format";
                             lblError.Visible = false;
+                            check = false;
                         }
-                        else if (DateTime.Parse(eDate) < DateTime.Parse(sDate))
+                        else if (parseDisplayDate(eDate) < parseDisplayDate(sDate))
                         {
                             lblError.Visible = false;
                             DisplayMessage.Text = "Invalid entry, end date is earlier than the start date.";
                             txtStartDate.Focus();
+                            check = false;
+                        }
+                        else if (ddlAllDay.SelectedValue != "Y" && parseDisplayDate(eDate) == parseDisplayDate(sDate)
+                            && !string.IsNullOrEmpty(startTime) && !string.IsNullOrEmpty(endTime)
+                            && DateTime.ParseExact(endTime, "H:mm", null) < DateTime.ParseExact(startTime, "H:mm", null))
+                        {
+                            lblError.Visible = false;
+                            DisplayMessage.Text = "Invalid entry, end time is earlier than the start time.";
+                            txtStartTime.Focus();
                             check = false;
                         }
 
@@ -185,7 +196,7 @@ namespace LorriLia.Mobile.Calendar
                                 }
                                 else
                                 {
-                                    attendees += conv.encrypt(lstAttendees.Items[i].Value, true, true);
+                                    attendees += conv.encrypt(lstAttendees.Items[i].Value, true, true) + ",";
                                 }
                             }
 
@@ -403,6 +414,11 @@ namespace LorriLia.Mobile.Calendar
             string displayFormat = Profile.DateDisplay.ToString();
             string out2 = "";
 
+            if (string.IsNullOrEmpty(stringToConvert) || stringToConvert == "mm/dd/yyyy")
+            {
+                return out2;
+            }
+
             switch (displayFormat)
             {
                 case "1": //YYYY-MM-DD
@@ -419,6 +435,16 @@ namespace LorriLia.Mobile.Calendar
             }
 
             return out2;
+        }
+
+        private DateTime parseDisplayDate(string value)
+        {
+            switch (Profile.DateDisplay.ToString())
+            {
+                case "2": return DateTime.ParseExact(value, "dd-MM-yyyy", null);
+                case "3": return DateTime.ParseExact(value, "MM-dd-yyyy", null);
+                default: return DateTime.ParseExact(value, "yyyy-MM-dd", null);
+            }
         }
              #endregion
 
