@@ -110,12 +110,11 @@ namespace LorriLia.Mobile.Tracker
             if (OCProject == null)
                 OCProject = ProviderFactory.getInstance<IProjectCaseService>();
 
-            // The count is computed only when ViewState holds no "crcount", so later postbacks
-            // reuse the first total even after the filter changes; it is cached per page instance,
-            // not per filter.
+            // The count is computed when ViewState holds no "crcount" or the filter has changed
+            // since it was computed; it is cached per page instance and filter.
             clsProjectCaseRemarkCount crcount = (clsProjectCaseRemarkCount)ViewState["crcount"];
 
-            if (crcount == null)
+            if (crcount == null || (string)ViewState["crcountFilter"] != ddlFilter.SelectedValue)
             {
                 crcount = new clsProjectCaseRemarkCount();
 
@@ -144,6 +143,7 @@ namespace LorriLia.Mobile.Tracker
                 }
 
                 ViewState["crcount"] = crcount;
+                ViewState["crcountFilter"] = ddlFilter.SelectedValue;
             }
 
             //Search
@@ -156,29 +156,29 @@ namespace LorriLia.Mobile.Tracker
                 ViewState["objSearch"] = objSearch;
             }
 
-            // The filter is copied from the drop-down on every bind, unlike the count, so the
-            // search object always follows the current selection.
+            // The filter is copied from the drop-down on every bind, so the search object always
+            // follows the current selection.
             objSearch.Search = ddlFilter.SelectedValue;
             ViewState["objSearch"] = objSearch;
 
 
-            // A list found in ViewState under "objIssue" is bound as is; otherwise the first page
-            // is fetched with 20 items from offset 0. The fetched list is not written back here.
+            // A list found in ViewState under "objIssue" is bound as is; otherwise the items
+            // loaded so far are fetched from offset 0. The fetched list is not written back here.
             List<tracker.Mobile.clsIssue_Mobile> lstIssue = (List<tracker.Mobile.clsIssue_Mobile>)ViewState["objIssue"];
 
             if (lstIssue == null)
-                lstIssue = OCTrackerMobile.GetIssueList(objSearch, intOrgId, intUserId, 20, 0); 
+                lstIssue = OCTrackerMobile.GetIssueList(objSearch, intOrgId, intUserId, ViewState["intTake"] != null ? (int)ViewState["intTake"] : 20, 0); 
 
             rptCases.DataSource = lstIssue;
             rptCases.DataBind();
         }
 
         /// <summary>
-        /// Handles the "load more" footer button, but only rebinds through Bind, which reuses the
-        /// cached list and count.
+        /// Handles the "load more" footer button by loading 20 more items and rebinding through Bind.
         /// </summary>
         protected void lnkBtn_Command(object sender, CommandEventArgs e)
         {
+            ViewState["intTake"] = (ViewState["intTake"] != null ? (int)ViewState["intTake"] : 20) + 20;
             Bind();
 
         }
