@@ -120,6 +120,7 @@ namespace LorriLia.General.task
             List<TaskProprietaryTimesList> TaskProprietaryTimesList = TheTaskProprietaryTimesCS.TaskProprietaryTimesPopulateList(TaskId);
 
             if (IsReset) ResetNotesVisibleRow();
+            TaskProprietaryTimesVisibleCount = TaskProprietaryTimesList.Count;
 
             rptWorkNotes.DataSource = TheTaskProprietaryTimesCS.MakeNoteList(TaskProprietaryTimesList, TaskId);
             rptWorkNotes.DataBind();
@@ -147,6 +148,11 @@ namespace LorriLia.General.task
                     {
                         litEmptyNotes.Visible = true;
                         tblWorkNotes.Visible = false;
+                    }
+                    else
+                    {
+                        litEmptyNotes.Visible = false;
+                        tblWorkNotes.Visible = true;
                     }
                     break;
                 case ListItemType.Item:
@@ -180,7 +186,7 @@ namespace LorriLia.General.task
 
         public Int32 TaskProprietaryTimesVisibleCount
         {
-            get { return (Int32)ViewState["TaskProprietaryTimesVisibleCount"]; }
+            get { return Convert.ToInt32(ViewState["TaskProprietaryTimesVisibleCount"]); }
             set { ViewState["TaskProprietaryTimesVisibleCount"] = value; }
         }
 
