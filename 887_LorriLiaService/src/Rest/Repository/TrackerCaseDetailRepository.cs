@@ -155,8 +155,25 @@ namespace LorriLia.Service.Rest.Repository
                     throw new Exception("You do not have permission to edit tracker case. Please contact your System Administrator");
                 }
 
+                OCServiceType serviceTypeId;
+                int itemId;
+                int formatterId;
+
+                Util.DecryptSerial(id, out serviceTypeId, out itemId, out formatterId);
+
+                SecurityObjectDB securityObjectDb = new SecurityObjectDB();
+                securityObjectDb.CheckUrlSecurity(ObjectType.EntityCase, configureInfo, itemId, configureInfo.UserId, false);
+
                 TrackerCaseInfo trackerCaseInfo = Converter.TrackerCaseDetail.FromModel(trackerDetail, false);
+                trackerCaseInfo.CaseId = itemId;
                 TrackerDB trackerDB = new TrackerDB();
+
+                Model.Json.Security security = SetObjectSecurity(trackerDB.GetFieldValues(itemId, false), configureInfo);
+                if (!security.Write)
+                {
+                    throw new Exception("You don't have permission to access this resource.");
+                }
+
                 TrackerCaseInfo oldCaseInfo = new TrackerCaseInfo();
                 DataTable dataTable = new DataTable();
 
