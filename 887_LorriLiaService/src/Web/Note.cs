@@ -352,7 +352,7 @@ namespace LorriLia.Service.Web
                 }
                 else
                 {
-                    outSid = (string)dr["sid"];
+                    outSid = OCConvert.ReplaceDBNull(dr["sid"], string.Empty);
                     ServiceBase.AddReturnValue(retDataSet, outSid, intNoteID, DateTime.MinValue, -1, "Error: Could not insert the note");
                 }
 
