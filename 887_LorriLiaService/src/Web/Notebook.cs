@@ -198,7 +198,7 @@ namespace LorriLia.Service.Web
                 {
                     // The error row echoes the caller's own sid, because no serial can be built
                     // without a positive id.
-                    sid = (string)dr["sid"];
+                    sid = OCConvert.ReplaceDBNull(dr["sid"], string.Empty);
                     AddReturnValue(returnset, sid, newId, DateTime.MinValue, -1, "Error: Could not insert the note");
                 }
             }
