@@ -118,7 +118,7 @@ namespace LorriLia.Utils
 		public static string ConvertTrackerScreenToBooleanDB(string tciVal)
         {
 			var resources = new OCResources();
-			var retVal = resources["No"];
+			var retVal = Constants.BooleanNo;
 	
 			if(tciVal==resources["Yes"])
             {
@@ -434,7 +434,7 @@ namespace LorriLia.Utils
 				foreach (var item in dataRow.ItemArray)
 				{
 
-					sb.Append("\"" + item.ToString() + "\"" + ",");
+					sb.Append("\"" + item.ToString().Replace("\"", "\"\"") + "\"" + ",");
 				}
 				sb.Replace(",", Environment.NewLine, sb.Length - 1, 1);
 			}
