@@ -190,6 +190,7 @@ namespace LorriLia.Component.Web.Utils
             // No matching value leaves the current selection as it is.
             if (lItem != null)
             {
+                dropDownList.ClearSelection();
                 lItem.Selected = true;
             }
         }
