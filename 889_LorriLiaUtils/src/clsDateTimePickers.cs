@@ -466,6 +466,7 @@ namespace LorriLia.Utils
         {
             this.Period = Periodicity.Daily;
             this.DailyCount = repeatInfoText.Contains("interval") ? Convert.ToInt32(ht["interval"]) : 1;
+            this.IsDailyViewRestrictedToWeekday = "mo,tu,we,th,fr".Equals(ht["byday"]);
         }
 
         public bool IsValidDate(string yearPart, string monthPart, string datePart)
@@ -567,7 +568,8 @@ namespace LorriLia.Utils
                     // therefore come grouped by weekday rather than in date order. In count mode
                     // the count applies to each weekday, so two weekdays with a count of 3 give 6
                     // dates.
-                    foreach (int wDay in Weekdays)
+                    // Without Weekdays, the start's own weekday is used.
+                    foreach (int wDay in Weekdays ?? new ArrayList { (int)startDate.DayOfWeek })
                     {
                         startDate = sDate;
                         // Counts days forward to the next such weekday, on or after the start.
@@ -603,12 +605,19 @@ namespace LorriLia.Utils
                         DateTime dt = IsValidDate(startDate.Year.ToString(), startDate.Month.ToString(), this.MonthlyDayNum.ToString()) ?
                             new DateTime(startDate.Year, startDate.Month, this.MonthlyDayNum, startDate.Hour, startDate.Minute, startDate.Second)
                             : new DateTime(startDate.Year, startDate.Month, 1, startDate.Hour, startDate.Minute, startDate.Second).AddMonths(1).AddDays(this.MonthlyDayNum - 1);
+                        int dayNum = dt.Day;
+                        // A day already past in the start month moves on by MonthlyDayMonthNum months.
+                        if (dt.Date < startDate.Date)
+                        {
+                            dt = dt.AddMonths(this.MonthlyDayMonthNum);
+                        }
 
                         while (IsRangeEndByDate && (DateTime.Compare(dt.Date, RangeEndByDate) <= 0))
                         {
                             startDate = dt;
                             ary.Add(startDate);
                             dt = startDate.AddMonths(this.MonthlyDayMonthNum);
+                            dt = dt.AddDays(Math.Min(dayNum, DateTime.DaysInMonth(dt.Year, dt.Month)) - dt.Day);
                         }
 
                         if (!IsRangeEndByDate)
@@ -618,6 +627,7 @@ namespace LorriLia.Utils
                                 startDate = dt;
                                 ary.Add(startDate);
                                 dt = startDate.AddMonths(this.MonthlyDayMonthNum);
+                                dt = dt.AddDays(Math.Min(dayNum, DateTime.DaysInMonth(dt.Year, dt.Month)) - dt.Day);
                             }
                         }
                     }
@@ -779,6 +789,7 @@ namespace LorriLia.Utils
                         retStr += _resources["Recur Every "] + this.WeeklyCount.ToString() + _resources[" Week(s) "];
                     }
 
+                    if (this.Weekdays == null) break;
                     retStr += _resources["on Every "];
 
                     for (int i = 0; i < this.Weekdays.Count; i++)
@@ -885,6 +896,7 @@ namespace LorriLia.Utils
                         sb.Append(string.Format("INTERVAL={0};", WeeklyCount));
                     }
 
+                    if (Weekdays == null) break;
                     string weeks = string.Empty;
                     for (int i = 0; i < Weekdays.Count; i++)
                     {
