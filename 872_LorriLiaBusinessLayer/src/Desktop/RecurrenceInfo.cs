@@ -294,13 +294,15 @@ namespace LorriLia.BusinessLayer.Desktop
 								dt = new DateTime(startDate.Year, startDate.Month, 1, startDate.Hour, startDate.Minute, startDate.Second).AddMonths(1).AddDays(MonthlyDayNum - 1);
 							}
 						}
+						// Each step is taken back to MonthlyDayNum; a month too short for it uses
+						// its last day.
+						int dayNum = MonthlyDayNum;
 						while (IsRangeEndByDate && DateTime.Compare(dt.Date, RangeEndByDate) <= 0)
 						{
 							startDate = dt;                            
 							dates.Add(startDate);
-							// Each step is taken from the last date added, so AddMonths clamping a
-							// day such as 31 to a shorter month carries the shorter day onward.
 							dt = startDate.AddMonths(MonthlyDayMonthNum);
+							dt = dt.AddDays(Math.Min(dayNum, DateTime.DaysInMonth(dt.Year, dt.Month)) - dt.Day);
 						}
 						if (!IsRangeEndByDate)                            
 						{
@@ -310,6 +312,7 @@ namespace LorriLia.BusinessLayer.Desktop
 								startDate = dt;
 								dates.Add(startDate);
 								dt = startDate.AddMonths(MonthlyDayMonthNum);
+								dt = dt.AddDays(Math.Min(dayNum, DateTime.DaysInMonth(dt.Year, dt.Month)) - dt.Day);
 							}
 						}
 					}
