@@ -31,6 +31,29 @@ namespace LorriLia.Tests.Utils
         }
 
         [Fact]
+        public void MonthlyDayRuleStartsOnOrAfterTheStartAndKeepsItsDay()
+        {
+            // The 5th is past on 20 March, so a rule for the 5th begun then starts on 5 April.
+            Assert.Equal(new[] { new DateTime(2026, 4, 5, 9, 0, 0), new DateTime(2026, 5, 5, 9, 0, 0) },
+                Dates("RRULE:FREQ=MONTHLY;BYMONTHDAY=5;COUNT=2", new DateTime(2026, 3, 20, 9, 0, 0)));
+            // A rule for the 31st falls on 28 February, then on 31 March again.
+            Assert.Equal(new[] { new DateTime(2026, 1, 31, 9, 0, 0), new DateTime(2026, 2, 28, 9, 0, 0), new DateTime(2026, 3, 31, 9, 0, 0) },
+                Dates("RRULE:FREQ=MONTHLY;BYMONTHDAY=31;COUNT=3", new DateTime(2026, 1, 10, 9, 0, 0)));
+        }
+
+        [Fact]
+        public void WeeklyRuleWithoutDaysAndStoredWeekdayRuleKeepTheirDays()
+        {
+            // Without BYDAY a weekly rule repeats on the start's weekday, Wednesday 4 March 2026.
+            Assert.Equal(new[] { new DateTime(2026, 3, 4, 9, 0, 0), new DateTime(2026, 3, 11, 9, 0, 0) },
+                Dates("RRULE:FREQ=WEEKLY;COUNT=2", new DateTime(2026, 3, 4, 9, 0, 0)));
+            // A weekday-only daily rule, stored as its iCal text and read back, still skips the
+            // weekend: Friday 6 March, then Monday 9 March.
+            string stored = new RecurrenceInfo { Period = Periodicity.Daily, DailyCount = 1, IsDailyViewRestrictedToWeekday = true, RangeOccurrencesCount = 2 }.ToICalString();
+            Assert.Equal(new[] { new DateTime(2026, 3, 6, 9, 0, 0), new DateTime(2026, 3, 9, 9, 0, 0) }, Dates(stored, new DateTime(2026, 3, 6, 9, 0, 0)));
+        }
+
+        [Fact]
         public void DurationsTurnBetweenColonAndDecimalHours()
         {
             bool ok;
