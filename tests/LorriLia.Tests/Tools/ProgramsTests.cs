@@ -142,6 +142,10 @@ namespace LorriLia.Tests.Tools
             Assert.Contains("BackupLocation is : " + backups, log);
             Assert.Contains("PreserveQuantity is : 3", log);
             Assert.Contains("SelectedActions Count : 1", log);
+            // Without a saved selection the run stops and says so.
+            File.WriteAllText(Path.Combine(dir, "RaldaVex.settings"), "<Settings><BackupLocation>" + backups + "</BackupLocation><PreserveQuantity>3</PreserveQuantity></Settings>");
+            Assert.Equal(-1, Run(exe, "1", out output));
+            Assert.Contains("No backup selection has been saved", LogOf(exe));
         }
 
         [Fact]
