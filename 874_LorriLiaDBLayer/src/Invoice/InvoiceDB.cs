@@ -452,7 +452,7 @@ namespace LorriLia.DBLayer.Invoice
             }
             else
             {
-                string nextNumber = (Convert.ToInt32(currentNumber) + 1).ToString();
+                string nextNumber = (currentNumber + 1).ToString();
                 if (nextNumber.Length > currentNumber.ToString().Length && invChar.EndsWith("0"))
                     invChar = invChar.Substring(0, invChar.Length - 1);
                 nextInvoiceNum = invChar  + nextNumber;
