@@ -204,8 +204,7 @@ namespace LorriLia.OfficePortal.GroupBookmark
 			((OCGrid)sender).CurrentPageIndex = e.NewPageIndex;
 			string selected = ddlSelCategory.SelectedValue;
 			LoadCategory();
-			ListItem selectedItem = ddlSelCategory.Items.FindByValue(selected);
-			if (selectedItem != null) ddlSelCategory.SelectedIndex = ddlSelCategory.Items.IndexOf(selectedItem);
+			OCHtmlProperties.SelectDropDownItemByValue(ddlSelCategory, selected);
 		}
 
 
