@@ -126,15 +126,14 @@ namespace LorriLia.BusinessLayer.Framework.Dock
                     endDate = DateTime.UtcNow;
                     break;
                 case "Last Week":
-                    // This lands on the Monday of the previous week, because DayOfWeek counts
-                    // Sunday as 0. On Wednesday 10th (3) it gives the 1st; on a Sunday it goes
-                    // back 13 days.
-                    startDate = utcDate.AddDays(-(((int)utcDate.DayOfWeek + 6) % 7) - 7);
+                    // This lands on the Monday of the previous week. On Wednesday 10th it gives
+                    // the 1st; on a Sunday it goes back 13 days.
+                    startDate = Utils.OCDateTime.GetStartOfCurrentWeek(DayOfWeek.Monday, utcDate).AddDays(-7);
                     endDate = startDate.AddDays(6);
                     break;
                 case "This Week":
                     // This lands on this week's Monday; on a Sunday (0) it goes back 6 days.
-                    startDate = utcDate.AddDays(-(((int)utcDate.DayOfWeek + 6) % 7));
+                    startDate = Utils.OCDateTime.GetStartOfCurrentWeek(DayOfWeek.Monday, utcDate);
                     endDate = startDate.AddDays(6);
                     break;
             }
