@@ -687,7 +687,7 @@ namespace LorriLia.DBLayer.Desktop.Email
             {
                 while (reader.Read())
                 {
-                    uid = Convert.ToInt64(reader["email_uid"]);
+                    uid = unchecked((uint)Convert.ToInt32(reader["email_uid"]));
                 }
             }
 
