@@ -61,8 +61,9 @@ namespace LorriLia.DBLayer.Service
 		{
 			int returnValue=Constants.NotAvailable;
 
-			// The field tdb has to be set beforehand, as UpdateDb does; the inserts go through that
-			// same instance.
+			tdb=new Desktop.TaskDB();
+			// The transaction and the inserts both use the field tdb set just above, so a direct
+			// call works as well as one from UpdateDb.
 			this.tdb.InitTransaction();
 			DateTime originalLocationLastModified=DateTime.MinValue;
 
@@ -115,6 +116,7 @@ namespace LorriLia.DBLayer.Service
 		{
             DBConstants.ReturnValue returnValue = DBConstants.ReturnValue.Success;
 
+			tdb=new Desktop.TaskDB();
 			this.tdb.InitTransaction();
 			
 			try
