@@ -120,7 +120,7 @@ namespace ASP {
             @__ctrl = ((System.Web.UI.WebControls.HyperLink)(sender));
             // The binding container is the RepeaterItem; Eval then resolves against that item's
             // data row, so this handler only works inside the repeater's item template.
-            System.Web.UI.WebControls.RepeaterItem l = ((System.Web.UI.WebControls.RepeaterItem)(@__ctrl.BindingContainer));
+            System.Web.UI.WebControls.RepeaterItem Container = ((System.Web.UI.WebControls.RepeaterItem)(@__ctrl.BindingContainer));
 
             #line 9 "Z:\\Projects\\LorriLia\\Documentation\\LorriLia.Web\\OfficePortal\\HomePage\\DockChild\\LatestDocuments.ascx"
             ((System.Web.UI.WebControls.HyperLink)(@__ctrl)).Text = System.Convert.ToString(this.Eval("documentName"), System.Globalization.CultureInfo.CurrentCulture);
@@ -177,7 +177,7 @@ namespace ASP {
         public void __DataBind__control5(object sender, System.EventArgs e) {
             System.Web.UI.DataBoundLiteralControl @__ctrl;
             @__ctrl = ((System.Web.UI.DataBoundLiteralControl)(sender));
-            System.Web.UI.WebControls.RepeaterItem l = ((System.Web.UI.WebControls.RepeaterItem)(@__ctrl.BindingContainer));
+            System.Web.UI.WebControls.RepeaterItem Container = ((System.Web.UI.WebControls.RepeaterItem)(@__ctrl.BindingContainer));
 
             #line 7 "Z:\\Projects\\LorriLia\\Documentation\\LorriLia.Web\\OfficePortal\\HomePage\\DockChild\\LatestDocuments.ascx"
             // Runs once per repeater item; fills slot 0 of the literal, the text between the two
