@@ -1026,13 +1026,11 @@ namespace ASP
             __ctrl.EditMode = global::Telerik.Web.UI.GridEditMode.EditForms;
             // The command template with New Adjustment and Refresh is shown above the rows.
             __ctrl.CommandItemDisplay = global::Telerik.Web.UI.GridCommandItemDisplay.Top;
-            global::Telerik.Web.UI.GridTableView tmp1 = __ctrl;
-            string[] tmp2 = new string[] {
-                    "AdjustmentId"};
             // AdjustmentId is stored as the data key of each row. Update and delete handlers read
             // it to find the entry, so the data source has to expose a field with exactly this
             // name.
-            tmp1.DataKeyNames = tmp2;
+            __ctrl.DataKeyNames = new string[] {
+                    "AdjustmentId"};
             // This text appears when the grid is bound to an empty list.
             __ctrl.NoMasterRecordsText = "To add adjustment click on New Adjustment";
             this.__BuildControl__control15(__ctrl.Columns);
