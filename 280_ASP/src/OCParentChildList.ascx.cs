@@ -34,17 +34,17 @@ namespace ASP
                 NameValueCollection nc = Request.Form;
                 // The raw form value is read by UniqueID; a null means the list was not posted,
                 // and the earlier value is then kept.
-                object value = nc[ddlCP.UniqueID];
+                string value = nc[ddlCP.UniqueID];
                 
                 if (value != null)
                 {
-                    ParentValue = (string)value;
+                    ParentValue = value;
                 }
 
                 value = nc[ddlTT.UniqueID];
                 if (value != null)
                 {
-                    ChildValue = (string)value;
+                    ChildValue = value;
                 }
             }
             StringBuilder sb = new StringBuilder();
