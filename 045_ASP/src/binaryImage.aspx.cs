@@ -32,7 +32,7 @@ namespace ASP
             // application;document;group;thumbnail, e.g. "5;120;7;true". Fewer fields throw
             // IndexOutOfRangeException, and non-numeric or non-boolean fields throw
             // FormatException.
-            string plainText = System.Convert.ToString(OCSecurity.DecryptUrlSafeString(System.Convert.ToString(Page.RouteData.Values["id"])));
+            string plainText = OCSecurity.DecryptUrlSafeString(System.Convert.ToString(Page.RouteData.Values["id"]));
             ImageParameters imgParams = new ImageParameters
             {
                 ApplicationId = System.Convert.ToInt32(plainText.Split(';')[0]),
@@ -51,7 +51,7 @@ namespace ASP
             if (imgParams.ApplicationId == (int)AccessObject.ContactGroup || imgParams.ApplicationId == (int)AccessObject.MyId)
             {
                 DocumentDB odocDB = new DocumentDB();
-                int intDocTypeId = imgParams.ApplicationId == Convert.ToInt32(AccessObject.ContactGroup) ? (int)FileTypes.GroupLogo : (int)FileTypes.MyLorriLiaProfile;
+                int intDocTypeId = imgParams.ApplicationId == (int)AccessObject.ContactGroup ? (int)FileTypes.GroupLogo : (int)FileTypes.MyLorriLiaProfile;
                 string strPhotoId = odocDB.GetDocumentPhotoId(imgParams.DocumentId, imgParams.ApplicationId, intDocTypeId);
                 DataSet objDocDs = odocDB.GetAttachedDocs(strPhotoId, false);
                 // With no attached document, imageName and docPath stay empty.
