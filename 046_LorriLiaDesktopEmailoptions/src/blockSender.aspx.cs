@@ -81,9 +81,9 @@ namespace LorriLia.Desktop.Email.options
                 }
 
                 // Any CallType other than these two keeps the heading text from the markup.
-                if ((string)(Request.QueryString["CallType"]) == "Sender")
+                if (Request.QueryString["CallType"] == "Sender")
                     loc1.Text = RM.GetString("Text.BlockSession");
-                else if ((string)(Request.QueryString["CallType"]) == "List")
+                else if (Request.QueryString["CallType"] == "List")
                     loc1.Text = RM.GetString("Text.BlockSessionList");
             }
         }
