@@ -783,32 +783,32 @@ namespace LorriLia.General.Metabase.Admin
                         switch (Convert.ToString(ViewState[WebConstants.Strings.strType]))
                         {
                             case WebConstants.BarModule.module_contact:
-                                objMetaFixedFieldInfo.ModuleId = Convert.ToInt32((int)OCConstants.LorriLiaKeys.contactFieldConfigFuncId);
+                                objMetaFixedFieldInfo.ModuleId = (int)OCConstants.LorriLiaKeys.contactFieldConfigFuncId;
                                 objMetaBaseData.GetAdminMetaDetails(objDbConnection, id, ref strRolePermissionXml, OCConstants.sysUDF.UDFID_CONTACTADMIN);
                                 break;
 
                             case WebConstants.BarModule.module_candidate:
-                                objMetaFixedFieldInfo.ModuleId = Convert.ToInt32((int)OCConstants.LorriLiaKeys.candidateFieldConfigFuncId);
+                                objMetaFixedFieldInfo.ModuleId = (int)OCConstants.LorriLiaKeys.candidateFieldConfigFuncId;
                                 objMetaBaseData.GetAdminMetaDetails(objDbConnection, id, ref strRolePermissionXml, OCConstants.sysUDF.UDFID_CONTACTADMIN, false);
                                 break;
 
                             case WebConstants.BarModule.module_hotlist:
-                                objMetaFixedFieldInfo.ModuleId = Convert.ToInt32((int)OCConstants.LorriLiaKeys.HotlistFieldConfigFuncId);
+                                objMetaFixedFieldInfo.ModuleId = (int)OCConstants.LorriLiaKeys.HotlistFieldConfigFuncId;
                                 objMetaBaseData.GetAdminMetaDetails(objDbConnection, id, ref strRolePermissionXml, OCConstants.sysUDF.UDFID_CONTACTADMIN, true, WebConstants.BarModule.module_hotlist);
                                 break;
 
                             case WebConstants.BarModule.module_company:
-                                objMetaFixedFieldInfo.ModuleId = Convert.ToInt32((int)OCConstants.LorriLiaKeys.CompanyFieldConfigFuncId);
+                                objMetaFixedFieldInfo.ModuleId = (int)OCConstants.LorriLiaKeys.CompanyFieldConfigFuncId;
                                 objMetaBaseData.GetAdminMetaDetails(objDbConnection, id, ref strRolePermissionXml, OCConstants.sysUDF.UDFID_COMPANYADMIN);
                                 break;
 
                             case WebConstants.BarModule.module_opportunity:
-                                objMetaFixedFieldInfo.ModuleId = Convert.ToInt32((int)OCConstants.LorriLiaKeys.OpportunityFieldConfigFuncId);
+                                objMetaFixedFieldInfo.ModuleId = (int)OCConstants.LorriLiaKeys.OpportunityFieldConfigFuncId;
                                 objMetaBaseData.GetAdminMetaDetails(objDbConnection, id, ref strRolePermissionXml, OCConstants.sysUDF.UDFID_OPPORTUNITYADMIN);
                                 break;
 
                             case WebConstants.BarModule.module_activity:
-                                objMetaFixedFieldInfo.ModuleId = Convert.ToInt32((int)OCConstants.LorriLiaKeys.ActivityFieldConfigFuncId);
+                                objMetaFixedFieldInfo.ModuleId = (int)OCConstants.LorriLiaKeys.ActivityFieldConfigFuncId;
                                 objMetaBaseData.GetAdminMetaDetails(objDbConnection, id, ref strRolePermissionXml, OCConstants.sysUDF.UDFID_ACTIVITYADMIN);
                                 break;
                         }
