@@ -142,8 +142,7 @@ namespace LorriLia.Setup.Site
             DataTable dt = _objDataAccessManager.ExecuteDataTable();
 
             grdAuditInfo.DataSource = dt;
-            Int32 resultvalue = Convert.ToInt32(paramOutput.Value, CultureInfo.CurrentCulture);
-            return resultvalue;
+            return Convert.ToInt32(paramOutput.Value, CultureInfo.CurrentCulture);
         }
 
         protected void btnShow_Click(object sender, EventArgs e)
