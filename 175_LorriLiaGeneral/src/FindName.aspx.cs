@@ -36,8 +36,7 @@ namespace LorriLia.General
             // Name and email are each JavaScript-string-encoded so a quote or backslash in either
             // cannot end the single-quoted argument early; the link text comes out as "name<email;
             // >".
-            var sReturn = "javascript:ReturnEmailAddress('" + HttpUtility.JavaScriptStringEncode(Convert.ToString(Name)) + "<" + HttpUtility.JavaScriptStringEncode(Convert.ToString(Email)) + "; >');";
-            return sReturn;
+            return "javascript:ReturnEmailAddress('" + HttpUtility.JavaScriptStringEncode(Convert.ToString(Name)) + "<" + HttpUtility.JavaScriptStringEncode(Convert.ToString(Email)) + "; >');";
             #endregion
         }
         
