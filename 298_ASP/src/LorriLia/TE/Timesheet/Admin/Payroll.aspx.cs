@@ -79,8 +79,7 @@ namespace LorriLia.TE.Timesheet.Admin {
         /// holding a comma or "=" also ends up inside the pair list.
         /// </summary>
         public string GetCommandArgument(object name, object id) {
-            string str = "PayrollName=" + name + ",ID=" + Convert.ToString(id);
-            return str;
+            return "PayrollName=" + name + ",ID=" + Convert.ToString(id);
         }
 
         #endregion
