@@ -38,9 +38,9 @@ namespace LorriLia.CustomerPortal.Users
 
         protected void SubmitBtn_OnClick(object sender, EventArgs e)
         {            
-            string pass = txtPassword.Text.ToString().Trim(); 
+            string pass = txtPassword.Text.Trim(); 
 
-            if (pass.ToString().Trim() == "" || pass.ToString().Trim() != this.m_strDocSharePass.ToString().Trim())
+            if (pass.Trim() == "" || pass.Trim() != this.m_strDocSharePass.ToString().Trim())
             {
                 lblInvalidPassword.Visible = true;
             }
@@ -123,22 +123,22 @@ namespace LorriLia.CustomerPortal.Users
         {
             if (Request.QueryString["url"] != null)
             {
-                this.m_strWebURL = Request.QueryString["url"].ToString();
+                this.m_strWebURL = Request.QueryString["url"];
             }
 
             if (Request.QueryString["webid"] != null)
             {
-                this.m_nWebID = ConvertUtility.ToInt32(Request.QueryString["webid"].ToString());
+                this.m_nWebID = ConvertUtility.ToInt32(Request.QueryString["webid"]);
             }
 
             if (Request.QueryString["eTypeID"] != null)
             {
-                this.m_nElementTypeId = ConvertUtility.ToInt32(Request.QueryString["eTypeID"].ToString());
+                this.m_nElementTypeId = ConvertUtility.ToInt32(Request.QueryString["eTypeID"]);
             }
 
             if (Request.QueryString["setID"] != null)
             {
-                this.m_nESetId = ConvertUtility.ToInt32(Request.QueryString["setID"].ToString());
+                this.m_nESetId = ConvertUtility.ToInt32(Request.QueryString["setID"]);
             }
 
             if ((this.m_strWebURL == "") || (this.m_nWebID == -1) || (this.m_nElementTypeId == -1) || (this.m_nESetId == -1))
