@@ -80,23 +80,23 @@ namespace LorriLia.Desktop.Task
                 if (this.Context.Request.QueryString[QueryStringNames.IsStarred] != null && !string.IsNullOrEmpty(this.Context.Request.QueryString[QueryStringNames.IsStarred].ToString()))
                 {
                     // If the user is coming from taskcenter the star button has to be enabled
-                    int taskID = Convert.ToInt32(this.hdnTaskId.Value.ToString());
+                    int taskID = Convert.ToInt32(this.hdnTaskId.Value);
                     int userID = Convert.ToInt32(this.Context.Request.QueryString[QueryStringNames.UserID].ToString());
                     this.SetStarEnabled(userID, taskID);
                 }
                 else 
                 {
-                    this.SetTaskID(Convert.ToInt32(this.hdnTaskId.Value.ToString()));
+                    this.SetTaskID(Convert.ToInt32(this.hdnTaskId.Value));
                 }
 
                 if (this.Context.Request.QueryString["FavoriteRCDone"] != null)
                 {
-                    this.starForDetails.OnLoading(this.Context.Request.QueryString["FavoriteRCDone"].ToString());
+                    this.starForDetails.OnLoading(this.Context.Request.QueryString["FavoriteRCDone"]);
                 }
 
                 if (this.Context.Request.QueryString["Parent"] != null)
                 {
-                    this.GetParent(Context.Request.QueryString["Parent"].ToString());
+                    this.GetParent(Context.Request.QueryString["Parent"]);
                 }
                 else
                 {
@@ -138,7 +138,7 @@ namespace LorriLia.Desktop.Task
         /// <param name="e">EventArgs</param>
         protected void BtnResetClick(object sender, EventArgs e)
         {
-            this.Response.Redirect("edittask.aspx?TID=" + this.hdnTaskId.Value.ToString());
+            this.Response.Redirect("edittask.aspx?TID=" + this.hdnTaskId.Value);
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace LorriLia.Desktop.Task
         /// <param name="e">EventArgs</param>
         protected void LnkBtnDetailClick(object sender, EventArgs e)
         {
-            this.Response.Redirect("../../general/relation/ocnavigation.aspx?userid=" + Session[SessionNames.UserID] + "&otc=10&id=" + this.hdnTaskId.Value.ToString() + "&desk=");
+            this.Response.Redirect("../../general/relation/ocnavigation.aspx?userid=" + Session[SessionNames.UserID] + "&otc=10&id=" + this.hdnTaskId.Value + "&desk=");
         }
 
         /// <summary>
