@@ -61,7 +61,7 @@ namespace LorriLia.Desktop.Email.options
             {
                 OcResourceManager RM = new OcResourceManager("Language.desktop", po_culture.ToString());
                 // The term query value is URL-decoded once more before it prefills the box.
-                txtEmailAddress.Text = (Request.QueryString["term"] == null) ? "" : Server.UrlDecode(Request.QueryString["term"].ToString());
+                txtEmailAddress.Text = (Request.QueryString["term"] == null) ? "" : Server.UrlDecode(Request.QueryString["term"]);
 
                 // The session list must expose an EMAIL field; with none, binding null still fixes
                 // the text and value fields for later adds.
