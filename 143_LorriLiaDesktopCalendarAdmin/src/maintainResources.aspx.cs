@@ -35,7 +35,7 @@ namespace LorriLia.Desktop.Calendar.Admin
         {
             ocr = new OCResources();
             menuup.Select(6);
-            SetFramework(false, 1, ocr["Maintain Resources"], helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar, ocr["Maintain Resources"], helpurl, "");
             hypAddResource.NavigateUrl = ocr.AppPath("desktop/calendar/admin/editResource.aspx");
             hypCancel.NavigateUrl = ocr.AppPath("desktop/calendar/admin/admin.aspx");
             if (!IsPostBack) LoadResources();
