@@ -34,7 +34,7 @@ namespace LorriLia.Desktop.Calendar.Admin
         {
             ocr = new OCResources();
             menuup.Select(6);
-            SetFramework(false, 1, ocr["User Preferences"], helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar, ocr["User Preferences"], helpurl, "");
             if (IsPostBack) return;
             CalendarUserProfile cup = new ProfileDB().GetCalendarUserProfile(SessionSettings.UserId);
             rbDefaultView.SelectedValue = ((int)cup.DefaultView).ToString();
