@@ -26,7 +26,7 @@ namespace LorriLia.Desktop.Calendar.Admin
         {
             ocr = new OCResources();
             menuup.Select(6);
-            SetFramework(false, 1, menuup.GetMenuItem(6).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar, menuup.GetMenuItem(6).Text, helpurl, "");
         }
 
         protected override void OnInit(EventArgs e)
