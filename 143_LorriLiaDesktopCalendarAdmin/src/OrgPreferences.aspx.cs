@@ -35,7 +35,7 @@ namespace LorriLia.Desktop.Calendar.Admin
             ocr = new OCResources();
             hypCancel.NavigateUrl = ocr.AppPath("desktop/calendar/admin/admin.aspx");
             menuup.Select(6);
-            SetFramework(false, 1, ocr["Organization Preferences"], helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar, ocr["Organization Preferences"], helpurl, "");
             if (IsPostBack) return;
             CalendarGroupProfile cgp = new ProfileDB().GetCalendarGroupProfile(SessionSettings.GroupId);
             foreach (DayOfWeek day in Enum.GetValues(typeof(DayOfWeek)))
