@@ -24,6 +24,6 @@ public partial class desktop_calendar_mobile_aspx : OCPage
         menuup.Select(LorriLia.Desktop.Calendar.Menus.MenuItemEum.Mobile);
 
         // The frame title reuses the Mobile menu item's text.
-        this.SetFramework(false, 1, this.menuup.GetMenuItem(LorriLia.Desktop.Calendar.Menus.MenuItemEum.Mobile).Text, "", "");
+        this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar, this.menuup.GetMenuItem(LorriLia.Desktop.Calendar.Menus.MenuItemEum.Mobile).Text, "", "");
     }
 }
