@@ -280,9 +280,7 @@ namespace LorriLia.Desktop.Task
 
         private string GetRegardingName(int primaryId)
         {
-            var _metaDb = new MetaDB();
-            string regardingName = _metaDb.GetMetaRegardingName(ParentType, primaryId);
-            return regardingName;
+            return new MetaDB().GetMetaRegardingName(ParentType, primaryId);
         }
 
         protected void SetIsNewWindow()
@@ -400,15 +398,13 @@ namespace LorriLia.Desktop.Task
         protected string GetHours(int durationInMinutes)
         {
             TimeSpan span = TimeSpan.FromMinutes(durationInMinutes);
-            string returnValue = String.Format("{0}", (int)span.TotalHours, span.Minutes);
-            return returnValue;
+            return String.Format("{0}", (int)span.TotalHours, span.Minutes);
         }
 
         protected string GetMinutes(int durationInMinutes)
         {
             TimeSpan span = TimeSpan.FromMinutes(durationInMinutes);
-            string returnValue = String.Format("{1}", (int)span.TotalHours, span.Minutes);
-            return returnValue;
+            return String.Format("{1}", (int)span.TotalHours, span.Minutes);
         }
 
         private void btncancel_Click(object sender, EventArgs e)
@@ -523,8 +519,7 @@ namespace LorriLia.Desktop.Task
         {
             TrackTimeInfo trackTimeInfo = GetTrackTimeInfoFromUI();
             trackTimeInfo.PrimaryId = ObjectId;
-            int tracktimeId = tracktimeDb.InsertTrackTime(SessionSettings.GroupId, trackTimeInfo);
-            return tracktimeId;
+            return tracktimeDb.InsertTrackTime(SessionSettings.GroupId, trackTimeInfo);
         }
 
         private bool IsSpentTime()
@@ -707,8 +702,7 @@ namespace LorriLia.Desktop.Task
             {
                 displayLog = false;
             }
-            string returnObj = String.Format("{{\"isTsAllowed\":\"{0}\", \"type\":\"{1}\"}}", displayLog, kindOfTimesheet);
-            return returnObj;
+            return String.Format("{{\"isTsAllowed\":\"{0}\", \"type\":\"{1}\"}}", displayLog, kindOfTimesheet);
         }
 
         public string GetTimesheetType()
@@ -745,18 +739,16 @@ namespace LorriLia.Desktop.Task
 
         private int GetDuration()
         {
-            int durationInHrs;
-            if (Int32.TryParse(txtMins.Value, out durationInHrs))
+            int min;
+            if (Int32.TryParse(txtMins.Value, out min))
             {
-                durationInHrs = Convert.ToInt32((txtMins.Value?.Length == 0) ? "00" : txtMins.Value);
+                min = Convert.ToInt32((txtMins.Value?.Length == 0) ? "00" : txtMins.Value);
             }
-            int durationInMin;
-            if (Int32.TryParse(txtHrs.Value, out durationInMin))
+            int hrs;
+            if (Int32.TryParse(txtHrs.Value, out hrs))
             {
-                durationInMin = Convert.ToInt32((txtHrs.Value?.Length == 0) ? "00" : txtHrs.Value);
+                hrs = Convert.ToInt32((txtHrs.Value?.Length == 0) ? "00" : txtHrs.Value);
             }
-            int min = durationInHrs;
-            int hrs = durationInMin;
 
             int duration = hrs * 60;
             duration = duration + min;
