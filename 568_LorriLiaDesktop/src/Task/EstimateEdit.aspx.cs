@@ -55,8 +55,7 @@ namespace LorriLia.Desktop.Task
         {
             get
             {
-                var estimateId = Request.GetQueryInt("estimateId", -1);
-                return estimateId;
+                return Request.GetQueryInt("estimateId", -1);
             }
         }
 
@@ -64,8 +63,7 @@ namespace LorriLia.Desktop.Task
         {
             get
             {
-                var taskId = Request.GetQueryInt("objectId", -1);
-                return taskId;
+                return Request.GetQueryInt("objectId", -1);
             }
         }
 
@@ -118,9 +116,7 @@ namespace LorriLia.Desktop.Task
       
         private string GetRegardingName(int primaryId)
         {
-            var metaDb = new MetaDB();
-            var regardingName = metaDb.GetMetaRegardingName(this.ParentType,primaryId);
-            return regardingName;
+            return new MetaDB().GetMetaRegardingName(this.ParentType,primaryId);
         }
 
         protected void FillTrackTimeUsersDropDown(int userId)
@@ -159,15 +155,13 @@ namespace LorriLia.Desktop.Task
         protected string GetHours(int durationInMinutes)
         {
             var remainTimespan = TimeSpan.FromMinutes(durationInMinutes);
-            var hours = string.Format("{0}", (int)remainTimespan.TotalHours);
-            return hours;
+            return string.Format("{0}", (int)remainTimespan.TotalHours);
         }
 
         protected string GetMinutes(int durationInMinutes)
         {
             var remainTimespan = TimeSpan.FromMinutes(durationInMinutes);
-            var minutes = string.Format("{0:D2}", remainTimespan.Minutes);
-            return minutes;
+            return string.Format("{0:D2}", remainTimespan.Minutes);
         }
 
         private EstimateInfo GetEstimateInfo()
