@@ -445,12 +445,11 @@ namespace LorriLia.Desktop.Email
 
 		protected string GetdisplayLink(object emailId, object folderTypeId)
 		{
-			OCResources objEncryption = new OCResources();
-			string url = Convert.ToInt32(folderTypeId) == (int) EmailFolderType.Draft
-							? objEncryption.AppPath(string.Format("desktop/email/newEmail.aspx?id={0}&cmd=d", emailId))
-							: objEncryption.AppPath(
+			OCResources resources = new OCResources();
+			return Convert.ToInt32(folderTypeId) == (int) EmailFolderType.Draft
+							? resources.AppPath(string.Format("desktop/email/newEmail.aspx?id={0}&cmd=d", emailId))
+							: resources.AppPath(
 								string.Format("desktop/email/displayEmail.aspx?id={0}&PgNo={1}", emailId, RadGrid1.CurrentPageIndex));
-			return url;
 		}
 
 
@@ -495,14 +494,14 @@ namespace LorriLia.Desktop.Email
 					var folderIndex =
 						folders.FindIndex(x => x.FolderId == Convert.ToInt32(FolderId));
 
-					var emailInfo1 = IsIMapServer
-										? GetImapServerParameters(isCheckNew, out errorMessage)
-										: GetPopServerParameters(isCheckNew);
+					var messages = IsIMapServer
+										? GetImapMessages(isCheckNew, out errorMessage)
+										: GetPopMessages(isCheckNew);
 
 					var emailMatchingNodeValue = RadTreeView1.Nodes.FindNodeByValue(FolderId.ToString());
 					if (emailMatchingNodeValue != null)
 						emailMatchingNodeValue.Selected = true;
-					RadGrid1.DataSource = emailInfo1;
+					RadGrid1.DataSource = messages;
 					RadGrid1.CurrentPageIndex = pageNo;
 					RadGrid1.DataBind();
 
@@ -524,9 +523,8 @@ namespace LorriLia.Desktop.Email
 			}
 		}
 
-		private List<EmailInfo> GetPopServerParameters(bool isCheckNew)
+		private List<EmailInfo> GetPopMessages(bool isCheckNew)
 		{
-			List<EmailInfo> emailInfo;
 			if (isCheckNew || isGetEmailFromServer)
 			{
 				var account = new EmailDB().GetEmailAccount(AccountId);
@@ -534,14 +532,12 @@ namespace LorriLia.Desktop.Email
 				                                     account, 90000);
 			}
 
-			emailInfo = _popMailerDb.GetMessages(FolderId, AccountId, SessionSettings.GetConfigureInfo());
-			return emailInfo;
+			return _popMailerDb.GetMessages(FolderId, AccountId, SessionSettings.GetConfigureInfo());
 		}
 
-		private List<EmailInfo> GetImapServerParameters(bool isCheckNew, out string errorMessage)
+		private List<EmailInfo> GetImapMessages(bool isCheckNew, out string errorMessage)
 		{
 			errorMessage = string.Empty;
-			List<EmailInfo> emailInfo;
 			string folderFullName =
 				folders.Find(x => x.FolderId == FolderId).FullName;
 
@@ -549,9 +545,8 @@ namespace LorriLia.Desktop.Email
 				folders.Find(x => x.FolderId == Convert.ToInt32(FolderId))
 				       .FolderType;
 
-			emailInfo = _imapMailerDb.GetandSyncMessages((EmailFolderType) folderType, folderFullName,
+			return _imapMailerDb.GetandSyncMessages((EmailFolderType) folderType, folderFullName,
 			                                             out errorMessage, SessionSettings.GetConfigureInfo(), isCheckNew);
-			return emailInfo;
 		}
 
 		private void Page_Load(object sender, EventArgs e)
@@ -736,8 +731,7 @@ namespace LorriLia.Desktop.Email
 			foreach (OCFolder folder in oCFolders)
 				if (folder.FolderType != (int) EmailFolderType.UserDefined || folder.ParentId == -1) folder.ParentId = 0;
 
-			var oCFolderswithParentId = oCFolders.OrderBy(o => o.ParentId).ThenBy(p => p.FolderType).ToList();
-			return oCFolderswithParentId;
+			return oCFolders.OrderBy(o => o.ParentId).ThenBy(p => p.FolderType).ToList();
 		}
 
 		private void BtnFolderDelete_Command(object sender, CommandEventArgs e)
