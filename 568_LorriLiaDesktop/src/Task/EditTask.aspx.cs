@@ -766,8 +766,7 @@ namespace LorriLia.Desktop.Task
                                        g => g.Select((e, i) => new { Index = i, Value = e }))
                                 select p;
 
-            string[] result = resultantUids.Except(except).Select(x => x.Value).ToArray();
-            return result;
+            return resultantUids.Except(except).Select(x => x.Value).ToArray();
         }
         #endregion
 
