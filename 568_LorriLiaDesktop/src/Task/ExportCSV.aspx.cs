@@ -99,7 +99,7 @@ namespace LorriLia.Desktop.Task
 				{
 					this.csvMapping.CancelUrl = new OCResources().AppPath("Desktop/task/tasklist.aspx");
 				}
-				this.csvMapping.AppId = 20;
+				this.csvMapping.AppId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tasks;
 			}
         }
 	}
