@@ -102,9 +102,8 @@ namespace LorriLia.CustomerPortal.Admin
         private string GetSupportTicketNextUrl(string projectSId, string projectName)
         {
             string projectNameB32 = BaseConversion.ToBase32String(projectName);
-            string returnUrl = string.Format("{0}?aid=5&fid=50&pid={1}&pname={2}&pp=y&base32Url={3}&isPublicEnabled=False", 
+            return string.Format("{0}?aid=5&fid=50&pid={1}&pname={2}&pp=y&base32Url={3}&isPublicEnabled=False", 
                ocr.AppPath("CustomerPortal/Admin/ShareItem.aspx"), projectSId, projectNameB32, Request.QueryString["base32Url"]);
-            return returnUrl;
         }
         private string GetReportNextUrl(string reportSId)
         {
@@ -130,8 +129,7 @@ namespace LorriLia.CustomerPortal.Admin
         }
         private string GetDocumentNextUrl()
         {
-            string returnUrl = String.Format("{0}?doc={1}&fld={2}&aid={3}&fid=51&fldId=-1&base32Url={4}&isPublicEnabled=False", ocr.AppPath("CustomerPortal/Admin/ShareItem.aspx"), docStr, fldStr, 10, Request.QueryString["base32Url"]);
-            return returnUrl;
+            return String.Format("{0}?doc={1}&fld={2}&aid={3}&fid=51&fldId=-1&base32Url={4}&isPublicEnabled=False", ocr.AppPath("CustomerPortal/Admin/ShareItem.aspx"), docStr, fldStr, (int)BusinessLayer.Framework.Constants.ApplicationType.DocumentManagement, Request.QueryString["base32Url"]);
         }      
         #region Document Sharing
 
