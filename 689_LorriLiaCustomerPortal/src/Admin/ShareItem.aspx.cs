@@ -97,8 +97,7 @@ namespace LorriLia.CustomerPortal.Admin
 
             if (ItemId == Constants.NotAvailable)
             {
-                var num = OcQueryString.Request(Page, "aid", Constants.NotAvailable);
-                _applicationType = (ApplicationType)num;
+                _applicationType = (ApplicationType)OcQueryString.Request(Page, "aid", Constants.NotAvailable);
                 _featureId = OcQueryString.Request(Page, "fid", Constants.NotAvailable);
                 btnShare1.Text = Ocr["Create Share"];
                 btnRemoveShare.Visible = false;
