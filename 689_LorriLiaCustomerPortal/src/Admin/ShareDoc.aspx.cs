@@ -167,8 +167,7 @@ namespace LorriLia.CustomerPortal.Admin
         {
             // The template's relative icon path is swapped for this application's image path, so
             // the icon resolves from outside the site.
-            var newHtml = html.Replace("LargeIcon/portal.png", ocr.ImagePath("icons/large/portal.png"));
-            return newHtml;
+            return html.Replace("LargeIcon/portal.png", ocr.ImagePath("icons/large/portal.png"));
         }
 
         private TemplateInfo GetTemplateInfo(TemplateMailInfo templateMailInfo = null)
