@@ -289,8 +289,7 @@ namespace LorriLia.CustomerPortal.Users.Control
         {
             var datePart = Convert.ToDateTime(ocDatePicker.SelectedDate);
             var timePart = Convert.ToDateTime(ocTimePicker.SelectedDate).TimeOfDay;
-            var result = datePart.Add(timePart);
-            return result;
+            return datePart.Add(timePart);
         }
 
         private string AddToCalendarUrl()
