@@ -52,7 +52,7 @@ namespace LorriLia.Desktop.AddressBook
         protected void Page_Load(object sender, EventArgs e)
         {
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Address_Book.Using_Address_Book.Import.Importing_from_CSV_and_vCard_files.html");
-            SetFramework(false, 26, "Import vCard Address", helpurl, "");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.AddressBook, "Import vCard Address", helpurl, "");
             this.menuup.Select(3);
         }
 
