@@ -62,7 +62,7 @@ namespace LorriLia.Desktop.AddressBook
                 menuup.Select(2);
             }
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Address_Book.Using_Address_Book.Creating_Address_Books.html");
-            SetFramework(false, 26, isEdit ? "Rename Address Book" : menuup.GetMenuItem(2).Text, helpurl, "");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.AddressBook, isEdit ? "Rename Address Book" : menuup.GetMenuItem(2).Text, helpurl, "");
 			
             if (!Page.IsPostBack)
             {
