@@ -51,7 +51,7 @@ namespace LorriLia.Desktop.AddressBook
 		{
 			menuup.Select(isEdit ? 1 : 2);
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Address_Book.Using_Address_Book.New_Address.html");
-			base.SetFramework(false, 26,isEdit ? ocr["Edit Address"] : menuup.GetMenuItem(2).Text, helpurl,"");
+			base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.AddressBook,isEdit ? ocr["Edit Address"] : menuup.GetMenuItem(2).Text, helpurl,"");
 		}
 		protected void Page_PreRender(object sender, System.EventArgs e)
 		{
