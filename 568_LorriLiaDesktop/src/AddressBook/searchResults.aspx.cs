@@ -48,7 +48,7 @@ namespace LorriLia.Desktop.AddressBook
 
 			helpurl=LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Address_Book.Using_Address_Book.Searching_Address_Book.html");
 
-			base.SetFramework(false, 26,menuup.GetMenuItem(3).Text, helpurl, "");
+			base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.AddressBook,menuup.GetMenuItem(3).Text, helpurl, "");
 		}
 		#endregion
 
