@@ -33,7 +33,7 @@ namespace LorriLia.Desktop.AddressBook
 
 			helpurl=LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Address_Book.Using_Address_Book.Import.html");
 
-			base.SetFramework(false, 26,menuup.GetMenuItem(3).Text, helpurl,"");
+			base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.AddressBook,menuup.GetMenuItem(3).Text, helpurl,"");
 			menuup.Select(3);
 
 			hypImportCsv.NavigateUrl = ocr.AppPath(String.Format("desktop/addressbook/importCsv.aspx?id={0}&filterv={1}&name={2}",addressbookId,filterv,name));
