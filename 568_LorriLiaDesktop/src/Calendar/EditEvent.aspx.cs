@@ -115,7 +115,7 @@ namespace LorriLia.Desktop.Calendar
 
             helpurl = Constants.GetHelpUrl("calendar.accessing_and_using_calendar.html#calendar.accessing_and_using_calendar.creating_events");
 
-                base.SetFramework(false, 1, ocr["Edit Event"], helpurl, "");
+                base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Calendar, ocr["Edit Event"], helpurl, "");
         }
 
         protected void itemClicked(object sender, EventArgs e)
