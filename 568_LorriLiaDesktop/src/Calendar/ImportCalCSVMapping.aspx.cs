@@ -98,7 +98,7 @@ namespace LorriLia.Desktop.Calendar
             helpurl = Constants.GetHelpUrl("calendar.accessing_and_using_calendar.import_and_export_calendar.html#calendar.accessing_and_using_calendar.import_and_export_calendar.importing_calendar");
 
                 // Framework
-                base.SetFramework(false, 1, menuup.GetMenuItem(4).Text, helpurl, "");
+                base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Calendar, menuup.GetMenuItem(4).Text, helpurl, "");
         }
 
         protected void OnContinueCommand(object sender, CommandEventArgs e)
