@@ -168,7 +168,7 @@ namespace LorriLia.Desktop.Calendar
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("calendar.accessing_and_using_calendar.import_and_export_calendar.html");
             // The title passed here is read from menu item 3, so it must stay the same index as
             // the selection above.
-            SetFramework(true, 1, menuup.GetMenuItem(3).Text, helpurl, "");
+            SetFramework(true, (int)BusinessLayer.Framework.Constants.ApplicationType.Calendar, menuup.GetMenuItem(3).Text, helpurl, "");
         }
         #endregion
 
