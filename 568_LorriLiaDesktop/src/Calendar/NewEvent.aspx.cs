@@ -74,7 +74,7 @@ namespace LorriLia.Desktop.Calendar
             menuup.Select(2);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl(
                 "calendar.accessing_and_using_calendar.html#calendar.accessing_and_using_calendar.creating_events");
-            SetFramework(false, 1, menuup.GetMenuItem(2).Text, helpurl);
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Calendar, menuup.GetMenuItem(2).Text, helpurl);
 
         }
 
