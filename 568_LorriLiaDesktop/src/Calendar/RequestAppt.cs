@@ -161,7 +161,7 @@ namespace LorriLia.Desktop.Calendar
 
             string strHelpUrl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("calendar.accessing_and_using_calendar.shared_calendar.html");
             menuup.Select(4);
-            base.SetFramework(false, 1, menuup.GetMenuItem(4).Text, strHelpUrl, "");
+            base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Calendar, menuup.GetMenuItem(4).Text, strHelpUrl, "");
 
             LoadFeatureItems();
 
