@@ -34,7 +34,7 @@ namespace LorriLia.Desktop.Calendar
             notifyMsg.Text = ocr["Please select the users first"];
             menuUp.Select(6);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("calendar.administration_of_the_calendar.html#calendar.administration_of_the_calendar.personal_profile");
-            base.SetFramework(false, 1, menuUp.GetMenuItem(6).Text, helpurl,"");
+            base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Calendar, menuUp.GetMenuItem(6).Text, helpurl,"");
             lblGroupName.Text = SessionSettings.GroupName;
             grdUsersList.Columns[0].HeaderText = ocr["Select"];
             grdUsersList.Columns[1].HeaderText = ocr["User"];
