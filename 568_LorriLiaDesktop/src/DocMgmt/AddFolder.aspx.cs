@@ -62,7 +62,7 @@ namespace LorriLia.Desktop.DocMgmt
 
 			// Menu item 3 is selected first, and then its text is read for the title.
 			helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("documents.using_documents.html#documents.using_documents.creating_folders");
-			SetFramework(false, 10, menuup.GetMenuItem(3).Text, helpurl, String.Empty);
+			SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.DocumentManagement, menuup.GetMenuItem(3).Text, helpurl, String.Empty);
 			menuup.SetMenuUrl(folderId);
 		}
 
