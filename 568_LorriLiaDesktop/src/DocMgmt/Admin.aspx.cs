@@ -43,7 +43,7 @@ namespace LorriLia.Desktop.DocMgmt
 			menuup.SetMenuUrl(folderId);
 
 			helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("documents.administration_of_documents.html#documents.administration_of_documents");
-			SetFramework(false, 10, menuup.GetMenuItem(6).Text, helpurl, String.Empty);
+			SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.DocumentManagement, menuup.GetMenuItem(6).Text, helpurl, String.Empty);
 		}
 
 		#region Web Form Designer generated code
