@@ -93,7 +93,7 @@ namespace LorriLia.Desktop.DocMgmt {
                 protected void Page_Load(object sender, System.EventArgs e) {
                         menuup.Select(1);
                         helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("documents.using_documents.sharing_documents.html#documents.using_documents.sharing_documents");
-                        base.SetFramework(false, 10, menuup.GetMenuItem(1).Text, helpurl, "");
+                        base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.DocumentManagement, menuup.GetMenuItem(1).Text, helpurl, "");
                         if (btnContinue.Visible == true) {
                                 dt = new DocumentDB().CheckDocumentSets(fldStr, docStr, true, true, isSrcGroup, SessionSettings.GetConfigureInfo());
                                 grdStatus.DataSource = dt.DefaultView;
