@@ -75,7 +75,7 @@ namespace LorriLia.Desktop.DocMgmt
         {
             menuup.Select(2);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("documents.using_documents.html#documents.using_documents.uploading_documents");
-            SetFramework(false, 10, menuup.GetMenuItem(2).Text, helpurl, "");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.DocumentManagement, menuup.GetMenuItem(2).Text, helpurl, "");
 
             btnBack.NavigateUrl = ocr.AppPath("Desktop/docmgmt/view.aspx?fid=") + folderId.ToString();
             menuup.SetMenuUrl(folderId);
