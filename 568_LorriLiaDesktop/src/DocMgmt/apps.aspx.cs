@@ -34,7 +34,7 @@ namespace LorriLia.Desktop.DocMgmt
             ocr = new OCResources();
             menuup.Select(5);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("documents.using_documents.html");
-            SetFramework(false, 10, menuup.GetMenuItem(5).Text, helpurl, "");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.DocumentManagement, menuup.GetMenuItem(5).Text, helpurl, "");
         }
 
         /// <summary>
