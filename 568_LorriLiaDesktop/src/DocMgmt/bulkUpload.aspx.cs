@@ -87,7 +87,7 @@ namespace LorriLia.Desktop.DocMgmt
         {
             menuup.Select(6);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Documents.Administration_of_Documents.Bulk_Upload.html");
-            SetFramework(false, 10, "Bulk Document Upload", helpurl, "");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.DocumentManagement, "Bulk Document Upload", helpurl, "");
             menuup.SetMenuUrl(foldId);
         }
 		
