@@ -115,7 +115,7 @@ namespace LorriLia.Desktop.DocMgmt
         {
             menuup.Select(1);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("documents.using_documents.html#documents.using_documents.moving_and_copying_documents_and_folders");
-            this.SetFramework(false, 10, menuup.GetMenuItem(1).Text, helpurl, "");
+            this.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.DocumentManagement, menuup.GetMenuItem(1).Text, helpurl, "");
 
             DocumentDB dDB = new DocumentDB();
             DataTable dt = dDB.CheckDocumentSets(fldStr, docStr, true, isMove,isSrcGroup,SessionSettings.GetConfigureInfo());
