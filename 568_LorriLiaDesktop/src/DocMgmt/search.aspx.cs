@@ -87,7 +87,7 @@ namespace LorriLia.Desktop.DocMgmt
 		{
 			menuup.Select(MenuItems.Documents); // Select tab to highlight
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("documents.using_documents.html#documents.using_documents.searching_documents");
-			base.SetFramework(false, 10, menuup.GetMenuItem(MenuItems.Documents).Text, helpurl, "");
+			base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.DocumentManagement, menuup.GetMenuItem(MenuItems.Documents).Text, helpurl, "");
 			menuup.SetMenuUrl(folderId);
 		}
 
