@@ -130,7 +130,7 @@ namespace LorriLia.Desktop.DocMgmt
             menuup.Select(1);
 
             this.helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("documents.using_documents.html#documents.using_documents.accessing_documents");
-            SetFramework(true, 10, menuup.GetMenuItem(1).Text, helpurl, "");
+            SetFramework(true, (int)BusinessLayer.Framework.Constants.ApplicationType.DocumentManagement, menuup.GetMenuItem(1).Text, helpurl, "");
 
             if (!SetupInitialFolders())
             {
