@@ -111,7 +111,7 @@ namespace LorriLia.Desktop.Email
             menuup.Select((int)EmailButtonBar.accountList);
 
             string helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("email.using_email.html#email.using_email.creating_email_accounts");
-            SetFramework(false, 19, IsNew ? ocr["New Account"] : ocr["Edit Account"], helpurl, string.Empty);
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Email, IsNew ? ocr["New Account"] : ocr["Edit Account"], helpurl, string.Empty);
 
             if (!IsPostBack)
             {
