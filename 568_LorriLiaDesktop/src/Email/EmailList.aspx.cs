@@ -577,7 +577,7 @@ namespace LorriLia.Desktop.Email
 
 			menuup.Select(1);
 			string helpUrl = BusinessLayer.Framework.Constants.GetHelpUrl("email.using_email.html#email.using_email.accessing_email");
-			SetFramework(true, 19, menuup.GetMenuItem(1).Text, helpUrl, "");
+			SetFramework(true, (int)BusinessLayer.Framework.Constants.ApplicationType.Email, menuup.GetMenuItem(1).Text, helpUrl, "");
 			btnAdd.NavigateUrl = ButtonAddUrl;
 		}
 
