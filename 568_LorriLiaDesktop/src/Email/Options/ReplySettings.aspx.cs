@@ -52,7 +52,7 @@ namespace LorriLia.Desktop.Email.Options{
 
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("email.email_options.html#email.email_options");
 			
-			SetFramework(false, 19, menuup.GetMenuItem((int)Menus.MenuItem.EMAILOPTIONS).Text , helpurl, "");
+			SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Email, menuup.GetMenuItem((int)Menus.MenuItem.EMAILOPTIONS).Text , helpurl, "");
 			menuup.Select(((int)Menus.MenuItem.EMAILOPTIONS));
 
 			// The lists are rebuilt and preselected only on the first request, so the user's
