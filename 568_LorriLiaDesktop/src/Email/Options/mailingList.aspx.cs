@@ -88,7 +88,7 @@ namespace LorriLia.Desktop.Email.options
         private void Page_Load(object sender, EventArgs e)
         {
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("email.email_options.html#email.email_options");
-            base.SetFramework(false, 19, menuup.GetMenuItem(3).Text, helpurl, "");
+            base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Email, menuup.GetMenuItem(3).Text, helpurl, "");
             menuup.Select(3);
 
             if (!IsPostBack)
