@@ -34,7 +34,7 @@ namespace LorriLia.Desktop.Email.options
 		{
 			helpurl = ResourceConstants.GetHelpUrl("email.email_options.html#email.email_options");
 			// The page title comes from menu item 3, the one selected in Init.
-			SetFramework(false, 19, menuup.GetMenuItem(3).Text, helpurl, String.Empty);
+			SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Email, menuup.GetMenuItem(3).Text, helpurl, String.Empty);
 		}
 
 		#region Web Form Designer generated code
