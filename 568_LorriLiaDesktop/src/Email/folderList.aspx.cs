@@ -73,7 +73,7 @@ namespace LorriLia.Desktop.Email
 
             // 19 and the menu text are passed as they are to the framework set-up in the base
             // page.
-            base.SetFramework(false, 19, this.menuup.GetMenuItem(4).Text, this.helpurl, "");
+            base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Email, this.menuup.GetMenuItem(4).Text, this.helpurl, "");
 
             // Translate grid header
             this.grdFolderGrid.Columns[0].HeaderText = this.ocr["Folder"];
