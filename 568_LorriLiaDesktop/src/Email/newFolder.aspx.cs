@@ -63,7 +63,7 @@ namespace LorriLia.Desktop.Email
 		{
 			menuup.Select((int)EmailButtonBar.options);
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Email.Using_Email.Email_Folders.html");
-			base.SetFramework(false, 19, this.menuup.GetMenuItem((int)EmailButtonBar.options).Text, helpurl,"");
+			base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Email, this.menuup.GetMenuItem((int)EmailButtonBar.options).Text, helpurl,"");
 		}
 		private void OnCreateCommand(object sender, System.Web.UI.WebControls.CommandEventArgs e)
 		{
@@ -97,7 +97,7 @@ namespace LorriLia.Desktop.Email
 			}
 			menuup.Select((int)EmailButtonBar.options);
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Email.Using_Email.Email_Folders.html");
-			base.SetFramework(false, 19, this.menuup.GetMenuItem((int)EmailButtonBar.options).Text, helpurl, "");
+			base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Email, this.menuup.GetMenuItem((int)EmailButtonBar.options).Text, helpurl, "");
 		}
 		#endregion
 
