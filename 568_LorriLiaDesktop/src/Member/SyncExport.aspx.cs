@@ -39,7 +39,7 @@ namespace LorriLia.Desktop.Member
 			menuup.Select(4);
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("users.users_administration.html#users.users_administration.import_and_export.export_users_to_csv_or_vcard_file");
 
-			SetFramework(false, 13, menuup.GetMenuItem(4).Text, helpurl, "");
+			SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Member, menuup.GetMenuItem(4).Text, helpurl, "");
 			if (!IsPostBack)
 			{
 				hypCancelImport.NavigateUrl = ocr.AppPath("desktop/member/sync.aspx");
