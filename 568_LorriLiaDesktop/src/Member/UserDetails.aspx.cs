@@ -56,7 +56,7 @@ namespace LorriLia.Desktop.Member
             activityStream.ApplicationType = (int)SecurityLog.LogApp.UserManagement;
             activityStream.ObjectId = UserId;
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("users.using_users.html#users.using_users.modifying_user_details");
-            SetFramework(false, 13, "User Detail", helpurl,"");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Member, "User Detail", helpurl,"");
         }
         #endregion
 
