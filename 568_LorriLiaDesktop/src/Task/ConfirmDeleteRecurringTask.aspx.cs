@@ -74,7 +74,7 @@ namespace LorriLia.Desktop.Task
         protected void Page_Load(object sender, System.EventArgs e)
         {
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("tasks.using_tasks.html#tasks.using_tasks");
-            SetFramework(false, 20, "Confirm Delete", helpurl, "");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Tasks, "Confirm Delete", helpurl, "");
         }
 
         protected void OnContinueCommand(object sender, CommandEventArgs e)
