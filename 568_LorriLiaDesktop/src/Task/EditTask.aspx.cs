@@ -192,7 +192,7 @@ namespace LorriLia.Desktop.Task
             PopulateData();
             LoadUsers();
             string helpUrl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("tasks.using_tasks.html#tasks.using_tasks.accessing_tasks");
-            SetFramework(true, 20, menuup.GetMenuItem(1).Text, helpUrl, "");
+            SetFramework(true, (int)BusinessLayer.Framework.Constants.ApplicationType.Tasks, menuup.GetMenuItem(1).Text, helpUrl, "");
             btnDelete.SetConfirmAlert("Are you sure you want to delete the task?");
             RegisterClientScript();
             EditTaskUrl = EditTaskUrl.IndexOf("?", StringComparison.Ordinal) == -1
