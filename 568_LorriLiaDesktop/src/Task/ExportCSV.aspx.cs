@@ -85,7 +85,7 @@ namespace LorriLia.Desktop.Task
 
         private void Page_Load(object sender, System.EventArgs e)
         {
-            SetFramework(false, 20, "Export CSV", "", "");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Tasks, "Export CSV", "", "");
 
 			if(dtInfo.Rows.Count > 0)
 			{
