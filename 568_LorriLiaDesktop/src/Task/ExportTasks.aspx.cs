@@ -61,7 +61,7 @@ namespace LorriLia.Desktop.Task
         {
             menuup.Select(3);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("tasks.using_tasks.html#tasks.using_tasks.import_and_export");
-            SetFramework(false, 20, menuup.GetMenuItem(3).Text, helpurl, "");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Tasks, menuup.GetMenuItem(3).Text, helpurl, "");
         }
 
         public void butCommand(object source, CommandEventArgs e)
