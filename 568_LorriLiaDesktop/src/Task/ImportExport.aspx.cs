@@ -36,7 +36,7 @@ namespace LorriLia.Desktop.Task
 
             menuup.Select(4);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("tasks.using_tasks.html#tasks.using_tasks.import_and_export");
-            SetFramework(true, 20, menuup.GetMenuItem(4).Text, helpurl, "");
+            SetFramework(true, (int)BusinessLayer.Framework.Constants.ApplicationType.Tasks, menuup.GetMenuItem(4).Text, helpurl, "");
         }
 
         #region Web Form Designer generated code
