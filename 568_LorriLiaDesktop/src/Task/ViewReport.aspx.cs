@@ -30,7 +30,7 @@ namespace LorriLia.Desktop.Task
             // and 2.
             menuup.Select(4);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("tasks.using_tasks.reports.html#tasks.using_tasks.reports.viewing_reports");
-            SetFramework(false, 20, "RDL Reports", helpurl, "");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Tasks, "RDL Reports", helpurl, "");
         }
 
         protected override void OnInit(EventArgs e)
