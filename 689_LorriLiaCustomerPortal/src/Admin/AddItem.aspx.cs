@@ -36,7 +36,7 @@ namespace LorriLia.CustomerPortal.Admin
 			imgExpand = ocr.ImagePath("icons/small/short-right-arrow.png");
             menuup.Select(3);
             string helpURL = BLF.GetHelpUrl("extranet.understanding_extranet.html#extranet.understanding_extranet.creating_extranet_shares");
-            base.SetFramework(false, 23, menuup.GetMenuItem(3).Text, helpURL, "");
+            base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.CustomerPortal, menuup.GetMenuItem(3).Text, helpURL, "");
 			
 			if (!string.IsNullOrEmpty(Request.QueryString["aid"])) AppId=Convert.ToInt32(Request.QueryString["aid"]);
 
