@@ -61,7 +61,7 @@ namespace LorriLia.CustomerPortal.Admin
             eItemCtrl.AppId = -1;
             eItemCtrl.IsPublicEnabled = false;
             this.Helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("customer-portal.understanding-customer-portal.html#customer-portal.understanding-customer-portal.creating-customer-portal-shares");
-            SetFramework(true, 23, menuup.GetMenuItem(4).Text, Helpurl, "");
+            SetFramework(true, (int)BusinessLayer.Framework.Constants.ApplicationType.CustomerPortal, menuup.GetMenuItem(4).Text, Helpurl, "");
             this.rowInviteUser.Style.Add("display", "none");
 
 		}
