@@ -31,7 +31,7 @@ namespace LorriLia.CustomerPortal.Admin
 		    btnBack.NavigateUrl = ocr.AppPath("CustomerPortal/Admin/UserList.aspx");
 
             string helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("customer-portal.understanding-customer-portal.html#customer-portal.understanding-customer-portal.admin");
-            SetFramework(true, 23, "Extranet Admin", helpurl, "");
+            SetFramework(true, (int)BusinessLayer.Framework.Constants.ApplicationType.CustomerPortal, "Extranet Admin", helpurl, "");
 
 		}
 
