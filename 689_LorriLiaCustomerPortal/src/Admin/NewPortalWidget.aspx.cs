@@ -59,7 +59,7 @@ namespace LorriLia.CustomerPortal.Admin
             menuup.Select(4);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("extranet.html#extranet");
 
-            SetFramework(true, 23, menuup.GetMenuItem(4).Text, helpurl, "");
+            SetFramework(true, (int)BusinessLayer.Framework.Constants.ApplicationType.CustomerPortal, menuup.GetMenuItem(4).Text, helpurl, "");
             divDocumentSetup.Style.Add("display", ddlApplication.SelectedValue == "1" ? "block" : "none");
             divSupportDeskSetup.Style.Add("display", ddlApplication.SelectedValue == "2" ? "block" : "none");
             divReportsSetup.Style.Add("display", ddlApplication.SelectedValue == "3" ? "block" : "none");
