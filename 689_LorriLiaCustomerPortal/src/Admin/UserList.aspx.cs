@@ -56,7 +56,7 @@ namespace LorriLia.CustomerPortal.Admin
             ocr = new OCResources();
             menuup.Select(1);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("customer-portal.understanding-customer-portal.html");
-            SetFramework(true, 23, "User List", helpurl, "");
+            SetFramework(true, (int)BusinessLayer.Framework.Constants.ApplicationType.CustomerPortal, "User List", helpurl, "");
 
             grdItems.Columns[2].HeaderText = ocr["Name"];
             grdItems.Columns[3].HeaderText = ocr["Email"];
