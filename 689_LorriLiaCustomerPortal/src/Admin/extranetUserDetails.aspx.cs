@@ -66,7 +66,7 @@ namespace LorriLia.CustomerPortal.Admin
           activityStream.ObjectId = UserId;
 
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("users.using_users.html#users.using_users.modifying_user_details");
-            SetFramework(false, 13, "User Detail", helpurl, "");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Member, "User Detail", helpurl, "");
         }
         #endregion Page Events   
 
