@@ -39,7 +39,7 @@ namespace LorriLia.CustomerPortal.Admin
         {
             menuup.Select(2);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("customer-portal.understanding-customer-portal.html#ariaid-title3");
-            SetFramework(true, 13, menuup.GetMenuItem(2).Text, helpurl, "");
+            SetFramework(true, (int)BusinessLayer.Framework.Constants.ApplicationType.Member, menuup.GetMenuItem(2).Text, helpurl, "");
             DataSet ds = new AccountDB().GetAccountUsersList(SessionSettings.AccountId);
         }
         #endregion Page Events  
