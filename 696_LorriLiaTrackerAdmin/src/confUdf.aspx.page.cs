@@ -50,7 +50,7 @@ namespace LorriLia.Tracker.Admin
             menuup.Id = id;
             menuup.Name = projName;
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.issue_tracker_administration.user_defined_fields.html#issue_tracker.issue_tracker_administration.user_defined_fields");
-            base.SetFramework(false, 5, menuup.GetMenuItem(2).Text, helpurl, "");
+            base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(2).Text, helpurl, "");
         }
 
         private void LoadValues()
