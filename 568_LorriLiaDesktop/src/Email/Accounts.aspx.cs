@@ -289,12 +289,11 @@ namespace LorriLia.Desktop.Email
 
         private int SaveOAuth2Values(EmailAccountInfo emailAccountInfo)
         {
-            var ossDB = new DeviceSyncDB();
+            var deviceSyncDb = new DeviceSyncDB();
             try
             {
-                var result = ossDB.InsertEmailOAuth2Info(emailAccountInfo.UserName, authProvider, domain, ViewState["refreshToken"].ToString(),
+                return deviceSyncDb.InsertEmailOAuth2Info(emailAccountInfo.UserName, authProvider, domain, ViewState["refreshToken"].ToString(),
                     ViewState["accessToken"].ToString(), Convert.ToDateTime(ViewState["expirationDate"]), emailAccountInfo.EmailAccountId);
-                return result;
             }
             catch (Exception ex)
             {
