@@ -118,9 +118,9 @@ namespace LorriLia.Desktop.DocMgmt
 		/// </summary>
 		protected string getNavigateUrl(object o)
 		{
-			string str = OCSecurity.EncryptString(o.ToString());
-			string str2 = BaseConversion.ToBase64String(str);
-			return "javascript:docop('" + string.Format("{0}?id={1}", ocr.AppPath("Desktop/docmgmt/docop.aspx"), str2) + "')";
+			string encryptedId = OCSecurity.EncryptString(o.ToString());
+			string encodedId = BaseConversion.ToBase64String(encryptedId);
+			return "javascript:docop('" + string.Format("{0}?id={1}", ocr.AppPath("Desktop/docmgmt/docop.aspx"), encodedId) + "')";
 		}
 
 		#region Web Form Designer generated code
