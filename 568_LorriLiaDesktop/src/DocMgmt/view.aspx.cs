@@ -423,8 +423,8 @@ namespace LorriLia.Desktop.DocMgmt
             HyperLink imgRename = (HyperLink)e.Item.FindControl("docRename");
 
             bool allowsRename = SessionSettings.IsAllowed(AccessFunction.Rename);
-            bool lockedByUser = lockedByUserName.Equals(string.Empty);
-            if (read && lockedByUser && allowsRename)
+            bool isUnlocked = lockedByUserName.Equals(string.Empty);
+            if (read && isUnlocked && allowsRename)
             {
 
                 imgGrayRename.Visible = false;
@@ -448,15 +448,15 @@ namespace LorriLia.Desktop.DocMgmt
             imgProperties.Text = "<i class=\"icon-oc-properties HyperLinkIcon\"></i>";
             if (docId == Constants.NotAvailable && folderId != Constants.NotAvailable)			 //properties Folder Icon
             {
-                string txt = OCSecurity.EncryptString(folderId.ToString());
-                string base32Url = BaseConversion.ToBase64String(txt);
-                imgProperties.NavigateUrl = "javascript:folderop('" + ocr.AppPath("Desktop/DocMgmt/folderop.aspx") + "?id=" + base32Url + "')";
+                string encryptedId = OCSecurity.EncryptString(folderId.ToString());
+                string encodedId = BaseConversion.ToBase64String(encryptedId);
+                imgProperties.NavigateUrl = "javascript:folderop('" + ocr.AppPath("Desktop/DocMgmt/folderop.aspx") + "?id=" + encodedId + "')";
             }
             else
             {
-                string txt = OCSecurity.EncryptString(docId.ToString());
-                string base32Url = BaseConversion.ToBase64String(txt);
-                imgProperties.NavigateUrl = "javascript:docop('" + ocr.AppPath("Desktop/DocMgmt/docop.aspx") + "?id=" + base32Url + "')";
+                string encryptedId = OCSecurity.EncryptString(docId.ToString());
+                string encodedId = BaseConversion.ToBase64String(encryptedId);
+                imgProperties.NavigateUrl = "javascript:docop('" + ocr.AppPath("Desktop/DocMgmt/docop.aspx") + "?id=" + encodedId + "')";
             }
         }
 
@@ -493,10 +493,10 @@ namespace LorriLia.Desktop.DocMgmt
 
         private void ProcessFolder(int folderId, string relativePath, ZipArchive archive, string topFolderPath)
         {
-            var ch = new DocumentViewDB().GetFolderChildren(folderId,
+            var children = new DocumentViewDB().GetFolderChildren(folderId,
                             true, true, "name", true, false, SessionSettings.GetConfigureInfo());
 
-            foreach (DataRow row in ch.Rows)
+            foreach (DataRow row in children.Rows)
             {
                 if ((string)row["name"] == "..") { continue; }
                 if (!Convert.ToBoolean(row["read"])) { continue; }
