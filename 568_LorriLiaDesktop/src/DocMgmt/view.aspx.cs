@@ -240,7 +240,7 @@ namespace LorriLia.Desktop.DocMgmt
 
         protected void Page_PreRender(object sender, EventArgs e)
         {
-            activityStream.ApplicationType = 0;
+            activityStream.ApplicationType = (int)BusinessLayer.BusinessConstants.ObjectType.Document;
             LoadData();
         }
 
