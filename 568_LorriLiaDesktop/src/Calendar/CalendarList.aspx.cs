@@ -54,7 +54,7 @@ namespace LorriLia.Desktop.Calendar
             // Set on every load, so this list always covers all groups, whatever the group bar
             // holds.
             listCtrl.GroupSelectedType = GroupSelection.AllGroups;
-            activityStream.ApplicationType = 4;
+            activityStream.ApplicationType = (int)BusinessLayer.BusinessConstants.ObjectType.Event;
           
             menuup.Select(1);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("calendar.accessing_and_using_calendar.html");
