@@ -82,7 +82,7 @@ namespace LorriLia.Desktop.Member
             userFilterIds =UserFilter.SetUserIdFilter();
 			LoadGroupGrid();
 			LoadAlphaGrid();
-			ActivityStream.ApplicationType = 37;
+			ActivityStream.ApplicationType = (int)BusinessLayer.BusinessConstants.ObjectType.User;
 			
 			menuup.Select((int)Constants.UsersMenu.GroupList);
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl(@"users.html#users.overview");
