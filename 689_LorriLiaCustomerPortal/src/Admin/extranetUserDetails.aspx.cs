@@ -62,7 +62,7 @@ namespace LorriLia.CustomerPortal.Admin
         {
             menuup.Select(1);
 
-          activityStream.ApplicationType = 37;
+          activityStream.ApplicationType = (int)BusinessLayer.BusinessConstants.ObjectType.User;
           activityStream.ObjectId = UserId;
 
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("users.using_users.html#users.using_users.modifying_user_details");
