@@ -607,7 +607,7 @@ namespace LorriLia.Desktop.Email
 				var emailInfo = (EmailInfo)e.Item.DataItem;
 				var starFavourite = (StarFavourite)e.Item.FindControl("starFavourite");
 				starFavourite.IsObjectStarred = emailInfo.IsStarred;
-				starFavourite.ObjectTypeId = 19;
+				starFavourite.ObjectTypeId = (int)ObjectType.Email;
 				starFavourite.ObjectId = emailInfo.EmailId;
 				if (!emailInfo.IsRead)
 					e.Item.Style.Add("font-weight", "bold");
