@@ -214,7 +214,7 @@ namespace LorriLia.CustomerPortal.Users.Control
         {
             var grid = (OCGrid)sender;
 
-            // Bug -10788- Set PageIndex to New Page Index
+            // Set PageIndex to New Page Index
             grid.CurrentPageIndex = e.NewPageIndex;            
         }
 		#endregion
