@@ -290,7 +290,7 @@ namespace LorriLia.CustomerPortal.Users.Control
 
 				var documentIds = new DocumentDB().GetItemDocs(settings.CaseID, 5, 1);
 
-				if (documentIds == "null") // Bug 10037, null will pass, if nothing found on OfficeDocuments table
+				if (documentIds == "null") // GetItemDocs returns the text "null" when it finds no documents or the query fails
 				{
 					docatch.Visible = false;
 					return;
