@@ -402,7 +402,7 @@ namespace LorriLia.Desktop.Email
 		}
 
 
-		public List<OCFolder> SortedImapFolders()
+		public List<OCFolder> SortedFolders()
 		{
 			List<OCFolder> folder = IsIMapServer ? _imapFolders : PopMailerObject.GetFolders();
 			return Sort(folder);
@@ -418,7 +418,7 @@ namespace LorriLia.Desktop.Email
 				SetMailerObjects();
 				if (IsErrorPresent) return;
 
-				SortedImapFolders();
+				SortedFolders();
 
 				OCFolder folderInfo;
 				if (IsIMapServer)
@@ -738,7 +738,7 @@ namespace LorriLia.Desktop.Email
 		{
 			try
 			{
-				List<OCFolder> folders = SortedImapFolders();
+				List<OCFolder> folders = SortedFolders();
 				int folderType =
 					folders.Find(x => x.FolderId == Convert.ToInt32(FolderId))
 					       .FolderType;
@@ -1006,8 +1006,8 @@ namespace LorriLia.Desktop.Email
 			var commandItem = (GridCommandItem) RadGrid1.MasterTableView.GetItems(GridItemType.CommandItem)[0];
 			var toolBar = (RadToolBar) commandItem.FindControl("emailButtonsToolBar");
 			var dropdown = (RadToolBarDropDown) toolBar.FindItemByText("Move");
-			List<OCFolder> _folders = SortedImapFolders();
-			var sorted = SortFoldersForDropDown(_folders);
+			List<OCFolder> sortedFolders = SortedFolders();
+			var sorted = SortFoldersForDropDown(sortedFolders);
 			foreach (var folder in sorted)
 			{
 				RadToolBarButton button = new RadToolBarButton(folder.Item2)
