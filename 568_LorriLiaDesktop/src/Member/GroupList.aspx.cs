@@ -297,8 +297,8 @@ namespace LorriLia.Desktop.Member
             }
             else
             {
-                int flag = new InviteMemberDB().RemoveMember(userId, SessionSettings.GroupId, sendNotification, SessionSettings.GroupName, SessionSettings.Name, SessionSettings.EmailAddress, SessionSettings.UserId, out listOfOrgs);
-                if (flag < 0)
+                int result = new InviteMemberDB().RemoveMember(userId, SessionSettings.GroupId, sendNotification, SessionSettings.GroupName, SessionSettings.Name, SessionSettings.EmailAddress, SessionSettings.UserId, out listOfOrgs);
+                if (result < 0)
                 {
                     NotifyMessage.Visible = true;
                     NotifyMessage.Text = listOfOrgs;
