@@ -191,16 +191,16 @@ namespace LorriLia.Desktop.DocMgmt
 
         private bool IsLockedByUser(UploadedFile postedFile)
         {
-            string path = string.Empty;
-            int min = LorriLia.Utils.Constants.NotAvailable;
+            string baseName = string.Empty;
+            int revision = LorriLia.Utils.Constants.NotAvailable;
             string ext = string.Empty;
             int lockedUserId = -1;
             bool isLockedByUser = false;
 
             String strFileName = Path.GetFileName(postedFile.FileName);
 
-            OCFile.BreakUpFileParts(strFileName, ref path, ref min, ref ext);
-            string fileName = path + "." + ext;
+            OCFile.BreakUpFileParts(strFileName, ref baseName, ref revision, ref ext);
+            string fileName = baseName + "." + ext;
             int documentId = this.GetDocumentId(fileName);
 
             lockedUserId = DocumentDb.GetDocumentInfo(documentId).LockedByUserId;
