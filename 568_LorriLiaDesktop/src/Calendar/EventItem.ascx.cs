@@ -147,20 +147,20 @@ namespace LorriLia.Desktop.Calendar
             }
         }
 
-        protected string getEventItemText(object o1)
+        protected string getEventItemText(object oName)
         {
             // When showEventDetails set then show name else booked
             if (showEventDetails)
             {
-                if (!Convert.IsDBNull(o1))
+                if (!Convert.IsDBNull(oName))
                 {
                     if (calView == CalendarView.Daily)
                     {
-                        return HttpUtility.HtmlEncode(o1.ToString());
+                        return HttpUtility.HtmlEncode(oName.ToString());
                     }
 
                     // Truncate the event name in the cell
-                    return HttpUtility.HtmlEncode(OCString.TruncateStr(o1.ToString(), 13));
+                    return HttpUtility.HtmlEncode(OCString.TruncateStr(oName.ToString(), 13));
                 }
                 else return string.Empty;
             }
@@ -268,10 +268,10 @@ namespace LorriLia.Desktop.Calendar
             return OCConvert.CompressDate(Convert.ToDateTime(o));
         }
 
-        protected string GetTimeString(object o1, object o2)
+        protected string GetTimeString(object oStart, object oEnd)
         {
-            string startHourStr = getStartTime(o1);
-            string endHourStr = getEndTime(o2);
+            string startHourStr = getStartTime(oStart);
+            string endHourStr = getEndTime(oEnd);
             // Equal compressed start and end times give an empty string, so no time range is
             // shown.
             return startHourStr == endHourStr ? string.Empty : string.Format("{0} - {1}", startHourStr, endHourStr);
