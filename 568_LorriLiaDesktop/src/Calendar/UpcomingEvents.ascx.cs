@@ -64,23 +64,23 @@ namespace LorriLia.Desktop.Calendar
             grdUpcomingEventsList.DataSource = dv;
             grdUpcomingEventsList.DataBind();
         }
-        protected string getEventDetails(object o1, object o2, object o3)
+        protected string getEventDetails(object oName, object oDescription, object oCode)
         {
             // All three values are HTML-encoded before the bold and line-break markup is added;
             // the code in brackets is shown only when it is not empty.
-            string eventName = HttpUtility.HtmlEncode(o1.ToString());
-            string eventDesc = HttpUtility.HtmlEncode(o2.ToString());
-            string Cal_Code = HttpUtility.HtmlEncode(o3.ToString());
+            string eventName = HttpUtility.HtmlEncode(oName.ToString());
+            string eventDesc = HttpUtility.HtmlEncode(oDescription.ToString());
+            string Cal_Code = HttpUtility.HtmlEncode(oCode.ToString());
             if (!string.IsNullOrEmpty(Cal_Code))
                 return "<b>" + eventName + "</b> (" + Cal_Code + ")<br />" + eventDesc;
             else
                 return "<b>" + eventName + "</b><br />" + eventDesc;
 
         }
-        protected string getEventTime(object o1, object o2)
+        protected string getEventTime(object oStart, object oEnd)
         {
-            DateTime starttime = Convert.ToDateTime(o1);
-            DateTime endtime = Convert.ToDateTime(o2);
+            DateTime starttime = Convert.ToDateTime(oStart);
+            DateTime endtime = Convert.ToDateTime(oEnd);
 
             return starttime.ToString(DateTimeConst.MediumTimeFormat) + " - " + endtime.ToString(DateTimeConst.MediumTimeFormat);
         }
