@@ -165,10 +165,10 @@ namespace LorriLia.Desktop.Calendar
         {
             LoadEventGrid();
         }
-        protected string GetEventDetails(object o1, object repeatingSId)
+        protected string GetEventDetails(object oTitle, object repeatingSId)
         {
             bool recurring = Convert.ToInt32(repeatingSId) != -1;
-            string retValue = o1.ToString();
+            string retValue = oTitle.ToString();
             // Titles longer than 30 characters are cut to 30 and followed by four dots, and
             // encoding comes after cutting so an entity is never split; a 40-character title
             // becomes 30 characters plus "....".
