@@ -52,34 +52,34 @@ namespace LorriLia.UserControl
             return (Convert.ToBoolean(oPresent) && filter.ToString() != oAlphabet.ToString());
         }
 
-        protected string getAlphabetUrl(object o1, object o2)
+        protected string getAlphabetUrl(object oAlphabet, object oPresent)
         {
             // Returns an empty URL for letters with no items or for the current filter, which
             // leaves the link without a target.
-            if (Convert.ToBoolean(o2))
+            if (Convert.ToBoolean(oPresent))
             {
-                if (filter.ToString() != o1.ToString())
+                if (filter.ToString() != oAlphabet.ToString())
                 {
                     // Appends with "&" when formLink already has a query string; a "?" at position
                     // 0 still counts as none.
                     string separator = (formLink.IndexOf("?") > 0) ? "&" : "?";
-                    return formLink + separator + "filterv=" + o1.ToString();                    
+                    return formLink + separator + "filterv=" + oAlphabet.ToString();                    
                 }
             }
             return string.Empty;
         }
 
-        protected string getAlphabet(object o1, object o2)
+        protected string getAlphabet(object oAlphabet, object oPresent)
         {
-            if (Convert.ToBoolean(o2))
-                return o1.ToString(); 
+            if (Convert.ToBoolean(oPresent))
+                return oAlphabet.ToString(); 
             else 
-                return o1.ToString();
+                return oAlphabet.ToString();
         }
 
-        protected string GetCssClass(object o1)
+        protected string GetCssClass(object oPresent)
         {
-            if (Convert.ToBoolean(o1))
+            if (Convert.ToBoolean(oPresent))
                 return string.Empty;
             else
                 return "oc-disabledLink";
