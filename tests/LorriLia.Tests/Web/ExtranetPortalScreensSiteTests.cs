@@ -4,7 +4,7 @@ using Xunit;
 
 namespace LorriLia.Tests.Web
 {
-    /// <summary>The extranet and customer portal screens that issue 31 serves.</summary>
+    /// <summary>The extranet and customer portal screens.</summary>
     [Collection("Site")]
     public class ExtranetPortalScreensSiteTests
     {
