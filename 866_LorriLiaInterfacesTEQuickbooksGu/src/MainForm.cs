@@ -380,7 +380,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                 DataSet qbPayrollDs         = dataHelper.GetQBPayroll();
                 DataSet allPayRolsDs        = dataHelper.GetAllQbPayrols();
                 // Set 101 is passed to SetPayroll along with all payroll items.
-                DataSet qbUOMItemsDs        = mDriver2.GetDataSet(101, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet qbUOMItemsDs        = mDriver2.GetDataSet(SvcUtil.TYPE_ACCOUNT_DATA, -1, String.Empty, String.Empty, String.Empty, -1);
 
                 DateRange dateRange = new DateRange { isTimesheet = true };
                 MapAcct mapAccounts = new MapAcct(ocAccountsDs, qbAccountsDS, mLogger, "QuickBooks");
@@ -549,10 +549,10 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
             try
             {
                 mLogger.WriteInfo("MainForm", "Fetching Export Data From QuickBooks.");
-                DataSet qbAccountsDS    = mDriver2.GetDataSet(31, -1, String.Empty, String.Empty, String.Empty, -1);
-                DataSet qbProjectsDS    = mDriver2.GetDataSet(32, -1, String.Empty, String.Empty, String.Empty, -1);
-                DataSet qbEmployeesDs   = mDriver2.GetDataSet(11, -1, String.Empty, String.Empty, String.Empty, -1);
-                DataSet qbSvcItemsDS    = mDriver2.GetDataSet(33, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet qbAccountsDS    = mDriver2.GetDataSet(SvcUtil.SVC_TYPE_ACCOUNT, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet qbProjectsDS    = mDriver2.GetDataSet(SvcUtil.SVC_TYPE_PROJECT, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet qbEmployeesDs   = mDriver2.GetDataSet(SvcUtil.SVC_TYPE_MEMBER, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet qbSvcItemsDS    = mDriver2.GetDataSet(SvcUtil.SVC_TYPE_SERVICE_ITEM, -1, String.Empty, String.Empty, String.Empty, -1);
                 // An empty DataSet is passed here. Only the export to QuickBooks passes the set
                 // 101 data.
                 DataSet OCentityAccDS   = new DataSet();
@@ -565,8 +565,8 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                 // employees, service items and expense types.
                 if (!isQuickBooksOnlineEdition)
                 {
-                    DataSet qbPayrollDs = mDriver2.GetDataSet(40, -1, String.Empty, String.Empty, String.Empty, -1);
-                    DataSet qbExpTypesDs = mDriver2.GetDataSet(38, -1, String.Empty, String.Empty, String.Empty, -1);
+                    DataSet qbPayrollDs = mDriver2.GetDataSet(SvcUtil.SVC_TYPE_PAYROLL, -1, String.Empty, String.Empty, String.Empty, -1);
+                    DataSet qbExpTypesDs = mDriver2.GetDataSet(SvcUtil.SVC_TYPE_EXPENSE_TYPE, -1, String.Empty, String.Empty, String.Empty, -1);
 
                     ChainHandler payrollHandler = new ChainHandler(new ExportPayroll(mDriver1, qbPayrollDs, OCentityAccDS, true));
                     ChainHandler expTypesHandler = new ChainHandler(new ExportExpTypes(mDriver1, qbExpTypesDs, true));
@@ -578,7 +578,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
 
                 }else
                 {
-                    DataSet qbExpTypesDs = mDriver2.GetDataSet(38, -1, String.Empty, String.Empty, String.Empty, -1);
+                    DataSet qbExpTypesDs = mDriver2.GetDataSet(SvcUtil.SVC_TYPE_EXPENSE_TYPE, -1, String.Empty, String.Empty, String.Empty, -1);
 
                     ChainHandler expTypesHandler = new ChainHandler(new ExportExpTypes(mDriver1, qbExpTypesDs, true));
 
@@ -628,11 +628,11 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
             try
             {
                 mLogger.WriteInfo("MainForm", "Fetching Export Data From LorriLia.");
-                DataSet ocAccountsDs        = mDriver1.GetDataSet(31, -1, String.Empty, String.Empty, String.Empty, -1);
-                DataSet ocProjectsDs        = mDriver1.GetDataSet(32, -1, String.Empty, String.Empty, String.Empty, -1);
-                DataSet ocEmployeesDs       = mDriver1.GetDataSet(11, -1, String.Empty, String.Empty, String.Empty, -1);
-                DataSet ocSvcItemDs         = mDriver1.GetDataSet(33, -1, String.Empty, String.Empty, String.Empty, -1);
-                DataSet qbUOMItemDs         = mDriver2.GetDataSet(101, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet ocAccountsDs        = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_ACCOUNT, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet ocProjectsDs        = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_PROJECT, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet ocEmployeesDs       = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_MEMBER, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet ocSvcItemDs         = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_SERVICE_ITEM, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet qbUOMItemDs         = mDriver2.GetDataSet(SvcUtil.TYPE_ACCOUNT_DATA, -1, String.Empty, String.Empty, String.Empty, -1);
 
                 ChainHandler accountHandler     = new ChainHandler(new ExportAcct(mDriver1, ocAccountsDs, ocProjectsDs,false));
                 ChainHandler employeeHandler    = new ChainHandler(new ExportEmp(mDriver1, ocEmployeesDs,false));
@@ -640,8 +640,8 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
 
                 if (!isQuickBooksOnlineEdition)
                 {
-                    DataSet ocPayrollDs = mDriver1.GetDataSet(40, -1, String.Empty, String.Empty, String.Empty, -1);
-                    DataSet ocExpTypesDs = mDriver1.GetDataSet(38, -1, String.Empty, String.Empty, String.Empty, -1);
+                    DataSet ocPayrollDs = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_PAYROLL, -1, String.Empty, String.Empty, String.Empty, -1);
+                    DataSet ocExpTypesDs = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_EXPENSE_TYPE, -1, String.Empty, String.Empty, String.Empty, -1);
 
                     ChainHandler payrollHandler = new ChainHandler(new ExportPayroll(mDriver1, ocPayrollDs, qbUOMItemDs, false));
                     ChainHandler expTypesHandler = new ChainHandler(new ExportExpTypes(mDriver1, ocExpTypesDs, false));
@@ -654,7 +654,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
 
                 }else
                 {
-                    DataSet ocExpTypesDs = mDriver1.GetDataSet(38, -1, String.Empty, String.Empty, String.Empty, -1);
+                    DataSet ocExpTypesDs = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_EXPENSE_TYPE, -1, String.Empty, String.Empty, String.Empty, -1);
                     // Only the Online edition needs the DetailAccountType column. The desktop
                     // branch passes the expense types through unchanged.
                     ocExpTypesDs = getExpTypesforQBOE(ocExpTypesDs);
@@ -1501,7 +1501,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                             DataView ocMemberDataView = ocMemberDS.Tables[0].DefaultView;
                             DataView payrollDataView = dataHelper.OcPayrollDs == null ? null : dataHelper.OcPayrollDs.Tables[0].DefaultView;
                             string sKey = timesheetKeys.ToString();
-                            DataSet ocTsDs = mDriver1.GetDataByKey(35, 34, sKey);
+                            DataSet ocTsDs = mDriver1.GetDataByKey(SvcUtil.SVC_TYPE_TIMESHEET_DETAILS, SvcUtil.SVC_TYPE_TIMESHEET, sKey);
                             // This column is filled below with the QuickBooks payroll id for each
                             // row. Rows it is not filled for are picked up again on the SetPayroll
                             // screen.
@@ -1634,7 +1634,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                             }
                         }
                         string sKey = timesheetKeys.ToString();
-                        DataSet ocTsDs = mDriver1.GetDataByKey(35, 34, sKey);
+                        DataSet ocTsDs = mDriver1.GetDataByKey(SvcUtil.SVC_TYPE_TIMESHEET_DETAILS, SvcUtil.SVC_TYPE_TIMESHEET, sKey);
                         ExportList.TimesheetDetails = ocTsDs;
                         dataHelper.ExportTs();
                     }
@@ -1705,7 +1705,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                 }
                 string sKey = expenseKeys.ToString();
 
-                DataSet ocEXPDS = mDriver1.GetDataByKey(37, 36, sKey);
+                DataSet ocEXPDS = mDriver1.GetDataByKey(SvcUtil.SVC_TYPE_EXPENSE_DETAILS, SvcUtil.SVC_TYPE_EXPENSE, sKey);
                 ExportList.ExpenseDetails = ocEXPDS;
                 dataHelper.ExportEXP();
 
