@@ -380,7 +380,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                 DataSet qbPayrollDs         = dataHelper.GetQBPayroll();
                 DataSet allPayRolsDs        = dataHelper.GetAllQbPayrols();
                 // Set 101 is passed to SetPayroll along with all payroll items.
-                DataSet qbUOMItemsDs        = mDriver2.GetDataSet(SvcUtil.TYPE_ACCOUNT_DATA, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet qbAcctDataDs        = mDriver2.GetDataSet(SvcUtil.TYPE_ACCOUNT_DATA, -1, String.Empty, String.Empty, String.Empty, -1);
 
                 DateRange dateRange = new DateRange { isTimesheet = true };
                 MapAcct mapAccounts = new MapAcct(ocAccountsDs, qbAccountsDS, mLogger, "QuickBooks");
@@ -388,7 +388,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                 MapEmp mapEmployees = new MapEmp(ocEmployeesDs, qbEmployeesDs, mLogger, "QuickBooks");
                 MapSvcItem mapSvcItems = new MapSvcItem(ocSvcItemDs, qbSvcItemDS, mLogger, "QuickBooks");
                 MapPayroll mapPayRolls = new MapPayroll(ocPayrollDs, allPayRolsDs, qbPayrollDs, mLogger, "QuickBooks");
-                SetPayroll setPayroll = new SetPayroll(allPayRolsDs, qbUOMItemsDs, mDriver2, mLogger);
+                SetPayroll setPayroll = new SetPayroll(allPayRolsDs, qbAcctDataDs, mDriver2, mLogger);
                 SelectTS timesheets = new SelectTS(mDriver1, mDriver2, mLogger);
 
                 ChainHandler accountHandler = new ChainHandler(mapAccounts);
@@ -632,18 +632,18 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                 DataSet ocProjectsDs        = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_PROJECT, -1, String.Empty, String.Empty, String.Empty, -1);
                 DataSet ocEmployeesDs       = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_MEMBER, -1, String.Empty, String.Empty, String.Empty, -1);
                 DataSet ocSvcItemDs         = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_SERVICE_ITEM, -1, String.Empty, String.Empty, String.Empty, -1);
-                DataSet qbUOMItemDs         = mDriver2.GetDataSet(SvcUtil.TYPE_ACCOUNT_DATA, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet qbAcctDataDs        = mDriver2.GetDataSet(SvcUtil.TYPE_ACCOUNT_DATA, -1, String.Empty, String.Empty, String.Empty, -1);
 
                 ChainHandler accountHandler     = new ChainHandler(new ExportAcct(mDriver1, ocAccountsDs, ocProjectsDs,false));
                 ChainHandler employeeHandler    = new ChainHandler(new ExportEmp(mDriver1, ocEmployeesDs,false));
-                ChainHandler svcItemHandler     = new ChainHandler(new ExportSvcItem(mDriver1, ocSvcItemDs, qbUOMItemDs, false));
+                ChainHandler svcItemHandler     = new ChainHandler(new ExportSvcItem(mDriver1, ocSvcItemDs, qbAcctDataDs, false));
 
                 if (!isQuickBooksOnlineEdition)
                 {
                     DataSet ocPayrollDs = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_PAYROLL, -1, String.Empty, String.Empty, String.Empty, -1);
                     DataSet ocExpTypesDs = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_EXPENSE_TYPE, -1, String.Empty, String.Empty, String.Empty, -1);
 
-                    ChainHandler payrollHandler = new ChainHandler(new ExportPayroll(mDriver1, ocPayrollDs, qbUOMItemDs, false));
+                    ChainHandler payrollHandler = new ChainHandler(new ExportPayroll(mDriver1, ocPayrollDs, qbAcctDataDs, false));
                     ChainHandler expTypesHandler = new ChainHandler(new ExportExpTypes(mDriver1, ocExpTypesDs, false));
 
 
