@@ -93,7 +93,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                 StringBuilder strTimesheet = new StringBuilder();
 
                 // Get all Timesheets from Old Data
-                DataSet oTimesheetSet1 = mDriver1.GetDataSet(34, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet oTimesheetSet1 = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_TIMESHEET, -1, String.Empty, String.Empty, String.Empty, -1);
                 DataSet oTimesheetSet = oTimesheetSet1;
 
                 // Get all Members
@@ -174,7 +174,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                 }
 
                 // Get all members from Old Data
-                DataSet oMemberSet = mDriver1.GetDataSet(11, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet oMemberSet = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_MEMBER, -1, String.Empty, String.Empty, String.Empty, -1);
                 // Nothing left after filtering: flag the page as empty and build no checkboxes.
                 if (oDataTable.Rows.Count == 0)
                 {
@@ -291,7 +291,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
             ArrayList moTimesheetSelect = new ArrayList();
 
             // Get all Timesheets from Old Data
-            DataSet oTimesheetSet = mDriver1.GetDataSet(34, -1, String.Empty, String.Empty, String.Empty, -1);
+            DataSet oTimesheetSet = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_TIMESHEET, -1, String.Empty, String.Empty, String.Empty, -1);
 
             foreach (Control co in pnlCBTimesheets.Controls)
             {
