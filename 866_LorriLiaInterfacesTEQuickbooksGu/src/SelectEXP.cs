@@ -102,7 +102,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                 StringBuilder strExpenses = new StringBuilder();
 
                 // Get all Expenses from Old Data
-                DataSet oExpenseSet1 = mDriver1.GetDataSet(36, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet oExpenseSet1 = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_EXPENSE, -1, String.Empty, String.Empty, String.Empty, -1);
                 DataSet oExpenseSet = oExpenseSet1;
 
                 DataTable oDataTable = new DataTable();
@@ -170,7 +170,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                 }
 
                 // Get all members from Old Data
-                DataSet oMemberSet = mDriver1.GetDataSet(11, -1, String.Empty, String.Empty, String.Empty, -1);
+                DataSet oMemberSet = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_MEMBER, -1, String.Empty, String.Empty, String.Empty, -1);
 
                 // With nothing to show, no checkboxes are built and the shared flag is set so the
                 // wizard can react. The same Props.IsTimeSheetEmpty flag is used by the timesheet
@@ -270,7 +270,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
             ArrayList moExpensesSelect = new ArrayList();
 
             // Get all Expenses from Old Data
-            DataSet oExpenseSet = mDriver1.GetDataSet(36, -1, String.Empty, String.Empty, String.Empty, -1);
+            DataSet oExpenseSet = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_EXPENSE, -1, String.Empty, String.Empty, String.Empty, -1);
 
             foreach (Control co in pnlCBExpenses.Controls)
             {
