@@ -117,7 +117,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
         private void GetExpenseType()
         {
             DataSet tempSet = new DataSet();
-            StringReader strStream = new StringReader(this.mDriver1.GetXmlSchema(38));
+            StringReader strStream = new StringReader(this.mDriver1.GetXmlSchema(SvcUtil.SVC_TYPE_EXPENSE_TYPE));
             tempSet.ReadXmlSchema(strStream);
             // The extra column is added after reading the schema so imported rows fit a table that
             // also carries DetailAccountType.
