@@ -249,7 +249,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
             DataSet ds = new DataSet();
             // Builds an empty table from the driver's schema for id 40, then copies in only the
             // checked, enabled rows.
-            System.IO.StringReader sr = new System.IO.StringReader(mDriver1.GetXmlSchema(40));
+            System.IO.StringReader sr = new System.IO.StringReader(mDriver1.GetXmlSchema(SvcUtil.SVC_TYPE_PAYROLL));
             ds.ReadXmlSchema(sr);
 
             if (!mIsExport2OC)
