@@ -213,7 +213,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
         {
             DataSet ds = new DataSet();
             // Result table comes from the driver schema for id 33.
-            System.IO.StringReader sr = new System.IO.StringReader(mDriver1.GetXmlSchema(33));
+            System.IO.StringReader sr = new System.IO.StringReader(mDriver1.GetXmlSchema(SvcUtil.SVC_TYPE_SERVICE_ITEM));
             ds.ReadXmlSchema(sr);
 
             // Added even in OC mode, where source rows lack the column.
