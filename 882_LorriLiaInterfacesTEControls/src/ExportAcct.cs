@@ -230,7 +230,7 @@ namespace LorriLia.Interfaces.TE.Controls
         private void GetAccounts()
         {
             DataSet ldsGetAcctSchema = new DataSet();
-            StringReader strReader = new StringReader(mDriver1.GetXmlSchema(31));
+            StringReader strReader = new StringReader(mDriver1.GetXmlSchema(SvcUtil.SVC_TYPE_ACCOUNT));
             ldsGetAcctSchema.ReadXmlSchema(strReader);
 
             for (int cnt = 0; cnt < this.pnlCBProjects.Controls.Count; cnt++)
@@ -272,7 +272,7 @@ namespace LorriLia.Interfaces.TE.Controls
         {
 
             DataSet ldsGetProjSchema = new DataSet();
-            StringReader strReader2 = new StringReader(mDriver1.GetXmlSchema(32));
+            StringReader strReader2 = new StringReader(mDriver1.GetXmlSchema(SvcUtil.SVC_TYPE_PROJECT));
             ldsGetProjSchema.ReadXmlSchema(strReader2);
             for (int cnt = 0; cnt < this.pnlCBProjects.Controls.Count; cnt++)
             {
