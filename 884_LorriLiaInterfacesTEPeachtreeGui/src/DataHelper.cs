@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 
 using LorriLia.Tools.Utility;
+using LorriLia.Interfaces.Driver.IOC;
 using LorriLia.Interfaces.Driver.LorriLia;
 using LorriLia.Interfaces.Driver.Peachtree;
 using LorriLia.Interfaces.TE.Controls;
@@ -54,7 +55,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                 TEData.Filter.SelectedTimeSheets = tslist;
                 if (tslist.Count > 0)
                 {
-                    DataSet ds = mDriver1.GetDataSet(34, -1, string.Empty, string.Empty, string.Empty, -1);
+                    DataSet ds = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_TIMESHEET, -1, string.Empty, string.Empty, string.Empty, -1);
                     PeachtreeBroker broker = new PeachtreeBroker(mDriver2, TEData.Filter);
 
                     isok = broker.StartExportTimesheet(TEData.Mapping, mLogger);
@@ -101,7 +102,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                         }
                     }
 
-                    DataSet newdsx = mDriver1.Update(34, ds);
+                    DataSet newdsx = mDriver1.Update(SvcUtil.SVC_TYPE_TIMESHEET, ds);
 
                 }
                 else
@@ -144,7 +145,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                 TEData.Filter.SelectedExpenses = expList;
                 if (expList.Count > 0)
                 {
-                    DataSet ds = mDriver1.GetDataSet(36, -1, string.Empty, string.Empty, string.Empty, -1);
+                    DataSet ds = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_EXPENSE, -1, string.Empty, string.Empty, string.Empty, -1);
                     PeachtreeBroker broker = new PeachtreeBroker(mDriver2, TEData.Filter);
 
                     isok = broker.StartExportExpense(TEData.Mapping, mLogger);
@@ -184,7 +185,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                     }
 
                     //force save to server
-                    DataSet newdsx = mDriver1.Update(36, ds);
+                    DataSet newdsx = mDriver1.Update(SvcUtil.SVC_TYPE_EXPENSE, ds);
                 }
                 else
                 {
@@ -243,7 +244,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
 
                 // Result rows are paired with input rows by index. This relies on Insert returning
                 // exactly one result row per input row, in the same order.
-                DataSet resultds = mDriver1.Insert(40, exportingds);
+                DataSet resultds = mDriver1.Insert(SvcUtil.SVC_TYPE_PAYROLL, exportingds);
 
                 for (int i = 0; i < exportingds.Tables[0].Rows.Count; i++)
                 {
@@ -302,7 +303,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
 
                 // Results are matched to input rows by position. The insert must return one row
                 // per input row, in order.
-                DataSet resultds = mDriver1.Insert(33, exportingds);
+                DataSet resultds = mDriver1.Insert(SvcUtil.SVC_TYPE_SERVICE_ITEM, exportingds);
 
                 for (int i = 0; i < exportingds.Tables[0].Rows.Count; i++)
                 {
@@ -358,7 +359,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                 }
 
                 // Results are paired with input rows by index.
-                DataSet resultds = mDriver1.Insert(11, exportingds);
+                DataSet resultds = mDriver1.Insert(SvcUtil.SVC_TYPE_MEMBER, exportingds);
 
                 for (int i = 0; i < exportingds.Tables[0].Rows.Count; i++)
                 {
@@ -435,7 +436,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
 
                 // The insert receives the rewritten account ids. Result rows are then paired with
                 // input rows by index.
-                DataSet resultds = mDriver1.Insert(32, exportingds);
+                DataSet resultds = mDriver1.Insert(SvcUtil.SVC_TYPE_PROJECT, exportingds);
 
                 for (int i = 0; i < exportingds.Tables[0].Rows.Count; i++)
                 {
@@ -487,7 +488,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                 }
 
                 // Result rows line up with input rows by index.
-                DataSet resultds = mDriver1.Insert(31, exportingds);
+                DataSet resultds = mDriver1.Insert(SvcUtil.SVC_TYPE_ACCOUNT, exportingds);
 
                 for (int i = 0; i < exportingds.Tables[0].Rows.Count; i++)
                 {
@@ -538,7 +539,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                 }
 
                 // Result rows line up with input rows by index.
-                DataSet resultds = mDriver1.Insert(38, exportingds);
+                DataSet resultds = mDriver1.Insert(SvcUtil.SVC_TYPE_EXPENSE_TYPE, exportingds);
 
                 for (int i = 0; i < exportingds.Tables[0].Rows.Count; i++)
                 {
@@ -610,7 +611,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                 }
 
                 // Result rows are paired with input rows by index.
-                DataSet resultds = mDriver2.Insert(33, exportingds);
+                DataSet resultds = mDriver2.Insert(PeachtreeUtil.SVC_TYPE_SERVICE_ITEM, exportingds);
 
                 for (int i = 0; i < exportingds.Tables[0].Rows.Count; i++)
                 {
@@ -661,7 +662,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                 }
 
                 // Result rows are paired with input rows by index.
-                DataSet resultds = mDriver2.Insert(38, exportingds);
+                DataSet resultds = mDriver2.Insert(PeachtreeUtil.SVC_TYPE_EXPENSE_TYPE, exportingds);
 
                 for (int i = 0; i < exportingds.Tables[0].Rows.Count; i++)
                 {
@@ -712,7 +713,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                 }
 
                 // Result rows are paired with input rows by index.
-                DataSet resultds = mDriver2.Insert(11, exportingds);
+                DataSet resultds = mDriver2.Insert(PeachtreeUtil.SVC_TYPE_MEMBER, exportingds);
 
                 for (int i = 0; i < exportingds.Tables[0].Rows.Count; i++)
                 {
@@ -785,7 +786,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                 }
 
                 // Result rows are paired with input rows by index.
-                DataSet resultds = mDriver2.Insert(32, exportingds);
+                DataSet resultds = mDriver2.Insert(PeachtreeUtil.SVC_TYPE_PROJECT, exportingds);
 
                 for (int i = 0; i < exportingds.Tables[0].Rows.Count; i++)
                 {
@@ -836,7 +837,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                 }
 
                 // Result rows are paired with input rows by index.
-                DataSet resultds = mDriver2.Insert(31, exportingds);
+                DataSet resultds = mDriver2.Insert(PeachtreeUtil.SVC_TYPE_ACCOUNT, exportingds);
 
                 for (int i = 0; i < exportingds.Tables[0].Rows.Count; i++)
                 {
@@ -881,7 +882,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
             try
             {
                 DateRange dr = new DateRange();
-                DataSet ds = mDriver1.GetDataSet(31, -1, string.Empty, string.Empty, string.Empty, -1);
+                DataSet ds = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_ACCOUNT, -1, string.Empty, string.Empty, string.Empty, -1);
                 // Clone copies the schema only. Rows are added one at a time below.
                 DataSet newds = ds.Clone();
                 foreach (DataRow dr1 in ds.Tables[0].Rows)
@@ -910,7 +911,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
         {
             try
             {
-                DataSet ds = mDriver2.GetDataSet(31 , -1 , string.Empty, string.Empty, string.Empty, -1);
+                DataSet ds = mDriver2.GetDataSet(PeachtreeUtil.SVC_TYPE_ACCOUNT , -1 , string.Empty, string.Empty, string.Empty, -1);
                 DataSet newds = ds.Clone();
                 foreach (DataRow dr1 in ds.Tables[0].Rows)
                 {
@@ -937,7 +938,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
         {
             try
             {
-                DataSet ds = mDriver1.GetDataSet(32, -1, string.Empty, string.Empty, string.Empty, -1);
+                DataSet ds = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_PROJECT, -1, string.Empty, string.Empty, string.Empty, -1);
                 return ds;
             }
             catch (Exception ex)
@@ -954,7 +955,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
         {
             try
             {
-                DataSet ds = mDriver2.GetDataSet(32 , -1 , string.Empty, string.Empty, string.Empty, -1);
+                DataSet ds = mDriver2.GetDataSet(PeachtreeUtil.SVC_TYPE_PROJECT , -1 , string.Empty, string.Empty, string.Empty, -1);
                 DataSet newds = ds.Clone();
                 foreach (DataRow dr1 in ds.Tables[0].Rows)
                 {
@@ -989,7 +990,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
         {
             try
             {
-                DataSet ds = mDriver1.GetDataSet(11, -1, string.Empty, string.Empty, string.Empty, -1);
+                DataSet ds = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_MEMBER, -1, string.Empty, string.Empty, string.Empty, -1);
                 OCMembersDS = ds.Copy();
                 DataSet newds = ds.Clone();
                 foreach (DataRow dr1 in ds.Tables[0].Rows)
@@ -1027,7 +1028,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
         {
             try
             {
-                DataSet ds = mDriver2.GetDataSet(11 , -1 , string.Empty, string.Empty, string.Empty, -1);
+                DataSet ds = mDriver2.GetDataSet(PeachtreeUtil.SVC_TYPE_MEMBER , -1 , string.Empty, string.Empty, string.Empty, -1);
                 PTMembersDS = ds.Copy();
                 DataSet newds = ds.Clone();
                 foreach (DataRow dr1 in ds.Tables[0].Rows)
@@ -1057,7 +1058,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
         {
             try
             {
-                DataSet ds = mDriver1.GetDataSet(33, -1, string.Empty, string.Empty, string.Empty, -1);
+                DataSet ds = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_SERVICE_ITEM, -1, string.Empty, string.Empty, string.Empty, -1);
                 DataSet newds = ds.Clone();
                 foreach (DataRow dr1 in ds.Tables[0].Rows)
                 {
@@ -1085,7 +1086,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
         {
             try
             {
-                DataSet ds = mDriver2.GetDataSet(33, -1, string.Empty, string.Empty, string.Empty, -1);
+                DataSet ds = mDriver2.GetDataSet(PeachtreeUtil.SVC_TYPE_SERVICE_ITEM, -1, string.Empty, string.Empty, string.Empty, -1);
                 DataSet newds = ds.Clone();
                 foreach (DataRow dr1 in ds.Tables[0].Rows)
                 {
@@ -1118,7 +1119,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
         {
             try
             {
-                DataSet ds = mDriver1.GetDataSet(40, -1, string.Empty, string.Empty, string.Empty, -1);
+                DataSet ds = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_PAYROLL, -1, string.Empty, string.Empty, string.Empty, -1);
                 OCPayrollDS = ds.Copy();
                 DataSet newds = ds.Clone();
                 foreach (DataRow dr1 in ds.Tables[0].Rows)
@@ -1202,7 +1203,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
         {
             try
             {
-                DataSet ds = mDriver1.GetDataSet(38, -1, string.Empty, string.Empty, string.Empty, -1);
+                DataSet ds = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_EXPENSE_TYPE, -1, string.Empty, string.Empty, string.Empty, -1);
                 // This overwrites OCPayrollDS with expense-type data, so whichever of GetOCPayroll
                 // and this method ran last decides its content.
                 OCPayrollDS = ds.Copy();
@@ -1232,7 +1233,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
         {
             try
             {
-                DataSet ds = mDriver2.GetDataSet(38, -1, string.Empty, string.Empty, string.Empty, -1);
+                DataSet ds = mDriver2.GetDataSet(PeachtreeUtil.SVC_TYPE_EXPENSE_TYPE, -1, string.Empty, string.Empty, string.Empty, -1);
                 DataSet newds = ds.Clone();
                 foreach (DataRow dr1 in ds.Tables[0].Rows)
                 {
