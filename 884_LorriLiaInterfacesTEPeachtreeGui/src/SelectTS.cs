@@ -107,7 +107,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                 //Get List of Approved Timesheet
                 StringBuilder stringBuilder = new StringBuilder();
 
-                DataSet dsApproved = lorriLiaDriver.GetDataSet(34, -1, string.Empty, string.Empty, string.Empty, -1);
+                DataSet dsApproved = lorriLiaDriver.GetDataSet(SvcUtil.SVC_TYPE_TIMESHEET, -1, string.Empty, string.Empty, string.Empty, -1);
 
                 // dsGetTimeSheetSummary refers to the same DataSet as dsApproved, so rows removed
                 // in the date-filter branch are also gone from dsApproved.
@@ -192,7 +192,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
 
                 }
 
-                DataSet dsEmpData = lorriLiaDriver.GetDataSet(11, -1, string.Empty, string.Empty, string.Empty, -1);
+                DataSet dsEmpData = lorriLiaDriver.GetDataSet(SvcUtil.SVC_TYPE_MEMBER, -1, string.Empty, string.Empty, string.Empty, -1);
 
                 if (dtNewList.Rows.Count == 0)
                 {
@@ -303,7 +303,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
         {
             ArrayList tempAL = new ArrayList();
             //Get List of Approved Timesheet
-            DataSet _rs = lorriLiaDriver.GetDataSet(34, -1, string.Empty, string.Empty, string.Empty, -1);
+            DataSet _rs = lorriLiaDriver.GetDataSet(SvcUtil.SVC_TYPE_TIMESHEET, -1, string.Empty, string.Empty, string.Empty, -1);
 
             foreach (Control o in pnlCBTimesheets.Controls)
             {
