@@ -178,12 +178,12 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
         {
             if (last is SelectTS)
             {
-                ExportList.TimesheetDetails = mDriver1.GetDataByKey(35, 34, Keys(ExportList.Timesheets));
+                ExportList.TimesheetDetails = mDriver1.GetDataByKey(SvcUtil.SVC_TYPE_TIMESHEET_DETAILS, SvcUtil.SVC_TYPE_TIMESHEET, Keys(ExportList.Timesheets));
                 Done(dataHelper.ExportTimeSheet(), "Export Timesheets");
             }
             else if (last is SelectExp)
             {
-                ExportList.ExpenseDetails = mDriver1.GetDataByKey(37, 36, Keys(ExportList.Expenses));
+                ExportList.ExpenseDetails = mDriver1.GetDataByKey(SvcUtil.SVC_TYPE_EXPENSE_DETAILS, SvcUtil.SVC_TYPE_EXPENSE, Keys(ExportList.Expenses));
                 Done(dataHelper.ExportExpense(), "Export Expenses");
             }
             else
