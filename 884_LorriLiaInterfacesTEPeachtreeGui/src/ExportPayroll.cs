@@ -116,7 +116,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
 
 			// The result table takes the driver's schema 40, so Tables[0] must exist there for
 			// ImportRow to work.
-			StringReader payrollDs1 = new StringReader(mDriver1.GetXmlSchema(40));
+			StringReader payrollDs1 = new StringReader(mDriver1.GetXmlSchema(SvcUtil.SVC_TYPE_PAYROLL));
 			ds.ReadXmlSchema(payrollDs1);
 
 			for(int i = 0; i < pnlCBPayroll.Controls.Count; i++)
