@@ -126,7 +126,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
 
 			// The result table takes the driver's schema 33, so Tables[0] must exist there for
 			// ImportRow to work.
-			StringReader svcItemDs1 = new StringReader(mDriver1.GetXmlSchema(33));
+			StringReader svcItemDs1 = new StringReader(mDriver1.GetXmlSchema(SvcUtil.SVC_TYPE_SERVICE_ITEM));
 			ds.ReadXmlSchema(svcItemDs1);
 
 			for(int i = 0; i < pnlCBServiceItem.Controls.Count; i++)
