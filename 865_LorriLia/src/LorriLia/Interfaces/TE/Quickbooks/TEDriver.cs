@@ -135,7 +135,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks
 
             // The result schema comes from service type 25 whatever serviceType is passed, so
             // every insert returns rows shaped by that one schema.
-            StringReader stringReader = new StringReader(this.GetXmlSchema(25));
+            StringReader stringReader = new StringReader(this.GetXmlSchema(SvcUtil.SVC_TYPE_RETURN_VALUE));
 
             dataSet.ReadXmlSchema(stringReader);
             DataSet returnDataSet = driver.Insert(ds,dataSet);
