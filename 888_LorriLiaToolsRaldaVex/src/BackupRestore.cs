@@ -43,7 +43,7 @@ namespace LorriLia.Tools.RaldaVex
             if (!this.uploadLoc.EndsWith("\\")) this.uploadLoc += "\\";
         }
 
-        public static void CompareFiles(ref string[] fileNames)
+        public static void SortNewestFirst(ref string[] fileNames)
         {
             DateTime[] keys = new DateTime[fileNames.Length];
             for (int i = 0; i < fileNames.Length; i++)
@@ -428,7 +428,7 @@ namespace LorriLia.Tools.RaldaVex
         {
             log.WriteFunction("PreserveAndDeleteOldBackups", filePath, oldBackupPreserve.ToString(), searchPattern, string.Empty);
             string[] fileNames = Directory.GetFiles(filePath, searchPattern);
-            CompareFiles(ref fileNames);
+            SortNewestFirst(ref fileNames);
             if (fileNames.Length > oldBackupPreserve)
             {
                 for (int i = fileNames.Length - 1; i >= oldBackupPreserve; i--)

@@ -424,10 +424,10 @@ namespace LorriLia.Tools.RaldaVex
             if (!result.Equals(string.Empty))
             {
                 mLog.WriteError("MainForm:" + mInfo.Kind.ToString(), "Error: " + result, null);
-                // On failure, the first HTML log file in the list as left by CompareFiles is
+                // On failure, the first HTML log file in the list as left by SortNewestFirst is
                 // passed on.
                 string[] arrLogFiles = Directory.GetFiles(logFolder, "*.html");
-                BackupRestore.CompareFiles(ref arrLogFiles);
+                BackupRestore.SortNewestFirst(ref arrLogFiles);
                 htmlFileName = arrLogFiles[0];
             }
             
