@@ -108,7 +108,7 @@ namespace LorriLia.Tools.RaldaVex
             }
         }
 
-        public string StartRestore(BackupRestoreInfo info, MainForm.CompareVersionDelegate del)
+        public string StartRestore(BackupRestoreInfo info, MainForm.DisplayMessageDelegate del)
         {
             log.WriteFunction("StartRestore", "BackupRestoreInfo", "CompareVersionDelegate", string.Empty, string.Empty);
             string errorMsg = string.Empty;

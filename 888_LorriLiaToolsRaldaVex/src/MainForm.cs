@@ -41,7 +41,7 @@ namespace LorriLia.Tools.RaldaVex
         public SchedulerInfo SInfo { get { return _sInfo; } set { _sInfo = value; } }
         #endregion
 
-        public delegate bool CompareVersionDelegate(string msg, int num);
+        public delegate bool DisplayMessageDelegate(string msg, int num);
         public enum GuiMsg { Error = 1, YesNo = 2 }
 
         #region Initializer
@@ -417,7 +417,7 @@ namespace LorriLia.Tools.RaldaVex
                 mLog.WriteInfo("MainForm:Backup", "Starting Restore...");
                 // StartRestore gets this delegate so it can ask the user about a version mismatch
                 // and learn the answer.
-                CompareVersionDelegate del = new MainForm.CompareVersionDelegate(DisplayMessage);
+                DisplayMessageDelegate del = new MainForm.DisplayMessageDelegate(DisplayMessage);
                 result = objBackupRestore.StartRestore(mInfo, del);
             }
 
