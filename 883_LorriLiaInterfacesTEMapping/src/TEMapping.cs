@@ -713,15 +713,13 @@ namespace LorriLia.Interfaces.TE.Mapping
         {
 
             UTF8Encoding encoding = new UTF8Encoding();
-            string constructedString = encoding.GetString(characters);
-            return (constructedString);
+            return encoding.GetString(characters);
         }
 
         private static byte[] StringToUTF8ByteArray(string pXmlString)
         {
             UTF8Encoding encoding = new UTF8Encoding();
-            byte[] byteArray = encoding.GetBytes(pXmlString);
-            return byteArray;
+            return encoding.GetBytes(pXmlString);
         }
 
         /// <summary>
@@ -733,7 +731,6 @@ namespace LorriLia.Interfaces.TE.Mapping
         {
             try
             {
-                string XmlizedString = null;
                 MemoryStream memoryStream = new MemoryStream();
                 XmlSerializer xs = new XmlSerializer(typeof(TEMapping));
                 // Encoding.UTF8 emits a byte order mark, and UTF8ByteArrayToString keeps it as a
@@ -743,8 +740,7 @@ namespace LorriLia.Interfaces.TE.Mapping
                 // BaseStream is the same MemoryStream created above; the cast only gets it back
                 // through the writer.
                 memoryStream = (MemoryStream)xmlTextWriter.BaseStream;
-                XmlizedString = UTF8ByteArrayToString(memoryStream.ToArray());
-                return XmlizedString;
+                return UTF8ByteArrayToString(memoryStream.ToArray());
             }
             catch (Exception e)
             {
