@@ -310,8 +310,7 @@ namespace LorriLia.Tools.GenDb
             int noOfCreateScripts = Directory.GetFiles(createPath).Length;
             int noOfQueriesInQueryScripts = Directory.GetFiles(queryScriptPath).Length;
 
-            int noOfFiles = noOfCreateScripts + noOfFilesExecutingInAdmin + noOfQueriesInQueryScripts;
-            return noOfFiles;
+            return noOfCreateScripts + noOfFilesExecutingInAdmin + noOfQueriesInQueryScripts;
         }
 
         public int TotalFilesForUpgradeDb(int noOfFilesExecutingInAdmin)
@@ -323,8 +322,7 @@ namespace LorriLia.Tools.GenDb
             int noOfChangeScripts = Directory.GetFiles(changePath).Length;
             int noOfQueriesInQueryScripts = Directory.GetFiles(queryScriptPath).Length;
 
-            int noOfFiles = noOfChangeScripts + noOfFilesExecutingInAdmin + noOfQueriesInQueryScripts;
-            return noOfFiles;
+            return noOfChangeScripts + noOfFilesExecutingInAdmin + noOfQueriesInQueryScripts;
         }
         
         public void ExecuteStoredProcedure()
