@@ -504,8 +504,7 @@ namespace LorriLia.Install.SetupDb
             btnBack.Enabled = false;
             btnNext.Enabled = false;
             btnCancel.Enabled = false;
-            string msg = ProcessServer();
-            return msg;
+            return ProcessServer();
         }
 
         /// <summary>
