@@ -54,8 +54,7 @@ namespace LorriLia.Interfaces.TE.Controls
 
 		Request IHandler.GetRequest()
 		{
-			Request req = new Request();
-			return req;
+			return new Request();
 		}
 
 		/// <summary>
