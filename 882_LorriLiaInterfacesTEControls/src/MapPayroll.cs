@@ -90,8 +90,7 @@ namespace LorriLia.Interfaces.TE.Controls
 
 		Request IHandler.GetRequest()
 		{
-			Request req = new Request();
-			return req;
+			return new Request();
 		}
 
 		bool IHandler.Validate()
