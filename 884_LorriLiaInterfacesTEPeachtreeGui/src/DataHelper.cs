@@ -938,8 +938,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
         {
             try
             {
-                DataSet ds = mDriver1.GetDataSet(SvcUtil.SVC_TYPE_PROJECT, -1, string.Empty, string.Empty, string.Empty, -1);
-                return ds;
+                return mDriver1.GetDataSet(SvcUtil.SVC_TYPE_PROJECT, -1, string.Empty, string.Empty, string.Empty, -1);
             }
             catch (Exception ex)
             {
