@@ -102,7 +102,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                         }
                     }
 
-                    DataSet newdsx = mDriver1.Update(SvcUtil.SVC_TYPE_TIMESHEET, ds);
+                    mDriver1.Update(SvcUtil.SVC_TYPE_TIMESHEET, ds);
 
                 }
                 else
@@ -185,7 +185,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                     }
 
                     //force save to server
-                    DataSet newdsx = mDriver1.Update(SvcUtil.SVC_TYPE_EXPENSE, ds);
+                    mDriver1.Update(SvcUtil.SVC_TYPE_EXPENSE, ds);
                 }
                 else
                 {
