@@ -110,7 +110,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
 
                     // Sends the flagged rows and the rows marked deleted back to LorriLia in one
                     // call.
-                    DataSet tempDs = this.mDriver1.Update((int)OC_OBJECTS.TIME_SHEET_LIST, ds1);
+                    this.mDriver1.Update((int)OC_OBJECTS.TIME_SHEET_LIST, ds1);
                     mLogger.WriteInfo("DataHelper : ExportTS", "Exported Timesheets to QuickBooks successfully");
                 }
                 else
@@ -179,7 +179,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                         }
                     }
 
-                    DataSet tempDs = this.mDriver1.Update((int)OC_OBJECTS.EXPENSE_REPORT_LIST, ds1);
+                    this.mDriver1.Update((int)OC_OBJECTS.EXPENSE_REPORT_LIST, ds1);
                     mLogger.WriteInfo("DataHelper : ExportEXP", "Exported Expenses to QuickBooks successfully");
                 }
                 else
