@@ -125,7 +125,6 @@ namespace LorriLia.Tools.RaldaVex
                 log.WriteInfo("Backup", "Provide Full Access: " + temporaryDirectory);
                 Constants.ProvideFullAccess(temporaryDirectory);
                 tempFileCollection = new TempFileCollection(temporaryDirectory, false);
-                string destinationBackupFile = string.Empty;
                 zip.ExtractZip(info.BackupFile, temporaryDirectory, string.Empty);
                 DirectoryInfo di = new DirectoryInfo(temporaryDirectory);
                 FileInfo[] specFiles = di.GetFiles("specs.xml");
