@@ -100,7 +100,7 @@ namespace LorriLia.Install.SolnoRix
             System.Net.WebRequest wr = System.Net.WebRequest.Create(mainUrl);
             // Blocks until the server answers, so the first compilation finishes before setup goes
             // on. An error status throws, and the caller logs it.
-            WebResponse result = wr.GetResponse();
+            wr.GetResponse();
             _log.WriteInfo("First Time Compilation Ends", "");
             cts.Cancel();
             Console.WriteLine("\nFinished!");
