@@ -80,7 +80,6 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
 
                 StringBuilder ExpenseSidList = new StringBuilder();
                 DataSet ExpenseDs = mDriver1.GetDataSet((int)Entities.Expense, -1, String.Empty, String.Empty, String.Empty, -1);
-                DataSet ExpenseMasterDs = ExpenseDs;
 
                 DataTable ExpenseTable = new DataTable();
                 ExpenseTable.Columns.Add("sid", typeof(string));
@@ -102,7 +101,7 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
                     return;
                 }
 
-                DataSet ExpenseItemDs = mDriver1.GetDataByKey((int)Entities.ExpenseItem, -1, ExpenseSidList.ToString());
+                mDriver1.GetDataByKey((int)Entities.ExpenseItem, -1, ExpenseSidList.ToString());
 
                 ExpenseSidList     = new StringBuilder();
                 StringBuilder MemberSidList = new StringBuilder();
