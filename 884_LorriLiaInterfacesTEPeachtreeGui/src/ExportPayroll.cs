@@ -79,7 +79,6 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
 			pnlCBPayroll.Controls.Clear();
 			mPayrollDataMap.Clear();
 			DataSet ds = PayrollDs;
-			DataSet temp = new DataSet();
 
 			foreach (DataRow row in ds.Tables[0].Rows)
 			{
