@@ -97,7 +97,7 @@ namespace LorriLia.Tools.GenDb
             // Closing brackets are doubled so the name stays inside the bracketed identifier.
             string sql = string.Format("DROP DATABASE [{0}]", (databaseName ?? string.Empty).Replace("]", "]]"));
 
-            DataSet ds = new Db(newConn, log).ExecuteSql(sql,null,null);
+            new Db(newConn, log).ExecuteSql(sql,null,null);
             return true;
         }
         #endregion
@@ -148,9 +148,8 @@ namespace LorriLia.Tools.GenDb
 
             Constants.IsError = false;
             log.WriteFunction("UpgradeDatabase",  isRunSP.ToString(), "", "", "");
-            string directory = string.Empty;
 
-            bool isDatabasePresent = this.database.IsDatabasePresent(this.database.SqlConnStr.Database);
+            this.database.IsDatabasePresent(this.database.SqlConnStr.Database);
 
             string ver = Util.GetCurrentVersion(this.database, this.log);
             int currentVer = Utils.ConvertVersion(ver);  
