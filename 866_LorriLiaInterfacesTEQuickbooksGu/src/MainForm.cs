@@ -1278,7 +1278,6 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                 {
                     if (historyInstance.GetCurrentHandle() is QBLocation)
                     {
-                        QBLocation que = (QBLocation)historyInstance.GetCurrentHandle();
                         // Re-running the QBLocation request refreshes that screen after QBType has
                         // been cleared.
                         historyInstance.CurrentHandler.ProcessRequest(historyInstance.CurrentHandler.GetRequest());
@@ -1287,8 +1286,8 @@ namespace LorriLia.Interfaces.TE.Quickbooks.Gui
                 }
                 if (historyInstance.GetCurrentHandle() is OCLogin)
                 {
-                    OCLogin que = (OCLogin)historyInstance.GetCurrentHandle();
-                    que.ResetLogin();
+                    OCLogin login = (OCLogin)historyInstance.GetCurrentHandle();
+                    login.ResetLogin();
                     // When the user is on the login screen, the wizard steps back to QBLocation,
                     // because the edition choice was just cleared.
                     if (currentChainInstance.GetCurrentHandle() is OCLogin)
