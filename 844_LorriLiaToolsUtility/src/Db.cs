@@ -67,7 +67,7 @@ namespace LorriLia.Tools.Utility
 			}
 			catch(SqlException exp)
 			{
-				if(log!=null)log.Write(exp.LineNumber + Constants.LineNum,(int)exp.Class,exp.Number,exp.Message,exp.Procedure,exp.Source,sqlStr);	
+				if(log!=null)log.Write(exp.LineNumber + Constants.LineNum,exp.Class,exp.Number,exp.Message,exp.Procedure,exp.Source,sqlStr);	
 				throw new DataException("Tools.GetScalar()", exp);
 			}
 			catch(Exception exp)
@@ -291,7 +291,7 @@ namespace LorriLia.Tools.Utility
 			}
 			catch(SqlException exp)
 			{
-				if(log!=null)log.Write(exp.LineNumber + Constants.LineNum,(int)exp.Class,exp.Number,exp.Message,exp.Procedure,exp.Source,sqlStr);	
+				if(log!=null)log.Write(exp.LineNumber + Constants.LineNum,exp.Class,exp.Number,exp.Message,exp.Procedure,exp.Source,sqlStr);	
 				throw new DataException(exp.Message);
 			}
 			catch(Exception exp)
@@ -566,7 +566,7 @@ namespace LorriLia.Tools.Utility
 			string msg = string.Empty;
 			foreach(SqlError error in e.Errors)
 			{
-				if(log != null)log.Write(error.LineNumber + Constants.LineNum,(int)error.Class,error.Number, error.Message, error.Procedure, error.Source, string.Empty);
+				if(log != null)log.Write(error.LineNumber + Constants.LineNum,error.Class,error.Number, error.Message, error.Procedure, error.Source, string.Empty);
 			}
 		}
 
