@@ -331,7 +331,7 @@ namespace LorriLia.BusinessLayer
 		/// </summary>
 		public static DataTable GetPeriodicView(DateTime selDate, DateTime selEndDate)
 		{
-			int numDays = (int)(selEndDate - selDate).Days;
+			int numDays = (selEndDate - selDate).Days;
 		    return GetPeriodicView(selDate, numDays);
 		}
 
