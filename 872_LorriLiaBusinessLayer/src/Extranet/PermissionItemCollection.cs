@@ -23,7 +23,7 @@ namespace LorriLia.BusinessLayer.Extranet
 		{
 			get
 			{
-				return (int)permittedUsers[index];
+				return permittedUsers[index];
 			}
 		}
 
