@@ -44,10 +44,10 @@ namespace LorriLia.BusinessLayer.Framework.Profile
                 var token = values[((int)Enum.Parse(oldEnum, name)).ToString()] ?? values[name];
                 if (property == null || !property.CanWrite || token == null || token.Type == JTokenType.Null) continue;
                 var type = property.PropertyType;
-                property.SetValue(this, type == typeof(List<int>) ? (object)System.Text.RegularExpressions.Regex.Split(token.ToString(), "[^0-9]+")
+                property.SetValue(this, type == typeof(List<int>) ? System.Text.RegularExpressions.Regex.Split(token.ToString(), "[^0-9]+")
                         .Where(x => x.Length > 0).Select(int.Parse).ToList()
                     : type.IsEnum ? Enum.Parse(type, token.ToString())
-                    : type == typeof(bool) ? (object)(token.ToString() == "Y" || token.ToString() == "1" || token.ToString().ToLower() == "true")
+                    : type == typeof(bool) ? (token.ToString() == "Y" || token.ToString() == "1" || token.ToString().ToLower() == "true")
                     : Convert.ChangeType(token.ToString(), type, CultureInfo.InvariantCulture), null);
             }
         }
