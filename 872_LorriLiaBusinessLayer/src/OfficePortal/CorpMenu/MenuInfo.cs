@@ -113,7 +113,7 @@ namespace LorriLia.BusinessLayer.OfficePortal.CorpMenu
                 // The parent item must exist before its child list can be attached, so it is added
                 // first and then fetched back by its index.
                 int         index       = add(listIndex, title, fileName, url);
-                MenuItemInfo   mii         = (MenuItemInfo) GetMenuItem(listIndex, index);
+                MenuItemInfo   mii         = GetMenuItem(listIndex, index);
                 int         newListIndex = getNextListIndex();
 
                 // Links the item to its new list, then writes it back before the children are read
