@@ -50,7 +50,7 @@ namespace LorriLia.BusinessLayer.Sync
 		/// </summary>
 		public UserInfo GetUserInfo()
 		{
-			return (UserInfo)this;
+			return this;
 		}
 
 		//Helper property for XML transformation
