@@ -308,7 +308,7 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
                 {
                     // Only the last comment in the list is considered; an earlier comment by the
                     // same user is never editable.
-                    TimesheetCommentInfo commentInfo = (TimesheetCommentInfo)this.TimesheetComments[this.TimesheetComments.Count - 1];
+                    TimesheetCommentInfo commentInfo = this.TimesheetComments[this.TimesheetComments.Count - 1];
                     if (commentInfo.UserId == userId)
                     {
                         returnStr = commentInfo.Comment;
@@ -337,7 +337,7 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
                 {
                     // The check below must match GetEditableComments exactly, so that the comment
                     // returned there as editable is left out here and is never shown twice.
-                    TimesheetCommentInfo commentInfo = (TimesheetCommentInfo)this.TimesheetComments[commentsList.Count - 1];
+                    TimesheetCommentInfo commentInfo = this.TimesheetComments[commentsList.Count - 1];
                     if (commentInfo.UserId == userId)
                     {
                         if (!isDCAA)
@@ -411,7 +411,7 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
             int counter = 0;
             for (int loop = 0; loop < this.TimesheetDetails.Count; loop++)
             {
-                TimesheetDetailInfo detailInfo = (TimesheetDetailInfo)this.TimesheetDetails[loop];
+                TimesheetDetailInfo detailInfo = this.TimesheetDetails[loop];
                 if (detailInfo.SerialNumber > counter)
                 {
                     rows.Add(detailInfo.SerialNumber);
@@ -439,7 +439,7 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
                 dateMatch = false;
                 for (int innerLoop = 0; innerLoop < this.TimesheetDetails.Count; innerLoop++)
                 {
-                    TimesheetDetailInfo detailInfo = (TimesheetDetailInfo)this.TimesheetDetails[innerLoop];
+                    TimesheetDetailInfo detailInfo = this.TimesheetDetails[innerLoop];
                     // found is never reset, so once the row has an entry, every later day without
                     // one gets a blank placeholder. Days before the first entry in list order get
                     // no placeholder. Two entries on the same day both get added.
@@ -787,7 +787,7 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
             {
                 for (int loop = 0; loop < this.TimesheetComments.Count; loop++)
                 {
-                    TimesheetCommentInfo commentInfo = (TimesheetCommentInfo)this.TimesheetComments[loop];
+                    TimesheetCommentInfo commentInfo = this.TimesheetComments[loop];
                     // Commas, line breaks and HTML are removed from comments before they are
                     // written, so each comment stays on one CSV line.
                     string comment = commentInfo.Comment.Replace(",", "");
