@@ -316,7 +316,7 @@ namespace LorriLia.BusinessLayer.TE
             {
                 for (int i = 0; i < TimesheetDetails.Count && !found; i++)
                 {
-                    TimesheetDetailInfo timesheetInfo = (TimesheetDetailInfo)TimesheetDetails[i];
+                    TimesheetDetailInfo timesheetInfo = TimesheetDetails[i];
                     // Row numbers are zero based while SerialNumber starts at 1, so row 0 matches
                     // serial 1. A column is a day offset from FromDate, so column 2 with FromDate
                     // Monday matches Wednesday. The date test is an exact DateTime compare, so a
@@ -346,7 +346,7 @@ namespace LorriLia.BusinessLayer.TE
             {
                 for (int i = 0; i < TimesheetDetails.Count && !found; i++)
                 {
-                    TimesheetDetailInfo timesheetInfo = (TimesheetDetailInfo)TimesheetDetails[i];
+                    TimesheetDetailInfo timesheetInfo = TimesheetDetails[i];
                     // Uses the same row and column matching rule as GetTimesheetDuration.
                     if (timesheetInfo.SerialNumber == rowNumber + 1 && timesheetInfo.TaskDate == FromDate.AddDays(columnNumber))
                     {
@@ -373,7 +373,7 @@ namespace LorriLia.BusinessLayer.TE
 				if (TimesheetComments.Count > 0)
 				{
 					//Retrieve the last timesheet comment, this is the timesheet owner's comment or workflow rejected comment.
-					TimesheetCommentInfo timesheetCommentInfo = (TimesheetCommentInfo)TimesheetComments[TimesheetComments.Count - 1];
+					TimesheetCommentInfo timesheetCommentInfo = TimesheetComments[TimesheetComments.Count - 1];
 					// The last comment is editable only by its own author. Anyone else gets an
 					// empty string.
 					if (timesheetCommentInfo.UserId == userId)
@@ -405,7 +405,7 @@ namespace LorriLia.BusinessLayer.TE
 				{
 					// The index is taken from the copy's count, which matches the source count at
 					// this point, so it names the last stored comment.
-					TimesheetCommentInfo timesheetCommentInfo = (TimesheetCommentInfo)TimesheetComments[nonEditableComments.Count - 1];
+					TimesheetCommentInfo timesheetCommentInfo = TimesheetComments[nonEditableComments.Count - 1];
 					if (timesheetCommentInfo.UserId == userId)
 					{
 						// The owner's own last comment is left out here because
@@ -432,7 +432,7 @@ namespace LorriLia.BusinessLayer.TE
 			{
                 for (int i = 0; i < TimesheetDetails.Count && !found; i++)
 				{
-                    TimesheetDetail = (TimesheetDetailInfo)TimesheetDetails[i];
+                    TimesheetDetail = TimesheetDetails[i];
 					if (TimesheetDetail.SerialNumber == rowNumber + 1 && this.FromDate.AddDays(columnNumber) == TimesheetDetail.TaskDate)
 					{
 						found = true;
@@ -459,7 +459,7 @@ namespace LorriLia.BusinessLayer.TE
 			{
                 for (int i = 0; i < TimesheetDetails.Count && !found; i++)
 				{
-                    TimesheetDetail = (TimesheetDetailInfo)TimesheetDetails[i];
+                    TimesheetDetail = TimesheetDetails[i];
 					// Same lookup as GetTimesheetDuration, but without the null guard on the list.
 					if (TimesheetDetail.SerialNumber == rowNumber + 1 && this.FromDate.AddDays(columnNumber) == TimesheetDetail.TaskDate)
 					{
@@ -486,7 +486,7 @@ namespace LorriLia.BusinessLayer.TE
 			int prevSerialNumber = 0;
             for (int i = 0; i < TimesheetDetails.Count; i++)
 			{
-                TimesheetDetailInfo TimesheetDetail = (TimesheetDetailInfo)TimesheetDetails[i];
+                TimesheetDetailInfo TimesheetDetail = TimesheetDetails[i];
                 int serialNumber = TimesheetDetail.SerialNumber;
 				if (serialNumber > prevSerialNumber)
 				{
@@ -523,7 +523,7 @@ namespace LorriLia.BusinessLayer.TE
                 hasRow = false;
                 for (int i = 0; i < this.TimesheetDetails.Count; i++)
                 {
-                    TimesheetDetailInfo TimesheetDetail = (TimesheetDetailInfo)this.TimesheetDetails[i];
+                    TimesheetDetailInfo TimesheetDetail = this.TimesheetDetails[i];
                     if (TimesheetDetail.SerialNumber == rowNumber + 1)
                         notAdded = true;
                     // Each matching detail on the same day is added, so a day with two entries
@@ -552,7 +552,7 @@ namespace LorriLia.BusinessLayer.TE
 			{
                 for (int i = 0; i < TimesheetDetails.Count; i++)
 				{
-                    TimesheetDetail = (TimesheetDetailInfo)TimesheetDetails[i];
+                    TimesheetDetail = TimesheetDetails[i];
 					if (TimesheetDetail.SerialNumber == rowNumber + 1)
 					{
                         // The total covers every detail of the row, including dates outside
@@ -577,7 +577,7 @@ namespace LorriLia.BusinessLayer.TE
             {
                 for (int i = 0; i < TimesheetDetails.Count; i++)
                 {
-                    TimesheetDetail = (TimesheetDetailInfo)TimesheetDetails[i];
+                    TimesheetDetail = TimesheetDetails[i];
                     total += TimesheetDetail.TimeDuration;
                 }
             }
@@ -597,7 +597,7 @@ namespace LorriLia.BusinessLayer.TE
             {
                 for (int i = 0; i < TimesheetDetails.Count; i++)
                 {
-                    TimesheetDetail = (TimesheetDetailInfo)TimesheetDetails[i];
+                    TimesheetDetail = TimesheetDetails[i];
                     // Only the exact strings "Y" and "N" count. A detail with any other flag is
                     // left out of both the billable and the non-billable totals, so their sum can
                     // be less than GetTimeDurationTotal.
@@ -623,7 +623,7 @@ namespace LorriLia.BusinessLayer.TE
             {
                 for (int i = 0; i < TimesheetDetails.Count; i++)
                 {
-                    TimesheetDetail = (TimesheetDetailInfo)TimesheetDetails[i];
+                    TimesheetDetail = TimesheetDetails[i];
                     if (TimesheetDetail.IsBillable == "N")
                     {
                         total += TimesheetDetail.TimeDuration;
@@ -645,7 +645,7 @@ namespace LorriLia.BusinessLayer.TE
             {
                 for (int i = 0; i < TimesheetDetails.Count; i++)
                 {
-                    timesheetDetailInfo = (TimesheetDetailInfo)TimesheetDetails[i];
+                    timesheetDetailInfo = TimesheetDetails[i];
                     // The first detail of the row supplies the name. The row is assumed to share
                     // one account across its details.
                     if (timesheetDetailInfo.SerialNumber == rowNumber + 1)
@@ -671,7 +671,7 @@ namespace LorriLia.BusinessLayer.TE
             {
                 for (int i = 0; i < TimesheetDetails.Count; i++)
                 {
-                    timesheetDetailInfo = (TimesheetDetailInfo)TimesheetDetails[i];
+                    timesheetDetailInfo = TimesheetDetails[i];
                     if (timesheetDetailInfo.SerialNumber == rowNumber + 1)
                     {
                         timesheetProjectName = timesheetDetailInfo.ProjectName;
@@ -697,7 +697,7 @@ namespace LorriLia.BusinessLayer.TE
             {
                 for (int i = 0; i < TimesheetDetails.Count; i++)
                 {
-                    timesheetDetailInfo = (TimesheetDetailInfo)TimesheetDetails[i];
+                    timesheetDetailInfo = TimesheetDetails[i];
                     if (timesheetDetailInfo.SerialNumber == rowNumber + 1)
                     {
                         timesheetProjectName = timesheetDetailInfo.ProjectName;
@@ -730,7 +730,7 @@ namespace LorriLia.BusinessLayer.TE
             {
                 for (int i = 0; i < TimesheetDetails.Count && !found; i++)
                 {
-                    timesheetDetailInfo = (TimesheetDetailInfo)TimesheetDetails[i];
+                    timesheetDetailInfo = TimesheetDetails[i];
                     if (timesheetDetailInfo.SerialNumber == rowNumber + 1)
                     {
                         // Built the same way as the account/project pair, e.g. "C1/Design". A null
@@ -759,7 +759,7 @@ namespace LorriLia.BusinessLayer.TE
             {
                 for (int i = 0; i < TimesheetDetails.Count; i++)
                 {
-                    timesheetDetailInfo = (TimesheetDetailInfo)TimesheetDetails[i];
+                    timesheetDetailInfo = TimesheetDetails[i];
                     if (timesheetDetailInfo.SerialNumber == rowNumber + 1)
                         return timesheetDetailInfo.TaskName;
                 }
@@ -776,7 +776,7 @@ namespace LorriLia.BusinessLayer.TE
             {
                 for (int i = 0; i < TimesheetDetails.Count; i++)
                 {
-                    timesheetDetailInfo = (TimesheetDetailInfo)TimesheetDetails[i];
+                    timesheetDetailInfo = TimesheetDetails[i];
                     if (timesheetDetailInfo.SerialNumber == rowNumber + 1)
                     {
                         return timesheetDetailInfo.PayrollCode;
@@ -899,7 +899,7 @@ namespace LorriLia.BusinessLayer.TE
             {
                 for (int i = 0; i < this.TimesheetComments.Count; i++)
                 {
-                    TimesheetCommentInfo timesheetCommentInfo = (TimesheetCommentInfo)this.TimesheetComments[i];
+                    TimesheetCommentInfo timesheetCommentInfo = this.TimesheetComments[i];
                     // Commas and line breaks are removed so each comment stays on one CSV line.
                     // The HTML conversion runs after that, so it can bring back characters that
                     // were removed.
