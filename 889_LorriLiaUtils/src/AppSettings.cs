@@ -682,7 +682,7 @@ namespace LorriLia.Utils
                 var result = WebConfigurationManager.AppSettings["UploadFolderPath"];
                 // An empty value counts as missing, which falls back to an "upload" folder under
                 // the application root.
-                var uploadFilePath = (result != null && result.ToString().Length > 0) ? (string)result : System.IO.Path.Combine(System.Web.HttpRuntime.AppDomainAppPath, @"upload\");
+                var uploadFilePath = (result != null && result.ToString().Length > 0) ? result : System.IO.Path.Combine(System.Web.HttpRuntime.AppDomainAppPath, @"upload\");
 
                 // Callers append folder names directly, such as "EmailQueue" and "log", so the
                 // trailing backslash is required.
