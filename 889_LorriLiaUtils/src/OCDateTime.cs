@@ -471,7 +471,7 @@ namespace LorriLia.Utils
                 }
                 // A "." is used even though the current culture may use a comma as its decimal
                 // separator, since parsing here goes by the current culture (the null provider).
-                if (Double.TryParse(durHr, NumberStyles.Number, (IFormatProvider)null, out result)) convertedOK = true;
+                if (Double.TryParse(durHr, NumberStyles.Number, null, out result)) convertedOK = true;
 
             }
             catch
@@ -854,14 +854,14 @@ namespace LorriLia.Utils
             else if ((int)currentDate.DayOfWeek > (int)startDayOfWeek)
             {
                 int diff = (int)currentDate.DayOfWeek - (int)startDayOfWeek;
-                return currentDate.Subtract(TimeSpan.FromDays((double)diff));
+                return currentDate.Subtract(TimeSpan.FromDays(diff));
             }
             else
             {
                 // Start day later in the week than today means the week began in the previous
                 // week. For a Monday start and Sunday(0): 0+1-7 = 6 days back.
                 int diff = (int)startDayOfWeek - (int)currentDate.DayOfWeek;
-                return currentDate.Add(TimeSpan.FromDays((double)diff)).Subtract(TimeSpan.FromDays(7d));
+                return currentDate.Add(TimeSpan.FromDays(diff)).Subtract(TimeSpan.FromDays(7d));
             }
         }
 
