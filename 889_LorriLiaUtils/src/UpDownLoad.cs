@@ -52,7 +52,7 @@ namespace LorriLia.Utils
 		{
 			ms.Seek(0, System.IO.SeekOrigin.Begin);
 			byte[] Buffer = new byte[ms.Length];
-			ms.Read(Buffer,0,(int)Buffer.Length);
+			ms.Read(Buffer,0,Buffer.Length);
 
             HttpResponse response = HttpContext.Current.Response;
 
@@ -82,7 +82,7 @@ namespace LorriLia.Utils
 		{
 			ms.Seek(0, System.IO.SeekOrigin.Begin);
 			byte[] Buffer = new byte[ms.Length];
-			ms.Read(Buffer,0,(int)Buffer.Length);
+			ms.Read(Buffer,0,Buffer.Length);
             
 			HttpResponse response = HttpContext.Current.Response;
 
