@@ -55,8 +55,7 @@ namespace LorriLia.Tools.Utility
         {
             // An empty path means the listing starts at DestinationFolder itself, so its contents
             // are deleted but the folder itself remains.
-            bool res = remove("");
-            return res;
+            return remove("");
         }
 
         private bool remove(string path)
@@ -175,8 +174,7 @@ namespace LorriLia.Tools.Utility
 
         public bool CopyFiles()
         {
-            bool res = CopyFiles(SourceFolder, "");
-            return res;
+            return CopyFiles(SourceFolder, "");
         }
 
         /// <summary>
