@@ -2193,8 +2193,7 @@ namespace LorriLia.BusinessLayer
             var projectArguments = new StringBuilder();
             projectArguments.Append("pNum=");
             projectArguments.Append(projectId);
-            var finalUrl = OCResources.AddSignature(projectArguments.ToString(), true);
-            return finalUrl;
+            return OCResources.AddSignature(projectArguments.ToString(), true);
         }
     }
 }
