@@ -191,14 +191,12 @@ namespace LorriLia.BusinessLayer
 
 		private static DateTime GetLastDateOfMonth(DateTime dateTime)
 		{
-            DateTime lastDate = new DateTime(dateTime.Year, dateTime.Month, DateTime.DaysInMonth(dateTime.Year, dateTime.Month));
-			return lastDate;
+            return new DateTime(dateTime.Year, dateTime.Month, DateTime.DaysInMonth(dateTime.Year, dateTime.Month));
 		}
 
 		private static DateTime GetMiddleDateOfMonth(DateTime dateTime)
 		{
-            DateTime middleDate = new DateTime(dateTime.Year, dateTime.Month, 15);
-			return middleDate;	
+            return new DateTime(dateTime.Year, dateTime.Month, 15);
 		}
 
 		protected static DataTable GetMonthStartDates(DateTime selDate, DateTime payrollStartDate, int numPeriodForward, int numPeriodBackward)
