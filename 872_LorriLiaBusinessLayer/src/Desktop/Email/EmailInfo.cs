@@ -203,8 +203,7 @@ namespace LorriLia.BusinessLayer.Desktop.Email
             get
             {
                 var emailFolderPath = Constants.GetUploadApplicationPath(UserId, (int)UploadAppAction.LocalEmail, (int)EmailType.All);
-                var uploadUserPath = OCConvert.ToUploadUserPath(emailFolderPath);
-                return uploadUserPath;
+                return OCConvert.ToUploadUserPath(emailFolderPath);
             }
         }
     }
