@@ -45,8 +45,7 @@ namespace LorriLia.BusinessLayer.Desktop.Tasks
             // Math.Abs keeps the value non-negative, so any object built from a row reports a
             // running clock. For example, a start_time 90 seconds in the past gives 90. A start
             // time slightly in the future also gives a positive value.
-            double timerValue = Math.Abs((utcNow - startTime).TotalSeconds);
-            return timerValue;
+            return Math.Abs((utcNow - startTime).TotalSeconds);
         }
 
         public ClockDetailsInfo()
