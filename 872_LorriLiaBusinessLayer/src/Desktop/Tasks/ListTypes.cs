@@ -48,8 +48,7 @@ namespace LorriLia.BusinessLayer.Desktop.Tasks
 
         private string GetCategoryName(int categoryId)
         {
-            string taskStatusCategoryName = Task.GetTaskStatusCategoryName((Task.TaskStatusCategory)categoryId);
-            return taskStatusCategoryName;
+            return Task.GetTaskStatusCategoryName((Task.TaskStatusCategory)categoryId);
         }
 
         public int Id { get; set; }
