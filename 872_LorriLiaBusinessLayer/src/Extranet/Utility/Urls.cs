@@ -8,8 +8,7 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
 		{
 			string bf32Text = OCSecurity.EncryptString(string.Format("{0},{1},{2}", groupId, issueId, projectId));
 			string encryptedId = Utils.BaseConversion.ToBase32String(bf32Text);
-			string url = string.Format("{0}CustomerPortal/users/control/publicTracker.aspx?id={1}", Utils.AppSettings.ExternalSiteRoot, encryptedId);
-			return url;
+			return string.Format("{0}CustomerPortal/users/control/publicTracker.aspx?id={1}", Utils.AppSettings.ExternalSiteRoot, encryptedId);
 		}
 
 		public static string CreatePublicTrackerUrl(int groupId, int itemId, string email, int projectId)
@@ -51,16 +50,14 @@ namespace LorriLia.BusinessLayer.Extranet.Utility
 		{
 			string encrypt = ExAppSettings.GetExtranetHomePageId(groupId);
 			string vPath = ExAppSettings.MapExtranetUsersPath("Home.aspx");
-			string url = string.Format("{0}?id={1}", vPath, encrypt);
-			return url;
+			return string.Format("{0}?id={1}", vPath, encrypt);
 		}
 
 		public static string GetExtranetLoginPageUrl(int groupId)
 		{
 			string encrypt = ExAppSettings.GetExtranetHomePageId(groupId);
 			string vpath = ExAppSettings.MapExtranetUsersPath("Login.aspx");
-			string url = string.Format("{0}?id={1}", vpath, encrypt);
-			return url;
+			return string.Format("{0}?id={1}", vpath, encrypt);
 		}
 
 		public static string GetExtranetLoginUrl()
