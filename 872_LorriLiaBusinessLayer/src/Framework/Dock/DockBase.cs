@@ -75,8 +75,7 @@ namespace LorriLia.BusinessLayer.Framework.Dock
         protected string EmptyData(string text)
         {
             // Text is inserted without HTML encoding, so callers must pass markup-ready text.
-            string displayControl = "<div>" + text + "</div>";
-            return displayControl;
+            return "<div>" + text + "</div>";
         }
 
         /// <summary>
