@@ -33,16 +33,14 @@ namespace LorriLia.BusinessLayer.Metabase {
         /// Returns null if none is selected.
         /// </summary>
         public MetaListInfo GetSelectedItem() {
-            var mli = (from t in _mlis where t.IsSelected select t).FirstOrDefault();
-            return mli;
+            return (from t in _mlis where t.IsSelected select t).FirstOrDefault();
         }
 
         /// <summary>
         /// Matches value against each item's Id. Returns the first match, or null.
         /// </summary>
         public MetaListInfo GetNewItem(int value) {
-            var mli = (from t in _mlis where t.Id == value select t).FirstOrDefault();
-            return mli;
+            return (from t in _mlis where t.Id == value select t).FirstOrDefault();
         }
 
         public string Dump() {
