@@ -67,8 +67,7 @@ namespace LorriLia.BusinessLayer.Mobile
     public static string ToEncryptedToken(Token token)
     {
       string tokenJson = JsonConvert.SerializeObject(token);
-      string encryptedToken = OCSecurity.EncryptString(tokenJson);
-      return encryptedToken;
+      return OCSecurity.EncryptString(tokenJson);
     }
   }
 }
