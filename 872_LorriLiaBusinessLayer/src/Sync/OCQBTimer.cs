@@ -420,8 +420,7 @@ namespace LorriLia.BusinessLayer.Sync
 			// result is a, "b\tc", d, with the quotes kept in the token.
 			Regex OnlyCommasOutsideQuotes = new Regex(
 				"\\t(?=(?:[^\"]*\"[^\"]*\")*(?![^\"]*\"))");
-			string[] resultStrings = OnlyCommasOutsideQuotes.Split(inputString);
-			return resultStrings;
+			return OnlyCommasOutsideQuotes.Split(inputString);
 		}
 		/// <summary>
 		/// Constructor
