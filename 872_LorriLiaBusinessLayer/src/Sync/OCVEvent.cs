@@ -346,8 +346,7 @@ namespace LorriLia.BusinessLayer.Sync
 		/// </summary>
 		private DateTime ToFixedDate(string dateStr)
 		{
-			DateTime newDate = DateTime.ParseExact(dateStr, "yyyyMMdd", new CultureInfo("en-US", false));
-			return newDate;
+			return DateTime.ParseExact(dateStr, "yyyyMMdd", new CultureInfo("en-US", false));
 		}
 
 		/// <summary>
@@ -557,8 +556,7 @@ namespace LorriLia.BusinessLayer.Sync
 		/// </summary>
 		private string ToUtcString(DateTime dt)
 		{
-			string utcVal = OCDateTime.ConvertToUtc(dt, this.userTzInfo).ToString("yyyyMMdd'T'HHmmss'Z'", DateTimeFormatInfo.InvariantInfo);
-			return utcVal;
+			return OCDateTime.ConvertToUtc(dt, this.userTzInfo).ToString("yyyyMMdd'T'HHmmss'Z'", DateTimeFormatInfo.InvariantInfo);
 		}
 
 		/// <summary>
