@@ -39,8 +39,7 @@ namespace LorriLia.BusinessLayer.TE.Expense.Json
                 // shared field with the same name as a rental key overwrites it.
                 jsonObject.Merge(JBaseObject);
 
-                var jsonString = JsonConvert.SerializeObject(jsonObject, jsonSettings);
-                return jsonString;
+                return JsonConvert.SerializeObject(jsonObject, jsonSettings);
             }
         }
 
