@@ -28,8 +28,7 @@ namespace LorriLia.BusinessLayer.TE.Expense.Json
                 jsonObj.Add("city", City);
                 // Merge lets a base field with the same name as a taxi key replace the taxi value.
                 jsonObj.Merge(JBaseObject);
-                string data = JsonConvert.SerializeObject(jsonObj, jsonSettings);
-                return data;
+                return JsonConvert.SerializeObject(jsonObj, jsonSettings);
             }
         }
         #region Properties
