@@ -30,8 +30,7 @@ namespace LorriLia.BusinessLayer.TE.Expense.Json
                 // Merge lets a base field with the same name as a phone key replace the phone
                 // value.
                 jsonObj.Merge(JBaseObject);
-                string data = JsonConvert.SerializeObject(jsonObj, jsonSettings);
-                return data;
+                return JsonConvert.SerializeObject(jsonObj, jsonSettings);
             }
         }
         #region Properties
