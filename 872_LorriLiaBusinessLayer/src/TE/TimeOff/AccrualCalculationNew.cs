@@ -116,8 +116,7 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
             untilDate = CurrentPeriodAccrualYearlyDate.AddYears(1);
             // Prorated example: a start 73 days before the year end gives 73/365 = 0.2 of the
             // per-period amount.
-            double accrualValue = AccrualInfo.Prorate ? (untilDate - startDate).TotalDays / 365 * AccrualInfo.AccrualPerPeriod : AccrualInfo.AccrualPerPeriod;
-            return accrualValue;
+            return AccrualInfo.Prorate ? (untilDate - startDate).TotalDays / 365 * AccrualInfo.AccrualPerPeriod : AccrualInfo.AccrualPerPeriod;
         }
         private double GetAccrualAmountForDailyPeriod(DateTime startDate, DateTime untilDate)
         {
@@ -155,7 +154,7 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
             // Example: a start on the 21st of a 30-day month leaves 10 days, so 10/30 of a period.
             int leftOverDays = (daysInCurrentMonth - AccrualInfo.AccrualEffectiveStartDate.Day)  + 1;
 
-            double proratedValue = (AccrualInfo.Prorate && startDate == AccrualInfo.AccrualEffectiveStartDate) ? (double)leftOverDays / (double)daysInCurrentMonth * AccrualInfo.AccrualPerPeriod : AccrualInfo.AccrualPerPeriod;
+            double proratedValue = (AccrualInfo.Prorate && startDate == AccrualInfo.AccrualEffectiveStartDate) ? (double)leftOverDays / daysInCurrentMonth * AccrualInfo.AccrualPerPeriod : AccrualInfo.AccrualPerPeriod;
 
             // The first month takes the prorated value and each later month the full rate. With
             // months at 0 this can go negative, hence the clamp.
