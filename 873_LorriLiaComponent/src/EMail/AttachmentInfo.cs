@@ -124,8 +124,7 @@ namespace LorriLia.Component.EMail
             {
                 // Decodes the whole attachment into memory on each read. The cast holds because
                 // AttachmentStream always returns a MemoryStream.
-                var data = ((MemoryStream)AttachmentStream).ToArray();
-                return data;
+                return ((MemoryStream)AttachmentStream).ToArray();
             }
             set
             {
