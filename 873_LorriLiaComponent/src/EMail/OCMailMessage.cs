@@ -887,8 +887,7 @@ namespace LorriLia.Component.EMail
                 message.WriteTo(stream);
                 // GetBuffer can be longer than the data written, so the stream length bounds the
                 // decode.
-                var result =  System.Text.Encoding.GetEncoding(28591).GetString(stream.GetBuffer(), 0, (int)stream.Length);
-                return result;
+                return System.Text.Encoding.GetEncoding(28591).GetString(stream.GetBuffer(), 0, (int)stream.Length);
             }
 
         }
