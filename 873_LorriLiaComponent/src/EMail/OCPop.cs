@@ -591,8 +591,7 @@ namespace LorriLia.Component.EMail
             if (uids == null)
                 return null;
 
-            List<string> uidlList = new List<string>(uids);
-            return uidlList;
+            return new List<string>(uids);
         }
 
         public OCMailBox TransferMail()
