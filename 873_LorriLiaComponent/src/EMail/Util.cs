@@ -131,8 +131,7 @@ namespace LorriLia.Component.EMail
       {
          // Convert to Base64 string to use in Html
          var bytes = memoryStream.ToArray();
-         var base64 = System.Convert.ToBase64String(bytes);
-         return base64;
+         return System.Convert.ToBase64String(bytes);
       }
 
       /// <summary>
@@ -317,8 +316,7 @@ namespace LorriLia.Component.EMail
       /// </summary>
       public static IEnumerable<uint> FindDeletedItems(IList<uint> imapUniqueIds, IList<uint> storedUniqueIds)
       {
-         IEnumerable<uint> deleted = storedUniqueIds.Except(imapUniqueIds);
-         return deleted;
+         return storedUniqueIds.Except(imapUniqueIds);
       }
 
       /// <summary>
@@ -327,8 +325,7 @@ namespace LorriLia.Component.EMail
       /// </summary>
       public static IEnumerable<OCImapCacheInfo> FindChangesInFlags(IList<OCImapCacheInfo> imapCache, IList<OCImapCacheInfo> dbCache)
       {
-         List<OCImapCacheInfo> results = imapCache.Where(p1 => dbCache.Any(p2 => p2.MessageUniqueId == p1.MessageUniqueId && (p2.IsDeleted != p1.IsDeleted || p2.IsRead != p1.IsRead || p2.IsStarred != p1.IsStarred))).ToList();
-         return results;
+         return imapCache.Where(p1 => dbCache.Any(p2 => p2.MessageUniqueId == p1.MessageUniqueId && (p2.IsDeleted != p1.IsDeleted || p2.IsRead != p1.IsRead || p2.IsStarred != p1.IsStarred))).ToList();
       }
 
       /// <summary>
