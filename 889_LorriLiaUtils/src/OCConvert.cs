@@ -364,8 +364,7 @@ namespace LorriLia.Utils
         
         public static string ToShortDateString(DateTime dt)
         {
-            var retDate = dt.ToString("d");
-            return retDate;
+            return dt.ToString("d");
         }
 
 		public static string ToJavascriptConfirmString(string confirmStr)
