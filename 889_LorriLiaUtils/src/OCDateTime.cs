@@ -530,8 +530,7 @@ namespace LorriLia.Utils
         public static DateTime GetDatePart(DateTime dt)
         {
             // Time is dropped and the Kind is Unspecified, whatever the input's Kind.
-            DateTime datePart = new DateTime(dt.Year, dt.Month, dt.Day);
-            return datePart;
+            return new DateTime(dt.Year, dt.Month, dt.Day);
         }
 
         // html5 input date type does not allow m for month, it uses mm. It also changes it based on locale
