@@ -182,8 +182,7 @@ namespace LorriLia.Utils
             // Throws JsonReaderException on text that is not valid JSON; null or empty input is
             // not guarded here.
             var jToken = JToken.Parse(json);
-            var retVal = jToken.ToString(Formatting.Indented);
-            return retVal;
+            return jToken.ToString(Formatting.Indented);
         }
 
         public static string DumpJsonHtml( string json)
