@@ -240,14 +240,12 @@ namespace LorriLia.Utils
             int daysFromLastContact = ((totalDaysFromStart % recurringInterval) + recurringInterval) % recurringInterval;
             int daysToNextContact = recurringInterval - daysFromLastContact;
             var days = TimeSpan.FromDays(daysToNextContact);
-            DateTime nextContact = nextDate + days;
-            return nextContact;
+            return nextDate + days;
         }
 
         public static string DumpJson<T>(this T x)
         {
-            var result = JsonConvert.SerializeObject(x, Formatting.Indented);
-            return result;
+            return JsonConvert.SerializeObject(x, Formatting.Indented);
         }
 
         public static string DumpObject<T>(this T x, bool isCSharp = false)
