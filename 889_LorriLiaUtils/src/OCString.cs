@@ -936,8 +936,7 @@ namespace LorriLia.Utils
 			// not fit T, throws from ReadObject.
 			System.IO.MemoryStream outputStream = new System.IO.MemoryStream(Encoding.UTF8.GetBytes(jsonString));
 
-			T jsonResponse = (T)ser.ReadObject(outputStream);
-			return jsonResponse;
+			return (T)ser.ReadObject(outputStream);
 		}
 
         /// <summary>
