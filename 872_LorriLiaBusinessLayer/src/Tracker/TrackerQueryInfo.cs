@@ -294,36 +294,36 @@ namespace LorriLia.BusinessLayer.Tracker
                         string textstr = dt.Rows[i]["text"].ToString();
                         string[] values = valuestr.Split('\u001B');
                         string[] texts = textstr.Split('\u001B');
-                        StringBuilder sw = new StringBuilder();
-                        StringBuilder sw1 = new StringBuilder();
+                        StringBuilder valueList = new StringBuilder();
+                        StringBuilder textList = new StringBuilder();
                         for (int j = 0; j < values.Length; j++)
                         {
                             if (j == 0)
                             {
-                                sw.Append("(");
+                                valueList.Append("(");
                             }
                             else
                             {
-                                sw.Append(",");
+                                valueList.Append(",");
                             }
                             // Example: values a and b give ('a','b').
-                            sw.Append("'" + sqlText(values[j]) + "'");
+                            valueList.Append("'" + sqlText(values[j]) + "'");
                         }
                         // Split always returns at least one element, so the list is always closed.
-                        if (sw.Length > 0)
+                        if (valueList.Length > 0)
                         {
-                            sw.Append(")");
+                            valueList.Append(")");
                         }
                         for (int k = 0; k < texts.Length; k++)
                         {
                             if (k != 0)
                             {
-                                sw1.Append(" Or ");
+                                textList.Append(" Or ");
                             }
-                            sw1.Append(OCString.ConvertHtml(texts[k]));
+                            textList.Append(OCString.ConvertHtml(texts[k]));
                         }
-                        fillFilterBuffer(ref filterSb, " ", "utudfs_" + (Convert.ToInt32(dt.Rows[i]["id"]) - 15).ToString() + ".ut_value", " in ", sw.ToString());
-                        fillDisplayBuffer(ref displaySb, OCString.ConvertHtml(dt.Rows[i]["name"].ToString()), " <B>IS</B> ", sw1.ToString());
+                        fillFilterBuffer(ref filterSb, " ", "utudfs_" + (Convert.ToInt32(dt.Rows[i]["id"]) - 15).ToString() + ".ut_value", " in ", valueList.ToString());
+                        fillDisplayBuffer(ref displaySb, OCString.ConvertHtml(dt.Rows[i]["name"].ToString()), " <B>IS</B> ", textList.ToString());
                     }
                 }
             }
@@ -420,43 +420,43 @@ namespace LorriLia.BusinessLayer.Tracker
                         string textstr = dt.Rows[i]["text"].ToString();
                         string[] values = valuestr.Split('\u001B');
                         string[] texts = textstr.Split('\u001B');
-                        StringBuilder sw = new StringBuilder();
-                        StringBuilder sw1 = new StringBuilder();
+                        StringBuilder valueList = new StringBuilder();
+                        StringBuilder textList = new StringBuilder();
                         for (int j = 0; j < values.Length; j++)
                         {
                             if (j == 0)
                             {
-                                sw.Append("(");
+                                valueList.Append("(");
                             }
                             else
                             {
-                                sw.Append(",");
+                                valueList.Append(",");
                             }
                             if (Convert.ToInt32(dt.Rows[i]["id"]) == 6) // if the selected value is created User then no need to change into int
                             {
-                                sw.Append("'" + sqlText(values[j]) + "'");
+                                valueList.Append("'" + sqlText(values[j]) + "'");
                             }
                             else
                             {
                                 // Each numeric item goes through sqlNumber, so an item that does
                                 // not parse becomes NULL inside the IN list.
-                                sw.Append(sqlNumber(values[j]));
+                                valueList.Append(sqlNumber(values[j]));
                             }
                         }
-                        if (sw.Length > 0)
+                        if (valueList.Length > 0)
                         {
-                            sw.Append(")");
+                            valueList.Append(")");
                         }
                         for (int k = 0; k < texts.Length; k++)
                         {
                             if (k != 0)
                             {
-                                sw1.Append(" Or ");
+                                textList.Append(" Or ");
                             }
-                            sw1.Append(OCString.ConvertHtml(texts[k]));
+                            textList.Append(OCString.ConvertHtml(texts[k]));
                         }
-                        fillFilterBuffer(ref filterSb, " ", field, " in ", sw.ToString());
-                        fillDisplayBuffer(ref displaySb, OCString.ConvertHtml(dt.Rows[i]["name"].ToString()), " <B>IS</B> ", sw1.ToString());
+                        fillFilterBuffer(ref filterSb, " ", field, " in ", valueList.ToString());
+                        fillDisplayBuffer(ref displaySb, OCString.ConvertHtml(dt.Rows[i]["name"].ToString()), " <B>IS</B> ", textList.ToString());
                     }
                 }
             }
