@@ -226,7 +226,7 @@ namespace LorriLia.BusinessLayer.Framework
             IssueList
         }
 
-        /// <summary>The help html of a panel; the first commit holds no help texts, so every panel has none.</summary>
+        /// <summary>The help html of a panel; no help texts are kept, so every panel has none.</summary>
         public static string GetHelpHtml(QuickHelpType type)
         {
             return string.Empty;
