@@ -208,12 +208,12 @@ namespace LorriLia.BusinessLayer
             /// desktop application settings (66), a guest login (67) and a timed rule (68), which the
             /// history digest names.</summary>
             MetaBase, DesktopAppSettings, GuestLogin, TimedRule,
-            /// <summary>The activity stream's types (69 to 85, 845 ActivityStream.aspx.cs), which its switches
+            /// <summary>The activity stream's types (69 to 85, General/ActivityStream.aspx.cs), which its switches
             /// tell apart from the types above.</summary>
             CustomExport, DocumentShortCut, Portal, Message, Item, Country, TaskList, Currency, Campany, SessionLog,
             OfPortal, AppGere, Settings, CrmWebform, CrmContact, Setting, Mail,
             /// <summary>The opportunity page's children of another version that have no new button and no type
-            /// above to stand for them (86 to 91, 771 Opportunities/Opportunity.aspx.cs).</summary>
+            /// above to stand for them (86 to 91, CRM/Opportunities/Opportunity.aspx.cs).</summary>
             CrmQuote, CrmProduct, CrmOpportunityNote, CrmQuote2, CrmProduct2, CrmNote2,
             // Other names of the types above.
             Undefined = None, NotAvailable = None, AllTypes = None, TE_Timesheet = TimeSheet, TIMESHEET = TimeSheet,
@@ -237,13 +237,13 @@ namespace LorriLia.BusinessLayer
             IGNORE = None, Unassigned = None, ExpenseInfo = ExpenseReport,
             Employee = User, IssueTracker = TrackerCase,
             ORGANIZATION = Account, TASK_CALENDAR = Event, RELATIONSHIP = Relation, Relationships = Relation, DailyCallList = CallLog,
-            // The web forms of an entity (771 CRM/Admin/publish.aspx.cs).
+            // The web forms of an entity (CRM/Admin/publish.aspx.cs).
             Contact_WebForms = Contact, Opportunity_WebForms = Opportunity, Account_WebForms = Account,
-            // The account page's names (771 Accounts/Account.aspx.cs) of the children types that the contact
+            // The account page's names (CRM/Accounts/Account.aspx.cs) of the children types that the contact
             // page names Relationships and DailyCallList, and of the children without a new button.
             TimesheetRecord = Relation, Timer = CallLog, Assignment = Category, CampaignItem = ContactRole,
             ObjectFavorite = Invoice, InputAttachment = Competitor,
-            // The opportunity page's names (771 Opportunities/Opportunity.aspx.cs) of the children types that
+            // The opportunity page's names (CRM/Opportunities/Opportunity.aspx.cs) of the children types that
             // the contact page names Appointment, Task, Document, Note, Relationships and DailyCallList.
             CrmAppointment = Event, CrmTask = Task, CrmDocument = Document, CrmNote = Note, CrmContactRelation = ContactRole,
             RelatedEntity = Relation, StatusHistory = History, Meeting = CallLog
