@@ -17,7 +17,7 @@ namespace LorriLia.BusinessLayer.DeviceSync
 			Oc2PrimaryDevice = 1,
 			PrimaryDevice2Oc = 2,
 			Both = 3,
-			// The Google sync options' names (845 DeviceSync/GoogleSyncOptions.ascx.cs).
+			// The Google sync options' names (General/DeviceSync/GoogleSyncOptions.ascx.cs).
 			OC2Google = Oc2PrimaryDevice, Google2OC = PrimaryDevice2Oc,
 		}
 		public enum DeletePolicy
