@@ -72,7 +72,7 @@ namespace LorriLia.BusinessLayer.Framework
             OfficePortal = HomePage, Desktop = Core,
             // The track-time report's own module when its page names none: the issue tracker's (its report page).
             TrackTime = Tracker,
-            // The mobile portal's names (886 Portal.aspx.cs, by its comments); meeting minutes, inventory and
+            // The mobile portal's names (Mobile/Portal.aspx.cs, by its comments); meeting minutes, inventory and
             // quotes are modules of other versions that this one lacks: like CollabNet, they stand for no module.
             ArtSheet = Timesheet, LorriLiaForum = BulletinBoard, Business = ContactManager, RecentActivities = ActivityStream,
             SmartForm = Forms, ChatNDiscussion = None, ITInventory = None, Quote = None,
