@@ -216,13 +216,13 @@ namespace LorriLia.BusinessLayer.Framework
         /// <summary>The quick help panels, by number.</summary>
         public enum QuickHelpType
         {
-            // Named by the CRM admin pages (771 Admin/RelationTypesEdit, EditMetaFields as QuickHelpID).
+            // Named by the CRM admin pages (CRM/Admin/RelationTypesEdit, EditMetaFields as QuickHelpID).
             RelationManagement,
             EditMetaFields,
-            // The contact import/export page's panel (771 ImportExport.aspx.cs): 2; the contact tags page's (771 Contacts/Tags.aspx.cs): 3.
+            // The contact import/export page's panel (CRM/ImportExport.aspx.cs): 2; the contact tags page's (CRM/Contacts/Tags.aspx.cs): 3.
             ContactSettings,
             ConfigCRMTags,
-            // The tracker's binder list (735 projects.aspx.cs).
+            // The tracker's binder list (Tracker/projects.aspx.cs).
             IssueList
         }
 
