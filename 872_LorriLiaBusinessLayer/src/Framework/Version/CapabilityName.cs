@@ -63,7 +63,7 @@ namespace LorriLia.BusinessLayer.Framework.Version
         Tracker = 44,
         HideDashboardLogNotifications = 45,
         CustomDetailFile = 46,
-        // Named by the field editor (845 Metabase/widgets.ascx.cs); no capability above stands for it.
+        // Named by the field editor (General/Metabase/widgets.ascx.cs); no capability above stands for it.
         ValidationForDropdown = 47,
         // Other names of the capabilities above.
         Template = ManageEmailTemplate, Campaigns = AllowCampaignTemplate,
@@ -81,13 +81,13 @@ namespace LorriLia.BusinessLayer.Framework.Version
         REPORTS = ScheduledReports, TrackerRules = AdminRule, Basic_Edition_Warning_Hide_Contacts_Features = RemoveDuplicatesWizard,
         Timeoff = ManagingVacationLeave, TimeOffPolicy = ManagingTimeoffAccruals, TimeOffAdjustmentsSetup = ManagingTimeoffAccruals,
         CustomFields = Customfields, CustomTabledFields = Customfields,
-        // The CRM new contact page (771 Contacts/New.aspx.cs).
+        // The CRM new contact page (CRM/Contacts/New.aspx.cs).
         Contacts = ContactLimit,
         Workflow = Approvals, AllowDisplayTemplates = ManageEmailTemplate, CanRunOrScheduleReport = ScheduledReports,
         ManageUploadConfigurationOptions = DocumentVersion,
-        // The entity children page; its CRM sibling (771 Admin/EntityChildren.aspx.cs) checks CustomDetailFile.
+        // The entity children page; its CRM sibling (CRM/Admin/EntityChildren.aspx.cs) checks CustomDetailFile.
         Metabase = CustomDetailFile,
-        // The issue view (845 Tracker/ViewCaseCtrl); its other version (ViewCaseCtrl2) checks Tracker.
+        // The issue view (General/Tracker/ViewCaseCtrl); its other version (ViewCaseCtrl2) checks Tracker.
         OnlineForms = Tracker,
         // The invoice pages: paying and gateways.
         Gateways = AcceptingOnlinePayments, Isp_SupportOnlineBilling = AcceptingOnlinePayments,
