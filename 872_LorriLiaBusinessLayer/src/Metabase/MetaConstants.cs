@@ -131,7 +131,7 @@ namespace LorriLia.BusinessLayer.Metabase
             BIRTHISTODAY = BirthIsToday, BIRTHISYESTERDAY = BirthIsYesterday, BIRTHISWEEK = BirthIsWeek,
             BIRTHISMONTH = BirthIsMonth, BIRTHISMONTHNUM = BirthIsMonthNum, BIRTHISSTARSIGN = BirthIsStarSign,
             BIRTHISCHINESESIGN = BirthIsChineseSign, NEXTYEAR = NextYear,
-            // The filter editor's names (845 Metabase/EditFilter.aspx.cs, as MetaConstants.ConditionType).
+            // The filter editor's names (General/Metabase/EditFilter.aspx.cs, as MetaConstants.ConditionType).
             Equal = Eq, Greater_Then = Gt, Less_Then = Lt, Greater_Equal = Ge, Less_Equal = Le, Not_Equal = Ne,
             Is_Empty = Ie, Not_Is_Empty = Ine, In_LAST_WEEK = Pw, In_LAST_MONTH = Pm, In_THIS_WEEK = Tw,
             In_THIS_MONTH_THIS_YEAR = Tm, In_THIS_QUARTER = Tq, In_THIS_YEAR = Ty, In_THIS_MONTH = TmAy, In_NEXT_MONTH = NmAy
@@ -200,15 +200,15 @@ namespace LorriLia.BusinessLayer.Metabase
             HIDEMETAENTITYLINK,
             // A tree column (105); the CRM exporter keeps its column name.
             Treeview,
-            // The name and favourite attributes the report options leave out (845 Metabase/ReportOptions.ascx.cs), 106 and 107;
+            // The name and favourite attributes the report options leave out (General/Metabase/ReportOptions.ascx.cs), 106 and 107;
             // no type above stands for them.
             ObjName, FavAttrib,
             // The contact manager's category, contact group and campaign fields (108 to 110), which the
-            // contact rules' field lists leave out (845 Rules/Actions/ContactManager); no type above stands for them.
+            // contact rules' field lists leave out (General/Rules/Actions/ContactManager); no type above stands for them.
             CMCategory, ContactGroup, CMCampaign,
             // A file-upload field (111), which the CRM trigger looks up by type; no type above stands for it.
             MetaFileUpload,
-            // A child item of a cascading list (112), which the fields admin (845 Metabase/Admin/MetaFields.aspx.cs)
+            // A child item of a cascading list (112), which the fields admin (General/Metabase/Admin/MetaFields.aspx.cs)
             // leaves out of its list; no type above stands for it.
             ChildItem,
             // The contact rules' name of the checklist type.
@@ -224,29 +224,29 @@ namespace LorriLia.BusinessLayer.Metabase
             HYPERLINK = Hyperlink, CURRENCY = Currency, Tags = Tag, MultiSelect = MultiSelectList, MULTISELECTLIST = MultiSelectList,
             // The column type names of other callers (ColumnType, MetaAttributeDetails.Datatype).
             VarChar = Text, String = Text, Int = Number, HTML = HugeText, ItemId = Identifier, MultiOccurrence = MultiSelectList, User = UserList,
-            // The names of the grid's columns and the meta controls (845 Metabase/MetaColumn.cs, MetaControl.cs).
+            // The names of the grid's columns and the meta controls (General/Metabase/MetaColumn.cs, MetaControl.cs).
             Logical = Boolean, Percentage = Percent, DateTimeAllTime = DateTime, DecimalAll = Float, NumericAll = Number,
             SingleLineTextAll = Text, MultiLineText = LongText, KEYATTRIBUTE = Identifier,
-            // The field editor's names (845 Metabase/widgets.ascx.cs).
+            // The field editor's names (General/Metabase/widgets.ascx.cs).
             Name = ShortText, LargeName = Text, ReadOnlyName = FullName, AutoCompleteText = ContactLookUp, LargeDropDown = List,
             SmallDropDown = PickList, ProductSubProductDropdown = ParentChildList, MultiSelectDropDown = MultiSelectList,
             UserListNoOwnerReassigned = OwnerList, Bool = Boolean, DateTimeObsolete = Date, ShortEmail = Email, HyperLink = Hyperlink,
             Key = Identifier, ExtKey = ForeignKey,
-            // The list types that the field editor offers as parents (845 Metabase/Admin/AddMetaFieldUDF.aspx.cs).
+            // The list types that the field editor offers as parents (General/Metabase/Admin/AddMetaFieldUDF.aspx.cs).
             ListArray = PickList, ListAccount = AccountList, ListUser = UserList,
-            // The lookup list types of the mobile pages (886 Utils/MetaMobile.cs).
+            // The lookup list types of the mobile pages (Mobile/Utils/MetaMobile.cs).
             DrpDwn = List, PopUp = ListLookup, RadioList = PickList, CheckList = MultiSelectList,
-            // The import pages' names (771 import.aspx.cs, 773 Import.aspx.cs).
+            // The import pages' names (CRM/import.aspx.cs, Projects/Import.aspx.cs).
             Radio = PickList, Checkbox = Boolean, Table = DataGrid, ImgThumb = Image,
-            // The filter editor's names (845 Metabase/EditFilter.aspx.cs).
+            // The filter editor's names (General/Metabase/EditFilter.aspx.cs).
             TXT = Text, TEXT_RICH = HugeText, Container = LongText, IMAGE = Image, INT = Number, DOUBLE = Float,
             LIST_MULTIPLE = MultiSelectList, LIST_TO = List, LIST_TO_H = PickList, LIST_FROM = ListLookup, LIST_FROM_H = ParentChildList,
             LIST_CHECKBOX = EmbeddedList,
-            // The web form publisher's names (771 Admin/PublishPopup.aspx.cs), grouped there by the input each
+            // The web form publisher's names (CRM/Admin/PublishPopup.aspx.cs), grouped there by the input each
             // renders: a list, a text box (Text2Line), a text area (TextArea, Html, Url) and user lists.
             ListSingle = List, Text2Line = ShortText, TextArea = LongText, Html = HugeText, Url = EmbeddedText,
             UserSingle = UserList, UserObserver = OwnerList,
-            // The fields admin's names of the list types whose items it configures (845 Metabase/Admin/MetaFields.aspx.cs).
+            // The fields admin's names of the list types whose items it configures (General/Metabase/Admin/MetaFields.aspx.cs).
             List_Attribute = List, Lookup_Attribute = ListLookup, StandardList = PickList, ParentChildLookup = ParentChildList
         }
         
@@ -273,16 +273,16 @@ namespace LorriLia.BusinessLayer.Metabase
             UDF,
             // Other names of the types above.
             Invalid = None, LIST = List, Cascading = ParentChildList, Money = Float, YesNo = Boolean, Numeric = Number,
-            // The meta filter's names (845 Metabase/MetaFilter).
+            // The meta filter's names (General/Metabase/MetaFilter).
             String = Text, Flag = Boolean, Combo = List, MetaString = Text, MetaInteger = Number, MetaDouble = Float, MetaBool = Boolean,
             MetaReferenceField = Lookup, MetaForeignKey = Ids, MetaDateTime = Date, ListInt = List, ListVarchar = LookupList,
-            // The report options' names (845 Metabase/ReportOptions.ascx.cs).
+            // The report options' names (General/Metabase/ReportOptions.ascx.cs).
             TypeInteger = Number, TypeDecimal = Float,
-            // The filter editor's names (845 Metabase/EditFilter.aspx.cs).
+            // The filter editor's names (General/Metabase/EditFilter.aspx.cs).
             Blob = Text, MultiList = MultiSelectList, DateTime = Date, Switch = Boolean,
             // The filter editor's multi-line text (20), which no type above stands for.
             MultiLineText = 20,
-            // The contact rules' names (845 Rules/Actions and Triggers/ContactManager); a check box list is a multi-select list.
+            // The contact rules' names (General/Rules/Actions and Triggers/ContactManager); a check box list is a multi-select list.
             Integer = Number, Decimal = Float, Bool = Boolean, MetaList = List, CheckBoxList = MultiSelectList
         }
         
@@ -312,7 +312,7 @@ namespace LorriLia.BusinessLayer.Metabase
             BIRTHISTHISMONTH = ThisMonthAnyYear, BIRTHISNEXTMONTH = NextMonthAnyYear,
             Last_Year = LastYear, Last_Month = LastMonth, This_WEEK = ThisWeek, This_Month = ThisMonth,
             This_Quarter = ThisQuarter, This_Year = ThisYear,
-            // The filter editor's names (845 Metabase/EditFilter.aspx.cs).
+            // The filter editor's names (General/Metabase/EditFilter.aspx.cs).
             Last_Month_CurYear = PastMonth, Last_Month_Any_Year = LastMonth, This_Month_CUR_Month = ThisMonth, This_Month_Any_Year = ThisMonthAnyYear,
             Last_Week_CUR_YEAR = PastWeek, This_WEEK_CUR_YEAR = ThisWeek, This_Quarter_CUR_YEAR = ThisQuarter, This_Year_CUR_Year = ThisYear
         }
@@ -371,13 +371,13 @@ namespace LorriLia.BusinessLayer.Metabase
             ATTACHMENT,
             // The members of an e-mail mailing list (39), which the mailing list import names.
             EmailMailingList,
-            // Named by the entity children admin page (845 entityChildren.aspx.cs), 40 to 44; no other value stands for them.
+            // Named by the entity children admin page (General/entityChildren.aspx.cs), 40 to 44; no other value stands for them.
             Entity, Form, DocumentTemplate, ProcessingMethod, IssueLayout,
-            // The template editor's image folder (845 Template/Edit.aspx.cs), 45; no other value stands for it.
+            // The template editor's image folder (General/Template/Edit.aspx.cs), 45; no other value stands for it.
             Template,
-            // Named by CRM's filter page (771 filter.aspx.cs), 46 and 47; no other value stands for them.
+            // Named by CRM's filter page (CRM/filter.aspx.cs), 46 and 47; no other value stands for them.
             Marketing, Sales_Link,
-            // The invoice pages hide their menus when the seller's or the portal's pages open them (885 newinvoice, viewinvoice), 48 and 49.
+            // The invoice pages hide their menus when the seller's or the portal's pages open them (Invoice/newinvoice, viewinvoice), 48 and 49.
             GroupSeller, Extranet,
             // Other names of the entities above.
             CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,
