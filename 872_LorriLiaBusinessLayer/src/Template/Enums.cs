@@ -247,7 +247,7 @@ namespace LorriLia.BusinessLayer.Template
         Invoice,
         TimeOff,
         MailMerge,
-        // The template list's (845 Template/List.ascx.cs) plain text templates; no type above stands for it.
+        // The template list's (General/Template/List.ascx.cs) plain text templates; no type above stands for it.
         PlainText,
         // Other names of the types above.
         Undefined = None, EVENT = CalendarEvent, Event = CalendarEvent, INTRANET_ANNOUNCEMENT = Announcement, GROUP = Group,
