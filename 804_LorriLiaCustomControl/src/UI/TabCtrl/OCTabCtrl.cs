@@ -229,12 +229,8 @@ namespace LorriLia.CustomControl.UI.TabCtrl
             int cnt = _panels.Count;
 
             string width = _width.ToString();
-            string height = _height.ToString();
             if (cnt != 0)
             {
-                // This gap string is never used. Spacer cells take their width from TabSpace
-                // directly.
-                string gap = _tabSpace.ToString() + "px";
 
                 //the outer table
                 output.Write(
