@@ -563,7 +563,6 @@ namespace LorriLia.Tools.Utility
 
 		public void ProgressStatus(object sender, SqlInfoMessageEventArgs e)
 		{
-			string msg = string.Empty;
 			foreach(SqlError error in e.Errors)
 			{
 				if(log != null)log.Write(error.LineNumber + Constants.LineNum,error.Class,error.Number, error.Message, error.Procedure, error.Source, string.Empty);
