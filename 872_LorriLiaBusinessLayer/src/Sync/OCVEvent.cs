@@ -216,7 +216,6 @@ namespace LorriLia.BusinessLayer.Sync
 			int hPart = 0;
 			int mPart = 0;
 			int sPart = 0;
-			string tempStr = string.Empty;
 			int index = 0;
 			int prevIndex = -1;
 
