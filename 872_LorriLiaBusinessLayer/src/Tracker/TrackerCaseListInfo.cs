@@ -32,8 +32,6 @@ namespace LorriLia.BusinessLayer.Tracker
 		/// <returns>WHERE clause for query expression</returns>
 		public string SearchExpression(ArrayList al,string searchStr,DataTable dtNames,bool isLikeVal)
 		{
-			// The local oclp is created here but not read anywhere in this method.
-			OCResources oclp = new OCResources();
 			// Stored on the instance because GetQueryString reads this field, not a parameter, to
 			// choose LIKE or NOT LIKE for every field clause built below.
 			this.isLike = isLikeVal;
