@@ -783,7 +783,6 @@ namespace LorriLia.Utils
             {
                 int month_value = -1;
                 int index = m.Index;
-                int length = m.Length;
                 // Unlike the numeric forms, the match is removed before the month and date are
                 // checked, so str is altered even when the constructor throws.
                 str = str.Replace(m.ToString(), "");
