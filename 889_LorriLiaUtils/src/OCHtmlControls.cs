@@ -318,7 +318,6 @@ namespace LorriLia.Utils
     </div>
     ";
 
-            OCResources resources = new OCResources();
             // Only {1}, the logo image path, appears in the template. VDirPath is passed as {0}
             // but not used.
             headerHTML = String.Format(headerHTML, AppSettings.VDirPath, imagePath);
