@@ -69,9 +69,6 @@ namespace LorriLia.Utils
 
             for (int i = 1; i <= 12; i++)
             {
-                // Adding 100 and dropping the first digit zero-pads to two digits, e.g. 7 becomes
-                // "107" then "07".
-                string strNum = (i + 100).ToString().Substring(1);
                 string strMonth = string.Empty;
 
                 if (isShort)
@@ -102,7 +99,6 @@ namespace LorriLia.Utils
 
             for (int i = 1; i <= 12; i++)
             {
-                string strNum = (i + 100).ToString().Substring(1);
                 string strMonth = string.Empty;
 
                 if (isShort)
@@ -183,7 +179,6 @@ namespace LorriLia.Utils
             dr.Items.Clear();
             for (int i = 0; i <= 6; i++)
             {
-                string strNum = (i + 100).ToString().Substring(1);
                 // Values 0 to 6 follow DayOfWeek, so 0 is Sunday.
                 RadComboBoxItem lr = new RadComboBoxItem(GetDayNames(i), i.ToString());
                 if (dt != DateTime.MinValue && (int)dt.DayOfWeek == i)
