@@ -390,7 +390,7 @@ namespace LorriLia.BusinessLayer.Tracker
                     {
                         // Id 6 is compared as quoted text; every other fixed field is compared as
                         // a number.
-                        if (Convert.ToInt32(dt.Rows[i]["id"]) == 6) // if the selected value is created User then no need to change into int
+                        if (Convert.ToInt32(dt.Rows[i]["id"]) == (int)TrackerFieldsNameId.CreateUserName) // if the selected value is created User then no need to change into int
                         {
                             fillFilterBuffer(ref filterSb, " ", field, " = ", "'" + sqlText(dt.Rows[i]["value"].ToString()) + "'");
                         }
@@ -402,7 +402,7 @@ namespace LorriLia.BusinessLayer.Tracker
                     }
                     else if (removeval == "1")
                     {
-                        if (Convert.ToInt32(dt.Rows[i]["id"]) == 6) // if the selected value is created User then no need to change into int
+                        if (Convert.ToInt32(dt.Rows[i]["id"]) == (int)TrackerFieldsNameId.CreateUserName) // if the selected value is created User then no need to change into int
                         {
                             // ISNULL(field,-1) makes rows with a NULL column count as "not equal"
                             // instead of dropping out.
@@ -432,7 +432,7 @@ namespace LorriLia.BusinessLayer.Tracker
                             {
                                 valueList.Append(",");
                             }
-                            if (Convert.ToInt32(dt.Rows[i]["id"]) == 6) // if the selected value is created User then no need to change into int
+                            if (Convert.ToInt32(dt.Rows[i]["id"]) == (int)TrackerFieldsNameId.CreateUserName) // if the selected value is created User then no need to change into int
                             {
                                 valueList.Append("'" + sqlText(values[j]) + "'");
                             }
