@@ -1341,7 +1341,7 @@ namespace LorriLia.BusinessLayer.Metabase
             // History action 6 is MetaHistoryState.UpdatedTo, cast the same way on the next lines;
             // only that action gets the "Field " prefix, e.g. "Field <I>Status</I> Updated to
             // <I>Closed</I> ".
-            if (historyActionId == 6)
+            if (historyActionId == (int)MetaHistoryState.UpdatedTo)
             {
                 historyNotes.Append("Field ");
             }
