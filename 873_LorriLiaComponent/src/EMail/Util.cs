@@ -32,15 +32,13 @@ namespace LorriLia.Component.EMail
          {
             try
             {
-               // The header id is matched by its numeric value, with the header name noted beside
-               // each case.
-               switch ((uint)header.Id)
+               switch (header.Id)
                {
-                  case 59:     // From
+                  case HeaderId.From:
                      message.From = EmailAddressInfo.Parse(header.Value);
                      break;
 
-                  case 117:    // To
+                  case HeaderId.To:
                      InternetAddressList toAddresses = InternetAddressList.Parse(header.Value);
                      List<EmailAddressInfo> toList = new List<EmailAddressInfo>();
                      foreach (InternetAddress iAddress in toAddresses)
@@ -53,15 +51,15 @@ namespace LorriLia.Component.EMail
                      message.ToList = toList;
                      break;
 
-                  case 113:    // SUBJECT
+                  case HeaderId.Subject:
                      message.Subject = header.Value;
                      break;
 
-                  case 77:     // Message-Id
+                  case HeaderId.MessageId:
                      message.MessageId = header.Value;
                      break;
 
-                  case 44:     // Date
+                  case HeaderId.Date:
                      DateTimeOffset dateValue;
                      // A date that fails to parse leaves EmailDate at its default.
                      bool retVal = DateUtils.TryParse(header.Value, out dateValue);
@@ -72,7 +70,7 @@ namespace LorriLia.Component.EMail
                      }
                      break;
 
-                  case 90:
+                  case HeaderId.Priority:
                      message.Priority = "2";
                      break;
                }
