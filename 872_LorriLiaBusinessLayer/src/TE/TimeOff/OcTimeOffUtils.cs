@@ -15,7 +15,7 @@ namespace LorriLia.BusinessLayer.TE.TimeOff
             foreach (TimeOffInfo timeOffInfo in timeOffInfolist)
             {
                 // RequestPeriod 0 marks an hourly request, which is kept whole.
-                if (timeOffInfo.RequestPeriod == 0) //HourlyRequest
+                if (timeOffInfo.RequestPeriod == (int)Constants.RequestPeriod.Hourly)
                 {
                     convertedTimeOffInfos.Add(timeOffInfo);
 
