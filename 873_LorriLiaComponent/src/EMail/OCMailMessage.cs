@@ -874,9 +874,7 @@ namespace LorriLia.Component.EMail
 
             // Bytes that are not valid UTF-8, such as 8-bit parts in another charset, become
             // replacement characters.
-            string result = Encoding.UTF8.GetString(buff);
-
-            return result;
+            return Encoding.UTF8.GetString(buff);
         
         }
 
