@@ -871,9 +871,7 @@ namespace LorriLia.Utils
 				stringFont = new System.Drawing.Font("Segoe UI", 12);
 				// MeasureString returns a float that is cut to an int here, not rounded. The width
 				// uses the Graphics resolution of the 1x1 bitmap, not the browser's.
-				int stringWidth = (int)imageGraphic.MeasureString(theText, stringFont).Width;
-
-				return stringWidth;
+				return (int)imageGraphic.MeasureString(theText, stringFont).Width;
 			}
 			finally
 			{
