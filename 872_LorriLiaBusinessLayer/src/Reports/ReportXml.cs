@@ -54,10 +54,10 @@ namespace LorriLia.BusinessLayer.Reports
 				ReportCategory reportCategory = new ReportCategory();
 				reportCategory.ReportCategoryName = name;
 
-				XmlNode eleReportTpes = eleCategory.SelectSingleNode( "./report_types" );
+				XmlNode eleReportTypes = eleCategory.SelectSingleNode( "./report_types" );
 				List<ReportType> rtypelist = new List<ReportType>();
 
-				foreach ( XmlNode eleReportType in eleReportTpes.ChildNodes )
+				foreach ( XmlNode eleReportType in eleReportTypes.ChildNodes )
 				{
 					// A report type without a GroupPermission node is shown to every group. With
 					// one, it is shown only if the session group id is in the comma list.
@@ -178,9 +178,9 @@ namespace LorriLia.BusinessLayer.Reports
 			{
 				if ( eleCategory.SelectSingleNode( "./name" ).InnerText.Equals( categoryId ) )
 				{
-					XmlNode eleReportTpes = eleCategory.SelectSingleNode( "./report_types" );
+					XmlNode eleReportTypes = eleCategory.SelectSingleNode( "./report_types" );
 
-					foreach ( XmlNode eleReportType in eleReportTpes.ChildNodes )
+					foreach ( XmlNode eleReportType in eleReportTypes.ChildNodes )
 					{
 						if ( eleReportType.SelectSingleNode( "./name" ).InnerText.Equals( typeId ) )
 						{
@@ -225,9 +225,9 @@ namespace LorriLia.BusinessLayer.Reports
 			{
 				if ( eleCategory.SelectSingleNode( "./name" ).InnerText.Equals( categoryId ) )
 				{
-					XmlNode eleReportTpes = eleCategory.SelectSingleNode( "./report_types" );
+					XmlNode eleReportTypes = eleCategory.SelectSingleNode( "./report_types" );
 
-					foreach ( XmlNode eleReportType in eleReportTpes.ChildNodes )
+					foreach ( XmlNode eleReportType in eleReportTypes.ChildNodes )
 					{
 						if ( eleReportType.SelectSingleNode( "./name" ).InnerText.Equals( typeId ) )
 						{
