@@ -961,11 +961,11 @@ namespace LorriLia.BusinessLayer.TE
         }
 
         /// <summary>
-        /// Despite the name, this only sorts the details by account, project, task and payroll
-        /// category. It does not assign SerialNumber. The sort is in place and not stable, so equal
+        /// Sorts the details by account, project, task and payroll category; SerialNumber is not
+        /// assigned. The sort is in place and not stable, so equal
         /// keys may be reordered.
         /// </summary>
-        public void PopulateSerialNumber()
+        public void SortDetails()
         {
             this.TimesheetDetails.Sort(delegate(TimesheetDetailInfo a, TimesheetDetailInfo b)
             {

@@ -836,7 +836,7 @@ namespace LorriLia.BusinessLayer.TE.Timesheet
         }
         #region Serial NUmber
 
-        public void PopulateSerialNumber()
+        public void SortDetails()
         {
             // This sorts by account, project, task and then payroll category, so entries for the
             // same row end up next to each other. SerialNumber itself is not assigned here.
