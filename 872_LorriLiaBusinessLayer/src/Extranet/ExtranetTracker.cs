@@ -69,9 +69,6 @@ namespace LorriLia.BusinessLayer.Extranet
             //To check whether Tracking Ticket is required or not
             string val = fi.Items.Get("step", "6").Items.Get("TrackingTicket").Items.Get("Required").Value;
             _trackingTicketRequired = (val == "1") ? true : false;
-
-            // Clearing the local has no effect beyond this constructor.
-            fi = null;
         }
 
         public int ItemID
@@ -191,8 +188,6 @@ namespace LorriLia.BusinessLayer.Extranet
             //To check whether Tracking Ticket is required or not
             val = fi.Items.Get("step", "6").Items.Get("TrackingTicket").Items.Get("Required").Value;
             _trackingTicketRequired = (val == "1") ? true : false;
-
-            fi = null;
         }
 
         public int ItemID
