@@ -53,7 +53,6 @@ namespace LorriLia.Utils
             {
                 throw new Exception(e.Message);
             }
-            finally{objResult = null;}
             return isCountry ? country : city;
         }
 
@@ -95,7 +94,6 @@ namespace LorriLia.Utils
             {
                 throw new Exception(e.Message);
             }
-            finally { objResult = null; }
             return country;
         }
     }
