@@ -17,16 +17,16 @@ namespace LorriLia.BusinessLayer.Desktop.Email
     {
         public EmailInfo()
         {
-            EmailId = -1;
-            EmailFolderId = -1;
-            EmailAccountId = -1;
-            UserId = -1;
+            EmailId = Constants.NotAvailable;
+            EmailFolderId = Constants.NotAvailable;
+            EmailAccountId = Constants.NotAvailable;
+            UserId = Constants.NotAvailable;
             CreatedTimestamp = DateTime.MinValue;
             ReceivedTimestamp = DateTime.MinValue;
             RepliedTimestamp = DateTime.MinValue;
-            ReplyToEmailId = -1;
+            ReplyToEmailId = Constants.NotAvailable;
             ForwardedTimestamp = DateTime.MinValue;
-            ForwardFromEmailId = -1;
+            ForwardFromEmailId = Constants.NotAvailable;
             SentTimestamp = DateTime.MinValue;
             EmailStatus = EmailStatus.Unknown;
             MessageId = string.Empty;
@@ -39,12 +39,12 @@ namespace LorriLia.BusinessLayer.Desktop.Email
             Priority = string.Empty;
             IsEmailShare = false;
             IsEmailAccountShare = false;
-            ImapFolderId = -1;
-            EmailUId = -1;
+            ImapFolderId = Constants.NotAvailable;
+            EmailUId = Constants.NotAvailable;
             IsRead = false;
             IsDeleted = false;
             IsStarred = false;
-            EmailFolderTypeId = -1;
+            EmailFolderTypeId = Constants.NotAvailable;
         }
 
         /// <summary>
