@@ -35,8 +35,8 @@ namespace LorriLia.BusinessLayer.Desktop.Email
         {
             // The -1 values mark an account that is not yet stored or configured. The outgoing
             // server defaults to the incoming one, and the SMTP port defaults to 25.
-            EmailAccountId = -1;
-            UserId = -1;
+            EmailAccountId = Constants.NotAvailable;
+            UserId = Constants.NotAvailable;
             EmailAccountName = string.Empty;
             ServerName = string.Empty;
             UserName = string.Empty;
