@@ -37,7 +37,7 @@ namespace LorriLia.CustomControl.UI.TabCtrl
         /// The key is static; each instance registers its script under this key plus its ClientID,
         /// since that script holds that control's ClientID and CSS class names.
         /// </summary>
-        private static string _clientScripKey = "oaTabCtrlKey";
+        private static string _clientScriptKey = "oaTabCtrlKey";
         private Unit _tabSpace = Unit.Pixel(6);
         private Unit _width = Unit.Pixel(500);
         private Unit _height = Unit.Pixel(0);
@@ -372,8 +372,8 @@ namespace LorriLia.CustomControl.UI.TabCtrl
 
             // The ID of the clicked tab is written into the hidden field, so a postback restores
             // that tab.
-            if (!Page.ClientScript.IsClientScriptBlockRegistered(this.GetType(), _clientScripKey + ClientID))
-                Page.ClientScript.RegisterClientScriptBlock(this.GetType(), _clientScripKey + ClientID, script, true);
+            if (!Page.ClientScript.IsClientScriptBlockRegistered(this.GetType(), _clientScriptKey + ClientID))
+                Page.ClientScript.RegisterClientScriptBlock(this.GetType(), _clientScriptKey + ClientID, script, true);
         }
 
         #endregion
