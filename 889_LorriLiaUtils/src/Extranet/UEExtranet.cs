@@ -313,8 +313,8 @@ namespace LorriLia.Utils.Extranet
 
         AuthTkt IAuthTkt.Get_eAuthTktFromCookie(string encodedCookie)
         {
-            string strDecodedEncrytedTicket = OCSecurity.DecryptString(encodedCookie, _groupId.ToString());
-            _tkt = (AuthTkt)OCSerialize.Deserialize(strDecodedEncrytedTicket, false);
+            string decryptedTicket = OCSecurity.DecryptString(encodedCookie, _groupId.ToString());
+            _tkt = (AuthTkt)OCSerialize.Deserialize(decryptedTicket, false);
             return this._tkt;
         }
 
