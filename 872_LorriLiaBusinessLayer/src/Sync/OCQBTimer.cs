@@ -413,14 +413,14 @@ namespace LorriLia.BusinessLayer.Sync
 		/// </summary>
 		/// <param name="inputString">String to parse</param>
 		/// <returns>Array of string with the tokens separated.</returns>
-		private string[] SplitCsvString(string inputString)
+		private string[] SplitTabSeparatedLine(string inputString)
 		{
 			// Splits only on tabs followed by an even number of double quotes up to the end of the
 			// line, so a tab inside a quoted field stays in that field. For a\t"b\tc"\td the
 			// result is a, "b\tc", d, with the quotes kept in the token.
-			Regex OnlyCommasOutsideQuotes = new Regex(
+			Regex tabsOutsideQuotes = new Regex(
 				"\\t(?=(?:[^\"]*\"[^\"]*\")*(?![^\"]*\"))");
-			return OnlyCommasOutsideQuotes.Split(inputString);
+			return tabsOutsideQuotes.Split(inputString);
 		}
 		/// <summary>
 		/// Constructor
@@ -472,7 +472,7 @@ namespace LorriLia.BusinessLayer.Sync
 						{
 							// Data lines use the quote-aware split, while header lines use a plain
 							// tab split, since column names are not quoted.
-							strRecords = SplitCsvString(strLine);
+							strRecords = SplitTabSeparatedLine(strLine);
 							// A data line with more fields than the header has columns throws an
 							// index error here, and the catch logs it. A shorter line leaves
 							// earlier values of the same record type in the table, so the missing
