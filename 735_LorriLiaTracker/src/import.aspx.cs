@@ -307,7 +307,7 @@ namespace LorriLia.Tracker
 											DateTime dtChkDate = DateTime.MinValue;
 											if(sCheckDate.Equals(dtChkDate.ToString("MM/dd/yyyy")))
 												sDate = string.Empty;
-											 cInfo.SetUdf((int)ufId-15, OCDateTime.ConvertToTrackerUdfDate(sDate));
+											 cInfo.SetUdf(ufId-15, OCDateTime.ConvertToTrackerUdfDate(sDate));
 											break;
 										case "number":
 											Int32 iNumVal = 0;
@@ -319,7 +319,7 @@ namespace LorriLia.Tracker
 											{
 												iNumVal = 0;
 											}
-											cInfo.SetUdf((int)ufId-15, iNumVal.ToString());
+											cInfo.SetUdf(ufId-15, iNumVal.ToString());
 											break;
 										case "decimal":
 											Double iDecVal = 0;
@@ -331,17 +331,17 @@ namespace LorriLia.Tracker
 											{
 												iDecVal = 0;
 											}
-											cInfo.SetUdf((int)ufId-15, iDecVal.ToString("f2"));
+											cInfo.SetUdf(ufId-15, iDecVal.ToString("f2"));
 											break;
 										case"boolean":
 											string trueFalseVal = o.ToString().ToLower().Trim();
 											if(trueFalseVal.Equals("yes"))
-												cInfo.SetUdf((int)ufId-15, Convert.ToInt32(true).ToString());
+												cInfo.SetUdf(ufId-15, Convert.ToInt32(true).ToString());
 											else if(trueFalseVal.Equals("no"))
-												cInfo.SetUdf((int)ufId-15, Convert.ToInt32(false).ToString());
+												cInfo.SetUdf(ufId-15, Convert.ToInt32(false).ToString());
 											break;
 										default:
-											cInfo.SetUdf((int)ufId-15, (string)o);
+											cInfo.SetUdf(ufId-15, (string)o);
 											break;
 									}
 								}
