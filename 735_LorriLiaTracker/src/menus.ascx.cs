@@ -24,7 +24,7 @@ namespace LorriLia.Tracker
     /// The older main-menu names that the binder list and the shared reports page pass: each
     /// module is the issue tracker bar's button of that page.
     /// </summary>
-    public enum Module { ISSUE_TRACKER = (int)OCProducts.IssuesMenu.Binder, SHARED_PROJECTS = (int)OCProducts.IssuesMenu.SharedReports }
+    public enum Module { ISSUE_TRACKER = OCProducts.IssuesMenu.Binder, SHARED_PROJECTS = OCProducts.IssuesMenu.SharedReports }
     /// <summary>The main menu's entries of other applications, which the issue tracker bar does not hold.</summary>
     public enum Main { INDIVISION_AUDIT_TASK, TIMESLIP, LITLINKS, BILLING_INVOICE, ADMINISTRATIONS, CSS }
     #region Page event handlers
