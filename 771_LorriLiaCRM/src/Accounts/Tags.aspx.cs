@@ -23,7 +23,7 @@ namespace LorriLia.CRM.Accounts
             ocr = new OCResources();
             // Set during Init so the tags control has its query-string context before any Load
             // handler runs.
-            tags.Mqs = new BusinessLayer.Metabase.MetaQueryString((System.Web.UI.Page)this, Utils.SessionSettings.GroupId);
+            tags.Mqs = new BusinessLayer.Metabase.MetaQueryString(this, Utils.SessionSettings.GroupId);
         }
         protected void Page_Load(object sender, EventArgs e)
         {
