@@ -298,7 +298,7 @@ namespace LorriLia.CRM.Admin
 		private void dtselectionitems_ItemCommand(object source, DataListCommandEventArgs e)
 		{
 			int id =  Convert.ToInt32(e.CommandArgument);
-			this.UpOrDown((string)e.CommandName, id);
+			this.UpOrDown(e.CommandName, id);
 			LoadInfo();
 		}
 
