@@ -471,7 +471,7 @@ namespace LorriLia.CRM.Campaign
 
                 (gItem["Select"].Controls[0] as CheckBox).Visible = (ddlFilter.SelectedValue.ToLower() == "failed");
 
-                ((TableRow)e.Item).Cells[((TableRow)e.Item).Cells.Count - 1].CssClass = GetCellBackColor(status);
+                e.Item.Cells[e.Item.Cells.Count - 1].CssClass = GetCellBackColor(status);
 
                 var ocError = (OCToolTip)e.Item.FindControl("OCError");
                 ocError.Text = GetError(drv["campaignEmailId"], drv["ErrorMsg"]);
