@@ -469,7 +469,7 @@ namespace LorriLia.CRM.Campaign
 		/// </summary>
 		private void toolsToolBar_ButtonClick(object sender, RadToolBarEventArgs e)
 		{
-			if(((ControlItem)e.Item).Value == "btnSendMail")
+			if(e.Item.Value == "btnSendMail")
 			{
 				Response.Redirect(GetNavigateUrl("SendMail"));
 			}
