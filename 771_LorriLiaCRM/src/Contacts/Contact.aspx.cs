@@ -735,7 +735,7 @@ namespace LorriLia.CRM.Contacts
         {
             // The application access is built from the configuration's Applications value, which
             // must be a byte array, or the cast throws.
-            Byte[] bytes = (Byte[])SessionSettings.GetConfigureInfo().Applications;
+            Byte[] bytes = SessionSettings.GetConfigureInfo().Applications;
             ApplicationAccess appAccess = new ApplicationAccess(bytes);
             bool retValue = appAccess.IsAllowed(Constants.ApplicationType.Account);
             return retValue;
