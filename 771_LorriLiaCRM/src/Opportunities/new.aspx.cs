@@ -73,7 +73,7 @@ namespace LorriLia.CRM.Opportunities
         private void Page_Load(object sender, System.EventArgs e)
         {
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("opportunities.using_opportunities.html#opportunities.using_opportunities.creating_a_new_opportunity");
-            SetFramework(false, ((int)(int)BusinessLayer.Framework.Constants.ApplicationType.CRM), menuup.GetMenuItem(1).Text, helpurl, string.Empty);
+            SetFramework(false, ((int)BusinessLayer.Framework.Constants.ApplicationType.CRM), menuup.GetMenuItem(1).Text, helpurl, string.Empty);
         }
         #endregion
 
