@@ -87,7 +87,7 @@ namespace LorriLia.Projects
 
         private DataTable GetExportData()
         {
-            DataSet ds = new MetaDB().GetDataAll(me, groupId, SessionSettings.GetConfigureInfo(), (string)null);
+            DataSet ds = new MetaDB().GetDataAll(me, groupId, SessionSettings.GetConfigureInfo(), null);
             MetaConstants.MetaType type;
             DataRow dr = null;
             DataTable dtCsv = MetaConvert.RefreshDataSet(ds);
