@@ -128,7 +128,7 @@ namespace LorriLia.Projects
         {
             if (!csvMapping.isValidMapping())
             {
-                this.notifyMsg.Text = (string)ocr["Mandatory Field(s) are not mapped"];
+                this.notifyMsg.Text = ocr["Mandatory Field(s) are not mapped"];
                 this.notifyMsg.Visible = true;
             }
             else
@@ -178,12 +178,12 @@ namespace LorriLia.Projects
                 ViewState["dtResult"] = this.dtResult;
                 if (this.dtResult.Rows.Count == 0)
                 {
-                    this.lblResultSuccess.Text = (string)ocr["All entries successfully imported"];
+                    this.lblResultSuccess.Text = ocr["All entries successfully imported"];
                     this.grdResultList.Visible = false;
                 }
                 else
                 {
-                    this.lblResultSuccess.Text = (string)ocr["The following entries could not be imported"];
+                    this.lblResultSuccess.Text = ocr["The following entries could not be imported"];
                     this.grdResultList.Visible = true;
                 }
 
