@@ -429,7 +429,7 @@ namespace LorriLia.Projects
                 }
                 foreach (int items in userIds)
                 {
-                    availableUsers[items.ToString()] = (object)(true);
+                    availableUsers[items.ToString()] = true;
                 }
                 projectDb.UpdateUsersRestricted(SessionSettings.GroupId, accountId, projectId, availableUsers);
             }
