@@ -239,13 +239,13 @@ namespace LorriLia.TE.Expense.Admin
         protected void Add_Command(Object source, System.Web.UI.WebControls.CommandEventArgs e)
         {
             DataTable dt = (DataTable)ViewState["currencyTable"];
-            code = ((RadComboBoxItem)ddlCurrency.SelectedItem).Value;
+            code = ddlCurrency.SelectedItem.Value;
             if (code == LorriLia.Utils.Constants.NotAvailable.ToString())
             {
                 notifyMsg.Text = ocr["Please Select Currency"];
                 return;
             }
-            currency = ((RadComboBoxItem)ddlCurrency.SelectedItem).Text;
+            currency = ddlCurrency.SelectedItem.Text;
             DataRow dr = dt.NewRow();
             dr["name"] = currency;
             dr["code"] = code;
