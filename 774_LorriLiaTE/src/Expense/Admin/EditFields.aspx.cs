@@ -137,8 +137,8 @@ namespace LorriLia.TE.Expense.Admin
         /// </summary>
         private void InitializeComponent()
         {
-            ((RadButton)this.btnSave).Command += new CommandEventHandler(this.OnSaveCommand);
-            ((RadButton)this.btnFinished).Command += new System.Web.UI.WebControls.CommandEventHandler(this.btnFinished_Command);
+            this.btnSave.Command += new CommandEventHandler(this.OnSaveCommand);
+            this.btnFinished.Command += new System.Web.UI.WebControls.CommandEventHandler(this.btnFinished_Command);
             this.Init += new System.EventHandler(this.Page_Init);
             this.Load += new System.EventHandler(this.Page_Load);
         }
