@@ -90,7 +90,7 @@ namespace LorriLia.TE.Expense.Admin
             }
 
             tdb = new ExpenseDB();
-            ((RadButton)btnBack).NavigateUrl = ocr.AppPath("te/expense/inoutbox.aspx");
+            btnBack.NavigateUrl = ocr.AppPath("te/expense/inoutbox.aspx");
             hypCancel.NavigateUrl = ocr.AppPath("te/expense/inoutbox.aspx");
 
             // The template expense types fill the drop-down and are also used by SetExpTypeName to
@@ -539,9 +539,9 @@ namespace LorriLia.TE.Expense.Admin
             this.rptExpenseTypes.ItemDataBound += new System.Web.UI.WebControls.RepeaterItemEventHandler(this.OnExpenseTypesItemDataBound);
             this.btnAddOneMoreRow.Command += new System.Web.UI.WebControls.CommandEventHandler(this.OnAddOneMoreRowCommand);
             this.btnRemoveLastRow.Command += new System.Web.UI.WebControls.CommandEventHandler(this.OnRemoveLastRowCommand);
-            ((RadButton)this.btnSave).Command += new CommandEventHandler(this.OnSaveCommand);
-            ((RadButton)this.btnTopSave).Command += new CommandEventHandler(this.OnSaveCommand);
-            ((RadButton)this.btnSaveContinue).Command += new CommandEventHandler(this.btnSaveContinue_Command);
+            this.btnSave.Command += new CommandEventHandler(this.OnSaveCommand);
+            this.btnTopSave.Command += new CommandEventHandler(this.OnSaveCommand);
+            this.btnSaveContinue.Command += new CommandEventHandler(this.btnSaveContinue_Command);
             this.Init += new System.EventHandler(this.Page_Init);
             this.Load += new System.EventHandler(this.Page_Load);
             this.PreRender += new System.EventHandler(this.Page_PreRender);
