@@ -494,7 +494,7 @@ namespace LorriLia.TE.Expense
 			{
 				// When the user already has an editable comment, the last comment is overwritten
 				// with the posted text instead of adding a new one.
-				ExpenseCommentInfo commentCollection = expenseInfo.ExpenseComments[expenseInfo.ExpenseComments.Count - 1] as ExpenseCommentInfo;
+				ExpenseCommentInfo commentCollection = expenseInfo.ExpenseComments[expenseInfo.ExpenseComments.Count - 1];
 				commentCollection.Comment = getCommentsText();
 				expenseInfo.ExpenseComments[expenseInfo.ExpenseComments.Count - 1] = commentCollection;
 			}
