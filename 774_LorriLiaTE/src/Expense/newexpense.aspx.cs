@@ -87,7 +87,7 @@ namespace LorriLia.TE.Expense {
             expenseCache = new Hashtable();
             expenseSheetPostBackCache = new Hashtable();
             mandatoryCells = new ArrayList();
-            weekStartDay = (DayOfWeek)expenseGroupProfileInfo.WeekStartDay;
+            weekStartDay = expenseGroupProfileInfo.WeekStartDay;
             expenseTypeNotSelectedRowNumberList = new ArrayList();
             currencyCode = (new UserInfoDB().GetUserInfo(userId, SessionSettings.GroupId)).CurrencyCode;
             userPayrollInfo = new UserInfoDB().GetUserPayrollInfo(userId);
