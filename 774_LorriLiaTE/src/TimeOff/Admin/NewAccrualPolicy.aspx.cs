@@ -80,17 +80,17 @@ namespace LorriLia.TE.TimeOff.Admin
                 OCComboBoxItem item1 = new OCComboBoxItem("-- Select Carry over --", "0");
                 OCComboBoxItem item2 = new OCComboBoxItem("No Limit", "-1");
                 OCComboBoxItem item3 = new OCComboBoxItem("Limit", "2");
-                ddlCarryOver.Items.Add((RadComboBoxItem)item1);
-                ddlCarryOver.Items.Add((RadComboBoxItem)item2);
-                ddlCarryOver.Items.Add((RadComboBoxItem)item3);
+                ddlCarryOver.Items.Add(item1);
+                ddlCarryOver.Items.Add(item2);
+                ddlCarryOver.Items.Add(item3);
 
                 ddlMaxAccruals.Items.Clear();
                 OCComboBoxItem item4 = new OCComboBoxItem("-- Select Maximum Accrual --", "0");
                 OCComboBoxItem item5 = new OCComboBoxItem("No Limit", "-1");
                 OCComboBoxItem item6 = new OCComboBoxItem("Limit", "2");
-                ddlMaxAccruals.Items.Add((RadComboBoxItem)item4);
-                ddlMaxAccruals.Items.Add((RadComboBoxItem)item5);
-                ddlMaxAccruals.Items.Add((RadComboBoxItem)item6);
+                ddlMaxAccruals.Items.Add(item4);
+                ddlMaxAccruals.Items.Add(item5);
+                ddlMaxAccruals.Items.Add(item6);
 
                 if (!string.IsNullOrEmpty(Request.QueryString["isFromAccrualList"]) && categoryId == Utils.Constants.NotAvailable)
                 {
@@ -120,7 +120,7 @@ namespace LorriLia.TE.TimeOff.Admin
         private void PopulateAccrualPeriods()
         {
             OCComboBoxItem item = new OCComboBoxItem("-- Select Accrual Period --", "-1");
-            ddlAccrualPeriod.Items.Add((RadComboBoxItem)item);
+            ddlAccrualPeriod.Items.Add(item);
             foreach (int value in Enum.GetValues(typeof(BusinessLayer.TE.TimeOff.Constants.AccrualPeriod)))
             {
                 if (value == (int)BusinessLayer.TE.TimeOff.Constants.AccrualPeriod.PerPayPeriod)
