@@ -188,7 +188,7 @@ namespace LorriLia.TE.Timesheet.Import
             var item = e.Item as GridDataItem;
             if (item == null) return;
 
-            int rowNum = Convert.ToInt32(((GridEditableItem)item).GetDataKeyValue("__RowNum"));
+            int rowNum = Convert.ToInt32(item.GetDataKeyValue("__RowNum"));
             CheckBox chk = item.FindControl("chkImport") as CheckBox;
             HiddenField hidValid = item.FindControl("hidIsValid") as HiddenField;
             Label lblStatus = item.FindControl("lblStatus") as Label;
@@ -220,7 +220,7 @@ namespace LorriLia.TE.Timesheet.Import
             var item = chk.NamingContainer as GridDataItem;
             if (item == null) return;
 
-            int rowNum = Convert.ToInt32(((GridEditableItem)item).GetDataKeyValue("__RowNum"));
+            int rowNum = Convert.ToInt32(item.GetDataKeyValue("__RowNum"));
 
             HiddenField hidValid = item.FindControl("hidIsValid") as HiddenField;
             bool isValid = hidValid != null && string.Equals(hidValid.Value, "True", StringComparison.OrdinalIgnoreCase);
