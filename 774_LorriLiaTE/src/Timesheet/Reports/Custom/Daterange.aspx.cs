@@ -59,7 +59,7 @@ namespace LorriLia.TE.Timesheet.Reports.Custom
             string s = Request.QueryString["path"];
             if (s != null && !isResourceRelativePath(s))
                 throw new System.Web.HttpException(400, "Invalid report path");
-            reportDiskPath = ocr.ResourceDiskPath((s == null) ? "reports/customreports.xml" : (string)s);
+            reportDiskPath = ocr.ResourceDiskPath((s == null) ? "reports/customreports.xml" : s);
 
             reportName = Request.QueryString["name"];
             ViewState["reportName"] = reportName;
