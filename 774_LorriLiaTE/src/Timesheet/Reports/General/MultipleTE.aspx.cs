@@ -58,7 +58,7 @@ namespace LorriLia.TE.Timesheet.Reports.General
             string s = Request.QueryString["path"];
             if (s != null && !isResourceRelativePath(s))
                 throw new System.Web.HttpException(400, "Invalid report path");
-            reportDiskPath = ocr.ResourceDiskPath((s == null) ? "reports/general.xml" : (string)s);
+            reportDiskPath = ocr.ResourceDiskPath((s == null) ? "reports/general.xml" : s);
 
             reportName = Request.QueryString["name"];
             ViewState["reportName"] = reportName;
