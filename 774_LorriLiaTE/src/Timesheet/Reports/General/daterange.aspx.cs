@@ -145,7 +145,7 @@ namespace LorriLia.TE.Timesheet.Reports.General
 
             userId = selUsers.getSelectedUsersStr();
             // A missing "id" converts to 0; a non-numeric one throws.
-            ds = (DataSet)new ReportDB().GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromdt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), todt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), userId, String.Empty, ref path, ref name, reportDiskPath);
+            ds = new ReportDB().GetReportData(SessionSettings.GroupId, Convert.ToInt32(Request.QueryString["id"]), fromdt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), todt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), userId, String.Empty, ref path, ref name, reportDiskPath);
             cv2.ds = ds;
             cv2.Visible = true;
             cv2.reportPath = path;
