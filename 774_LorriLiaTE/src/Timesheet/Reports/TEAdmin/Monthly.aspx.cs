@@ -56,7 +56,7 @@ namespace LorriLia.TE.Timesheet.Reports.TEAdmin
             string s = Request.QueryString["path"];
             if (s != null && !isResourceRelativePath(s))
                 throw new System.Web.HttpException(400, "Invalid report path");
-            reportDiskPath = ocr.ResourceDiskPath((s == null) ? "reports/teadmin.xml" : (string)s);
+            reportDiskPath = ocr.ResourceDiskPath((s == null) ? "reports/teadmin.xml" : s);
 
             source = Request.QueryString["source"];
             rptHeader.Source = source;
