@@ -212,8 +212,8 @@ namespace LorriLia.TE.Timesheet
                     CreateCustomWidget(e, 3, custom_3DefinitionInfo);
 
                     //Add Combo
-                    RadComboBox cssParent = (RadComboBox)e.Item.FindControl("cmbParent") as RadComboBox;
-                    RadComboBox cssChild = (RadComboBox)e.Item.FindControl("cmbChild") as RadComboBox;
+                    RadComboBox cssParent = (RadComboBox)e.Item.FindControl("cmbParent");
+                    RadComboBox cssChild = (RadComboBox)e.Item.FindControl("cmbChild");
                     cssParent.Enabled = !ReadOnly;
                     cssChild.Enabled = !ReadOnly;
                     break;
@@ -352,7 +352,7 @@ namespace LorriLia.TE.Timesheet
                 case System.Web.UI.WebControls.ListItemType.AlternatingItem:
                     // Row Handler
 
-                    UserControl.TE.cssDetailsPanel teDetails = (UserControl.TE.cssDetailsPanel)e.Item.FindControl("teDet") as UserControl.TE.cssDetailsPanel;
+                    UserControl.TE.cssDetailsPanel teDetails = (UserControl.TE.cssDetailsPanel)e.Item.FindControl("teDet");
                     DateTime selectedDate = Convert.ToDateTime(System.Web.UI.DataBinder.Eval(e.Item.DataItem, "Dt"));
                     teDetails.row = rowNumber.ToString();
                     teDetails.column = columnNumber.ToString();
@@ -699,7 +699,7 @@ namespace LorriLia.TE.Timesheet
                 foreach (ParentChildInfo pci in pcString)
                 {
                     DataRow row = dt.NewRow();
-                    var parentChild = ((ParentChildInfo)pci).ToString().Split(NameValueDelimiter.ToCharArray());
+                    var parentChild = pci.ToString().Split(NameValueDelimiter.ToCharArray());
                     string accProj = parentChild[0];
                     var val = parentChild[1];
 
@@ -768,16 +768,16 @@ namespace LorriLia.TE.Timesheet
                 string[] pci = null;
                 if (parent == string.Empty)
                 {
-                    pci = ((ParentChildInfo)pcString[0]).ToString().Split('~');
+                    pci = pcString[0].ToString().Split('~');
                 }
                 else
                 {
                     foreach (ParentChildInfo p in pcString)
                     {
-                        string key = ((ParentChildInfo)p).ToString().Split(NameValueDelimiter.ToCharArray())[0];
+                        string key = p.ToString().Split(NameValueDelimiter.ToCharArray())[0];
                         if (key.Trim() == parent.Trim())
                         {
-                            pci = ((ParentChildInfo)p).ToString().Split('~');
+                            pci = p.ToString().Split('~');
                             break;
                         }
                     }
@@ -819,7 +819,7 @@ namespace LorriLia.TE.Timesheet
                     var ts = timesheetInfo.getTimesheetDetail(rowNumber, columnNumber);
                     if (ts != null)
                     {
-                        var tsDetail = (TimesheetDetailInfo)ts;
+                        var tsDetail = ts;
                         var taskInfo = timesheetTasks.Find(info => tsDetail.TaskId == info.TaskId);
 
                         //If check that tick icon is always 'Y' if either of the 2 conditions are last.
@@ -858,7 +858,7 @@ namespace LorriLia.TE.Timesheet
                     var ts = timesheetInfo.getTimesheetDetail(rowNumber, columnNumber);
                     if (ts != null)
                     {
-                        var tsDetail = (TimesheetDetailInfo)ts;
+                        var tsDetail = ts;
                         var taskInfo = timesheetTasks.Find(info => tsDetail.TaskId == info.TaskId);
                         return tsDetail.Description.Trim().Length > 0 || tsDetail.IsBillable != taskInfo.IsBillable;
                     }
@@ -946,8 +946,8 @@ namespace LorriLia.TE.Timesheet
                 var header = (System.Web.UI.WebControls.RepeaterItem)rpt.Controls[0];
                 if (header.ItemType == System.Web.UI.WebControls.ListItemType.Header)
                 {
-                    RadComboBox cssParent = (RadComboBox)header.FindControl("cmbParent") as RadComboBox;
-                    RadComboBox cssChild = (RadComboBox)header.FindControl("cmbChild") as RadComboBox;
+                    RadComboBox cssParent = (RadComboBox)header.FindControl("cmbParent");
+                    RadComboBox cssChild = (RadComboBox)header.FindControl("cmbChild");
 
                     string cssCombo = cssParent.SelectedValue;
                     // Typed text that does not match an item leaves SelectedValue empty. The text
@@ -1062,25 +1062,25 @@ namespace LorriLia.TE.Timesheet
 
                     if (IsShowPayroll)
                     {
-                        var ddlPay = (Component.Web.UI.OCCombobox)header.FindControl("ddlPay") as Component.Web.UI.OCCombobox;
-                        payrollCategoryId = (string)ddlPay.SelectedValue == "" ? Constants.NotAvailable : Convert.ToInt32(ddlPay.SelectedValue);
+                        var ddlPay = (Component.Web.UI.OCCombobox)header.FindControl("ddlPay");
+                        payrollCategoryId = ddlPay.SelectedValue == "" ? Constants.NotAvailable : Convert.ToInt32(ddlPay.SelectedValue);
                     }
                     #endregion
 
                     #region Custom Combo
                     if (custom_1DefinitionInfo.IsActive)
                     {
-                        var customCtrl = (UserControl.customUserControl)header.FindControl("custom_1Ctrl") as UserControl.customUserControl;
+                        var customCtrl = (UserControl.customUserControl)header.FindControl("custom_1Ctrl");
                         customValue_1 = customCtrl.SelectedValue;
                     }
                     if (custom_2DefinitionInfo.IsActive)
                     {
-                        var customCtrl = (UserControl.customUserControl)header.FindControl("custom_2Ctrl") as UserControl.customUserControl;
+                        var customCtrl = (UserControl.customUserControl)header.FindControl("custom_2Ctrl");
                         customValue_2 = customCtrl.SelectedValue;
                     }
                     if (custom_3DefinitionInfo.IsActive)
                     {
-                        var customCtrl = (UserControl.customUserControl)header.FindControl("custom_3Ctrl") as UserControl.customUserControl;
+                        var customCtrl = (UserControl.customUserControl)header.FindControl("custom_3Ctrl");
                         customValue_3 = customCtrl.SelectedValue;
                     }
                     #endregion
@@ -1184,8 +1184,8 @@ namespace LorriLia.TE.Timesheet
                     var header = (System.Web.UI.WebControls.RepeaterItem)rpt.Controls[0];
                     if (header.ItemType == System.Web.UI.WebControls.ListItemType.Header)
                     {
-                        RadComboBox cssParent = (RadComboBox)header.FindControl("cmbParent") as RadComboBox;
-                        RadComboBox cssChild = (RadComboBox)header.FindControl("cmbChild") as RadComboBox;
+                        RadComboBox cssParent = (RadComboBox)header.FindControl("cmbParent");
+                        RadComboBox cssChild = (RadComboBox)header.FindControl("cmbChild");
 
                         #region Parent Child Control
                         //Get the child list, as has to be populated after every parent combo change.
@@ -1242,23 +1242,23 @@ namespace LorriLia.TE.Timesheet
 
                         if (IsShowPayroll)
                         {
-                            var ddlPay = (Component.Web.UI.OCCombobox)header.FindControl("ddlPay") as Component.Web.UI.OCCombobox;
-                            postBackCache[(sno * multipleFactor) + i++] = (string)ddlPay.SelectedValue;
+                            var ddlPay = (Component.Web.UI.OCCombobox)header.FindControl("ddlPay");
+                            postBackCache[(sno * multipleFactor) + i++] = ddlPay.SelectedValue;
                         }
 
                         if (custom_1DefinitionInfo.IsActive)
                         {
-                            var customCtrl = (UserControl.customUserControl)header.FindControl("custom_1Ctrl") as UserControl.customUserControl;
+                            var customCtrl = (UserControl.customUserControl)header.FindControl("custom_1Ctrl");
                             postBackCache[(sno * multipleFactor) + i++] = customCtrl.SelectedValue;
                         }
                         if (custom_2DefinitionInfo.IsActive)
                         {
-                            var customCtrl = (UserControl.customUserControl)header.FindControl("custom_2Ctrl") as UserControl.customUserControl;
+                            var customCtrl = (UserControl.customUserControl)header.FindControl("custom_2Ctrl");
                             postBackCache[(sno * multipleFactor) + i++] = customCtrl.SelectedValue;
                         }
                         if (custom_3DefinitionInfo.IsActive)
                         {
-                            var customCtrl = (UserControl.customUserControl)header.FindControl("custom_3Ctrl") as UserControl.customUserControl;
+                            var customCtrl = (UserControl.customUserControl)header.FindControl("custom_3Ctrl");
                             postBackCache[(sno * multipleFactor) + i++] = customCtrl.SelectedValue;
                         }
                     }
