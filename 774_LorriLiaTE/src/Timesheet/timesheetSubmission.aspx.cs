@@ -121,7 +121,7 @@ namespace LorriLia.TE.Timesheet {
         }
 
         // Runs on every load, so returning to "-1" hides the grid and email buttons again.
-        if (((RadComboBoxItem)ddlWeeks.SelectedItem).Value == "-1") {
+        if (ddlWeeks.SelectedItem.Value == "-1") {
             grdSubmission.Visible = false;
             btnEmail.Visible = btnEmail2.Visible = false;
             btnBack.Visible = hypCancel.Visible = true;
@@ -140,7 +140,7 @@ namespace LorriLia.TE.Timesheet {
     /// <param name="sender"></param>
     /// <param name="e"></param>
     protected void ddlWeeks_SelectedIndexChanged(object sender, EventArgs e) {
-        if (((RadComboBoxItem)ddlWeeks.SelectedItem).Value != "-1") {
+        if (ddlWeeks.SelectedItem.Value != "-1") {
             LoadGrid();
         }
     }
@@ -274,7 +274,7 @@ namespace LorriLia.TE.Timesheet {
     protected void butCommand(object o, CommandEventArgs e) {
         switch (e.CommandName) {
             case "SubmitPeriod":
-                if (((RadComboBoxItem)ddlWeeks.SelectedItem).Value != "-1")  {
+                if (ddlWeeks.SelectedItem.Value != "-1")  {
                     LoadGrid();
                 } else {
                     notifyMsg.Visible = true;
