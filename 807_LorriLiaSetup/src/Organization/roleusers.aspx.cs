@@ -176,7 +176,7 @@ namespace LorriLia.Setup.Organization
            
             // This field is not kept between requests, so it is read again from the combo box on
             // every load, including postbacks.
-            selectedRoleID = Convert.ToInt32(((Telerik.Web.UI.ControlItem)ddlSelectRole.SelectedItem).Value);
+            selectedRoleID = Convert.ToInt32(ddlSelectRole.SelectedItem.Value);
             // The role with id -2 sets RightArrayEmpty to false, and every other role sets it to
             // true.
             list2list.RightArrayEmpty = GetRightArrayValue();
@@ -261,7 +261,7 @@ namespace LorriLia.Setup.Organization
 
             for (int i = 0; i < lic.Count; i++)
             {
-                userIds[i] = Convert.ToInt32(((Telerik.Web.UI.ControlItem)lic[i]).Value);
+                userIds[i] = Convert.ToInt32(lic[i].Value);
             }
 
             return userIds;
@@ -273,7 +273,7 @@ namespace LorriLia.Setup.Organization
             Constants.ReturnValue result;
             int[] newSelectedUserIds;
 
-            int selectedRoleId = Convert.ToInt32(((Telerik.Web.UI.ControlItem)ddlSelectRole.SelectedItem).Value);
+            int selectedRoleId = Convert.ToInt32(ddlSelectRole.SelectedItem.Value);
             Telerik.Web.UI.RadListBoxItemCollection lic = list2list.GetSelectedItems();
 
             newSelectedUserIds = getUserIdsFromCollection(lic);
@@ -417,7 +417,7 @@ namespace LorriLia.Setup.Organization
         /// </summary>
         protected void ddlSelectRole_Change(object sender, EventArgs e)
         {
-            selectedRoleID = Convert.ToInt32(((Telerik.Web.UI.ControlItem)ddlSelectRole.SelectedItem).Value);
+            selectedRoleID = Convert.ToInt32(ddlSelectRole.SelectedItem.Value);
             setButtons();
             load_Data();
         }
@@ -746,7 +746,7 @@ namespace LorriLia.Setup.Organization
         {
             // After another user is picked, the details control is pointed at that user's id and
             // bound again.
-            userDetailInfo.uid = Convert.ToInt32(((Telerik.Web.UI.ControlItem)this.ddlUsrList.SelectedItem).Value);
+            userDetailInfo.uid = Convert.ToInt32(this.ddlUsrList.SelectedItem.Value);
             userDetailInfo.ReBind();
         }
 
