@@ -28,7 +28,7 @@ public class general_errors_restapi_aspx : System.Web.UI.Page
     this.jsonResponse = JsonConvert.SerializeObject(new ResponseError
     {
       Status = (int)HttpStatusCode.BadRequest,
-      SubStatus = (int)0,
+      SubStatus = 0,
       Message = exception != null ? exception.Message : null,
     }, Formatting.Indented);
   }
