@@ -69,7 +69,7 @@ namespace LorriLia.OfficePortal.HomePage
 
                 for( int j = 0; j < ds.Relations.Count; j++ )
                 {
-                    rows = (DataRow[])dv[i].Row.GetChildRows( ds.Relations[j].RelationName );
+                    rows = dv[i].Row.GetChildRows( ds.Relations[j].RelationName );
                     chp = j + 1;
                     if(ds.Tables[chp].TableName == "link")
                     {
