@@ -118,7 +118,7 @@ namespace LorriLia.OfficePortal.HomePage
             get
             {
                 System.Web.UI.WebControls.WebParts.GenericWebPart webPartParent = ( System.Web.UI.WebControls.WebParts.GenericWebPart )this.Parent;
-                return ( string )webPartParent.HelpUrl;
+                return webPartParent.HelpUrl;
             }
             set
             {
