@@ -67,10 +67,10 @@ namespace LorriLia.OfficePortal.Poll
         {
             this.Load += new System.EventHandler(this.Page_Load);
             this.Init += new System.EventHandler(this.Page_Init);
-            ((RadGrid)grdPoll).PageIndexChanged += new Telerik.Web.UI.GridPageChangedEventHandler(this.NewPollPage);
-            ((RadGrid)grdPoll).ItemCommand += new Telerik.Web.UI.GridCommandEventHandler(this.grdPoll_RowCommand);
-            ((RadGrid)grdPoll).ItemCreated += new Telerik.Web.UI.GridItemEventHandler(this.grdPoll_RowCreated);
-            ((RadGrid)grdPoll).SortCommand += grdPoll_SortCommand;
+            grdPoll.PageIndexChanged += new Telerik.Web.UI.GridPageChangedEventHandler(this.NewPollPage);
+            grdPoll.ItemCommand += new Telerik.Web.UI.GridCommandEventHandler(this.grdPoll_RowCommand);
+            grdPoll.ItemCreated += new Telerik.Web.UI.GridItemEventHandler(this.grdPoll_RowCreated);
+            grdPoll.SortCommand += grdPoll_SortCommand;
         }
         #endregion
         
@@ -126,7 +126,7 @@ namespace LorriLia.OfficePortal.Poll
 
         private void NewPollPage(Object sender, GridPageChangedEventArgs e)
         {
-            ((RadGrid)(OCGrid)sender).CurrentPageIndex = e.NewPageIndex;
+            ((OCGrid)sender).CurrentPageIndex = e.NewPageIndex;
             LoadPollGrid();
         }
 
@@ -165,7 +165,7 @@ namespace LorriLia.OfficePortal.Poll
         {
             if (e.CommandName != "DeletePoll") return;
             int nIndex = Convert.ToInt32(e.CommandArgument);
-            GridItem itm = ((RadGrid)(OCGrid)sender).Items[nIndex];
+            GridItem itm = ((OCGrid)sender).Items[nIndex];
             HtmlInputHidden hip = (HtmlInputHidden)itm.FindControl("pid");
             int pid = Convert.ToInt32(hip.Value);
             new PollDB().Delete(pid, SessionSettings.UserId, SessionSettings.IsAdmin);
