@@ -68,10 +68,10 @@ namespace LorriLia.OfficePortal.Poll
             this.btnArchive.Click += new System.EventHandler(this.archiveClick);
             this.Load += new System.EventHandler(this.Page_Load);
             this.Init += new System.EventHandler(this.Page_Init);
-            ((RadGrid)grdPoll).PageIndexChanged += new Telerik.Web.UI.GridPageChangedEventHandler(this.OnGrdPollPageIndexChanging);
-            ((RadGrid)grdPoll).ItemCommand += new Telerik.Web.UI.GridCommandEventHandler(this.grdPoll_RowCommand);
-            ((RadGrid)grdPoll).ItemCreated += new Telerik.Web.UI.GridItemEventHandler(this.grdPoll_RowCreated);
-            ((RadGrid)grdPoll).SortCommand += grdPoll_SortCommand;
+            grdPoll.PageIndexChanged += new Telerik.Web.UI.GridPageChangedEventHandler(this.OnGrdPollPageIndexChanging);
+            grdPoll.ItemCommand += new Telerik.Web.UI.GridCommandEventHandler(this.grdPoll_RowCommand);
+            grdPoll.ItemCreated += new Telerik.Web.UI.GridItemEventHandler(this.grdPoll_RowCreated);
+            grdPoll.SortCommand += grdPoll_SortCommand;
         }
         #endregion
 
@@ -133,7 +133,7 @@ namespace LorriLia.OfficePortal.Poll
 
         private void OnGrdPollPageIndexChanging(Object sender, GridPageChangedEventArgs e)
         {
-            ((RadGrid)(OCGrid)sender).CurrentPageIndex = e.NewPageIndex;
+            ((OCGrid)sender).CurrentPageIndex = e.NewPageIndex;
             LoadPollGrid();
         }
 
@@ -261,7 +261,7 @@ namespace LorriLia.OfficePortal.Poll
         {
             if ((e.CommandName != "DeletePoll") && (e.CommandName != "ClosePoll")) return;
             int nIndex = Convert.ToInt32(e.CommandArgument);
-            GridItem itm = ((RadGrid)(OCGrid)sender).Items[nIndex];
+            GridItem itm = ((OCGrid)sender).Items[nIndex];
             HtmlInputHidden hip = (HtmlInputHidden)itm.FindControl("pid");
             int pid = Convert.ToInt32(hip.Value);
             switch (e.CommandName)
