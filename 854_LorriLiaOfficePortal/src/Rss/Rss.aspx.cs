@@ -95,7 +95,7 @@ namespace LorriLia.OfficePortal.Rss
 
             helpurl = Constants.GetHelpUrl("Newsfeeds.html");
             SetFramework(true, (int)AppType.Rss, this.menuup.GetMenuItem(1).Text, helpurl, "");
-            SetLastVisitedApplicationId((Constants.ApplicationType)AppType.Rss);
+            SetLastVisitedApplicationId(AppType.Rss);
         }
 
         private DataSet getRSSFeed(object o)
