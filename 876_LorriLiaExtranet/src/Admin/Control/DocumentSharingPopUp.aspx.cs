@@ -70,7 +70,7 @@ namespace LorriLia.Extranet.Admin.Control
         {
             ocr = new OCResources();
 
-            (btnClose as RadButton).NavigateUrl = "javascript:{self.close()}";
+            btnClose.NavigateUrl = "javascript:{self.close()}";
 
             docArr = new ArrayList();
 
