@@ -118,7 +118,7 @@ namespace LorriLia.Extranet.Users.Control
 
       protected void extranetToolBar_ButtonClick(object sender, RadToolBarEventArgs e)
       {
-          if (((Telerik.Web.UI.ControlItem)(e.Item)).Text=="Issue List")
+          if (e.Item.Text=="Issue List")
           {
               ((TrackerUserWebForm)(this.Parent)).SetMode(IssueTrackerInputMode.FullListing);
          }
