@@ -356,7 +356,7 @@ namespace LorriLia.Extranet.Users.Control
                                                 string.Empty,
                                                 emailAddressInfo.Name,
                                                 emailAddressInfo.Email,
-                                                (List<string>)null,
+                                                null,
                                                 OCString.ConvertFromHtml(Request.Form[tbNote.UniqueID]),
                                                 settings.EMailAddress,
                                                 caseDetails.ProjectName,
