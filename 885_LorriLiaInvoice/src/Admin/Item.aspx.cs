@@ -44,7 +44,7 @@ namespace LorriLia.Invoice.Admin
 			menuup.Select(6) ;
 			menuup.OrgId = orgId ;
 			idb = new InvoiceDB () ;
-            ((RadButton)this.btnBack).NavigateUrl = ocr.AppPath("Invoice/InvoiceList.aspx");
+            this.btnBack.NavigateUrl = ocr.AppPath("Invoice/InvoiceList.aspx");
 		}
 
 		protected void Page_Load(object sender, EventArgs e)
