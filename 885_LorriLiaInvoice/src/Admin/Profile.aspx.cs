@@ -111,7 +111,7 @@ namespace LorriLia.Invoice.Admin
 			genDB = new GeneralDB () ;
 			grpDB = new GroupDB () ;
 			iDB = new InvoiceDB () ;
-            ((Telerik.Web.UI.RadButton)this.btnBack).NavigateUrl = ocr.AppPath("Invoice/InvoiceList.aspx");
+            this.btnBack.NavigateUrl = ocr.AppPath("Invoice/InvoiceList.aspx");
             this.hypCancel.NavigateUrl = ocr.AppPath("Invoice/InvoiceList.aspx");
 		}
 
@@ -126,7 +126,7 @@ namespace LorriLia.Invoice.Admin
 			{
 				// The profile, country list and currency list are loaded once and carried in view
 				// state, so SellerInfo must be serializable.
-				profileObj = ((LorriLia.BusinessLayer.Invoice.SellerInfo) iDB.GetOrgSellerObject (orgId));
+				profileObj = iDB.GetOrgSellerObject (orgId);
 				this.ViewState["profileObj"] = profileObj;
 				// Currency is always USD; the combo is later locked to that value.
 				defaultCurrency = "USD";
@@ -193,8 +193,8 @@ namespace LorriLia.Invoice.Admin
 					this.ddlCountry.ClearSelection();
 					// The country is matched by item value, as stored by the save;
 					// a missing match leaves nothing selected.
-					this.SetListItem(ddlCountry.Items.FindItemByValue((string) profileObj.Country.ToString())) ;
-					this.SetListItem(ddlCurrency.Items.FindItemByValue((string) profileObj.Currency.ToString())) ;
+					this.SetListItem(ddlCountry.Items.FindItemByValue(profileObj.Country.ToString())) ;
+					this.SetListItem(ddlCurrency.Items.FindItemByValue(profileObj.Currency.ToString())) ;
 					tbInvoicePrefix.Text = profileObj.InvoicePrefix ;
 				}
 			}
@@ -345,7 +345,7 @@ namespace LorriLia.Invoice.Admin
 			Bitmap sourceImage;
 			try
 			{
-				sourceImage = ((Bitmap)System.Drawing.Image.FromStream((Stream) inpPhotoName.PostedFile.InputStream));
+				sourceImage = ((Bitmap)System.Drawing.Image.FromStream(inpPhotoName.PostedFile.InputStream));
 			}
 			catch (ArgumentException)
 			{
@@ -500,13 +500,13 @@ namespace LorriLia.Invoice.Admin
             }
 			profileObj.CompanyName = tbCompName.Text.Trim() ;
 			// Throws if no item is selected in the combo.
-			profileObj.Currency = ((RadComboBoxItem)ddlCurrency.SelectedItem).Value ;
+			profileObj.Currency = ddlCurrency.SelectedItem.Value ;
 			profileObj.Address1 = tbStreet1.Text.Trim() ;
 			profileObj.Address2 = tbStreet2.Text.Trim() ;
 			profileObj.City = tbCity.Text.Trim() ;
 			profileObj.State = tbState.Text.Trim() ;
 			profileObj.ZipCode = tbZip.Text.Trim() ;
-			profileObj.Country = ((RadComboBoxItem)ddlCountry.SelectedItem).Value ;
+			profileObj.Country = ddlCountry.SelectedItem.Value ;
 			profileObj.InvoiceEmail = tbInvEmail.Text.Trim() ;
 			profileObj.BusinessPhone = tbBusiPhone.Text.Trim() ;
 			profileObj.Mobile = tbMobile.Text.Trim() ;
@@ -517,7 +517,7 @@ namespace LorriLia.Invoice.Admin
 			// Refreshed so later postbacks keep the saved values.
 			ViewState["profileObj"] = profileObj;
 
-			iDB.InsertOrUpdateSellerInfo ((BusinessLayer.Invoice.SellerInfo) profileObj) ;
+			iDB.InsertOrUpdateSellerInfo (profileObj) ;
 			
 			key= this.txtGenerateKey.Text ;
 			
