@@ -540,10 +540,10 @@ namespace LorriLia.Invoice
                 CheckBox cb = (CheckBox)dataItem["ClientSelectColumn"].Controls[0];
                 if (cb.Checked)
                 {
-                    ids.AppendFormat("{0},", ((GridEditableItem)dataItem).GetDataKeyValue("invoice_id").ToString());
-                    if (((GridEditableItem)dataItem).GetDataKeyValue("invoice_status").ToString() == status)
+                    ids.AppendFormat("{0},", dataItem.GetDataKeyValue("invoice_id").ToString());
+                    if (dataItem.GetDataKeyValue("invoice_status").ToString() == status)
                     {
-                        successIds.AppendFormat("{0},", ((GridEditableItem)dataItem).GetDataKeyValue("invoice_id").ToString()); ;
+                        successIds.AppendFormat("{0},", dataItem.GetDataKeyValue("invoice_id").ToString()); ;
                     }
                 }
             }
@@ -565,7 +565,7 @@ namespace LorriLia.Invoice
                 CheckBox cb = (CheckBox)dataItem["ClientSelectColumn"].Controls[0];
                 if (cb.Checked)
                 {
-                    ids.AppendFormat("{0},", ((GridEditableItem)dataItem).GetDataKeyValue("invoice_id").ToString());                   
+                    ids.AppendFormat("{0},", dataItem.GetDataKeyValue("invoice_id").ToString());                   
                 }
             }            
             return ids.ToString().TrimEnd(',');
@@ -582,11 +582,11 @@ namespace LorriLia.Invoice
             GridDataItem dataItem;
             if (dsInvoices == null)
             {
-                dsInvoices = idb.GetInvoiceListByFilter((int)orgId, (Helper.InvoiceListFilter)Convert.ToInt32(ddlFilters.SelectedValue), false, true, Convert.ToString(ViewState["searchStr"]));
+                dsInvoices = idb.GetInvoiceListByFilter(orgId, (Helper.InvoiceListFilter)Convert.ToInt32(ddlFilters.SelectedValue), false, true, Convert.ToString(ViewState["searchStr"]));
             }
             for (int i = 0; i < grdTopRecInvoices.MasterTableView.Items.Count; i++)
             {
-                dataItem = (GridDataItem)grdTopRecInvoices.MasterTableView.Items[i];
+                dataItem = grdTopRecInvoices.MasterTableView.Items[i];
                 cb = (CheckBox)dataItem.FindControl("chkInvoice");
 
                 // The grid row maps to the data set row by absolute position (page index × page
@@ -631,7 +631,7 @@ namespace LorriLia.Invoice
             btnNonRecVoid.Visible = false;
             String statusFilter = Convert.ToString(ViewState["searchStr"]);
 
-            dsInvoices = idb.GetInvoiceListByFilter((int)orgId, (Helper.InvoiceListFilter)Convert.ToInt32(ddlFilters.SelectedValue), false, true, statusFilter);
+            dsInvoices = idb.GetInvoiceListByFilter(orgId, (Helper.InvoiceListFilter)Convert.ToInt32(ddlFilters.SelectedValue), false, true, statusFilter);
            
             // -1 stands for "last page". PageCount is read before DataBind, so it reflects the
             // grid's previous binding.
@@ -651,7 +651,7 @@ namespace LorriLia.Invoice
             btnNonRecVoid.Visible = true;
             ViewState["Recurring"] = false;           
             string statusFilter = Convert.ToString(ViewState["searchStr"]);
-            dsInvoices = idb.GetInvoiceListByFilter((int)orgId, (Helper.InvoiceListFilter)Convert.ToInt32(ddlFilters.SelectedValue),false, false, statusFilter);
+            dsInvoices = idb.GetInvoiceListByFilter(orgId, (Helper.InvoiceListFilter)Convert.ToInt32(ddlFilters.SelectedValue),false, false, statusFilter);
 
             // -1 means the last page, taken from the page count left by the previous binding.
             currentPageIndex = (currentPageIndex == -1) ? grdNonRecInvoices.PageCount - 1 : currentPageIndex;
