@@ -367,7 +367,7 @@ namespace LorriLia.Invoice
                 }
                 if (!isNew && !IsPostBack)
                 {
-                    cmbCustomer.SelectedValue = ((LorriLia.BusinessLayer.Invoice.Invoice)invoiceObj).Account.ToString();
+                    cmbCustomer.SelectedValue = invoiceObj.Account.ToString();
                 }
 
 
