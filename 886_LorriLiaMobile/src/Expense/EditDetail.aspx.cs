@@ -214,7 +214,7 @@ namespace LorriLia.Mobile.Expense
             DataSet ds = pjDB.GetClientAndProjectRestrictedList(SessionSettings.GroupId, SessionSettings.UserId);
             if ( ExpenseId != Constants.NotAvailable )
             {
-                DataSet ads = pjDB.GetArchievedClientProjectUsedInTEList(SessionSettings.GroupId, SessionSettings.UserId, (int)ExpenseId, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense);
+                DataSet ads = pjDB.GetArchievedClientProjectUsedInTEList(SessionSettings.GroupId, SessionSettings.UserId, ExpenseId, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense);
                 if ( ads.Tables[0].Rows.Count > 0 )
                 {
                     foreach ( DataRow dr in ads.Tables[0].Rows )
