@@ -63,7 +63,7 @@ namespace LorriLia.Mobile.Expense
             {
                 // The period list never starts before the payroll start date.
                 DateTime dateToStart = DateTime.Now < userPayrollInfo.PayrollStartDate ? userPayrollInfo.PayrollStartDate : DateTime.Now;
-                DayOfWeek weekStartDay = (DayOfWeek)pInfos.WeekStartDay;
+                DayOfWeek weekStartDay = pInfos.WeekStartDay;
                 ddlWeekStarting.DataSource = Utility.GetPeriodStartDates(userPayrollInfo.TimesheetPeriod, dateToStart, weekStartDay, userPayrollInfo.PayrollStartDate, pInfos.NumberOfStartingPeriodForward, pInfos.NumberOfStartingPeriodBackward).DefaultView;
                 ddlWeekStarting.DataTextField = "Desc";
                 ddlWeekStarting.DataValueField = "Desc";
