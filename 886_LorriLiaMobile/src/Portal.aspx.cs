@@ -44,7 +44,7 @@ namespace LorriLia.Mobile
                 LoadOrganizations();
                 LoadApplications();
             }
-            System.Web.UI.Control menuButton = (System.Web.UI.Control)headPart.FindControl("Menubutton");
+            System.Web.UI.Control menuButton = headPart.FindControl("Menubutton");
             menuButton.Visible = true;
 
             Label lblheader = (Label)headPart.FindControl("lblheader");
