@@ -84,7 +84,7 @@ namespace LorriLia.Mobile.Tasks
 			hypbtn.NavigateUrl = ocr.AppPath(string.Format("Mobile/Tasks/TaskList.aspx",""));
 
 			
-			Control cl =(Control)headPart.FindControl("Menubutton");
+			Control cl =headPart.FindControl("Menubutton");
 			cl.Visible = false;
 			
 			/*** Title ***/
