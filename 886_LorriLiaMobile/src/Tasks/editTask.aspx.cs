@@ -108,7 +108,7 @@ namespace LorriLia.Mobile.Tasks
 			hypbtn.NavigateUrl = ocr.AppPath("Mobile/Tasks/TaskList.aspx");
 
 			
-			Control cl =(Control)headPart.FindControl("Menubutton");
+			Control cl =headPart.FindControl("Menubutton");
 			cl.Visible = false;
             
 			LoadValues();
