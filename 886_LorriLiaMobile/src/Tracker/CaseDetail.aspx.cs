@@ -70,7 +70,7 @@ namespace LorriLia.Mobile.Tracker
             hypList.Visible = true;
             hypList.NavigateUrl = _ocr.AppPath(string.Format("Mobile/tracker/ProjectCaseList.aspx?pid={0}&pName={1}", projectId, encodedProjectName));
             // not visible project list
-            System.Web.UI.Control menuButton = (System.Web.UI.Control)headPart.FindControl("Menubutton");
+            System.Web.UI.Control menuButton = headPart.FindControl("Menubutton");
             menuButton.Visible = false;
             //header text change
             Label lblheader = (Label)headPart.FindControl("lblheader");
