@@ -102,7 +102,7 @@ namespace LorriLia.Mobile.Tracker
 
             HyperLink hlnBack = (HyperLink)headPart.FindControl("hypList");
             hlnBack.Visible = true;
-            Control mb = (Control)headPart.FindControl("Menubutton");
+            Control mb = headPart.FindControl("Menubutton");
             mb.Visible = false;
             hlnBack.NavigateUrl = _ocr.AppPath(String.Format("Mobile/Tracker/CaseDetail.aspx?pid={0}&pName={1}", projectId, encodedProjectName));
 
