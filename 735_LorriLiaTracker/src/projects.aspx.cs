@@ -244,21 +244,18 @@ namespace LorriLia.Tracker
 		}
 		protected string GetModifyUrl(object projectId, object projectName)
 		{
-			string strUrl = string.Format("{0}?id={1}&name={2}", ocr.AppPath("tracker/admin/confFixedFields.aspx"), Convert.ToInt32(projectId), (string)projectName);
-			return strUrl;
+			return string.Format("{0}?id={1}&name={2}", ocr.AppPath("tracker/admin/confFixedFields.aspx"), Convert.ToInt32(projectId), (string)projectName);
 		}
 
 		protected string GetShareUrl(object projectId, object projectName)
 		{
-			string strUrl = string.Format("{0}?pid={1}&pname={2}", ocr.AppPath("tracker/addshare.aspx"), Convert.ToInt32(projectId), (string)projectName);
-			return strUrl;
+			return string.Format("{0}?pid={1}&pname={2}", ocr.AppPath("tracker/addshare.aspx"), Convert.ToInt32(projectId), (string)projectName);
 		}
 
 		protected string GetRenameUrl(object projectId, object projectName)
 		{
 			string srt = projectName.ToString();
-			string strUrl = string.Format("javascript:{{displayAdminPopup('{0}?id={1}&name={2}', 300);}}", ocr.AppPath("tracker/admin/renameProject.aspx"), Convert.ToInt32(projectId), BaseConversion.ToBase32String(srt));
-			return strUrl;
+			return string.Format("javascript:{{displayAdminPopup('{0}?id={1}&name={2}', 300);}}", ocr.AppPath("tracker/admin/renameProject.aspx"), Convert.ToInt32(projectId), BaseConversion.ToBase32String(srt));
 		}
 
         protected string GetPermissionUrl(object projectId, object projectName, object createdByUserId, object userName)
@@ -268,8 +265,7 @@ namespace LorriLia.Tracker
 			if ((userId == LorriLia.Utils.Constants.NotAvailable) || !SessionSettings.IsAdminOrCreator(userId))
 			{
 				string alertTexts = ocr["Permission can only be set by creator or administrator"];
-				string alertScripts = string.Format("javascript:{{alert('{0}');}}", alertTexts);
-				return alertScripts;
+				return string.Format("javascript:{{alert('{0}');}}", alertTexts);
 			}
 			string projName = BaseConversion.ToBase32String((string)projectName);
 			return SecurityObject.GetNavigateUrl(Convert.ToInt32(projectId), userId, System.Convert.IsDBNull(userName) ? string.Empty : (string)userName, 9, projName.ToString(), false);
