@@ -737,8 +737,7 @@ namespace LorriLia.CRM.Contacts
             // must be a byte array, or the cast throws.
             Byte[] bytes = SessionSettings.GetConfigureInfo().Applications;
             ApplicationAccess appAccess = new ApplicationAccess(bytes);
-            bool retValue = appAccess.IsAllowed(Constants.ApplicationType.Account);
-            return retValue;
+            return appAccess.IsAllowed(Constants.ApplicationType.Account);
         }
 
         /// <summary>
