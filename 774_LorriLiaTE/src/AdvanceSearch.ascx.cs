@@ -57,8 +57,7 @@ namespace LorriLia.TE
         {
             // Any flag other than exactly "Y" marks the user with a red asterisk before the name;
             // a null flag also gets the asterisk.
-            String userName = ((isActive as string) == "Y" ? string.Empty : "<span style='color:red;'>*</span>") + Utils.OCConvert.ToFullName(oLastname as string, oFirstname as string);
-            return userName;
+            return ((isActive as string) == "Y" ? string.Empty : "<span style='color:red;'>*</span>") + Utils.OCConvert.ToFullName(oLastname as string, oFirstname as string);
         }
 
         /// <summary>
