@@ -312,8 +312,7 @@ namespace LorriLia.TE.TimeOff
             // "20.00 hrs".
             timeOffHour = (isTimeOffDay == true) ? timeOffHour / 8 : timeOffHour;
             string TimeOff = (isTimeOffDay == true) ? "days" : "hrs";
-            var result = timeOffHour.ToString("0.00") + " " + TimeOff;
-            return result;
+            return timeOffHour.ToString("0.00") + " " + TimeOff;
         }
         #endregion
 
