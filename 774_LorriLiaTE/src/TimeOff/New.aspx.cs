@@ -775,8 +775,7 @@ namespace LorriLia.TE.TimeOff
                 return "{}";
             }
             var data = result.Select(item => new { date = item.AccrualDate, amt = item.UsedAmount, policy = item.AccrualPolicyName });
-            string json = JsonConvert.SerializeObject(data);
-            return json;
+            return JsonConvert.SerializeObject(data);
         }
 
         #region Web Form Designer generated code
