@@ -441,8 +441,7 @@ namespace LorriLia.TE.TimeOff
             get
             {
                 AccountDB accountDB = new AccountDB { };
-                EmailAddressInfo tEmailAddressInfo = accountDB.GetTemplateEmailSender(SessionSettings.AccountId);
-                return tEmailAddressInfo;
+                return accountDB.GetTemplateEmailSender(SessionSettings.AccountId);
             }
         }
         #endregion
