@@ -166,8 +166,7 @@ namespace LorriLia.Setup.Organization
          if (selectedRows.Any())
          {
             var validRules = selectedRows.CopyToDataTable();
-            var x = validRules.Rows.OfType<DataRow>().Select(dr => Convert.ToInt32(dr["roleId"])).ToList();
-            return x;
+            return validRules.Rows.OfType<DataRow>().Select(dr => Convert.ToInt32(dr["roleId"])).ToList();
          }
 
          return new List<int>();
@@ -193,8 +192,7 @@ namespace LorriLia.Setup.Organization
          // Rows appear in the repeater in this order, by display name.
          apps = apps.OrderBy(o => o.Item2).ToList();
 
-         var sortedApps = apps;
-         return sortedApps;
+         return apps;
       }
 
       private List<Tuple<int, string>> PopulateRoles(int groupId)
@@ -246,8 +244,7 @@ namespace LorriLia.Setup.Organization
       private List<Tuple<int, int>> RoleApplicationBlock()
       {
          var rolesDB = new RolesDB();
-         var roleApplicationsBlocked = rolesDB.GetRoleApplicationAllBlocked(GroupId);
-         return roleApplicationsBlocked;
+         return rolesDB.GetRoleApplicationAllBlocked(GroupId);
       }
 
       private List<int> GetAllUsersApplicationBlock()
