@@ -98,8 +98,7 @@ namespace LorriLia.Setup.Organization
             if (rows.Any())
             {
                 DataTable dt = rows.CopyToDataTable();
-                var list = dt.Rows.OfType<DataRow>().Select(dr => Convert.ToInt32(dr["roleId"])).ToList();
-                return list;
+                return dt.Rows.OfType<DataRow>().Select(dr => Convert.ToInt32(dr["roleId"])).ToList();
             }
             return new List<int>();
         }
