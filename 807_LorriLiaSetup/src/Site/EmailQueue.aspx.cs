@@ -166,8 +166,7 @@ namespace LorriLia.Setup.Site
             // value is not treated as markup when rendered.
             string toEmailAdd = toEmailAddress.ToString();
             toEmailAdd = toEmailAdd.Replace("<", "(");
-            string processedeMailAdd = toEmailAdd.Replace(">", ")");
-            return processedeMailAdd;
+            return toEmailAdd.Replace(">", ")");
         }
 
         protected void Emailgrd_ItemCreated(object sender, GridItemEventArgs e)
