@@ -60,8 +60,7 @@ namespace LorriLia.Setup.Site
         {
             dtAccounts = new ProjectDB().GetClientList(SessionSettings.GroupId).Tables[0];
             DataRow[] drAccounts = dtAccounts.Select("accountid= " + (Convert.ToInt32(accountId)).ToString());
-            string s = (drAccounts.Length == 0) ? string.Empty : drAccounts[0]["name"].ToString();
-            return s;
+            return (drAccounts.Length == 0) ? string.Empty : drAccounts[0]["name"].ToString();
         }
         protected string GetDate(object dbDate)
         {
