@@ -47,8 +47,7 @@ namespace LorriLia.OfficePortal.HomePage.Charts
             ExpenseAmountEditorPart editorpartExpenseAmout = new ExpenseAmountEditorPart(alTimePeriod);
             editorpartExpenseAmout.ID = ID + "_expenseAmountEditorPart";
             lstEditorPart.Add(editorpartExpenseAmout);
-            EditorPartCollection epc = new EditorPartCollection(lstEditorPart);
-            return epc;
+            return new EditorPartCollection(lstEditorPart);
         }
 
         public object WebBrowsableObject
