@@ -56,8 +56,7 @@ namespace LorriLia.OfficePortal.HomePage.Charts
             editorPart.ID = ID + "_issueStatusByTimeEditorPart";
             editorParts.Add(editorPart);
 
-            var editorPartCollection = new EditorPartCollection(editorParts);
-            return editorPartCollection;
+            return new EditorPartCollection(editorParts);
         }
 
         /// <summary>
