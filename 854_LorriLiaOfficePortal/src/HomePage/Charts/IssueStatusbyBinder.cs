@@ -45,8 +45,7 @@ namespace LorriLia.OfficePortal.HomePage.Charts
             editorpartStatusColor.ID = ID + "_issueStatusbyBinderEditorPart";
             lstEditorPart.Add(editorpartStatusColor);
 
-            EditorPartCollection epc = new EditorPartCollection(lstEditorPart);
-            return epc;
+            return new EditorPartCollection(lstEditorPart);
         }
 
         public object WebBrowsableObject
