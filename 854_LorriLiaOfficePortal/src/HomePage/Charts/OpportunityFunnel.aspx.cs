@@ -45,8 +45,7 @@ namespace LorriLia.OfficePortal.HomePage.Charts
             editorPart.ID = ID + "_opportunityFunnelEditorPart";
             editorParts.Add(editorPart);
 
-            var editorPartCollection = new EditorPartCollection(editorParts);
-            return editorPartCollection;
+            return new EditorPartCollection(editorParts);
         }
 
         public object WebBrowsableObject
