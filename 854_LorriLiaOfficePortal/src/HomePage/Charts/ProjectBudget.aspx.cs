@@ -44,8 +44,7 @@ namespace LorriLia.OfficePortal.HomePage.Charts
             editorPart.ID = ID + "_projectBudgetEditorPart";
             editorParts.Add(editorPart);
 
-            var editorPartCollection = new EditorPartCollection(editorParts);
-            return editorPartCollection;
+            return new EditorPartCollection(editorParts);
         }
         public object WebBrowsableObject
         {
