@@ -46,8 +46,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
                 // incoming JSON without applying it.
                 dynamic ControlValues = new Newtonsoft.Json.Linq.JObject();
                 ControlValues.Title = txtDesc.Text;
-                string valuesOnScreen = JsonConvert.SerializeObject(ControlValues);
-                return valuesOnScreen;
+                return JsonConvert.SerializeObject(ControlValues);
 
             }
             set
