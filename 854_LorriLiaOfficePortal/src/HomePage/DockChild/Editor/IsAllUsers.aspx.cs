@@ -50,8 +50,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
                 // Saved JSON always has one boolean, IsAllUsers, taken from the checkbox.
                 dynamic ControlValues = new Newtonsoft.Json.Linq.JObject();
                 ControlValues.IsAllUsers = chkIsAllUsers.Checked;
-                string valuesOnScreen = JsonConvert.SerializeObject(ControlValues);
-                return valuesOnScreen;
+                return JsonConvert.SerializeObject(ControlValues);
 
             }
             set
