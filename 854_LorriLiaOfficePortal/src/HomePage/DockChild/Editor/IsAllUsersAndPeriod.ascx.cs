@@ -51,8 +51,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
 				dynamic controlInfo = new Newtonsoft.Json.Linq.JObject();
 				controlInfo.Period = ddlPeriod.SelectedItem.Text;
 				controlInfo.IsAllUsers = chkIsAllUsers.Checked;
-				string result = Newtonsoft.Json.JsonConvert.SerializeObject(controlInfo);
-				return result;
+				return Newtonsoft.Json.JsonConvert.SerializeObject(controlInfo);
 			}
 			set
 			{
