@@ -72,8 +72,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild.Editor
                 // text fills {0}, giving e.g.
                 // {"City":"Paris","Latitude":"48.85","Longitude":"2.35"}. Empty when no city is
                 // picked.
-                string _serviceTypeValue = radInfo.SelectedIndex >= 0 ? string.Format(radInfo.SelectedValue, JsonStringContent(txtSearch.Text.Trim())) : string.Empty;
-                return _serviceTypeValue;
+                return radInfo.SelectedIndex >= 0 ? string.Format(radInfo.SelectedValue, JsonStringContent(txtSearch.Text.Trim())) : string.Empty;
             }
             set
             {
