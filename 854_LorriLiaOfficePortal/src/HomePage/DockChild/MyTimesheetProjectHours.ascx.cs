@@ -43,8 +43,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
             bool useDateRange = GetStartDateEndDateByPeriod(period, ref startDate, ref endDate);
 
             ChartDB cdb = new ChartDB();
-            var dt = cdb.GetChartTimesheetProjectHoursData(SessionSettings.UserId, SessionSettings.GroupId, startDate, endDate, useDateRange);
-            return dt;
+            return cdb.GetChartTimesheetProjectHoursData(SessionSettings.UserId, SessionSettings.GroupId, startDate, endDate, useDateRange);
         }
 
         protected void LoadData()
