@@ -31,8 +31,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
                 ChartPlotArea(dbTable, yAxisColumnName, xAxisColumnName, _chart, _seriesType);
             }
             // Modify Data Table
-            DataTable returnTable = MyData(dbTable, yAxisColumnName, xAxisColumnName, valueColumnName);
-            return returnTable;
+            return MyData(dbTable, yAxisColumnName, xAxisColumnName, valueColumnName);
         }
 
         /// <summary>
