@@ -61,8 +61,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
 			ChartDB oDb = new ChartDB();
 			// Only period is passed to the query; isAllUsers is read from the settings but does
 			// not change what is loaded.
-			DataSet ds = oDb.GetChartTimesheetUserHoursData(SessionSettings.GroupId,this.period);
-			return ds;
+			return oDb.GetChartTimesheetUserHoursData(SessionSettings.GroupId,this.period);
 		}
 		/// <summary>
 		/// Load diagram data and details info
