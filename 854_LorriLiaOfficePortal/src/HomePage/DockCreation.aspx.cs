@@ -67,8 +67,7 @@ namespace LorriLia.OfficePortal.HomePage
         private List<DockConfigInfo> ReadDocksFromConfig()
         {
             var configDocks = dockDb.GetDocksFromConfig("officeportal/dock-types.xml");
-            var dockInfo = configDocks.Where(s => !s.IsAdminOnly || s.IsAdminOnly == SessionSettings.IsAdmin).ToList();
-            return dockInfo;
+            return configDocks.Where(s => !s.IsAdminOnly || s.IsAdminOnly == SessionSettings.IsAdmin).ToList();
         }
 
         private void SetNewPageMode()
@@ -168,8 +167,7 @@ namespace LorriLia.OfficePortal.HomePage
         private DockConfigInfo GetPropertyFromConfig()
         {            
             List<DockConfigInfo> dockConfigInfo = ReadDocksFromConfig();
-            var dockInfo = dockConfigInfo.Find(d => d.DockControlId == dockId);
-            return dockInfo;
+            return dockConfigInfo.Find(d => d.DockControlId == dockId);
 
         }
         private DockInfo GetValuesFromUI()
