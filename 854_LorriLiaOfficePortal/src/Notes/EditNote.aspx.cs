@@ -105,8 +105,7 @@ namespace LorriLia.OfficePortal.Notes
                 },
             };
 
-            var json = Newtonsoft.Json.JsonConvert.SerializeObject(result);
-            return json;
+            return Newtonsoft.Json.JsonConvert.SerializeObject(result);
         }
 
         protected void Page_Load(object sender, EventArgs e)
