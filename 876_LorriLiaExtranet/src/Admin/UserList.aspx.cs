@@ -118,8 +118,7 @@ namespace LorriLia.Extranet.Admin
 
         public string GetUserName(object uName)
         {
-            string userName = System.Convert.ToString(uName);
-            return userName;
+            return System.Convert.ToString(uName);
 
         }
 
