@@ -137,8 +137,7 @@ namespace LorriLia.Extranet.Users.Control
 
             string pubId = Uri.EscapeDataString(Request.QueryString["id"] ?? string.Empty);
             string reqEvTFPath = ocr.AppPath("extranet/users/Control/requestEvent.aspx");
-            string jscript = "javascript:{displayPublishCalendarPopup('" + reqEvTFPath + "?id=" + pubId + "&isPopup=true');}";
-            return jscript;
+            return "javascript:{displayPublishCalendarPopup('" + reqEvTFPath + "?id=" + pubId + "&isPopup=true');}";
         }
 
         #endregion
