@@ -243,8 +243,7 @@ namespace LorriLia.Invoice
             // The id is converted to an int before it goes into the DataTable.Select expression,
             // so only a number enters the filter. No match gives an empty name.
             DataRow[] dr = dtAccounts.Select("accountid= " + Convert.ToInt32(accountid));
-            string accName = (dr.Length == 0) ? String.Empty : dr[0]["name"].ToString();
-            return accName;
+            return (dr.Length == 0) ? String.Empty : dr[0]["name"].ToString();
         }
 
         protected string GetAmount(object dbtot, object dbCur)
@@ -379,8 +378,7 @@ namespace LorriLia.Invoice
         }
 
         protected string[] GetStatus(){
-            string[] status = Enum.GetNames(typeof(Helper.InvoiceStatus));
-            return status;
+            return Enum.GetNames(typeof(Helper.InvoiceStatus));
         }
 
         protected void grdTopRecInvoices_ItemCreated(object sender, GridItemEventArgs e)
