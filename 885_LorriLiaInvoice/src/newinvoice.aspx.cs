@@ -378,8 +378,7 @@ namespace LorriLia.Invoice
 
         protected string GetAccountName(DataRow drow)
         {
-            string m = (drow["name"].ToString() == string.Empty ? drow["screenName"].ToString() : drow["name"].ToString());
-            return m;
+            return (drow["name"].ToString() == string.Empty ? drow["screenName"].ToString() : drow["name"].ToString());
         }
         private void CreatingAjaxSettings()
         {
