@@ -287,14 +287,14 @@ namespace LorriLia.Tracker.Admin
         /// </summary>
         protected bool isMoveUpVisible(object o1, object o2)
         {
-            int num1 = Convert.ToInt32(o1);
-            int num2 = Convert.ToInt32(o2);
+            int orderNumber = Convert.ToInt32(o1);
+            int rowCount = Convert.ToInt32(o2);
             bool retVal = false;
             if (sortOrder != "N")
                 retVal = false;
             else
             {
-                if (num1 == 1)
+                if (orderNumber == 1)
                     retVal = false;
                 else
                     retVal = true;
@@ -304,8 +304,8 @@ namespace LorriLia.Tracker.Admin
 
         protected bool isMoveDownVisible(object o1, object o2)
         {
-            int num1 = Convert.ToInt32(o1);
-            int num2 = Convert.ToInt32(o2);
+            int orderNumber = Convert.ToInt32(o1);
+            int rowCount = Convert.ToInt32(o2);
             bool retVal = false;
             if (sortOrder != "N")
                 retVal = false;
@@ -313,7 +313,7 @@ namespace LorriLia.Tracker.Admin
             {
                 // When the position equals the second value, the item is treated as last and
                 // cannot move down.
-                if (num1 == num2)
+                if (orderNumber == rowCount)
                     retVal = false;
                 else
                     retVal = true;
