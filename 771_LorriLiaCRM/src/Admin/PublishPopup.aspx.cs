@@ -102,7 +102,7 @@ namespace LorriLia.CRM.Admin
 
 		private void RenderFields(ref StringBuilder sb, ref StringBuilder validator )
 		{
-			List<UserInfo> ds1 =  (new UserDB()).GetUsersByGroup(LorriLia.Utils.SortByName.FullName, Convert.ToInt32(SessionSettings.GroupId),
+			List<UserInfo> users =  (new UserDB()).GetUsersByGroup(LorriLia.Utils.SortByName.FullName, Convert.ToInt32(SessionSettings.GroupId),
 																		LorriLia.Utils.UserType.Assignable);
 
 			DataTable dtAssignTo = new DataTable();
@@ -111,7 +111,7 @@ namespace LorriLia.CRM.Admin
 			dtAssignTo.Columns.Add(new DataColumn("emailAddress", System.Type.GetType("System.String")));
 			dtAssignTo.Columns.Add(new DataColumn("name", System.Type.GetType("System.String")));
 			dtAssignTo.Columns.Add(new DataColumn("nameAndEmail", System.Type.GetType("System.String")));
-			foreach (UserInfo userInfo in ds1)
+			foreach (UserInfo userInfo in users)
 			{
 				DataRow dataRow = dtAssignTo.NewRow();
 				dataRow["groupType"] = string.Empty;
