@@ -311,8 +311,8 @@ namespace LorriLia.CRM
                             dbTable[item] = ht[item];
                         }
                     }
-                    int num = new MetaDB().Update(metaEntity, SessionSettings.GroupId, Convert.ToInt32(dbRow[0]), dbTable, SessionSettings.GetConfigureInfo(), out d);
-                    if (num == -1)
+                    int result = new MetaDB().Update(metaEntity, SessionSettings.GroupId, Convert.ToInt32(dbRow[0]), dbTable, SessionSettings.GetConfigureInfo(), out d);
+                    if (result == -1)
                     {
                         dr["status"] = ocr["Failed - Could not insert data"];
                         dtResult.Rows.Add(dr);
@@ -324,15 +324,15 @@ namespace LorriLia.CRM
                 }
                 else
                 {
-                    int num = new MetaDB().Insert(metaEntity, externalId, ht, SessionSettings.UserId, out d);
-                    if (num < 0)
+                    int newId = new MetaDB().Insert(metaEntity, externalId, ht, SessionSettings.UserId, out d);
+                    if (newId < 0)
                     {
                         dr["status"] = ocr["Failed - Could not insert data"];
                         dtResult.Rows.Add(dr);
                     }
                     else if (metaEntity == MetaConstants.MetaEntity.Contact)
                     {
-                        string guidString = string.Format("{0}_{1}", (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ContactsManagement, num);
+                        string guidString = string.Format("{0}_{1}", (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ContactsManagement, newId);
                         MetaDB.RunRule(SessionSettings.GetConfigureInfo(), LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ContactsManagement, ht, new List<string>() { "ContactManagerGrantAccess", "ContactManagerWorkflow" }, guidString);
                     }
                 }
