@@ -164,8 +164,8 @@ namespace LorriLia.Projects
                     List<UserInfo> users = new UserDB().GetUsersByGroup(SortByName.Ascending, SessionSettings.GroupId, UserType.lite, null);
                     ht = MetaConvert.ConvertHashTable(this.dsMeta, ht, users);
                     DateTime dtModified;
-                    int num100 = new MetaDB().Insert(me, externalId, ht, SessionSettings.UserId, out dtModified);
-                    if (num100 < 0)
+                    int newId = new MetaDB().Insert(me, externalId, ht, SessionSettings.UserId, out dtModified);
+                    if (newId < 0)
                     {
                         dr["status"] = ocr["Failed - Could not insert data"];
                         this.dtResult.Rows.Add(dr);
