@@ -317,8 +317,8 @@ namespace LorriLia.TE.Expense
         {
             if (temp.Contains("."))
             {
-                var num = temp.Split('.');
-                if (num[1].Length == 1)
+                var parts = temp.Split('.');
+                if (parts[1].Length == 1)
                 {
                     temp += "0";
                 }
