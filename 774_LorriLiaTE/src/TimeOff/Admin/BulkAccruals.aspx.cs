@@ -161,8 +161,8 @@ namespace LorriLia.TE.TimeOff.Admin
 
                 if (!string.IsNullOrEmpty(ddlAccruals.SelectedValue) && !string.IsNullOrEmpty(effdate))
                 {
-                    int flag = commomDB.InsNewUserAccrual(categoryId, Convert.ToInt32(lbluserId.Text), Convert.ToInt32(ddlAccruals.SelectedValue), Convert.ToDateTime(effdate), SessionSettings.UserId, DateTime.Now, SessionSettings.UserId, DateTime.Now);
-                    if (flag == -1)
+                    int result = commomDB.InsNewUserAccrual(categoryId, Convert.ToInt32(lbluserId.Text), Convert.ToInt32(ddlAccruals.SelectedValue), Convert.ToDateTime(effdate), SessionSettings.UserId, DateTime.Now, SessionSettings.UserId, DateTime.Now);
+                    if (result == -1)
                     {
                         notifyMsg.IsError = true;
                         notifyMsg.Text = "Accrual Policy with same date cannot be saved.";
