@@ -93,7 +93,7 @@ namespace LorriLia.Tracker.Admin
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.issue_tracker_general_concepts.html#issue_tracker.issue_tracker_general_concepts.rules");
             // The menu title is read from item 4 while item 5 is selected above; both indexes
             // depend on the menu's item order.
-            SetFramework(false, 5, menuup.GetMenuItem(4).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl, "");
         }
 
         protected override void OnInit(EventArgs e)
