@@ -62,7 +62,7 @@ namespace LorriLia.Tracker.Admin
             menuup.Id = id;
             menuup.Name = projName;
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.issue_tracker_administration.fixed_fields.html#issue_tracker.issue_tracker_administration.fixed_fields");
-            base.SetFramework(false, 5, menuup.GetMenuItem(1).Text, helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(1).Text, helpurl, "");
         }
 
         private void LoadValues()
