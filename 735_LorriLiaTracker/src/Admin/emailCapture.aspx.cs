@@ -86,7 +86,7 @@ namespace LorriLia.Tracker.Admin
             menuup.Id = id;
             menuup.Name = projName;
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.issue_tracker_administration.email_capture.html#issue_tracker.issue_tracker_administration.email_capture");
-            base.SetFramework(false, 5, menuup.GetMenuItem(7).Text, helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(7).Text, helpurl, "");
         }
 
         private void LoadValues()
