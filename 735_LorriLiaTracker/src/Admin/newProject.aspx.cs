@@ -101,7 +101,7 @@ namespace LorriLia.Tracker.Admin
          this.menuup.SetSeparatorWidth(1);
          this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.using_issue_tracker.html#issue_tracker.using_issue_tracker.binders.creating_binders");
          // The page title is taken from the text of menu item 6, the one selected above.
-         base.SetFramework(false, 5, this.menuup.GetMenuItem(6).Text, helpurl, "");
+         base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, this.menuup.GetMenuItem(6).Text, helpurl, "");
       }
 
       /// <summary>
