@@ -149,7 +149,7 @@ namespace LorriLia.Tracker.Admin
          this.menuup.Id = id;
          this.menuup.Name = projName;
          this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.issue_tracker_administration.options.html#issue_tracker.issue_tracker_administration.options");
-         base.SetFramework(false, 5, this.menuup.GetMenuItem(3).Text, helpurl, "");
+         base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, this.menuup.GetMenuItem(3).Text, helpurl, "");
       }
 
       /// <summary>
