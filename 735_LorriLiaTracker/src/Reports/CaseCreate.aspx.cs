@@ -93,7 +93,7 @@ namespace LorriLia.Tracker.Reports
             menuup.IsAppend = isAppend;
             menuup.CreateQueryString = createQueryString();
             helpurl = Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");
-            base.SetFramework(false, 5, menuup.GetMenuItem(4).Text, helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl, "");
         }
 
         protected string ShowPrivate(object o)
