@@ -77,7 +77,7 @@ namespace LorriLia.Tracker.Reports
 			menuup.CreateQueryString = createQueryString();
 			BusyBoxActivate = false;
 			helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");
-			SetFramework(false, 5, menuup.GetMenuItem(4).Text, helpurl);
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl);
         }
         #endregion
 
