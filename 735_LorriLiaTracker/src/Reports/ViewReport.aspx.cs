@@ -71,7 +71,7 @@ namespace LorriLia.Tracker.Reports
             // The anchor after '#' opens the help page at the section on viewing reports.
             this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.issue_tracker_reports.html#issue_tracker.issue_tracker_reports.viewing_reports");
             // The help url must be built first because it is passed into the page frame here.
-            this.SetFramework(false, 5, "RDL Reports", this.helpurl, string.Empty);
+            this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, "RDL Reports", this.helpurl, string.Empty);
         }
 
         #endregion
