@@ -61,7 +61,7 @@ namespace LorriLia.Tracker.Reports
             menuup.IsAppend = isAppend;
             menuup.CreateQueryString = createQueryString();
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");
-            SetFramework(false, 5, menuup.GetMenuItem(4).Text, helpurl);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl);
 
             reports.pNum = Request.QueryString["pNum"];
             reports.projName = Server.UrlEncode(projName); 
