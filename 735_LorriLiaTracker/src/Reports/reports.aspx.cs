@@ -107,7 +107,7 @@ namespace LorriLia.Tracker.Reports
             menuup.IsAppend = isAppend; // to show proj name in caption
             menuup.CreateQueryString = createQueryString();
             helpurl = Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");
-            SetFramework(false, 5, menuup.GetMenuItem(4).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl, "");
         }
         protected void Page_PreRender(object sender, EventArgs e)
         {
