@@ -74,7 +74,7 @@ namespace LorriLia.Tracker.Reports
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Tracking_Time.html");//set the help url
             // SetFramework takes the caption from menu item 4, so it must run after
             // menuup.Select(4) and the query string are set on the menu.
-            SetFramework(false, 5, menuup.GetMenuItem(4).Text, helpurl, "");//populate the data to the web control
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl, "");//populate the data to the web control
             //populate the backward url to the generic report when the user click back
             genericReport.CancelPath = "tracker/reports/reports.aspx?" + createQueryString();
 
