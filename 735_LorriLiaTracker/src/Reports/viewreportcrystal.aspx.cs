@@ -63,7 +63,7 @@ namespace LorriLia.Tracker.Reports
             menuup.CreateQueryString = createQueryString();
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");//set the help url
             // The caption comes from menu item 4, so this must follow menuup.Select(4).
-            SetFramework(false, 5, menuup.GetMenuItem(4).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl, "");
         }
         #endregion
 
