@@ -37,7 +37,7 @@ namespace LorriLia.Tracker
             menuup.CreateQueryString = createQueryString();
 
             string helpUrl = BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.issue_tracker_reports.html#issue_tracker.issue_tracker_reports.shared_reports");
-            SetFramework(false, 5, menuup.GetMenuItem(4).Text, helpUrl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpUrl, "");
 
             // AppId 14 with SecondaryId "5" selects the shared items of this module. Cancel
             // returns to the reports page with the current list state.
