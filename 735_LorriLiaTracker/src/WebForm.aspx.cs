@@ -39,7 +39,7 @@ namespace LorriLia.Tracker
             menuup.Select(8);
 
             string helpUrl = BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.using_issue_tracker.web_forms.html#issue_tracker.using_issue_tracker.web_forms");
-            SetFramework(false, 5, menuup.GetMenuItem(7).Text, helpUrl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(7).Text, helpUrl, "");
 
             // A missing "pNum" converts to 0, so the list is then scoped to secondary id "0".
             id = Convert.ToInt32(Request.QueryString["pNum"]);
