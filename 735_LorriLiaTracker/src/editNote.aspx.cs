@@ -34,7 +34,7 @@ namespace LorriLia.Tracker {
                 Session.Remove("CaseTitleFromControl");
             }
             this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("notes.using_notes.html#notes.using_notes");
-            base.SetFramework(false, 5, this.ctrlEditNote.IsNew ? this.ocr["New Note"] : this.ocr["Edit Note"], this.helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, this.ctrlEditNote.IsNew ? this.ocr["New Note"] : this.ocr["Edit Note"], this.helpurl, "");
         }
 
         #region Web Form Designer generated code
