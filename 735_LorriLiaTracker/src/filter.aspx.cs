@@ -75,7 +75,7 @@ namespace LorriLia.Tracker {
             hypCancel2.NavigateUrl = ocr.AppPath(retUrl) + "?" + createQueryString();
 
             this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.using_issue_tracker.searching_and_filtering_issues.html#issue_tracker.using_issue_tracker.searching_and_filtering_issues");
-            base.SetFramework(false, 5, this.menuup.GetMenuItem(2).Text, this.helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, this.menuup.GetMenuItem(2).Text, this.helpurl, "");
 
             projectName.Text = Server.HtmlEncode(Server.UrlDecode(projName));
 
