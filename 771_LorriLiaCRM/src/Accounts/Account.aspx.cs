@@ -212,7 +212,7 @@ namespace LorriLia.CRM.Accounts
             starForDetails.ObjectTypeId = (int)MetaConstants.GetObjectTypeFromEntity(mqs.Me);
             PopUpUrl = ocr.AppPath(String.Format("desktop/task/SpentTime.aspx?objectId={0}&objectTypeId={1}&&from={2}", mqs.PrimaryKey, (int)ObjectType.Company, "clockEdit"));
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("accounts.using_accounts.viewing_account_details.html#accounts.using_accounts.viewing_account_details");
-            SetFramework(false, 24, menuup.GetMenuItem(2).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.AccountManager, menuup.GetMenuItem(2).Text, helpurl, "");
         }
         
         /// <summary>
