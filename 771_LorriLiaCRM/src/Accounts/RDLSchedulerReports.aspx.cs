@@ -32,7 +32,7 @@ namespace LorriLia.CRM.Accounts
 			menuup.Select(4);
 			ocr = new OCResources();
 			helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("accounts.using_accounts.account_reports.html#accounts.using_accounts.account_reports.scheduled_reports");
-			SetFramework(false, 24, "Scheduled Reports", helpurl, "");
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.AccountManager, "Scheduled Reports", helpurl, "");
             hypCancel.NavigateUrl = ocr.AppPath("crm/accounts/rdlreports.aspx?mid=11&eid=" + SessionSettings.GroupId.ToString());
 		}
 
