@@ -125,7 +125,7 @@ namespace LorriLia.CRM.Accounts
 				ViewState["isFirst"] = true;
 			}
 			helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("accounts.using_accounts.account_reports.html#accounts.using_accounts.account_reports.creating_reports");
-			SetFramework(false, 24, menuup.GetMenuItem(4).Text, helpurl, "");
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.AccountManager, menuup.GetMenuItem(4).Text, helpurl, "");
 		}
 
 
