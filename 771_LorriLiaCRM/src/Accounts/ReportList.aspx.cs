@@ -75,7 +75,7 @@ namespace LorriLia.CRM.Accounts
 			menuup.ExternalId = externalId;
 			menuup.ExternalId = externalId;
 			helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("accounts.using_accounts.account_reports.html#accounts.using_accounts.account_reports.category__accounts");
-			SetFramework(false, 24, menuup.GetMenuItem(4).Text, helpurl, "");
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.AccountManager, menuup.GetMenuItem(4).Text, helpurl, "");
 
 		}
 
