@@ -22,7 +22,7 @@ namespace LorriLia.CRM.Accounts
 			menuup.Select(4);
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("accounts.using_accounts.account_reports.html#accounts.using_accounts.account_reports.shared_reports");
 
-            SetFramework(false, 24, menuup.GetMenuItem(6).Text, "", "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.AccountManager, menuup.GetMenuItem(6).Text, "", "");
 
 			eItemCtrl.AppId = 14;
 			eItemCtrl.SecondaryId = 24.ToString();
