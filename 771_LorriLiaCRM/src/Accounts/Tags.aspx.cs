@@ -29,7 +29,7 @@ namespace LorriLia.CRM.Accounts
         {
             menuup.Select(7);
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("accounts.using_accounts.viewing_account_details.html#accounts.using_accounts.viewing_account_details.account_tags");
-            this.SetFramework(false, 24, ocr["Accounts - Tags"], helpurl, "");
+            this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.AccountManager, ocr["Accounts - Tags"], helpurl, "");
         }
 
         protected override void OnInit(EventArgs e)
