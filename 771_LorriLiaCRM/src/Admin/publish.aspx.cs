@@ -86,7 +86,7 @@ namespace LorriLia.CRM.Admin
 		
 			FillOutput();
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("contacts.contacts_administration.web_forms.html#contacts.contacts_administration.web_forms");
-			SetFramework(false,22,menuup.GetMenuItem(5).Text,helpurl,string.Empty);
+			SetFramework(false,(int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ContactManager,menuup.GetMenuItem(5).Text,helpurl,string.Empty);
 		}
 
 		private bool IsDisplayChecked(DataRow dataRow)
