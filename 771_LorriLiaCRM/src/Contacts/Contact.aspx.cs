@@ -341,7 +341,7 @@ namespace LorriLia.CRM.Contacts
 
             menuup.ExternalId = metaQueryString.ExternalId;
             helpurl = Constants.GetHelpUrl("contacts.using_contacts.viewing_contact_details.html#contacts.using_contacts.viewing_contact_details");
-            base.SetFramework(false, 22, menuup.GetMenuItem(3).Text, helpurl, string.Empty);
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ContactManager, menuup.GetMenuItem(3).Text, helpurl, string.Empty);
 
             ConvertIsVisible();
             InitializePhoto(rwda.IsWrite);
