@@ -110,7 +110,7 @@ namespace LorriLia.CRM.Contacts
             menuup.Select(4);
 			BusyBoxActivate = false;
             this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Contacts.Using_Contacts.Creating_Reports.html");
-            this.SetFramework(false, 22, ocr["Contacts - Report"], this.helpurl, string.Empty);
+            this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ContactManager, ocr["Contacts - Report"], this.helpurl, string.Empty);
 			// The month list is only filled on the first request and relies on view state to
 			// survive postbacks; report data is only loaded on postback.
 			if(IsPostBack)
