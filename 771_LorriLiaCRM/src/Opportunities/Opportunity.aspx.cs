@@ -195,7 +195,7 @@ namespace LorriLia.CRM.Opportunities
             starForDetails.ObjectId = mqs.PrimaryKey;
             starForDetails.ObjectTypeId = (int)MetaConstants.GetObjectTypeFromEntity(mqs.Me);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("opportunities.html#opportunities.understanding_lorrilia_opportunities.overview");
-            this.SetFramework(false, 28, this.menuup.GetMenuItem(2).Text, helpurl,
+            this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Opportunities, this.menuup.GetMenuItem(2).Text, helpurl,
                              "");
         }
 
