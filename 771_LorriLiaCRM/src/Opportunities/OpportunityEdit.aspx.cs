@@ -76,7 +76,7 @@ namespace LorriLia.CRM.Opportunities
         {
             btnBack.NavigateUrl = cancelUrl;
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("opportunities.using_opportunities.html#opportunities.using_opportunities.editing_opportunities"); ;
-            this.SetFramework(false, 28, ocr["Edit Opportunities"], helpurl,
+            this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Opportunities, ocr["Edit Opportunities"], helpurl,
                              "");
         }
 
