@@ -98,7 +98,7 @@ namespace LorriLia.Projects
             menuup.SetImageUrl(3, ocr.ImagePath("buttonbar/view.png"));
             menuup.SetNavigateUrl(3, string.Empty);
             helpurl = Constants.GetHelpUrl("projects.using_projects.viewing_account_details.html#projects.using_projects.viewing_account_details.modifying_account_lists");
-            SetFramework(false, 29, menuup.GetMenuItem(3).Text, helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Projects, menuup.GetMenuItem(3).Text, helpurl, string.Empty);
            
             if (!IsPostBack)
             {
