@@ -67,7 +67,7 @@ namespace LorriLia.Projects.Admin
             menuup.Select(3);
             helpurl =
                 LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("projects.using_projects.html#projects.using_projects.allocating_users");
-            SetFramework(false, 29, menuup.GetMenuItem(3).Text, helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Projects, menuup.GetMenuItem(3).Text, helpurl, string.Empty);
             list2List.LeftTitle = "Available Users";
             list2List.RightTitle = "Allocated Users";
         }
