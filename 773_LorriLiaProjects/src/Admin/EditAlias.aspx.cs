@@ -72,7 +72,7 @@ namespace LorriLia.Projects.Admin
             helpurl =
                 LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("expenses.expense_administration.editing_fields_to_create_aliases.html#expenses.expense_administration.editing_fields_to_create_aliases");
             // The title comes from menu item 2, while item 1 is the one selected.
-            SetFramework(false, 7, menuup.GetMenuItem(2).Text, helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport, menuup.GetMenuItem(2).Text, helpurl, string.Empty);
         }
 
         protected void Save()
