@@ -71,7 +71,7 @@ namespace LorriLia.Projects
             appid = 24;
 
             this.helpurl = Constants.GetHelpUrl(helplink);
-            SetFramework(false, 29, menuup.GetMenuItem(5).Text, this.helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Projects, menuup.GetMenuItem(5).Text, this.helpurl, string.Empty);
 
             menuup.Select(5);
             menuup.Hide(3);
