@@ -156,7 +156,7 @@ namespace LorriLia.Projects
 
             }
             Helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("projects.using_projects.viewing_project_details.html#projects.using_projects.viewing_project_details.modifying_a_project");
-            base.SetFramework(false, 29, ocr["Edit project"], Helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Projects, ocr["Edit project"], Helpurl, "");
         }
         #endregion
 
