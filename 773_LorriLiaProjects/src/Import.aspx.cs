@@ -96,7 +96,7 @@ namespace LorriLia.Projects
             this.menuup.Hide(3);
             this.menuup.Select(5);
             helpurl = Constants.GetHelpUrl("contacts.using_contacts.syncing_contacts.html#contacts.using_contacts.syncing_contacts");
-            SetFramework(false, 29, menuup.GetMenuItem(5).Text, helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Projects, menuup.GetMenuItem(5).Text, helpurl, string.Empty);
         }
 
         protected void Page_PreRender(object sender, EventArgs e)
