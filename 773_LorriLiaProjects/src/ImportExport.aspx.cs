@@ -69,7 +69,7 @@ namespace LorriLia.Projects
             helplink = "Accounts.Using_Accounts.Importing_and_Exporting_Accounts.html";
            
             this.helpurl = Constants.GetHelpUrl(helplink);
-            SetFramework(false, 29, this.menuup.GetMenuItem(5).Text, this.helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Projects, this.menuup.GetMenuItem(5).Text, this.helpurl, string.Empty);
 
             this.eiExportCsv.ImageUrl = ocr.ImagePath("icons/medium/csv.png");
             this.eiImportCsv.ImageUrl = ocr.ImagePath("icons/medium/csv.png");
