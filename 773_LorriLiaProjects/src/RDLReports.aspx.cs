@@ -58,7 +58,7 @@ namespace LorriLia.Projects
             menuup.Select(5);
             base.BusyBoxActivate = true;
             this.helpurl = Constants.GetHelpUrl("projects.project_reports.html#projects.project_reports");
-            SetFramework(false, 29, accSync, helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Projects, accSync, helpurl, string.Empty);
             this.hypAddReport.NavigateUrl = "javascript:void(0);";
             this.hypAddReport.Attributes.Add("onclick", GetNavigationURL());
             this.hypScheduledReports.NavigateUrl = ocr.AppPath("projects/rdlschedulereports.aspx");
