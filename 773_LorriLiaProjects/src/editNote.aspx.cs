@@ -37,7 +37,7 @@ namespace LorriLia.Projects
         protected void Page_Load(object sender, EventArgs e)
         {
             helpurl = Constants.GetHelpUrl("notes.using_notes.html#notes.using_notes");
-            base.SetFramework(false, 29, this.ctrlEditNote.IsNew ? ocr["New Note"] : ocr["Edit Note"], this.helpurl, string.Empty);
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Projects, this.ctrlEditNote.IsNew ? ocr["New Note"] : ocr["Edit Note"], this.helpurl, string.Empty);
         }
 
         private bool IsLocalUrl(string url)
