@@ -34,7 +34,7 @@ namespace LorriLia.Projects
             this.menuup.Select(5);
             ocr = new OCResources();
             helpurl = Constants.GetHelpUrl("projects.project_reports.html#projects.project_reports");
-            SetFramework(false, 29, "Scheduled Reports", helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Projects, "Scheduled Reports", helpurl, string.Empty);
             this.hypCancel.NavigateUrl = ocr.AppPath("projects/RDLReports.aspx");
         }
 
