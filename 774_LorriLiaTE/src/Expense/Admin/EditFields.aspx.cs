@@ -81,7 +81,7 @@ namespace LorriLia.TE.Expense.Admin
             menuup.Select(2);
 
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("expenses.expense_administration.editing_fields_to_create_aliases.html#expenses.expense_administration.editing_fields_to_create_aliases");
-            SetFramework(false, 7, menuup.GetMenuItem(2).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport, menuup.GetMenuItem(2).Text, helpurl, "");
         }
 
         /// <summary>
