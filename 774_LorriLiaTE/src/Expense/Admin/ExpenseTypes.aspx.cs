@@ -117,7 +117,7 @@ namespace LorriLia.TE.Expense.Admin
             menuup.Select(1);
             
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("expenses.expense_administration.html#expenses.expense_administration.adding_expense_types");
-            SetFramework(false, 7, menuup.GetMenuItem(1).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport, menuup.GetMenuItem(1).Text, helpurl, "");
         }
 
         /// <summary>
