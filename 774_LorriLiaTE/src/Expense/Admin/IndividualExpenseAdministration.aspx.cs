@@ -53,7 +53,7 @@ namespace LorriLia.TE.Expense.Admin
             menuup.Select(5);
 
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("expenses.expense_administration.managing_users_expense_sheets.html#expenses.expense_administration.managing_users_expense_sheets");
-            SetFramework(false, 7, menuup.GetMenuItem(5).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport, menuup.GetMenuItem(5).Text, helpurl, "");
         }
 
         #region Web Form Designer generated code
