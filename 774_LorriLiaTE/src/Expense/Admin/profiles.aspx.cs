@@ -222,7 +222,7 @@ namespace LorriLia.TE.Expense.Admin
 			// rebuilt on each request.
 			menuup.Select(2);
             helpurl = Constants.GetHelpUrl("expenses.expense_administration.setting_up_expense_profiles.html#expenses.expense_administration.setting_up_expense_profiles");
-            base.SetFramework(false, 7, menuup.GetMenuItem(3).Text, helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport, menuup.GetMenuItem(3).Text, helpurl, "");
 			// Runs on every request, after the postback-only loading above, so in the standard
 			// edition these locked values always win over the stored profile and are what a save
 			// writes back.
