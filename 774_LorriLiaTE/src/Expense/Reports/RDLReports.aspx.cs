@@ -41,7 +41,7 @@ namespace LorriLia.TE.Expense.Reports
             BusyBoxActivate = true;
             menuup.Select(4);
             this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("expenses.generating_expense_reports.html#expenses.generating_expense_reports");
-            this.SetFramework(false, 7, "RDL Reports", this.helpurl, string.Empty);
+            this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport, "RDL Reports", this.helpurl, string.Empty);
             // The link itself goes nowhere; the onclick script opens the wizard.
             hypAddReport.NavigateUrl = "javascript:void(0);";
             hypAddReport.Attributes.Add("onclick", GetNavigationURL());
