@@ -54,7 +54,7 @@ namespace LorriLia.TE.TimeOff.Admin
 
 
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.time_off_administration.category.html#time_off.time_off_administration.category");
-            this.SetFramework(true, 32, menuup.GetMenuItem((int)TimeOffAdmin.Category).Text, helpurl, "");
+            this.SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, menuup.GetMenuItem((int)TimeOffAdmin.Category).Text, helpurl, "");
 
         }
         public void LoadList()
