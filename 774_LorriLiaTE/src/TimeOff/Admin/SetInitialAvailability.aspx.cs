@@ -71,7 +71,7 @@ namespace LorriLia.TE.TimeOff.Admin
             hypCancel1.NavigateUrl = "javascript:void(0);";
             btnSave.SetConfirmAlert("Changes in availability will reset time Offs and accrual calculations. Continue?");
             btnTopSave.SetConfirmAlert("Changes in availability will reset time Offs and accrual calculations. Continue?");
-            SetFramework(false, 32, "Set Initial Availability", LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.time_off_administration.category.html"), string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, "Set Initial Availability", LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.time_off_administration.category.html"), string.Empty);
             if (!IsPostBack)
             {
                 DataTable category = commonDB.GetPayrollCategoryDetails(SessionSettings.UserId, SessionSettings.GroupId, categoryId).Tables[0];
