@@ -54,7 +54,7 @@ namespace LorriLia.TE.TimeOff.Admin
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_administration.setting_up_workflow_routing.html#timesheet.timesheet_administration.setting_up_workflow_routing");
             // The application id passed here is the literal 8, while other pages cast a
             // Constants.ApplicationType value.
-            SetFramework(false, 8, menuup.GetMenuItem(1).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuup.GetMenuItem(1).Text, helpurl, "");
         }
 
         protected string getCancelUrl()
