@@ -42,7 +42,7 @@ namespace LorriLia.TE.TimeOff.Reports
             menuup.Select((int)TimeOffMenu.Reports);
             ocr = new OCResources();
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.time_off_reports.html#time_off.time_off_reports");
-            this.SetFramework(false, 32, "Scheduled Reports", helpurl, "");
+            this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, "Scheduled Reports", helpurl, "");
             hypCancel.NavigateUrl = ocr.AppPath("te/Timeoff/reports/rdlreports.aspx");
         }
 
