@@ -37,7 +37,7 @@ namespace LorriLia.TE.TimeOff.Reports
 
             menuup.Select((int)TimeOffMenu.Reports);
             string helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.time_off_reports.html#time_off.time_off_reports");
-            this.SetFramework(false, 32, menuup.GetMenuItem((int)TimeOffMenu.Reports).Text, helpurl, "");
+            this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, menuup.GetMenuItem((int)TimeOffMenu.Reports).Text, helpurl, "");
 
             eItemCtrl.AppId = 14;
             eItemCtrl.SecondaryId = 32.ToString();
