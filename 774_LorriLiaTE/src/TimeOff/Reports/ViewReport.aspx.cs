@@ -51,7 +51,7 @@ namespace LorriLia.TE.TimeOff.Reports
             menuup.Select((int)TimeOffMenu.Reports);
 
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.time_off_reports.html#time_off.time_off_reports");
-            this.SetFramework(false, 32, "RDL Reports", helpurl, "");
+            this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, "RDL Reports", helpurl, "");
 
         }
 
