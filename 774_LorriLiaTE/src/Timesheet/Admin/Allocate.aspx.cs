@@ -77,7 +77,7 @@ namespace LorriLia.TE.Timesheet.Admin
             hypAllocateUser.NavigateUrl = ocr.AppPath(string.Format("projects/admin/allocateuser.aspx?appType={0}",
                                                                     ApplicationType.Timesheet));
             helpurl = Constants.GetHelpUrl("timesheet.timesheet_administration.allocating_projects.html#timesheet.timesheet_administration.allocating_projects");
-            SetFramework(false, 8, "Allocate Projects", helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, "Allocate Projects", helpurl, "");
         }
 
         protected void btnNext_Command(object sender, CommandEventArgs e)
