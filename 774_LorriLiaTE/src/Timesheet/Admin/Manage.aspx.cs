@@ -46,7 +46,7 @@ namespace LorriLia.TE.Timesheet.Admin
         {
             menuup.Select(7);
             helpurl =LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_administration.managing_users_timesheets.html#timesheet.timesheet_administration.managing_users_timesheets");
-            SetFramework(false,8, "Manage Individual Timesheet",helpurl,"");
+            SetFramework(false,(int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, "Manage Individual Timesheet",helpurl,"");
         }
 
 		#region Web Form Designer generated code
