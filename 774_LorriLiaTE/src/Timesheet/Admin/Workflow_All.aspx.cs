@@ -46,7 +46,7 @@ namespace LorriLia.TE.Timesheet.Admin
 		{
             menuup.Select(3);
            helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_administration.setting_up_workflow_routing.html#timesheet.timesheet_administration.setting_up_workflow_routing");  
-           SetFramework(false, 8, menuup.GetMenuItem(4).Text, helpurl,"");
+           SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuup.GetMenuItem(4).Text, helpurl,"");
       }
 		protected string getCancelUrl()
 		{
