@@ -62,7 +62,7 @@ namespace LorriLia.TE.Timesheet.Admin
                 this.menuTimeOff.Select(2);
                 helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.time_off_administration.category.html");
 
-                SetFramework(false, 8, menuTimeOff.GetMenuItem(2).Text, helpurl, "");
+                SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuTimeOff.GetMenuItem(2).Text, helpurl, "");
 
             }
             else
@@ -71,7 +71,7 @@ namespace LorriLia.TE.Timesheet.Admin
                 menuup.Select(6);
                 helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_administration.defining_payroll_categories.html#timesheet.timesheet_administration.defining_payroll_categories");  
 
-                SetFramework(false, 8, menuup.GetMenuItem(7).Text, helpurl, "");
+                SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuup.GetMenuItem(7).Text, helpurl, "");
             }
 		}
 
