@@ -114,7 +114,7 @@ namespace LorriLia.TE.Timesheet.Admin
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_administration.configuring_billing_rates.html#timesheet.timesheet_administration.configuring_billing_rates");  
 
             // If the menu label is changed the index need to be changed as well with wf.		
-            SetFramework(false, 8, menuup.GetMenuItem(5).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuup.GetMenuItem(5).Text, helpurl, "");
 		}
 
 		protected string GetUserFullName(object lastName, object firstName)
