@@ -29,7 +29,7 @@ namespace LorriLia.TE.Timesheet.Admin
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_administration.adding_service_items.html#timesheet.timesheet_administration.adding_service_items");
 
 
-            SetFramework(false, 8, menuup.GetMenuItem(1).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuup.GetMenuItem(1).Text, helpurl, "");
         }
 
 
