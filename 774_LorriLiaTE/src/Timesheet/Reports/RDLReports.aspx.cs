@@ -58,7 +58,7 @@ namespace LorriLia.TE.Timesheet.Reports {
             base.BusyBoxActivate = true;
             
             this.helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_reports.html#timesheet.timesheet_reports");
-			SetFramework(false, 8, "RDL Reports", this.helpurl, "");
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, "RDL Reports", this.helpurl, "");
             
             // The add button does not navigate; its onclick opens the wizard window instead.
             hypAddReport.NavigateUrl = "javascript:void(0);";
