@@ -47,7 +47,7 @@ namespace LorriLia.TE.Timesheet.Reports {
 
 			// help urls
             this.helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_reports.html#timesheet.timesheet_reports.viewing_reports");
-			SetFramework(false, 8, "RDL Reports", this.helpurl, "");
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, "RDL Reports", this.helpurl, "");
 		}
 
         #region Web Form Designer generated code
