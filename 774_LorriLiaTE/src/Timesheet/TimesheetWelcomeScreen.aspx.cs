@@ -63,7 +63,7 @@ namespace LorriLia.TE.Timesheet {
             menuup.Show(1);
 
             this.helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.html#timesheet.understanding_lorrilia_timesheet.welcome_screen");
-            SetFramework(false, 8, menuup.GetMenuItem(2).Text, this.helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuup.GetMenuItem(2).Text, this.helpurl, "");
 
             if (!this.Page.IsPostBack) {
                 ProfileDB prodb = new ProfileDB();
