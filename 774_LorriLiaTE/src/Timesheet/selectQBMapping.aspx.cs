@@ -125,7 +125,7 @@ namespace LorriLia.TE.Timesheet
             menuup.Select(4);
 
             helpurl = Constants.GetHelpUrl(@"timesheet.timesheet_import_export.html#timesheet.timesheet_import_export.exporting_timesheets.quickbooks_iif_files");
-            SetFramework(false, 8, ocr["Export Quickbooks"], helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, ocr["Export Quickbooks"], helpurl, "");
         }
 
         #region Private methods
