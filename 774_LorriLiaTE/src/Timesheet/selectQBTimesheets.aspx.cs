@@ -54,7 +54,7 @@ namespace LorriLia.TE.Timesheet
             menuup.Select(3);
             
             helpurl = Constants.GetHelpUrl(@"timesheet.timesheet_import_export.html#timesheet.timesheet_import_export.exporting_timesheets.quickbooks_iif_files");
-            SetFramework(false, 8, ocr["Export Quickbooks"], helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, ocr["Export Quickbooks"], helpurl, "");
         }
 
         protected void OnPreviousCommand(object source, System.Web.UI.WebControls.CommandEventArgs e)
