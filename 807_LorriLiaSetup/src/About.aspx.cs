@@ -30,7 +30,7 @@ namespace LorriLia.Setup
             // The first argument is false and 998 is passed through unchanged. The title comes
             // from the resource lookup, so it follows the user's language, and the help topic is
             // the setup overview.
-            SetFramework(false,998, ocr["About LorriLia"],"LorriLia_Setup.Overview.html",string.Empty);        
+            SetFramework(false,(int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Setup, ocr["About LorriLia"],"LorriLia_Setup.Overview.html",string.Empty);        
 		}
         #region Web Form Designer generated code
         protected override void OnInit(EventArgs e)
