@@ -69,7 +69,7 @@ namespace LorriLia.OfficePortal.Alert
 
 			helpurl = Constants.GetHelpUrlProxy("index.html");
 			
-			SetFramework(true, 15, menuup.GetMenuItem(menuItem).Text, helpurl, "");
+			SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Alerts, menuup.GetMenuItem(menuItem).Text, helpurl, "");
 		}
 		#endregion
 
