@@ -72,7 +72,7 @@ namespace LorriLia.OfficePortal.Alert
 
 			helpurl = Constants.GetHelpUrlProxy("index.html");
 			
-			SetFramework(false, 15, menuup.GetMenuItem(2).Text, helpurl, "");
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Alerts, menuup.GetMenuItem(2).Text, helpurl, "");
 		}
 		public void OnButSendClick(object source, System.EventArgs e)
 		{
