@@ -42,7 +42,7 @@ namespace LorriLia.OfficePortal.Announcement
             lblCreatedDate.Text = ocr["Created Date:"] + cdt.ToString(DateTimeConst.MediumDateTimeFormat);
          
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("announcements.using_announcements.html#announcements.using_announcements");
-            SetFramework(false, 18, "Announce Detail",helpurl,"");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Announcements, "Announce Detail",helpurl,"");
         }
    protected void Page_Init(object sender, EventArgs e)
         {
