@@ -31,7 +31,7 @@ namespace LorriLia.OfficePortal.Announcement
             }
             menuup.Select(3);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("announcements.using_announcements.html#announcements.using_announcements");
-            SetFramework(false, 18, menuup.GetMenuItem(3).Text,helpurl,"");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Announcements, menuup.GetMenuItem(3).Text,helpurl,"");
         }
 
 
