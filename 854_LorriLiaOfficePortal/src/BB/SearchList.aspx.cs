@@ -55,7 +55,7 @@ namespace LorriLia.OfficePortal.BB
             menuup.Hide(2);
             menuup.Hide(3);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("forums.using_forums.html#forums.using_forums.searching_forums");
-            SetFramework(false, 9, "Search Forums", helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.BulletinBoard, "Search Forums", helpurl, "");
             hypCancel.NavigateUrl = ocr.AppPath("officeportal/bb/newSearch.aspx");
         }
         protected void loadSearchGrid()
