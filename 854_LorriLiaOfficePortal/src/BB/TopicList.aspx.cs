@@ -91,7 +91,7 @@ namespace LorriLia.OfficePortal.BB
             menuup.Hide(2);
             menuup.SetNavigateUrl(3, getNewTopicUrl());
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("forums.using_forums.html#forums.using_forums");
-            SetFramework(false, 9, "Search Forums", helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.BulletinBoard, "Search Forums", helpurl, "");
             notFound.RedirectUrl = getNewTopicUrl();
         }
         protected void Page_PreRender(object sender, System.EventArgs e)
