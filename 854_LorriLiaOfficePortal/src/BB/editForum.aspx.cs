@@ -76,7 +76,7 @@ namespace LorriLia.OfficePortal.BB
 			menuup.Hide(3);
 
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("forums.using_forums.html#forums.using_forums");
-            SetFramework(false, 9, "Edit Forum", helpurl, "" );
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.BulletinBoard, "Edit Forum", helpurl, "" );
 		}
 
 		private void loadBusinessLayer()
