@@ -90,7 +90,7 @@ namespace LorriLia.OfficePortal.BB
 			menuup.Hide(2);
              
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("forums.using_forums.html#forums.using_forums.reply_to_a_topic");
-            SetFramework(false, 9, menuup.GetMenuItem(3).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.BulletinBoard, menuup.GetMenuItem(3).Text, helpurl, "");
 		}
 
 		protected void sLenDescription(Object Sender, ServerValidateEventArgs args)
