@@ -73,7 +73,7 @@ namespace LorriLia.OfficePortal.GroupBookmark
             labErrorValidator.Visible = false;
 
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("Bookmarks.Using_Bookmarks.Add_a_Bookmark.html");
-            SetFramework(false, 3, menuup.GetMenuItem(2).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.GroupBookmark, menuup.GetMenuItem(2).Text, helpurl, "");
         }
 
 		private void LoadCategory()
