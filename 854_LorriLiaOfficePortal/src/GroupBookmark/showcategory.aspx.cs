@@ -66,7 +66,7 @@ namespace LorriLia.OfficePortal.GroupBookmark
 
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("Bookmarks.html");
             
-            SetFramework(true, 3, menuup.GetMenuItem(1).Text, helpurl, "");
+            SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.GroupBookmark, menuup.GetMenuItem(1).Text, helpurl, "");
 		}
 
         protected void Page_PreRender(object sender, EventArgs e)
