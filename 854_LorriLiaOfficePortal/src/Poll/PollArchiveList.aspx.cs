@@ -45,7 +45,7 @@ namespace LorriLia.OfficePortal.Poll
             }
             menuup.Select(3);
             helpurl = Constants.GetHelpUrl("Polls.Using_Polls.Archive_a_Poll.html");
-            SetFramework(false, 16, menuup.GetMenuItem(3).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Polls, menuup.GetMenuItem(3).Text, helpurl, "");
         }
 
         #region Web Form Designer generated code
