@@ -46,7 +46,7 @@ namespace LorriLia.OfficePortal.Poll
             }
             menuup.Select(1);
             helpurl = Constants.GetHelpUrl("Polls.Using_Polls.Access_Polls.html");
-            SetFramework(true, 16, menuup.GetMenuItem(1).Text, helpurl, "");
+            SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Polls, menuup.GetMenuItem(1).Text, helpurl, "");
         }
 
         #region Web Form Designer generated code
