@@ -76,7 +76,7 @@ namespace LorriLia.OfficePortal.Poll
             lblNotVoted.Text = showMember(usersNotVoted);
             rowNotVoted.Visible = ((anonymity == "Y" ? 0 : 1) == 1);
             helpurl = Constants.GetHelpUrl("Polls.Using_Polls.html");
-            SetFramework(false, 16, "Result", helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Polls, "Result", helpurl, "");
         }
 
         private bool isPollOpen(DateTime cDate)
