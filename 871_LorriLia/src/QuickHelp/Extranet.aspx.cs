@@ -40,7 +40,7 @@ namespace LorriLia.QuickHelp
 				lnk.Visible = false;
 
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("General_Information.About_LorriLia.html#General_Information.About_LorriLia.The_LorriLia_Components.Extranet");
-			SetFramework(false, 23, ocr["Extranet Quick Help"], helpurl);
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CustomerPortal, ocr["Extranet Quick Help"], helpurl);
 
 			imgQuickStart.ImageUrl = ocr.ImagePath("icons/medium/quickstart.gif");
 			hypQuickStart.NavigateUrl = ocr.DocsAppPath("output/QuickSetup/extranet.pdf");
