@@ -40,7 +40,7 @@ namespace LorriLia.QuickHelp
 				lnk.Visible = false;
 
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("General_Information.About_LorriLia.html#General_Information.About_LorriLia.The_LorriLia_Components.Issue_Tracker");
-			SetFramework(false, 5, ocr["Issue Tracker Quick Help"], helpurl);
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, ocr["Issue Tracker Quick Help"], helpurl);
 
 			imgQuickStart.ImageUrl = ocr.ImagePath("icons/medium/quickstart.gif");
 			hypQuickStart.NavigateUrl = ocr.DocsAppPath("output/QuickSetup/issue.pdf");
