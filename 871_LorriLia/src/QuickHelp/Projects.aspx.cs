@@ -37,7 +37,7 @@ namespace LorriLia.QuickHelp
 				lnk.Visible = false;
 
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("General_Information.About_LorriLia.html#General_Information.About_LorriLia.The_LorriLia_Components.Projects");
-			SetFramework(false, 29, ocr["Project Quick Help"], helpurl);
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Projects, ocr["Project Quick Help"], helpurl);
 		}
 
 		/// <summary>
