@@ -37,7 +37,7 @@ namespace LorriLia.QuickHelp
 				lnk.Visible = false;
 
 			helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("LorriLia_Setup.html");
-			SetFramework(false, 998, ocr["Setup Quick Help"], helpurl);
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Setup, ocr["Setup Quick Help"], helpurl);
 		}
 
 		/// <summary>
