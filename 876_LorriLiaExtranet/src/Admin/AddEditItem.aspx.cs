@@ -40,7 +40,7 @@ namespace LorriLia.Extranet.Admin
             {
                 string helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("calendar.accessing_and_using_calendar.share.html#calendar.accessing_and_using_calendar.share");
                 
-                base.SetFramework(false, 1, "", helpurl, "");
+                base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Calendar, "", helpurl, "");
             }
         }
         #endregion
