@@ -130,7 +130,7 @@ namespace LorriLia.Extranet.Admin
                 LoadData();
 
             helpurl = Constants.GetHelpUrl("extranet.administration_of_extranet_options.html");
-            SetFramework(false, 23, ocr["Add User"], helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CustomerPortal, ocr["Add User"], helpurl, "");
         }
 
         protected void lbStylesheetReset_Click(object sender, EventArgs e)
