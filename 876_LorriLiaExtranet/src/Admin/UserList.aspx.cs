@@ -43,7 +43,7 @@ namespace LorriLia.Extranet.Admin
             ocr = new OCResources();
             menuup.Select(1);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("extranet.understanding_extranet.html#extranet.understanding_extranet");
-            SetFramework(true, 23, "User List", helpurl, "");
+            SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CustomerPortal, "User List", helpurl, "");
             grdItems.Columns[2].HeaderText = ocr["Name"];
             grdItems.Columns[3].HeaderText = ocr["Email"];
             grdItems.Columns[4].HeaderText = ocr["Active**"];
