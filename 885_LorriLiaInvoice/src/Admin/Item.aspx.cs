@@ -51,7 +51,7 @@ namespace LorriLia.Invoice.Admin
 		{
 			// Put user code to initialize the page here
             string pageUrl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("invoices.invoice_administration.items.html#invoices.invoice_administration.items");
-            this.SetFramework(false, 31, this.menuup.GetMenuItem(6).Text, pageUrl, "");
+            this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Invoices, this.menuup.GetMenuItem(6).Text, pageUrl, "");
 		}
 
 		#region Event Handler
