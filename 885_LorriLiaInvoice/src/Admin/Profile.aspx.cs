@@ -120,7 +120,7 @@ namespace LorriLia.Invoice.Admin
 			this.Page.Form.Attributes.Add("onclick", "HideToolTip();");
 			// Put user code to initialize the page here
             string pageUrl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("invoices.invoice_administration.html#invoices.invoice_administration.profile");
-            this.SetFramework(false, 31, this.menuup.GetMenuItem(1).Text, pageUrl, "");
+            this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Invoices, this.menuup.GetMenuItem(1).Text, pageUrl, "");
 
 			if (!IsPostBack)
 			{
