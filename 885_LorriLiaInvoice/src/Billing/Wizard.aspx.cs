@@ -110,7 +110,7 @@ namespace LorriLia.Invoice.Billing
         protected void Page_Init(object sender, EventArgs e)
         {
             string helpUrl = Constants.GetHelpUrl("invoices.using_invoices.billing.html#invoices.using_invoices.billing");
-            SetFramework(false, 31, this.menuup.GetMenuItem(1).Text, helpUrl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Invoices, this.menuup.GetMenuItem(1).Text, helpUrl, "");
         }
 
 
