@@ -79,7 +79,7 @@ namespace LorriLia.Invoice
             const string helpLink = "invoices.using_invoices.viewing_an_invoice.html#invoices.using_invoices.viewing_an_invoice.archiving_invoice";
             string HelpUrl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl(helpLink);
 
-            SetFramework(false, 31, menuup.GetMenuItem(1).Text,HelpUrl,"");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Invoices, menuup.GetMenuItem(1).Text,HelpUrl,"");
 		}
 
 
