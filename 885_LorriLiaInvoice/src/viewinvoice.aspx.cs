@@ -246,7 +246,7 @@ namespace LorriLia.Invoice
 		{
 			Page.Form.Attributes.Add("onclick", "HideToolTip();");
 			var helpUrl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("invoices.using_invoices.viewing_an_invoice.html#invoices.using_invoices.viewing_an_invoice");
-			SetFramework(false, 31, menuup.GetMenuItem((int)Constants.MenuType.Invoices).Text, helpUrl, "");
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Invoices, menuup.GetMenuItem((int)Constants.MenuType.Invoices).Text, helpUrl, "");
 			menuup.Focus();
 		}
 
