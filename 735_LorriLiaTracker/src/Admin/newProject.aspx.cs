@@ -90,7 +90,7 @@ namespace LorriLia.Tracker.Admin
       protected void Page_Load(object sender, EventArgs e)
       {
          // Menu item numbers here refer to the tracker menu control, not the admin Menus control.
-         this.menuup.Select(6);
+         this.menuup.Select((int)OCProducts.IssuesMenu.NewBinder);
          this.menuup.Hide(2);
          this.menuup.Hide(3);
          this.menuup.Hide(4);
@@ -101,7 +101,7 @@ namespace LorriLia.Tracker.Admin
          this.menuup.SetSeparatorWidth(1);
          this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.using_issue_tracker.html#issue_tracker.using_issue_tracker.binders.creating_binders");
          // The page title is taken from the text of menu item 6, the one selected above.
-         base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, this.menuup.GetMenuItem(6).Text, helpurl, "");
+         base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, this.menuup.GetMenuItem((int)OCProducts.IssuesMenu.NewBinder).Text, helpurl, "");
       }
 
       /// <summary>
