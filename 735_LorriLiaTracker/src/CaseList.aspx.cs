@@ -152,7 +152,7 @@ namespace LorriLia.Tracker
 
             hypCreateFilter.NavigateUrl = GetCreateFilterUrl();
 
-            menuup.Select(2);
+            menuup.Select((int)OCProducts.IssuesMenu.IssueList);
             menuup.IsAppend = isAppend;
             if (ddlFilterBy.SelectedItem != null)
             {
@@ -161,7 +161,7 @@ namespace LorriLia.Tracker
             menuup.CreateQueryString = createQueryString();
 
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.using_issue_tracker.html#issue_tracker.using_issue_tracker.viewing_list_of_issues");
-            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(2).Text, helpurl, string.Empty);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem((int)OCProducts.IssuesMenu.IssueList).Text, helpurl, string.Empty);
 
             btnList.AddNavigateUrl = ocr.AppPath("tracker/editCase.aspx?" + createQueryString() + "&mode=new");
             btnList.ImportNavigateUrl = ocr.AppPath("tracker/ImportExport.aspx?" + createQueryString());
