@@ -89,11 +89,11 @@ namespace LorriLia.Tracker.Reports
             hypNewReport.NavigateUrl = GetNewUrl();
             
             // Index 4 is used for both the selection and the page title, so change them together.
-            menuup.Select(4);
+            menuup.Select((int)OCProducts.IssuesMenu.Reports);
             menuup.IsAppend = isAppend;
             menuup.CreateQueryString = createQueryString();
             helpurl = Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");
-            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem((int)OCProducts.IssuesMenu.Reports).Text, helpurl, "");
         }
 
         protected string ShowPrivate(object o)
