@@ -112,11 +112,11 @@ namespace LorriLia.Tracker.Reports
             filter.Me = me;
             filter.ExternalId = externalId;
 
-			menuup.Select(4);
+			menuup.Select((int)OCProducts.IssuesMenu.Reports);
 			menuup.IsAppend = isAppend;
 			menuup.CreateQueryString = createQueryString();
 			helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");
-			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl);
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem((int)OCProducts.IssuesMenu.Reports).Text, helpurl);
 		}
 
 		private void Page_PreRender(object sender, System.EventArgs e)
