@@ -72,12 +72,12 @@ namespace LorriLia.Tracker.Reports
                 LoadExportList();
 
 
-			menuup.Select(4);
+			menuup.Select((int)OCProducts.IssuesMenu.Reports);
 			menuup.IsAppend = isAppend;
 			menuup.CreateQueryString = createQueryString();
 			BusyBoxActivate = false;
 			helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");
-			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl);
+			SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem((int)OCProducts.IssuesMenu.Reports).Text, helpurl);
         }
         #endregion
 
