@@ -57,11 +57,11 @@ namespace LorriLia.Tracker.Reports
 			string projName=Request.QueryString["projName"];
 			loc71.Text = Server.HtmlEncode(Server.UrlDecode(projName)); 
 
-            menuup.Select(4);
+            menuup.Select((int)OCProducts.IssuesMenu.Reports);
             menuup.IsAppend = isAppend;
             menuup.CreateQueryString = createQueryString();
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");
-            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl);
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem((int)OCProducts.IssuesMenu.Reports).Text, helpurl);
 
             reports.pNum = Request.QueryString["pNum"];
             reports.projName = Server.UrlEncode(projName); 
