@@ -102,11 +102,11 @@ namespace LorriLia.Tracker.Reports
                 ddlSortList.SelectedIndex = -1;
                 loadValues();
             }
-            menuup.Select(4);
+            menuup.Select((int)OCProducts.IssuesMenu.Reports);
             menuup.IsAppend = isAppend; // to show proj name in caption
             menuup.CreateQueryString = createQueryString();
             helpurl = Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");
-            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem((int)OCProducts.IssuesMenu.Reports).Text, helpurl, "");
 
         }
         /// <summary>
