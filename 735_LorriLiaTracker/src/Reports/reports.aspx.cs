@@ -103,11 +103,11 @@ namespace LorriLia.Tracker.Reports
             if (ddlGroup.SelectedItem != null)
                 showReport((TrackerFieldsNameId)Convert.ToInt32(ddlGroup.SelectedItem.Value));
             //menu item is 'reports'
-            menuup.Select(4);
+            menuup.Select((int)OCProducts.IssuesMenu.Reports);
             menuup.IsAppend = isAppend; // to show proj name in caption
             menuup.CreateQueryString = createQueryString();
             helpurl = Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");
-            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem((int)OCProducts.IssuesMenu.Reports).Text, helpurl, "");
         }
         protected void Page_PreRender(object sender, EventArgs e)
         {
