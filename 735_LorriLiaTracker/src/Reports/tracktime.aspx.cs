@@ -67,14 +67,14 @@ namespace LorriLia.Tracker.Reports
         protected void Page_Load(object sender, System.EventArgs e)
         {
             this.BusyBoxActivate = false;
-            menuup.Select(4);
+            menuup.Select((int)OCProducts.IssuesMenu.Reports);
             menuup.IsAppend = isAppend; // to show proj name in caption
             loc71.Text = Server.HtmlEncode(Server.UrlDecode(projName));//caption
             menuup.CreateQueryString = createQueryString();
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Tracking_Time.html");//set the help url
             // SetFramework takes the caption from menu item 4, so it must run after
-            // menuup.Select(4) and the query string are set on the menu.
-            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl, "");//populate the data to the web control
+            // menuup.Select((int)OCProducts.IssuesMenu.Reports) and the query string are set on the menu.
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem((int)OCProducts.IssuesMenu.Reports).Text, helpurl, "");//populate the data to the web control
             //populate the backward url to the generic report when the user click back
             genericReport.CancelPath = "tracker/reports/reports.aspx?" + createQueryString();
 
