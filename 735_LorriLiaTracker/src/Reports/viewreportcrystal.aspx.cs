@@ -57,13 +57,13 @@ namespace LorriLia.Tracker.Reports
         protected void Page_Load(object sender, System.EventArgs e)
         {            
             this.BusyBoxActivate = false;
-            menuup.Select(4);
+            menuup.Select((int)OCProducts.IssuesMenu.Reports);
             menuup.IsAppend = isAppend; // to show proj name in caption
             loc71.Text = Server.HtmlEncode(Server.UrlDecode(projName));//caption
             menuup.CreateQueryString = createQueryString();
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("Issue_Tracker.Using_Issue_Tracker.Reports.html");//set the help url
-            // The caption comes from menu item 4, so this must follow menuup.Select(4).
-            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpurl, "");
+            // The caption comes from menu item 4, so this must follow menuup.Select((int)OCProducts.IssuesMenu.Reports).
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem((int)OCProducts.IssuesMenu.Reports).Text, helpurl, "");
         }
         #endregion
 
