@@ -33,11 +33,11 @@ namespace LorriLia.Tracker
             ocr = new LorriLia.Utils.OCResources();
 
 
-            menuup.Select(4);
+            menuup.Select((int)OCProducts.IssuesMenu.Reports);
             menuup.CreateQueryString = createQueryString();
 
             string helpUrl = BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.issue_tracker_reports.html#issue_tracker.issue_tracker_reports.shared_reports");
-            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(4).Text, helpUrl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem((int)OCProducts.IssuesMenu.Reports).Text, helpUrl, "");
 
             // AppId 14 with SecondaryId "5" selects the shared items of this module. Cancel
             // returns to the reports page with the current list state.
