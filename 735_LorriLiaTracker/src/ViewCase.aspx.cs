@@ -77,7 +77,7 @@ namespace LorriLia.Tracker
             menuup.CreateQueryString = createQueryString();
 
             string helpUrl = BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.using_issue_tracker.html#issue_tracker.using_issue_tracker.viewing_list_of_issues");
-            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem(3).Text, helpUrl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, menuup.GetMenuItem((int)OCProducts.IssuesMenu.NewIssue).Text, helpUrl, "");
         }
 
         #region Web Form Designer generated code
