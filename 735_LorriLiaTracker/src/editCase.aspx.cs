@@ -64,11 +64,11 @@ namespace LorriLia.Tracker {
 
             this.menuup.IsAppend = this.isAppend;
             this.menuup.Mode = this.mode;
-            this.menuup.Select(3);
+            this.menuup.Select((int)OCProducts.IssuesMenu.NewIssue);
             this.menuup.CreateQueryString = createQueryString();
 
             this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl(mode == "edit" ? "issue_tracker.using_issue_tracker.editing_issues.html#issue_tracker.using_issue_tracker.editing_issues" : "issue_tracker.using_issue_tracker.html#issue_tracker.using_issue_tracker.creating_issues");
-            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, this.menuup.GetMenuItem(3).Text, this.helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, this.menuup.GetMenuItem((int)OCProducts.IssuesMenu.NewIssue).Text, this.helpurl, "");
         }
 
         #region Web Form Designer generated code
