@@ -68,14 +68,14 @@ namespace LorriLia.Tracker {
             }
 
             base.Page_Load(sender, e);
-            this.menuup.Select(2);
+            this.menuup.Select((int)OCProducts.IssuesMenu.IssueList);
             this.menuup.IsAppend = this.isAppend;
             this.menuup.CreateQueryString = createQueryString();
             this.btnBack.NavigateUrl = ocr.AppPath(retUrl) + "?" + createQueryString();
             hypCancel2.NavigateUrl = ocr.AppPath(retUrl) + "?" + createQueryString();
 
             this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("issue_tracker.using_issue_tracker.searching_and_filtering_issues.html#issue_tracker.using_issue_tracker.searching_and_filtering_issues");
-            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, this.menuup.GetMenuItem(2).Text, this.helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker, this.menuup.GetMenuItem((int)OCProducts.IssuesMenu.IssueList).Text, this.helpurl, "");
 
             projectName.Text = Server.HtmlEncode(Server.UrlDecode(projName));
 
