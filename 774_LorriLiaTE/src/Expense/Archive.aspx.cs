@@ -22,9 +22,9 @@ namespace LorriLia.TE.Expense
 
 		protected void Page_Load(object sender, EventArgs e)
 		{
-			menuup.Select(5);
+			menuup.Select((int)MenuItem.Archived);
 			helpurl = Constants.GetHelpUrl("expenses.using_expense.html#expenses.using_expense.archiving_expenses");
-			SetFramework(false, (int)Constants.ApplicationType.TE, menuup.GetMenuItem(5).Text, helpurl);
+			SetFramework(false, (int)Constants.ApplicationType.TE, menuup.GetMenuItem((int)MenuItem.Archived).Text, helpurl);
 		}
 
 		protected void Page_PreRender(object sender, EventArgs e)
