@@ -50,11 +50,11 @@ namespace LorriLia.TE.Expense
 
         protected void Page_Load(Object sender, EventArgs e)
         {
-            menuup.Select(7);
+            menuup.Select((int)MenuItem.AutoApprove);
 
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("expenses.expense_administration.setting_up_expense_profiles.html#expenses.expense_administration.setting_up_expense_profiles");
             SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense,
-                                              menuup.GetMenuItem(7).Text, helpurl, "");
+                                              menuup.GetMenuItem((int)MenuItem.AutoApprove).Text, helpurl, "");
             
         } 
 
