@@ -52,9 +52,9 @@ namespace LorriLia.TE.Expense
         }
         protected void Page_Load(object sender, EventArgs e)
         {
-            menuup.Select(3);
+            menuup.Select((int)MenuItem.Export);
             helpurl = Constants.GetHelpUrl("expenses.exporting_expenses.html#expenses.exporting_expenses.csv_bulk_expense");
-            this.SetFramework(false, (int)Constants.ApplicationType.Expense, menuup.GetMenuItem(1).Text, helpurl, "");
+            this.SetFramework(false, (int)Constants.ApplicationType.Expense, menuup.GetMenuItem((int)MenuItem.List).Text, helpurl, "");
             lblHdrMsg.Text = ocr["Bulk Expense Export"];
             //Process Back Link
             csvMapping.CancelUrl = ocr.AppPath(@"te/expense/selectExpenses.aspx") + "?type=B";
