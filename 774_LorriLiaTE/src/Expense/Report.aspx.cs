@@ -87,10 +87,10 @@ namespace LorriLia.TE.Expense
             // The admin-only table is hidden for other users on every request, including
             // postbacks.
             tblAdminOnlyLinks.Visible = LorriLia.Utils.SessionSettings.IsAdmin;
-            menuup.Select(4);
+            menuup.Select((int)MenuItem.Reports);
             this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl( "expenses.generating_expense_reports.html#expenses.generating_expense_reports");
             // The page title comes from menu item 4, the same item that is selected above.
-            base.SetFramework(false, (int)Constants.ApplicationType.EXPENSE, this.menuup.GetMenuItem(4).Text, this.helpurl, "");
+            base.SetFramework(false, (int)Constants.ApplicationType.EXPENSE, this.menuup.GetMenuItem((int)MenuItem.Reports).Text, this.helpurl, "");
         }
 
         #region Web Form Designer generated code
