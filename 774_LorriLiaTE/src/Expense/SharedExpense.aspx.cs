@@ -19,10 +19,10 @@ namespace LorriLia.TE.Expense
         {
             ocr = new OCResources();
 
-            menuup.Select(4);
+            menuup.Select((int)MenuItem.Reports);
 
             string helpurl = Constants.GetHelpUrl("expenses.generating_expense_reports.html#expenses.generating_expense_reports.shared_reports");
-            this.SetFramework(false, (int)Constants.ApplicationType.Expense, menuup.GetMenuItem(9).Text, helpurl, "");
+            this.SetFramework(false, (int)Constants.ApplicationType.Expense, menuup.GetMenuItem((int)MenuItem.SharedReports).Text, helpurl, "");
             eItemCtrl.AppId = (int)Constants.ApplicationType.Report;
             eItemCtrl.SecondaryId = ((int)Constants.ApplicationType.Expense).ToString();
             eItemCtrl.CancelUrl = ocr.AppPath(@"TE/Expense/reports/rdlreports.aspx");
