@@ -58,10 +58,10 @@ namespace LorriLia.TE.Expense
 
         protected void Page_Load(Object sender, EventArgs e)
         {
-            menuup.Select(6);
+            menuup.Select((int)MenuItem.Reimbursements);
             helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("expenses.using_expense.html#expenses.using_expense.reimbursements");
             SetFramework(false,(int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense,
-                menuup.GetMenuItem(6).Text,helpurl,"calculatesum()");
+                menuup.GetMenuItem((int)MenuItem.Reimbursements).Text,helpurl,"calculatesum()");
             loadData();
         }
         #endregion
