@@ -56,15 +56,15 @@ namespace LorriLia.TE.Expense
             helpurl = FrameworkConstants.GetHelpUrl("expenses.using_expense.searching_expenses.html#expenses.using_expense.searching_expenses");
             if (type == "R")
             {
-                menuup.Select(8);
+                menuup.Select((int)MenuItem.Search);
                 lblHdrMsg.Text = ocr["Individual Expense Report: (From "] + Request.QueryString["fd"] + ocr[" To "] + Request.QueryString["td"] + ")";
             }
             else
             {
-                menuup.Select(3);
+                menuup.Select((int)MenuItem.Export);
                 lblHdrMsg.Text = ocr["Individual Expense Export"];
             }
-            SetFramework(false, (int)FrameworkConstants.ApplicationType.Expense, menuup.GetMenuItem(1).Text, helpurl, "");
+            SetFramework(false, (int)FrameworkConstants.ApplicationType.Expense, menuup.GetMenuItem((int)MenuItem.List).Text, helpurl, "");
         }
 
         protected string GetWeekStartDate(object o)
