@@ -55,7 +55,7 @@ namespace LorriLia.TE.Expense
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            menuup.Select(6);
+            menuup.Select((int)MenuItem.Reimbursements);
             helpurl = Constants.GetHelpUrl("expenses.using_expense.html#expenses.using_expense.reimbursements");
             if (!capability.IsAllowed)
             {
@@ -74,7 +74,7 @@ namespace LorriLia.TE.Expense
                     userItem.Selected = true;
                 }
             }
-            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense, menuup.GetMenuItem(6).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense, menuup.GetMenuItem((int)MenuItem.Reimbursements).Text, helpurl, "");
         }
         #endregion
 
