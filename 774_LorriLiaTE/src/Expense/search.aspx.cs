@@ -36,10 +36,10 @@ namespace LorriLia.TE.Expense
         }
         protected void Page_Load(object sender, EventArgs e)
         {
-            menuup.Select(8);
+            menuup.Select((int)MenuItem.Search);
 
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("expenses.using_expense.searching_expenses.html#expenses.using_expense.searching_expenses");
-            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense, menuup.GetMenuItem(8).Text, helpurl,"");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Expense, menuup.GetMenuItem((int)MenuItem.Search).Text, helpurl,"");
         }
         #endregion
         #region Private Variables
