@@ -93,9 +93,9 @@ namespace LorriLia.TE.Expense
 
         protected void Page_Load(object sender, System.EventArgs e)
         {
-            menuup.Select(3);
+            menuup.Select((int)MenuItem.Export);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl( "expenses.exporting_expenses.html#expenses.exporting_expenses");
-            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.EXPENSE, menuup.GetMenuItem(3).Text, this.helpurl, "");
+            base.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.EXPENSE, menuup.GetMenuItem((int)MenuItem.Export).Text, this.helpurl, "");
 
 
         }
