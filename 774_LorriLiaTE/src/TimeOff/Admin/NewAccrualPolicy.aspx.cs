@@ -57,7 +57,7 @@ namespace LorriLia.TE.TimeOff.Admin
             ocr = new OCResources();
             imgDetailsProrate.InnerHtml = imgDetailsCalculated.InnerHtml = "<i class=\"icon-oc-help ImgIcon\"></i>";
             todb = new TimeOffDB();
-            menuup.Select(2);
+            menuup.Select((int)TimeOffAdmin.Category);
             string redirectPath;
 
             if (!string.IsNullOrEmpty(Request.QueryString["id"]))
@@ -109,7 +109,7 @@ namespace LorriLia.TE.TimeOff.Admin
                 }
             }
             string helpurl = BusinessLayer.Framework.Constants.GetHelpUrl("time_off.time_off_administration.category.html#time_off.time_off_administration.category");
-            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, menuup.GetMenuItem(2).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, menuup.GetMenuItem((int)TimeOffAdmin.Category).Text, helpurl, "");
             if (!capability.IsAllowed)
             {
                 free.Capability = capability;
