@@ -50,11 +50,11 @@ namespace LorriLia.TE.TimeOff.Admin
         }
         protected void Page_Load(object sender,EventArgs e)
         {
-            menuup.Select(1);
+            menuup.Select((int)TimeOffAdmin.AssignApprover);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_administration.setting_up_workflow_routing.html#timesheet.timesheet_administration.setting_up_workflow_routing");
             // The application id passed here is the literal 8, while other pages cast a
             // Constants.ApplicationType value.
-            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuup.GetMenuItem(1).Text, helpurl, "");
+            SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuup.GetMenuItem((int)TimeOffAdmin.AssignApprover).Text, helpurl, "");
         }
 
         protected string getCancelUrl()
