@@ -24,7 +24,7 @@ namespace LorriLia.TE.TimeOff
             listCtrl.IsShowFilterPanelBar = false;
             listCtrl.IsShowTaskPanelBar = false;
             listCtrl.IsForcedMonthView = true;
-            menuup.Select(3);
+            menuup.Select((int)TimeOffMenu.Calendar);
 
             string helpUrl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.using_time_off.html#time_off.using_time_off.time_off_calendar");
 
