@@ -140,7 +140,7 @@ namespace LorriLia.TE.TimeOff
             if (isFromCategoryList == "Y")
             {
                 menuup.Visible = true;
-                menuup.Select(1);
+                menuup.Select((int)TimeOffMenu.List);
 
                 hypCancel.NavigateUrl = ocr.AppPath(String.Format("TE/TimeOff/List.aspx?pageType=myRequests"));
             }
