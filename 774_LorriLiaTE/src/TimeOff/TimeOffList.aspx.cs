@@ -196,19 +196,19 @@ namespace LorriLia.TE.TimeOff
                     btnList.Visible = true;
                     btnMyTimeOff.Visible = true;
                     btnDelete.Visible = true;
-                    menuup.Select(1);
+                    menuup.Select((int)TimeOffMenu.List);
                     break;
                 case "archive":
                     btnDelete.Visible = true;
                     btnRestore.Visible = true;
                     btnList.Visible = false;
                     btnMyTimeOff.Visible = true;
-                    menuup.Select(3);
+                    menuup.Select((int)TimeOffMenu.Calendar);
                     break;
                 case "approve":
                     btnList.Visible = false;
                     btnMyTimeOff.Visible = false;
-                    menuup.Select(4);
+                    menuup.Select((int)TimeOffMenu.Reports);
                     break;
                 default:
                     break;
