@@ -61,7 +61,7 @@ namespace LorriLia.CRM
             string cmode = Request.QueryString["cmode"] == "new" ? "New" : "Edit";
             noteCtrl.IsNew = cmode == "New";
 
-            //for bug #42935 : Closed tasks allow notes to be added (new) - user having no write access cannot add note even if new
+            //Closed tasks allow notes to be added (new) - user having no write access cannot add note even if new
             if (noteCtrl.IsNew)
             {
                 // This check runs for new notes only, and admins pass it whatever their access.
