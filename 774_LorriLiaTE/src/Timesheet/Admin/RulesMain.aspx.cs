@@ -48,7 +48,7 @@ namespace LorriLia.TE.Timesheet.Admin
             // done the rule id checks in other page
             appId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet;
             btnBack.NavigateUrl = ocr.AppPath("te/timesheet/inoutbox.aspx");
-            //#7644 - Timesheet: Admin shows two choices to navigate payroll.
+            //Timesheet: Admin shows two choices to navigate payroll.
             // for payment in page Rules
             hypNext.NavigateUrl = ocr.AppPath("te/timesheet/admin/payroll.aspx");
             // -1 for the secondary and user ids scopes the rules to the whole group, not to a
