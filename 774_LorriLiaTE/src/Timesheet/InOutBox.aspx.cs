@@ -199,7 +199,7 @@ namespace LorriLia.TE.Timesheet
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.using_timesheet.html#timesheet.using_timesheet.inboxoutbox_portlet");
             SetFramework(true, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuup.GetMenuItem(2).Text, helpurl);
             btnList.AddNavigateUrl = ocr.AppPath(string.Format("TE/Timesheet/newTimesheet.aspx?orgid={0}&isNew=", orgId.ToString()));
-            btnList.ImportNavigateUrl = ocr.AppPath(string.Format("TE/Timesheet/sync.aspx?orgid={0}&isNew=", orgId.ToString()));//#1746
+            btnList.ImportNavigateUrl = ocr.AppPath(string.Format("TE/Timesheet/sync.aspx?orgid={0}&isNew=", orgId.ToString()));
 
             if (!IsPostBack && (Request.QueryString["rts"] != null))//1269
             {
