@@ -30,7 +30,7 @@ namespace LorriLia.TE.Timesheet
 			buttonBar.ApplicationName = ocr["Timesheet"];
 			buttonBar.AddFontButton(1, ocr["Welcome"], "icon-oc-home buttonBarIcon", ocr.AppPath("te/timesheet/TimesheetWelcomeScreen.aspx"));
 			buttonBar.AddFontButton(2, ocr["List"], "icon-oc-list buttonBarIcon", ocr.AppPath("te/timesheet/inoutbox.aspx?isWelcomeScreen=false"));
-            buttonBar.AddFontButtonHighlight(3, ocr["New"], "icon-oc-add buttonBarIcon", ocr.AppPath("te/timesheet/newtimesheet.aspx"));//#1355
+            buttonBar.AddFontButtonHighlight(3, ocr["New"], "icon-oc-add buttonBarIcon", ocr.AppPath("te/timesheet/newtimesheet.aspx"));
             buttonBar.AddFontButton(4, ocr["Import/Export"], "icon-oc-import-export buttonBarIcon", ocr.AppPath("te/timesheet/sync.aspx"));
 			string reportsUrl = (ocr.IsMediumOrLowTrust()) ? ocr.AppPath("general/mediumtrustwarning.aspx") : ocr.AppPath("te/timesheet/reports/rdlreports.aspx");
 			buttonBar.AddFontButton(5, ocr["Reports"], "icon-oc-report buttonBarIcon", reportsUrl);
@@ -62,7 +62,7 @@ namespace LorriLia.TE.Timesheet
 			else
 				Show(9);
 
-            if (SessionSettings.IsAllowed(AccessFunction.TIMESHEET_UPLOAD_AND_IMPORT))//#898 and ticket 2377//#1746
+            if (SessionSettings.IsAllowed(AccessFunction.TIMESHEET_UPLOAD_AND_IMPORT))
 				Show(4);
 			else
 				Hide(4);
