@@ -63,7 +63,7 @@ namespace LorriLia.Tracker
         /// </summary>
         private void LoadData()
         {
-            DataTable features = new ExtranetDb().GetFeaturesByAppId(5);
+            DataTable features = new ExtranetDb().GetFeaturesByAppId((int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker);
             List<string> list = new List<string>();
 
             foreach (DataRow row in features.Rows)
