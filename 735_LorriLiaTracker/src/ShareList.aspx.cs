@@ -41,7 +41,7 @@ namespace LorriLia.Tracker
 
             // AppId 14 with SecondaryId "5" selects the shared items of this module. Cancel
             // returns to the reports page with the current list state.
-            eItemCtrl.AppId = 14;
+            eItemCtrl.AppId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Reports;
             eItemCtrl.SecondaryId = 5.ToString();
             eItemCtrl.IsPublicEnabled = true;
             // The base path already ends in "?", so the query string from createQueryString is
