@@ -45,7 +45,7 @@ namespace LorriLia.Tracker
             id = Convert.ToInt32(Request.QueryString["pNum"]);
             projName = Request.QueryString["projName"];
 
-            eItemCtrl.AppId = 5;           
+            eItemCtrl.AppId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker;           
             eItemCtrl.SecondaryId = id.ToString();
             eItemCtrl.CancelUrl = ocr.AppPath("tracker/caselist.aspx?" + createQueryString());
             eItemCtrl.IsPublicEnabled = true;
