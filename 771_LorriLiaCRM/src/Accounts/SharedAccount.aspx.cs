@@ -24,7 +24,7 @@ namespace LorriLia.CRM.Accounts
 
             SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.AccountManager, menuup.GetMenuItem(6).Text, "", "");
 
-			eItemCtrl.AppId = 14;
+			eItemCtrl.AppId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Reports;
 			eItemCtrl.SecondaryId = 24.ToString();
 			eItemCtrl.IsPublicEnabled = true;
 			eItemCtrl.CancelUrl = ocr.AppPath("crm/accounts/rdlreports.aspx?mid=11&eid=" + SessionSettings.GroupId.ToString());
