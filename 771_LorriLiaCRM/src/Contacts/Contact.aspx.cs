@@ -153,7 +153,7 @@ namespace LorriLia.CRM.Contacts
 
             children.Mqs = tagLinks.Mqs = metaQueryString;
             children.FormName = "crmForm";
-            children.ApplicationId = 22;
+            children.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ContactManager;
             children.ParentObject = MetaConstants.GetObjectTypeFromEntity(metaQueryString.Me);
 
             menuup.Show(3);
