@@ -31,7 +31,7 @@ namespace LorriLia.CRM.Opportunities
             var helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("opportunities.using_opportunities.opportunities_reports.html#opportunities.using_opportunities.opportunities_reports.shared_reports");
             // The page title is the text of menu item 6.
             SetFramework(false, (int)AccessFunction.Opportunities, menuup.GetMenuItem(6).Text, helpurl, "");
-            eItemCtrl.AppId = 14;
+            eItemCtrl.AppId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Reports;
             // The secondary id is the Opportunities access function number, passed as a string.
             eItemCtrl.SecondaryId = ((int)Utils.AccessFunction.Opportunities).ToString();
             eItemCtrl.IsPublicEnabled = true;
