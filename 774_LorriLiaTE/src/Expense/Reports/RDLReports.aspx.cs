@@ -56,7 +56,7 @@ namespace LorriLia.TE.Expense.Reports
             hypSharedReports.NavigateUrl = ocr.AppPath("te/expense/sharedexpense.aspx");
 
             // Keep this app id the same as the 7 used for the category string and the wizard.
-            repGrids.AppId = 7;
+            repGrids.AppId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport;
         }
 
         protected string GetNavigationURL()
