@@ -80,7 +80,7 @@ namespace LorriLia.TE.TimeOff.Reports
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.time_off_reports.html#time_off.time_off_reports");
             this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, "RDL Reports", helpurl, "");
 
-            repGrids.AppId = 32;
+            repGrids.AppId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff;
         }
 
         #endregion
