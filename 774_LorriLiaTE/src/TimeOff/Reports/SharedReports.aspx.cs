@@ -39,7 +39,7 @@ namespace LorriLia.TE.TimeOff.Reports
             string helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("time_off.time_off_reports.html#time_off.time_off_reports");
             this.SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.TimeOff, menuup.GetMenuItem((int)TimeOffMenu.Reports).Text, helpurl, "");
 
-            eItemCtrl.AppId = 14;
+            eItemCtrl.AppId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Reports;
             eItemCtrl.SecondaryId = 32.ToString();
             eItemCtrl.CancelUrl = ocr.AppPath("TE/TimeOff/reports/rdlreports.aspx");
         }
