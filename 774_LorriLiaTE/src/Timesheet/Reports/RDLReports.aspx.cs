@@ -72,7 +72,7 @@ namespace LorriLia.TE.Timesheet.Reports {
             this.hypScheduledReports.NavigateUrl = this.ocr.AppPath("te/timesheet/rdlschedulereports.aspx");
             this.hypSharedReports.NavigateUrl = this.ocr.AppPath("te/timesheet/sharedtimesheet.aspx");
 
-            this.repGrids.AppId = 8;
+            this.repGrids.AppId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet;
         }
 
         /// <summary>
