@@ -30,7 +30,7 @@ namespace LorriLia.TE.Timesheet
             SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuup.GetMenuItem(9).Text, helpurl);
             // AppId and SecondaryId pick which shared items eItemCtrl lists; they are set on every
             // load, postbacks included.
-            eItemCtrl.AppId = 14;
+            eItemCtrl.AppId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Reports;
             eItemCtrl.SecondaryId = 8.ToString();
             eItemCtrl.CancelUrl = ocr.AppPath("TE/Timesheet/reports/rdlreports.aspx");
         }
