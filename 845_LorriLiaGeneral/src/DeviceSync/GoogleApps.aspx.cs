@@ -118,7 +118,7 @@ namespace LorriLia.General.DeviceSync
             cmbFolderCombobox.DataValueField = "Id";
             cmbFolderCombobox.DataBind();
             var folderCollection = cmbFolderCombobox.Items;
-            folderCollection.Insert(0, new Telerik.Web.UI.RadComboBoxItem("", ((int)Constants.NotAvailable).ToString()));
+            folderCollection.Insert(0, new Telerik.Web.UI.RadComboBoxItem("", Constants.NotAvailable.ToString()));
         }
 
         protected void grdGoogleDomainUsers_ItemDataBound(object sender, Telerik.Web.UI.GridItemEventArgs e)
@@ -204,7 +204,7 @@ namespace LorriLia.General.DeviceSync
         {
           
             _deviceSyncDb = new DeviceSyncDB();
-            int deviceId = (int)Constants.NotAvailable;
+            int deviceId = Constants.NotAvailable;
             
             SyncPolicy syncPolicy;
 
@@ -212,7 +212,7 @@ namespace LorriLia.General.DeviceSync
             string refreshToken = string.Empty;
             accesstoken = _googleAuthorize.AccessToken;
             refreshToken = _googleAuthorize.RefreshToken;
-            if (cmbCalendarFolder.SelectedValue != ((int)Constants.NotAvailable).ToString() || cmbContactFolder.SelectedValue != ((int)Constants.NotAvailable).ToString())
+            if (cmbCalendarFolder.SelectedValue != Constants.NotAvailable.ToString() || cmbContactFolder.SelectedValue != Constants.NotAvailable.ToString())
             {
                 deviceId = _deviceSyncDb.InsertSyncDeviceInfo(SessionSettings.UserId, SessionSettings.GroupId, "Google", "Google", SessionSettings.EmailAddress,
                                                             refreshToken, SessionSettings.UserId, DateTime.Now);
@@ -224,7 +224,7 @@ namespace LorriLia.General.DeviceSync
 
         private void InsertEvents(int deviceId, SyncPolicy syncPolicy, string accessToken)
         {
-            if (cmbCalendarFolder.SelectedValue !=  ((int)Constants.NotAvailable).ToString())
+            if (cmbCalendarFolder.SelectedValue !=  Constants.NotAvailable.ToString())
             {
                 InsertOrUpdateSyncFolder(deviceId, OCServiceType.Events);
                 InsertSyncOptions(syncPolicy, OCServiceType.Events);
@@ -234,7 +234,7 @@ namespace LorriLia.General.DeviceSync
 
         private void InsertContacts(int deviceId, SyncPolicy syncPolicy)
         {
-            if (cmbContactFolder.SelectedValue != ((int)Constants.NotAvailable).ToString())
+            if (cmbContactFolder.SelectedValue != Constants.NotAvailable.ToString())
             {
                 InsertOrUpdateSyncFolder(deviceId, OCServiceType.Contact);
                 InsertSyncOptions(syncPolicy, OCServiceType.Contact);
