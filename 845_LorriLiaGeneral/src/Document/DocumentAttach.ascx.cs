@@ -169,8 +169,7 @@ namespace LorriLia.General.Document{
             if (File.Exists(health))
             {
                 var encodedString = BaseConversion.ToBase64String(health);
-                var thumbnailUrl = Ocr.AppPath(string.Format("general/binaryImage.aspx?id={0}&type=site", encodedString));
-                return thumbnailUrl;
+                return Ocr.AppPath(string.Format("general/binaryImage.aspx?id={0}&type=site", encodedString));
             }
 
             var extension = Path.GetExtension(name.Trim());
