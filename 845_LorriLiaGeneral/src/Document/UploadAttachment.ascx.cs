@@ -102,8 +102,7 @@ namespace LorriLia.General.Document
 
         private string GetTextBoxValue(UploadedFile file)
         {
-            string textBoxValue = (ShowFileNotes == false) ? string.Empty : file.GetFieldValue("TextBox") ?? string.Empty;
-            return textBoxValue;
+            return (ShowFileNotes == false) ? string.Empty : file.GetFieldValue("TextBox") ?? string.Empty;
         }
 
         public string[] PostbackTriggers
