@@ -155,8 +155,7 @@ namespace LorriLia.General.Errors
             {
                 string errorMessage = OCString.ConvertHtml((string)this.ViewState["ocDebugInformation"]);
                 string browser = OCString.ConvertHtml(BrowserInfo());
-                string converted = browser + "<br/>--------<br/>" + errorMessage;
-                return converted;
+                return browser + "<br/>--------<br/>" + errorMessage;
             }
         }
 
