@@ -178,8 +178,7 @@ namespace LorriLia.General.Invoice
             double tax1 = GetTaxValue(Convert.ToInt32(ditem.Tax1));
             double tax2 = GetTaxValue(Convert.ToInt32(ditem.Tax2));
 
-            double total = price * quantity + (price * quantity) * ((tax1 + tax2) / 100);
-            return total;
+            return price * quantity + (price * quantity) * ((tax1 + tax2) / 100);
         }
 
         protected double GetTaxValue(object taxId)
@@ -441,8 +440,7 @@ namespace LorriLia.General.Invoice
                 byte[] imageBytes = ms.ToArray();
 
                 // Convert byte[] to Base64 String
-                string base64String = Convert.ToBase64String(imageBytes);
-                return base64String;
+                return Convert.ToBase64String(imageBytes);
             }
         }               
 
