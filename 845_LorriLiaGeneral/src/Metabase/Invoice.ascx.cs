@@ -257,8 +257,7 @@ namespace LorriLia.General.Metabase
         #endregion
         protected string[] GetStatus()
         {
-            string[] names = Enum.GetNames(typeof(InvoiceStatus));
-            return names;
+            return Enum.GetNames(typeof(InvoiceStatus));
         }
         #region grdTopRecInvoices
         #region grdTopRecInvoices_ItemCreated
