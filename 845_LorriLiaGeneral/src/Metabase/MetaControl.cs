@@ -135,8 +135,7 @@ namespace LorriLia.General.Metabase
 
             if (isInLineEditRequired)
             {
-                TextBox textBox = RenderTextBox(ref tcell, isReadOnly, isRequired, value, rows, maxSize, id, type, ctrl.ClientID, pkId, isEditRestricted);
-                return textBox;
+                return RenderTextBox(ref tcell, isReadOnly, isRequired, value, rows, maxSize, id, type, ctrl.ClientID, pkId, isEditRestricted);
             }
             else return ctrl;
         }
