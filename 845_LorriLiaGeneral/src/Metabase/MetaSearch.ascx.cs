@@ -21,8 +21,7 @@ namespace LorriLia.General.Metabase
 
         private string GetSearchUrl()
         {
-            string imagePath = OCImage.SvgPath(SessionSettings.Skin, "oc-search-1.svg");
-            return imagePath;
+            return OCImage.SvgPath(SessionSettings.Skin, "oc-search-1.svg");
         }
 
         private string GetCancelUrl()
