@@ -203,8 +203,7 @@ namespace LorriLia.General.Metabase
                 
                 if (startDate.Date == dtNow)
                 {
-                    String timeStr = string.Format("Today @ {0}", startDate.ToShortTimeString());
-                    return timeStr;
+                    return string.Format("Today @ {0}", startDate.ToShortTimeString());
                 }
                 else if (day == "1")
                 {
