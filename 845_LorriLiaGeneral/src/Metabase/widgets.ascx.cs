@@ -1253,8 +1253,7 @@ namespace LorriLia.General.Metabase
 
         private static HtmlTableCell CreateEmptyValueTableCell(HtmlTableRow trow)
         {
-            HtmlTableCell tcell = new HtmlTableCell();
-            return tcell;
+            return new HtmlTableCell();
         }
 
         /// <summary>
@@ -1381,8 +1380,7 @@ namespace LorriLia.General.Metabase
         {
             // The filter compares parentId as a quoted string; a parent with no children gives an
             // empty array.
-            var rows = dataSet.Tables[0].Select(string.Format("parentId = '{0}'", parentAttributeId));
-            return rows;
+            return dataSet.Tables[0].Select(string.Format("parentId = '{0}'", parentAttributeId));
         }
 
         /// <summary>
