@@ -307,8 +307,7 @@ namespace LorriLia.General.Note
         /// </returns>
         protected string GetNote(object notes)
         {
-            string noteString = Convert.ToString(notes);
-            return noteString;
+            return Convert.ToString(notes);
         }
 
 
