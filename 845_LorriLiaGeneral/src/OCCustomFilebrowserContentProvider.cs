@@ -482,8 +482,7 @@ namespace LorriLia.General
             }
             catch (IOException)
             {
-                string error = @"The image cannot be stored!";
-                return error;
+                return @"The image cannot be stored!";
             }
             finally
             {
@@ -501,8 +500,7 @@ namespace LorriLia.General
         {
             string virtPath = FileBrowserContentProvider.RemoveProtocolNameAndServerName(url);
 
-            string fileName = Path.GetFileName(virtPath);
-            return fileName;
+            return Path.GetFileName(virtPath);
         }
 
         /// <summary>
