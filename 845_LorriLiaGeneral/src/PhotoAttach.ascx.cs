@@ -117,8 +117,7 @@ namespace LorriLia.General
 
         protected string GetEditUrl()
         {
-            string strUrl = ocr.AppPath("general/OCPhotoCropper.aspx") + "?id=" + docIdListStr + "&appid=" + DA_applicationId.ToString() + "&appsid=" + DA_applicationSecondaryId.ToString() + "&isprv=" + DA_isPrivate + "&formnm=" + DA_formName + "&isdepend=" + DA_isdepend.ToString() + "&ctrlnm=photoatch&scriptnm=" + this.Request.ServerVariables["SCRIPT_NAME"] + "&prvuid=" + DA_UserId.ToString() + "&daid=" + DA_Id.ToString();
-            return strUrl;
+            return ocr.AppPath("general/OCPhotoCropper.aspx") + "?id=" + docIdListStr + "&appid=" + DA_applicationId.ToString() + "&appsid=" + DA_applicationSecondaryId.ToString() + "&isprv=" + DA_isPrivate + "&formnm=" + DA_formName + "&isdepend=" + DA_isdepend.ToString() + "&ctrlnm=photoatch&scriptnm=" + this.Request.ServerVariables["SCRIPT_NAME"] + "&prvuid=" + DA_UserId.ToString() + "&daid=" + DA_Id.ToString();
         }
 
         #region Web Form Designer generated code
