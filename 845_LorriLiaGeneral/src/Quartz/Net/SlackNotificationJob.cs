@@ -183,8 +183,7 @@ namespace LorriLia.General.Quartz.Net
         {
             var credential = new RestCredentialInfo();
             credential.SlackWebHookUrl = slackUrl;
-            var response = await OpenSource.Integration.Rest.Library.Slack.SlackClient.SendMessageAsync(credential, message, blocks);
-            return response;
+            return await OpenSource.Integration.Rest.Library.Slack.SlackClient.SendMessageAsync(credential, message, blocks);
         }
 
         /// <summary>
