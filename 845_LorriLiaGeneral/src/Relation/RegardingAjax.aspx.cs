@@ -62,8 +62,7 @@ namespace LorriLia.General.Relation
         var taskDB = new TaskDB();
         taskDB.UpdateTaskRegardingField(cObjId, objType, objId, SessionSettings.UserId, SessionSettings.GroupId);
       }
-      var data = JsonConvert.SerializeObject(new { Url = gotoUrl, ContentUrl = contentUrl, Phones = jsPhoneInfos });
-      return data;
+      return JsonConvert.SerializeObject(new { Url = gotoUrl, ContentUrl = contentUrl, Phones = jsPhoneInfos });
     }
 
     /// <summary>
@@ -336,8 +335,7 @@ namespace LorriLia.General.Relation
     protected static DataTable PopulateProjects()
     {
       var taskDB = new TaskDB();
-      DataTable projects = taskDB.GetProjectsListByAccountId(SessionSettings.UserId, SessionSettings.GroupId);
-      return projects;
+      return taskDB.GetProjectsListByAccountId(SessionSettings.UserId, SessionSettings.GroupId);
     }
     protected static DataTable populateOpportunity(DataTable dt, ConfigureInfo configureInfo)
     {
