@@ -212,8 +212,7 @@ namespace LorriLia.General.Reports.Controls.Filters
             sb.Append("Account/Project# ");
             // The selected node texts are collected into sb while counting. When all are checked
             // the list is discarded and ALL is shown instead.
-            string acctstr = IsAllAccountProjectSelected(sb) ? "Account/Project# -- ALL --" : sb.ToString().TrimEnd(' ').TrimEnd(',');           
-            return acctstr;
+            return IsAllAccountProjectSelected(sb) ? "Account/Project# -- ALL --" : sb.ToString().TrimEnd(' ').TrimEnd(',');
         }
 
        /// <summary>
