@@ -92,8 +92,7 @@ namespace LorriLia.General.Reports.Controls.Filters
 
             string fval = this.GetValueString();
             // Unlike the other filters the ';' is always added, since a year is always selected.
-            string value = string.Format("{0};{1}", sb.ToString(), fval);
-            return value;
+            return string.Format("{0};{1}", sb.ToString(), fval);
         }
 
         public void LoadValues(string[] args)
