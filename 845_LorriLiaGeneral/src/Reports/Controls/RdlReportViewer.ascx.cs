@@ -77,8 +77,7 @@ namespace LorriLia.General.Reports.Controls
 
         private bool SessionIsAdminOrCreator(int userId)
         {
-            bool result = SessionSettings.IsExtranetUser ? false : SessionSettings.IsAdminOrCreator(userId);
-            return result;
+            return SessionSettings.IsExtranetUser ? false : SessionSettings.IsAdminOrCreator(userId);
         }
 
         protected void Page_Load(object sender, EventArgs e)
