@@ -92,8 +92,7 @@ namespace LorriLia.General.Rules.Actions.Timesheet
 			string action = radAction1.Checked ? "ERROR" : "WARNING";
 			string message = radAction1.Checked ? txtError.Text : txtWarning.Text;
 
-			string[] ret = new string[4] { action, message, string.Empty, string.Empty };
-			return ret;
+			return new string[4] { action, message, string.Empty, string.Empty };
 		}
 
 		#endregion
