@@ -198,8 +198,7 @@ namespace LorriLia.General.Rules.Conditions.ContactManager
 		private static int GetApplicationId(object additionalParameter)
 		{
 			string[] data = ((string)additionalParameter).Split('_');			
-			int contactManagerAppId = Convert.ToInt32(data[0]);
-			return contactManagerAppId;
+			return Convert.ToInt32(data[0]);
 		}
 
 		#endregion
