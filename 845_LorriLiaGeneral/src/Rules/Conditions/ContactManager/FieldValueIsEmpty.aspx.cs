@@ -114,8 +114,7 @@ namespace LorriLia.General.Rules.Conditions.ContactManager
         #region RuleBaseControl event implementations
         public override string IsValid()
         {
-            string strErrMsg = string.Empty;
-            return strErrMsg;
+            return string.Empty;
         }
 
         public override string[] GetArgumentsList()
