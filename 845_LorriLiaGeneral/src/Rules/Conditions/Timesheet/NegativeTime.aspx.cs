@@ -67,8 +67,7 @@ namespace LorriLia.General.Rules.Conditions.Timesheet
 
         public override string IsValid()
         {
-            string strErrMsg = string.Empty;
-            return strErrMsg;
+            return string.Empty;
         }
 
         public override string[] GetArgumentsList()
