@@ -145,7 +145,7 @@ namespace LorriLia.General.Rules.Conditions.Tracker
 			}
 			
 			ddlValue.Items.Clear();
-			ListItem item=new ListItem(Constants.Select,((int)Constants.NotAvailable).ToString() );
+			ListItem item=new ListItem(Constants.Select,Constants.NotAvailable.ToString() );
 			item.Selected=true;
 			ddlValue.Items.Add(item);
 			for(int i=0;i<dv.Count;i++)
