@@ -31,8 +31,7 @@ namespace LorriLia.General.Rules.Conditions.Tracker
 		#region IRulebaseConditionControls Members
 		public override string IsValid()
 		{
-			string s=string.Empty;
-			return s;
+			return string.Empty;
 		}
 
 		public override string[] GetArgumentsList()
