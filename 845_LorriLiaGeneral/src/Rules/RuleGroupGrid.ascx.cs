@@ -219,8 +219,7 @@ namespace LorriLia.General.Rules
         protected string GetRuleText(object ruleId)
         {
             RulesInfo ri = db.GetRulesInfo(UserID, GroupID, AppID, Convert.ToInt32(ruleId), RuleGroupID, SecID); 
-            string rows = ri.ToString();
-            return rows;
+            return ri.ToString();
         }
 
         protected string GetConditionText(object ruleId)
