@@ -170,8 +170,7 @@ namespace LorriLia.General.task
 
 		protected string ShowTitle(object oTitle, object oAssignedName, object oStatus)
 		{
-			var s = string.Format("{0} ({1})", Server.HtmlEncode(Convert.ToString(oTitle)), oAssignedName);
-			return s;
+			return string.Format("{0} ({1})", Server.HtmlEncode(Convert.ToString(oTitle)), oAssignedName);
 		}
 
 		protected bool IsShowMoreVisible(object oDescription)
