@@ -151,24 +151,24 @@ namespace LorriLia.General.Tag
 
         private bool IsInputValid()
         {
-            string num = string.Empty;
+            string errorMessage = string.Empty;
             if (this.txtTagName.Text.Trim().Length == 0)
             {
-                num = "Error: Tag Name cannot be empty";
+                errorMessage = "Error: Tag Name cannot be empty";
             }
             // Checks run in order and a later failure overwrites an earlier message, so only the
             // last failing rule is shown.
             if (this.txtTagName.Text.Trim().StartsWith("!"))
             {
-                num = "Error: Tag Name cannot start with ! character";
+                errorMessage = "Error: Tag Name cannot start with ! character";
             }
             if (this.txtTagGroup.Text.Trim().StartsWith("!"))
             {
-                num = "Error: Group Name cannot start with ! character";
+                errorMessage = "Error: Group Name cannot start with ! character";
             }
-            if (num.Length > 0)
+            if (errorMessage.Length > 0)
             {
-                this.notifyMsg.Text = num;
+                this.notifyMsg.Text = errorMessage;
                 this.notifyMsg.Visible = true;
                 return false;
             }
@@ -198,9 +198,9 @@ namespace LorriLia.General.Tag
             // The group is created before the tag is saved, so a duplicate tag name can still
             // leave a newly inserted group behind.
             int groupId = this.AddNewGroup();
-            int num = this.tdb.UpdateTag(SessionSettings.GroupId, groupId, this.TagId, this.txtTagName.Text.Trim(), txtDescription.Text.Trim());
+            int updateResult = this.tdb.UpdateTag(SessionSettings.GroupId, groupId, this.TagId, this.txtTagName.Text.Trim(), txtDescription.Text.Trim());
             // A negative result from UpdateTag signals a duplicate tag name.
-            if (num < 0)
+            if (updateResult < 0)
             {
                 this.notifyMsg.Text = "Error: Another Tag with the same name exists";
                 this.notifyMsg.Visible = true;
