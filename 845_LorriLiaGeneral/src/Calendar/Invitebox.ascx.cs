@@ -61,7 +61,7 @@ namespace LorriLia.General.Calendar {
             string[] ids = hdnIds.Value.Split(",".ToCharArray());
             string email, name;
             int userId;
-            bool flag;
+            bool isExternal;
             string s;
 
             for (int i = 0; i < ids.Length; i++) {
@@ -69,9 +69,9 @@ namespace LorriLia.General.Calendar {
                 s = names[i];
                 name = s.Substring(0, s.IndexOf("("));
                 email = s.Substring(s.IndexOf("(") + 1, s.IndexOf(")") - s.IndexOf("(") - 1);
-                flag = userId <= 0;
+                isExternal = userId <= 0;
 
-                MeetingAttendeeInfo mai = new MeetingAttendeeInfo(userId, name, email, flag);
+                MeetingAttendeeInfo mai = new MeetingAttendeeInfo(userId, name, email, isExternal);
 
                 if (attendees.BinarySearch(0, attendees.Count, mai, (IComparer)mai) < 0) {
                     attendees.Add(mai);
