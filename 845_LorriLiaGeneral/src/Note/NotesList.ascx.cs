@@ -194,7 +194,7 @@ namespace LorriLia.General.Note
                 }
                 else
                 {
-                    if (this.ObjectTypeId == 10)
+                    if (this.ObjectTypeId == (int)LorriLia.BusinessLayer.BusinessConstants.ObjectType.TrackerCase)
                     {
                         this.dataNotes = notesDB.GetNotesFromIssueTracker(SessionSettings.GroupId, this.ObjectId, SessionSettings.IsSessionExists());
                     }
