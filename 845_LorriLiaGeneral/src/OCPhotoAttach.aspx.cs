@@ -42,7 +42,7 @@ namespace LorriLia.General
             {
                 DataSet ds = ddb.GetAttachedDocs(DocIdList, true);
 
-                if (AppId == 22)
+                if (AppId == (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ContactManager)
                 {
                     if (ds.Tables[0].DefaultView.Count != 0)
                     {
