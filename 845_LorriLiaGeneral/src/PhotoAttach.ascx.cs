@@ -66,7 +66,7 @@ namespace LorriLia.General
         protected void LoadAttachmentGrid()
         {
             DocumentDB dbDoc = new DocumentDB();
-            if (DA_applicationId == 22)
+            if (DA_applicationId == (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ContactManager)
             {
                 docIdListStr = dbDoc.GetDocumentPhotoId(DA_Id, DA_applicationId, DA_applicationSecondaryId);
                 remDocIdListStr = "null";
