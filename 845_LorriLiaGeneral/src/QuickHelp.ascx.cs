@@ -155,8 +155,7 @@ namespace LorriLia.General
         {
             set
             {
-                var flag = value;
-                if (flag)
+                if (value)
                     textAlign = "text-align : right";
             }
         }
