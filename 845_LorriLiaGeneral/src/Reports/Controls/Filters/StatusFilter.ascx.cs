@@ -64,9 +64,9 @@ namespace LorriLia.General.Reports.Controls.Filters
                     LorriLia.General.Reports.Controls.FilterMain filterMain = (LorriLia.General.Reports.Controls.FilterMain)this.Parent.NamingContainer;
                     String strcategory = filterMain.fGeneral.Category;
                     if (strcategory.Trim().Equals("Timesheet"))
-                        appId = 8;
+                        appId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet;
                     else if (strcategory.Trim().Equals("Expense"))
-                        appId = 7;
+                        appId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ExpenseReport;
                 }
                 else
                 {
