@@ -184,7 +184,7 @@ namespace LorriLia.General.Task
             if (TaskId != Constants.NotAvailable)
                 documentAttachment.ObjectId = TaskId;
 
-            documentAttachment.ApplicationId = 20;
+            documentAttachment.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tasks;
             documentAttachment.ApplicationSecondaryId = 1;
             documentAttachment.UserId = SessionSettings.UserId;
             documentAttachment.IsEditable = !ReadOnly;
@@ -201,7 +201,7 @@ namespace LorriLia.General.Task
                 btnCreate.Text = btnCreate1.Text = ocr["Update"];
                 btnCreate.Icon.PrimaryIconUrl = btnCreate1.Icon.PrimaryIconUrl = ocr.ImagePath("icons/Small/update.png");
                 // Show the tracktime link control, which has the link to the tracking time page.
-                tracktime.ApplicationId = tracktime1.ApplicationId = 20;
+                tracktime.ApplicationId = tracktime1.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tasks;
                 tracktime.PrimaryId = tracktime1.PrimaryId = TaskId;
                 tracktime.Visible = tracktime1.Visible = true;
                 tdTrackTime.Visible = tdTrackTime1.Visible = true;
@@ -834,14 +834,14 @@ namespace LorriLia.General.Task
         #region IsErrorInPage
         bool IsErrorInPage()
         {
-            bool flag = false;
+            bool hasError = false;
 
             if (txtSubject.Text.Trim().Equals(string.Empty))
             {
                 notifyMsg.Visible = true;
                 lblSubjectError.Text = "<br/>Subject is required.";
                 lblSubjectError.Visible = true;
-                flag = true;
+                hasError = true;
             }
             if (ocdpDueDate.SelectedDate != null && ocdpStart.SelectedDate != null
                 && ocdpDueDate.SelectedDate < ocdpStart.SelectedDate)
@@ -849,7 +849,7 @@ namespace LorriLia.General.Task
                 markDueDate.Text = ocr["<br/>Due date must be greater than the start date."];
                 notifyMsg.Visible = true;
                 markDueDate.Visible = true;
-                flag = true;
+                hasError = true;
             }
             if (ocdpDueDate.SelectedDate == null
                 && !reminderSelection.WhenToRemindTimeSpan.Equals(new TimeSpan()))
@@ -857,9 +857,9 @@ namespace LorriLia.General.Task
                 markDueDate.Text += ocr["<br/>Due Date must be specified when time to remind is selected."];
                 notifyMsg.Visible = true;
                 markDueDate.Visible = true;
-                flag = true;
+                hasError = true;
             }
-            if (flag)
+            if (hasError)
             {
                 return true;
             }
