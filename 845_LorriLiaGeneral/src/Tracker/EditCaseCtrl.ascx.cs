@@ -214,7 +214,7 @@ namespace LorriLia.General.Tracker
             regarding.LoadRelationControl();
             regarding.SetWidths(240, 166);
 
-            Docatch.ApplicationId = 5;
+            Docatch.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker;
             Docatch.ApplicationSecondaryId = 1;
             Docatch.UserId = SessionSettings.UserId;
             Docatch.IsEditable = !IsReadOnly;
