@@ -423,7 +423,7 @@ namespace LorriLia.General.Tracker
         {
             List<string> attachements = trackerDb.GetAttachmentPaths(issueId, SessionSettings.GroupId);
             docatch.ObjectId = issueId;
-            docatch.ApplicationId = 5;
+            docatch.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Tracker;
             docatch.ApplicationSecondaryId = 1;
             docatch.UserId = SessionSettings.UserId;
             docatch.IsEditable = true;
