@@ -73,7 +73,7 @@ namespace LorriLia.General
         private void InitializePhoto()
         {
             photoAttachment.DA_Id = SessionSettings.UserId;
-            photoAttachment.DA_applicationId = 13;
+            photoAttachment.DA_applicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Member;
             photoAttachment.DA_applicationSecondaryId = 1;
             photoAttachment.DA_UserId = SessionSettings.UserId;
             photoAttachment.DA_isPrivate = "Y";
