@@ -255,16 +255,16 @@ namespace LorriLia.General
         {
             // Returns true when the value is missing; an empty list therefore counts every item as
             // not in the collection.
-            bool flag = false;
+            bool found = false;
             for (int i = 0; i < al.Count; ++i)
             {
                 if (Convert.ToInt32(li.Value) == Convert.ToInt32(al[i]))
                 {
-                    flag = true;
+                    found = true;
                     break;
                 }
             }
-            return !flag;
+            return !found;
         }
 
         private void SubmitButClick(Object sender, CommandEventArgs e)
