@@ -42,7 +42,7 @@ namespace LorriLia.General.Metabase
                 this.grdCompetitors.MasterTableView.Columns[this.grdCompetitors.MasterTableView.Columns.Count - 1].Visible = false;
             }
 
-            this.emlCopetitor.MetaEntityId = 16;
+            this.emlCopetitor.MetaEntityId = (int)MetaConstants.MetaEntity.Competitor;
             this.emlCopetitor.Mqs = this.mqs;
 
             this.LoadInitialize();
