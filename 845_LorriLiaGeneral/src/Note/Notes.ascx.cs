@@ -136,7 +136,7 @@ namespace LorriLia.General.Note
 
         protected void Notes_PreRender(object sender, EventArgs e)
         {
-            activityStream.ApplicationType = 20;
+            activityStream.ApplicationType = (int)LorriLia.BusinessLayer.BusinessConstants.ObjectType.Note;
             SearchNotes();
             metaSearch.SearchString = mqs.SearchStr;
             btnList.ImportButtonVisible = false;
