@@ -294,7 +294,7 @@ namespace LorriLia.General.Task
                 activityStream.Visible = false;
             }
 
-            activityStream.ApplicationType = 1;
+            activityStream.ApplicationType = (int)BusinessConstants.ObjectType.Task;
             activityStream.ObjectId = TaskId;
 
             // Fill the drop downs, if this not a post back.
