@@ -146,7 +146,7 @@ namespace LorriLia.General.Task
         {            
             // LoadData runs in PreRender, after postback events, so the list reflects completions
             // and deletes made in this request.
-            activityStream.ApplicationType = 1;
+            activityStream.ApplicationType = (int)LorriLia.BusinessLayer.BusinessConstants.ObjectType.Task;
             LoadData();
             btnList.ImportButtonVisible = false;
             btnList.ImportButtonTooltip = "Import all the Tasks";
