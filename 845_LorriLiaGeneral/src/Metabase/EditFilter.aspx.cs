@@ -140,14 +140,14 @@ namespace LorriLia.General.Metabase
             // Rebuilt on every request, postbacks included, because the event handlers and
             // SaveClicked run after Page_Load and read it.
             dateRangeList = new List<int>();
-            dateRangeList.Add((int)9);
-            dateRangeList.Add((int)10);
-            dateRangeList.Add((int)11);
-            dateRangeList.Add((int)12);
-            dateRangeList.Add((int)13);
-            dateRangeList.Add((int)14);
-            dateRangeList.Add((int)15);
-            dateRangeList.Add((int)16);
+            dateRangeList.Add((int)MetaConstants.FilterFunction.In_LAST_WEEK);
+            dateRangeList.Add((int)MetaConstants.FilterFunction.In_LAST_MONTH);
+            dateRangeList.Add((int)MetaConstants.FilterFunction.In_THIS_WEEK);
+            dateRangeList.Add((int)MetaConstants.FilterFunction.In_THIS_MONTH_THIS_YEAR);
+            dateRangeList.Add((int)MetaConstants.FilterFunction.In_THIS_QUARTER);
+            dateRangeList.Add((int)MetaConstants.FilterFunction.In_THIS_YEAR);
+            dateRangeList.Add((int)MetaConstants.FilterFunction.In_THIS_MONTH);
+            dateRangeList.Add((int)MetaConstants.FilterFunction.In_NEXT_MONTH);
             ((PopupMaster)this.Master).Title = ocr["Configure Filter"];
             // Loaded on every request: the type lookups in the handlers and in PreRender need it
             // after a postback too.
