@@ -528,7 +528,7 @@ namespace LorriLia.General
             if (!double.TryParse(activityValue.Split('-')[0].Trim(), out decValue))
                 decValue = 0;
             string culture = valArr[valArr.Length - 1].Trim();
-            return decValue.ToString("c", (IFormatProvider)new InvoiceDB().GetCultureFromCurrency(culture));
+            return decValue.ToString("c", new InvoiceDB().GetCultureFromCurrency(culture));
         }
         public string GetActivityHeading(object objectTypeId,
              object action, object parentObjectType,
