@@ -109,7 +109,7 @@ namespace LorriLia.General.Metabase
             
             // With no lastVisited value every invoice counts as seen, because no stored timestamp
             // is later than the current time. A value that is present but unparseable throws.
-            this.LastVisitedTime = (object)Request.QueryString["lastVisited"] == null ? DateTime.Now : Convert.ToDateTime(Request.QueryString["lastVisited"]);
+            this.LastVisitedTime = Request.QueryString["lastVisited"] == null ? DateTime.Now : Convert.ToDateTime(Request.QueryString["lastVisited"]);
 
             // The grid is rebound on every load, postbacks included, so page changes and filter
             // changes always show fresh data.
