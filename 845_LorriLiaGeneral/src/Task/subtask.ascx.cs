@@ -54,11 +54,11 @@ namespace LorriLia.General.task
 			subTaskTooltip.HideEvent = ToolTipHideEvent.ManualClose;
 
 			if (ViewState["openCount"] != null)
-				subtaskCount = (int)Convert.ToInt32(ViewState["openCount"]);
+				subtaskCount = Convert.ToInt32(ViewState["openCount"]);
 			PopulateOpenSubTasks(true, subtaskCount);
 
 			if (ViewState["finishCount"] != null)
-				subtaskCount = (int)Convert.ToInt32(ViewState["finishCount"]);
+				subtaskCount = Convert.ToInt32(ViewState["finishCount"]);
 			PopulateFinishedSubTasks(true, subtaskCount);
 
 			if (!SessionSettings.IsAllowed(AccessFunction.TaskAll) || !taskInfo.AccessWrite)
