@@ -45,7 +45,7 @@ namespace LorriLia.General.Metabase
         {
             metaDb = new MetaDB();
             Ocr = new OCResources();
-            this.metaQueryString = new MetaQueryString((Page)this, SessionSettings.GroupId);
+            this.metaQueryString = new MetaQueryString(this, SessionSettings.GroupId);
             if (Constants.IsStandardEdition)
             {
                 this.FreeGuardWarning.MinimumRequiredEdition = Constants.EditionType.Professional.ToString();
