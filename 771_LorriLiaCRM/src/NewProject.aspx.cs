@@ -34,7 +34,7 @@ namespace LorriLia.CRM
             ocr = new OCResources();
 
             // instantiates
-            mqs = new MetaQueryString((Page)this, SessionSettings.GroupId);
+            mqs = new MetaQueryString(this, SessionSettings.GroupId);
 
             // populates the menu data
             menuup.Mqs = mqs;
