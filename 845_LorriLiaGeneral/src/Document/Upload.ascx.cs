@@ -99,9 +99,7 @@ namespace LorriLia.General.Document
         {
             errorMessage = string.Empty;
 
-            string localPath = IsAttachmentUpload ? UploadApplicationPath(out errorMessage) : UploadFolderPath(out errorMessage);
-
-            return localPath;
+            return IsAttachmentUpload ? UploadApplicationPath(out errorMessage) : UploadFolderPath(out errorMessage);
         }
 
         protected string ValidateInput()
