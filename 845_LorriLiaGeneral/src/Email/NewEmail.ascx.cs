@@ -287,9 +287,7 @@ namespace LorriLia.General.Email
         {
             // A null argument throws here.
             var str = ostr.ToString().Replace("<", "&lt;");
-            var tstr = str.Length <= 30 ? str : str.Substring(0, 30);
-            
-            return tstr;
+            return str.Length <= 30 ? str : str.Substring(0, 30);
         }
 
         private void SetToolTips()
