@@ -53,9 +53,7 @@ namespace LorriLia.General.Extranet.PublishNew
         protected string CreateTrackingUrl(int groupId, int itemId, string email, int projectId, int caseId)
         {
             TrackerEmailDB trackerEmailDB = new TrackerEmailDB();
-            string url = trackerEmailDB.CreateTrackingUrl(groupId, itemId, email, projectId, caseId);
-
-            return url;
+            return trackerEmailDB.CreateTrackingUrl(groupId, itemId, email, projectId, caseId);
         }
 
         protected bool CaptureValues(out TrackerCaseInfo trackerCaseInfo, bool isSecure)
