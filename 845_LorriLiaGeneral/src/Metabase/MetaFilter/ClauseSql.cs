@@ -326,9 +326,7 @@ namespace LorriLia.General.Metabase.MetaFilter
             }
 
             string val = string.Format("CAST({0}.{1} as DATETIME) ", metaAttribute.TableName, metaAttribute.ColumnName);
-            string condition = string.Format(template, val, valueCheckLower, valueCheckUpper);
-
-            return condition;
+            return string.Format(template, val, valueCheckLower, valueCheckUpper);
         }
 
         private bool IsTypeThisOrNextMonthAnyYear(string type)
