@@ -400,9 +400,7 @@ namespace LorriLia.General.Note
         protected string GetImageSourcePathFromExtension(object documentName)
         {
             string fileExtension = Path.GetExtension(documentName.ToString()).TrimStart(new [] { '.' });
-            string imagePath = OCImage.GetFileIconPathFromExtension(fileExtension, "attachment");
-
-            return imagePath;
+            return OCImage.GetFileIconPathFromExtension(fileExtension, "attachment");
         }
 
         protected bool GetIsDocumentsLabelVisible(object noteId)
