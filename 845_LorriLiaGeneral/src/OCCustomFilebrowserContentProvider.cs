@@ -88,9 +88,7 @@ namespace LorriLia.General
                     return null;
             }
 
-            DirectoryItem result = new DirectoryItem(alias.Substring(0, alias.IndexOf('/')), string.Empty, alias, string.Empty, this.GetPermissions(backSlashPath), new FileItem[0], this.GetDirectories(alias));
-
-            return result;
+            return new DirectoryItem(alias.Substring(0, alias.IndexOf('/')), string.Empty, alias, string.Empty, this.GetPermissions(backSlashPath), new FileItem[0], this.GetDirectories(alias));
         }
         /// <summary>
         /// Returns directory by virtual path
