@@ -103,9 +103,7 @@ namespace LorriLia.General.Rules.Actions.Tracker
 
 		public override string IsValid()
 		{
-			var errorMessage = string.Empty;
-
-			return errorMessage;
+			return string.Empty;
 		}
 
 		public override string[] GetArgumentsList()
