@@ -165,8 +165,8 @@ namespace LorriLia.DBLayer.Desktop
             SetSPDataAdapter("GetCalendarEventsSP");
             AddParameter("@groupId", groupId);
             AddParameter("@userId", adminId);
-            AddParameter("@startDateTime", OCDateTime.ConvertToServerTz(startDateTime, (ConfigureInfo)null));
-            AddParameter("@endDateTime", OCDateTime.ConvertToServerTz(endDateTime, (ConfigureInfo)null));
+            AddParameter("@startDateTime", OCDateTime.ConvertToServerTz(startDateTime, null));
+            AddParameter("@endDateTime", OCDateTime.ConvertToServerTz(endDateTime, null));
             AddParameter("@range", eventTypeName, 1);
             DataSet dSet = Fill();
             // Times are returned in that admin's time zone, not the viewer's.
@@ -1607,7 +1607,7 @@ namespace LorriLia.DBLayer.Desktop
                 // start with a 15-minute span gives 09:45.
                 DateTime remindDateTime = startTime - beforeEventTimeSpan;
                 string reminderMessage = GetReminderMessage(eventName, startTime, eventUserId, session);
-                DateTime remindAt = OCDateTime.ConvertToServerTz(remindDateTime, (ConfigureInfo)null);
+                DateTime remindAt = OCDateTime.ConvertToServerTz(remindDateTime, null);
                 ReminderDB reminderDB = new ReminderDB();
                 reminderDB.InsReminderFromApplications(eventUserId, reminderMessage,
                    ApplicationType.TimedEvent, eventId, "N", remindDateTime, remindAt, SessionSettings.ServerTzInfo);
@@ -1861,8 +1861,8 @@ namespace LorriLia.DBLayer.Desktop
 
             SetSPCommand("GetCalendarUserAvailabilitySP");
             AddParameter("@userId", userId);
-            AddParameter("@startDateTime", OCDateTime.ConvertToServerTz(startDatetime, (ConfigureInfo)null));
-            AddParameter("@endDateTime", OCDateTime.ConvertToServerTz(endDatetime, (ConfigureInfo)null));
+            AddParameter("@startDateTime", OCDateTime.ConvertToServerTz(startDatetime, null));
+            AddParameter("@endDateTime", OCDateTime.ConvertToServerTz(endDatetime, null));
             SqlDataReader reader = ExecuteReader();
             // Each availability row is applied to every slot it fully covers: the slot must start
             // at or after the row's start, and its 15-minute end must be at or before the row's
@@ -1874,9 +1874,9 @@ namespace LorriLia.DBLayer.Desktop
                 {
                     DateTime nextDateTime = tempStartDatetime.AddMinutes(15);
                     DateTime tempCompareStartDatetime = OCDateTime.ConvertToUserTz(
-                            Convert.ToDateTime(reader["startDatetime"]), (ConfigureInfo)null);
+                            Convert.ToDateTime(reader["startDatetime"]), null);
                     DateTime tempCompareEndDatetime = OCDateTime.ConvertToUserTz(
-                            Convert.ToDateTime(reader["endDatetime"]), (ConfigureInfo)null);
+                            Convert.ToDateTime(reader["endDatetime"]), null);
                     if (tempStartDatetime >= tempCompareStartDatetime &&
                         nextDateTime <= tempCompareEndDatetime)
                     {
@@ -1918,8 +1918,8 @@ namespace LorriLia.DBLayer.Desktop
             dTable.Columns.Add(new DataColumn("Status", Type.GetType("System.String")));
             SetSPCommand("GetCalendarResourceAvailabilitySP");
             AddParameter("@resourceId", resourceId);
-            AddParameter("@startDateTime", OCDateTime.ConvertToServerTz(startDatetime, (ConfigureInfo)null));
-            AddParameter("@endDateTime", OCDateTime.ConvertToServerTz(endDatetime, (ConfigureInfo)null));
+            AddParameter("@startDateTime", OCDateTime.ConvertToServerTz(startDatetime, null));
+            AddParameter("@endDateTime", OCDateTime.ConvertToServerTz(endDatetime, null));
             SqlDataReader reader = ExecuteReader();
             DateTime tempStartDatetime = startDatetime;
             // hasMoreRecords holds the row currently under comparison. The reader is advanced only
@@ -1932,9 +1932,9 @@ namespace LorriLia.DBLayer.Desktop
                 if (hasMoreRecords)
                 {
                     DateTime tempCompareStartDatetime = OCDateTime.ConvertToUserTz(
-                            Convert.ToDateTime(reader["startDatetime"]), (ConfigureInfo)null);
+                            Convert.ToDateTime(reader["startDatetime"]), null);
                     DateTime tempCompareEndDatetime = OCDateTime.ConvertToUserTz(
-                            Convert.ToDateTime(reader["endDatetime"]), (ConfigureInfo)null);
+                            Convert.ToDateTime(reader["endDatetime"]), null);
                     if (tempStartDatetime >= tempCompareStartDatetime &&
                         nextDateTime <= tempCompareEndDatetime)
                     {
@@ -2011,19 +2011,19 @@ namespace LorriLia.DBLayer.Desktop
             // before the query.
             if (startDate == string.Empty)
             {
-                startDatetime = OCDateTime.ConvertToServerTz(DateTime.Today.Date, (ConfigureInfo)null);
+                startDatetime = OCDateTime.ConvertToServerTz(DateTime.Today.Date, null);
             }
             else
             {
-                startDatetime = OCDateTime.ConvertToServerTz(Convert.ToDateTime(startDate), (ConfigureInfo)null);
+                startDatetime = OCDateTime.ConvertToServerTz(Convert.ToDateTime(startDate), null);
             }
             SetSPDataAdapter("GetUpcomingEventsSP");
             AddParameter("@startDate", startDatetime);
             AddParameter("@userId", userId);
             AddParameter("@groupId", groupId);
             DataSet set = Fill();
-            OCDateTime.ConvertToUserTz(set, "startDatetime", 0, true, (ConfigureInfo)null);
-            OCDateTime.ConvertToUserTz(set, "endDatetime", 0, true, (ConfigureInfo)null);
+            OCDateTime.ConvertToUserTz(set, "startDatetime", 0, true, null);
+            OCDateTime.ConvertToUserTz(set, "endDatetime", 0, true, null);
             return set;
         }
 
@@ -2275,8 +2275,8 @@ namespace LorriLia.DBLayer.Desktop
             AddParameter("@parentTypeId", (int)BusinessLayer.Metabase.MetaConstants.GetObjectTypeFromEntity(me));
             AddParameter("@parentId", objectId);
             DataSet set = Fill();
-            OCDateTime.ConvertToUserTz(set, "startTime", 0, true, (ConfigureInfo)null);
-            OCDateTime.ConvertToUserTz(set, "createdDate", 0, true, (ConfigureInfo)null);
+            OCDateTime.ConvertToUserTz(set, "startTime", 0, true, null);
+            OCDateTime.ConvertToUserTz(set, "createdDate", 0, true, null);
             return set;
         }
 
