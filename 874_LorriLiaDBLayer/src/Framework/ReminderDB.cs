@@ -144,7 +144,7 @@ namespace LorriLia.DBLayer.Framework
                 string sysError;
                 // A failed send does not stop the loop; it is recorded as "N" for that row and the
                 // next row is tried.
-                bool statusOk = OCEmail.SendMail("LorriLia Support", AppSettings.OcEmailAddress, string.Empty, emailAddr, res["LorriLia Reminder"], message, "High", (List<string>)null, out errorMsg, out sysError);
+                bool statusOk = OCEmail.SendMail("LorriLia Support", AppSettings.OcEmailAddress, string.Empty, emailAddr, res["LorriLia Reminder"], message, "High", null, out errorMsg, out sysError);
 
                 // Status is written even when sending failed, so the stored procedure sees every
                 // attempted row.
