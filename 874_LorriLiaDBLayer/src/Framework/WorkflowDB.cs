@@ -573,7 +573,7 @@ namespace LorriLia.DBLayer.Framework
 						if(userId == status){
 							// Status text other than Approved, Rejected or Submitted leaves the
 							// template at zero.
-							TemplateNameId templateId = (TemplateNameId)0;
+							TemplateNameId templateId = TemplateNameId.None;
 							if(newStatus == "Approved" || newStatus == "Rejected"){
 								templateId = TemplateNameId.ApproveReject;
 							}
