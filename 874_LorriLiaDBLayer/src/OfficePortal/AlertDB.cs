@@ -29,7 +29,7 @@ namespace LorriLia.DBLayer.OfficePortal
             this.AddParameter("@userId", userId);
             DataSet ds = this.Fill();
             // The "sdt" column is converted to the user's time zone before the set is returned.
-            OCDateTime.ConvertToUserTz(ds, "sdt", 0, true, (ConfigureInfo)null);
+            OCDateTime.ConvertToUserTz(ds, "sdt", 0, true, null);
             return ds;
         }
 
@@ -48,7 +48,7 @@ namespace LorriLia.DBLayer.OfficePortal
             this.SetSPDataAdapter("GetArchivedAlertsSP");
             this.AddParameter("@userId", userId);
             DataSet ds = this.Fill();
-            OCDateTime.ConvertToUserTz(ds, "sdt", 0, true, (ConfigureInfo)null);
+            OCDateTime.ConvertToUserTz(ds, "sdt", 0, true, null);
             return ds;
          }
 
