@@ -241,11 +241,11 @@ namespace LorriLia.DBLayer.Security
 
 			for(int i = 0; i < ds.Tables[0].Rows.Count; i++)
 			{
-				dr = (DataRow)ds.Tables[0].Rows[i];
+				dr = ds.Tables[0].Rows[i];
 				// The roleId argument is reused here as the loop variable; it only matters as the
 				// procedure parameter above.
 				roleId = Convert.ToInt32(dr["roleId"]);
-				dr = (DataRow)ds.Tables[0].Rows[i];
+				dr = ds.Tables[0].Rows[i];
 				// A DBNull objectId is mapped to NotAvailable rather than throwing.
 				so = new SecurityObject(roleId, Constants.NotAvailable, Convert.IsDBNull(dr["objectId"]) ? Constants.NotAvailable : Convert.ToInt32(dr["objectId"]),
 										Convert.ToInt32(dr["groupId"]), oType, (string)dr["description"], false, Convert.ToBoolean(dr["accessRead"]),
@@ -562,7 +562,7 @@ namespace LorriLia.DBLayer.Security
 				}
 
 				// Stored per-object rights for the user take precedence over the defaults.
-				SecurityObject tmpSO = (SecurityObject)htUserToShow[(int)objId];
+				SecurityObject tmpSO = (SecurityObject)htUserToShow[objId];
 				if(tmpSO != null)
 				{	
 					dr[accessReadColumnName] = tmpSO.AccessRead;
