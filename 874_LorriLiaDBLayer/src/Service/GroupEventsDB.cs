@@ -92,14 +92,14 @@ namespace LorriLia.DBLayer.Service
 		public OCGroupEvents Populate(Utils.ConfigureInfo configureInfo)
 		{
 			edb = new CalendarDB();
-			DataSet eds = edb.GetEvents( Utils.Constants.DBDateMinValue, Utils.Constants.DBDateMaxValue, Utils.GroupSelection.SelectedEvents, configureInfo.UserTzInfo, configureInfo.ServerTzInfo, (int) configureInfo.UserId, configureInfo.GroupId, -1, -1, "" );
+			DataSet eds = edb.GetEvents( Utils.Constants.DBDateMinValue, Utils.Constants.DBDateMaxValue, Utils.GroupSelection.SelectedEvents, configureInfo.UserTzInfo, configureInfo.ServerTzInfo, configureInfo.UserId, configureInfo.GroupId, -1, -1, "" );
 
 			ArrayList events = new ArrayList();
 
 			foreach(DataRow row in eds.Tables[ 0 ].Rows )
 			{
-				EventInfo evt = edb.GetEvent((int)Convert.ToInt32( row["eventId"] ), 
-					configureInfo.UserTzInfo, (int)configureInfo.UserId, configureInfo);
+				EventInfo evt = edb.GetEvent(Convert.ToInt32( row["eventId"] ), 
+					configureInfo.UserTzInfo, configureInfo.UserId, configureInfo);
 				if(evt.EventType == Utils.EventType.Desktop)
 				{
 					events.Add(evt);
