@@ -57,7 +57,7 @@ namespace LorriLia.DBLayer.Service
 
 			for(int i=0;i<changes.Length;i++)
 			{
-				evt = (OCEvent)changes[i];
+				evt = changes[i];
 				if(evt.Command == BusinessLayer.BusinessConstants.OCServiceCommand.Add
 					|| (Utils.Service.IsSerialIdOk(evt.Sid,false) && Utils.Service.IsApplicationOk(evt.Sid, Utils.OCServiceType.OC_EVENT, false)))
 				{
@@ -120,14 +120,14 @@ namespace LorriLia.DBLayer.Service
 		public OCPrivateEvents Populate(Utils.ConfigureInfo configureInfo)
 		{
 			edb = new CalendarDB();
-			DataSet eds = edb.GetEvents( Utils.Constants.DBDateMinValue, Utils.Constants.DBDateMaxValue, Utils.GroupSelection.PrivateEvents, configureInfo.UserTzInfo, configureInfo.ServerTzInfo, (int)configureInfo.UserId, configureInfo.GroupId, -1, -1, "" );
+			DataSet eds = edb.GetEvents( Utils.Constants.DBDateMinValue, Utils.Constants.DBDateMaxValue, Utils.GroupSelection.PrivateEvents, configureInfo.UserTzInfo, configureInfo.ServerTzInfo, configureInfo.UserId, configureInfo.GroupId, -1, -1, "" );
 
 			ArrayList events = new ArrayList();
 
 			foreach(DataRow row in eds.Tables[ 0 ].Rows )
 			{
-				EventInfo evt = edb.GetEvent((int)Convert.ToInt32( row["eventId"] ), 
-					configureInfo.UserTzInfo, (int)configureInfo.UserId, configureInfo);
+				EventInfo evt = edb.GetEvent(Convert.ToInt32( row["eventId"] ), 
+					configureInfo.UserTzInfo, configureInfo.UserId, configureInfo);
 				if(evt.EventType == Utils.EventType.Private)
 				{
 					events.Add(evt);
