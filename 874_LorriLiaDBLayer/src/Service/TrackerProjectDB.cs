@@ -21,7 +21,7 @@ namespace LorriLia.DBLayer.Service
 			string error = xv.ValidateXml(xmlFile, schemaPath);
 			if (error.Trim() != string.Empty)
 				throw new OCException(ExceptionType.FileInfoReadError, error);
-			return (OCTrackerProject)Utils.Service.DeserializeXml(xmlFile, (object)ltp);
+			return (OCTrackerProject)Utils.Service.DeserializeXml(xmlFile, ltp);
 		}
 		public OCTrackerProject Populate(int projectId, int currentUserId, int currentGroupId)
 		{
