@@ -216,7 +216,7 @@ namespace LorriLia.DBLayer.Service
             {
                 for (int i = 0; i < changes.Length; i++)
                 {
-                    string change = (string)changes[i];
+                    string change = changes[i];
                     userDetailId = Service.PrimaryId(change, false);
 
                     ocp[i] = new UserDB().Populate(OCServiceType.User, userDetailId);
@@ -233,7 +233,7 @@ namespace LorriLia.DBLayer.Service
             {
                 for (int i = 0; i < changes.Length; i++)
                 {
-                    string change = (string)changes[i];
+                    string change = changes[i];
                     userDetailId = Service.PrimaryId(change, false);
                     ocp[i] = new UserDB().Populate(OCServiceType.GroupUser, userDetailId);
                 }
@@ -250,7 +250,7 @@ namespace LorriLia.DBLayer.Service
             OCMap[] ocms = new OCMap[changes.Length];
             for (int i = 0; i < changes.Length; i++)
             {
-                OCUser ocu = (OCUser)changes[i];
+                OCUser ocu = changes[i];
                 if (ocu.Command == OCServiceCommand.New || (Service.IsSerialIdOk(ocu.Sid, false) && Service.IsApplicationOk(ocu.Sid, OCServiceType.User, false)))
                 {
                     int targetUserId = Service.PrimaryId(ocu.Sid, false);
