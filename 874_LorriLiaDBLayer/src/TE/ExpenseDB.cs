@@ -93,7 +93,7 @@ namespace LorriLia.DBLayer.TE
 							if(e.ExpenseName.Trim() != string.Empty)
 							{
 								e.IsActive = "N";
-								UpdateExpenseTypeInfo((ExpenseTypeInfo)e);
+								UpdateExpenseTypeInfo(e);
 							}
 						}
 
@@ -1925,7 +1925,7 @@ namespace LorriLia.DBLayer.TE
                         // Both rows carry -2 only when markExpenseDetailModified found them
                         // identical, so the new row keeps all four audit values of the old row:
                         // creator, created time, modifier and modified time.
-                        if (oldExDetail.ExpenseDetailId == (int) -2 && newExDetail.ExpenseDetailId == (int) -2)
+                        if (oldExDetail.ExpenseDetailId == -2 && newExDetail.ExpenseDetailId == -2)
                         {
                             // Keys have the form "date,serial". Once an old row's key is in
                             // addList, later candidates sharing that key are skipped, so each
@@ -1948,7 +1948,7 @@ namespace LorriLia.DBLayer.TE
                         // created time carry over, and the modifier fields keep whatever the new
                         // row already holds. InsertExpenseDetailInfo fills -1 and MinValue
                         // modifier fields with the current user and the current time.
-                        if (oldExDetail.ExpenseDetailId != (int) -2 && newExDetail.ExpenseDetailId != (int)-2)
+                        if (oldExDetail.ExpenseDetailId != -2 && newExDetail.ExpenseDetailId != -2)
                         {
                             if (runList.Contains(oldExDetail.ExpenseDate.ToString() + "," + oldExDetail.SerialNumber.ToString())
                                 || runList.Contains(newExDetail.ExpenseDate.ToString() + "," + newExDetail.SerialNumber.ToString()))
@@ -2016,7 +2016,7 @@ namespace LorriLia.DBLayer.TE
                                         // and persistCreatedInfo reads it. UpdateExpense then
                                         // renumbers every new row 1..n before inserting, so the
                                         // marker never reaches the database.
-                                        oldExpenseDetail.ExpenseDetailId = newExpenseDetail.ExpenseDetailId = (int)-2;
+                                        oldExpenseDetail.ExpenseDetailId = newExpenseDetail.ExpenseDetailId = -2;
                                     }
                                     break;
                                 case (int)ExpenseType.Hotel:
@@ -2024,7 +2024,7 @@ namespace LorriLia.DBLayer.TE
                                     ExpenseHotelInfo tempHoldNew = (ExpenseHotelInfo)newExpenseDetail;
                                     if (outersame && tempHoldOld.HotelName == tempHoldNew.HotelName && tempHoldOld.city == tempHoldNew.city && tempHoldOld.FromDate == tempHoldNew.FromDate && tempHoldOld.ToDate == tempHoldNew.ToDate)
                                     {
-                                        oldExpenseDetail.ExpenseDetailId = newExpenseDetail.ExpenseDetailId = (int)-2;
+                                        oldExpenseDetail.ExpenseDetailId = newExpenseDetail.ExpenseDetailId = -2;
                                     }
                                     break;
                                 case (int)ExpenseType.Autorental:
@@ -2032,7 +2032,7 @@ namespace LorriLia.DBLayer.TE
                                     ExpenseAutorentalInfo eari2 = (ExpenseAutorentalInfo)newExpenseDetail;
                                     if (outersame && eari.RentalAgency == eari2.RentalAgency && eari.FromDate == eari2.FromDate && eari.ToDate == eari2.ToDate && eari.city == eari2.city)
                                     {
-                                        oldExpenseDetail.ExpenseDetailId = newExpenseDetail.ExpenseDetailId = (int)-2;
+                                        oldExpenseDetail.ExpenseDetailId = newExpenseDetail.ExpenseDetailId = -2;
                                     }
                                     break;
                                 case (int)ExpenseType.Taxi:
@@ -2040,7 +2040,7 @@ namespace LorriLia.DBLayer.TE
                                     ExpenseTaxiInfo eti2 = (ExpenseTaxiInfo)newExpenseDetail;
                                     if (outersame && eti.TaxiLineName == eti2.TaxiLineName && eti.city == eti2.city)
                                     {
-                                        oldExpenseDetail.ExpenseDetailId = newExpenseDetail.ExpenseDetailId = (int)-2;
+                                        oldExpenseDetail.ExpenseDetailId = newExpenseDetail.ExpenseDetailId = -2;
                                     }
                                     break;
                                 case (int)ExpenseType.Telephone:
@@ -2048,7 +2048,7 @@ namespace LorriLia.DBLayer.TE
                                     ExpenseTelephoneInfo etitph2 = (ExpenseTelephoneInfo)newExpenseDetail;
                                     if (outersame && etitph.PhoneNumber == etitph2.PhoneNumber && etitph.city == etitph2.city)
                                     {
-                                        oldExpenseDetail.ExpenseDetailId = newExpenseDetail.ExpenseDetailId = (int)-2;
+                                        oldExpenseDetail.ExpenseDetailId = newExpenseDetail.ExpenseDetailId = -2;
                                     }
                                     break;
                                 case (int)ExpenseType.Mileage:
@@ -2058,12 +2058,12 @@ namespace LorriLia.DBLayer.TE
                                     // difference in the stored value marks the row as changed.
                                     if (outersame && emi.Mileage == emi2.Mileage)
                                     {
-                                        oldExpenseDetail.ExpenseDetailId = newExpenseDetail.ExpenseDetailId = (int)-2;
+                                        oldExpenseDetail.ExpenseDetailId = newExpenseDetail.ExpenseDetailId = -2;
                                     }
                                     break;
                                 default:
                                     if (outersame)
-                                        oldExpenseDetail.ExpenseDetailId = newExpenseDetail.ExpenseDetailId = (int)-2;
+                                        oldExpenseDetail.ExpenseDetailId = newExpenseDetail.ExpenseDetailId = -2;
                                     break;
                             }
                         }
