@@ -2141,7 +2141,7 @@ namespace LorriLia.DBLayer.TE
 
 			for (int i = 0; i < arrUser.Count; i++)
 			{
-				UserInfo ui = (UserInfo)arrUser[i];
+				UserInfo ui = arrUser[i];
 				if (!ui.Active)
 				{
 					continue;
