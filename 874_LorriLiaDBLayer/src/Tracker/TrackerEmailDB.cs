@@ -505,7 +505,7 @@ namespace LorriLia.DBLayer.Tracker
             {
                 // Converts the stored capture time to the user's time zone inside the DataSet
                 // before it is read.
-                OCDateTime.ConvertToUserTz(dataSet, "lastCaptureDate", 0, true, (ConfigureInfo)null);
+                OCDateTime.ConvertToUserTz(dataSet, "lastCaptureDate", 0, true, null);
                 lastCaptureDate = (DateTime)dataSet.Tables[0].Rows[0]["lastCaptureDate"];
                 error = (string)dataSet.Tables[0].Rows[0]["error"];
                 // A literal "NULL" string stored in the error column is treated as no error.
