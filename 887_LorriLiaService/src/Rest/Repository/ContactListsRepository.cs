@@ -55,8 +55,8 @@ namespace LorriLia.Service.Rest.Repository {
                         configureInfo);
 
                     foreach (DataRow dr in dsLookUp.Tables[0].Rows){
-                        int lookUpId = (int)dr.SafeDbInt("lookUpId", -1);
-                        int id = (int)dr.SafeDbInt("id", -1);
+                        int lookUpId = dr.SafeDbInt("lookUpId", -1);
+                        int id = dr.SafeDbInt("id", -1);
 
                         string columnName = dr.SafeDbString("columnName");
                         if (columnName == "state_id"){
