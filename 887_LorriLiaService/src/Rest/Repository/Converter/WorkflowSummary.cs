@@ -52,10 +52,10 @@ namespace LorriLia.Service.Rest.Repository.Converter
             Util.DecryptSerial(workflowSummary.EntityId, out serviceType, out objectId, out userId);
             WorkflowInfo workflowInfo = new WorkflowInfo();
             workflowInfo.UserId = entityUserId;
-            workflowInfo.ApplicationId = (int)applicationTypeId;
+            workflowInfo.ApplicationId = applicationTypeId;
             workflowInfo.ObjectId = entityId;
-            workflowInfo.ActionId = (int)workflowActionId;
-            workflowInfo.WorkflowTypeId = (int)workflowTypeId;
+            workflowInfo.ActionId = workflowActionId;
+            workflowInfo.WorkflowTypeId = workflowTypeId;
             workflowInfo.WorkflowDefinitionId = workflowDefinitionId;
             workflowInfo.RouteToUserId = routeToUserId;
             workflowInfo.StageId = workflowSummary.StageId;
