@@ -113,15 +113,15 @@ namespace LorriLia.Service.Rest.Repository {
                 var dr = notes.Tables[0].Rows[0];
 
                 #region Authorization
-                if(((int)dr.SafeDbInt("objectTypeId", -1)) != (int)ObjectType.InternalOrUntrackedContact){
+                if(dr.SafeDbInt("objectTypeId", -1) != (int)ObjectType.InternalOrUntrackedContact){
                     if(Convert.IsDBNull(dr["groupId"]) 
-                       && configureInfo.IsAdminOrCreator((int)dr.SafeDbInt("userId", -1)) == false){
+                       && configureInfo.IsAdminOrCreator(dr.SafeDbInt("userId", -1)) == false){
                         throw new Exception("You don't have permission to access this resource.");
                     }
                 }
                 #endregion
 
-                eTag = ((DateTime)dr.SafeDbDateTime("modifiedTimestamp")).Ticks.ToString();
+                eTag = dr.SafeDbDateTime("modifiedTimestamp").Ticks.ToString();
 
                 return NoteDetail.ToModel(dr, configureInfo);
             }
@@ -213,13 +213,13 @@ namespace LorriLia.Service.Rest.Repository {
                 DataSet noteInfo = new NotesDB().GetNote(noteId, configureInfo.UserId);
                 DataRow noteRow = noteInfo.Tables[0].Rows[0];
 
-                int noteObjTypeId = (int)(noteRow.SafeDbInt("objectTypeId", -1));
+                int noteObjTypeId = noteRow.SafeDbInt("objectTypeId", -1);
 
                 #region Authorization
 
-                if ((int)noteRow.SafeDbInt("notebookId", -1) == -1 && noteObjTypeId != (int)ObjectType.InternalOrUntrackedContact){
+                if (noteRow.SafeDbInt("notebookId", -1) == -1 && noteObjTypeId != (int)ObjectType.InternalOrUntrackedContact){
                     if(Convert.IsDBNull(noteRow["groupId"]) 
-                       && configureInfo.IsAdminOrCreator((int)noteRow.SafeDbInt("userId", -1)) == false){
+                       && configureInfo.IsAdminOrCreator(noteRow.SafeDbInt("userId", -1)) == false){
                         throw new OCException("You don't have permission to access this resource.");
                     }
                 }
@@ -270,10 +270,10 @@ namespace LorriLia.Service.Rest.Repository {
                 DataRow noteRow = noteInfo.Tables[0].Rows[0];
 
                 #region Authorization
-                if ((int)noteInfo.Tables[0].Rows[0].SafeDbInt("notebookId", -1) == -1  
-                    && (int)noteInfo.Tables[0].Rows[0].SafeDbInt("objectTypeId", -1) != (int)ObjectType.InternalOrUntrackedContact){
+                if (noteInfo.Tables[0].Rows[0].SafeDbInt("notebookId", -1) == -1  
+                    && noteInfo.Tables[0].Rows[0].SafeDbInt("objectTypeId", -1) != (int)ObjectType.InternalOrUntrackedContact){
                     if(Convert.IsDBNull(noteRow["groupId"]) 
-                       && configureInfo.IsAdminOrCreator((int)noteRow.SafeDbInt("userId", -1)) == false){
+                       && configureInfo.IsAdminOrCreator(noteRow.SafeDbInt("userId", -1)) == false){
                         throw new OCException("You don't have permission to access this resource.");
                     }
                 }
