@@ -85,7 +85,7 @@ namespace LorriLia.Service.Rest.Repository{
                         notesData = notes.Clone();
                         foreach (DataRow dr in notes.Tables[0].Rows){
                             if(Convert.IsDBNull(dr["groupId"]) 
-                                && configureInfo.IsAdminOrCreator((int)dr.SafeDbInt("userId", -1)) == false){
+                                && configureInfo.IsAdminOrCreator(dr.SafeDbInt("userId", -1)) == false){
                                 continue;
                             }
                             notesData.Tables[0].ImportRow(dr);
