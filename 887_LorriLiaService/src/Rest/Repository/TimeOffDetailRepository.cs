@@ -101,7 +101,7 @@ namespace LorriLia.Service.Rest.Repository
                 if (Arr.Length != 0)
                 {
                     double totalbalance = Util.FinalTimeOffBalanceInHours(timeoffInfo.CategoryId, timeoffInfo.UserId, configureInfo.GroupId);
-                    bool allowNegativeTimeBalance = ((DataRow)Arr[0]).SafeDbBool("allowNegativeBalance", false, false);
+                    bool allowNegativeTimeBalance = Arr[0].SafeDbBool("allowNegativeBalance", false, false);
                     if (totalbalance - timeoffInfo.Hours < 0 && !allowNegativeTimeBalance)
                     {
                         throw new Exception("You do not have sufficient balance please contact your admin");
