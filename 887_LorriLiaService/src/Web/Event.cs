@@ -116,7 +116,7 @@ namespace LorriLia.Service.Web
         /// <summary>This process one element from select sid values. In this case we do not know what we will get. It can be alert or info</summary>
         private static void ProcessElementByKeyNoSubtype(DataSet ds, string sid, ConfigureInfo configureInfo, MetaEntityOptionEnum option)
         {
-            string tag = ValidateSidAndApplication(sid, (OCServiceType)OCServiceType.EventDetail, option);
+            string tag = ValidateSidAndApplication(sid, OCServiceType.EventDetail, option);
             EventInfo eventInfo = null;
             if (tag == string.Empty)
             {
