@@ -745,7 +745,7 @@ namespace LorriLia.Service.Web
 				int docStatus = documentDB.InsertFileAndDocument(configureInfo.GroupId,"oc_photo_"+ id.ToString()+".png", imageStream, 0, "", "", "N", (int)OCEntityType.Contact,
 					(int)OCAttachmentType.Document, id, "", configureInfo.UserId, string.Empty, configureInfo.GroupName, configureInfo.Name, true);
 
-				if (docStatus == (int)DBConstants.NoSpaceAvailable)
+				if (docStatus == DBConstants.NoSpaceAvailable)
 					return "Upload failed. No space available.";
 			}
 			catch (Exception ex)
