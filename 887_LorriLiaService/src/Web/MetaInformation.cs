@@ -869,7 +869,7 @@ namespace LorriLia.Service.Web
             StringBuilder sbChoices = new StringBuilder();
 
             UserDB userDB=new UserDB();
-            List<UserInfo> users=userDB.GetUsersByGroup(SortByName.FirstName , SessionSettings.GroupId, UserType.Last , (List<decimal>)null);
+            List<UserInfo> users=userDB.GetUsersByGroup(SortByName.FirstName , SessionSettings.GroupId, UserType.Last , null);
             
             foreach(UserInfo user in users)
             {
