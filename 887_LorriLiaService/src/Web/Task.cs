@@ -523,19 +523,19 @@ namespace LorriLia.Service.Web
             switch (taskInfo.TaskPriority)
             {
                 case TaskBL.TaskPriority.High:
-                    dRow["taskPriorityId"] = (int)1;
+                    dRow["taskPriorityId"] = 1;
                     break;
                 case TaskBL.TaskPriority.Medium:
-                    dRow["taskPriorityId"] = (int)2;
+                    dRow["taskPriorityId"] = 2;
                     break;
                 case TaskBL.TaskPriority.Low:
-                    dRow["taskPriorityId"] = (int)3;
+                    dRow["taskPriorityId"] = 3;
                     break;
                 case TaskBL.TaskPriority.Normal:
-                    dRow["taskPriorityId"] = (int)4;
+                    dRow["taskPriorityId"] = 4;
                     break;
                 default:
-                    dRow["taskPriorityId"] = (int)0;
+                    dRow["taskPriorityId"] = 0;
                     break;
             }
             dRow["taskPriorityName"] = taskInfo.TaskPriorityName;
