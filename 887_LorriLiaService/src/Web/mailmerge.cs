@@ -112,11 +112,11 @@ namespace LorriLia.Service.Web
 					// errId is never changed from Constants.NotAvailable, so every return row
 					// carries that value in the id slot; success or failure is shown by the 0 or
 					// -1 that follows.
-					ServiceBase.AddReturnValue(ret, sid,(int) errId, DateTime.MinValue, 0, string.Empty);
+					ServiceBase.AddReturnValue(ret, sid, errId, DateTime.MinValue, 0, string.Empty);
 				}
 				catch(Exception ex)
 				{
-					ServiceBase.AddReturnValue(ret, sid, (int) errId, DateTime.MinValue, -1, "Error: Failed to update campaign: " + ex.Message);
+					ServiceBase.AddReturnValue(ret, sid, errId, DateTime.MinValue, -1, "Error: Failed to update campaign: " + ex.Message);
 				}
 			}
 			return ret;
@@ -147,12 +147,12 @@ namespace LorriLia.Service.Web
 				if(id > 0)
 				{
 					sid = Service.GetSerial(OCServiceType.MailMerge, id, false, -1);
-					ServiceBase.AddReturnValue(ret, sid, (int) id, DateTime.MinValue, 0, "");
+					ServiceBase.AddReturnValue(ret, sid, id, DateTime.MinValue, 0, "");
 				}
 				else
 				{
 					sid = (string) r["sid"];
-					ServiceBase.AddReturnValue(ret, sid, (int) id, DateTime.MinValue, -1, "Error: Could not insert the mail merge document");
+					ServiceBase.AddReturnValue(ret, sid, id, DateTime.MinValue, -1, "Error: Could not insert the mail merge document");
 				}
 			}
 			return ret;
