@@ -92,7 +92,7 @@ namespace LorriLia.Service.Web
 
 				// The message is always prefixed with the error code, so a success row reads
 				// "Error (0): " followed by an empty message.
-				ServiceBase.AddReturnValue(ret, (string) r["sid"],(int) templateId, DateTime.MinValue, -1, "Error (" + errId.ToString() + "): " + msg);
+				ServiceBase.AddReturnValue(ret, (string) r["sid"], templateId, DateTime.MinValue, -1, "Error (" + errId.ToString() + "): " + msg);
 			}
 
 			return ret;
