@@ -91,22 +91,22 @@ public class GeneralDB : LorriLiaDB
 		dataSet.ReadXml(resourcePath);
 		// An empty "noun" or "adjective" table makes the index 0, and the Rows lookup below then
 		// throws.
-		int maxValue = GetSecureRandom(0, dataSet.Tables["noun"].Rows.Count);
-		int maxValue2 = GetSecureRandom(0, dataSet.Tables["adjective"].Rows.Count);
+		int nounIndex = GetSecureRandom(0, dataSet.Tables["noun"].Rows.Count);
+		int adjectiveIndex = GetSecureRandom(0, dataSet.Tables["adjective"].Rows.Count);
 		// Result is adjective + two-digit number + noun, e.g. an adjective, then 47, then a noun.
-		return dataSet.Tables["adjective"].Rows[maxValue2]["value"].ToString() + GetSecureRandom(10, 100) + dataSet.Tables["noun"].Rows[maxValue]["value"].ToString();
+		return dataSet.Tables["adjective"].Rows[adjectiveIndex]["value"].ToString() + GetSecureRandom(10, 100) + dataSet.Tables["noun"].Rows[nounIndex]["value"].ToString();
 	}
 
 	public string GetEmailActivationCode()
 	{
 		// 0..9998, appended without padding, so the code's length varies from 15 to 18 characters.
-		int num = GetSecureRandom(0, 9999);
+		int randomNumber = GetSecureRandom(0, 9999);
 		DateTime now = DateTime.Now;
 		// Invariant culture keeps the 14-digit timestamp prefix free of locale-specific digits or
 		// calendars.
-		string text = now.ToString("yyyyMMddHHmmss", DateTimeFormatInfo.InvariantInfo);
-		string text2 = num.ToString();
-		return text + text2;
+		string timestamp = now.ToString("yyyyMMddHHmmss", DateTimeFormatInfo.InvariantInfo);
+		string randomText = randomNumber.ToString();
+		return timestamp + randomText;
 	}
 
 	public string GetCorpMenuPath(int groupId, bool showCorporateMenu)
@@ -130,26 +130,26 @@ public class GeneralDB : LorriLiaDB
 	public DataView GetCorpMenuFiles(int groupId)
 	{
 		string path = AppSettings.UploadFolderPath + "corp\\" + groupId;
-		string text = path + "\\files\\";
+		string filesFolder = path + "\\files\\";
 		// Both folders are created before listing so that Directory.GetFiles does not throw for a
 		// group with no uploads yet.
 		OCFile.CreateDirectory(path);
-		OCFile.CreateDirectory(text);
-		string[] files = Directory.GetFiles(text);
+		OCFile.CreateDirectory(filesFolder);
+		string[] files = Directory.GetFiles(filesFolder);
 		DataRow dataRow;
 		DataTable dataTable = new DataTable();
 		dataTable.Columns.Add(new DataColumn("fileName", Type.GetType("System.String")));
 		dataTable.Columns.Add(new DataColumn("filePath", Type.GetType("System.String")));
-		int num = 0;
-		while (num < files.Length)
+		int fileIndex = 0;
+		while (fileIndex < files.Length)
 		{
 			dataRow = dataTable.NewRow();
-			string text2 = files[num];
-			string fileName = Path.GetFileName(text2);
+			string filePath = files[fileIndex];
+			string fileName = Path.GetFileName(filePath);
 			dataRow["fileName"] = fileName;
-			dataRow["filePath"] = text2;
+			dataRow["filePath"] = filePath;
 			dataTable.Rows.Add(dataRow);
-			num++;
+			fileIndex++;
 		}
 		return new DataView(dataTable);
 	}
@@ -178,14 +178,14 @@ public class GeneralDB : LorriLiaDB
 
 	public bool ValidVersion()
 	{
-		string value = Constants.productVersion;
+		string productVersion = Constants.productVersion;
 		string lorriLiaDbVersion = GetLorriLiaDbVersion();
 		char[] separator = new char[1] { '.' };
-		string[] array = value.Split(separator);
-		string[] array2 = lorriLiaDbVersion.Split(separator);
+		string[] productVersionParts = productVersion.Split(separator);
+		string[] dbVersionParts = lorriLiaDbVersion.Split(separator);
 		// Only major and minor parts are compared, so "5.2.1" matches "5.2.7". A version with
 		// fewer than two parts throws IndexOutOfRange.
-		return array[0] == array2[0] && array[1] == array2[1];
+		return productVersionParts[0] == dbVersionParts[0] && productVersionParts[1] == dbVersionParts[1];
 	}
 
 	public string GetLorriLiaDbVersion()
@@ -227,35 +227,35 @@ public class GeneralDB : LorriLiaDB
 	public ArrayList GetGroupListGridLayout(OCResources ocr)
 	{
 		ArrayList arrayList = new ArrayList();
-		bool flag = true;
+		bool isLoaded = true;
 		DataSet dataSet = new DataSet("GroupListGridLayout");
-		string resourcePath = ocr.ResourceDiskPath("officeportal/officeagent/grouplist.xsd");
-		string resourcePath2 = ocr.ResourceDiskPath("officeportal/officeagent/grouplist.xml");
+		string schemaPath = ocr.ResourceDiskPath("officeportal/officeagent/grouplist.xsd");
+		string layoutPath = ocr.ResourceDiskPath("officeportal/officeagent/grouplist.xml");
 		// A schema or data load failure returns an empty list rather than throwing; only XML
 		// parsing failures after a good load raise OCException.
 		try
 		{
-			dataSet.ReadXmlSchema(resourcePath);
-			dataSet.ReadXml(resourcePath2);
+			dataSet.ReadXmlSchema(schemaPath);
+			dataSet.ReadXml(layoutPath);
 		}
 		catch
 		{
-			flag = false;
+			isLoaded = false;
 		}
-		if (flag)
+		if (isLoaded)
 		{
-			string text = OCFile.ReadTextFile(resourcePath2);
-			if (text != string.Empty)
+			string layoutXml = OCFile.ReadTextFile(layoutPath);
+			if (layoutXml != string.Empty)
 			{
 				try
 				{
 					XmlDocument xmlDocument = new XmlDocument();
-					xmlDocument.LoadXml(text);
-					XmlNode firstChild = xmlDocument.FirstChild;
-					XmlNode firstChild2 = firstChild.FirstChild;
+					xmlDocument.LoadXml(layoutXml);
+					XmlNode rootNode = xmlDocument.FirstChild;
+					XmlNode columnsNode = rootNode.FirstChild;
 					// The columns are read from the first child of the root element. A node with
 					// no attributes, or with only show="on", is listed; other nodes are skipped.
-					foreach (XmlNode childNode in firstChild2.ChildNodes)
+					foreach (XmlNode childNode in columnsNode.ChildNodes)
 					{
 						if (childNode.Attributes.Count == 0)
 						{
@@ -281,34 +281,34 @@ public class GeneralDB : LorriLiaDB
 		// Defaults to 10 rows when the files fail to load or the node does not have exactly one
 		// attribute.
 		int result = 10;
-		bool flag = true;
+		bool isLoaded = true;
 		DataSet dataSet = new DataSet("GroupListGridLayout");
-		string resourcePath = ocr.ResourceDiskPath("officeportal/officeagent/grouplist.xsd");
-		string resourcePath2 = ocr.ResourceDiskPath("officeportal/officeagent/grouplist.xml");
+		string schemaPath = ocr.ResourceDiskPath("officeportal/officeagent/grouplist.xsd");
+		string layoutPath = ocr.ResourceDiskPath("officeportal/officeagent/grouplist.xml");
 		try
 		{
-			dataSet.ReadXmlSchema(resourcePath);
-			dataSet.ReadXml(resourcePath2);
+			dataSet.ReadXmlSchema(schemaPath);
+			dataSet.ReadXml(layoutPath);
 		}
 		catch
 		{
-			flag = false;
+			isLoaded = false;
 		}
-		if (flag)
+		if (isLoaded)
 		{
-			string text = OCFile.ReadTextFile(resourcePath2);
-			if (text != string.Empty)
+			string layoutXml = OCFile.ReadTextFile(layoutPath);
+			if (layoutXml != string.Empty)
 			{
 				try
 				{
 					XmlDocument xmlDocument = new XmlDocument();
-					xmlDocument.LoadXml(text);
+					xmlDocument.LoadXml(layoutXml);
 					// The row count node is the second child of the root, right after the column
 					// list node.
-					XmlNode xmlNode = xmlDocument.FirstChild.FirstChild.NextSibling;
-					if (xmlNode.Attributes.Count == 1)
+					XmlNode rowCountNode = xmlDocument.FirstChild.FirstChild.NextSibling;
+					if (rowCountNode.Attributes.Count == 1)
 					{
-						result = Convert.ToInt32(xmlNode.Attributes["value"].Value);
+						result = Convert.ToInt32(rowCountNode.Attributes["value"].Value);
 					}
 				}
 				catch (Exception ex)
@@ -371,8 +371,8 @@ public class GeneralDB : LorriLiaDB
 		InitTransaction();
 		// The add list has entries of the form "userId:readOnlyFlag", e.g. "12:Y,15:N". The remove
 		// list holds plain ids, e.g. "12,15". Blank entries are skipped.
-		string[] array = AddProxyUserListStr.Split(",".ToCharArray());
-		string[] array2 = RemoveProxyUserListStr.Split(",".ToCharArray());
+		string[] addEntries = AddProxyUserListStr.Split(",".ToCharArray());
+		string[] removeIds = RemoveProxyUserListStr.Split(",".ToCharArray());
 		AddParameter("@ApplicationId", ApplicationId);
 		AddParameter("@ApplicationSecondaryId", ApplicationSecondaryId);
 		AddParameter("@GroupId", currentGroupId);
@@ -384,25 +384,25 @@ public class GeneralDB : LorriLiaDB
 		AddParameter("@CreateOrRemove", SqlDbType.NVarChar, 1);
 		try
 		{
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < addEntries.Length; i++)
 			{
-				if (array[i].Trim().Length <= 0)
+				if (addEntries[i].Trim().Length <= 0)
 				{
 					continue;
 				}
-				string text = array[i].Trim();
+				string entry = addEntries[i].Trim();
 				// An entry with no ':' gives IndexOf -1, so Substring throws and the whole batch
 				// rolls back.
-				SetParameterValue("@ProxyUserId", Convert.ToInt32(text.Substring(0, text.IndexOf(":"))));
-				SetParameterValue("@IsReadOnly", text.Substring(text.IndexOf(":") + 1));
+				SetParameterValue("@ProxyUserId", Convert.ToInt32(entry.Substring(0, entry.IndexOf(":"))));
+				SetParameterValue("@IsReadOnly", entry.Substring(entry.IndexOf(":") + 1));
 				SetParameterValue("@CreateOrRemove", "Y");
 				ExecuteNonQuery();
 			}
-			for (int j = 0; j < array2.Length; j++)
+			for (int j = 0; j < removeIds.Length; j++)
 			{
-				if (array2[j].Trim().Length > 0)
+				if (removeIds[j].Trim().Length > 0)
 				{
-					SetParameterValue("@ProxyUserId", Convert.ToInt32(array2[j].Trim()));
+					SetParameterValue("@ProxyUserId", Convert.ToInt32(removeIds[j].Trim()));
 					SetParameterValue("@IsReadOnly", "N");
 					SetParameterValue("@CreateOrRemove", "N");
 					ExecuteNonQuery();
@@ -484,14 +484,14 @@ public class GeneralDB : LorriLiaDB
 		DataTable dataTable = Fill().Tables[0];
 		foreach (DataRow row in dataTable.Rows)
 		{
-			string text = OCConvert.ReplaceDBNull(row["eventType"], string.Empty);
+			string eventType = OCConvert.ReplaceDBNull(row["eventType"], string.Empty);
 			// When a filter is given, labels with no event type are always kept, and "timeoff"
 			// labels are kept only for TimeOff. All other types are skipped.
-			if (allowedEventType != EventType.None && (!(text == "timeoff") || allowedEventType != EventType.TimeOffEvent) && !(text == string.Empty))
+			if (allowedEventType != EventType.None && (!(eventType == "timeoff") || allowedEventType != EventType.TimeOffEvent) && !(eventType == string.Empty))
 			{
 				continue;
 			}
-			Classification item = new Classification(Convert.ToInt32(row["labelId"]), (string)row["color"], (string)row["name"], text, Convert.ToInt32(row["colorId"]));
+			Classification item = new Classification(Convert.ToInt32(row["labelId"]), (string)row["color"], (string)row["name"], eventType, Convert.ToInt32(row["colorId"]));
 			list.Add(item);
 		}
 		return list;
@@ -544,24 +544,23 @@ public class GeneralDB : LorriLiaDB
 	{
 		GeneralUserProfile generalUserProfile = null;
 		generalUserProfile = new ProfileDB().GetGeneralUserProfile(SessionSettings.UserId);
-		string text = generalUserProfile.QuickHelpSupressList;
+		string suppressList = generalUserProfile.QuickHelpSupressList;
 		// The suppress list is a dash-joined string of toolbar type numbers, e.g. "3-7". Adding
 		// one already present is a no-op, which avoids duplicates.
-		string[] array = text.Split("-".ToCharArray());
-		string[] array2 = array;
-		foreach (string text2 in array2)
+		string[] suppressedTypes = suppressList.Split("-".ToCharArray());
+		foreach (string suppressedType in suppressedTypes)
 		{
-			if (text2 == ((int)tt).ToString())
+			if (suppressedType == ((int)tt).ToString())
 			{
 				return;
 			}
 		}
-		if (text != string.Empty)
+		if (suppressList != string.Empty)
 		{
-			text += "-";
+			suppressList += "-";
 		}
-		text += ((int)tt).ToString();
-		generalUserProfile.QuickHelpSupressList = text;
+		suppressList += ((int)tt).ToString();
+		generalUserProfile.QuickHelpSupressList = suppressList;
 		new ProfileDB().SetGeneralUserProfile(SessionSettings.UserId, generalUserProfile);
 	}
 
