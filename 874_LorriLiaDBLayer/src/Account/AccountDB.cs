@@ -277,18 +277,18 @@ public class AccountDB : LorriLiaDB
 	{
 		GroupDB groupDB = new GroupDB();
 		UserDB userDB = new UserDB();
-		DataView defaultView = GetAccountGroupsList(accountId).Tables[0].DefaultView;
-		DataView defaultView2 = GetAccountUsersList(accountId).Tables[0].DefaultView;
-		for (int i = 0; i < defaultView2.Count; i++)
+		DataView groupsView = GetAccountGroupsList(accountId).Tables[0].DefaultView;
+		DataView usersView = GetAccountUsersList(accountId).Tables[0].DefaultView;
+		for (int i = 0; i < usersView.Count; i++)
 		{
-			new RemoveUserDataDB().PurgeUserData(Convert.ToInt32(defaultView2[i]["userId"]), currentGroupId);
+			new RemoveUserDataDB().PurgeUserData(Convert.ToInt32(usersView[i]["userId"]), currentGroupId);
 		}
-		for (int j = 0; j < defaultView.Count; j++)
+		for (int j = 0; j < groupsView.Count; j++)
 		{
 			// A group that still has users, for example one shared with another account, is kept.
-			if (groupDB.UserCount(Convert.ToInt32(defaultView[j]["groupId"])) == 0)
+			if (groupDB.UserCount(Convert.ToInt32(groupsView[j]["groupId"])) == 0)
 			{
-				groupDB.RemoveGroup(Convert.ToInt32(defaultView[j]["groupId"]));
+				groupDB.RemoveGroup(Convert.ToInt32(groupsView[j]["groupId"]));
 			}
 		}
 		SetSPCommand("DelAccountsRemoveAccountSP");
@@ -560,7 +560,7 @@ public class AccountDB : LorriLiaDB
 
 	public EmailAddressInfo GetTemplateEmailSender(int accountId)
 	{
-		EmailAddressInfo emailAddressInfo = new EmailAddressInfo(Constants.SystemMailsSenderName, Constants.SystemMailsSenderEmail);
+		EmailAddressInfo systemSender = new EmailAddressInfo(Constants.SystemMailsSenderName, Constants.SystemMailsSenderEmail);
 		// Only the box version can have an account-specific sender. The hosted version always uses
 		// the system sender.
 		if (AppSettings.BoxVersion)
@@ -568,16 +568,16 @@ public class AccountDB : LorriLiaDB
 			SetSPCommand("GetAccountTemplateEmailSenderSP");
 			AddParameter("@accountId", accountId);
 			AddParameter("@adminEmail", AppSettings.AdminEmailAddress);
-			object obj = ExecuteScalar();
-			EmailAddressInfo emailAddressInfo2 = EmailAddressInfo.Parse((string)obj);
+			object storedSender = ExecuteScalar();
+			EmailAddressInfo accountSender = EmailAddressInfo.Parse((string)storedSender);
 			// An empty parsed address falls back to the system sender.
-			if (emailAddressInfo2.Email == string.Empty)
+			if (accountSender.Email == string.Empty)
 			{
-				return emailAddressInfo;
+				return systemSender;
 			}
-			return emailAddressInfo2;
+			return accountSender;
 		}
-		return emailAddressInfo;
+		return systemSender;
 	}
 
 	public void UpdateTemplateEmailSender(int accountId, string noReplyEmail)
