@@ -259,9 +259,9 @@ namespace LorriLia.Service.Rest.Repository
                                 // new comment is added only when none exist.
                                 ExpenseCommentInfo expenseCommentInfo1 = expenseComments[expenseComments.Count - 1];
                                 expenseCommentInfo1.Comment = expenseModel.Comments;
-                                int flag = new ExpenseDB().UpdateExpenseCommentInfo(expenseCommentInfo1);
+                                int status = new ExpenseDB().UpdateExpenseCommentInfo(expenseCommentInfo1);
                                 // A non-zero return from the update is treated as failure.
-                                if (flag != 0)
+                                if (status != 0)
                                     throw new Exception("Unable update timesheet comments");
                             }
                             else
@@ -408,8 +408,8 @@ namespace LorriLia.Service.Rest.Repository
                             {
                                 ExpenseCommentInfo expenseCommentInfo1 = expenseComments[expenseComments.Count - 1];
                                 expenseCommentInfo1.Comment = expenseDetailModel.Comments;
-                                int flag = new ExpenseDB().UpdateExpenseCommentInfo(expenseCommentInfo1);
-                                if (flag != 0)
+                                int status = new ExpenseDB().UpdateExpenseCommentInfo(expenseCommentInfo1);
+                                if (status != 0)
                                     throw new Exception("Unable update timesheet comments");
                             }
                             else
@@ -477,9 +477,9 @@ namespace LorriLia.Service.Rest.Repository
                     throw new Exception("Expense is locked for you, deleting details to this expense is not possible");
                 }
 
-                int flag = new ExpenseDB().DeleteExpenseIndividualDetail(teId, teDetailId, configureInfo.UserId);
+                int status = new ExpenseDB().DeleteExpenseIndividualDetail(teId, teDetailId, configureInfo.UserId);
                 // Zero rows deleted maps to ITEM_NOT_FOUND, which the base class returns as 412.
-                return flag > 0 ? OCServiceReturnStatus.SUCCESS : OCServiceReturnStatus.ITEM_NOT_FOUND;
+                return status > 0 ? OCServiceReturnStatus.SUCCESS : OCServiceReturnStatus.ITEM_NOT_FOUND;
             }
             catch (Exception exception)
             {
