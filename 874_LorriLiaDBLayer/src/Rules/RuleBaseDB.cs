@@ -298,7 +298,7 @@ namespace LorriLia.DBLayer.Rules
             {
                 object[] lActionParameters = new object[] { appObject, actionInfo, additionalParam, methodName };
 
-                CreateActionThread(lActionParameters);
+                RunAction(lActionParameters);
             }
             catch (Exception e)
             {
@@ -314,7 +314,7 @@ namespace LorriLia.DBLayer.Rules
                     // Built anew for each action so that no actions share one execute-info object.
                     var actionExecuteInfo = BuildActionExecuteInfo(appId, secId, additionalParam, ruleName, userSession);
                     object[] lActionParameters = new object[] { appObject, action, actionExecuteInfo, "Execute" };
-                    CreateActionThread(lActionParameters);
+                    RunAction(lActionParameters);
                 }
             }
             catch (Exception e)
@@ -351,10 +351,10 @@ namespace LorriLia.DBLayer.Rules
         }
 
         /// <summary>
-        /// Runs the action on the calling thread despite the name; parameters is an object array of
+        /// Runs the action on the calling thread; parameters is an object array of
         /// application object, ActionInfo, extra parameter and method name, in that order.
         /// </summary>
-        private static void CreateActionThread(object parameters)
+        private static void RunAction(object parameters)
         {
             try
             {
