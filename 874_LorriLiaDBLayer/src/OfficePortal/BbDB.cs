@@ -25,9 +25,9 @@ namespace LorriLia.DBLayer.OfficePortal
 			AddParameter("@groupId", groupId);			
 			AddParameter("@userId", userId);
 
-			DataSet dr = Fill();
-			OCDateTime.ConvertToUserTz(dr, "LastPostedTimestamp", 0, true);
-			return dr;
+			DataSet ds = Fill();
+			OCDateTime.ConvertToUserTz(ds, "LastPostedTimestamp", 0, true);
+			return ds;
 			
 		}
 
@@ -39,8 +39,7 @@ namespace LorriLia.DBLayer.OfficePortal
 			AddParameter("@groupId", groupId);			
 			AddParameter("@userId", userId);
 
-			DataSet dr = Fill();
-			return dr;
+			return Fill();
 			
 		}
 
@@ -59,10 +58,10 @@ namespace LorriLia.DBLayer.OfficePortal
 			AddParameter("@numDays", numDays);			
 			AddParameter("@searchCondition", searchCondition, searchCondition.Length);
 
-			DataSet dr = Fill();
-			OCDateTime.ConvertToUserTz(dr, "topicTimestamp", 0, true);
+			DataSet ds = Fill();
+			OCDateTime.ConvertToUserTz(ds, "topicTimestamp", 0, true);
 
-			return dr;
+			return ds;
 			
 		}
 
@@ -92,10 +91,10 @@ namespace LorriLia.DBLayer.OfficePortal
 			SetSPDataAdapter("GetBbAllTopicsSP");
 			AddParameter("@forumId", forumId);			
 
-			DataSet dr = Fill();
-			OCDateTime.ConvertToUserTz(dr, "lastPostedTimestamp", 0, true);
+			DataSet ds = Fill();
+			OCDateTime.ConvertToUserTz(ds, "lastPostedTimestamp", 0, true);
 
-			return dr;
+			return ds;
 			
 		}
 
@@ -105,10 +104,10 @@ namespace LorriLia.DBLayer.OfficePortal
 			AddParameter("@forumId", forumId);			
 			AddParameter("@numDays", numDays);
 
-			DataSet dr = Fill();
-			OCDateTime.ConvertToUserTz(dr, "lastPostedTimestamp", 0, true);
+			DataSet ds = Fill();
+			OCDateTime.ConvertToUserTz(ds, "lastPostedTimestamp", 0, true);
 
-			return dr;			
+			return ds;			
 		}
 
 		public void GetForumDetail(int forumId, ref string name, ref string desc, ref int cuserid)
