@@ -28,11 +28,11 @@ namespace LorriLia.DBLayer.Account
 			AddParameter("@accountId", accountId);
 			// Tables[0] throws when the procedure returns no result set, so the null check below
 			// never sees a missing table; an empty table gives an empty list.
-			DataTable ed = Fill().Tables[0];
+			DataTable dt = Fill().Tables[0];
 			List<LocationInfo> result = new List<LocationInfo>();
-			if (ed != null)
+			if (dt != null)
 			{
-				foreach (DataRow dr in ed.Rows)
+				foreach (DataRow dr in dt.Rows)
 				{
 					LocationInfo lInfo = new LocationInfo(dr);
 					result.Add(lInfo);
@@ -82,8 +82,7 @@ namespace LorriLia.DBLayer.Account
 		{
 			SetSPDataAdapter("GetLocationAccountUsersList");
 			AddParameter("@accountId", accountId);
-			DataTable ed = Fill().Tables[0];
-			return ed;
+			return Fill().Tables[0];
 		}
 
 		public List<LocationUserInfo> GetLocationUserList(int locationId)
@@ -92,11 +91,11 @@ namespace LorriLia.DBLayer.Account
 			AddParameter("@locationId", locationId);
 			// Each row is mapped by the LocationUserInfo constructor, so column names must match
 			// what it reads.
-			DataTable ed = Fill().Tables[0];
+			DataTable dt = Fill().Tables[0];
 			List<LocationUserInfo> result = new List<LocationUserInfo>();
-			if (ed != null)
+			if (dt != null)
 			{
-				foreach (DataRow dr in ed.Rows)
+				foreach (DataRow dr in dt.Rows)
 				{
 					LocationUserInfo luInfo = new LocationUserInfo(dr);
 					result.Add(luInfo);
