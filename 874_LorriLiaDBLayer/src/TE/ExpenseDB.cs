@@ -728,15 +728,15 @@ namespace LorriLia.DBLayer.TE
                 Commit();
                 // The labels here differ from those in UpdateExpense ("Save" against "Modified"),
                 // so the activity history tells a new expense apart from an edited one.
-                switch ((int)wa)
+                switch (wa)
                 {
-                    case 1: wfAction = "Save"; break;
-                    case 2: wfAction = "Cancel"; break;
-                    case 3: wfAction = "Submit"; break;
-                    case 4: wfAction = "Complete"; break;
-                    case 5: wfAction = "Reject"; break;
-                    case 6: wfAction = "Approve"; break;
-                    case 7: wfAction = "Reroute"; break;
+                    case WorkflowAction.Save: wfAction = "Save"; break;
+                    case WorkflowAction.Cancel: wfAction = "Cancel"; break;
+                    case WorkflowAction.Submit: wfAction = "Submit"; break;
+                    case WorkflowAction.Complete: wfAction = "Complete"; break;
+                    case WorkflowAction.Reject: wfAction = "Reject"; break;
+                    case WorkflowAction.Approve: wfAction = "Approve"; break;
+                    case WorkflowAction.Reroute: wfAction = "Reroute"; break;
                     default: break;
                 }
                 // The activity entry is written after Commit. If it fails, the catch calls
@@ -1698,17 +1698,17 @@ namespace LorriLia.DBLayer.TE
 
                 string action = string.Empty;
 
-                // The numeric cases follow the WorkflowAction values in order, 1 to 7. Any other
+                // The cases are the WorkflowAction values Save to Reroute (1 to 7). Any other
                 // value logs an empty action.
-                switch ((int)wa)
+                switch (wa)
                 {
-                    case 1: action = "Modified"; break;
-                    case 2: action = "Cancelled"; break;
-                    case 3: action = "Submitted"; break;
-                    case 4: action = "Completed"; break;
-                    case 5: action = "Rejected"; break;
-                    case 6: action = "Approved"; break;
-                    case 7: action = "Rerouted"; break;
+                    case WorkflowAction.Save: action = "Modified"; break;
+                    case WorkflowAction.Cancel: action = "Cancelled"; break;
+                    case WorkflowAction.Submit: action = "Submitted"; break;
+                    case WorkflowAction.Complete: action = "Completed"; break;
+                    case WorkflowAction.Reject: action = "Rejected"; break;
+                    case WorkflowAction.Approve: action = "Approved"; break;
+                    case WorkflowAction.Reroute: action = "Rerouted"; break;
                     default: break;
                 }
                 // With routeToUserId of -1, which is the final auto-approval stage, the lookup
