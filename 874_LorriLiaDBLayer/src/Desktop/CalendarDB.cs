@@ -2139,7 +2139,7 @@ namespace LorriLia.DBLayer.Desktop
         /// <param name="startDateTime">start datetime</param>
         /// <param name="endDateTime">end datetime</param>
         public string ExportVCalendar(ConfigureInfo configInfo, DateTime startDateTime,
-            DateTime endDateTime, EventType eventType = (EventType)(-1))
+            DateTime endDateTime, EventType eventType = EventType.None)
         {
             // Rows are requested ordered by repeating sequence and with repeats suppressed, so
             // each recurring series is exported once as a single vEvent rather than once per
