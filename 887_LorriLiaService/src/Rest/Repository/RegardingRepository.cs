@@ -292,11 +292,11 @@ namespace LorriLia.Service.Rest.Repository
 
         /// <summary>
         /// Matching ignores case and accepts both singular and plural forms; any other name yields
-        /// (ObjectType)(-1).
+        /// ObjectType.None.
         /// </summary>
         protected ObjectType GetObjectTypeFromName(String name)
         {
-            ObjectType objType = (ObjectType)(-1);
+            ObjectType objType = ObjectType.None;
             switch (name.ToLower())
             {
                 case "contact":
