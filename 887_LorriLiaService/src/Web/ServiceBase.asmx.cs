@@ -151,7 +151,7 @@ namespace LorriLia.Service.Web
         /// <returns>Service type or -1 in case of invalid conversion</returns>
         protected static OCServiceType GetServiceTypeFromObjectType(BusinessConstants.ObjectType oType)
         {
-            var sType = (OCServiceType)(-1);
+            var sType = OCServiceType.None;
 
             switch (oType)
             {
@@ -172,7 +172,7 @@ namespace LorriLia.Service.Web
         /// <returns>Object type or -1 in case of invalid conversion</returns>
         protected static BusinessConstants.ObjectType GetObjectTypeFromServiceType(OCServiceType sType)
         {
-            var oType = (BusinessConstants.ObjectType)(-1);
+            var oType = BusinessConstants.ObjectType.None;
 
             switch (sType)
             {
