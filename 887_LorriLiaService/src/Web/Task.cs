@@ -403,7 +403,7 @@ namespace LorriLia.Service.Web
 
             // -1 is used for both parent type and parent id when no parent is given.
             taskInfo.ParentObjectType =
-                (int)(Convert.IsDBNull(drow["parentObjectServiceType"]) ? (ObjectType)(-1) :
+                (int)(Convert.IsDBNull(drow["parentObjectServiceType"]) ? ObjectType.None :
                 ServiceBase.GetObjectTypeFromServiceType(
                 (OCServiceType)drow["parentObjectServiceType"]));
 
