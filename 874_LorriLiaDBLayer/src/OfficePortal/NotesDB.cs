@@ -553,9 +553,9 @@ namespace LorriLia.DBLayer.OfficePortal
         {
             MetaQueryString metaQryString = new MetaQueryString(MetaConstants.GetEntityFromObjectType((BusinessConstants.ObjectType)ndInfo.ObjectTypeId), orgId, ndInfo.ObjectId);
             OCResources ocr = new OCResources();
-            // Object type 28 bypasses the metabase URL and links directly to the project view with
+            // The Projects object type (28) bypasses the metabase URL and links directly to the project view with
             // the object id appended, e.g. ObjectId 42 gives ...viewProject.aspx?pid=42.
-            string link = ndInfo.ObjectTypeId == 28 ? string.Format("{0}{1}", ocr.AppPath("projects/viewProject.aspx?pid="), ndInfo.ObjectId) : metaQryString.ResponseUrl;
+            string link = ndInfo.ObjectTypeId == (int)BusinessConstants.ObjectType.Projects ? string.Format("{0}{1}", ocr.AppPath("projects/viewProject.aspx?pid="), ndInfo.ObjectId) : metaQryString.ResponseUrl;
             return link;
         }
         #endregion
