@@ -172,8 +172,7 @@ public class GeneralDB : LorriLiaDB
 	public MenuInfo GetSavedCorpMenu(int groupId)
 	{
 		string path = AppSettings.UploadFolderPath + "corp\\" + groupId + "\\corpmenu.xml";
-		MenuInfo result = new MenuInfo(path);
-		return result;
+		return new MenuInfo(path);
 	}
 
 	public bool ValidVersion()
@@ -504,8 +503,7 @@ public class GeneralDB : LorriLiaDB
 		using SqlDataReader sqlDataReader = ExecuteReader();
 		sqlDataReader.Read();
 		// If no row exists, Read returns false and the column access throws.
-		Classification result = new Classification(labelId, (string)sqlDataReader["color"], (string)sqlDataReader["name"]);
-		return result;
+		return new Classification(labelId, (string)sqlDataReader["color"], (string)sqlDataReader["name"]);
 	}
 
 	public int InsertClassification(int userId, int groupId, string color, string name, int colorId)
