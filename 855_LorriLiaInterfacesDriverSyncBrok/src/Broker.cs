@@ -1014,8 +1014,7 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
         public SyncDbData GetAllBrokerData(SyncServiceTypeData syncServiceType)
         {
             string sqlText = this.syncDbHelper.GetBrokerSql(syncServiceType.Type);
-            SyncDbData syncDbData = this.syncDbHelper.GetSyncDBData(sqlText);
-            return syncDbData;
+            return this.syncDbHelper.GetSyncDBData(sqlText);
         }
 
         #region MarkDriverRecords
