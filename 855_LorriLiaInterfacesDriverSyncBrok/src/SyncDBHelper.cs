@@ -210,8 +210,7 @@ namespace LorriLia.Interfaces.Driver.SyncBroker
 		/// </summary>
 		public string GetDeleteAllSql()
 		{
-			string sqlStr = string.Format("DELETE FROM SYNC_BROKER");
-			return sqlStr;
+			return string.Format("DELETE FROM SYNC_BROKER");
 		}
 
 		public string GetSvcTypeDeleteSql(int svcType)
