@@ -173,8 +173,7 @@ namespace LorriLia.Interfaces.Driver.LorriLia
         {
             // The password is masked in the trace. The returned sid is not logged.
             mLogger?.WriteMethod(new object[] { userName, "****" });
-            string sid = lorriLiaGeneric.ValidateUser(userName, passWord);
-            return sid;
+            return lorriLiaGeneric.ValidateUser(userName, passWord);
         }
 
         public void ValidateUserSession(string userPin)
