@@ -47,8 +47,7 @@ namespace LorriLia.DBLayer.Account
 		{
 			SetSPDataAdapter("GetGroupsDetailsFromGroupNameSP");
 			AddParameter("@groupName",groupName);
-            GroupInfo group = PopulateGroup(Fill());
-            return group;									
+            return PopulateGroup(Fill());
 		}
 
 		private GroupInfo PopulateGroup(DataSet groupDetails)
@@ -514,8 +513,7 @@ namespace LorriLia.DBLayer.Account
 			AddOutputParameter("@code", SqlDbType.NVarChar, 3);
 			ExecuteNonQuery();
 			// A group with no default currency yields an empty string.
-			string code = Convert.IsDBNull(GetParameterValue("@code")) ? string.Empty : (string) GetParameterValue("@code");
-			return code;
+			return Convert.IsDBNull(GetParameterValue("@code")) ? string.Empty : (string) GetParameterValue("@code");
 		}
 		
 		public DataTable GetGroupCurrencyList(int groupId, bool isShowDefault)
