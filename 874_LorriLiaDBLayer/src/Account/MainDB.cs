@@ -1085,8 +1085,7 @@ namespace LorriLia.DBLayer.Account
 				return null;
 			}
 
-			SmsInfo smsReturn = new SmsInfo(smsStatus);
-			return smsReturn;
+			return new SmsInfo(smsStatus);
 
 		}
 
