@@ -65,8 +65,7 @@ namespace LorriLia.DBLayer.Account
 		{
 			SetSPDataAdapter("GetUsersMembersListSP");
 			AddParameter("@userId", userId);
-			DataSet RetDS = Fill();
-			return RetDS;
+			return Fill();
 
 		}
 
@@ -78,8 +77,7 @@ namespace LorriLia.DBLayer.Account
 			SetSPDataAdapter("GetAllMembersInGroupSP");
 			AddParameter("@groupId", groupId);
 			AddParameter("@isExternal", isExternal);
-			DataSet RetDS = Fill();
-			return RetDS;
+			return Fill();
 		}
 
 		public List<UserInfo> GetMembersList(int userId)
@@ -211,8 +209,7 @@ namespace LorriLia.DBLayer.Account
 				userList.Add(member);
 			}
 
-			var userInfos = userFilterIds == null ? userList : userList.Where(s => userFilterIds.Contains(s.UserId)).ToList();
-			return userInfos;
+			return userFilterIds == null ? userList : userList.Where(s => userFilterIds.Contains(s.UserId)).ToList();
 		}
 
 		private static DataRow[] GetFilteredRows(List<decimal> userFilterIds, DataTable userDataTable)
@@ -738,8 +735,7 @@ namespace LorriLia.DBLayer.Account
 			{
 				AddParameter("@userId", userId);
 			}
-			var userIdList = Fill().Tables[0].AsEnumerable().Select(row => row.Field<decimal>("userId")).ToList();
-			return userIdList;
+			return Fill().Tables[0].AsEnumerable().Select(row => row.Field<decimal>("userId")).ToList();
 		}
 
         public void UpdateUserBodyStyle(int userId, string bodyStyle)
