@@ -70,8 +70,7 @@ namespace LorriLia.DBLayer.Account
 		{
 			UserDB udb = new UserDB();
 			List<UserInfo> userList = udb.GetUsersByGroup(SortByName.LastName, groupid, UserType.Active, null);
-			bool isUserPresent = userList.Any(x => x.UserId.ToString() == userid);
-			return isUserPresent;
+			return userList.Any(x => x.UserId.ToString() == userid);
 		}
 		/// <summary>
 		/// Reads a slimmer profile than the group-scoped overload, including login, skin and
