@@ -495,8 +495,7 @@ namespace LorriLia.DBLayer
         {
             SetSPDataAdapter("GetQualifiedUsersToHistoryNotificationSP");
             AddParameter("@notificationType", notificationType);
-            var resDs = Fill();
-            return resDs;
+            return Fill();
         }
 
         public DataSet GetOnScreenNotificationDetails(int userId, int groupId)
@@ -504,8 +503,7 @@ namespace LorriLia.DBLayer
             SetSPDataAdapter("GetActivityStreamInstantNotificationDetailsSP");
             AddParameter("@userId", userId);
             AddParameter("@groupId", groupId);
-            DataSet resDs = Fill();
-            return resDs;
+            return Fill();
         }
 
         public ActivityNotification GetHistoryNotificationPreference(int userId, int groupId)
@@ -551,8 +549,7 @@ namespace LorriLia.DBLayer
             // With no result table, an empty StarInfo is returned rather than null.
             if (resDs.Tables.Count > 0)
             {
-                var starInfo = new StarInfo(resDs.Tables[0]);
-                return starInfo;
+                return new StarInfo(resDs.Tables[0]);
             }
             else
                 return new StarInfo(new DataTable());
