@@ -18,8 +18,7 @@ namespace LorriLia.DBLayer
         {
             //combind list into string with comma
             var escapedList = listOfString.Select(item => item == null ? null : item.Replace("'", "''"));
-            var sqlString = "'" + string.Join("','", escapedList.ToArray()) + "'";
-            return sqlString;
+            return "'" + string.Join("','", escapedList.ToArray()) + "'";
         }
 
         public static void ValidateDiskSpace(int userId, long messageSize)
