@@ -2441,8 +2441,7 @@ namespace LorriLia.DBLayer.Desktop
         public DataSet GetRepeatingEventsInfo()
         {
             SetSPDataAdapter("GetCalendarRecEventsSP");
-            DataSet dataSet = Fill();
-            return dataSet;
+            return Fill();
         }
 
         public void UpdateCalendarRecurringString(string sqlStr)
@@ -2489,8 +2488,7 @@ namespace LorriLia.DBLayer.Desktop
 
             SetSPDataAdapter("getCalendarPublishSP");
             AddParameter("@groupId", groupid);
-            DataSet ds = Fill();
-            return ds;
+            return Fill();
         }
 
         public void UpdateEventInCalendarPublish(int groupid, bool groupevent)
@@ -2512,8 +2510,7 @@ namespace LorriLia.DBLayer.Desktop
         {
             SetSPDataAdapter("getCalendarPublishByGuidSP");
             AddParameter("@PublishGuId", guid);
-            DataSet ds = Fill();
-            return ds;
+            return Fill();
         }
 
         /// <summary>
