@@ -485,8 +485,7 @@ namespace LorriLia.DBLayer.Desktop
 
 			SetSPDataAdapter("GetDocPathSP");			
 			AddParameter("@folderId", folderId);
-			DataSet dsAddress = Fill();
-			return dsAddress;
+			return Fill();
 		}
 
 		/// <summary>
@@ -2447,8 +2446,7 @@ namespace LorriLia.DBLayer.Desktop
 			// A positive applicationId places files under objectId; otherwise -2 is used, matching
 			// the path built by the Check...ApplicationFolder methods.
 			string virtualFolder = Constants.GetUploadApplicationPath(isPrivate ? userId : groupId, applicationId, applicationId > 0 ? objectId : -2);
-			string groupVirtualPath = isPrivate ? OCConvert.ToUploadUserPath(virtualFolder) : OCConvert.ToUploadGroupPath(virtualFolder);
-			return groupVirtualPath;
+			return isPrivate ? OCConvert.ToUploadUserPath(virtualFolder) : OCConvert.ToUploadGroupPath(virtualFolder);
 		}
 
 		public void UpdateDocumentPhotoSpace(double documentUsedSpace, int groupId)
