@@ -2504,8 +2504,7 @@ namespace LorriLia.DBLayer.Desktop.Email
       var folderId = Convert.ToInt32(reader["email_folder_id"]);
       var folderType = Convert.ToInt32(reader["email_folder_type_id"]);
       var folderName = Convert.ToString(reader["email_folder_name"]);
-      var emailFolder = new OCFolder {FolderId = folderId, FolderType = folderType, Name = folderName };
-      return emailFolder;
+      return new OCFolder {FolderId = folderId, FolderType = folderType, Name = folderName };
     }
 
     /// <summary>
