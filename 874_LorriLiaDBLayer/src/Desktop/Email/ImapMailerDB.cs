@@ -595,8 +595,7 @@ namespace LorriLia.DBLayer.Desktop.Email
             try
             {
                 // The search runs synchronously on the cached connection.
-                List<EmailInfo> emails = imapServer.SearchMessages(searchTerm, folderId, session);
-                return emails;
+                return imapServer.SearchMessages(searchTerm, folderId, session);
             }
             catch (Exception ex)
             {
