@@ -663,8 +663,7 @@ namespace LorriLia.DBLayer.Desktop.Email
             try
             {
                 var folderInfo = _imapDb.GetImapFolderByFolderId(folderId);
-                var imapFolder = OcImap.GetFolder((EmailFolderType)folderInfo.FolderType, folderInfo.FullName);
-                return imapFolder;
+                return OcImap.GetFolder((EmailFolderType)folderInfo.FolderType, folderInfo.FullName);
             }
             catch (Exception ex) // Catch all globally
             {
@@ -892,8 +891,7 @@ namespace LorriLia.DBLayer.Desktop.Email
             var imapFolder = OcImap.GetFolder((EmailFolderType)folderInfo.FolderType, folderInfo.FullName);
             imapFolder.Open(FolderAccess.ReadWrite);
             // The stored int UID is cast back to uint to address the message on the server.
-            var message = imapFolder.GetMessage(new UniqueId((uint)uid));
-            return message;
+            return imapFolder.GetMessage(new UniqueId((uint)uid));
         }
 
         public bool SaveMessage(int emailId)
