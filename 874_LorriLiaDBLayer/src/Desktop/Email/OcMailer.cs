@@ -77,8 +77,7 @@ namespace LorriLia.DBLayer.Desktop.Email
         /// </summary>
         private List<string> ExtractNewUidls(Hashtable hashTableOfEmailIds, List<string> uidls)
         {
-            var newUidls = uidls.Where(uidl => hashTableOfEmailIds[uidl] == null).ToList();
-            return newUidls;
+            return uidls.Where(uidl => hashTableOfEmailIds[uidl] == null).ToList();
         }
 
         /// <summary>
@@ -126,8 +125,7 @@ namespace LorriLia.DBLayer.Desktop.Email
                 EmailInfo emailInfo = emailDB.GetEmailInfo(emailId);
                 EmailAccountInfo accountInfo = emailDB.GetEmailAccount(emailInfo.EmailAccountId);
                 imapServer = new ImapServer(accountInfo);
-                Component.EMail.OCMailMessage mailMessage = imapServer.GetMessageByEmailId(emailId);
-                return mailMessage;
+                return imapServer.GetMessageByEmailId(emailId);
             }
             catch (Exception ex)
             {
@@ -503,8 +501,7 @@ namespace LorriLia.DBLayer.Desktop.Email
         {
             // Folders are read for the session user, not for the userId given to the constructor.
             DataTable folders = emailDb.GetEmailFolders(SessionSettings.UserId);
-            List<OCFolder> ocFolders = CreateFoldersList(folders);
-            return ocFolders;
+            return CreateFoldersList(folders);
         }
 
         private List<OCFolder> CreateFoldersList(DataTable folders)
@@ -528,8 +525,7 @@ namespace LorriLia.DBLayer.Desktop.Email
 
         public List<EmailInfo> GetMessages(int FolderId, int accountId, ConfigureInfo configureInfo)
         {
-            List<EmailInfo> Messages = emailDb.GetPopEmails(FolderId, accountId, configureInfo);
-            return Messages;
+            return emailDb.GetPopEmails(FolderId, accountId, configureInfo);
         }
 
         /// <summary>
@@ -613,8 +609,7 @@ namespace LorriLia.DBLayer.Desktop.Email
             efi.EmailFolderTypeId = 10;
             efi.IsEmptyAllowed = "Y";
             efi.UserId = SessionSettings.UserId;
-            int folderId = emailDb.InsertEmailFolder(efi);
-            return folderId;
+            return emailDb.InsertEmailFolder(efi);
         }
 
         public void RenameFolder(uint folderId, string folderName)
@@ -644,8 +639,7 @@ namespace LorriLia.DBLayer.Desktop.Email
 
         public List<EmailInfo> SearchMessages(string searchTerm, ConfigureInfo session)
         {
-            List<EmailInfo> messages = imapDB.GetEmailsBySearch(searchTerm, _accountId, session);
-            return messages;
+            return imapDB.GetEmailsBySearch(searchTerm, _accountId, session);
         }
 
         public void InsertEmailInFileSystem(int userId, int emailId, OCMailMessage message)
@@ -660,8 +654,7 @@ namespace LorriLia.DBLayer.Desktop.Email
         {
             EmailDB emailDB = new EmailDB();
             EmailAccountInfo emailAccountInfo = emailDB.GetEmailAccount(accountId);
-            OCPop PopServer = new OCPop(emailAccountInfo.ServerName, emailAccountInfo.PortNumber, emailAccountInfo.UserName, emailAccountInfo.UserPassword, true, true);
-            return PopServer;
+            return new OCPop(emailAccountInfo.ServerName, emailAccountInfo.PortNumber, emailAccountInfo.UserName, emailAccountInfo.UserPassword, true, true);
         }
     }
 }
