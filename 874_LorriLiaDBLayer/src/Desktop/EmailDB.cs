@@ -1169,8 +1169,7 @@ namespace LorriLia.DBLayer.Desktop
 
 			AddParameter("@userId", userId);
 
-			DataSet ds = Fill();
-			return ds;			
+			return Fill();
 		}
 
 		public int InsertEmailRule(EmailRuleInfo eri)
@@ -2228,8 +2227,7 @@ namespace LorriLia.DBLayer.Desktop
 
 			AddParameter("@accountId", accountId);
 			AddParameter("@userId", userId);
-			DataSet ds = Fill();
-			return ds;	
+			return Fill();
 		}
 	}
 }
