@@ -49,8 +49,7 @@ namespace LorriLia.DBLayer.Desktop
         {
             SetSPDataAdapter("GetAllSubTasksByTaskIdSP");
             AddParameter("@task_id", taskId);
-            DataTable dt = Fill().Tables[0];
-            return dt;
+            return Fill().Tables[0];
         }
 
         public List<WorkNotesInfo> GetWorkNotesByTaskId(int objectId, int objectTypeId, int resultCount, ref int totalNotesCount)
@@ -140,8 +139,7 @@ namespace LorriLia.DBLayer.Desktop
             // The stored procedure must return one row; the returned value is the current maximum,
             // not that maximum plus one.
             DataRow dr = Fill().Tables[0].Rows[0];
-            int maxNumber = Convert.ToInt32(dr["max_number"]);
-            return maxNumber;
+            return Convert.ToInt32(dr["max_number"]);
         }
 
         public SubTaskInfo GetSubtaskBySubtaskId(int subtaskId)
@@ -201,8 +199,7 @@ namespace LorriLia.DBLayer.Desktop
             AddParameter("@modified_date_time", subTaskInfo.ModifiedDateTime);
             AddOutputParameter("@sub_task_id", SqlDbType.Int, 4);
             ExecuteNonQuery();
-            int sub_Task_id = (int)GetParameterValue("@sub_task_id");
-            return sub_Task_id;
+            return (int)GetParameterValue("@sub_task_id");
         }
 
         public void UpdateSubTaskFields(SubTaskInfo subTaskInfo)
@@ -471,8 +468,7 @@ namespace LorriLia.DBLayer.Desktop
             SetSPDataAdapter("GetTagApplicationListSP");
             AddParameter("@groupId", groupId);
             AddParameter("@objectTypeId", objectTypeId);
-            DataTable dt = Fill().Tables[0];
-            return dt;
+            return Fill().Tables[0];
         }
 
         public List<TagInfo> GetApplicationTags(int groupId, int objectTypeId)
@@ -491,8 +487,7 @@ namespace LorriLia.DBLayer.Desktop
             SetSPDataAdapter("GetTagApplicationLinkListSP");
             AddParameter("@objectId", objectId);
             AddParameter("@objectTypeId", objectTypeId);
-            DataTable fdt = Fill().Tables[0];
-            return fdt;
+            return Fill().Tables[0];
         }
 
         public List<TagInfo> GetLinkedTagInfoList(int objectTypeId, int objectId)
@@ -532,8 +527,7 @@ namespace LorriLia.DBLayer.Desktop
             AddParameter("@object_id", taskId);
             AddParameter("@object_type_id", object_type_id);
             AddParameter("@user_id", userId);
-            DataTable dt = Fill().Tables[0];
-            return dt;
+            return Fill().Tables[0];
         }
 
 
@@ -792,8 +786,7 @@ namespace LorriLia.DBLayer.Desktop
         public DataSet GetRepeatingTasksInfo()
         {
             SetSPDataAdapter("GetTaskRecurringTasksSP");
-            DataSet ds = Fill();
-            return ds;
+            return Fill();
         }
 
         public void UpdateTaskRecurringString(string sqlStr)
