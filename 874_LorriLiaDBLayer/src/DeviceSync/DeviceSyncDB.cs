@@ -428,8 +428,7 @@ namespace LorriLia.DBLayer.DeviceSync {
         public DataSet GetGoogleSyncDeviceInfo(int deviceId) {
             base.SetSPDataAdapter("GetDeviceSyncDetailsSP");
             base.AddParameter("@deviceId", deviceId);
-            DataSet ds = base.Fill();
-            return ds;
+            return base.Fill();
         }
         private List<OAuthProvider> GetUserProviderInfoList(string emailId) {
             base.SetSPDataAdapter("GetDeviceSyncOAuthProviderDetailsForUserIdSP");
@@ -591,8 +590,7 @@ namespace LorriLia.DBLayer.DeviceSync {
             base.SetSPDataAdapter("GetDeviceSyncProviderInfoByProviderIdSP");
             base.AddParameter("@providerId", providerId);
             DataSet dsProviderUserInfo = base.Fill();
-            ProviderUser providerUserInfo = this.PopulateProviderUser(dsProviderUserInfo);
-            return providerUserInfo;
+            return this.PopulateProviderUser(dsProviderUserInfo);
         }
 
         private ProviderUser PopulateProviderUser(DataSet dsProviderUserInfo) {
@@ -667,8 +665,7 @@ namespace LorriLia.DBLayer.DeviceSync {
             base.AddParameter("@primaryId", primaryId);
             base.AddParameter("@secondaryId", secondaryId);
             base.AddParameter("@userEmail", userEmail);
-            DataSet ds = base.Fill();
-            return ds;
+            return base.Fill();
         }
 
       
