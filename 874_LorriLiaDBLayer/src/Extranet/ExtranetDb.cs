@@ -366,8 +366,7 @@ namespace LorriLia.DBLayer.Extranet
             }
             AddParameter("@groupId", groupId);
 
-            DataTable result = Fill().Tables[0];
-            return result;
+            return Fill().Tables[0];
         }
 
 
@@ -585,8 +584,7 @@ namespace LorriLia.DBLayer.Extranet
 
             // The cast needs the procedure to set @itemId; a NULL there throws
             // InvalidCastException.
-            var itemId = (int) GetParameterValue("@itemId");
-            return itemId;
+            return (int) GetParameterValue("@itemId");
         }
 
 
@@ -1245,8 +1243,7 @@ namespace LorriLia.DBLayer.Extranet
             SetSPDataAdapter("GetExtranetOrgSP");
             AddParameter("@groupId", groupId);
             DataSet ds = Fill();
-            var org = new OrgInfo(ds.Tables[0].Rows[0]);
-            return org;
+            return new OrgInfo(ds.Tables[0].Rows[0]);
         }
 
 
