@@ -31,8 +31,7 @@ namespace LorriLia.DBLayer.Framework
                 DataSet ds = Fill();
                 if (!DBUtils.IsDataSetEmpty(ds))
                 {
-                    DockInfo dockInfo = new DockInfo(ds.Tables[0].Rows[0]);
-                    return dockInfo;
+                    return new DockInfo(ds.Tables[0].Rows[0]);
                 }
                 return null;
             }
