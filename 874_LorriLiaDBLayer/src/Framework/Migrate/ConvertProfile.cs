@@ -41,8 +41,7 @@ namespace LorriLia.DBLayer.Framework.Migrate
         {
             AccountDB accountDB = new AccountDB();
             int AccountId = accountDB.GetAccountIdFromOrganizationId(groupId);
-            AccountInfo accountInfo = accountDB.GetAccountInfo(AccountId, false);
-            return accountInfo;
+            return accountDB.GetAccountInfo(AccountId, false);
         }
 
         /// <summary>
@@ -147,8 +146,7 @@ namespace LorriLia.DBLayer.Framework.Migrate
 
             // Serializes with the shared Converter settings, so the stored JSON follows the same
             // format the new profile classes read.
-            string json = JsonConvert.SerializeObject(profile, Converter.Settings);
-            return json;
+            return JsonConvert.SerializeObject(profile, Converter.Settings);
         }
 
         string GetJsonProfileString(DataRow dataRow)
