@@ -220,8 +220,7 @@ namespace LorriLia.DBLayer.Framework
             List<TagInfo> ti = new List<TagInfo>();
             SetSPDataAdapter("GetTagForBulkOptionsSP");
             AddParameter("@orgId", orgId);
-            DataSet ds = Fill();
-            return ds;
+            return Fill();
 
         }
 
