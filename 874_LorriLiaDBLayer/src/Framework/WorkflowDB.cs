@@ -855,8 +855,7 @@ namespace LorriLia.DBLayer.Framework
 		public DataSet GetWorkflowActionsForRdlc(int appIDValue){
 			SetSPDataAdapter("GetWorkflowActionTypesSP");
 			AddParameter("@appid",appIDValue);
-			DataSet ds = Fill();
-			return ds;
+			return Fill();
 		}
 	}
 }
