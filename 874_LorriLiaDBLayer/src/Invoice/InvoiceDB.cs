@@ -464,8 +464,7 @@ namespace LorriLia.DBLayer.Invoice
         {
             SetSPDataAdapter("GetInvoiceTemplatesByGroupSP");
             AddParameter("@groupId", groupId);
-            DataSet dSet = Fill();
-            return dSet;
+            return Fill();
         }
         public DataSet GetInvoiceNoOfRecurringTrials(int invoice_id)
         {
@@ -2134,8 +2133,7 @@ namespace LorriLia.DBLayer.Invoice
             else
                 AddParameter("@user_id", user_id);
             AddParameter("@gateway_provider", gateway_provider);
-            DataSet dSet = Fill();
-            return dSet;
+            return Fill();
         }
         /// <summary>
         /// Get save card info for the passing id.
@@ -2146,8 +2144,7 @@ namespace LorriLia.DBLayer.Invoice
         {
             SetSPDataAdapter("GetInvoiceSavedCardByIdSP");
             AddParameter("@id", id);
-            DataSet dSet = Fill();
-            return dSet;
+            return Fill();
         }   
         /// <summary>
         /// Update the Invoice Access Token which is used when connect with same user email.
@@ -2202,8 +2199,7 @@ namespace LorriLia.DBLayer.Invoice
             AddOutputParameter("@retIndex", SqlDbType.Int, 4);
 
             ExecuteNonQuery();
-            Int32 customId = (Int32)GetParameterValue("@retIndex");
-            return customId;
+            return (Int32)GetParameterValue("@retIndex");
         }
 
         /// <summary>
