@@ -26,8 +26,7 @@ namespace LorriLia.DBLayer.Metabase
         {
             this.SetSPDataAdapter("GetCampaignStatsSP");
             this.AddParameter("@campaignMetaId", campaignMetaId);
-            DataSet ds = this.Fill();
-            return ds;
+            return this.Fill();
         }
 
         /// <summary>
@@ -63,8 +62,7 @@ namespace LorriLia.DBLayer.Metabase
         {
             this.SetSPDataAdapter("GetCampaignSuppressionListSP");
             this.AddParameter("@groupId", groupId);
-            DataSet ds = this.Fill();
-            return ds;
+            return this.Fill();
         }
 
         /// <summary>
