@@ -358,8 +358,7 @@ namespace LorriLia.DBLayer.Metabase
             this.AddParameter("@listId", listItemId);
             this.AddOutputParameter("@returnValue", SqlDbType.Int, 4);
             this.ExecuteNonQuery();
-            int returnValue = (int)this.GetParameterValue("@returnValue");
-            return returnValue;
+            return (int)this.GetParameterValue("@returnValue");
         }
 
         public void UpdateListItemSortOrder(int attributeId, string sortOrder)
