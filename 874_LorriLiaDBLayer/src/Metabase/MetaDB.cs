@@ -524,8 +524,7 @@ namespace LorriLia.DBLayer.Metabase
             this.AddParameter ( "@entityId", ( int ) ma );
             this.AddParameter ( "@externalKeyId", externalKeyId );
 
-            DataSet dsResults = this.Fill ();
-            return dsResults;
+            return this.Fill ();
         }
 
         /// <summary>
@@ -1298,16 +1297,14 @@ namespace LorriLia.DBLayer.Metabase
         {
                 SetSPDataAdapter("GetContactDetailsSP");
                 AddParameter("@groupId", groupId);
-                DataSet ds = Fill();
-                return ds;
+                return Fill();
          }
         public DataSet GetContactDuplicates(int groupId,string sqlStatement)
         {
             SetSPDataAdapter("GetContactDuplicatesSP");
             AddParameter("@groupId", groupId);
             AddParameter("@sqlStatement", sqlStatement);
-            DataSet ds = Fill();
-            return ds;
+            return Fill();
 
         }
 
@@ -1322,8 +1319,7 @@ namespace LorriLia.DBLayer.Metabase
             AddParameter("@col4", col4);
             AddParameter("@isUdfPresent", isUdfColSelected);
             AddParameter("@eId", metaEntityId);
-            DataSet ds = Fill();
-            return ds;
+            return Fill();
         } 
 
         public DataTable GetMetaDataByPkForDuplicates(MetaConstants.MetaEntity ma, int externalKeyId, string pkIds)
@@ -1816,8 +1812,7 @@ namespace LorriLia.DBLayer.Metabase
             this.SetSPDataAdapter("GetMetaColummnValueSP");
             this.AddParameter("@attributeId", attributeId);
             this.AddParameter("@contactId", contactId);
-            DataSet dsResults = this.Fill();
-            return dsResults;
+            return this.Fill();
         }
     }
 }
