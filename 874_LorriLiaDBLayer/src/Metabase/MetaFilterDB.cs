@@ -1050,8 +1050,7 @@ namespace LorriLia.DBLayer.Metabase
             SetSPDataAdapter("GetCampaignHistorySP");
             AddParameter("@templateId", templateId);
             AddParameter("@status", status);
-            DataSet ds = Fill();
-            return ds;
+            return Fill();
         }
 
         public void UpdateMetaFilterForAttributeRemoved(int filterId, string filterXml, string selectValue, string filterValue)
