@@ -631,8 +631,7 @@ namespace LorriLia.DBLayer.Metabase
             this.SetSPDataAdapter("GetMetaDataSetSP");
             this.AddParameter("@entityId", (int)me);
             this.AddParameter("@metaId", metaId);
-            DataSet ds = this.Fill();
-            return ds;
+            return this.Fill();
         }
 
     }
