@@ -202,8 +202,7 @@ namespace LorriLia.DBLayer.Monitor
             List<MonitorAgent> monitorAgents = GetAgents(groupId);
             // This is a case-insensitive match, and null is returned when no agent matches. A null
             // Guid on a stored agent, or a null guid argument, throws here.
-            MonitorAgent monitorAgent = monitorAgents.Find(x => x.Guid.ToLower() == guid.ToLower());
-            return monitorAgent;
+            return monitorAgents.Find(x => x.Guid.ToLower() == guid.ToLower());
         }
 
         public List<MonitorCommand> GetMonitorCommands(int groupId)
@@ -1333,8 +1332,7 @@ namespace LorriLia.DBLayer.Monitor
             string machineName = sqlite_datareader["machine_name"].ToString();
             string alias = sqlite_datareader["alias"] == DBNull.Value? string.Empty:sqlite_datareader["alias"].ToString();
             // An empty alias, or a NULL one read as empty, falls back to the machine name.
-            string agentName = (alias == string.Empty) ? machineName : alias;
-            return agentName;
+            return (alias == string.Empty) ? machineName : alias;
         }
         public void InsertAgentGroup(int groupId, string groupName)
         {
