@@ -311,8 +311,7 @@ namespace LorriLia.DBLayer.OfficePortal
             AddParameter("@groupId", groupId);
             AddParameter("@userId", userId);
             AddParameter("@searchString", searchstring);
-            DataSet ds = Fill();
-            return ds;
+            return Fill();
         }
         #endregion
 
@@ -555,8 +554,7 @@ namespace LorriLia.DBLayer.OfficePortal
             OCResources ocr = new OCResources();
             // The Projects object type (28) bypasses the metabase URL and links directly to the project view with
             // the object id appended, e.g. ObjectId 42 gives ...viewProject.aspx?pid=42.
-            string link = ndInfo.ObjectTypeId == (int)BusinessConstants.ObjectType.Projects ? string.Format("{0}{1}", ocr.AppPath("projects/viewProject.aspx?pid="), ndInfo.ObjectId) : metaQryString.ResponseUrl;
-            return link;
+            return ndInfo.ObjectTypeId == (int)BusinessConstants.ObjectType.Projects ? string.Format("{0}{1}", ocr.AppPath("projects/viewProject.aspx?pid="), ndInfo.ObjectId) : metaQryString.ResponseUrl;
         }
         #endregion
     }
