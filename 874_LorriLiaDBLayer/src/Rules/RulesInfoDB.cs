@@ -312,8 +312,7 @@ namespace LorriLia.DBLayer.Rules
 
 				// Returns -1 for user and group, since an action looked up by its own id carries
 				// no such context.
-				ActionInfo actionInfo = new ActionInfo(actionId, actName, actDesc, arg1, arg2, arg3, arg4, assemblyName, string.Empty, -1, -1);
-				return actionInfo;
+				return new ActionInfo(actionId, actName, actDesc, arg1, arg2, arg3, arg4, assemblyName, string.Empty, -1, -1);
 			}
 			catch(OCException exc)
 			{
