@@ -69,8 +69,7 @@ namespace LorriLia.DBLayer.TE
             AddParameter("@applicationId", (int)aType);
             AddParameter("@archiveDuration", archiveDuration);
             AddParameter("@maximumRow", maximumRows);
-            var ds = Fill();
-            return ds;
+            return Fill();
         }
 
         /// <summary>
@@ -205,8 +204,7 @@ namespace LorriLia.DBLayer.TE
                 AddParameter("@payrollCategoryId", SqlDbType.Int);
             else
                 AddParameter("@payrollCategoryId", payrollCategoryId);
-            var result = Fill();
-            return result;
+            return Fill();
         }
 
         public PayrollCategoryInfo[] GetPayrollList(int groupId, int userId, int payrollCategoryId)
