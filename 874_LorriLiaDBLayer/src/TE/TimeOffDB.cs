@@ -72,8 +72,7 @@ namespace LorriLia.DBLayer.TE
             base.AddParameter("@group_id", groupId);
             base.AddParameter("@is_archive", isArchive);
             base.AddParameter("@user_id", userId);
-            DataSet ds = this.Fill();
-            return ds;
+            return this.Fill();
         }
 
         public DataSet GetTimeOff(int id)
@@ -716,15 +715,13 @@ namespace LorriLia.DBLayer.TE
             base.AddParameter("@groupId", groupId);
             base.AddParameter("@userId", userId);
             base.AddParameter("@categoryId", categoryId);
-            DataSet ds = this.Fill();
-            return ds;
+            return this.Fill();
         }
 
         public DataSet GetAllAccrualsForRecurring()
         {
             base.SetSPDataAdapter("GetAllAccrualsForRecurringSP");
-            DataSet ds = this.Fill();
-            return ds;
+            return this.Fill();
         }
 
         public void IntitalColorsForLabels(int group_id)
@@ -753,8 +750,7 @@ namespace LorriLia.DBLayer.TE
             base.SetSPDataAdapter("GetAllAccrualPoliciesForGroupSP");
             base.AddParameter("@groupId", groupId);
 
-            DataSet ds = this.Fill();
-            return ds;
+            return this.Fill();
         }
 
         public DataSet GetTimeOffCategoriesWithAccruals(int groupId, int userId)
@@ -763,8 +759,7 @@ namespace LorriLia.DBLayer.TE
             base.AddParameter("@groupId", groupId);
             base.AddParameter("@userId", userId);
 
-            DataSet ds = this.Fill();
-            return ds;
+            return this.Fill();
 
         }
 
