@@ -2790,8 +2790,7 @@ namespace LorriLia.DBLayer.TE
 		    AddParameter("@fromDate", startDateUTC);
 		    AddParameter("@toDate", endDateUTC);
 
-			DataSet dsTimesheet = Fill();
-			return dsTimesheet;
+			return Fill();
 		}
 
 		/// <summary>
@@ -2987,8 +2986,7 @@ namespace LorriLia.DBLayer.TE
 		    AddParameter("@userId", userId);
 		    AddParameter("@groupId", groupId);
 		    AddParameter("@weekStartDate", weekStartDate);
-		    DataSet ds = Fill();
-		    return ds;
+		    return Fill();
 		}
 
 		/// <summary>
@@ -3213,8 +3211,7 @@ namespace LorriLia.DBLayer.TE
 		{
 		    SetSPDataAdapter("GetTimesheetsByGroupToAutoChekoutSP");
 		    AddParameter("@groupid", groupId);
-		    DataSet dsTimesheet = Fill();
-		    return dsTimesheet;
+		    return Fill();
 		}
 
 		/// <summary>
@@ -3240,8 +3237,7 @@ namespace LorriLia.DBLayer.TE
 		{
 			SetSPDataAdapter("GetQualifiedUsersForDailyNotificationSP");
 		    AddParameter("@groupid", groupId);
-		    DataSet dsTimesheet = Fill();
-		    return dsTimesheet;
+		    return Fill();
 		}
 
 		/// <summary>
