@@ -1321,8 +1321,7 @@ namespace LorriLia.DBLayer.Template
 			reader.Close();
 
 			TemplateInfo tmi = GetTemplate(templateId);
-			var campaignInfo = new CampaignInfo(campaignId, tmi, emailAccountId, isRecurring, isMailMerge, senderName, senderEmail, description);
-			return campaignInfo;
+			return new CampaignInfo(campaignId, tmi, emailAccountId, isRecurring, isMailMerge, senderName, senderEmail, description);
 		}
 
 		public void UpdateCampaign(int templateId, bool isHtml, bool isActive,
@@ -1860,8 +1859,7 @@ namespace LorriLia.DBLayer.Template
 		{
 			string url = _hostUrl + "crm/publish/trackEmailOpen.aspx?id=" +
 				BaseConversion.ToBase64String(this.UniqueId + id.ToString());
-			string html = "<img border=\"0\" src=\"" + url + "\">";
-			return html;
+			return "<img border=\"0\" src=\"" + url + "\">";
 		}
 
 		public DataSet GetTemplateCampaignInfo(int campaignmetaId)
@@ -1869,8 +1867,7 @@ namespace LorriLia.DBLayer.Template
 			// Get data reader
 			SetSPDataAdapter("GetTemplateCampaignInfoSP");
 			AddParameter("@campaignmetaId", campaignmetaId);
-			var ds = Fill();
-			return ds;
+			return Fill();
 		}
 
 		public DataSet GetCampaignDetailsInfo(int campaignmetaId)
@@ -1878,8 +1875,7 @@ namespace LorriLia.DBLayer.Template
 			// Get data reader
 			SetSPDataAdapter("GetTemplateCampaignDetailsSP");
 			AddParameter("@campaignmetaId", campaignmetaId);
-			var ds = Fill();
-			return ds;
+			return Fill();
 		}
 
 		public void UpdTemplateCampaignInfo(int campaignmetaId, bool emailOptOut)
