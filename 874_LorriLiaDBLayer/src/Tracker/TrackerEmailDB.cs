@@ -218,8 +218,7 @@ namespace LorriLia.DBLayer.Tracker
         private static TrackerEmailMessageId FindMessagePresentInList(List<TrackerEmailMessageId> trackerEmailMessageIdArray, string messageId)
         {
             // The match is an exact, case-sensitive string comparison.
-            TrackerEmailMessageId trackerEmailMessageId = trackerEmailMessageIdArray.Find(x => x.MessageId == (messageId));
-            return trackerEmailMessageId;
+            return trackerEmailMessageIdArray.Find(x => x.MessageId == (messageId));
         }
 
         public void UpdateTrackerEmailLastMessage(int projectId, string messageId)
