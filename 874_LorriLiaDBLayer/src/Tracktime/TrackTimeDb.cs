@@ -40,8 +40,7 @@ namespace LorriLia.DBLayer.Tracktime
             OCDateTime.ConvertToUserTz(ds, "created_timestamp", 0, true, null);
             OCDateTime.ConvertToUserTz(ds, "last_updated_timestamp", 0, true, null);
             // Expects at least one row; none throws IndexOutOfRangeException.
-            var trackTimeInfo = new TrackTimeInfo(ds.Tables[0].Rows[0]);
-            return trackTimeInfo;
+            return new TrackTimeInfo(ds.Tables[0].Rows[0]);
         }
 
         public void UpdateTrackTimeByTrackId(TrackTimeInfo trackTimeInfo)
