@@ -125,8 +125,7 @@ namespace LorriLia.Interfaces.Driver.Google
 		{
 			DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(T));
 			MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(jsonString));
-			T obj = (T)ser.ReadObject(stream);        
-			return obj;
+			return (T)ser.ReadObject(stream);
 		}
 
 		/// <summary>
