@@ -33,8 +33,7 @@ public class ContactController : OcRestController
         var data = repository.GetAll(GetQueryString(), out PageParameter pageParameter);
         // Clients read the page count and position from headers, not from the body.
         SetPaginationHeader(pageParameter);
-        var response = Request.CreateResponse(HttpStatusCode.OK, data);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK, data);
     }
 
     // GET: api/contact/id
@@ -43,8 +42,7 @@ public class ContactController : OcRestController
     public HttpResponseMessage Get(string id) {
         repository = new ContactRepository(UserId, OrgId);
         var model = repository.Get(id);
-        var response = Request.CreateResponse(HttpStatusCode.OK, model);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK, model);
     }
 
     // POST: api/contact
@@ -55,8 +53,7 @@ public class ContactController : OcRestController
         // The item is passed to the constructor as well, as the other controllers do for writes.
         repository = new ContactRepository(UserId, OrgId, item);
         var model = repository.Add(item);
-        var response = Request.CreateResponse(HttpStatusCode.OK, model);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK, model);
     }
 
     // PUT: api/contact/id
@@ -67,8 +64,7 @@ public class ContactController : OcRestController
         repository = new ContactRepository(UserId, OrgId, item);
         // The route id picks which contact is changed.
         var model = repository.Update(id, item);
-        var response = Request.CreateResponse(HttpStatusCode.OK, model);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK, model);
     }
 
     // DELETE: api/contact/id
@@ -78,8 +74,7 @@ public class ContactController : OcRestController
         repository = new ContactRepository(UserId, OrgId);
         repository.Remove(id);
         // Gives OK with no body; any delete failure comes up through Remove.
-        var response = Request.CreateResponse(HttpStatusCode.OK);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK);
     }
 }
 }
