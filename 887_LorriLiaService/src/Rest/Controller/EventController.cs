@@ -34,8 +34,7 @@ public class EventController : OcRestController
         var data = repository.GetAll(GetQueryString(), out PageParameter pageParameter);
         // Paging details go in response headers, so the body holds only the records.
         SetPaginationHeader(pageParameter);
-        var response = Request.CreateResponse(HttpStatusCode.OK, data);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK, data);
     }
 
     // GET: api/event/id
@@ -44,8 +43,7 @@ public class EventController : OcRestController
     public HttpResponseMessage Get(string id) {
         repository = new EventRepository(UserId, OrgId);
         var model = repository.Get(id);
-        var response = Request.CreateResponse(HttpStatusCode.OK, model);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK, model);
     }
 
     // POST: api/event
@@ -56,8 +54,7 @@ public class EventController : OcRestController
         // The posted item goes to the constructor as well as to Add; the base class may use it.
         repository = new EventRepository(UserId, OrgId, item);
         var model = repository.Add(item);
-        var response = Request.CreateResponse(HttpStatusCode.OK, model);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK, model);
     }
 
     // PUT: api/event/id
@@ -68,8 +65,7 @@ public class EventController : OcRestController
         repository = new EventRepository(UserId, OrgId, item);
         // The id in the route picks the record; the body gives the new field values.
         var model = repository.Update(id, item);
-        var response = Request.CreateResponse(HttpStatusCode.OK, model);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK, model);
     }
 
     // DELETE: api/event/id
@@ -79,8 +75,7 @@ public class EventController : OcRestController
         repository = new EventRepository(UserId, OrgId);
         repository.Remove(id);
         // Gives OK with no body; what happens when a delete fails is up to Remove.
-        var response = Request.CreateResponse(HttpStatusCode.OK);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK);
     }
 }
 }
