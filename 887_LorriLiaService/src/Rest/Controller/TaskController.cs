@@ -33,8 +33,7 @@ public class TaskController : OcRestController
         // The pagination header has to be set before the response is built so it is sent with the
         // data.
         SetPaginationHeader(pageParameter);
-        var response = Request.CreateResponse(HttpStatusCode.OK, data);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK, data);
     }
 
     // GET: api/task/id
@@ -43,8 +42,7 @@ public class TaskController : OcRestController
     public HttpResponseMessage Get(string id) {
         repository = new TaskRepository(UserId, OrgId);
         var model = repository.Get(id);
-        var response = Request.CreateResponse(HttpStatusCode.OK, model);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK, model);
     }
 
     // POST: api/task
@@ -55,8 +53,7 @@ public class TaskController : OcRestController
         // The item goes to the repository constructor and also to Add.
         repository = new TaskRepository(UserId, OrgId, item);
         var model = repository.Add(item);
-        var response = Request.CreateResponse(HttpStatusCode.OK, model);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK, model);
     }
 
     // PUT: api/task/id
@@ -67,8 +64,7 @@ public class TaskController : OcRestController
         repository = new TaskRepository(UserId, OrgId, item);
         // The route id, not any id in the body, picks the task that gets updated.
         var model = repository.Update(id, item);
-        var response = Request.CreateResponse(HttpStatusCode.OK, model);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK, model);
     }
 
     // DELETE: api/task/id
@@ -78,8 +74,7 @@ public class TaskController : OcRestController
         repository = new TaskRepository(UserId, OrgId);
         repository.Remove(id);
         // Gives OK with no body; a failed delete must be reported by Remove.
-        var response = Request.CreateResponse(HttpStatusCode.OK);
-        return response;
+        return Request.CreateResponse(HttpStatusCode.OK);
     }
 }
 }
