@@ -105,8 +105,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
             // The lookUpId value is used directly as a table index into the DataSet, so it must
             // point at an existing table holding an id row for this value.
             DataRow dataLookUpRow = dataSet.Tables[lookupId].Select(string.Format("id='{0}'", id))[0];
-            string returnObj = dataLookUpRow.SafeDbString("value");
-            return returnObj;
+            return dataLookUpRow.SafeDbString("value");
         }
     }
 }
