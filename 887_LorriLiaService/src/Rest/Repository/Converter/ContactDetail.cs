@@ -104,8 +104,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
 
             // The mapping row's lookUpId selects which DataSet table holds the id-to-value pairs.
             DataRow dataLookUpRow = dataSet.Tables[lookupId].Select(string.Format("id='{0}'", id))[0];
-            string returnObj = dataLookUpRow.SafeDbString("value");
-            return returnObj;
+            return dataLookUpRow.SafeDbString("value");
         }
 
         /// <summary>
