@@ -23,8 +23,7 @@ namespace LorriLia.Service.Rest.Repository.Converter
         /// </summary>
         public static Model.Json.RegardingItem ToModel(DataRow regardingRow, ConfigureInfo configureInfo)
         {
-            Model.Json.RegardingItem model = new Model.Json.RegardingItem { Id = regardingRow.SafeDbString("Id", ""), Name = regardingRow.SafeDbString("Name", "") };
-            return model;
+            return new Model.Json.RegardingItem { Id = regardingRow.SafeDbString("Id", ""), Name = regardingRow.SafeDbString("Name", "") };
         }
     }
 }
