@@ -282,8 +282,7 @@ namespace LorriLia.Service.Rest.Repository
 
                 // The returned id encodes both the report and the new detail so later calls can
                 // find the detail.
-                var result = Util.EncryptSerial(OCServiceType.EXPENSE_DETAIL, expenseDetailInfo.ExpenseId, expenseDetailId);
-                return result;
+                return Util.EncryptSerial(OCServiceType.EXPENSE_DETAIL, expenseDetailInfo.ExpenseId, expenseDetailId);
             }
             catch (Exception exception)
             {
