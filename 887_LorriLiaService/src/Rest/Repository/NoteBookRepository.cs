@@ -66,8 +66,7 @@ namespace LorriLia.Service.Rest.Repository
             try
             {
                 int newId = new NotesDB().InsertNotebook(configureInfo.UserId, configureInfo.GroupId, notebookModel.NotebookName);
-                string sid = Util.EncryptSerial(OCServiceType.Notebook, newId);
-                return sid;
+                return Util.EncryptSerial(OCServiceType.Notebook, newId);
             }
             catch (Exception exception)
             {
