@@ -218,8 +218,7 @@ using Constants = LorriLia.Utils.Constants;
             private static bool IsReadOnly(ConfigureInfo configureInfo, TaskInfo taskInfo) {
                 // Either condition makes the task read-only: Delete rights on the owner's records
                 // are missing, or the task denies write access.
-                bool returnValue = (configureInfo.IsAllowed(taskInfo.TaskOwnerId, AccessFunction.Delete) == false || taskInfo.AccessWrite == false);
-                return returnValue;
+                return (configureInfo.IsAllowed(taskInfo.TaskOwnerId, AccessFunction.Delete) == false || taskInfo.AccessWrite == false);
             }
 
             private void FillValuesFromQueryString(Dictionary<string, string> queryParameters) {
