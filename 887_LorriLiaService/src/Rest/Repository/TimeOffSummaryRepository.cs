@@ -68,8 +68,7 @@ namespace LorriLia.Service.Rest.Repository
 
         private static bool IsReadOnly(ConfigureInfo configureInfo, TaskInfo taskInfo)
         {
-            var isReadonly = !configureInfo.IsAllowed(taskInfo.TaskOwnerId, AccessFunction.RW) || !taskInfo.AccessWrite;
-            return isReadonly;
+            return !configureInfo.IsAllowed(taskInfo.TaskOwnerId, AccessFunction.RW) || !taskInfo.AccessWrite;
         }
 
         protected override string GetETag(List<TimeOffSummary> taskItems)
