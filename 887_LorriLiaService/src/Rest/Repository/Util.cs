@@ -328,15 +328,13 @@ namespace LorriLia.Service.Rest.Repository
             string parameterValue;
             // The default is used only when the key is absent; a present non-numeric value throws
             // FormatException.
-            var keyValue = queryParameters.TryGetValue(key, out parameterValue) ? Convert.ToInt32(parameterValue) : defaultValue;
-            return keyValue;
+            return queryParameters.TryGetValue(key, out parameterValue) ? Convert.ToInt32(parameterValue) : defaultValue;
         }
 
         internal static string GetValueFromQueryParameters(Dictionary<string, string> queryParameters, string key, string defaultValue)
         {
             string parameterValue;
-            var keyValue = queryParameters.TryGetValue(key, out parameterValue) ? parameterValue : defaultValue;
-            return keyValue;
+            return queryParameters.TryGetValue(key, out parameterValue) ? parameterValue : defaultValue;
         }
 
 
