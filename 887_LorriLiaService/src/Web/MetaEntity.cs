@@ -58,8 +58,7 @@ namespace LorriLia.Service.Web
 		public static String GetInputColumnName(MetaConstants.MetaEntity me, bool isFixed, String metaName)
 		{
 			String metaTaleName = GetMetaTableName(me, isFixed);
-			String columnName = MetaInformation.SchemaLookupMeta(me, metaTaleName + "." + metaName);
-			return columnName;
+			return MetaInformation.SchemaLookupMeta(me, metaTaleName + "." + metaName);
 		}
 
 		public static Hashtable GetHashTableValues(MetaConstants.MetaEntity me, DataRow drow, DataSet dsMetaBase, bool isUpdate, int columnsCount)
