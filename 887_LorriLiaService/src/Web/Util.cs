@@ -7,8 +7,7 @@ namespace LorriLia.Service.Web
     {
         public static string GetUrlsForAttachments(int itemid, int applicationId = -1, int applicationSecondaryId = -1)
         {
-            var result = string.Empty;
-            return result;
+            return string.Empty;
         }
 
         private static string UrlhyperlinkOutPut(string urlInString, string docName)
