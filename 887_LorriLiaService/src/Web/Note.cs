@@ -44,8 +44,8 @@ namespace LorriLia.Service.Web
                 return;
             }
 
-            NotesDB obj = new NotesDB();
-            var dsAll = obj.GetAllNotes(Constants.NotAvailable, (int)GetObjectTypeFromServiceType((OCServiceType)serviceSubGroup),
+            NotesDB notesDB = new NotesDB();
+            var dsAll = notesDB.GetAllNotes(Constants.NotAvailable, (int)GetObjectTypeFromServiceType((OCServiceType)serviceSubGroup),
                 Utils.Service.PrimaryId(sid, Util.IsEncrypt(option)), configureInfo.UserId, configureInfo.GroupId, SessionSettings.GetConfigureInfo());
 
             foreach (DataRow dr in dsAll.Tables[0].Rows)
@@ -69,8 +69,8 @@ namespace LorriLia.Service.Web
                 noteId = Utils.Service.PrimaryId(sid, Util.IsEncrypt(option));
                 try
                 {
-                    NotesDB obj = new NotesDB();
-                    dr = obj.GetNote(noteId, configureInfo.UserId).Tables[0].Rows[0];
+                    NotesDB notesDB = new NotesDB();
+                    dr = notesDB.GetNote(noteId, configureInfo.UserId).Tables[0].Rows[0];
                     if (dr == null)
                     {
                         strErrorMessage = "Error: Could not extract the data from the database";
@@ -185,10 +185,10 @@ namespace LorriLia.Service.Web
             ds.ReadXmlSchema(tr);
             tr.Close();
 
-            var obj = new NotesDB();
+            var notesDB = new NotesDB();
             // With no filter, sid stays empty and all notes of the notebook and object type
             // visible to the caller are returned.
-            DataSet rs = obj.GetAllNotes(notebookId, (int)objectType, Utils.Service.PrimaryId(sid, Util.IsEncrypt(option)), configureInfo.UserId, configureInfo.GroupId, configureInfo);
+            DataSet rs = notesDB.GetAllNotes(notebookId, (int)objectType, Utils.Service.PrimaryId(sid, Util.IsEncrypt(option)), configureInfo.UserId, configureInfo.GroupId, configureInfo);
             if (rs != null && rs.Tables.Count >= 1)
             {
                 foreach (DataRow dr in rs.Tables[0].Rows)
@@ -326,15 +326,15 @@ namespace LorriLia.Service.Web
                     throw new SoapException("Subject and description both cannot be empty", SoapException.ClientFaultCode);
                 }
 
-                NotesDB obj = new NotesDB();
+                NotesDB notesDB = new NotesDB();
                 int notebookid = Utils.Service.PrimaryId((string)dr["notebookSid"], Util.IsEncrypt(option));
                 string privatepassword = string.Empty;
                 int intNoteID;
                 // The notebook must exist in the caller's group. Otherwise the whole call throws,
                 // and notes from earlier rows in the same call stay inserted.
-                if (obj.IsNoteBookPresent(configureInfo.GroupId, notebookid))
+                if (notesDB.IsNoteBookPresent(configureInfo.GroupId, notebookid))
                 {
-                    intNoteID = obj.InsertNote(configureInfo.UserId, groupId, (int)GetObjectTypeFromServiceType((OCServiceType)(int)dr["parentObjectServiceType"]),
+                    intNoteID = notesDB.InsertNote(configureInfo.UserId, groupId, (int)GetObjectTypeFromServiceType((OCServiceType)(int)dr["parentObjectServiceType"]),
                     Utils.Service.PrimaryId((string)dr["parentObjectSid"], Util.IsEncrypt(option)), GetDescription(subject, description), (subject), privatepassword, publishedDate, notebookid, "", configureInfo.GroupId);
                 }
                 else
@@ -390,8 +390,8 @@ namespace LorriLia.Service.Web
                     // The sid is read before the lookup, so errors for this row report its own
                     // sid.
                     id = Utils.Service.PrimaryId(outSid, Util.IsEncrypt(option));
-                    NotesDB objdb = new NotesDB();
-                    DataSet rs = objdb.GetNote(id, configureInfo.UserId);
+                    NotesDB notesDB = new NotesDB();
+                    DataSet rs = notesDB.GetNote(id, configureInfo.UserId);
                     if (!DBUtils.IsDataSetEmpty(rs))
                     {
                         // A row with neither a subject nor a description changes nothing and is
@@ -405,7 +405,7 @@ namespace LorriLia.Service.Web
                             // The notebook is always taken from the stored note, so an update
                             // never moves a note to another notebook.
                             int notebookid = OCConvert.ReplaceDBNull(rs.Tables[0].Rows[0]["notebookId"], -1);
-                            objdb.UpdateNote(id, GetDescription(subject, description), (subject), string.Empty
+                            notesDB.UpdateNote(id, GetDescription(subject, description), (subject), string.Empty
                                 , configureInfo.UserId, groupId, notebookid, ref modifiedTime);
                             ServiceBase.AddReturnValue(retDataSet, outSid, id, modifiedTime, 0, string.Empty);
                         }
