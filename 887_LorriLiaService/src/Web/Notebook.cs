@@ -28,10 +28,10 @@ namespace LorriLia.Service.Web
             if (message == String.Empty)
             {
                 int id = LorriLia.Utils.Service.PrimaryId(sid, Util.IsEncrypt(option));
-                NotesDB objno = new NotesDB();
+                NotesDB notesDB = new NotesDB();
                 try
                 {
-                    DataSet detailLogData = objno.GetNotebook(id, configureInfo);
+                    DataSet detailLogData = notesDB.GetNotebook(id, configureInfo);
                     // Rows[0] throws when the lookup finds nothing. The catch below turns that
                     // into the row's message, so a missing notebook gives an error row instead of
                     // a fault.
@@ -105,11 +105,11 @@ namespace LorriLia.Service.Web
             aSet.ReadXmlSchema(schemaReader);
             schemaReader.Close();
 
-            NotesDB objno = new NotesDB();
+            NotesDB notesDB = new NotesDB();
 
             // Lists every notebook of the session's group. A null result or one with no tables
             // gives an empty dataset that still has the schema.
-            DataSet noteBooks = objno.GetNoteBooks(configureInfo.GroupId, -1, false);
+            DataSet noteBooks = notesDB.GetNoteBooks(configureInfo.GroupId, -1, false);
             if (noteBooks == null || noteBooks.Tables.Count < 1)
                 return aSet;
 
@@ -157,7 +157,7 @@ namespace LorriLia.Service.Web
 
         internal new static System.Data.DataSet Insert(System.Data.DataSet ds, ConfigureInfo configureInfo, MetaEntityOptionEnum option = MetaEntityOptionEnum.None)
         {
-            NotesDB objSnp = new NotesDB();
+            NotesDB notesDB = new NotesDB();
 
             DataSet returnset = SetReturnDataSet();
 
@@ -181,7 +181,7 @@ namespace LorriLia.Service.Web
 
                 string bookName = (string)dr["name"];
 
-                newId = objSnp.InsertNotebook(configureInfo.UserId, configureInfo.GroupId, bookName);
+                newId = notesDB.InsertNotebook(configureInfo.UserId, configureInfo.GroupId, bookName);
 
                 // InsertNotebook returns -1 for a duplicate name, and this aborts the whole call,
                 // including rows after this one. Rows already inserted stay in the database. Any
@@ -227,9 +227,9 @@ namespace LorriLia.Service.Web
                 {
                     sid = (String)dr["sid"];
                     id = LorriLia.Utils.Service.PrimaryId(sid, Util.IsEncrypt(option));
-                    NotesDB objno = new NotesDB();
+                    NotesDB notesDB = new NotesDB();
 
-                    DataSet notebook = objno.GetNotebook(id, configureInfo);
+                    DataSet notebook = notesDB.GetNotebook(id, configureInfo);
                     // A sid that resolves to no notebook gets an error row and the loop moves on
                     // to the next row.
                     if (DBUtils.IsDataSetEmpty(notebook))
@@ -242,7 +242,7 @@ namespace LorriLia.Service.Web
                         throw new SoapException("Notebook name must be supplied", SoapException.ClientFaultCode);
 
                     String name = (String)dr["name"];
-                    objno.UpdateNotebook(configureInfo.UserId, configureInfo.GroupId, name, id, ref timestamp);
+                    notesDB.UpdateNotebook(configureInfo.UserId, configureInfo.GroupId, name, id, ref timestamp);
 
                     // UpdateNotebook reports success by writing the new timestamp through the ref
                     // parameter, so a value still equal to MinValue is treated as a duplicate
@@ -273,15 +273,15 @@ namespace LorriLia.Service.Web
         internal new static Boolean Delete(string sid, ConfigureInfo configureInfo, MetaEntityOptionEnum option = MetaEntityOptionEnum.None)
         {
             int id = LorriLia.Utils.Service.PrimaryId(sid, Util.IsEncrypt(option));
-            NotesDB objno = new NotesDB();
+            NotesDB notesDB = new NotesDB();
 
-            DataSet notebook = objno.GetNotebook(id, configureInfo);
+            DataSet notebook = notesDB.GetNotebook(id, configureInfo);
             // Returns false only when the notebook is not found. Exceptions from the lookup or
             // delete propagate to the caller.
             if (DBUtils.IsDataSetEmpty(notebook))
                 return false;
 
-            objno.DeleteNotebook(id, -1, true);
+            notesDB.DeleteNotebook(id, -1, true);
             return true;
         }
         #endregion Internal Methods
