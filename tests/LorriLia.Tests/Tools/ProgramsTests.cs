@@ -51,7 +51,7 @@ namespace LorriLia.Tests.Tools
         [Fact]
         public void OCmd_RefusesOddArgumentsAndUnknownCommands()
         {
-            string exe = Exe("748_LorriLiaToolsOCmd", "LorriLia.Tools.OCmd"), output;
+            string exe = Exe("LorriLia.Tools.OCmd", "LorriLia.Tools.OCmd"), output;
             Assert.Equal(-1, Run(exe, "-c", out output));
             Assert.Contains("Invalid number of arguments", output);
             Assert.Contains("ocmd -c command", output);
@@ -62,7 +62,7 @@ namespace LorriLia.Tests.Tools
         [Fact]
         public void CydeVel_RefusesOddOrIncompleteArguments()
         {
-            string exe = Exe("867_LorriLiaToolsCydeVel", "LorriLia.Tools.CydeVel"), output;
+            string exe = Exe("LorriLia.Tools.CydeVel", "LorriLia.Tools.CydeVel"), output;
             Assert.Equal(-1, Run(exe, "-c backup -d", out output));
             Assert.Contains("cydevel -c command", output);
             Assert.Equal(-9, Run(exe, "-c backup -d LorriLia", out output));
@@ -74,7 +74,7 @@ namespace LorriLia.Tests.Tools
         [Fact]
         public void BelreRia_ShowsHelpAndNeedsTheSetupFolder()
         {
-            string exe = Exe("868_LorriLiaToolsBelreRia", "LorriLia.Tools.BelreRia"), output;
+            string exe = Exe("LorriLia.Tools.BelreRia", "LorriLia.Tools.BelreRia"), output;
             Assert.Equal(-8, Run(exe, "-h", out output));
             Assert.Contains("belreria -d SetupDirectory", output);
             Assert.Equal(-1, Run(exe, "-d /no/such/folder", out output));
@@ -84,14 +84,14 @@ namespace LorriLia.Tests.Tools
         public void FilePermission_RefusesAnUnknownSwitch()
         {
             string output;
-            Assert.Equal(-100, Run(Exe("877_LorriLiaInstallFilePermission", "LorriLia.Install.FilePermission"), "/disk upload Everyone", out output));
+            Assert.Equal(-100, Run(Exe("LorriLia.Install.FilePermission", "LorriLia.Install.FilePermission"), "/disk upload Everyone", out output));
             Assert.Contains("Invalid argument", output);
         }
 
         [Fact]
         public void SetupDb_NeedsAnEmailToWriteALicence()
         {
-            string exe = CopyOf(Exe("859_LorriLiaInstallSetupDb", "LorriLia.Install.SetupDb")), output;
+            string exe = CopyOf(Exe("LorriLia.Install.SetupDb", "LorriLia.Install.SetupDb")), output;
             Assert.Equal(-1, Run(exe, "-1", out output));
             Assert.Contains("Incorrect Command line arguments for creating license", LogOf(exe));
         }
@@ -112,7 +112,7 @@ namespace LorriLia.Tests.Tools
                 {
                     var served = listener.GetContextAsync().ContinueWith(t => { string path = t.Result.Request.Url.AbsolutePath; t.Result.Response.Close(); return path; });
                     string output;
-                    Run(Exe("822_LorriLiaInstallSolnoRix", "LorriLia.Install.SolnoRix"), "4", out output);
+                    Run(Exe("LorriLia.Install.SolnoRix", "LorriLia.Install.SolnoRix"), "4", out output);
                     Assert.True(served.Wait(10000));
                     Assert.Equal("/lorrilia/", served.Result);
                     Assert.Contains("Finished!", output);
@@ -127,7 +127,7 @@ namespace LorriLia.Tests.Tools
         [Fact]
         public void RaldaVex_UnattendedRunReadsItsSavedSettings()
         {
-            string exe = CopyOf(Exe("888_LorriLiaToolsRaldaVex", "LorriLia.Tools.RaldaVex")), output;
+            string exe = CopyOf(Exe("LorriLia.Tools.RaldaVex", "LorriLia.Tools.RaldaVex")), output;
             string dir = Path.GetDirectoryName(exe), backups = Path.Combine(dir, "backups");
             Directory.CreateDirectory(Path.Combine(dir, "lorrilia"));
             Directory.CreateDirectory(backups);
@@ -151,7 +151,7 @@ namespace LorriLia.Tests.Tools
         [Fact]
         public void RaldaVex_WizardStaysOpenUnderXvfb()
         {
-            var info = new ProcessStartInfo("timeout", "-k 5 6 xvfb-run -a mono \"" + CopyOf(Exe("888_LorriLiaToolsRaldaVex", "LorriLia.Tools.RaldaVex")) + "\"") { UseShellExecute = false, RedirectStandardError = true };
+            var info = new ProcessStartInfo("timeout", "-k 5 6 xvfb-run -a mono \"" + CopyOf(Exe("LorriLia.Tools.RaldaVex", "LorriLia.Tools.RaldaVex")) + "\"") { UseShellExecute = false, RedirectStandardError = true };
             using (var p = Process.Start(info))
             {
                 string errors = p.StandardError.ReadToEnd();
