@@ -10,7 +10,7 @@ namespace ASP
 
     /// <summary>
     /// A grid of named items (the relation types, the contact roles) with its item and edit
-    /// templates, from the markup of the relation types page (619 RelationTypesEdit.aspx): the name
+    /// templates, from the markup of the relation types page (LorriLia/CRM/Admin/RelationTypesEdit.aspx): the name
     /// over a hidden id, edit and delete, and in the edit form the name box with its check and
     /// save (insert), update and cancel.
     /// </summary>
@@ -73,7 +73,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/CRM/Admin/RelationTypesEdit.aspx, which the first commit does not hold: the
-    /// controls of its markup (619 RelationTypesEdit.aspx), with the relation grid of
+    /// controls of its markup (LorriLia/CRM/Admin/RelationTypesEdit.aspx), with the relation grid of
     /// <see cref="NameGrid.Build"/>.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -12,7 +12,7 @@ namespace ASP
 
     /// <summary>
     /// The layout of the CRM report lists (crm_*_reportlist_aspx), from the markup of the
-    /// opportunity report list (338 reportlist.aspx): the pre-defined reports item, the
+    /// opportunity report list (LorriLia/CRM/Opportunities/reportlist.aspx): the pre-defined reports item, the
     /// user-defined reports item over their grid (with its templates) or the no-data row, and the
     /// track time item.
     /// </summary>

@@ -61,7 +61,7 @@ namespace ASP
 
         /// <summary>
         /// The template editor of the timesheet and expense preview pop-ups (customTemplate.aspx, as
-        /// 559 customtemplate.aspx lays it out): the edition warning, Close, the template, Reset, Save
+        /// LorriLia/TE/Timesheet/customtemplate.aspx lays it out): the edition warning, Close, the template, Reset, Save
         /// and Cancel.
         /// </summary>
         internal static void TemplateEditor(Page page, Control container, out global::LorriLia.UserControl.FreeGuardWarning free, out OcButton close,

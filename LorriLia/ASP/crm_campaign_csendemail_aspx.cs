@@ -9,7 +9,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/CRM/Campaign/CSendEmail.aspx, which the first commit does not hold: the
-    /// controls of its markup (088 csendemail.aspx).
+    /// controls of its markup (LorriLia/CRM/Campaign/csendemail.aspx).
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class crm_campaign_csendemail_aspx : global::LorriLia.CRM.Campaign.CSendEmail, System.Web.SessionState.IRequiresSessionState

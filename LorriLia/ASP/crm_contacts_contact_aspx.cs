@@ -11,7 +11,7 @@ namespace ASP
     /// Page class for ~/CRM/Contacts/contact.aspx (a contact read screen, the read url of the contact
     /// list, the call list and the portlets), which no part holds: the contacts menu and the layout of
     /// RecordPageLayout.Build with the notice above the widgets, the tools items its code-behind finds
-    /// by value and the New item it hides, and beside them what its markup (080 Contact.aspx) puts in
+    /// by value and the New item it hides, and beside them what its markup (LorriLia/CRM/Contacts/Contact.aspx) puts in
     /// the side column: the photo, the social network links, the call list and the customer portal
     /// links, with the hidden fields that hold the pop-up urls.
     /// </summary>

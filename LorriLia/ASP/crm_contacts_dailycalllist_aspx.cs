@@ -9,7 +9,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/CRM/Contacts/DailyCallList.aspx (the call list, linked from the contacts menu
-    /// and the contact page), which no part holds: the controls of its markup (093 dailycalllist.aspx)
+    /// and the contact page), which no part holds: the controls of its markup (LorriLia/CRM/Contacts/dailycalllist.aspx)
     /// that its code-behind uses: the own-list check, the date and the period list (daily, last and
     /// next 7 days: the categories 0 to 2 of GetDailyCallList), the call grid with the columns it names
     /// and the row controls it reads, the ajax manager and loading panel, and the quick help.

@@ -3,7 +3,7 @@ namespace ASP
     /// <summary>
     /// Page class for ~/CRM/Contacts/PreDefinedReports.aspx (the pre-defined contact reports, linked
     /// from the report list), which no part holds: the menu and the report menu, with the category and
-    /// report file of its markup (308 PreDefinedReports.aspx).
+    /// report file of its markup (LorriLia/CRM/Contacts/PreDefinedReports.aspx).
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class crm_contacts_predefinedreports_aspx : global::LorriLia.CRM.Contacts.PreDefinedReports, System.Web.SessionState.IRequiresSessionState

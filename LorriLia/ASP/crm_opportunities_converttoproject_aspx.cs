@@ -9,7 +9,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/CRM/Opportunities/ConvertToProject.aspx, which the first commit does not
-    /// hold: the controls of its markup (785 ConvertToProject.aspx).
+    /// hold: the controls of its markup (LorriLia/CRM/Opportunities/ConvertToProject.aspx).
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class crm_opportunities_converttoproject_aspx : global::LorriLia.CRM.Opportunities.ConvertToProject, System.Web.SessionState.IRequiresSessionState

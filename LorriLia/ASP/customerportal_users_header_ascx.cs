@@ -2,7 +2,7 @@ namespace ASP
 {
     /// <summary>
     /// The compiled form of ~/CustomerPortal/Users/Header.ascx, which no part holds: the portal's page
-    /// head, whose code-behind (876 Users/UserControl/Header.ascx.cs) renders it itself.
+    /// head, whose code-behind (LorriLia/Extranet/Users/UserControl/Header.ascx.cs) renders it itself.
     /// </summary>
     public class customerportal_users_header_ascx : global::LorriLia.Extranet.Users.UserControl.Header
     {

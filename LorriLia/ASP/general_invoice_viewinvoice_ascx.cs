@@ -9,7 +9,7 @@ namespace ASP
 
     /// <summary>
     /// User control class for ~/General/Invoice/ViewInvoice.ascx, which the first commit does not
-    /// hold compiled: the controls of its markup (719 ViewInvoice.ascx).
+    /// hold compiled: the controls of its markup (LorriLia/General/Invoice/ViewInvoice.ascx).
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_invoice_viewinvoice_ascx : global::LorriLia.General.Invoice.ViewInvoice

@@ -10,7 +10,7 @@ namespace ASP
 
     /// <summary>
     /// Control class for ~/General/Metabase/Admin/metaFields.ascx (the fields admin of an entity),
-    /// which no part holds: the controls of its markup (242 metaFields.ascx), with the field grid's
+    /// which no part holds: the controls of its markup (LorriLia/General/Metabase/Admin/metaFields.ascx), with the field grid's
     /// grouping by section and the item templates whose controls the code-behind finds.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

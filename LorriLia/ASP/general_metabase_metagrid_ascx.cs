@@ -5,7 +5,7 @@ namespace ASP {
     using global::LorriLia.Component.Web.UI;
 
     /// <remarks>The compiled markup of /General/Metabase/Metagrid.ascx (its markup stands in
-    /// 244_LorriLiaGeneralMetabase/src/metagrid.ascx): export bar, bulk action table, notice and the grid.
+    /// LorriLia/General/Metabase/metagrid.ascx): export bar, bulk action table, notice and the grid.
     /// The markup leaves AutoEventWireup on, so Page_Init/Page_Load are wired by name.</remarks>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_metabase_metagrid_ascx : global::LorriLia.General.Metabase.Metagrid {

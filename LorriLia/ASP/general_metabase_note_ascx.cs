@@ -9,7 +9,7 @@ namespace ASP
     using global::Telerik.Web.UI;
 
     /// <summary>
-    /// The compiled markup of ~/General/Metabase/Note.ascx (271 Note.ascx), whose designer half alone
+    /// The compiled markup of ~/General/Metabase/Note.ascx (LorriLia/General/Metabase/Note.ascx), whose designer half alone
     /// is in the source: the notes header with its add links, and the notes grid whose columns the
     /// code-behind reads by position (3 is the created date).
     /// </summary>

@@ -4,7 +4,7 @@ namespace ASP {
     using System.Web.UI.WebControls;
 
     /// <remarks>The compiled markup of /General/SMSSelector.ascx (its markup stands in
-    /// 489_LorriLiaGeneral/src/SMSSelector.ascx; AutoEventWireup on): the help panels and the mobile
+    /// LorriLia/General/SMSSelector.ascx; AutoEventWireup on): the help panels and the mobile
     /// email / mobile number boxes.</remarks>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_smsselector_ascx : global::LorriLia.General.SMSSelector {

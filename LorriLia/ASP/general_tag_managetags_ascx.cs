@@ -9,7 +9,7 @@ namespace ASP
 
     /// <summary>
     /// User control class for ~/General/Tag/ManageTags.ascx, which the first commit does not hold
-    /// compiled: the controls of its markup (515 ManageTags.ascx).
+    /// compiled: the controls of its markup (LorriLia/General/Tag/ManageTags.ascx).
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_tag_managetags_ascx : global::LorriLia.General.Tag.ManageTags

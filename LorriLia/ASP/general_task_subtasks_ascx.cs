@@ -6,7 +6,7 @@ namespace ASP {
     using global::LorriLia.Component.Web.UI;
 
     /// <remarks>The compiled markup of /General/Task/Subtasks.ascx (its markup stands in
-    /// 545_generaltask/src/Subtasks.ascx): the open subtasks grid, the finished subtasks repeater, the
+    /// LorriLia/General/task/Subtasks.ascx): the open subtasks grid, the finished subtasks repeater, the
     /// show all/less links, the edit and view windows and the tooltip manager.</remarks>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_task_subtasks_ascx : global::LorriLia.General.task.Subtasks {

@@ -5,7 +5,7 @@ namespace ASP {
     using global::Telerik.Web.UI;
 
     /// <remarks>The compiled markup of /General/Task/TrackTimeControl.ascx (its markup stands in
-    /// 907_LorriLiaGeneraltask/src/TrackTimeControl.ascx): clock, estimate/spent grid, work notes and the
+    /// LorriLia/General/task/TrackTimeControl.ascx): clock, estimate/spent grid, work notes and the
     /// popup window. The code behind wires its handlers itself, so they are not wired by name again.</remarks>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_task_tracktimecontrol_ascx : global::LorriLia.General.task.TrackTimeControl {

@@ -1,6 +1,6 @@
 namespace ASP {
     /// <remarks>The compiled markup of /General/TrackTime/TrackTimeWorkNotes.ascx; its control tree is
-    /// built by the markup half of the code behind (751_LorriLiaGeneralTrackTime/src/TrackTimeWorkNotes.ascx.cs).</remarks>
+    /// built by the markup half of the code behind (LorriLia/General/TrackTime/TrackTimeWorkNotes.ascx.layout.cs).</remarks>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_tracktime_tracktimeworknotes_ascx : global::LorriLia.General.TrackTime.TrackTimeWorkNotes {
 

@@ -1,6 +1,6 @@
 namespace ASP {
     /// <remarks>The compiled markup of /General/UserFilter.ascx; its control tree is built by the
-    /// markup half of the code behind (454_LorriLiaGeneral/src/UserFilter.ascx.cs).</remarks>
+    /// markup half of the code behind (LorriLia/General/UserFilter.ascx.layout.cs).</remarks>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_userfilter_ascx : LorriLia.General.UserFilter {
 

@@ -7,7 +7,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Invoice/viewinvoice.aspx, which the first commit does not hold compiled:
-    /// the controls its code-behind (885 viewinvoice.aspx.cs) wires, laid out as the invoice pages
+    /// the controls its code-behind (LorriLia/Invoice/viewinvoice.aspx.cs) wires, laid out as the invoice pages
     /// lay theirs: the invoice menu, the message and history link, the button row (the e-mail
     /// button opens the send page in a popup), then the invoice preview.
     /// </summary>

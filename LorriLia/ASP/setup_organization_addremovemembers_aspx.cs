@@ -6,7 +6,7 @@ namespace ASP
     /// <summary>
     /// Page class for ~/Setup/Organization/addRemoveMembers.aspx, which no part holds: a page of
     /// the Setting master with the notice and the add-members control its code-behind sets up
-    /// (018 addRemoveMembers.aspx).
+    /// (LorriLia/Setup/Organization/addRemoveMembers.aspx).
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class setup_organization_addremovemembers_aspx : global::LorriLia.Setup.Organization.AddRemoveMembers, System.Web.SessionState.IRequiresSessionState

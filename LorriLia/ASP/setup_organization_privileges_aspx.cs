@@ -8,7 +8,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Setup/Organization/Privileges.aspx, which no part holds: a page of the
-    /// Setting master with the controls of its markup (642 Privileges.aspx) that the code-behind
+    /// Setting master with the controls of its markup (LorriLia/Setup/Organization/Privileges.aspx) that the code-behind
     /// uses: the notice, the edition warning, the tool tip, the table of privileges (a row a
     /// privilege, a column a role: the role header repeater, the permission id and the role check
     /// boxes its item handlers fill and read), save and cancel, the pop-up window of a role's users

@@ -7,7 +7,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Setup/Organization/removeGroup.aspx, which no part holds: a page of the
-    /// Setting master with the controls of its markup (326 removeGroup.aspx) that the code-behind
+    /// Setting master with the controls of its markup (LorriLia/Setup/Organization/removeGroup.aspx) that the code-behind
     /// uses: the notice, the delete table with the warnings, the organization name and the YES
     /// box, and the remove and cancel buttons.
     /// </summary>

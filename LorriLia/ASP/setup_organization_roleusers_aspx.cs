@@ -7,7 +7,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Setup/Organization/roleusers.aspx, which no part holds: a page of the
-    /// Setting master with the controls of its markup (705 roleusers.aspx) that the code-behind
+    /// Setting master with the controls of its markup (LorriLia/Setup/Organization/roleusers.aspx) that the code-behind
     /// uses: the toast, the error label, the role choice with its tool tip, the two user lists,
     /// save and cancel.
     /// </summary>

@@ -8,7 +8,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Setup/Personal/changePassword.aspx, which no part holds: a page of the
-    /// Setting master with the controls of its markup (067 changePassword.aspx) that the
+    /// Setting master with the controls of its markup (LorriLia/Setup/Personal/changePassword.aspx) that the
     /// code-behind uses: the notice, the e-mail, the three password boxes with their server-side
     /// checks, save and cancel.
     /// </summary>

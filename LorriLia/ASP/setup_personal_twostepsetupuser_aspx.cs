@@ -8,7 +8,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Setup/Personal/TwoStepSetupUser.aspx, which no part holds: a page of the
-    /// Setting master with the controls of its markup (447 TwoStepSetupUser.aspx) that the
+    /// Setting master with the controls of its markup (LorriLia/Setup/Personal/TwoStepSetupUser.aspx) that the
     /// code-behind uses: the notice, the status with the set-up and disable buttons and the icon,
     /// the set-up control (hidden until asked for) and the window that asks for the password
     /// before 2-step verification is disabled.

@@ -7,7 +7,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Setup/Settings/AllSettings.aspx (the settings home), which no part holds:
-    /// the controls of its markup (034 AllSettings.aspx) that the code-behind fills: the settings
+    /// the controls of its markup (LorriLia/Setup/Settings/AllSettings.aspx) that the code-behind fills: the settings
     /// search and the recently visited, organization, entire site and account sections.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -7,7 +7,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Setup/Settings/QuickLinks.aspx, which no part holds: the controls of its
-    /// markup (319 QuickLinks.aspx) that the code-behind uses: the organization and entire site
+    /// markup (LorriLia/Setup/Settings/QuickLinks.aspx) that the code-behind uses: the organization and entire site
     /// boxes (hidden from those not allowed), the profile and REST API links, and the show-all
     /// links of the markup to the organization, site and personal settings.
     /// </summary>

@@ -7,7 +7,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Setup/Site/AuditInfo.aspx, which no part holds: a page of the Setting
-    /// master with the controls of its markup (041 AuditInfo.aspx) that the code-behind uses: the
+    /// master with the controls of its markup (LorriLia/Setup/Site/AuditInfo.aspx) that the code-behind uses: the
     /// notice, the user and the date range, the show button and the grid of log-ins (user, time
     /// through GetLoggedInDate, IP address).
     /// </summary>

@@ -12,7 +12,7 @@ namespace ASP
     /// Page class for ~/Setup/Site/DeleteUsers.aspx, which no part holds: a page of the Setting
     /// master with the notice, the account's users (a tick box with the user id, the name, e-mail,
     /// last log-in, log-in count and the organizations its item handler writes), remove and
-    /// cancel, laid out as the older page's layout half (102 DeleteUsers.Layout.aspx.cs) lays them.
+    /// cancel, laid out as the older page's layout half (LorriLia/Setup/Site/DeleteUsers.Layout.aspx.cs) lays them.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class setup_site_deleteusers_aspx : global::LorriLia.Setup.Site.DeleteUsers, System.Web.SessionState.IRequiresSessionState

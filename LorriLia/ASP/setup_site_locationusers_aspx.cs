@@ -10,7 +10,7 @@ namespace ASP
     /// <summary>
     /// Page class for ~/Setup/Site/locationusers.aspx (the users of a location, from the locations
     /// page), which no part holds: a page of the Setting master with the controls of its markup
-    /// (222 locationusers.aspx) that the code-behind uses: the location name, the notice, the user
+    /// (LorriLia/Setup/Site/locationusers.aspx) that the code-behind uses: the location name, the notice, the user
     /// choice and its add button, the grid of the location's users (name, e-mail, delete; keyed by
     /// location and user) and the done link.
     /// </summary>

@@ -5,7 +5,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Setup/Site/ResponseResult.aspx, which no part holds: a page of the setup
-    /// master with its markup's frame (348 ResponseResult.aspx) on the address that the
+    /// master with its markup's frame (LorriLia/Setup/Site/ResponseResult.aspx) on the address that the
     /// code-behind decodes from the url query value.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

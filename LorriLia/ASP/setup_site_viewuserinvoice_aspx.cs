@@ -7,7 +7,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Setup/Site/viewUserInvoice.aspx, which the first commit does not hold
-    /// compiled: the controls of its markup (465 viewUserInvoice.aspx), with the Notify control the
+    /// compiled: the controls of its markup (LorriLia/Setup/Site/viewUserInvoice.aspx), with the Notify control the
     /// markup registers placed above the back button, where the code-behind shows a failed load.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

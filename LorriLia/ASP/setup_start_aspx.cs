@@ -6,7 +6,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Setup/Start.aspx (the setup shell), which no part holds: the controls of its
-    /// markup (400 Start.aspx): a splitter with the navigation tree that the code-behind builds
+    /// markup (LorriLia/Setup/Start.aspx): a splitter with the navigation tree that the code-behind builds
     /// (hidden from those who are not administrators) and the pane its nodes open pages in.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -7,7 +7,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/TimeOff/Admin/Labels.aspx (the Labels item of the time-off admin menu),
-    /// which no part holds: the controls of its markup (521 Labels.aspx) that its code-behind uses: the
+    /// which no part holds: the controls of its markup (LorriLia/TE/TimeOff/Admin/Labels.aspx) that its code-behind uses: the
     /// menu, the guard warning and the label editor (served at ~/General/Labels.ascx).
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

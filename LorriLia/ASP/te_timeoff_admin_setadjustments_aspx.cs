@@ -10,7 +10,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/TimeOff/Admin/SetAdjustments.aspx (the adjustments of a time-off category,
-    /// by user), which no part holds: the controls of its markup (853 SetAdjustments.aspx) that its
+    /// by user), which no part holds: the controls of its markup (LorriLia/TE/TimeOff/Admin/SetAdjustments.aspx) that its
     /// code-behind uses, with the grid's name column and its filter box, the row links and buttons it
     /// finds, and the Clear button of the filter row.
     /// </summary>

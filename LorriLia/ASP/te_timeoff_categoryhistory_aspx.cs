@@ -10,7 +10,7 @@ namespace ASP
     /// <summary>
     /// Page class for ~/TE/TimeOff/CategoryHistory.aspx (a user's history of a time-off category, from
     /// the time-off list and the accrual and adjustment lists), which no part holds: the controls of
-    /// its markup (499 categoryhistory.aspx) that its code-behind uses.
+    /// its markup (LorriLia/TE/TimeOff/categoryhistory.aspx) that its code-behind uses.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class te_timeoff_categoryhistory_aspx : global::LorriLia.TE.TimeOff.CategoryHistory, System.Web.SessionState.IRequiresSessionState

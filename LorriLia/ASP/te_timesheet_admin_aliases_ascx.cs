@@ -8,7 +8,7 @@ namespace ASP
     /// <summary>
     /// User control class for ~/TE/Timesheet/Admin/Aliases.ascx (the Aliases step of the timesheet
     /// set-up wizard, which loads it by its tab's value), which no part holds: the controls of its
-    /// markup (031 Aliases.ascx) that its code-behind uses: the saved notice, the three alias boxes
+    /// markup (LorriLia/TE/Timesheet/Admin/Aliases.ascx) that its code-behind uses: the saved notice, the three alias boxes
     /// with their tooltips and required validators, and the step's buttons.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -12,7 +12,7 @@ namespace ASP
     /// <summary>
     /// User control class for ~/TE/Timesheet/Admin/Projects.ascx (the Projects step of the timesheet
     /// set-up wizard, which loads it by its tab's value), which no part holds: the controls of its
-    /// markup (721 Projects.ascx) that its code-behind uses: the project grid with its columns, the row
+    /// markup (LorriLia/TE/Timesheet/Admin/Projects.ascx) that its code-behind uses: the project grid with its columns, the row
     /// buttons and the pop-up edit form whose controls the code finds, and the step's buttons.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

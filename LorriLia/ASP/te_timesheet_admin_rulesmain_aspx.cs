@@ -7,7 +7,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/Timesheet/Admin/RulesMain.aspx (the timesheet rules, the step after the
-    /// rates), which no part holds: the controls of its markup (513 RulesMain.aspx): the menu, the back
+    /// rates), which no part holds: the controls of its markup (LorriLia/TE/Timesheet/Admin/RulesMain.aspx): the menu, the back
     /// and next buttons, the guard warning and the rule groups, with the rules pop-up script.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

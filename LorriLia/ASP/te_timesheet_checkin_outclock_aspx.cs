@@ -10,7 +10,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/Timesheet/checkIn_Outclock.aspx (the check out window of the timesheet's
-    /// check in/out box), which no part holds: the controls of its markup (840 checkIn_Outclock.aspx)
+    /// check in/out box), which no part holds: the controls of its markup (LorriLia/TE/Timesheet/checkIn_Outclock.aspx)
     /// that its code-behind uses, with its script's functions that the code calls (CloseWindow, and
     /// CloseModal through the ajax manager).
     /// </summary>

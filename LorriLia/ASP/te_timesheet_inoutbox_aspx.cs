@@ -10,7 +10,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/Timesheet/inoutbox.aspx (the timesheet list, the timesheet application's
-    /// start), which no part holds: the controls of its markup (671 inoutBox.aspx) that its code-behind
+    /// start), which no part holds: the controls of its markup (LorriLia/TE/Timesheet/inoutBox.aspx) that its code-behind
     /// uses: the list state, the menu, the check in/out box (served at
     /// ~/General/Timesheet/InOutCtrl.ascx), the proxy list, the new/import button, the activity stream,
     /// the empty-list notice, and the inbox, outbox and archived tabs with their buttons.

@@ -9,7 +9,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/Timesheet/TimesheetPreview.aspx (the print preview of one timesheet, tid in
-    /// the query string), which no part holds: the controls of its markup (430 TimesheetPreview.aspx)
+    /// the query string), which no part holds: the controls of its markup (LorriLia/TE/Timesheet/TimesheetPreview.aspx)
     /// that its code-behind uses, on the popup master: the timesheet's labels, the hours by day and by
     /// date (with the headers and cells the code finds), the attachments, the time off, the last action
     /// and comments, and the close buttons.

@@ -8,7 +8,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Tracker/AddShare.aspx, which the first commit does not hold: the controls of
-    /// its markup (577 addshare.aspx); the nested repeaters are filled by the code-behind's handlers.
+    /// its markup (LorriLia/Tracker/addshare.aspx); the nested repeaters are filled by the code-behind's handlers.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class tracker_addshare_aspx : global::LorriLia.Tracker.AddShare, System.Web.SessionState.IRequiresSessionState

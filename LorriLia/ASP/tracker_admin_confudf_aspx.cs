@@ -11,7 +11,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Tracker/Admin/confUdf.aspx, which the first commit does not hold: the
-    /// controls of its markup (696 confUdf.aspx) and the data bindings of the field grid.
+    /// controls of its markup (LorriLia/Tracker/Admin/confUdf.aspx) and the data bindings of the field grid.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class tracker_admin_confudf_aspx : global::LorriLia.Tracker.Admin.ConfUdf, System.Web.SessionState.IRequiresSessionState

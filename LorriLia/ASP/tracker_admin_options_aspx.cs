@@ -10,7 +10,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Tracker/Admin/options.aspx (binder set-up, menu item 4), which the first
-    /// commit does not hold; it follows the markup of 288 options.aspx with the controls of the
+    /// commit does not hold; it follows the markup of LorriLia/Tracker/Admin/options.aspx with the controls of the
     /// Options code-behind (the repeater's check boxes and id labels are direct children of each
     /// item, as Options.Save reads them).
     /// </summary>

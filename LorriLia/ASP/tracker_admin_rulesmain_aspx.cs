@@ -9,7 +9,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Tracker/Admin/RulesMain.aspx (binder set-up, menu item 5), which the first
-    /// commit does not hold: the controls of its markup (787 RulesMain.aspx).
+    /// commit does not hold: the controls of its markup (LorriLia/Tracker/Admin/RulesMain.aspx).
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class tracker_admin_rulesmain_aspx : global::LorriLia.Tracker.Admin.RulesMain, System.Web.SessionState.IRequiresSessionState

@@ -4,7 +4,7 @@ namespace LorriLia.CustomerPortal.Users
 {
     /// <summary>
     /// Code-behind of ~/CustomerPortal/Users/Home.aspx, which no part holds: the extranet's home page
-    /// (876 Users/Home.aspx.cs) with the customer portal's secured links. The compiled page wires no
+    /// (LorriLia/Extranet/Users/Home.aspx.cs) with the customer portal's secured links. The compiled page wires no
     /// events, so the extranet home's handlers run from here.
     /// </summary>
     public class Home : LorriLia.Extranet.Users.Home

@@ -8,7 +8,7 @@ namespace LorriLia.General.TrackTime
 {
     /// <summary>
     /// The markup half of the partial class: it builds the control tree; the fields and the
-    /// behaviour are in the code behind (845_LorriLiaGeneral/src/Tracktime/TrackTimeWorkNotes.ascx.cs).
+    /// behaviour are in the code behind (LorriLia/General/TrackTime/TrackTimeWorkNotes.ascx.cs).
     /// </summary>
     public partial class TrackTimeWorkNotes : System.Web.UI.UserControl
     {
