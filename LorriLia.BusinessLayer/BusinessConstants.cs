@@ -237,7 +237,7 @@ namespace LorriLia.BusinessLayer
             IGNORE = None, Unassigned = None, ExpenseInfo = ExpenseReport,
             Employee = User, IssueTracker = TrackerCase,
             ORGANIZATION = Account, TASK_CALENDAR = Event, RELATIONSHIP = Relation, Relationships = Relation, DailyCallList = CallLog,
-            // The web forms of an entity (CRM/Admin/publish.aspx.cs).
+            // The web forms of an entity (LorriLia/CRM/Admin/publish.aspx.cs).
             Contact_WebForms = Contact, Opportunity_WebForms = Opportunity, Account_WebForms = Account,
             // The account page's names (CRM/Accounts/Account.aspx.cs) of the children types that the contact
             // page names Relationships and DailyCallList, and of the children without a new button.

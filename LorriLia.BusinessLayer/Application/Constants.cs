@@ -1,8 +1,8 @@
 namespace LorriLia.BusinessLayer.Application
 {
     /// <summary>
-    /// The edition, package, application and icon ids that the Google sign-up (845
-    /// OAuth2/Google/Login.aspx.cs) names, as the values that stand for them elsewhere.
+    /// The edition, package, application and icon ids that the Google sign-up
+    /// (LorriLia/General/OAuth2/Google/Login.aspx.cs) names, as the values that stand for them elsewhere.
     /// </summary>
     public class Constants
     {

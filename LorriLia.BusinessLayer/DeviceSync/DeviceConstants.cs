@@ -7,7 +7,7 @@ namespace LorriLia.BusinessLayer.DeviceSync
     {
         /// <summary>
         /// The page Google sends the browser back to after sign-in (the redirect address that the
-        /// Google and Microsoft 365 sign-ins of DBLayer/DeviceSync put in their state).
+        /// Google and Microsoft 365 sign-ins of LorriLia.DBLayer/DeviceSync put in their state).
         /// </summary>
         public const string GoogleOAuthRedirectPath = "general/devicesync/googleRedirectUri.aspx";
     }

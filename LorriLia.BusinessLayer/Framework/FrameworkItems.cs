@@ -216,7 +216,7 @@ namespace LorriLia.BusinessLayer.Framework
         /// <summary>The quick help panels, by number.</summary>
         public enum QuickHelpType
         {
-            // Named by the CRM admin pages (CRM/Admin/RelationTypesEdit, EditMetaFields as QuickHelpID).
+            // Named by the CRM admin pages (LorriLia/CRM/Admin/RelationTypesEdit, EditMetaFields as QuickHelpID).
             RelationManagement,
             EditMetaFields,
             // The contact import/export page's panel (CRM/ImportExport.aspx.cs): 2; the contact tags page's (CRM/Contacts/Tags.aspx.cs): 3.

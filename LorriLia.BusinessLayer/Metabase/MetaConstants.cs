@@ -33,8 +33,8 @@ namespace LorriLia.BusinessLayer.Metabase
         public static readonly int ReportFieldsLimit = 16;
 
         /// <summary>
-        /// The field types that stand for a whole section, which the screen layout page (771
-        /// Admin/position.aspx.cs) leaves out of the lists whose fields move between sections: a grid
+        /// The field types that stand for a whole section, which the screen layout page
+        /// (LorriLia/CRM/Admin/position.aspx.cs) leaves out of the lists whose fields move between sections: a grid
         /// (a table of its own) and a cascading list (its linked columns stay together). They are the
         /// two types that the DB layer also keeps out of the filter fields (MetaFilterDB).
         /// </summary>
@@ -204,7 +204,7 @@ namespace LorriLia.BusinessLayer.Metabase
             // no type above stands for them.
             ObjName, FavAttrib,
             // The contact manager's category, contact group and campaign fields (108 to 110), which the
-            // contact rules' field lists leave out (General/Rules/Actions/ContactManager); no type above stands for them.
+            // contact rules' field lists leave out (LorriLia/General/Rules/Actions/ContactManager); no type above stands for them.
             CMCategory, ContactGroup, CMCampaign,
             // A file-upload field (111), which the CRM trigger looks up by type; no type above stands for it.
             MetaFileUpload,
@@ -273,7 +273,7 @@ namespace LorriLia.BusinessLayer.Metabase
             UDF,
             // Other names of the types above.
             Invalid = None, LIST = List, Cascading = ParentChildList, Money = Float, YesNo = Boolean, Numeric = Number,
-            // The meta filter's names (General/Metabase/MetaFilter).
+            // The meta filter's names (LorriLia/General/Metabase/MetaFilter).
             String = Text, Flag = Boolean, Combo = List, MetaString = Text, MetaInteger = Number, MetaDouble = Float, MetaBool = Boolean,
             MetaReferenceField = Lookup, MetaForeignKey = Ids, MetaDateTime = Date, ListInt = List, ListVarchar = LookupList,
             // The report options' names (General/Metabase/ReportOptions.ascx.cs).
@@ -282,7 +282,7 @@ namespace LorriLia.BusinessLayer.Metabase
             Blob = Text, MultiList = MultiSelectList, DateTime = Date, Switch = Boolean,
             // The filter editor's multi-line text (20), which no type above stands for.
             MultiLineText = 20,
-            // The contact rules' names (General/Rules/Actions and Triggers/ContactManager); a check box list is a multi-select list.
+            // The contact rules' names (LorriLia/General/Rules/Actions and Triggers/ContactManager); a check box list is a multi-select list.
             Integer = Number, Decimal = Float, Bool = Boolean, MetaList = List, CheckBoxList = MultiSelectList
         }
         
@@ -377,7 +377,7 @@ namespace LorriLia.BusinessLayer.Metabase
             Template,
             // Named by CRM's filter page (CRM/filter.aspx.cs), 46 and 47; no other value stands for them.
             Marketing, Sales_Link,
-            // The invoice pages hide their menus when the seller's or the portal's pages open them (Invoice/newinvoice, viewinvoice), 48 and 49.
+            // The invoice pages hide their menus when the seller's or the portal's pages open them (LorriLia/Invoice/newinvoice, viewinvoice), 48 and 49.
             GroupSeller, Extranet,
             // Other names of the entities above.
             CONTACT = Contact, CONTACTGROUP = ContactGroup, Company = Account, Project = Projects, Campaign = CampaignInfo,

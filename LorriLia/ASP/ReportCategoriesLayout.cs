@@ -5,7 +5,7 @@ namespace ASP
 
     /// <summary>
     /// The layout of the CRM report category pages (crm_*_rdlreports_aspx), as the opportunity
-    /// reports page (759) lays it out: the menu, the new, scheduled and shared report buttons, the
+    /// reports page (crm_opportunities_rdlreports_aspx.cs) lays it out: the menu, the new, scheduled and shared report buttons, the
     /// report categories and the quick help.
     /// </summary>
     internal static class ReportCategoriesLayout

@@ -3,7 +3,7 @@ namespace ASP
     /// <summary>
     /// Page class for ~/CRM/Admin/entityChildren.aspx (the related items an entity shows, linked from
     /// the admin menu and the record pages), which no part holds: the admin menu and the entity
-    /// children control, as the projects related-info page (324) hosts it.
+    /// children control, as the projects related-info page (projects_admin_relatedinfo_aspx.cs) hosts it.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class crm_admin_entitychildren_aspx : global::LorriLia.CRM.Admin.EntityChildren, System.Web.SessionState.IRequiresSessionState

@@ -10,8 +10,8 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/CRM/Campaign/CHistory.aspx (the delivery history of a campaign's e-mails,
-    /// linked from the campaign page), which no part holds: the controls of its markup (640
-    /// CHistory.aspx) that its code-behind uses: the back button and title, the status filter and
+    /// linked from the campaign page), which no part holds: the controls of its markup
+    /// (LorriLia/CRM/Campaign/CHistory.aspx) that its code-behind uses: the back button and title, the status filter and
     /// refresh, the notices, the history grid with its templates, and the SMTP details with the resend
     /// buttons.
     /// </summary>

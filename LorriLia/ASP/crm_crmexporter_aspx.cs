@@ -8,7 +8,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/CRM/CRMExporter.aspx, which the first commit does not hold: the controls its
-    /// code-behind uses, laid out as the projects' exporter page (776 CRMExporter.aspx) lays them out,
+    /// code-behind uses, laid out as the projects' exporter page (projects_crmexporter_aspx.cs) lays them out,
     /// with the CRM button bar in place of the projects' menu.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -11,7 +11,7 @@ namespace ASP
     /// uses it: the button bar, the quick help, the import items (CSV, ocXML), the export items (all
     /// and filtered CSV, ocXML) and the sync panel (Outlook connector, Google sync). The first commit's
     /// page class of that path (LorriLia/ASP/crm_importexport_aspx.Copy.cs) is the older page's, whose code-behind
-    /// (LorriLia/CRM/ImportExport.Copy.aspx.cs) stays out of the build as a twin of 771's.
+    /// (LorriLia/CRM/ImportExport.Copy.aspx.cs) stays out of the build as a twin of LorriLia/CRM/ImportExport.aspx.cs.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class crm_importexport_aspx : global::LorriLia.CRM.ImportExport, System.Web.SessionState.IRequiresSessionState

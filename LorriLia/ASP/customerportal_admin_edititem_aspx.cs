@@ -3,7 +3,7 @@ namespace ASP
     /// <summary>
     /// ~/CustomerPortal/admin/EditItem.aspx, the share edit page that the document share
     /// confirmation links: the extranet's edit item page, served under the portal's path (the
-    /// portal's own code-behind, 487 EditItem, holds no code).
+    /// portal's own code-behind, LorriLia/CustomerPortal/Admin/EditItem.aspx.cs, holds no code).
     /// </summary>
     public class customerportal_admin_edititem_aspx : global::ASP.extranet_admin_edititem_aspx
     {

@@ -6,7 +6,7 @@ namespace ASP
     /// <summary>
     /// Page class for ~/CustomerPortal/Admin/extranetuserdetails.aspx (a portal user's details,
     /// from the user list), which no part holds: the portal admin menu, the user details control
-    /// and the user's activity stream (718's markup).
+    /// and the user's activity stream (the markup LorriLia/CustomerPortal/Admin/extranetUserDetails.aspx).
     /// </summary>
     public class customerportal_admin_extranetuserdetails_aspx : global::LorriLia.CustomerPortal.Admin.extranetUserDetails, System.Web.SessionState.IRequiresSessionState
     {

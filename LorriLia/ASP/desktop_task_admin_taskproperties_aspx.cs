@@ -12,7 +12,7 @@ namespace ASP
     /// Page class for ~/Desktop/Task/Admin/TaskProperties.aspx (the task fields, from the task
     /// menu's Admin item), which no part holds: the task administration menu, the back button, the
     /// notice toast, and the field grid with each field's name, visible and required boxes (bound to
-    /// the field, whose name they hand back) and edit (hidden) and setup links, as 412's markup has them.
+    /// the field, whose name they hand back) and edit (hidden) and setup links, as its markup LorriLia/Desktop/Task/Admin/TaskProperties.aspx has them.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class desktop_task_admin_taskproperties_aspx : global::LorriLia.Desktop.Task.Admin.TaskProperties, System.Web.SessionState.IRequiresSessionState

@@ -9,7 +9,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Desktop/Task/SpentTime.aspx (the spent time pop-up that the task edit page
-    /// and the CRM records open), which no part holds: the controls of 675's markup that its
+    /// and the CRM records open), which no part holds: the controls of its markup LorriLia/Desktop/Task/SpentTime.aspx that its
     /// code-behind uses: the record title, the date and duration row, the notes, the user, the
     /// created and modified rows, the timesheet row with the project, service item, billable and
     /// check-in controls, and the save, delete, cancel and reset buttons.

@@ -12,7 +12,7 @@ namespace ASP
     /// pop-up master, the notice, the hidden field that hands the saved style back, the editing row
     /// with the body, welcome and category title placeholders its code-behind fills, the upload row
     /// (hidden until an upload is asked for) with its file box, and the save button; the script
-    /// that hands the style to the opener is 789's markup.
+    /// that hands the style to the opener is in its markup LorriLia/Extranet/Admin/ExtranetStyleEditor.aspx.
     /// </summary>
     public class extranet_admin_extranetstyleeditor_aspx : global::LorriLia.Extranet.Admin.ExtranetStyleEditor, System.Web.SessionState.IRequiresSessionState
     {

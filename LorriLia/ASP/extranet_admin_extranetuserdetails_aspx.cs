@@ -3,7 +3,7 @@ namespace ASP
     /// <summary>
     /// ~/Extranet/Admin/extranetuserdetails.aspx, the user details that the extranet's user list
     /// links (with isExtranet=true): the portal's page, whose code-behind reads that flag, served
-    /// under the extranet's path (876's own copy is of another version).
+    /// under the extranet's path (the extranet's own copy, LorriLia/Extranet/Admin/extranetUserDetails.aspx.old.cs, is of another version).
     /// </summary>
     public class extranet_admin_extranetuserdetails_aspx : global::ASP.customerportal_admin_extranetuserdetails_aspx
     {

@@ -11,7 +11,7 @@ namespace ASP
     /// <summary>
     /// Page class for ~/Extranet/Admin/userPermissions.aspx (the pop-up of a user's access to the
     /// shared items, from the extranet user list), which no part holds: in the pop-up master, the
-    /// grid of items (456's markup: the access box, enabled and checked by the code-behind's rules,
+    /// grid of items (the markup LorriLia/Extranet/Admin/userPermissions.aspx: the access box, enabled and checked by the code-behind's rules,
     /// with the item's id, then the item, application and feature names), the not-found notice, and
     /// the save and cancel buttons.
     /// </summary>

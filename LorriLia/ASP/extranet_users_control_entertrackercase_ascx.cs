@@ -10,7 +10,7 @@ namespace ASP
     /// The compiled form of ~/Extranet/Users/Control/EnterTrackerCase.ascx (the new case form of
     /// the issue tracker web form), which no part holds: the menu panel with the back to list
     /// button, the notice, the generated form, the attachments, the security code box with its
-    /// captcha and error label, and the submit and cancel buttons (156's markup).
+    /// captcha and error label, and the submit and cancel buttons (the markup LorriLia/Extranet/Users/Control/EnterTrackerCase.ascx).
     /// </summary>
     public class extranet_users_control_entertrackercase_ascx : global::LorriLia.Extranet.Users.Control.EnterTrackerCase
     {

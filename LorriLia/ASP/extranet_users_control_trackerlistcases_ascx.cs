@@ -6,8 +6,8 @@ namespace ASP
 
     /// <summary>
     /// The compiled form of ~/Extranet/Users/Control/TrackerListCases.ascx (the case list of the
-    /// issue tracker web form), which no part holds: the new issue button and the case grid (442's
-    /// markup).
+    /// issue tracker web form), which no part holds: the new issue button and the case grid (the markup
+    /// LorriLia/Extranet/Users/Control/TrackerListCases.ascx).
     /// </summary>
     public class extranet_users_control_trackerlistcases_ascx : global::LorriLia.Extranet.Users.Control.TrackerListCases
     {

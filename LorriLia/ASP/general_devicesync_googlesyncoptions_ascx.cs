@@ -11,8 +11,8 @@ namespace ASP
     /// User control class for ~/General/DeviceSync/GoogleSyncOptions.ascx, which no part holds
     /// compiled (the calendar's GoogleSyncOptions page builds it): the controls its code-behind
     /// wires, laid out as status, account and folders, direction, policies and the sync interval,
-    /// then the buttons, with the texts and the interval values of the control's markup in
-    /// 704_LorriLiaGeneralDeviceSync: the interval in hours (the code-behind stores it in minutes),
+    /// then the buttons, with the texts and the interval values of the control's markup
+    /// LorriLia/General/DeviceSync/GoogleSyncOptions.ascx: the interval in hours (the code-behind stores it in minutes),
     /// -1 for no automatic sync.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -7,8 +7,8 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/general/Extranet/EnableExtranet.aspx (the contact page's pop-up that gives a
-    /// contact an extranet login), which no part holds: laid out as 154's enableextranet.aspx, with
-    /// the fields of 845's code-behind: the error panel with its notice, and the panel with the
+    /// contact an extranet login), which no part holds: laid out as LorriLia/General/Extranet/enableextranet.aspx,
+    /// with the fields of LorriLia/General/Extranet/EnableExtranet.aspx.cs: the error panel with its notice, and the panel with the
     /// contact's e-mail, the password control and the save and cancel buttons.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -10,7 +10,7 @@ namespace ASP
     /// <summary>
     /// Page class for ~/General/Integration/AmazonSes/Setup.aspx (the Amazon SES set-up on the
     /// Integration master; the integrations catalogue opens the older amazonSesSetup.aspx), which no
-    /// part holds: laid out as 378's Setup.aspx: the wizard of the SMTP settings and sending limits,
+    /// part holds: laid out as LorriLia/General/Integration/AmazonSes/Setup.aspx: the wizard of the SMTP settings and sending limits,
     /// the bounce, complaint and delivery notification addresses, the notification test and the
     /// test mail.
     /// </summary>

@@ -9,8 +9,8 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/General/Integration/Twilio/Setup.aspx (the Twilio SMS integration, Setup >
-    /// Integrations), which no part holds: the Integration master's content laid out as 480's
-    /// setup.aspx: the notice, and the wizard of the account sid, auth token and phone number, then
+    /// Integrations), which no part holds: the Integration master's content laid out as
+    /// LorriLia/General/Integration/Twilio/setup.aspx: the notice, and the wizard of the account sid, auth token and phone number, then
     /// the test SMS (number, send button, result).
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -10,7 +10,7 @@ namespace ASP
     /// Page class for ~/General/Letterhead/new.aspx (a new letterhead, opened from the letterhead list
     /// and the template editor), which no part holds: the name box, the colour, size and alignment
     /// fields of the header, body, footer and separators, the preview and the buttons its code-behind
-    /// reads; the alignment lists hold the values of the page's markup in 252_LorriLiaGeneralLetterhead.
+    /// reads; the alignment lists hold the values of the page's markup LorriLia/General/Letterhead/new.aspx.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_letterhead_new_aspx : global::LorriLia.General.Letterhead.New, System.Web.SessionState.IRequiresSessionState

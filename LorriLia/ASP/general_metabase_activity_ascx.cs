@@ -11,7 +11,7 @@ namespace ASP
     /// <summary>
     /// User control class for ~/General/Metabase/activity.ascx (a record's tasks, events and calls,
     /// which the children control loads), which no part holds: the header's new call, event and task
-    /// links, the grid with the columns of the control's markup in 010_LorriLiaGeneralMetabase (its
+    /// links, the grid with the columns of the control's markup LorriLia/General/Metabase/activity.ascx (its
     /// Actions column with the delete and complete buttons its code-behind wires) and the summary
     /// window that its edit links open.
     /// </summary>

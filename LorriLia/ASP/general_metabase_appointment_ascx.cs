@@ -9,7 +9,7 @@ namespace ASP
     /// <summary>
     /// User control class for ~/General/Metabase/appointment.ascx (a record's appointments, which the
     /// children control loads), which no part holds: the header's new appointment links and the grid
-    /// with the columns of the control's markup in 038_GeneralMetabase, which its code-behind formats
+    /// with the columns of the control's markup LorriLia/General/Metabase/appointment.ascx, which its code-behind formats
     /// and hides.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

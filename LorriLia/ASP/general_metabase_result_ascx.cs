@@ -5,7 +5,7 @@ namespace ASP {
 
     /// <remarks>The compiled markup of /General/Metabase/result.ascx, which no part holds (the CRM account
     /// and campaign pages build it in their history windows): the free edition warning above the result
-    /// grid (date, user name and notes), in a div, as 350's result.ascx lays it out.</remarks>
+    /// grid (date, user name and notes), in a div, as LorriLia/General/Metabase/result.ascx lays it out.</remarks>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_metabase_result_ascx : global::LorriLia.General.Metabase.Result {
 

@@ -7,7 +7,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/general/OAuth2/Error.aspx (where the sign-in providers' answer is sent when it
-    /// carries an error), which no part holds: laid out as 159's Error.aspx: the table with the
+    /// carries an error), which no part holds: laid out as LorriLia/General/OAuth2/Error.aspx: the table with the
     /// notice its code-behind fills and the cancel button.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

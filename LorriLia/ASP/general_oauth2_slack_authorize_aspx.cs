@@ -6,7 +6,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/General/OAuth2/Slack/Authorize.aspx (the Slack channel pop-up of the activity
-    /// stream notification settings), which no part holds: laid out as 042's Authorize.aspx: the
+    /// stream notification settings), which no part holds: laid out as LorriLia/General/OAuth2/Slack/Authorize.aspx: the
     /// error, token, team, channel and webhook literals its code-behind fills, the hidden field with
     /// their JSON, and the updateParent script that its start-up call runs to hand them to the opener.
     /// </summary>

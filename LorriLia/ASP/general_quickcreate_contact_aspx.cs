@@ -7,7 +7,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/general/quickcreate/contact.aspx (Quick Create: Contact), which no part holds:
-    /// a pop-up page laid out as 081's contact.aspx: the notice, the salutation, name, company,
+    /// a pop-up page laid out as LorriLia/General/QuickCreate/contact.aspx: the notice, the salutation, name, company,
     /// phone, e-mail and notes boxes its code-behind reads, and the save and cancel buttons.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -10,8 +10,8 @@ namespace ASP
     /// User control class for ~/General/Reports/Controls/Filters/Tracker/TrackerFilter.ascx (the issue
     /// tracker filter, which the report pages load from the path their report catalogue names), which
     /// no part holds: the tree whose Tracker node holds the condition's text and hidden values and the
-    /// set and clear buttons its code-behind points at the scripts of the control's markup in
-    /// 441_LorriLiaGeneralReportsControlsFi (the tracker condition pop-up writes back through them).
+    /// set and clear buttons its code-behind points at the scripts of the control's markup
+    /// LorriLia/General/Reports/Controls/Filters/Tracker/TrackerFilter.ascx (the tracker condition pop-up writes back through them).
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_reports_controls_filters_tracker_trackerfilter_ascx : global::LorriLia.General.Reports.Controls.Filters.Tracker.TrackerFilter

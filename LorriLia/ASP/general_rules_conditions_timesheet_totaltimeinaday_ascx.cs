@@ -7,8 +7,8 @@ namespace ASP
     /// User control class for ~/General/Rules/Conditions/Timesheet/TotalTimeInADay.ascx (the timesheet
     /// condition on the time worked in a day; its code-behind is TotalTimeInADay.aspx.cs, a rule
     /// control the rule wizard loads by path), which no part holds: the comparison list (its values
-    /// those its code-behind compares by, with the texts of TotalTime.ascx in
-    /// 436_LorriLiaGeneralRulesConditionsTi) and the hours box its code-behind reads.
+    /// those its code-behind compares by, with the texts of
+    /// LorriLia/General/Rules/Conditions/Timesheet/TotalTime.ascx) and the hours box its code-behind reads.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class general_rules_conditions_timesheet_totaltimeinaday_ascx : global::LorriLia.General.Rules.Conditions.Timesheet.TotalTimeInADay

@@ -6,7 +6,7 @@ namespace ASP
 {
     /// <summary>
     /// The compiled markup of the CRM trigger control (another version's form: it builds the
-    /// controls whose fields 845's CRMTrigger declares).
+    /// controls whose fields LorriLia/General/Rules/Triggers/ContactManager/CRMTrigger.aspx.cs declares).
     /// </summary>
     public class general_rules_triggers_contactmanager_crmtrigger_ascx : LorriLia.General.Rules.Triggers.ContactManager.CRMTrigger
     {

@@ -7,7 +7,7 @@ namespace ASP
 
     /// <summary>
     /// The compiled markup of ~/General/Rules/WizardSummary.ascx, which no part holds: the rule wizard's
-    /// last step, laid out as the summary step of the older compiled wizard page (473): the rule text,
+    /// last step, laid out as the summary step of the older compiled wizard page (general_rules_wizard_aspx.cs): the rule text,
     /// the run frequency of time-triggered rules (in minutes, one day by default), the rule's name
     /// (required) and its enabled box.
     /// </summary>

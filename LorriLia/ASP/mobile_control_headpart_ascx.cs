@@ -1,5 +1,5 @@
 namespace ASP {
-    // The compiled form of ~/Mobile/control/headpart.ascx (the same markup as 860's ~/Mobile/headpart.ascx),
+    // The compiled form of ~/Mobile/control/headpart.ascx (the same markup as ~/Mobile/headpart.ascx, LorriLia/Mobile/headpart.ascx),
     // which no part holds: the controls its code-behind uses, built in markup order.
     public class mobile_control_headpart_ascx : global::LorriLia.Mobile.control.headpart {
         private static bool @__initialized;

@@ -4,7 +4,7 @@ namespace ASP
 
     /// <remarks>The compiled markup of ~/OfficePortal/HomePage/DockChild/DockTest.ascx (the test dock, at the
     /// path its dock catalogue gives), which no part holds: the title label, the choice (0, 1 or 2, as
-    /// its markup in part 111 gives them) whose change the code-behind shows, and that literal.</remarks>
+    /// its markup LorriLia/OfficePortal/HomePage/DockChild/DockTest.ascx gives them) whose change the code-behind shows, and that literal.</remarks>
     public class officeportal_homepage_dockchild_docktest_ascx : global::LorriLia.OfficePortal.HomePage.DockChild.DockTest
     {
         public officeportal_homepage_dockchild_docktest_ascx()

@@ -11,7 +11,7 @@ namespace ASP
     /// <summary>
     /// Page class for ~/OfficePortal/HomePage/selectdock.aspx (the choice of a new home page dock,
     /// linked from the home page, its menus and the dock editor), which no part holds: the home page
-    /// menus, the back button, the tool bar (its category buttons, as its markup in part 796 names
+    /// menus, the back button, the tool bar (its category buttons, as its markup LorriLia/OfficePortal/HomePage/selectdock.aspx names
     /// them, and the search box the code-behind finds in its Search item), the categories (a row's
     /// name and docks: each one's add link and footer note) and the cancel link.
     /// </summary>

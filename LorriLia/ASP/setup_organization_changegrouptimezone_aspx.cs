@@ -6,8 +6,8 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Setup/Organization/changeGroupTimezone.aspx, which no part holds: a page of
-    /// the Setting master with the controls of its markup (724
-    /// organization_changegrouptimezone.aspx) that the code-behind fills and reads: the toast, the
+    /// the Setting master with the controls of its markup
+    /// (LorriLia/Setup/Organization/organization_changegrouptimezone.aspx) that the code-behind fills and reads: the toast, the
     /// current and new time zone, the five custom fields, save and cancel.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -10,7 +10,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/Expense/Admin/Currency.aspx (the expense admin menu's Currency button),
-    /// which no part holds, built from the Currency.aspx markup of part 690: the default currency
+    /// which no part holds, built from the markup LorriLia/TE/Expense/Admin/Currency.aspx: the default currency
     /// row, the add currency row and the currency grid with its rate and delete templates.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -10,7 +10,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/Expense/Admin/profiles.aspx (the expense admin menu's Profiles button),
-    /// which no part holds, built from the profiles.aspx markup of part 314: the profile settings
+    /// which no part holds, built from the markup LorriLia/TE/Expense/Admin/profiles.aspx: the profile settings
     /// (aliases, layout, features, functions) as rows of one table, with their lists, validators and
     /// edition notices, and the save buttons.
     /// </summary>

@@ -75,7 +75,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/Expense/Reports/Expense/Month.aspx (an expense report of a month), which
-    /// no part holds, built from the month.aspx markup of part 731.
+    /// no part holds, built from the markup LorriLia/TE/Expense/Reports/Expense/month.aspx.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class te_expense_reports_expense_month_aspx : global::LorriLia.TE.Expense.Reports.Expense.Month, System.Web.SessionState.IRequiresSessionState

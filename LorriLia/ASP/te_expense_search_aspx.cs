@@ -7,7 +7,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/Expense/search.aspx (the expense menu's Search button), which no part
-    /// holds, built from the Search.aspx markup of part 356: the individual expense search item.
+    /// holds, built from the markup LorriLia/TE/Expense/Search.aspx: the individual expense search item.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class te_expense_search_aspx : global::LorriLia.TE.Expense.Search, System.Web.SessionState.IRequiresSessionState

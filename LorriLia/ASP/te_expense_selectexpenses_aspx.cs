@@ -9,8 +9,8 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/Expense/selectExpenses.aspx (the users and period of an expense search,
-    /// export or bulk export), which no part holds, built from the selectExpenses.aspx markup of part
-    /// 558: the dates, the TE user list (~/te/chkSelectUsers.ascx), the approved-only row and the
+    /// export or bulk export), which no part holds, built from the markup
+    /// LorriLia/TE/Expense/selectExpenses.aspx: the dates, the TE user list (~/te/chkSelectUsers.ascx), the approved-only row and the
     /// continue buttons.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -10,8 +10,8 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/TimeOff/Admin/Adjustments.aspx (one user's adjustments of a time-off
-    /// category, from the adjustment list), which no part holds: the controls of its markup (020
-    /// Adjustments.aspx) that its code-behind uses, with the guard warning and the period label it
+    /// category, from the adjustment list), which no part holds: the controls of its markup
+    /// (LorriLia/TE/TimeOff/Admin/Adjustments.aspx) that its code-behind uses, with the guard warning and the period label it
     /// sets, and the grid's date column and edit templates.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -9,8 +9,8 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/TimeOff/Admin/EditAccrual.aspx (one user's accrual policies of a time-off
-    /// category, from the user accrual list), which no part holds: the controls of its markup (125
-    /// EditAccrual.aspx) that its code-behind uses, with the guard warning it sets, the grid's keys its
+    /// category, from the user accrual list), which no part holds: the controls of its markup
+    /// (LorriLia/TE/TimeOff/Admin/EditAccrual.aspx) that its code-behind uses, with the guard warning it sets, the grid's keys its
     /// commands read, its policy and date columns and edit templates.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

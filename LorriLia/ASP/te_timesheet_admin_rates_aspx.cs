@@ -10,8 +10,8 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/Timesheet/Admin/rates.aspx (the cost and billing rates of the timesheet
-    /// admin menu), which no part holds: the controls its code-behind uses, laid out as its markup (320
-    /// rates.aspx) of an older version: the rate form, the save and next buttons, the latest and all
+    /// admin menu), which no part holds: the controls its code-behind uses, laid out as its markup
+    /// (LorriLia/TE/Timesheet/Admin/rates.aspx) of an older version: the rate form, the save and next buttons, the latest and all
     /// links, and the grid of rates with the columns whose formats the code sets by position.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -5,8 +5,8 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/Timesheet/customTemplate.aspx (the preview template editor that the
-    /// timesheet preview's edit link opens), which no part holds: the controls of its markup (559
-    /// customtemplate.aspx) that its code-behind uses, on the popup master.
+    /// timesheet preview's edit link opens), which no part holds: the controls of its markup
+    /// (LorriLia/TE/Timesheet/customtemplate.aspx) that its code-behind uses, on the popup master.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class te_timesheet_customtemplate_aspx : global::LorriLia.TE.Timesheet.CustomTemplate, System.Web.SessionState.IRequiresSessionState

@@ -7,8 +7,8 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/TE/Timesheet/Reports/teadmin/ReportSummary.aspx (an admin summary report over a
-    /// date range, billable or not, a report path of the admin report menu; its markup is 852
-    /// ReportSummary.aspx), which no part holds: the report layout of TimesheetReportParts.Build.
+    /// date range, billable or not, a report path of the admin report menu; its markup is
+    /// LorriLia/TE/Timesheet/Reports/TEAdmin/ReportSummary.aspx), which no part holds: the report layout of TimesheetReportParts.Build.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class te_timesheet_reports_teadmin_reportsummary_aspx : global::LorriLia.TE.Timesheet.Reports.TEAdmin.ReportSummary, System.Web.SessionState.IRequiresSessionState

@@ -1,7 +1,7 @@
 namespace ASP {
     /// <summary>
     /// The compiled ~/te/timesheet/timesheetitem.ascx, written in the form of the expense item
-    /// control (166): one timesheet row as a repeater over the period's days. The header holds the
+    /// control (te_expense_expenseitem_ascx.cs): one timesheet row as a repeater over the period's days. The header holds the
     /// customer:project (cmbParent) and task (cmbChild) combos, the payroll combo (rowPayroll,
     /// ddlPay) and the three custom field cells (rowCustom_N, custom_NCtrl); each day is a cell
     /// (tdTEitem) with its details panel (teDet); the footer holds the row total (cellRowTotal).

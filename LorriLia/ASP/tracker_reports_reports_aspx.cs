@@ -7,7 +7,7 @@ namespace ASP
 
     /// <summary>
     /// Page class for ~/Tracker/Reports/reports.aspx (the list of a binder's reports, the cancel
-    /// path of the track time report), built from the reports.aspx markup of part 340: the tracker
+    /// path of the track time report), built from the markup LorriLia/Tracker/Reports/reports.aspx: the tracker
     /// menu, the Crystal notice, and the report links with their bullets and descriptions.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -25,7 +25,7 @@ namespace LorriLia.Projects
 {
     /// <summary>
     /// The details of one project (pid): its fields, attachments, tasks and events, notes and tracked
-    /// time. The first commit holds only its compiled markup (464 viewProject.aspx); this is written
+    /// time. The first commit holds only its compiled markup (LorriLia/ASP/projects_viewproject_aspx.cs); this is written
     /// from the controls and binding methods that markup names, after EditProject and ViewAccount.
     /// </summary>
     public class ViewProject : OCPage

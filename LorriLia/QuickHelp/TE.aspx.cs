@@ -15,7 +15,7 @@ using LorriLia.Component.Web.UI;
 namespace LorriLia.QuickHelp
 {
 	/// <summary>
-	/// The timesheet and expenses quick help page, written from what its compiled page (413) wires
+	/// The timesheet and expenses quick help page, written from what its compiled page (LorriLia/ASP/quickhelp_te_aspx.cs) wires
 	/// to it, like the other quick help pages.
 	/// </summary>
 	public class TE : OCPage

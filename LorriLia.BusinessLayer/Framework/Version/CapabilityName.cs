@@ -87,7 +87,7 @@ namespace LorriLia.BusinessLayer.Framework.Version
         ManageUploadConfigurationOptions = DocumentVersion,
         // The entity children page; its CRM sibling (CRM/Admin/EntityChildren.aspx.cs) checks CustomDetailFile.
         Metabase = CustomDetailFile,
-        // The issue view (General/Tracker/ViewCaseCtrl); its other version (ViewCaseCtrl2) checks Tracker.
+        // The issue view (LorriLia/General/Tracker/ViewCaseCtrl); its other version (ViewCaseCtrl2) checks Tracker.
         OnlineForms = Tracker,
         // The invoice pages: paying and gateways.
         Gateways = AcceptingOnlinePayments, Isp_SupportOnlineBilling = AcceptingOnlinePayments,

@@ -1,6 +1,6 @@
 namespace LorriLia.Mobile.Calendar
 {
-    // The controls of the compiled ~/Mobile/Calendar/EventDetails.aspx (816) that this page uses.
+    // The controls of the compiled ~/Mobile/Calendar/EventDetails.aspx (LorriLia/ASP/mobile_calendar_eventdetails_aspx.cs) that this page uses.
     public partial class EventDetails
     {
         protected global::System.Web.UI.HtmlControls.HtmlButton btnCancel;
