@@ -12,13 +12,13 @@ namespace LorriLia.Tests.Tools
     /// <summary>Runs the tool programs as the README starts them (mono X.exe args) and reads what they print and log.</summary>
     public class ProgramsTests
     {
-        /// <summary>The built program of the part, found by walking up from this source file to the repository.</summary>
-        internal static string Exe(string part, string name, [CallerFilePath] string source = "")
+        /// <summary>The built program of the project folder named by its assembly, found by walking up from this source file to the repository.</summary>
+        internal static string Exe(string name, [CallerFilePath] string source = "")
         {
             var dir = new DirectoryInfo(Path.GetDirectoryName(source));
-            while (!Directory.Exists(Path.Combine(dir.FullName, part)))
+            while (!Directory.Exists(Path.Combine(dir.FullName, name)))
                 dir = dir.Parent;
-            return Path.Combine(dir.FullName, part, "bin", "Debug", "net48", name + ".exe");
+            return Path.Combine(dir.FullName, name, "bin", "Debug", "net48", name + ".exe");
         }
 
         /// <summary>A copy of the program's folder, so its setup folder, log and settings are the test's own.</summary>
@@ -51,7 +51,7 @@ namespace LorriLia.Tests.Tools
         [Fact]
         public void OCmd_RefusesOddArgumentsAndUnknownCommands()
         {
-            string exe = Exe("LorriLia.Tools.OCmd", "LorriLia.Tools.OCmd"), output;
+            string exe = Exe("LorriLia.Tools.OCmd"), output;
             Assert.Equal(-1, Run(exe, "-c", out output));
             Assert.Contains("Invalid number of arguments", output);
             Assert.Contains("ocmd -c command", output);
@@ -62,7 +62,7 @@ namespace LorriLia.Tests.Tools
         [Fact]
         public void CydeVel_RefusesOddOrIncompleteArguments()
         {
-            string exe = Exe("LorriLia.Tools.CydeVel", "LorriLia.Tools.CydeVel"), output;
+            string exe = Exe("LorriLia.Tools.CydeVel"), output;
             Assert.Equal(-1, Run(exe, "-c backup -d", out output));
             Assert.Contains("cydevel -c command", output);
             Assert.Equal(-9, Run(exe, "-c backup -d LorriLia", out output));
@@ -74,7 +74,7 @@ namespace LorriLia.Tests.Tools
         [Fact]
         public void BelreRia_ShowsHelpAndNeedsTheSetupFolder()
         {
-            string exe = Exe("LorriLia.Tools.BelreRia", "LorriLia.Tools.BelreRia"), output;
+            string exe = Exe("LorriLia.Tools.BelreRia"), output;
             Assert.Equal(-8, Run(exe, "-h", out output));
             Assert.Contains("belreria -d SetupDirectory", output);
             Assert.Equal(-1, Run(exe, "-d /no/such/folder", out output));
@@ -84,14 +84,14 @@ namespace LorriLia.Tests.Tools
         public void FilePermission_RefusesAnUnknownSwitch()
         {
             string output;
-            Assert.Equal(-100, Run(Exe("LorriLia.Install.FilePermission", "LorriLia.Install.FilePermission"), "/disk upload Everyone", out output));
+            Assert.Equal(-100, Run(Exe("LorriLia.Install.FilePermission"), "/disk upload Everyone", out output));
             Assert.Contains("Invalid argument", output);
         }
 
         [Fact]
         public void SetupDb_NeedsAnEmailToWriteALicence()
         {
-            string exe = CopyOf(Exe("LorriLia.Install.SetupDb", "LorriLia.Install.SetupDb")), output;
+            string exe = CopyOf(Exe("LorriLia.Install.SetupDb")), output;
             Assert.Equal(-1, Run(exe, "-1", out output));
             Assert.Contains("Incorrect Command line arguments for creating license", LogOf(exe));
         }
@@ -112,7 +112,7 @@ namespace LorriLia.Tests.Tools
                 {
                     var served = listener.GetContextAsync().ContinueWith(t => { string path = t.Result.Request.Url.AbsolutePath; t.Result.Response.Close(); return path; });
                     string output;
-                    Run(Exe("LorriLia.Install.SolnoRix", "LorriLia.Install.SolnoRix"), "4", out output);
+                    Run(Exe("LorriLia.Install.SolnoRix"), "4", out output);
                     Assert.True(served.Wait(10000));
                     Assert.Equal("/lorrilia/", served.Result);
                     Assert.Contains("Finished!", output);
@@ -127,7 +127,7 @@ namespace LorriLia.Tests.Tools
         [Fact]
         public void RaldaVex_UnattendedRunReadsItsSavedSettings()
         {
-            string exe = CopyOf(Exe("LorriLia.Tools.RaldaVex", "LorriLia.Tools.RaldaVex")), output;
+            string exe = CopyOf(Exe("LorriLia.Tools.RaldaVex")), output;
             string dir = Path.GetDirectoryName(exe), backups = Path.Combine(dir, "backups");
             Directory.CreateDirectory(Path.Combine(dir, "lorrilia"));
             Directory.CreateDirectory(backups);
@@ -151,7 +151,7 @@ namespace LorriLia.Tests.Tools
         [Fact]
         public void RaldaVex_WizardStaysOpenUnderXvfb()
         {
-            var info = new ProcessStartInfo("timeout", "-k 5 6 xvfb-run -a mono \"" + CopyOf(Exe("LorriLia.Tools.RaldaVex", "LorriLia.Tools.RaldaVex")) + "\"") { UseShellExecute = false, RedirectStandardError = true };
+            var info = new ProcessStartInfo("timeout", "-k 5 6 xvfb-run -a mono \"" + CopyOf(Exe("LorriLia.Tools.RaldaVex")) + "\"") { UseShellExecute = false, RedirectStandardError = true };
             using (var p = Process.Start(info))
             {
                 string errors = p.StandardError.ReadToEnd();
