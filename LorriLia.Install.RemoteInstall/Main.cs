@@ -458,7 +458,7 @@ namespace LorriLia.Install.RemoteInstall
             // Maps uploaded size onto the start..end span. With start 30, end 95, size 2000 and
             // 1000 done: 65*1000/2000 = 32.5, which Convert.ToInt32 rounds to even (32), giving
             // 62.
-            return start + Convert.ToInt32(sizeRunning * (double)(end - start) / size);
+            return start + Convert.ToInt32(sizeRunning * (end - start) / size);
         }
 
         private bool CopyFolder(string sourceFolder, int startBarValue, int endBarValue)
