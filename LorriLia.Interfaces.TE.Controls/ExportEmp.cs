@@ -120,7 +120,7 @@ namespace LorriLia.Interfaces.TE.Controls
                     if (cb.Checked == true && cb.Enabled == true)
                     {
                         string id = cb.Name;
-                        object row = (object)mEmpDataMap[id];
+                        object row = mEmpDataMap[id];
                         if (row != null)
                         {
                             DataRow r = (DataRow)row;
