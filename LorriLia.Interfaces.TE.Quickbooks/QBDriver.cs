@@ -81,7 +81,7 @@ namespace LorriLia.Interfaces.TE.Quickbooks
                         XmlNode node = ret.SelectSingleNode(Fields[i, 0]);
                         DataColumn column = dt.Columns[Fields[i, 1]];
                         if (node != null && column != null)
-                            dr[column] = column.DataType == typeof(DateTime) ? (object)DateTime.Parse(node.InnerText, CultureInfo.InvariantCulture)
+                            dr[column] = column.DataType == typeof(DateTime) ? DateTime.Parse(node.InnerText, CultureInfo.InvariantCulture)
                                 : Convert.ChangeType(node.InnerText, column.DataType, CultureInfo.InvariantCulture);
                     }
                     dt.Rows.Add(dr);
