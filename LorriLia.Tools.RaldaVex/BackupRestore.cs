@@ -457,12 +457,12 @@ namespace LorriLia.Tools.RaldaVex
 
                 if (schedulerInfo.TaskPeriod == 1) // Daily
                 {
-                    DailyTrigger trigger = (DailyTrigger)td.Triggers.Add(new DailyTrigger() { DaysInterval = 1 });
+                    DailyTrigger trigger = td.Triggers.Add(new DailyTrigger() { DaysInterval = 1 });
                     trigger.StartBoundary = (DateTime.Today).AddHours(schedulerInfo.TaskHrs).AddMinutes(schedulerInfo.TaskMin);
                 }
                 else // Weekly
                 {
-                    WeeklyTrigger trigger = (WeeklyTrigger)td.Triggers.Add(new WeeklyTrigger());
+                    WeeklyTrigger trigger = td.Triggers.Add(new WeeklyTrigger());
                     trigger.StartBoundary = (DateTime.Today).AddHours(schedulerInfo.TaskHrs).AddMinutes(schedulerInfo.TaskMin);
                     trigger.WeeksInterval = 1;
                     trigger.DaysOfWeek = schedulerInfo.TaskDow;
