@@ -110,7 +110,7 @@ namespace LorriLia.Desktop.AddressBook
 			AddressBookDB db = new AddressBookDB();
 			List<UserInfo> aList = db.GetAddresses(LorriLia.Utils.Constants.NotAvailable,addressId);
 
-			UserInfo objUser = (UserInfo)aList[0];
+			UserInfo objUser = aList[0];
 			txtFirstName.Text = objUser.FirstName;
 			txtLastName.Text = objUser.LastName;
 			txtEmailAddr.Text = objUser.EmailAddress;
