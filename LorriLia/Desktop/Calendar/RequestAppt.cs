@@ -142,7 +142,7 @@ namespace LorriLia.Desktop.Calendar
                 string strSelTimesText = string.Empty;
                 foreach (string id in requestAppointmentInfo.SelectedAvailableTimes.Split(','))
                 {
-                    RadComboBoxItem item = (RadComboBoxItem)rcbTimeRange.Items.FindItemByValue(id);
+                    RadComboBoxItem item = rcbTimeRange.Items.FindItemByValue(id);
                     if (item != null)
                     {
                         item.Checked = true;
