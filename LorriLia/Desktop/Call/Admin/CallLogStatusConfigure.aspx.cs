@@ -250,7 +250,7 @@ namespace LorriLia.Desktop.Call.Admin
         /// </summary>
         protected void RadGrid1_DeleteCommand(object source, GridCommandEventArgs e)
         {
-            int id = (Int32)((GridEditableItem)((GridDataItem)e.Item)).GetDataKeyValue("Id");
+            int id = (Int32)((GridDataItem)e.Item).GetDataKeyValue("Id");
             if (id == Convert.ToInt32(DefaultValue))
             {
                 notifyMsg.Text = "Default Value cannot be deleted.";
@@ -279,7 +279,7 @@ namespace LorriLia.Desktop.Call.Admin
                     if (item.ItemType == GridItemType.AlternatingItem || item.ItemType == GridItemType.Item)
                     {
                         int index = ((GridDataItem)item).ItemIndex;
-                        int id = (Int32)((GridEditableItem)((GridDataItem)item)).GetDataKeyValue("Id");
+                        int id = (Int32)((GridDataItem)item).GetDataKeyValue("Id");
                         string name = ((GridEditableItem)((GridDataItem)item))["Name"].Text;
 
                         if (index == draggedIndex)
