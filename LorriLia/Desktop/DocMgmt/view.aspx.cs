@@ -738,11 +738,11 @@ namespace LorriLia.Desktop.DocMgmt
             {
                 if (column is GridBoundColumn)
                 {
-                    ((GridBoundColumn)column as GridBoundColumn).CurrentFilterValue = string.Empty;
+                    ((GridBoundColumn)column).CurrentFilterValue = string.Empty;
                 }
                 else if (column is GridTemplateColumn)
                 {
-                    GridTemplateColumn col = (GridTemplateColumn)column as GridTemplateColumn;
+                    GridTemplateColumn col = (GridTemplateColumn)column;
                     col.CurrentFilterValue = string.Empty;
                 }
             }
