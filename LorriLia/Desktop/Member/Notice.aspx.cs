@@ -76,7 +76,7 @@ namespace LorriLia.Desktop.Member
             menuup.Select(AppMenu.myoc);
             OCAccessSecurity.ProtectAccess(AccessFunction.SetNotice, ocr["You do not have permission to set notice. Please contact your System Administrator"]);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("users.using_users.html#users.using_users.notice");
-            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Member, menuup.GetMenuItem((int)AppMenu.myoc).Text, helpurl,"");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Member, menuup.GetMenuItem(AppMenu.myoc).Text, helpurl,"");
             IsRegisteredUser = Convert.ToBoolean(Request.QueryString["isRegisteredUser"]);
             lblMaxDescLen.InnerHtml = Convert.ToString(maxDescLen);
             if (!IsPostBack)
