@@ -79,7 +79,7 @@ namespace LorriLia.Desktop.Member
             }
             menuup.Select(AppMenu.search);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("users.using_users.html#users.using_users.searching_users");
-            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Member, menuup.GetMenuItem((int)AppMenu.mygroup).Text, helpurl,"");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Member, menuup.GetMenuItem(AppMenu.mygroup).Text, helpurl,"");
         }
 
 		protected void loadSearchGrid()
