@@ -70,7 +70,7 @@ namespace LorriLia.Desktop.Member
 
             menuup.Select(AppMenu.mygroup);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("users.users_import_export.html#users.users_import_export");
-            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Member, menuup.GetMenuItem((int)AppMenu.myoc).Text, helpurl, "");
+            SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Member, menuup.GetMenuItem(AppMenu.myoc).Text, helpurl, "");
         }
         #endregion
 
