@@ -623,7 +623,7 @@ namespace LorriLia.General.Calendar
             foreach (Telerik.Web.UI.RadComboBoxItem item in ddlEventType.Items)
             {
                 item.Selected = false;
-                if (item.Value == ((int)calendarGroupProfile.DefaultEventType).ToString())
+                if (item.Value == calendarGroupProfile.DefaultEventType.ToString())
                 {
                     item.Selected = true;
                     break;
@@ -1154,7 +1154,7 @@ namespace LorriLia.General.Calendar
 
             pvtEventInfo.DocIdList = Request.Form["docIdList"];
 
-            pvtEventInfo.LabelId = Convert.ToInt32(((RadComboBox)this.ddlSelLabel).SelectedValue);
+            pvtEventInfo.LabelId = Convert.ToInt32(this.ddlSelLabel.SelectedValue);
 
             Session["caldate"] = pvtEventInfo.StartDatetime;
 
