@@ -420,7 +420,7 @@ namespace LorriLia.General.Document
 
         protected void attachmentGrid_RowCommand(object sender, GridCommandEventArgs e)
         {
-            if (((CommandEventArgs)e).CommandName == "Delete")
+            if (e.CommandName == "Delete")
             {
                 processRemoveIds(attachmentGrid.Items[e.Item.ItemIndex]);
                 setAttachedDocs();
@@ -431,7 +431,7 @@ namespace LorriLia.General.Document
         {
             if (e.Item.ItemType == GridItemType.SelectedItem || e.Item.ItemType == GridItemType.Item)
             {
-                LinkButton imgDelete = (LinkButton)(((Telerik.Web.UI.GridItem)(e.Item)).FindControl("imgDelete"));
+                LinkButton imgDelete = (LinkButton)(e.Item.FindControl("imgDelete"));
                 imgDelete.Text = "<i class=\"icon-oc-delete link-button-icon\"></i>";
                 imgDelete.Attributes.Add("onclick", OCConvert.ToJavascriptConfirmString(ocr["Remove this attachment. Continue?"]));
             }
