@@ -55,7 +55,7 @@ namespace LorriLia.General.Document{
             if (IsImageSmallerThanCanvas(img))
                 return img.Size;
 
-            float aspectRatio = (float)img.Width / (float)img.Height;
+            float aspectRatio = (float)img.Width / img.Height;
 
             int calculatedWidth = aspectRatio >= 1 ? imageMaxWidth : Convert.ToInt32(imageMaxHeight * aspectRatio);
             int calculatedHeight = aspectRatio >= 1 ? Convert.ToInt32(imageMaxWidth / aspectRatio) : imageMaxHeight;
@@ -65,7 +65,7 @@ namespace LorriLia.General.Document{
 
         private bool IsImageSmallerThanCanvas(System.Drawing.Image img)
         {
-            float aspectRatio = (float)img.Width / (float)img.Height;
+            float aspectRatio = (float)img.Width / img.Height;
             return (aspectRatio >= 1 && img.Width <= imageMaxWidth) || (aspectRatio < 1 && img.Height <= imageMaxHeight);
         }
 
