@@ -48,7 +48,7 @@ namespace LorriLia.General.Document
         [WebMethod]
         public static String UpdateWebLink(string jsonString)
         {
-            WebLinkInfo m_webLinkInfo = JsonConvert.DeserializeObject<WebLinkInfo>(jsonString) as WebLinkInfo;
+            WebLinkInfo m_webLinkInfo = JsonConvert.DeserializeObject<WebLinkInfo>(jsonString);
 
             foreach (ChooserFileInfo fi in m_webLinkInfo.Files)
             {
