@@ -61,7 +61,7 @@ namespace LorriLia.General.Integration.GoogleForms
         private void Page_Init(object sender, EventArgs e)
         {
             app = IntegrationApps.GoogleForms;
-            integration = integrationDb.GetIntegration(SessionSettings.GroupId, (int?)null, app.ToString());
+            integration = integrationDb.GetIntegration(SessionSettings.GroupId, null, app.ToString());
             SetupMasterVariables();
             InitializeUI();
             EnableScreenWizard(false);
