@@ -34,7 +34,7 @@ namespace LorriLia.General.Integration.Zapier
         {
             ocr = new LorriLia.Utils.OCResources();
 
-            ((RadButton)btnBack).NavigateUrl = ocr.AppPath("setup/settings/integrations.aspx");            
+            btnBack.NavigateUrl = ocr.AppPath("setup/settings/integrations.aspx");            
             
             var introductionHtml = "integration/zapier.html";
             howToSetup.HRef = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl(introductionHtml);            
