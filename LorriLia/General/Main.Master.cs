@@ -405,7 +405,7 @@ namespace LorriLia.General
 		/// </summary>
 		public void SetBodyOnLoad(string onLoadFunction, bool removeExistingLoadFunction)
 		{
-			if(string.IsNullOrEmpty((string)Body.Attributes["onload"]) || removeExistingLoadFunction)
+			if(string.IsNullOrEmpty(Body.Attributes["onload"]) || removeExistingLoadFunction)
 				Body.Attributes.Add("onload", onLoadFunction+";");
 			else
 				Body.Attributes.Add("onload", Body.Attributes["onload"]+onLoadFunction+";");
