@@ -538,7 +538,7 @@ namespace LorriLia.General.Metabase.Admin
             // afterwards. udfType stays 0 in Add mode, so nothing is preselected there.
             if (udfType.ToString() != "0")
             {
-                RadComboBoxItem item = ddlControl.Items.FindItemByValue(udfType.ToString()) as RadComboBoxItem;
+                RadComboBoxItem item = ddlControl.Items.FindItemByValue(udfType.ToString());
 
                 if (item != null) item.Selected = true;
             }
@@ -888,7 +888,7 @@ namespace LorriLia.General.Metabase.Admin
             // This no-change check applies only to "update". Add and remove skip it even when
             // every value matches the loaded ones.
             if (this.txtName.Text == this.udfName
-                && ((RadComboBoxItem) this.ddlTypes.SelectedItem).Value == this.udfType.ToString()
+                && this.ddlTypes.SelectedItem.Value == this.udfType.ToString()
                 && Convert.ToInt32(this.ddlEditable.SelectedValue) == this.editRoleId
                 && Convert.ToInt32(this.ddlVisible.SelectedValue) == this.ViewRoleId
                 && Convert.ToInt32(this.ddlNewEntry.SelectedValue) == this.addRoleId
@@ -925,15 +925,15 @@ namespace LorriLia.General.Metabase.Admin
                 {
                     // A parent is required only when adding a child list (23) that is flagged as a
                     // UDF.
-                    if ((bool) isUdf && (mode != "Edit") && Convert.ToInt32(this.ddlTypes.SelectedValue) == 23 //child list
-                        && ((RadComboBoxItem) this.ddlParents.SelectedItem).Value == "-1")
+                    if (isUdf && (mode != "Edit") && Convert.ToInt32(this.ddlTypes.SelectedValue) == 23 //child list
+                        && this.ddlParents.SelectedItem.Value == "-1")
                     {
                         notifyMsg.Text = ocr["Please select parent for child."];
                         return;
                     }
 
                     if (Convert.ToInt32(this.ddlTypes.SelectedValue) == 22
-                        && ((RadComboBoxItem) this.ddlFormula.SelectedItem).Value == "-1")
+                        && this.ddlFormula.SelectedItem.Value == "-1")
                     {
                         this.notifyMsg.Visible = true;
                         this.notifyMsg.Text = ocr["Please select a value from Create Formula dropdown list."];
@@ -972,14 +972,14 @@ namespace LorriLia.General.Metabase.Admin
                                                                  (MetaConstants.MetaType)
                                                                  Convert.ToInt32(this.ddlTypes.SelectedValue),
                                                                  Convert.ToInt32(
-                                                                     ((RadComboBoxItem) this.ddlParents.SelectedItem)
+                                                                     this.ddlParents.SelectedItem
                                                                          .Value), this.txtName.Text,
                                                                  Convert.ToInt32(this.ddlEditable.SelectedValue),
                                                                  Convert.ToInt32(this.ddlVisible.SelectedValue),
                                                                  Convert.ToInt32(this.ddlNewEntry.SelectedValue),
-                                                                 (bool) this.chkIsPreferred.Checked,
-                                                                 (bool) this.chkIsRequired.Checked,
-                                                                 (bool) this.chkIsNewVisible.Checked,
+                                                                 this.chkIsPreferred.Checked,
+                                                                 this.chkIsRequired.Checked,
+                                                                 this.chkIsNewVisible.Checked,
                                                                  Convert.ToInt32(this.ddlSectionNames.SelectedValue));
                                     break;
                                 case 22:
@@ -1002,15 +1002,15 @@ namespace LorriLia.General.Metabase.Admin
                                                                      (MetaConstants.MetaType)
                                                                      Convert.ToInt32(this.ddlTypes.SelectedValue),
                                                                      Convert.ToInt32(
-                                                                         ((RadComboBoxItem) this.ddlParents.SelectedItem)
+                                                                         this.ddlParents.SelectedItem
                                                                              .Value),
                                                                      this.txtName.Text,
                                                                      Convert.ToInt32(this.ddlEditable.SelectedValue),
                                                                      Convert.ToInt32(this.ddlVisible.SelectedValue),
                                                                      Convert.ToInt32(this.ddlNewEntry.SelectedValue),
-                                                                     (bool) this.chkIsPreferred.Checked,
+                                                                     this.chkIsPreferred.Checked,
                                                                      Convert.ToInt32(this.ddlSectionNames.SelectedValue),
-                                                                     (bool) this.chkIsRequired.Checked,
+                                                                     this.chkIsRequired.Checked,
                                                                      formulaID, number.ToString(), -1, arg2[0],
                                                                      (arg2[1] == string.Empty ? -1 : Convert.ToInt32(arg2[1])));
                                     }
@@ -1026,15 +1026,15 @@ namespace LorriLia.General.Metabase.Admin
                                                                      (MetaConstants.MetaType)
                                                                      Convert.ToInt32(this.ddlTypes.SelectedValue),
                                                                      Convert.ToInt32(
-                                                                         ((RadComboBoxItem) this.ddlParents.SelectedItem)
+                                                                         this.ddlParents.SelectedItem
                                                                              .Value),
                                                                      this.txtName.Text,
                                                                      Convert.ToInt32(this.ddlEditable.SelectedValue),
                                                                      Convert.ToInt32(this.ddlVisible.SelectedValue),
                                                                      Convert.ToInt32(this.ddlNewEntry.SelectedValue),
-                                                                     (bool) this.chkIsPreferred.Checked,
+                                                                     this.chkIsPreferred.Checked,
                                                                      Convert.ToInt32(this.ddlSectionNames.SelectedValue),
-                                                                     (bool) this.chkIsRequired.Checked,
+                                                                     this.chkIsRequired.Checked,
                                                                      formulaID, arg1[0],
                                                                      (arg1[1] == string.Empty ? -1 : Convert.ToInt32(arg1[1])), arg2[0],
                                                                      (arg2[1] == string.Empty ? -1 : Convert.ToInt32(arg2[1])));
@@ -1048,13 +1048,13 @@ namespace LorriLia.General.Metabase.Admin
                                                                  (MetaConstants.MetaType)
                                                                  Convert.ToInt32(this.ddlTypes.SelectedValue),
                                                                  Convert.ToInt32(
-                                                                     ((RadComboBoxItem) this.ddlParents.SelectedItem)
+                                                                     this.ddlParents.SelectedItem
                                                                          .Value), this.txtName.Text,
                                                                  Convert.ToInt32(this.ddlEditable.SelectedValue),
                                                                  Convert.ToInt32(this.ddlVisible.SelectedValue),
                                                                  Convert.ToInt32(this.ddlNewEntry.SelectedValue),
-                                                                 (bool) this.chkIsPreferred.Checked,
-                                                                 (bool) this.chkIsRequired.Checked,
+                                                                 this.chkIsPreferred.Checked,
+                                                                 this.chkIsRequired.Checked,
                                                                  false,
                                                                  Convert.ToInt32(this.ddlSectionNames.SelectedValue));
                                     break;
@@ -1267,7 +1267,7 @@ namespace LorriLia.General.Metabase.Admin
             // from the return value whether to save it.
             metaAttribClauses[0].InnerText = commaSeparatedAttribuers;
 
-            filterXml = (System.String)xmlDoc.InnerXml;
+            filterXml = xmlDoc.InnerXml;
 
             return attrFound;
 
