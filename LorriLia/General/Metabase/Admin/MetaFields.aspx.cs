@@ -612,7 +612,7 @@ namespace LorriLia.General.Metabase.Admin
 			finally //Make sure meta sqls are refreshed even when the UDF remove operation causes query length exceed exception
 			{
 				LorriLia.DBLayer.Metabase.MetaSqlDB msdb = new LorriLia.DBLayer.Metabase.MetaSqlDB();
-				msdb.RefreshSqls((LorriLia.BusinessLayer.Metabase.MetaConstants.MetaEntity)EntityId, LorriLia.Utils.SessionSettings.GroupId);
+				msdb.RefreshSqls(EntityId, LorriLia.Utils.SessionSettings.GroupId);
 			}
 			switch (retVal)
 			{
