@@ -53,7 +53,7 @@ namespace LorriLia.General.Metabase.MetaFilter
                         case "Cond":
                             int fieldId = Convert.ToInt32(reader.GetAttribute("attr"));
                             string strOperator = reader.GetAttribute("oper");
-                            string value = (string)reader.GetAttribute("value");
+                            string value = reader.GetAttribute("value");
                             string conditionSql = string.Empty;
 
                             if (fieldId > 0)
