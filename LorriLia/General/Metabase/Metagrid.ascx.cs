@@ -595,7 +595,7 @@ namespace LorriLia.General.Metabase
                 GridPagerItem pagerItem = e.Item as GridPagerItem;
                 Control numericPager = pagerItem.GetNumericPager();
                 OCComboBox1 = (OCCombobox)pagerItem.FindControl("OCComboBox1");
-                Control pagerControl = (Control)pagerItem.FindControl("NumericPagerPlaceHolder");
+                Control pagerControl = pagerItem.FindControl("NumericPagerPlaceHolder");
                 // Moves the numeric pager into the custom pager template's placeholder. The
                 // page-size combo is kept so PreRender can select the stored size.
                 pagerControl.Controls.Add(numericPager);
