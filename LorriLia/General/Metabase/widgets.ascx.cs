@@ -1440,7 +1440,7 @@ namespace LorriLia.General.Metabase
             string type = "List";
             // Keeps the current text for the audit fields passed to UpdateSingleField; it throws
             // if nothing is selected.
-            oldText = ((RadComboBoxItem)(comboBox.SelectedItem)).Text.ToString();
+            oldText = comboBox.SelectedItem.Text.ToString();
 
             if (attrType == (int)MetaConstants.MetaType.AccountList)
             {
@@ -1495,7 +1495,7 @@ namespace LorriLia.General.Metabase
                 comboBox.Items.FindItemByValue(insertedValue.ToString()).Selected = true;
                 txtAccountName.Text = "";
 
-                newText = ((RadComboBoxItem)(comboBox.SelectedItem)).Text.ToString();
+                newText = comboBox.SelectedItem.Text.ToString();
                 if (IsReadOnly)
                 {
                     // Read-only view has no Save button, so the new value is written right away
