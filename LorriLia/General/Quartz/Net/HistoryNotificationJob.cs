@@ -314,7 +314,7 @@ namespace LorriLia.General.Quartz.Net
                 case ObjectType.Notes:
                     // Notes need their notebook id for the link, taken from the first row of the
                     // note lookup; an empty result throws and drops the activity from the digest.
-                    var dtRow = ((DataTable)new NotesDB().GetNote(activityInfo.ObjectId, activityInfo.UserId).Tables[0]).Rows[0];
+                    var dtRow = new NotesDB().GetNote(activityInfo.ObjectId, activityInfo.UserId).Tables[0].Rows[0];
                     trackingUrl = new OCResources().CreateTrackingTicket(BusinessConstants.GetDetailPageUrlForApplications(activityInfo.ObjectId, activityInfo.ObjectTypeId, activityInfo.ParentObjectId, Constants.NotAvailable, activityInfo.GroupId, Convert.ToInt32(dtRow["notebookId"]), Constants.NotAvailable, Convert.ToString(activityInfo.ParentObjectId)), activityInfo.GroupId);
                     if (activityInfo.ParentObjectTypeId != Constants.NotAvailable)
                         parentTrackingUrl = new OCResources().CreateTrackingTicket(BusinessConstants.GetDetailPageUrlForApplications(activityInfo.ParentObjectId, activityInfo.ParentObjectTypeId, activityInfo.ParentObjectId, Constants.NotAvailable, activityInfo.GroupId, Constants.NotAvailable, Constants.NotAvailable, string.Empty), activityInfo.GroupId);
@@ -332,7 +332,7 @@ namespace LorriLia.General.Quartz.Net
             // Expects "amount - currency"; a missing '-' or a non-numeric amount throws.
             var amount = Convert.ToDouble(activityValue.Split('-')[0].Trim());
             var currencyType = activityValue.Split('-')[1].Trim();
-            var cultureInfo = (CultureInfo)new InvoiceDB().GetCultureFromCurrency (currencyType);
+            var cultureInfo = new InvoiceDB().GetCultureFromCurrency (currencyType);
             return amount.ToString("c", cultureInfo);
         }
     }
