@@ -109,7 +109,7 @@ namespace LorriLia.General.Relation
 		{
 			ProjectDB objProjectDB = new ProjectDB();
 
-			DataSet ds = (DataSet) objProjectDB.GetClientAndProjectList(SessionSettings.GroupId);
+			DataSet ds = objProjectDB.GetClientAndProjectList(SessionSettings.GroupId);
 			DataRow dr = null;
 
 			// 'NA' already exists
@@ -143,7 +143,7 @@ namespace LorriLia.General.Relation
 		{
 			MetaDB objMetaDB = new MetaDB();
 
-			DataSet dsMfa = (DataSet) objMetaDB.GetDataAll(me, SessionSettings.GroupId, SessionSettings.GetConfigureInfo(), null);
+			DataSet dsMfa = objMetaDB.GetDataAll(me, SessionSettings.GroupId, SessionSettings.GetConfigureInfo(), null);
 
 			int nameIndex = Constants.NotAvailable; int descIndex = Constants.NotAvailable;
                         
@@ -192,7 +192,7 @@ namespace LorriLia.General.Relation
 		{
 			MetaDB objMetaDB = new MetaDB();
 
-			DataSet dsMfa = (DataSet) objMetaDB.GetDataAll(MetaConstants.MetaEntity.Competitor, SessionSettings.GroupId, SessionSettings.GetConfigureInfo(), null);
+			DataSet dsMfa = objMetaDB.GetDataAll(MetaConstants.MetaEntity.Competitor, SessionSettings.GroupId, SessionSettings.GetConfigureInfo(), null);
 
 			int nameIndex = Constants.NotAvailable; int urlIndex = Constants.NotAvailable;
 
@@ -236,7 +236,7 @@ namespace LorriLia.General.Relation
 		{
 			MetaDB objMetaDB = new MetaDB();
 
-			DataSet dsMfa = (DataSet) objMetaDB.GetDataAll(me, SessionSettings.GroupId, SessionSettings.GetConfigureInfo(), null);
+			DataSet dsMfa = objMetaDB.GetDataAll(me, SessionSettings.GroupId, SessionSettings.GetConfigureInfo(), null);
 
 			int firstNameIndex = Constants.NotAvailable; 
 			int lastNameIndex = Constants.NotAvailable; 
@@ -285,7 +285,7 @@ namespace LorriLia.General.Relation
 		{
 			MetaDB objMetaDB = new MetaDB();
 
-			DataSet dsMfa = (DataSet) objMetaDB.GetDataAll(me, SessionSettings.GroupId, SessionSettings.GetConfigureInfo(), null);
+			DataSet dsMfa = objMetaDB.GetDataAll(me, SessionSettings.GroupId, SessionSettings.GetConfigureInfo(), null);
 
 			int nameIndex = Constants.NotAvailable; int ccIndex = Constants.NotAvailable; 
 			DataRow dr;
@@ -324,7 +324,7 @@ namespace LorriLia.General.Relation
 		{
 			MetaDB objMetaDB = new MetaDB();
 
-			DataSet dsMfa = (DataSet) objMetaDB.GetDataAll(me, SessionSettings.GroupId, SessionSettings.GetConfigureInfo(), null);
+			DataSet dsMfa = objMetaDB.GetDataAll(me, SessionSettings.GroupId, SessionSettings.GetConfigureInfo(), null);
 
 			int nameIndex = Constants.NotAvailable; int accountIndex = Constants.NotAvailable; 
 			DataRow dr;
