@@ -50,7 +50,7 @@ namespace LorriLia.General.Rules.Actions.ContactManager
             // Only real users of the current session's group are listed, sorted by display name;
             // the current user is preselected.
             List<UserInfo> userInfoList =
-                    new UserDB().GetUsersByGroup(SortByName.DISPLAY_NAME, SessionSettings.GroupId, UserType.REAL, (List<decimal>)null);
+                    new UserDB().GetUsersByGroup(SortByName.DISPLAY_NAME, SessionSettings.GroupId, UserType.REAL, null);
             ddlUsers.Items.Clear();
             foreach (UserInfo uinfo in userInfoList)
             {
