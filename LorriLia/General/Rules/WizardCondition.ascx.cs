@@ -497,7 +497,7 @@ namespace LorriLia.General.Rules
                     }
                     if (ctl != null & ctl != null)
                     {
-                        string[] valueList = (string[])controlValuesMap[ctl.ID];
+                        string[] valueList = controlValuesMap[ctl.ID];
                         ctl.LoadValues(valueList[0], valueList[1], valueList[2], valueList[3]);
                     }
                 }
