@@ -107,7 +107,7 @@ namespace LorriLia.General.Rules
         {
             if(IsEdit)
             {
-                List<NotificationInfo> changedNot = (List<NotificationInfo>)parent.CurrentRuleInfo.GetNotificationInfoList();
+                List<NotificationInfo> changedNot = parent.CurrentRuleInfo.GetNotificationInfoList();
                 int length = changedNot.Count;
                 // Iterating backwards keeps the remaining indexes valid if removing a notification
                 // shrinks the same list.
