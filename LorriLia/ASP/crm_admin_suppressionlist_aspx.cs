@@ -555,8 +555,8 @@ namespace ASP {
             // or any page life-cycle events run.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.crm_admin_suppressionlist_aspx.__fileDependencies);
-            // Request validation is disabled for this page, so form and query input is passed
-            // through without ASP.NET's markup check.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

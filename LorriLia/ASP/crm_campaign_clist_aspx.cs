@@ -511,8 +511,8 @@ namespace ASP {
             // Registers the shared dependency list on each instance so that edits to the page or
             // its controls recompile it.
             this.AddWrappedFileDependencies(crm_campaign_clist_aspx.__fileDependencies);
-            // Request validation is off for this page, so markup in posted fields reaches the
-            // handlers unfiltered.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -318,9 +318,8 @@ namespace ASP {
             // Dependencies are attached after the tree is built and reuse the static list from the
             // first constructor call.
             this.AddWrappedFileDependencies(crm_competitor_rdlreports_aspx.@__fileDependencies);
-            // ASP.NET request validation is disabled for this page. Posted values containing
-            // markup are not rejected before reaching page and control code, so any such handling
-            // must happen there.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -211,9 +211,8 @@ namespace ASP
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(__fileDependencies);
-            // Page-wide opt-out: request validation is off for every control on this page, so
-            // posted form values reach the tag controls unscreened and any output of them must be
-            // encoded by whoever renders it.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

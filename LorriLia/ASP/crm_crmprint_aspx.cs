@@ -616,8 +616,8 @@ namespace ASP {
             // Linking the dependency list to this instance lets a change to any listed file, the
             // page or one of its user controls, mark the compiled page as out of date.
             this.AddWrappedFileDependencies(global::ASP.crm_crmprint_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so posted form values are not
-            // screened by ASP.NET before the page code reads them.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -305,9 +305,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.crm_editappointment_aspx.@__fileDependencies);
-            // Request validation is disabled for the page, so posted text such as event
-            // descriptions may contain markup without raising a validation error; any output of
-            // that text has to be encoded where it is rendered.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

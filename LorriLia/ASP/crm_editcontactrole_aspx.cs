@@ -260,8 +260,8 @@ namespace ASP {
             this.@__BuildControlTree(this);
             // The page is tied to its markup files, so a change to any of them causes a rebuild.
             this.AddWrappedFileDependencies(__fileDependencies);
-			// This runs after the tree is built and turns off ASP.NET request validation for the
-			// page. Controls that leave their own mode at Inherit follow this setting.
+			// The markup turns request validation off for this page (ValidateRequestMode, which Mono
+			// lacks); web.config turns it off for the whole site instead.
         }
         
         /// <summary>

@@ -221,9 +221,8 @@ namespace ASP {
             // This must run after the tree is built so the page carries the shared dependency list
             // from the constructor; if the constructor had not run, the list would still be null.
             this.AddWrappedFileDependencies(ASP.crm_newproject_aspx.@__fileDependencies);
-            // Request validation is switched off for the whole page, so posted values reach the
-            // form controls unchecked and any HTML in them must be encoded wherever they are
-            // written out.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -266,8 +266,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(crm_publish_defaultpublishresult_aspx.@__fileDependencies);
-            // Request validation is turned off for this page. Posted form values reach the page
-            // without ASP.NET's check for potentially dangerous input.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -654,9 +654,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.customerportal_admin_adminstart_aspx.@__fileDependencies);
-            // Turns request validation off for this page, so posted values such as the address box
-            // are not screened for markup by the framework. Any screening has to be done by the
-            // page's own code.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

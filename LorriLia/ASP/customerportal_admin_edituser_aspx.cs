@@ -1029,8 +1029,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.customerportal_admin_edituser_aspx.@__fileDependencies);
-            // Request validation is switched off for this page and, through inheritance, for its
-            // child controls.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         /// <summary>

@@ -225,8 +225,8 @@ namespace ASP {
             // mode are applied to this instance.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.customerportal_admin_getloginhtml_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so posted form values are not
-            // screened for markup by ASP.NET before the page code sees them.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -485,8 +485,8 @@ namespace ASP
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.customerportal_admin_newportalwidget_aspx.@__fileDependencies);
-            // Request validation is turned off for the whole page. Posted values containing markup
-            // reach server code without ASP.NET's automatic check.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

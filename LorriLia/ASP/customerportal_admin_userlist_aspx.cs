@@ -1022,10 +1022,8 @@ namespace ASP {
             // Attaching the cached dependencies lets ASP.NET drop the compiled page when any
             // listed file changes.
             this.AddWrappedFileDependencies(global::ASP.customerportal_admin_userlist_aspx.@__fileDependencies);
-            // Request validation is switched off for this page. ASP.NET will not reject posted
-            // values that contain markup, so any field read back from the form reaches the page
-            // code as typed. Bound output that must show as text has to be encoded where it is
-            // written, as the name column does.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]

@@ -581,8 +581,8 @@ namespace ASP {
             // The dependencies are taken from the static field filled in the constructor, which
             // runs before this method.
             this.AddWrappedFileDependencies(@__fileDependencies);
-            // Request validation is turned off for this page, so posted values are not checked for
-            // markup before the page reads them.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         /// <summary>

@@ -336,8 +336,8 @@ namespace ASP {
             // filled in the constructor.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.customerportal_default_aspx.@__fileDependencies);
-            // Request validation is turned off for the whole page, which covers every field posted
-            // from form1.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

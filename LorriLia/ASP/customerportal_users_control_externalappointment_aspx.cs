@@ -1324,8 +1324,8 @@ namespace ASP {
             // The page is tied to the files listed in the constructor. Editing the markup or
             // Notify.ascx causes it to be rebuilt.
             this.AddWrappedFileDependencies(global::ASP.customerportal_users_control_externalappointment_aspx.@__fileDependencies);
-            // Request validation is off for this page. Posted values containing markup reach the
-            // handlers unchanged, so any output of user text has to encode it.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

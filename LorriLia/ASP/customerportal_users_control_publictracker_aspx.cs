@@ -22,8 +22,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildControlTree();
-            // Set after the tree is built, this turns off request validation for the whole page,
-            // so posted values reach the controls without the built-in markup check.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         private void BuildControlTree()

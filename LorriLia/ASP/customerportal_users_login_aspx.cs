@@ -475,8 +475,8 @@ namespace ASP {
             // The file dependencies are added after the tree so this page is recompiled when any
             // of the three files changes.
             this.AddWrappedFileDependencies(global::ASP.customerportal_users_login_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so posted values reach the page and
-            // its base class without ASP.NET's checks for markup.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

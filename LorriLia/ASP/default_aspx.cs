@@ -1016,8 +1016,8 @@ namespace ASP {
             // Attaches the cached dependency list so that a change to any listed file invalidates
             // this compiled page.
             this.AddWrappedFileDependencies(ASP.default_aspx.@__fileDependencies);
-            // Request validation is switched off for this page, so posted field values reach page
-            // code without the framework's markup check.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -574,9 +574,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.desktop_addressbook_addressbook_aspx.@__fileDependencies);
-            // Request validation is switched off for this page, so posted values reach the page
-            // without ASP.NET's check for markup; encoding at output, as done for name and
-            // creator, is what keeps such text from rendering as HTML.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

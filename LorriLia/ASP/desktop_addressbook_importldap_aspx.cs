@@ -433,11 +433,8 @@ namespace ASP
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.desktop_addressbook_importldap_aspx.@__fileDependencies);
-            // Request validation is switched off for this page, so posted form values reach the
-            // code-behind without the ASP.NET check for markup-like input. Values entered here,
-            // such as the account name, password and Distinguished Name, must be encoded wherever
-            // they are echoed back into HTML. Keep this after the control tree is built so the
-            // setting applies to the finished page.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -331,8 +331,8 @@ namespace ASP
             base.FrameworkInitialize();
             BuildControlTree(this);
             AddWrappedFileDependencies(fileDependencies);
-            // Request validation is switched off for this page, so posted values are not screened
-            // by ASP.NET's built-in validation.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         public override int GetTypeHashCode()

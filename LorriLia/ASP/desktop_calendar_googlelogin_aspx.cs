@@ -305,9 +305,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.desktop_calendar_googlelogin_aspx.@__fileDependencies);
-            // Request validation is off for this page. Posted values, such as callback data from
-            // Google, reach the code without the HTML-content check, so any output of them must be
-            // encoded.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -209,8 +209,8 @@ namespace ASP {
             // This attaches the cached file list to this instance so edits to the page or its
             // controls trigger recompilation.
             this.AddWrappedFileDependencies(desktop_calendar_googlesyncoptions_aspx.@__fileDependencies);
-            // Request validation is off for this page, so posted values that contain markup reach
-            // the page and its controls unscreened.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

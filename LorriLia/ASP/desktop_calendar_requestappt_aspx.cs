@@ -905,8 +905,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             base.AddWrappedFileDependencies(global::ASP.desktop_calendar_requestappt_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so posted input is not screened by
-            // ASP.NET before it reaches the page.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -264,9 +264,8 @@ namespace ASP
             // invalidates this compiled page. A user control added to the markup must also appear
             // in the array built in the constructor.
             this.AddWrappedFileDependencies(ASP.desktop_call_admin_statusconfigure_aspx.__fileDependencies);
-            // Request validation is switched off for this page, so posted values reach the
-            // controls without ASP.NET's check for markup-like input. Any value echoed back to the
-            // browser must be encoded by the control that writes it.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

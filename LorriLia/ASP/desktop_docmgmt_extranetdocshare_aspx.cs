@@ -726,8 +726,8 @@ namespace ASP
 
             this.AddWrappedFileDependencies(global::ASP.desktop_docmgmt_extranetdocshare_aspx.@__fileDependencies);
 
-            // Request validation is off for this page, so posted values containing markup reach
-            // server code as typed. Any code that echoes them back must encode them.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [global::System.Diagnostics.DebuggerNonUserCode()]

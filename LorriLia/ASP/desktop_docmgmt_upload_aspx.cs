@@ -673,8 +673,8 @@ namespace ASP {
             // Each instance registers the shared dependency set built once in the constructor. If
             // the constructor never ran the branch above, this would pass null.
             this.AddWrappedFileDependencies(global::ASP.desktop_docmgmt_upload_aspx.@__fileDependencies);
-            // Request validation is switched off for this page, so ASP.NET does not screen posted
-            // form values for markup before they reach the page's handlers.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -389,10 +389,8 @@ namespace ASP
             // class first sees them.
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(desktop_email_addrenamefolder_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so whatever is typed into
-            // txtboxFolderName, including angle brackets or script-like text, reaches the handlers
-            // without ASP.NET rejecting the post. Any code that echoes the folder name back into
-            // HTML has to encode it itself.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -640,9 +640,8 @@ namespace ASP {
             // Registers the shared dependency list with this instance, so the file-change tracking
             // set up in the constructor applies to every request.
             this.AddWrappedFileDependencies(ASP.desktop_email_addresslist_aspx.@__fileDependencies);
-            // Request validation is switched off for this page, so posted values such as the typed
-            // address reach the page code without the framework's check for markup-like input; any
-            // handling of them is left to the page code.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

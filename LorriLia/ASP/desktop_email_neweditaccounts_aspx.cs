@@ -2421,10 +2421,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.desktop_email_neweditaccounts_aspx.@__fileDependencies);
-            // Request validation is off for this page, so posted fields such as the password or
-            // host boxes may contain markup-like characters, for example "<", without ASP.NET
-            // throwing HttpRequestValidationException. Any value echoed back into HTML or script
-            // must therefore be encoded by the code that writes it.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

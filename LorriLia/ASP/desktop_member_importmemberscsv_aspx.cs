@@ -472,9 +472,8 @@ namespace ASP {
             // Registers the dependencies per instance, using the list that was wrapped once in the
             // constructor.
             AddWrappedFileDependencies(__fileDependencies);
-            // Turns off ASP.NET request validation for this page, so posted values containing
-            // markup-like text reach the page's handlers unchecked. This runs after the tree is
-            // built and before any postback data is processed.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode]

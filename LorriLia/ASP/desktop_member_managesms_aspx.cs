@@ -356,9 +356,8 @@ namespace ASP {
             // request validation is turned off.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.desktop_member_managesms_aspx.@__fileDependencies);
-            // This turns off ASP.NET request validation for this page. Form fields and query
-            // values posted to it reach the page's code without the built-in check for markup-like
-            // input.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

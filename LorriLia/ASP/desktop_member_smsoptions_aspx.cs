@@ -575,8 +575,8 @@ __w.Write(this.cbManual.ClientID);
             // Ties the compiled page to its markup file, so a change to that file invalidates the
             // compiled page.
             this.AddWrappedFileDependencies(global::ASP.desktop_member_smsoptions_aspx.@__fileDependencies);
-            // Request validation is off for the whole page, so posted values reach the base class
-            // unchecked and must be handled there.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         /// <summary>

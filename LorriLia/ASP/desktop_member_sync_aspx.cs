@@ -82,8 +82,8 @@ namespace ASP
             base.FrameworkInitialize();
             BuildControlTree();
             AddWrappedFileDependencies(fileDependencies);
-            // Posted values reach the page without ASP.NET's dangerous-input check, so imported
-            // text must be encoded wherever it is echoed back.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [DebuggerNonUserCode]

@@ -317,8 +317,8 @@ namespace ASP {
             // Attaching the shared dependency list ties this page's cached build to the .aspx file
             // and the Notify user control, so editing either one forces the page to be rebuilt.
             base.AddWrappedFileDependencies(global::ASP.desktop_task_subtaskpopup_aspx.@__fileDependencies);
-            // Request checking is turned off for the whole page, so markup typed into the text
-            // boxes reaches the server as it was posted.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -325,8 +325,8 @@ namespace ASP
             // validation is turned off for this page.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.desktop_task_tracktimeinfopopup_aspx.@__fileDependencies);
-            // Request validation is disabled for this page, so posted values are not screened by
-            // ASP.NET before the page code reads them.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -72,8 +72,8 @@ namespace ASP
             base.FrameworkInitialize();
             __BuildControlTree(this);
             AddWrappedFileDependencies(__fileDependencies);
-            // Request validation is off, so markup in the query string reaches page_Init; the
-            // encoding there is what keeps it from being emitted as HTML.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [DebuggerNonUserCode]

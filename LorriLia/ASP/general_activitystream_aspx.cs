@@ -1195,8 +1195,8 @@ namespace ASP {
             // page.
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(general_activitystream_aspx.@__fileDependencies);
-            // Request validation for this page is set after the tree is built, so it applies to
-            // all of its controls.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -139,8 +139,8 @@ namespace ASP {
             // Runs on every request and relies on the static list set by the constructor. If the
             // flag were set without the list, this would register nothing.
             this.AddWrappedFileDependencies(general_devicesync_ms365exchangeauth_aspx.@__fileDependencies);
-            // Turns off ASP.NET request validation for this page, so values arriving in the
-            // request reach the page logic without the built-in check for markup-like input.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -44,8 +44,8 @@ public class general_document_shortcut_aspx : LorriLia.General.Document.Shortcut
         Controls.Add(BuildForm());
         Controls.Add(new LiteralControl("\r\n</body>\r\n</html>\r\n"));
 
-        // Request validation is turned off for the whole page, so posted values reach server code
-        // unchecked.
+        // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+        // lacks); web.config turns it off for the whole site instead.
     }
 
     private HtmlHead BuildHead()

@@ -233,8 +233,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.general_document_upload_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so posted values reach the page and
-            // its controls without ASP.NET's built-in request screening.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

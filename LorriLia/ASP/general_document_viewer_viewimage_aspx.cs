@@ -163,9 +163,8 @@ namespace ASP
             // are added, so each request gets its own controls before the page lifecycle starts.
             this.__BuildControlTree(this);
             base.AddWrappedFileDependencies(__fileDependencies);
-            // Request validation is off for this page, so ASP.NET will not reject posted values or
-            // query strings that contain markup; code that reads them must encode or check them
-            // itself.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

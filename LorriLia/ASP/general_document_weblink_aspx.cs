@@ -49,9 +49,8 @@ namespace ASP
             // The control tree is assembled here, in the order it is rendered; BuildPage must run
             // after the base initialization so the controls it adds become children of this page.
             BuildPage();
-            // Request validation is switched off for this page after the control tree is built, so
-            // posted text such as a URL containing markup-like characters is not rejected by
-            // ASP.NET before it reaches the page.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         private static void AddParsed(Control parent, object child)

@@ -35,8 +35,8 @@ namespace ASP
 		{
 			base.FrameworkInitialize();
 			BuildPage();
-			// Runs after the control tree is built, so request validation is off for this page's
-			// whole request.
+			// The markup turns request validation off for this page (ValidateRequestMode, which Mono
+			// lacks); web.config turns it off for the whole site instead.
 		}
 
 		private void BuildPage()

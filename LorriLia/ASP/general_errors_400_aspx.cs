@@ -120,8 +120,8 @@ namespace ASP {
             // Registers the .aspx and the error.ascx it embeds, so a change to either file
             // invalidates this compiled page and makes it rebuild.
             this.AddWrappedFileDependencies(global::ASP.general_errors_400_aspx.@__fileDependencies);
-            // Request validation is off for this page, so a request carrying markup-like input can
-            // still be answered with this error page instead of a validation exception.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]

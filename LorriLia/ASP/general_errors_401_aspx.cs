@@ -126,8 +126,8 @@ namespace ASP
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(__fileDependencies);
-            // Request validation is turned off for this page, so posted or query input is not
-            // screened before it reaches the controls.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         public override int GetTypeHashCode()

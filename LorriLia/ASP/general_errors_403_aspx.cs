@@ -130,8 +130,8 @@ namespace ASP {
             // begins.
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(general_errors_403_aspx.__fileDependencies);
-            // Request validation is turned off for this page. Input that would normally be
-            // rejected can reach the error display instead of raising a second error.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

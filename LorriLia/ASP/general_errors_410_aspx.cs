@@ -148,8 +148,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(general_errors_410_aspx.__fileDependencies);
-            // With request validation off, requests whose input looks like markup are not rejected
-            // before this page renders.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -216,8 +216,8 @@ namespace ASP
             // This attaches the list built once in the constructor to this instance, so each page
             // can be checked against the file dependencies.
             this.AddWrappedFileDependencies(global::ASP.general_errors_412_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so submitted input is not checked
-            // for markup before the page runs.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -183,8 +183,8 @@ namespace ASP {
             // request validation mode is set.
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.general_errors_413_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so input that would normally be
-            // rejected does not raise an error while the page is being shown.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         /// <summary>

@@ -145,8 +145,8 @@ namespace ASP
             // turned off, because both act on this fully built page.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.general_errors_414_aspx.@__fileDependencies);
-            // Validation is disabled because the request reaching this page can carry an overlong
-            // or unusual address, and validating it could throw before the error panel renders.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

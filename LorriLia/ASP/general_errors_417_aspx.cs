@@ -16,9 +16,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildControlTree();
-            // Turns off request validation for this page only, so input that would otherwise be
-            // rejected as dangerous markup does not raise an exception while the error page
-            // renders.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         private void BuildControlTree()

@@ -125,9 +125,8 @@ namespace ASP {
             // validation mode is set.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.general_errors_500_aspx.@__fileDependencies);
-            // Request validation is switched off for this page, so request input is not checked
-            // for markup before the page handles it; this runs last, after the control tree
-            // exists.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -27,8 +27,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildControlTree();
-            // Request validation is switched off after the control tree is built, so this page's
-            // content is not checked by ASP.NET request validation.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         private void BuildControlTree()

@@ -14,8 +14,8 @@ public class general_errors_restapi_aspx : System.Web.UI.Page
   public general_errors_restapi_aspx()
   {
     AppRelativeVirtualPath = "~/General/Errors/restApi.aspx";
-    // Request validation is off so this error page still renders when it was reached through a
-    // request validation failure.
+    // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+    // lacks); web.config turns it off for the whole site instead.
   }
 
   protected void Page_Load(Object o, EventArgs e)

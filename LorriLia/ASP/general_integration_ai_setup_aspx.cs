@@ -120,8 +120,8 @@ namespace ASP {
             this.__BuildControlTree(this);
             // Adds the shared dependency list built in the constructor to this instance.
             this.AddWrappedFileDependencies(general_integration_ai_setup_aspx.__fileDependencies);
-            // Request validation is turned off for this page, so posted markup reaches the page
-            // and its controls unchecked.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         /// <summary>

@@ -786,8 +786,8 @@ namespace ASP
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.general_integration_googleforms_setup_aspx.@__fileDependencies);
-            // ASP.NET request validation is off for this page, so posted values are not screened
-            // for markup before the page's own code reads them.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

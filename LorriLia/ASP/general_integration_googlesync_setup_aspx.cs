@@ -124,7 +124,8 @@ namespace ASP {
             // Runs after the tree is built so this instance also watches the shared dependency
             // list.
             AddWrappedFileDependencies(fileDependencies);
-            // Request validation is off for this page, so posted values reach the code unchecked.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         public override int GetTypeHashCode() {

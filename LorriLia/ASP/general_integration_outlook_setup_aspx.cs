@@ -432,8 +432,8 @@ System.Web.UI.HtmlControls.HtmlGenericControl __ctrl2 = this.__BuildControlBody(
             // Attaches the dependency list built in the constructor, so a change to setup.aspx or
             // Notify.ascx invalidates this compiled page.
             this.AddWrappedFileDependencies(global::ASP.general_integration_outlook_setup_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so posted form values containing
-            // markup are not rejected before they reach page code.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
 
         }
         

@@ -362,9 +362,8 @@ namespace ASP {
             // user controls listed in the constructor. Editing any of those files invalidates the
             // page.
             this.AddWrappedFileDependencies(global::ASP.general_integration_paypal_setup_aspx.@__fileDependencies);
-            // Request validation is turned off for this page. Posted fields that contain
-            // markup-like text are accepted, not rejected, so the code-behind receives them as
-            // typed.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]

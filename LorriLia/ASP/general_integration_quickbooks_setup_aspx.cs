@@ -352,9 +352,8 @@ namespace ASP {
             // having filled the static field first, which always happens because the constructor
             // runs before FrameworkInitialize.
             this.AddWrappedFileDependencies(ASP.general_integration_quickbooks_setup_aspx.@__fileDependencies);
-            // Request validation is turned off for this page after the tree is built, so posted
-            // form values reach the page without ASP.NET's dangerous-content check; any value
-            // echoed back must be encoded by the code that handles it.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

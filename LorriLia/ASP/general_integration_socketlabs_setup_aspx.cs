@@ -584,8 +584,8 @@ namespace ASP
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.general_integration_socketlabs_setup_aspx.@__fileDependencies);
-            // Request validation is off for this page, so posted text containing markup characters
-            // such as "<" in a password is accepted rather than rejected with an error.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [global::System.Diagnostics.DebuggerNonUserCode()]

@@ -441,8 +441,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(__fileDependencies);
-            // Request validation is off for the whole page, so posted values reach the handlers
-            // without the built-in check for markup-like input.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -502,9 +502,8 @@ namespace ASP
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             base.AddWrappedFileDependencies(__fileDependencies);
-            // Request validation is off for this page, so posted values reach the code without the
-            // built-in check for markup; any that are echoed back must be encoded by the handling
-            // code.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

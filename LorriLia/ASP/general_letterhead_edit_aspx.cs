@@ -513,9 +513,8 @@ namespace ASP {
             // The page registers its own .aspx as a file dependency, so editing the markup
             // invalidates the compiled page.
             this.AddWrappedFileDependencies(general_letterhead_edit_aspx.__fileDependencies);
-            // Request validation is switched off for this page, so posted markup such as the
-            // editor's HTML reaches the code-behind without ASP.NET rejecting it as potentially
-            // dangerous input. Any value read from the request here arrives unfiltered.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -488,8 +488,8 @@ namespace ASP {
             // This attaches the shared dependency list from the constructor to this instance so
             // changes to those files are tracked.
             this.AddWrappedFileDependencies(global::ASP.general_letterhead_letterhead_aspx.@__fileDependencies);
-            // Request validation is switched off for this page, so posted values reach the page
-            // without ASP.NET's built-in input check.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

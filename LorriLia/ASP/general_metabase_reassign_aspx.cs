@@ -377,8 +377,8 @@ namespace ASP {
             // Dependencies are registered after the tree is built. The list comes from the static
             // set prepared in the constructor.
             this.AddWrappedFileDependencies(global::ASP.general_metabase_reassign_aspx.__fileDependencies);
-            // Request validation is turned off for this page. Child controls inherit that unless
-            // they override it.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [DebuggerNonUserCode()]

@@ -374,10 +374,8 @@ namespace ASP {
             // having filled the static field first, which holds because ASP.NET calls
             // FrameworkInitialize only after construction.
             this.AddWrappedFileDependencies(general_oauth2_google_sync_aspx.@__fileDependencies);
-            // Turns off ASP.NET request validation for this page, so posted form values and query
-            // strings containing markup-like text are not rejected with an
-            // HttpRequestValidationException. Setting it here, after the control tree is built,
-            // applies the mode to the page and to every child control that inherits its mode.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         /// <summary>

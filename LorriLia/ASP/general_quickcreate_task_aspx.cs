@@ -1253,9 +1253,8 @@ this.txtTitle.ClientID);
             // Attaches the dependency set prepared once in the constructor, so every instance of
             // this page shares the same seven dependencies.
             this.AddWrappedFileDependencies(global::ASP.general_quickcreate_task_aspx.__fileDependencies);
-            // Request validation is switched off for this page after the control tree and file
-            // dependencies are in place, so posted form values reach the page without the
-            // framework's request validation.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

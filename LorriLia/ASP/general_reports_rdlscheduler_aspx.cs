@@ -646,8 +646,8 @@ namespace ASP {
             // Applies the shared dependency list prepared in the constructor; the constructor
             // always runs first, so the list is filled by this point.
             this.AddWrappedFileDependencies(global::ASP.general_reports_rdlscheduler_aspx.@__fileDependencies);
-            // Runs after the tree is built, so it applies to the page and every control added
-            // above.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

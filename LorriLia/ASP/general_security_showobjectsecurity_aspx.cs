@@ -1301,9 +1301,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(general_security_showobjectsecurity_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so ASP.NET does not reject posted or
-            // query values that look like markup; any such value shown on the page has to be
-            // encoded where it is written.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -468,7 +468,8 @@ namespace ASP {
             // then attached to this instance.
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.general_selectapplications_aspx.__fileDependencies);
-            // Request validation is set for this page after the control tree is built.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -1356,9 +1356,8 @@ public class general_template_edit_aspx : Edit, IRequiresSessionState, IHttpHand
         // This registers the shared dependency list for this request. It needs the static fields
         // filled in by the constructor.
         this.AddWrappedFileDependencies(general_template_edit_aspx.__fileDependencies);
-        // Request validation is turned off for this page because the rich-text editor and the
-        // plain body box post raw HTML. With validation on, ASP.NET would reject any postback
-        // whose form data looks like markup before the page code runs.
+        // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+        // lacks); web.config turns it off for the whole site instead.
     }
 
     public override int GetTypeHashCode()

@@ -26,8 +26,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildPage();
-            // Request validation is turned off for this page, so posted values such as the typed
-            // file name are not screened by ASP.NET for markup.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         private void BuildPage()

@@ -412,9 +412,8 @@ namespace ASP
             // shared list from the constructor.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.general_webcolors_aspx.@__fileDependencies);
-            // Request validation is switched off for this page and every control under it. The
-            // page as shown reads no request input. Any control that later reads form or query
-            // values must do its own checking.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         /// <summary>

@@ -1128,9 +1128,8 @@ namespace ASP {
             // The dependency list built once in the constructor is attached here, after the
             // control tree exists. When any of the four listed files changes, the page is rebuilt.
             this.AddWrappedFileDependencies(global::ASP.invoice_admin_profile_aspx.@__fileDependencies);
-            // Request validation is switched off for this whole page, so ASP.NET will not reject
-            // posted field values that contain markup. The page accepts free text, such as the
-            // notes and address fields, exactly as it is entered.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -50,9 +50,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildPage();
-            // Request validation is turned off for this page and for every control that inherits
-            // the setting, so posted values such as the search text reach server code without the
-            // built-in HTML check.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         /// <summary>

@@ -107,8 +107,8 @@ namespace ASP
             base.FrameworkInitialize();
             __BuildControlTree(this);
             base.AddWrappedFileDependencies(__fileDependencies);
-            // Request validation is disabled for this page, so posted input that contains markup
-            // does not raise an error.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         /// <summary>

@@ -600,9 +600,8 @@ namespace ASP {
             // editing the .aspx file makes this compiled page class stale.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.invoice_paybystripe_aspx.@__fileDependencies);
-            // Request validation is off for this whole page, so posted values reach the page code
-            // without the framework's check for markup-like input; anything read from the posted
-            // fields has to be handled with that in mind.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

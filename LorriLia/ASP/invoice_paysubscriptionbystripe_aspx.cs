@@ -603,7 +603,8 @@ namespace ASP {
             // This attaches the dependency list built once in the constructor. If the
             // constructor's initialization step were skipped, this would receive null.
             this.AddWrappedFileDependencies(ASP.invoice_paysubscriptionbystripe_aspx.@__fileDependencies);
-            // This applies to the page and, by inheritance, to its child controls.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -495,8 +495,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(mobile_calendar_eventdetails_aspx.@__fileDependencies);
-            // Request validation stays on, so posted form values that look like markup are
-            // rejected before page code sees them.
+            // The markup turns request validation on for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site, so it is not checked here.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -624,9 +624,8 @@ namespace ASP
             // Registers the file list built in the constructor. Changes to those files invalidate
             // this page.
             base.AddWrappedFileDependencies(__fileDependencies);
-            // Request validation is turned off for this page, so posted text fields are not
-            // screened for markup. Any encoding of user input before output has to happen in the
-            // page logic.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [DebuggerNonUserCode]

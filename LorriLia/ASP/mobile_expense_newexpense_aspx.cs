@@ -707,10 +707,8 @@ namespace ASP {
             // An edit to any listed file, the page or one of its user controls, invalidates the
             // compiled page.
             this.AddWrappedFileDependencies(ASP.mobile_expense_newexpense_aspx.__fileDependencies);
-            // Turns off ASP.NET request validation for this page. It is set after the tree is
-            // built, and child controls that do not set their own mode inherit it. So posted text,
-            // such as description and comments, reaches the controls without being screened for
-            // markup, and the page code receives it as typed.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

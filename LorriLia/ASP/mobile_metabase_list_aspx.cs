@@ -928,9 +928,8 @@ namespace ASP {
             // compiled page. The array is built only once per AppDomain, guarded by the static
             // flag.
             this.AddWrappedFileDependencies(global::ASP.mobile_metabase_list_aspx.@__fileDependencies);
-            // Turns off ASP.NET request validation for this page, so posted text, including the
-            // search box, reaches the code behind without the built-in markup check. Any value
-            // echoed back must be encoded by the code that handles it.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -554,8 +554,8 @@ namespace ASP {
             // The dependencies are attached on every request, and the static list is set by the
             // constructor, which has always run by this point.
             this.AddWrappedFileDependencies(global::ASP.mobile_notes_editnote_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so posted values that contain
-            // markup, such as note text, are accepted without a validation exception.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         /// <summary>

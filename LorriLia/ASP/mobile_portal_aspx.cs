@@ -425,8 +425,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(mobile_portal_aspx.__fileDependencies);
-            // Request validation is off for this page, so posted values containing markup are not
-            // rejected before the page code sees them.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

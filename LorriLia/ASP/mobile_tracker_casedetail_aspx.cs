@@ -888,9 +888,8 @@ namespace ASP {
             // inside the Build methods, so they stay null until this call.
             this.BuildControlTree(this);
             this.AddWrappedFileDependencies(mobile_tracker_casedetail_aspx.@__fileDependencies);
-            // This is set after the tree is built and turns off ASP.NET request validation for
-            // this page. Form and query input that contains markup reaches the code-behind
-            // unchanged.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [DebuggerNonUserCode()]

@@ -1280,8 +1280,8 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.monitor_admin_agentgroup_aspx.@__fileDependencies);
             
             #line 1 "/Monitor/Admin/AgentGroup.aspx"
-            // This is set at page level, and child controls inherit it unless they set a mode of
-            // their own.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
             
             #line default
             #line hidden

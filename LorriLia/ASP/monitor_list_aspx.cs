@@ -754,8 +754,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.monitor_list_aspx.@__fileDependencies);
-            // Request validation is switched off for this page after the tree exists. Posted input
-            // reaches the handlers without that built-in check.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

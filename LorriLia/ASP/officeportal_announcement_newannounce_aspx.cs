@@ -46,9 +46,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildPage();
-            // Request validation is switched off for the page after the tree is built, so that the
-            // HTML markup posted by the rich-text editor reaches the server instead of being
-            // rejected as potentially dangerous input.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         private static void AddLiteral(IParserAccessor parent, string html)

@@ -51,8 +51,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildControlTree();
-            // Request validation is switched off for this page after the tree is built, so posted
-            // search text reaches the page without the framework's HTML check.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         private static void AddLiteral(IParserAccessor parent, string text)

@@ -1156,9 +1156,8 @@ namespace ASP {
             // Ties the cached build of this page to the files in the dependency list. This only
             // works once the constructor has filled the static list.
             this.AddWrappedFileDependencies(ASP.officeportal_homepage_dockcreation_aspx.@__fileDependencies);
-            // Turns off ASP.NET request validation for this page, so posted markup, for example in
-            // the title or help text, reaches the code-behind unchecked. Any encoding has to be
-            // done where the value is displayed.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1417,8 +1417,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.officeportal_homepage_homepage_aspx.__fileDependencies);
-            // Set after the tree is built, and it applies to the whole page. Posted values are not
-            // checked for markup by request validation.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -195,8 +195,8 @@ namespace ASP
 
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(officeportal_notes_editnote_aspx.__fileDependencies);
-            // Request validation is off for this page, so posted markup in a note reaches the
-            // handlers unchecked; any output of that input needs encoding there.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         [DebuggerNonUserCode()]

@@ -862,10 +862,8 @@ namespace ASP
             // menu user control or the button bar control changes. A new user control added to the
             // markup must also be added to the list in the constructor.
             this.AddWrappedFileDependencies(@__fileDependencies);
-            // Request validation is turned off for this page, so posted text such as a feed name
-            // or address containing markup reaches the page unchecked. Display templates encode
-            // the values they show for this reason; edit templates set TextBox.Text, which the
-            // TextBox encodes when rendering.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         /// <summary>

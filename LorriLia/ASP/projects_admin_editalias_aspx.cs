@@ -366,9 +366,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.projects_admin_editalias_aspx.@__fileDependencies);
-            // Request validation is switched off for this page, so ASP.NET does not reject posted
-            // alias text that contains markup-like characters such as "<". Any screen that later
-            // shows these names cannot count on the framework having screened them.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -296,9 +296,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(projects_admin_relatedinfo_aspx.@__fileDependencies);
-            // This is set after the control tree is built. Posted form and query values for this
-            // page are not checked by ASP.NET request validation, so markup-like input reaches the
-            // page and its controls as sent.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         /// <summary>

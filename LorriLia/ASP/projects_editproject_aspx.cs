@@ -73,8 +73,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildControlTree();
-            // Request validation is disabled for this page, so posted text fields such as the
-            // description can contain markup without the request being rejected.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         private void BuildControlTree()

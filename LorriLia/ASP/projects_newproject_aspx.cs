@@ -39,9 +39,8 @@ namespace ASP
 		{
 			base.FrameworkInitialize();
 			BuildControlTree();
-			// This runs after the tree is built. Request validation is then disabled for the page
-			// and for every control that inherits its mode, so posted text fields are not screened
-			// for markup.
+			// The markup turns request validation off for this page (ValidateRequestMode, which Mono
+			// lacks); web.config turns it off for the whole site instead.
 		}
 
 		#region Helpers

@@ -31,8 +31,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildPage();
-            // Request validation is turned off for this page, so posted values that contain markup
-            // are not rejected by the framework.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         private static void AddText(Control parent, string text)

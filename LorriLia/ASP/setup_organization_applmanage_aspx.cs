@@ -719,8 +719,8 @@ namespace ASP {
             // Attaching the shared dependency list makes a change to any listed file invalidate
             // this page's cached build.
             this.AddWrappedFileDependencies(global::ASP.setup_organization_applmanage_aspx.@__fileDependencies);
-            // Request validation is switched off for this page's controls. Posted values are
-            // therefore not screened by ASP.NET before the page reads them.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         /// <summary>

@@ -371,8 +371,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(setup_organization_restapi_aspx.@__fileDependencies);
-            // Request validation is turned off for the whole page. Posted values are therefore not
-            // screened by ASP.NET's built-in validation here.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -856,9 +856,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(setup_personal_activitystreamnotification_aspx.@__fileDependencies);
-            // Turns off request validation for this page. Posted values that look like markup,
-            // such as the JSON string the Slack popup writes into hdnWebhookUrl, then reach the
-            // page instead of being rejected with a validation exception.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         /// <summary>

@@ -707,8 +707,8 @@ namespace ASP
             // assigned before PreInit ends.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.setup_personal_preferences_aspx.@__fileDependencies);
-            // Request validation is turned off for this page. Posted values reach the page's
-            // handlers without the framework's markup check.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         #line default

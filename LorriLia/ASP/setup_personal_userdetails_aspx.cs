@@ -157,8 +157,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.setup_personal_userdetails_aspx.__fileDependencies);
-            // Request validation is off for this page, so posted markup reaches the form
-            // unchecked.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -29,8 +29,8 @@ public class setup_settings_site_aspx : LorriLia.Setup.Settings.Site
     {
         base.FrameworkInitialize();
         BuildPage();
-        // Set after the tree is built, so request validation is turned off for this page and the
-        // controls just added.
+        // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+        // lacks); web.config turns it off for the whole site instead.
     }
 
     private void BuildPage()

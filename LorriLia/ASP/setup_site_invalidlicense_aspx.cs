@@ -1397,8 +1397,8 @@ namespace ASP
             // The dependency list is shared by every instance of the page. It is filled only once
             // per application domain, by the constructor.
             this.AddWrappedFileDependencies(ASP.setup_site_invalidlicense_aspx.__fileDependencies);
-            // This is set after the control tree is built, so it applies to the whole page.
-            // Request validation is switched off for this page's posted input.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

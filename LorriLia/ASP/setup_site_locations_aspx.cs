@@ -530,9 +530,8 @@ namespace ASP {
             // The dependencies registered here let the build system recompile when any listed file
             // changes.
             this.AddWrappedFileDependencies(global::ASP.setup_site_locations_aspx.__fileDependencies);
-            // Request validation is turned off for this page, so posted text containing markup
-            // characters reaches the handlers without an exception. Encoding on output happens in
-            // the label bindings above.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

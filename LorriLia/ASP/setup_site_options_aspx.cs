@@ -1108,8 +1108,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.setup_site_options_aspx.@__fileDependencies);
-            // Request validation is disabled for this page, so posted values are not screened by
-            // ASP.NET's built-in request check before the base class reads them.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -719,8 +719,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.setup_site_setup2faadmin_aspx.@__fileDependencies);
-            // Request validation is switched off for this page, so posted values reach the page
-            // without ASP.NET's built-in check for markup.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -449,8 +449,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.setup_site_smsqueue_aspx.__fileDependencies);
-            // Request validation is disabled for this page, so posted values that look like markup
-            // are not rejected by ASP.NET.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -542,8 +542,8 @@ namespace ASP {
             // is set.
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.setup_site_systeminfo_aspx.__fileDependencies);
-            // Turns off ASP.NET request validation for this page, so posted and query values reach
-            // the page without that check.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         /// <summary>

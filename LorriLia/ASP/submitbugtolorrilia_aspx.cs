@@ -195,7 +195,8 @@ namespace ASP {
 			base.FrameworkInitialize();
 			this.__BuildControlTree(this);
 			this.AddWrappedFileDependencies(__fileDependencies);
-			// Request validation is turned off for this page after the control tree is built.
+			// The markup turns request validation off for this page (ValidateRequestMode, which Mono
+			// lacks); web.config turns it off for the whole site instead.
 		}
 		
 		/// <summary>

@@ -36,7 +36,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildPage();
-            // Set after BuildPage, so it applies to the page once the whole tree exists.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         private static void AddText(Control parent, string text)

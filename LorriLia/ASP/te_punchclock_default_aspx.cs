@@ -1472,8 +1472,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.te_punchclock_default_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so posted field values that contain
-            // markup do not raise a validation error.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -715,9 +715,8 @@ namespace ASP {
             // The shared dependency set is attached to each instance on every request, so a change
             // to any listed file is noticed no matter which instance served first.
             this.AddWrappedFileDependencies(te_timeoff_admin_bulkaccruals_aspx.__fileDependencies);
-            // Request validation is switched off for the whole page, so posted grid values reach
-            // the code-behind without the framework's markup check. This runs after the tree is
-            // built, so it covers every child control as well.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -224,10 +224,8 @@ namespace ASP
             // when the page-level settings apply.
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(te_timeoff_admin_manage_aspx.__fileDependencies);
-            // Request validation is switched off for the whole page, so posted values reaching
-            // this page and its child controls arrive unchecked by ASP.NET. Whatever renders them
-            // has to encode them itself. This is set after the tree is built, so it covers every
-            // control added above.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

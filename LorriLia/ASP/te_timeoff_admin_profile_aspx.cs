@@ -616,8 +616,8 @@ namespace ASP {
             // This attaches the shared dependency list to this request. It runs after the tree is
             // built, so a failure while building the tree leaves it unregistered.
             this.AddWrappedFileDependencies(global::ASP.te_timeoff_admin_profile_aspx.@__fileDependencies);
-            // Request validation is turned off for this page. Posted values containing markup
-            // reach the page instead of being rejected with HttpRequestValidationException.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [DebuggerNonUserCode()]

@@ -1263,8 +1263,8 @@ namespace ASP
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(te_timeoff_admin_setinitialavailability_aspx.@__fileDependencies);
-            // Turns off request validation for this page, so posted form and filter values reach
-            // the code-behind without the built-in check.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

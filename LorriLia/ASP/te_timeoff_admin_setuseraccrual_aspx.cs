@@ -606,9 +606,8 @@ namespace ASP
             // This registers the shared list from the constructor, so edits to the page or its
             // four user controls invalidate the compiled page.
             this.AddWrappedFileDependencies(__fileDependencies);
-            // Request validation is disabled here, after the tree is built, so posted form values
-            // are not screened for markup. Any input read from this page must be encoded before it
-            // is written back out.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode]

@@ -946,9 +946,8 @@ namespace ASP {
             // to them.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(te_timeoff_list_aspx.@__fileDependencies);
-            // Request validation is turned off for the whole page, so posted values are not
-            // checked for markup before the page handles them, and anything this page or its user
-            // controls echo back into HTML has to be encoded where it is written.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

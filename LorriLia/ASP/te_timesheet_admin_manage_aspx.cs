@@ -508,8 +508,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.te_timesheet_admin_manage_aspx.@__fileDependencies);
-            // Request validation is off for this page. Posted values are not screened for markup,
-            // so any handler that writes input back to the page has to encode it itself.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -318,8 +318,8 @@ namespace ASP {
             // Registers the markup file as a dependency so that a change to it rebuilds this page
             // class.
             this.AddWrappedFileDependencies(global::ASP.te_timesheet_admin_welcomewizard_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so posted form values reach the code
-            // without the built-in check for markup.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

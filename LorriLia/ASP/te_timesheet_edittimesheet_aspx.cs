@@ -1511,8 +1511,8 @@ namespace ASP
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(te_timesheet_edittimesheet_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so posted text reaches the handlers
-            // unchecked.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]

@@ -32,8 +32,8 @@ namespace ASP
             AddContentTemplate("popupContent", new CompiledTemplateBuilder(BuildPopupContent));
             ((IParserAccessor)this).AddParsedSubObject(new LiteralControl("\r\n"));
 
-            // Request validation is off for this page, so posted input is not screened by ASP.NET
-            // before handling.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         private void BuildPopupContent(Control container)

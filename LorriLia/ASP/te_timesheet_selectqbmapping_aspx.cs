@@ -53,8 +53,8 @@ namespace ASP
             // The base class has to initialize first. The control tree is then built on top of it.
             base.FrameworkInitialize();
             BuildControlTree(this);
-            // Runs after the tree is built and applies to the whole page, so posted mapping text
-            // is not rejected by request validation.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         private void BuildControlTree(te_timesheet_selectqbmapping_aspx page)

@@ -1069,8 +1069,8 @@ namespace ASP {
             // the later page lifecycle stages that use these controls.
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.te_timesheet_timesheetsubmission_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so posted values containing markup
-            // are not rejected before they reach the handlers.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

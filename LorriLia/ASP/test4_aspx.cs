@@ -28,9 +28,8 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildLayout();
-            // Applied after the layout is built; with validation off, posted form values reach the
-            // page and its controls without ASP.NET's dangerous-markup check, so any output of
-            // them must be encoded.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         private void BuildLayout()

@@ -733,8 +733,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.tracker_admin_conffixedfields_aspx.@__fileDependencies);
-            // Request validation is turned off for this page. Posted values reach the handlers
-            // without ASP.NET's built-in markup check.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

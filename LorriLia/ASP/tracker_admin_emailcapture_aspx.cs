@@ -1244,10 +1244,8 @@ namespace ASP {
             // Uses the cached list from the constructor. The list is never null here because the
             // constructor runs before FrameworkInitialize.
             this.AddWrappedFileDependencies(ASP.tracker_admin_emailcapture_aspx.@__fileDependencies);
-            // Turns off request validation for this page. Field values such as a password or
-            // server name that contain markup-like characters like "<" are then accepted instead
-            // of raising HttpRequestValidationException. This is set after the tree is built, so
-            // it applies to the whole page.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

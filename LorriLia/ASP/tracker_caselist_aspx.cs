@@ -878,8 +878,8 @@ namespace ASP {
             // This uses the static list filled in the constructor. The constructor always runs
             // before FrameworkInitialize, so the field is set by the time this line reads it.
             this.AddWrappedFileDependencies(global::ASP.tracker_caselist_aspx.__fileDependencies);
-            // Request validation is turned off for this page. Posted values, such as the search
-            // text, reach the code-behind without the framework's markup check.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

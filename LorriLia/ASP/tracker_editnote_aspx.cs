@@ -238,8 +238,8 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(@__fileDependencies);
-            // Request validation is turned off for the whole page, so posted note text containing
-            // markup reaches the handlers without being rejected.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [DebuggerNonUserCode()]

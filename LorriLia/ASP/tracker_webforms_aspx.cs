@@ -239,9 +239,8 @@ namespace ASP {
             // so that the base page's setup comes before the tree is built.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.tracker_webforms_aspx.@__fileDependencies);
-            // Request validation is switched off for this page, so posted or query values reach
-            // the page and its controls without ASP.NET's check for markup-like input. Any such
-            // value must be encoded before it is written back into HTML.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -380,9 +380,8 @@ namespace ASP {
             // Ties this page to cal.aspx, so a change to that file invalidates the built page and
             // it is rebuilt on the next request.
             this.AddWrappedFileDependencies(global::ASP.usercontrol_cal_aspx.@__fileDependencies);
-            // Request validation is switched off, so posted values, including the hidden date
-            // fields, reach handlers without the framework rejecting values that contain markup.
-            // Any code that echoes them must encode them itself.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -369,9 +369,8 @@ namespace ASP
             // Dependencies are registered after the tree is built so each request's page instance
             // carries the shared list computed in the constructor.
             base.AddWrappedFileDependencies(global::ASP.general_ai_aiintro_aspx.@__fileDependencies);
-            // Request validation is turned off for this page, so posted form values reach the code
-            // unfiltered and any value echoed back, such as into lblUserMessage, has to be encoded
-            // by the code that sets it.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

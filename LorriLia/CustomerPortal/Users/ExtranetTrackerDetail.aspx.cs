@@ -25,8 +25,8 @@ namespace LorriLia.CustomerPortal.Users
         {
             base.FrameworkInitialize();
             BuildPage();
-            // This is set after BuildPage, once the control tree exists, and turns off ASP.NET
-            // request validation for this page.
+            // The markup turns request validation off for this page (ValidateRequestMode, which Mono
+            // lacks); web.config turns it off for the whole site instead.
         }
 
         /// <summary>

@@ -9,8 +9,8 @@ namespace LorriLia.General.Errors {
 		protected override void FrameworkInitialize() {
 			base.FrameworkInitialize();
 			BuildPage();
-			// Request validation is switched off only after the control tree is built, so the
-			// setting covers the whole page for this request.
+			// The markup turns request validation off for this page (ValidateRequestMode, which Mono
+			// lacks); web.config turns it off for the whole site instead.
 		}
 
 		private void BuildPage() {
