@@ -104,7 +104,7 @@ namespace LorriLia.CRM.Accounts
             children.Mqs = mqs;
             tagLinks.Mqs = mqs;
             children.FormName = "crmForm";
-            children.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ContactManager;
+            children.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CRM;
             children.ParentObject = MetaConstants.GetObjectTypeFromEntity(mqs.Me);
             // Menu index 2 is also read in Page_Load for the framework title, so change both
             // together.
