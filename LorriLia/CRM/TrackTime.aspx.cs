@@ -46,7 +46,7 @@ namespace LorriLia.CRM
              me = (MetaConstants.MetaEntity)Convert.ToInt32(Request.QueryString["mid"]);
              externalId = Convert.ToInt32(Request.QueryString["eid"]);
 
-			rptDetails.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.ContactManager;
+			rptDetails.ApplicationId = (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.CRM;
 			// Admins, or any user when the ShowTracktime setting is "on", get NotAvailable instead
 			// of their own id; the comparison lowercases the setting, so "ON" also counts.
 			rptDetails.UserId = (SessionSettings.IsAdmin || AppSettings.ShowTracktime.ToLower()
