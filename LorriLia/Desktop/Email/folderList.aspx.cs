@@ -71,8 +71,8 @@ namespace LorriLia.Desktop.Email
 
             this.helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("Email.Using_Email.Email_Folders.html");
 
-            // 19 and the menu text are passed as they are to the framework set-up in the base
-            // page.
+            // ApplicationType.Email and the menu text are passed as they are to the framework set-up
+            // in the base page.
             base.SetFramework(false, (int)BusinessLayer.Framework.Constants.ApplicationType.Email, this.menuup.GetMenuItem(4).Text, this.helpurl, "");
 
             // Translate grid header
