@@ -733,8 +733,7 @@ namespace LorriLia.CRM.Contacts
 
         private static bool IsApplicationAllowed()
         {
-            // The application access is built from the configuration's Applications value, which
-            // must be a byte array, or the cast throws.
+            // The application access is built from the configuration's Applications bytes.
             Byte[] bytes = SessionSettings.GetConfigureInfo().Applications;
             ApplicationAccess appAccess = new ApplicationAccess(bytes);
             return appAccess.IsAllowed(Constants.ApplicationType.Account);
