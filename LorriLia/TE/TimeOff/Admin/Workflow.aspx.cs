@@ -52,8 +52,8 @@ namespace LorriLia.TE.TimeOff.Admin
         {
             menuup.Select((int)TimeOffAdmin.AssignApprover);
             helpurl = LorriLia.BusinessLayer.Framework.Constants.GetHelpUrl("timesheet.timesheet_administration.setting_up_workflow_routing.html#timesheet.timesheet_administration.setting_up_workflow_routing");
-            // The application id passed here is the literal 8, while other pages cast a
-            // Constants.ApplicationType value.
+            // This time-off page passes the timesheet's application id (Timesheet, 8), not TimeOff
+            // (32) as the other time-off admin pages do.
             SetFramework(false, (int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Timesheet, menuup.GetMenuItem((int)TimeOffAdmin.AssignApprover).Text, helpurl, "");
         }
 
