@@ -27,9 +27,9 @@ namespace LorriLia.Setup
 		private void Page_Load(object sender, System.EventArgs e)
 		{
             ocr = new OCResources ();
-            // The first argument is false and 998 is passed through unchanged. The title comes
-            // from the resource lookup, so it follows the user's language, and the help topic is
-            // the setup overview.
+            // The first argument is false and ApplicationType.Setup (998) is passed through
+            // unchanged. The title comes from the resource lookup, so it follows the user's
+            // language, and the help topic is the setup overview.
             SetFramework(false,(int)LorriLia.BusinessLayer.Framework.Constants.ApplicationType.Setup, ocr["About LorriLia"],"LorriLia_Setup.Overview.html",string.Empty);        
 		}
         #region Web Form Designer generated code
