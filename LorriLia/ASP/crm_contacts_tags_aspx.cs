@@ -206,8 +206,7 @@ namespace ASP
         [System.Diagnostics.DebuggerNonUserCode()]
         protected override void FrameworkInitialize()
         {
-            // Base setup must run before the tree is built; dependencies are attached after, then
-            // validation mode is set for the whole tree.
+            // Base setup must run before the tree is built; dependencies are attached after.
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(__fileDependencies);

@@ -221,8 +221,8 @@ namespace ASP {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            // The control tree has to exist before the file dependencies and request validation
-            // mode are applied to this instance.
+            // The control tree has to exist before the file dependencies are applied to this
+            // instance.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.customerportal_admin_getloginhtml_aspx.@__fileDependencies);
             // The markup turns request validation off for this page (ValidateRequestMode, which Mono

@@ -428,8 +428,8 @@ namespace ASP
         
         [System.Diagnostics.DebuggerNonUserCode()]
         protected override void FrameworkInitialize() {
-            // The base initialization must run first. The control tree is built next, the cached
-            // file dependencies are attached after that, and the validation mode is set last.
+            // The base initialization must run first. The control tree is built next, and the
+            // cached file dependencies are attached after that.
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.desktop_addressbook_importldap_aspx.@__fileDependencies);

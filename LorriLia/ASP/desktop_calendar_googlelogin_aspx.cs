@@ -301,7 +301,7 @@ namespace ASP {
         [System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
         protected override void FrameworkInitialize() {
             // The base setup runs first. Then the tree is built, and only after that are the
-            // dependencies and validation mode applied.
+            // dependencies applied.
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.desktop_calendar_googlelogin_aspx.@__fileDependencies);

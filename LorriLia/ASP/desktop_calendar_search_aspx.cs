@@ -1145,8 +1145,7 @@ namespace ASP {
         protected override void FrameworkInitialize() {
             // The base setup has to run before the tree is built.
             base.FrameworkInitialize();
-            // Builds the whole control tree before the file dependencies are added and the
-            // validation mode is set.
+            // Builds the whole control tree before the file dependencies are added.
             this.__BuildControlTree(this);
             // Adds the dependency list that the first constructor stored. Every instance
             // contributes the same four files.

@@ -352,8 +352,7 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            // The control tree is built before the file dependencies are registered and before
-            // request validation is turned off.
+            // The control tree is built before the file dependencies are registered.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.desktop_member_managesms_aspx.@__fileDependencies);
             // The markup turns request validation off for this page (ValidateRequestMode, which Mono

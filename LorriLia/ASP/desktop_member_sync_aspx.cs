@@ -73,8 +73,7 @@ namespace ASP
         }
 
         /// <summary>
-        /// Order matters: the tree must exist before the dependencies are attached, and request
-        /// validation is turned off for this page only.
+        /// Order matters: the tree must exist before the dependencies are attached.
         /// </summary>
         [DebuggerNonUserCode]
         protected override void FrameworkInitialize()

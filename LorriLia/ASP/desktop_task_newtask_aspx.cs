@@ -1845,10 +1845,10 @@ namespace ASP {
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
-            // The order matters. The base setup runs first, then the tree is built, the file
-            // dependencies are attached, and request validation is switched off. With it off,
-            // title and description text containing markup characters reaches page code without a
-            // request validation exception.
+            // The order matters. The base setup runs first, then the tree is built and the file
+            // dependencies are attached. Request validation is off (web.config turns it off for the
+            // whole site), so title and description text containing markup characters reaches page
+            // code without a request validation exception.
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.desktop_task_newtask_aspx.__fileDependencies);

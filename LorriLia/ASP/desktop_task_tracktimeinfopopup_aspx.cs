@@ -321,8 +321,7 @@ namespace ASP
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            // The tree is built before the file dependencies are attached and before request
-            // validation is turned off for this page.
+            // The tree is built before the file dependencies are attached.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.desktop_task_tracktimeinfopopup_aspx.@__fileDependencies);
             // The markup turns request validation off for this page (ValidateRequestMode, which Mono

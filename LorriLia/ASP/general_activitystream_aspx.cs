@@ -1191,8 +1191,7 @@ namespace ASP {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            // The tree has to exist before dependencies and the validation mode are applied to the
-            // page.
+            // The tree has to exist before dependencies are applied to the page.
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(general_activitystream_aspx.@__fileDependencies);
             // The markup turns request validation off for this page (ValidateRequestMode, which Mono

@@ -125,9 +125,8 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCode()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            // The tree must be built before the dependencies are attached and request validation
-            // is set. All three happen during FrameworkInitialize, before the page lifecycle
-            // begins.
+            // The tree must be built before the dependencies are attached. Both happen during
+            // FrameworkInitialize, before the page lifecycle begins.
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(general_errors_403_aspx.__fileDependencies);
             // The markup turns request validation off for this page (ValidateRequestMode, which Mono

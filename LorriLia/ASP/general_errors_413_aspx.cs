@@ -179,8 +179,7 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCode()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            // The control tree must exist before file dependencies are attached and before the
-            // request validation mode is set.
+            // The control tree must exist before file dependencies are attached.
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.general_errors_413_aspx.@__fileDependencies);
             // The markup turns request validation off for this page (ValidateRequestMode, which Mono

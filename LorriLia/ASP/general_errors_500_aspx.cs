@@ -121,8 +121,7 @@ namespace ASP {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            // The tree is built before the file dependencies are attached and before the request
-            // validation mode is set.
+            // The tree is built before the file dependencies are attached.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.general_errors_500_aspx.@__fileDependencies);
             // The markup turns request validation off for this page (ValidateRequestMode, which Mono

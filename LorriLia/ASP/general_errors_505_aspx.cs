@@ -148,7 +148,7 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCode()]
         protected override void FrameworkInitialize() {
             // The tree is built after the base initialization and before dependencies are
-            // attached; request validation is turned off for this page after the tree exists.
+            // attached.
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.general_errors_505_aspx.@__fileDependencies);

@@ -367,8 +367,7 @@ namespace ASP {
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
             // The base call must run before the tree is built so the page is ready to accept
-            // parsed child controls; the tree must exist before request validation mode is set
-            // below.
+            // parsed child controls.
             this.@__BuildControlTree(this);
             // Attaches the shared dependency list to this instance. It relies on the constructor
             // having filled the static field first, which holds because ASP.NET calls

@@ -753,7 +753,7 @@ namespace ASP {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             // The base initialisation runs first, then the tree is built, and only then are
-            // dependencies and request validation applied.
+            // dependencies applied.
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.general_reports_rdlreportwizard_aspx.__fileDependencies);

@@ -1350,7 +1350,7 @@ public class general_template_edit_aspx : Edit, IRequiresSessionState, IHttpHand
     protected override void FrameworkInitialize()
     {
         // The base setup runs first. After it, the control tree is built and then the file
-        // dependencies and validation mode are applied.
+        // dependencies are applied.
         base.FrameworkInitialize();
         this.__BuildControlTree(this);
         // This registers the shared dependency list for this request. It needs the static fields

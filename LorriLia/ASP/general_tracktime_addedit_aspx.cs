@@ -1092,7 +1092,6 @@ namespace ASP {
         
         /// <summary>
         /// Calls the base setup first, then builds the tree, then registers the file dependencies.
-        /// The request validation mode is set last.
         /// </summary>
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {

@@ -487,8 +487,7 @@ namespace ASP {
         }
         
         /// <summary>
-        /// The control tree must exist before file dependencies are attached and before request
-        /// validation mode is set.
+        /// The control tree must exist before file dependencies are attached.
         /// </summary>
         [System.Diagnostics.DebuggerNonUserCode()]
         protected override void FrameworkInitialize() {

@@ -699,9 +699,7 @@ namespace ASP {
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
-            // Base setup runs first, then the tree is built, then dependencies and validation mode
-            // are applied. The validation mode must follow the tree so the child controls inherit
-            // it.
+            // Base setup runs first, then the tree is built, then dependencies are applied.
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             // An edit to any listed file, the page or one of its user controls, invalidates the

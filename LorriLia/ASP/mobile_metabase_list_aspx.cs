@@ -919,8 +919,7 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             // The base initialisation runs first so the page is ready before the control tree is
-            // built. The tree must exist before dependencies are added and before validation mode
-            // is set.
+            // built. The tree must exist before dependencies are added.
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             // Registers the seven files captured on first construction as dependencies of this

@@ -420,8 +420,7 @@ namespace ASP {
         
         [System.Diagnostics.DebuggerNonUserCode()]
         protected override void FrameworkInitialize() {
-            // The control tree must exist before the dependencies are registered and request
-            // validation is configured.
+            // The control tree must exist before the dependencies are registered.
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(mobile_portal_aspx.__fileDependencies);

@@ -687,9 +687,7 @@ namespace ASP {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
-            // The base class sets up first, then the control tree is built. Request validation is
-            // switched off after the tree exists, so it applies to posted values of every control
-            // on the page.
+            // The base class sets up first, then the control tree is built.
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.officeportal_announcement_announcelist_aspx.@__fileDependencies);

@@ -291,8 +291,8 @@ namespace ASP {
         ///</summary>
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
-            // The base setup runs first, and the tree is added before file dependencies and the
-            // validation mode are applied.
+            // The base setup runs first, and the tree is added before file dependencies are
+            // applied.
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(projects_admin_relatedinfo_aspx.@__fileDependencies);

@@ -1101,8 +1101,7 @@ namespace ASP {
         #line default
         #line hidden
         
-        // The tree is built before the file dependencies are attached, and request validation is
-        // switched off last.
+        // The tree is built before the file dependencies are attached.
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();

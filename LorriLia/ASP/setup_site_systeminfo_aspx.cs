@@ -538,8 +538,7 @@ namespace ASP {
             // The base call comes first so the page is initialized before its control tree is
             // built.
             base.FrameworkInitialize();
-            // Builds the controls before file dependencies are added and before request validation
-            // is set.
+            // Builds the controls before file dependencies are added.
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.setup_site_systeminfo_aspx.__fileDependencies);
             // The markup turns request validation off for this page (ValidateRequestMode, which Mono

@@ -1609,8 +1609,8 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            // The control tree is built before the file dependencies are attached and before
-            // request validation mode is set, so all of these apply to the fully built page.
+            // The control tree is built before the file dependencies are attached, so they apply
+            // to the fully built page.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(te_timeoff_newtimeoff_aspx.@__fileDependencies);
         }

@@ -39,8 +39,7 @@ namespace ASP {
 
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            // The tree is built before request validation is switched off, so the Disabled mode
-            // applies to every control that was just added.
+            // The tree is built once the base setup has run.
             BuildControlTree();
         }
 

@@ -2272,8 +2272,7 @@ namespace ASP {
         }
         
         /// <summary>
-        /// The control tree has to exist before the file dependencies are attached and the
-        /// request-validation mode is set.
+        /// The control tree has to exist before the file dependencies are attached.
         /// </summary>
         [System.Diagnostics.DebuggerNonUserCode()]
         protected override void FrameworkInitialize() {

@@ -234,9 +234,9 @@ namespace ASP {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            // The control tree must exist before the dependencies and the validation mode are
-            // applied, and before the page lifecycle starts. base.FrameworkInitialize runs first
-            // so that the base page's setup comes before the tree is built.
+            // The control tree must exist before the dependencies are applied, and before the page
+            // lifecycle starts. base.FrameworkInitialize runs first so that the base page's setup
+            // comes before the tree is built.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.tracker_webforms_aspx.@__fileDependencies);
             // The markup turns request validation off for this page (ValidateRequestMode, which Mono

@@ -374,8 +374,8 @@ namespace ASP {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            // The tree is built before the dependencies and validation mode are set, and before
-            // any later lifecycle stage can look up a control by ID.
+            // The tree is built before the dependencies are set, and before any later lifecycle
+            // stage can look up a control by ID.
             this.@__BuildControlTree(this);
             // Ties this page to cal.aspx, so a change to that file invalidates the built page and
             // it is rebuilt on the next request.

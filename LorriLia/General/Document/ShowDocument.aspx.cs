@@ -49,8 +49,7 @@ namespace LorriLia.General.Document
         {
             base.FrameworkInitialize();
             // The control tree is built right after the base setup so every control field exists
-            // before any page event runs; the request validation mode is set after the tree is in
-            // place.
+            // before any page event runs.
             BuildControlTree();
         }
 
