@@ -349,10 +349,10 @@ namespace LorriLia.BusinessLayer.Metabase
                     continue;
                 }
 
-                object obj = inpHash[id];
-                if (obj != null)
+                object inputValue = inpHash[id];
+                if (inputValue != null)
                 {
-                    strval = (string)obj;
+                    strval = (string)inputValue;
                     // Owner fields match a user by email or by numeric id and store the UserId;
                     // with no match the entry stays null.
                     if (mtype == MetaConstants.MetaType.OwnerList)
@@ -376,7 +376,7 @@ namespace LorriLia.BusinessLayer.Metabase
                         case MetaConstants.MetaBasicType.Boolean:
                             // Accepts "1", "true", "yes" and "on" in any case; null or any other
                             // text becomes false.
-                            if (obj != null && (strval == "1" || strval.ToLower() == "true" || strval.ToLower() == "yes" || strval.ToLower().Equals("on")))
+                            if (inputValue != null && (strval == "1" || strval.ToLower() == "true" || strval.ToLower() == "yes" || strval.ToLower().Equals("on")))
                                 inpHash[id] = true;
                             else
                                 inpHash[id] = false;
@@ -385,7 +385,7 @@ namespace LorriLia.BusinessLayer.Metabase
                             // Keeps one below the size MetaConstants gives for the type, e.g. size
                             // 50 allows at most 49 characters.
                             int fieldSize = MetaConstants.GetMetaSize(mtype) - 1;
-                            strval = (obj == null) ? String.Empty : strval;
+                            strval = (inputValue == null) ? String.Empty : strval;
                             if (strval.Length > fieldSize)
                             {
                                 inpHash[id] = strval.Substring(0, fieldSize);
@@ -409,7 +409,7 @@ namespace LorriLia.BusinessLayer.Metabase
                             {
                                 // A missing or unparseable date becomes DateTime.MinValue, which
                                 // the SQL builders later turn into null.
-                                inpHash[id] = (obj == null) ? DateTime.MinValue : Convert.ToDateTime(strval);
+                                inpHash[id] = (inputValue == null) ? DateTime.MinValue : Convert.ToDateTime(strval);
                             }
                             catch
                             {
@@ -418,9 +418,9 @@ namespace LorriLia.BusinessLayer.Metabase
                             break;
                         case MetaConstants.MetaBasicType.List:
                             if (mtype == MetaConstants.MetaType.MultiSelectList)
-                                inpHash[id] = GetMultiSelectValueFromText(ds, (int)dr["lookupId"], obj);
+                                inpHash[id] = GetMultiSelectValueFromText(ds, (int)dr["lookupId"], inputValue);
                             else
-                                inpHash[id] = GetListValueFromText(ds, (int)dr["lookupId"], obj);
+                                inpHash[id] = GetListValueFromText(ds, (int)dr["lookupId"], inputValue);
                             break;
                     }
                 }
