@@ -33,10 +33,10 @@ namespace LorriLia.BusinessLayer.Sync
         /// </summary>
         public static string FoldLines(string line)
         {
-            string text = line.Replace("\r\n", "\\n").Replace("\n", "\\n");
+            string escapedLine = line.Replace("\r\n", "\\n").Replace("\n", "\\n");
             var sb = new StringBuilder();
-            for (int i = 0; i < text.Length; i += i == 0 ? 75 : 74)
-                sb.Append(i == 0 ? string.Empty : " ").Append(text.Substring(i, Math.Min(i == 0 ? 75 : 74, text.Length - i))).Append(Environment.NewLine);
+            for (int i = 0; i < escapedLine.Length; i += i == 0 ? 75 : 74)
+                sb.Append(i == 0 ? string.Empty : " ").Append(escapedLine.Substring(i, Math.Min(i == 0 ? 75 : 74, escapedLine.Length - i))).Append(Environment.NewLine);
             return sb.ToString();
         }
     }
