@@ -53,10 +53,10 @@ namespace LorriLia.DBLayer.Account
 			AddParameter("@uniqueKey", uniqueKey);
 			// A null result means the procedure returned no row; a DBNull value would reach
 			// Convert.ToInt32 and throw.
-			object obj = ExecuteScalar();
-			if (obj != null)
+			object userId = ExecuteScalar();
+			if (userId != null)
 			{
-				return Convert.ToInt32(obj);
+				return Convert.ToInt32(userId);
 			}
 
 			return null;
