@@ -2334,12 +2334,12 @@ namespace LorriLia.DBLayer.Desktop
             for (int i = 0; i < ei.MeetingAttendees.Count; i++)
             {
                 int userId = ((MeetingAttendeeInfo)ei.MeetingAttendees[i]).UserId;
-                bool flag = false;
+                bool hasAvailabilityRow = false;
                 foreach (UserAvailability uvo in currentStatuses)
                 {
                     if (uvo.UserId == userId)
                     {
-                        flag = true;
+                        hasAvailabilityRow = true;
                         // The owner's row is not changed here; the owner's own availability is
                         // updated separately by the caller. Other attendees keep the status they
                         // chose, and only their times move.
@@ -2352,7 +2352,7 @@ namespace LorriLia.DBLayer.Desktop
                 }
                 // Negative ids are external attendees and never get availability rows. The owner
                 // is also skipped.
-                if (!flag && ei.EventUserId != userId && userId > 0)
+                if (!hasAvailabilityRow && ei.EventUserId != userId && userId > 0)
                 {
                     InsertUserAvailability(ei.EventId, ei.StartDatetime, ei.EndDatetime, EventShowAs.Tentative, userId);
                 }
