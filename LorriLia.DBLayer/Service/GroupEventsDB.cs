@@ -23,14 +23,14 @@ namespace LorriLia.DBLayer.Service
 
 		public OCGroupEvents Populate(string xmlFile, string schemaPath)
 		{
-			object obj = new OCGroupEvents();
+			object groupEvents = new OCGroupEvents();
 
 			string validationInfo = new Utils.XmlValidation().ValidateXml(xmlFile, schemaPath);
 			if(validationInfo.Trim()!=String.Empty)
 			{
 				throw new Utils.OCException(Utils.ExceptionType.XmlValidation,validationInfo);
 			}
-			return (OCGroupEvents)Utils.Service.DeserializeXml(xmlFile,obj);
+			return (OCGroupEvents)Utils.Service.DeserializeXml(xmlFile,groupEvents);
 		}
 
 		public OCEvent[] GetChanges(string folderId, string[] changes, Utils.TimeZoneInfo userTz, int userId)
