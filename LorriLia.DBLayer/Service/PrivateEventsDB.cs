@@ -22,14 +22,14 @@ namespace LorriLia.DBLayer.Service
 
 		public OCPrivateEvents Populate(string xmlFile, string schemaPath)
 		{
-			object obj = new OCPrivateEvents();
+			object privateEvents = new OCPrivateEvents();
 
 			string validationInfo = new Utils.XmlValidation().ValidateXml(xmlFile, schemaPath);
 			if(validationInfo.Trim()!=String.Empty)
 			{
 				throw new Utils.OCException(Utils.ExceptionType.XmlValidation,validationInfo);
 			}
-			return (OCPrivateEvents)Utils.Service.DeserializeXml(xmlFile,obj);
+			return (OCPrivateEvents)Utils.Service.DeserializeXml(xmlFile,privateEvents);
 		}
 
 		#region IDbChanges Members
