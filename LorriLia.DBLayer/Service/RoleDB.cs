@@ -21,14 +21,14 @@ namespace LorriLia.DBLayer.Service
 
 		public OCRole Populate(string xmlFile, string schemaPath)
 		{
-			object obj = new OCRole();
+			object role = new OCRole();
 
 			string validationInfo = new Utils.XmlValidation().ValidateXml(xmlFile, schemaPath);
 			if(validationInfo.Trim()!=String.Empty)
 			{
 				throw new Utils.OCException(Utils.ExceptionType.XmlValidation,validationInfo);
 			}
-			return (OCRole)Utils.Service.DeserializeXml(xmlFile,obj);
+			return (OCRole)Utils.Service.DeserializeXml(xmlFile,role);
 		}
 
 		public OCRole Populate(int groupId, int roleId)
