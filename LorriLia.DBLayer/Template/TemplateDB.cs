@@ -1631,14 +1631,14 @@ namespace LorriLia.DBLayer.Template
 
 		public String GetCampaignSentEmailText(int campaignEmailId)
 		{
-			var text = string.Empty;
+			var mailText = string.Empty;
 			SetSPCommand("GetCampaignSentEmailTextSP");
 			AddParameter("@campaignEmailId", campaignEmailId);
 			var reader = ExecuteReader();
 			while (reader.Read())
-				text = Convert.IsDBNull(reader["mailtext"]) ? String.Empty : (String)reader["mailtext"];
+				mailText = Convert.IsDBNull(reader["mailtext"]) ? String.Empty : (String)reader["mailtext"];
 			reader.Close();
-			return text;
+			return mailText;
 		}
 
 		public void UpdateCampaignEmailParameters(int templateId, int emailAccountId, string senderName, string senderEmail)
