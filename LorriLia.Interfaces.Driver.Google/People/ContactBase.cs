@@ -42,8 +42,8 @@ namespace LorriLia.Interfaces.Driver.Google.People
             if (body != null)
                 request.Content = new StringContent(body.ToString(), Encoding.UTF8, "application/json");
             HttpResponseMessage response = client.SendAsync(request).Result;
-            string text = response.Content.ReadAsStringAsync().Result;
-            JObject json = string.IsNullOrWhiteSpace(text) ? new JObject() : JObject.Parse(text);
+            string responseText = response.Content.ReadAsStringAsync().Result;
+            JObject json = string.IsNullOrWhiteSpace(responseText) ? new JObject() : JObject.Parse(responseText);
             if (!response.IsSuccessStatusCode)
                 throw new Exception((string)json.SelectToken("error.message") ?? response.ReasonPhrase);
             return json;
