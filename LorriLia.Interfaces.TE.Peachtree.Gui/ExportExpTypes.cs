@@ -125,10 +125,10 @@ namespace LorriLia.Interfaces.TE.Peachtree.Gui
 					{
 						count++;
 						string name = cb.Name;
-						object obj  = mSvcItemDataMap[name];
-						if (obj != null)
+						object mappedRow  = mSvcItemDataMap[name];
+						if (mappedRow != null)
 						{
-							DataRow row = (DataRow)obj;
+							DataRow row = (DataRow)mappedRow;
 							exps.Tables[0].ImportRow(row);	
 						}
 					}
