@@ -41,10 +41,10 @@ namespace LorriLia.Interfaces.TE.Quickbooks
                 if (!dr.Table.Columns.Contains(column) || Convert.IsDBNull(dr[column]) || dr[column].ToString().Trim() == string.Empty)
                     continue;
                 object value = dr[column];
-                string text = value is bool ? value.ToString().ToLower()
+                string valueText = value is bool ? value.ToString().ToLower()
                     : value is DateTime ? ((DateTime)value).ToString("yyyy-MM-dd")
                     : Convert.ToString(value, CultureInfo.InvariantCulture).Trim();
-                AppendPath(doc, add, AddFields[i, 0], text);
+                AppendPath(doc, add, AddFields[i, 0], valueText);
             }
         }
 
