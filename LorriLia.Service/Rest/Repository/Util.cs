@@ -582,7 +582,7 @@ namespace LorriLia.Service.Rest.Repository
                     xmlTextReader.MoveToFirstAttribute();
                     var color = xmlTextReader.Value;
                     xmlTextReader.MoveToNextAttribute();
-                    var text = xmlTextReader.Value;
+                    var classificationName = xmlTextReader.Value;
                     xmlTextReader.MoveToNextAttribute();
 
                     color += "~" + xmlTextReader.Value;
@@ -591,7 +591,7 @@ namespace LorriLia.Service.Rest.Repository
                     xmlTextReader.MoveToNextAttribute();
                     color += "~" + xmlTextReader.Value;
 
-                    clList.Add(new NameValue(text, color));
+                    clList.Add(new NameValue(classificationName, color));
                 }
             }
             xmlTextReader.Close();
