@@ -257,10 +257,10 @@ namespace LorriLia.Service.Web
 		{
 			if (me == MetaConstants.MetaEntity.Contact)
 			{
-				object obj = dr["photoBytes"];
-				if (obj != DBNull.Value)
+				object photoBytes = dr["photoBytes"];
+				if (photoBytes != DBNull.Value)
 				{
-					if (!LorriLia.Service.Rest.Repository.Util.IsValidImage((byte[])obj))
+					if (!LorriLia.Service.Rest.Repository.Util.IsValidImage((byte[])photoBytes))
 					{
 						AddReturnValue(dsReturn, sid, -1, DateTime.MinValue, (int)OCServiceReturnStatus.WarningNotAuthorized, "Warning: The photobytes does not seem to be a valid image");
 						return true;
