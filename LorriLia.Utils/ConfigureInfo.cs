@@ -308,10 +308,10 @@ namespace LorriLia.Utils
         {
             // Throws IndexOutOfRangeException when the function's value is at least the array
             // length, which is 75 from the default constructor.
-            object obj = RoleAccess?[(int)af] ?? false;
+            object allowedByRole = RoleAccess?[(int)af] ?? false;
             // Being admin grants every function. IsAdmin is read after the RoleAccess lookup, so
             // an extranet user gets the exception from RoleAccess first.
-            return (IsAdmin || (bool)obj);
+            return (IsAdmin || (bool)allowedByRole);
         }
 
         public bool IsAllowed(int ownerId, AccessFunction af)
