@@ -53,8 +53,8 @@ namespace LorriLia.Utils
                 return defaultValue;
             }
 
-            object obj = dataRow[columnName];
-            return !Convert.IsDBNull(obj) ? obj.ToString() : defaultValue;
+            object columnValue = dataRow[columnName];
+            return !Convert.IsDBNull(columnValue) ? columnValue.ToString() : defaultValue;
         }
 
         /// <summary>
@@ -91,8 +91,8 @@ namespace LorriLia.Utils
                 return defaultValue;
             }
 
-            object obj = dataRow[columnName];
-            return !Convert.IsDBNull(obj) ? Convert.ToInt32(obj) : defaultValue;
+            object columnValue = dataRow[columnName];
+            return !Convert.IsDBNull(columnValue) ? Convert.ToInt32(columnValue) : defaultValue;
         }
 
         public static DateTime SafeDbDateTime(this DataRow dataRow, string columnName, DateTime defaultValue = default, bool skipColumnPresent = false)
@@ -102,8 +102,8 @@ namespace LorriLia.Utils
                 return defaultValue;
             }
 
-            object obj = dataRow[columnName];
-            return !Convert.IsDBNull(obj) ? Convert.ToDateTime(obj) : defaultValue;
+            object columnValue = dataRow[columnName];
+            return !Convert.IsDBNull(columnValue) ? Convert.ToDateTime(columnValue) : defaultValue;
         }
 
         public static bool SafeDbBool(this DataRow dataRow, string columnName, bool defaultValue = false, bool skipColumnPresent = false)
@@ -113,8 +113,8 @@ namespace LorriLia.Utils
                 return defaultValue;
             }
 
-            object obj = dataRow[columnName];
-            return !Convert.IsDBNull(obj) ? Convert.ToBoolean(obj) : defaultValue;
+            object columnValue = dataRow[columnName];
+            return !Convert.IsDBNull(columnValue) ? Convert.ToBoolean(columnValue) : defaultValue;
         }
 
         public static double SafeDbDouble(this DataRow dataRow, string columnName, double defaultValue = 0.0, bool skipColumnPresent = false)
@@ -124,8 +124,8 @@ namespace LorriLia.Utils
                 return defaultValue;
             }
 
-            object obj = dataRow[columnName];
-            return !Convert.IsDBNull(obj) ? Convert.ToDouble(obj) : defaultValue;
+            object columnValue = dataRow[columnName];
+            return !Convert.IsDBNull(columnValue) ? Convert.ToDouble(columnValue) : defaultValue;
         }
 
         /// <summary>
