@@ -127,9 +127,9 @@ namespace LorriLia.Utils
             FileStream fs = new FileStream(xmlFile, FileMode.Open);
             // With no resolver, external entities and DTD references in the file are not fetched.
             XmlReader reader = new XmlTextReader(fs) { XmlResolver = null };
-            object obj = formatter.Deserialize(reader);
+            object deserialized = formatter.Deserialize(reader);
             fs.Close();
-            return obj;
+            return deserialized;
         }
 
         public static object DeserializeXmlString(string str, object o)
