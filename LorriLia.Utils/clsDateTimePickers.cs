@@ -337,18 +337,18 @@ namespace LorriLia.Utils
         /// </summary>
         private static int GetWeekCountFromWeeks(string weekArray)
         {
-            int num;
+            int weekCount;
             try
             {
                 //get first one
                 var weeks = weekArray.Split(",".ToCharArray())[0];
-                num = Int32.Parse(weeks.Substring(0, weeks.Length - 2));
+                weekCount = Int32.Parse(weeks.Substring(0, weeks.Length - 2));
             }
             catch
             {
-                num = 0;
+                weekCount = 0;
             }
-            return num;
+            return weekCount;
         }
 
         /// <summary>
