@@ -344,18 +344,18 @@ namespace LorriLia.CRM.Opportunities
 
         private string GetColumnValueString(ref MetaInfoCollection mic, string columnName)
         {
-            object obj = GetColumnValue(ref mic, columnName);
-            if (Convert.IsDBNull(obj))
+            object columnValue = GetColumnValue(ref mic, columnName);
+            if (Convert.IsDBNull(columnValue))
                 return String.Empty;
-            return (string)obj;
+            return (string)columnValue;
         }
 
         private DateTime GetColumnValueDateTime(ref MetaInfoCollection mic, string columnName)
         {
-            object obj = GetColumnValue(ref mic, columnName);
-            if (Convert.IsDBNull(obj))
+            object columnValue = GetColumnValue(ref mic, columnName);
+            if (Convert.IsDBNull(columnValue))
                 return DateTime.MinValue;
-            return (DateTime)obj;
+            return (DateTime)columnValue;
         }
         private object GetColumnValue(ref MetaInfoCollection mic, string columnName)
         {
