@@ -58,8 +58,8 @@ namespace LorriLia.Desktop.Calendar.Admin
             var parts = new System.Collections.Generic.List<string>();
             foreach (object part in new[] { line1, line2, city, state, zip, country })
             {
-                string text = Convert.ToString(OCConvert.ReplaceDBNull(part, string.Empty)).Trim();
-                if (text.Length > 0) parts.Add(System.Web.HttpUtility.HtmlEncode(text));
+                string partText = Convert.ToString(OCConvert.ReplaceDBNull(part, string.Empty)).Trim();
+                if (partText.Length > 0) parts.Add(System.Web.HttpUtility.HtmlEncode(partText));
             }
             return string.Join(", ", parts);
         }
