@@ -91,11 +91,11 @@ namespace LorriLia.Desktop.Member
 
         public string GetMobileLink()
         {
-            string flag = OCExtension.GetQueryString(Request, "mobilelink", "");
+            string mobileLinkValue = OCExtension.GetQueryString(Request, "mobilelink", "");
             LorriLia.DBLayer.Mobile.MobileDB db = new LorriLia.DBLayer.Mobile.MobileDB();
             // Only the exact value "1" produces a link; any other value, including an empty one,
             // yields an empty string.
-            return (flag == "1")
+            return (mobileLinkValue == "1")
                 ? db.GetMobileUrl(SessionSettings.UserId)
                 : string.Empty;
         }
