@@ -406,11 +406,11 @@ namespace LorriLia.General
 
         public string GetForApplicationName(object objectTypeId)
         {
-            var text = "for {0}:";
+            var format = "for {0}:";
 
             var applicationName = BusinessConstants.GetApplicationNameFromObjectType((ObjectType)(int)objectTypeId);
 
-            applicationName = (int)objectTypeId == Constants.NotAvailable ? string.Empty : string.Format(text, Convert.ToString(applicationName));
+            applicationName = (int)objectTypeId == Constants.NotAvailable ? string.Empty : string.Format(format, Convert.ToString(applicationName));
 
             return applicationName;
         }
