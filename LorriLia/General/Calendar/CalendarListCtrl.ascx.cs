@@ -214,14 +214,14 @@ namespace LorriLia.General.Calendar
                         reader.MoveToFirstAttribute();
                         string index = reader.Value;
                         reader.MoveToNextAttribute();
-                        string text = reader.Value;
+                        string classificationName = reader.Value;
                         reader.MoveToNextAttribute();
                         index = index + "~" + reader.Value;
                         reader.MoveToNextAttribute();
                         index = index + "~" + reader.Value;
                         reader.MoveToNextAttribute();
                         index = index + "~" + reader.Value;
-                        colorList.Add(new NameValue(text, index));
+                        colorList.Add(new NameValue(classificationName, index));
                     }
                 }
             }
