@@ -115,14 +115,14 @@ namespace LorriLia.General
                     reader.MoveToFirstAttribute();
                     string value = reader.Value;
                     reader.MoveToNextAttribute();
-                    string text = reader.Value;
+                    string classificationName = reader.Value;
                     reader.MoveToNextAttribute();
                     value = value + '~' + reader.Value;
                     reader.MoveToNextAttribute();
                     value = value + '~' + reader.Value;
                     reader.MoveToNextAttribute();
                     value = value + '~' + reader.Value;
-                    colorList.Add(new NameValue(text, value));
+                    colorList.Add(new NameValue(classificationName, value));
                 }
             }
             reader.Close();
