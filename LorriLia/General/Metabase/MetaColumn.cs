@@ -54,9 +54,9 @@ namespace LorriLia.General.Metabase
             
             GridDataItem container = (GridDataItem)label.NamingContainer;
             
-            object obj = ((DataRowView)container.DataItem)[_value];
+            object cellValue = ((DataRowView)container.DataItem)[_value];
             CultureInfo info = CultureInfo.CurrentCulture;
-            if (Convert.IsDBNull(obj))
+            if (Convert.IsDBNull(cellValue))
             {
                 label.Text = string.Empty;
             }
@@ -67,7 +67,7 @@ namespace LorriLia.General.Metabase
                 switch (_metaType)
                 {
                     case Constants.MetaType.Date:
-                        DateTime convertedDate = Convert.ToDateTime(obj);
+                        DateTime convertedDate = Convert.ToDateTime(cellValue);
                         if (_columnName == "created_by_date_time" || _columnName == "modified_by_date_time")//It is a known issue, we need to externalize the columns
                         {
                             convertedDate = OCDateTime.ConvertToUserTz(convertedDate, null);//This is to handle dates everytime when we query the database
@@ -75,28 +75,28 @@ namespace LorriLia.General.Metabase
                         label.Text = convertedDate.ToString(info.DateTimeFormat.ShortDatePattern);
                         break;
                     case Constants.MetaType.DateTime:
-                        label.Text = Convert.ToDateTime(obj).ToString(info.DateTimeFormat.ShortDatePattern + " " + info.DateTimeFormat.ShortTimePattern);
+                        label.Text = Convert.ToDateTime(cellValue).ToString(info.DateTimeFormat.ShortDatePattern + " " + info.DateTimeFormat.ShortTimePattern);
                         break;
                     case Constants.MetaType.Logical:
-                        s = obj.ToString();
+                        s = cellValue.ToString();
                         label.Text = (s == "1" || s.ToUpper() == "TRUE") ? "Yes" : "No";
                         break;
                     case Constants.MetaType.Email:
                         Mqs.PrimaryKey = Convert.ToInt32(DataBinder.Eval(container.DataItem, _uniqueColumnId));
-                        label.Text = obj.ToString() == "" ? "" : 
+                        label.Text = cellValue.ToString() == "" ? "" : 
                             LorriLia.BusinessLayer.Framework.Constants.ApplicationAccess.IsAllowed(LorriLia.BusinessLayer.Framework.Constants.ApplicationType.NewMail) ?
                             string.Format(@"<a href='{0}&emailId={1}&isList=true'>{2}</a>",
                                               Mqs.ToString(ocr.AppPath("CRM/NewEmail.aspx")),
-                                              HttpUtility.HtmlEncode(HttpUtility.UrlEncode(obj.ToString())),
-                                              HttpUtility.HtmlEncode(obj.ToString())) : HttpUtility.HtmlEncode(obj.ToString());
+                                              HttpUtility.HtmlEncode(HttpUtility.UrlEncode(cellValue.ToString())),
+                                              HttpUtility.HtmlEncode(cellValue.ToString())) : HttpUtility.HtmlEncode(cellValue.ToString());
 
                         break;
                     case Constants.MetaType.Number:
                     case Constants.MetaType.Percentage:
                     case Constants.MetaType.Currency:
-                        if (obj.ToString() != string.Empty)
+                        if (cellValue.ToString() != string.Empty)
                         {
-                            double val = double.Parse(obj.ToString(), NumberFormatInfo.CurrentInfo);
+                            double val = double.Parse(cellValue.ToString(), NumberFormatInfo.CurrentInfo);
                             label.Text = _metaType != MetaConstants.MetaType.Number ? val.ToString("N", NumberFormatInfo.CurrentInfo) : val.ToString();
                         }
                         else
@@ -106,7 +106,7 @@ namespace LorriLia.General.Metabase
 
                         break;                   
                     default:
-                        label.Text = label.Page.Server.HtmlEncode(obj.ToString());
+                        label.Text = label.Page.Server.HtmlEncode(cellValue.ToString());
                         break;
                 }
             }
