@@ -259,8 +259,8 @@ namespace LorriLia.General.Reports.Controls
 
                             if (Context.Items["displayStr"] == null)
                             {
-                                string text = fillHeader(outerFilterText);
-                                litFilters.Text = text.Equals(string.Empty) ? ocr["No Filters are selected"] : text;
+                                string filterDisplayText = fillHeader(outerFilterText);
+                                litFilters.Text = filterDisplayText.Equals(string.Empty) ? ocr["No Filters are selected"] : filterDisplayText;
                             }
                             else
                                 litFilters.Text = (string)Context.Items["displayStr"];
