@@ -404,28 +404,28 @@ namespace LorriLia.General.Rules.Triggers.ContactManager
 
         protected string GetSelectedText()
         {
-            string text = string.Empty;
+            string selectedText = string.Empty;
             MetaConstants.MetaBasicType mBasicType = GetMetaBasicType();
             switch (mBasicType)
             {
                 case MetaConstants.MetaBasicType.MetaList:
                 case MetaConstants.MetaBasicType.CheckBoxList:
-                    text = ddlValue.SelectedItem.Text;
+                    selectedText = ddlValue.SelectedItem.Text;
                     break;
                 case MetaConstants.MetaBasicType.String:
                 case MetaConstants.MetaBasicType.Numeric:
                 case MetaConstants.MetaBasicType.Decimal:
-                    text = txtValue.Text;
+                    selectedText = txtValue.Text;
                     break;
                 case MetaConstants.MetaBasicType.Date:
-                    text = txtDate.Text;
+                    selectedText = txtDate.Text;
                     break;
                 case MetaConstants.MetaBasicType.Bool:
-                    text = ocChkbox.Checked ? "True" : "False";
+                    selectedText = ocChkbox.Checked ? "True" : "False";
                     break;
 
             }
-            return text;
+            return selectedText;
         }
 
         private void SetAllControlsInvisible()
