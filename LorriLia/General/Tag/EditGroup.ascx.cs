@@ -127,7 +127,7 @@ namespace LorriLia.General.Tag
         protected void btnSave_Click(object sender, System.EventArgs e)
         {
             int n = 0;
-            string text = string.Empty;
+            string groupName = string.Empty;
             if (this.TagGroupEdit)
             {
                 // Index 0 is the empty entry; above it is an existing group, otherwise typed text
@@ -138,10 +138,10 @@ namespace LorriLia.General.Tag
                 }
                 else if (this.cmbGroups1.Text.Trim() != string.Empty)
                 {
-                    text = this.cmbGroups1.Text.Trim();
+                    groupName = this.cmbGroups1.Text.Trim();
                     // A negative id here means the name already exists; it is checked before
                     // the tags are moved.
-                    n = this.tdb.InsertTagGroup(SessionSettings.GroupId, text);
+                    n = this.tdb.InsertTagGroup(SessionSettings.GroupId, groupName);
                 }
                 else
                 {
@@ -155,9 +155,9 @@ namespace LorriLia.General.Tag
             }
             else if (this.GroupNameEdit)
             {
-                text = this.txtGroupName.Text.Trim();
+                groupName = this.txtGroupName.Text.Trim();
                 // A negative result means another group already has this name.
-                n = this.tdb.UpdateTagGroupName(SessionSettings.GroupId, this.TagGroupId, text);
+                n = this.tdb.UpdateTagGroupName(SessionSettings.GroupId, this.TagGroupId, groupName);
             }
             // With neither flag set, n stays 0 and the page simply reloads.
             if (n < 0)
