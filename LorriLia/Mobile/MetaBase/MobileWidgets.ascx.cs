@@ -474,8 +474,8 @@ namespace LorriLia.Mobile.MetaBase
                         case MetaConstants.MetaType.USE_LABEL: // Label
                             {
                                 var lbl = (Label)ctrl;
-                                var text = lbl.Text;
-                                htCapturedWidgets[attributeId] = text;
+                                var labelText = lbl.Text;
+                                htCapturedWidgets[attributeId] = labelText;
                             }
                             break;
                         case MetaConstants.MetaType.INTEGER:
