@@ -84,8 +84,8 @@ namespace LorriLia.Setup.Settings
         /// </summary>
         void ToolBar_ButtonClick(object sender, RadToolBarEventArgs e)
         {
-            string text = e.Item.Text;
-            LoadIntegrationList(text);
+            string category = e.Item.Text;
+            LoadIntegrationList(category);
         }
 
         #region Web Form Designer generated code
