@@ -39,12 +39,12 @@ namespace LorriLia.TE
 		/// </summary>
 		protected string GetCommentText(object comment, object userName, object commentDate)
 		{	
-			string text = string.Format("<div style=\"font-size:12px\">{0}: {1}: {2}</div>",
+			string commentHtml = string.Format("<div style=\"font-size:12px\">{0}: {1}: {2}</div>",
 				Convert.ToDateTime(commentDate).ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern), 
 				HttpUtility.HtmlEncode(userName.ToString()),
 				HttpUtility.HtmlEncode(comment.ToString()));
 
-			return text;
+			return commentHtml;
 		}
 		protected override void OnInit(EventArgs e)
 		{
