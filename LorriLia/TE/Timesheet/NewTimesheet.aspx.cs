@@ -151,10 +151,10 @@ namespace LorriLia.TE.Timesheet
 			// for another application is discarded, so it cannot leak into the timesheet.
 			if (Session["TE-Proxy-Obj"] != null)
 			{
-				var obj = (ProxyUserDetails)Session["TE-Proxy-Obj"];
-				if (obj.ProxyApplicationId == (int)ApplicationType.Timesheet)
+				var proxyUser = (ProxyUserDetails)Session["TE-Proxy-Obj"];
+				if (proxyUser.ProxyApplicationId == (int)ApplicationType.Timesheet)
 				{
-					UserId = obj.ProxyUserId;
+					UserId = proxyUser.ProxyUserId;
 					lblUserName.Text = new UserInfoDB().GetUserInfo(UserId).FullName;
 				}
 				else
