@@ -458,8 +458,8 @@ namespace LorriLia.TE.Timesheet
         private void CmbParent_ItemDataBound(object sender, RadComboBoxItemEventArgs e)
         {
             //Remove the Rs symbol displayed in project name
-            string text = e.Item.Text;
-            string newstring = System.Text.RegularExpressions.Regex.Replace(text, "[\u001e]", "");
+            string itemText = e.Item.Text;
+            string newstring = System.Text.RegularExpressions.Regex.Replace(itemText, "[\u001e]", "");
             e.Item.Text = newstring;
 
         }
