@@ -219,10 +219,10 @@ namespace LorriLia.UserControl.TE
             {
                 // Strings become literal markup and every other part is cast to Control. Any other
                 // type throws InvalidCastException, and a null part reaches Controls.Add as null.
-                string text = part as string;
-                if (text != null)
+                string markup = part as string;
+                if (markup != null)
                 {
-                    parent.Controls.Add(new LiteralControl(text));
+                    parent.Controls.Add(new LiteralControl(markup));
                 }
                 else
                 {
