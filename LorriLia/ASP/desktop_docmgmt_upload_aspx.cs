@@ -667,8 +667,7 @@ namespace ASP {
         protected override void FrameworkInitialize() {
             // The base setup has to finish before the control tree is built on it.
             base.FrameworkInitialize();
-            // The tree is built before the dependencies are added, all of this during construction,
-            // before any request events.
+            // The tree is built before the dependencies are added, before any page event runs.
             this.@__BuildControlTree(this);
             // Each instance registers the shared dependency set built once in the constructor. If
             // the constructor never ran the branch above, this would pass null.

@@ -228,8 +228,7 @@ namespace ASP {
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
-            // The order is base setup, then the control tree, then the file dependencies. The tree
-            // must exist before settings that apply across the page.
+            // The order is base setup, then the control tree, then the file dependencies.
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.general_document_upload_aspx.@__fileDependencies);

@@ -141,8 +141,7 @@ namespace ASP
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            // The tree must exist before dependencies are added, because they act on this fully
-            // built page.
+            // The tree is built, then the file dependencies are added.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.general_errors_414_aspx.@__fileDependencies);
             // The markup turns request validation off for this page (ValidateRequestMode, which Mono

@@ -361,7 +361,7 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             // The base setup runs first, then the control tree is built. After that the file
-            // dependencies are registered, so they apply to a page that is already fully populated.
+            // dependencies are registered.
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(ASP.projects_admin_editalias_aspx.@__fileDependencies);

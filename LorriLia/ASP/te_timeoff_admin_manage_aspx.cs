@@ -219,9 +219,7 @@ namespace ASP
         [System.Diagnostics.DebuggerNonUserCode()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            // The control tree must be built before the file dependencies are attached. Child
-            // controls such as manageCtrl therefore already exist when the page-level settings
-            // apply.
+            // The control tree is built before the file dependencies are attached.
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(te_timeoff_admin_manage_aspx.__fileDependencies);
             // The markup turns request validation off for this page (ValidateRequestMode, which Mono

@@ -1609,8 +1609,7 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            // The control tree is built before the file dependencies are attached, so they apply
-            // to the fully built page.
+            // The control tree is built before the file dependencies are attached.
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(te_timeoff_newtimeoff_aspx.@__fileDependencies);
         }
