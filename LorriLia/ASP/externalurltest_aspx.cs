@@ -98,7 +98,7 @@ namespace ASP
             }
         }
 
-        private static bool IsPublicHttpUri(Uri uri)
+        internal static bool IsPublicHttpUri(Uri uri)
         {
             if (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps)
             {

@@ -141,6 +141,9 @@ namespace ASP {
                             && (requestUri.Scheme != System.Uri.UriSchemeHttps)))) {
                     throw new System.Exception("The url must be an absolute http or https address");
                 }
+                if ((externalurltest_aspx.IsPublicHttpUri(requestUri) == false)) {
+                    throw new System.Exception("The url must be an address that can be reached from outside your network");
+                }
                 System.Net.WebRequest request = System.Net.WebRequest.Create(requestUri);
                 request.Timeout = (60 * (60 * (1000 * 1)));
                 response = ((System.Net.HttpWebResponse)(request.GetResponse()));
