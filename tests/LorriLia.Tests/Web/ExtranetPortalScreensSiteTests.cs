@@ -52,6 +52,15 @@ namespace LorriLia.Tests.Web
         }
 
         [Fact]
+        public void SystemTestFetchesNoAddressInsideTheNetwork()
+        {
+            // The share pages' Check Url link asks whether a share can be reached from outside your
+            // network; a share on this machine's address cannot, and is not fetched.
+            string share = BaseConversion.ToBase32String(site.Client.BaseAddress + "CustomerPortal/users/Feature.aspx?id=QAZ2WSX");
+            Assert.Contains("The url must be an address that can be reached from outside your network", site.Get("SystemTest.aspx?url=" + share, out _, out _));
+        }
+
+        [Fact]
         public void FeaturePageHandsAVisitorWithoutAPortalSessionToTheLogin()
         {
             foreach (string path in new[] { "CustomerPortal/users/Feature.aspx?id=QAZ2WSX", "Extranet/Users/Feature.aspx" })
