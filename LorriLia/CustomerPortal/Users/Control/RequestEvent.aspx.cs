@@ -155,7 +155,8 @@ namespace LorriLia.CustomerPortal.Users.Control
             requestToUserName = string.Concat(userInfo.LastName, ", ", userInfo.FirstName);
 
             var profileDB = new ProfileDB();
-            if (!SessionSettings.IsSessionExists())
+            // Only the creator that a share stores is signed in; the plain form's ids are unsigned.
+            if (!SessionSettings.IsSessionExists() && !args.AllKeys.Contains("duration"))
             {
                 var config = profileDB.GetLoginSession(CreatedByUserId, GroupId);
                 Session[Constants.LorriLiaSessionName] = config;
