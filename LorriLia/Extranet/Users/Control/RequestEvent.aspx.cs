@@ -97,7 +97,8 @@ namespace LorriLia.Extranet.Users.Control
              requestToUserName = userInfo.LastName + ", " + userInfo.FirstName;
              
              ProfileDB profileDB = new ProfileDB();
-             if (!SessionSettings.IsSessionExists())
+             // Only the creator that a share stores is signed in; the plain form's ids are unsigned.
+             if (!SessionSettings.IsSessionExists() && !nameValueCollection.AllKeys.Contains("duration"))
              {
                  ConfigureInfo configInfo = profileDB.GetLoginSession(CreatedByUserId, GroupId);
                  Session[Constants.LorriLiaSessionName] = configInfo;
