@@ -100,11 +100,14 @@ namespace LorriLia.Setup.Organization
         #region Events
 
         /// <summary>
-        /// Commands other than Block and UnBlock do nothing.
+        /// Commands other than Block and UnBlock do nothing, and so does a role not among the
+        /// session group's roles.
         /// </summary>
         private void clickButton(object sender, CommandEventArgs e)
         {
             ApplicationDB dbInfo = new ApplicationDB();
+            if (!Array.Exists(new RolesDB().GetRoleInfos(SessionSettings.GroupId), r => r.RoleId == roleId))
+                return;
 
             switch (e.CommandName)
             {
