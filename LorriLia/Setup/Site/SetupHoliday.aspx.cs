@@ -46,6 +46,10 @@ namespace LorriLia.Setup.Site
 
             this.master.BackToListUrl = hypCancel.NavigateUrl = ocr.AppPath("Setup/Site/ManageHolidays.aspx");
             year = Convert.ToInt32(Request.QueryString["year"]);
+            // Only a holiday in the signed-in account's list for the year, as ManageHolidays lists
+            // it, is read or saved; any other id goes back to the list.
+            if (!string.IsNullOrEmpty(Request.QueryString["hId"]) && new HolidaysDB().GetHolidayListForAccountId(SessionSettings.AccountId, year, -1).Tables[0].Select("holidayId = " + Convert.ToInt32(Request.QueryString["hId"])).Length == 0)
+                Response.Redirect(this.master.BackToListUrl);
         }
         protected void Page_Load(object sender, EventArgs e)
         {
