@@ -86,6 +86,7 @@ namespace LorriLia.Setup.Site
             {
                 bool updatedAll = true;
                 int updatedRows;
+                DataTable accountUsers = new AccountDB().GetAccountUsersList(SessionSettings.AccountId).Tables[0];
                 foreach (GridItem dgItem in grdUserList.Items)
                 {
                     Label lbl_errorMsg = (Label)dgItem.FindControl("lblErrorMsg"); 
@@ -94,6 +95,9 @@ namespace LorriLia.Setup.Site
                     lbl_errorMsg.Visible = false;
 
                         HiddenField hf_userId = ((HiddenField)dgItem.FindControl("lblUserId"));
+                        // A posted user id that is not one of the account's users is not saved.
+                        if (accountUsers.Select("userId = " + Convert.ToInt32(hf_userId.Value)).Length == 0)
+                            continue;
                         // HtmlInputText has been used to resolve script errors
                         HtmlInputText txtAccountName = (HtmlInputText)dgItem.FindControl("txtAccountName");
 
