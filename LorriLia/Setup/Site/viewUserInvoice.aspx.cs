@@ -60,6 +60,11 @@ namespace LorriLia.Setup.Site
             {
                 orgId = Convert.ToInt32(Request.QueryString["orgId"]);
             }
+            // Only an invoice of the signed-in account's list (userInvoices.aspx), opened for the
+            // session's group as that list links it, is shown; any other goes back to the list.
+            DataTable accountInvoices = idb.GetInvoicesBasedonAccountId(SessionSettings.AccountId).Tables[0];
+            if (orgId != SessionSettings.GroupId || accountInvoices.Rows.Count == 0 || accountInvoices.Select("invoice_id = " + invoiceId).Length == 0)
+                Response.Redirect(new OCResources().AppPath("setup/site/userInvoices.aspx"));
 
             if ((invObj == null))
             {
