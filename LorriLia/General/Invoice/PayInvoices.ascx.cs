@@ -83,7 +83,12 @@ namespace LorriLia.General.Invoice
             if (Request["__EVENTTARGET"] == "deleteSavedCard")
             {
                 int arg = Convert.ToInt32(Request["__EVENTARGUMENT"]);
-                DeleteCard(arg);
+                // Only a card in the buyer's lists, as LoadCards below lists them, is deleted.
+                var buyerInvoice = InvoiceObject ?? (InvoiceBL.Invoice)ViewState["invObj"];
+                int? cardUserId = Request.QueryString["LoggedInUserId"] != null ? Convert.ToInt32(Request.QueryString["LoggedInUserId"]) : (int?)null;
+                if (buyerInvoice != null && (new InvoiceDB().GetSavedCards(buyerInvoice.Account, GatewayProvider.Stripe.ToString(), cardUserId).Tables[0].Select("id = " + arg).Length > 0
+                    || new InvoiceDB().GetSavedCards(buyerInvoice.Account, GatewayProvider.BluePay.ToString(), cardUserId).Tables[0].Select("id = " + arg).Length > 0))
+                    DeleteCard(arg);
             }
 
             if (InvoiceObject != null)
