@@ -25,6 +25,12 @@ namespace ASP
             string sRefId = BaseConversion.ByteArrayToString(BaseConversion.FromBase32String(Request.QueryString["id"]));
 
             DocumentInfo objAdminDocumentInfo = clsDocument.GetDocumentInfo(Convert.ToInt32(sRefId));
+            // A document is served to a signed-in user of its group who may read it (the admin, its creator or a read
+            // right), as the attachment lists check before they open it; a customer portal user, only the portal group's.
+            if (Session[LorriLia.Utils.Constants.ExtranetSessionName] != null ? objAdminDocumentInfo.GroupId != SessionSettings.ExtranetOrgId
+                : objAdminDocumentInfo.GroupId != SessionSettings.GroupId || !SessionSettings.IsAdminOrCreator(objAdminDocumentInfo.CreatedByUserId)
+                && !new LorriLia.DBLayer.Security.SecurityObjectDB().GetAccessInfo(SessionSettings.GroupId, SessionSettings.UserId, LorriLia.BusinessLayer.BusinessConstants.ObjectType.Document, objAdminDocumentInfo.DocumentId).AccessRead)
+                return;
 
             string sTmpNm = OCFile.GetFileNameWithRevision(objAdminDocumentInfo.DocumentName, objAdminDocumentInfo.Rev);
 
