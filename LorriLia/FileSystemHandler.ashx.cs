@@ -77,7 +77,7 @@ namespace LorriLia
             this.mappedPathsInConfigFile.Add("Photo Albums", OCConvert.ToUploadGroupPath(resultCommon));
         }
 
-        private static bool IsWithinFolder(string path, string baseFolder)
+        internal static bool IsWithinFolder(string path, string baseFolder)
         {
             string root = Path.GetFullPath(string.IsNullOrEmpty(baseFolder) ? "." : baseFolder)
                 .TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;

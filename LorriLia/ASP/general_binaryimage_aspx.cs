@@ -31,9 +31,11 @@ namespace ASP {
             System.Drawing.Image image;
             filename = LorriLia.Utils.BaseConversion.FromBase64String(Request.QueryString["id"]);
             string linkPath = string.IsNullOrEmpty(filename) ? string.Empty : LorriLia.Utils.OCConvert.ToUploadGroupPath(filename);
+            // The paths that the program's own links carry (documents, the site logo, photos, the temp
+            // folder) all lie in the upload folder; a path from the query string is read only there.
             string type = Request.QueryString["type"];
             if ((type == "group")) {
-                if (System.IO.File.Exists(linkPath)) {
+                if (System.IO.File.Exists(linkPath) && LorriLia.FileSystemHandler.IsWithinFolder(linkPath, LorriLia.Utils.AppSettings.UploadFolderPath)) {
                     image = System.Drawing.Image.FromFile(linkPath);
                 }
                 else {
@@ -42,7 +44,7 @@ namespace ASP {
             }
             else {
                 if ((type == "site")) {
-                    if (System.IO.File.Exists(filename)) {
+                    if (System.IO.File.Exists(filename) && LorriLia.FileSystemHandler.IsWithinFolder(filename, LorriLia.Utils.AppSettings.UploadFolderPath)) {
                         image = System.Drawing.Image.FromFile(filename);
                     }
                     else {
@@ -51,7 +53,7 @@ namespace ASP {
                 }
                 else {
                     if ((type == "direct")) {
-                        if (System.IO.File.Exists(filename)) {
+                        if (System.IO.File.Exists(filename) && LorriLia.FileSystemHandler.IsWithinFolder(filename, LorriLia.Utils.AppSettings.UploadFolderPath)) {
                             System.Drawing.Bitmap tmpresizedBitmap = new System.Drawing.Bitmap(filename);
                             tmpresizedBitmap.Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Jpeg);
                         }
@@ -59,7 +61,7 @@ namespace ASP {
                     }
                     else {
                         if ((type == "tmp")) {
-                            if (System.IO.File.Exists(filename)) {
+                            if (System.IO.File.Exists(filename) && LorriLia.FileSystemHandler.IsWithinFolder(filename, LorriLia.Utils.AppSettings.UploadFolderPath)) {
                                 System.Drawing.Bitmap tmpresizedBitmap = new System.Drawing.Bitmap(filename);
                                 tmpresizedBitmap.Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Jpeg);
                             }
@@ -77,7 +79,7 @@ namespace ASP {
                                 image = System.Drawing.Image.FromStream(attInfo.AttachmentStream);
                             }
                             else {
-                                if (System.IO.File.Exists(LorriLia.Utils.OCConvert.ToUploadUserPath(filename))) {
+                                if (System.IO.File.Exists(LorriLia.Utils.OCConvert.ToUploadUserPath(filename)) && LorriLia.FileSystemHandler.IsWithinFolder(LorriLia.Utils.OCConvert.ToUploadUserPath(filename), LorriLia.Utils.AppSettings.UploadFolderPath)) {
                                     image = System.Drawing.Image.FromFile(LorriLia.Utils.OCConvert.ToUploadUserPath(filename));
                                 }
                                 else {
