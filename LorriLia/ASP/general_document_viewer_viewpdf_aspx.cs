@@ -74,6 +74,12 @@ namespace ASP
                 dbDocument = new LorriLia.DBLayer.Desktop.DocumentDB();
                 docId = LorriLia.Utils.BaseConversion.ByteArrayToString(LorriLia.Utils.BaseConversion.FromBase32String(this.Request.QueryString["id"]));
                 docInfo = dbDocument.GetDocumentInfo(System.Convert.ToInt32(docId));
+                // A document is served to a signed-in user of its group who may read it (the admin, its creator or a read
+                // right), as the attachment lists check before they open it; a customer portal user, only the portal group's.
+                if (this.Session[LorriLia.Utils.Constants.ExtranetSessionName] != null ? docInfo.GroupId != LorriLia.Utils.SessionSettings.ExtranetOrgId
+                    : docInfo.GroupId != LorriLia.Utils.SessionSettings.GroupId || !LorriLia.Utils.SessionSettings.IsAdminOrCreator(docInfo.CreatedByUserId)
+                    && !new LorriLia.DBLayer.Security.SecurityObjectDB().GetAccessInfo(LorriLia.Utils.SessionSettings.GroupId, LorriLia.Utils.SessionSettings.UserId, LorriLia.BusinessLayer.BusinessConstants.ObjectType.Document, docInfo.DocumentId).AccessRead)
+                    return;
                 fileName = LorriLia.Utils.OCFile.GetFileNameWithRevision(docInfo.DocumentName, docInfo.Rev);
                 filePath = (System.IO.Path.GetDirectoryName(docInfo.DocumentPath) + ("\\" + fileName));
                 string fileTemp;
