@@ -26,6 +26,12 @@ namespace LorriLia.General.Document{
             {
                 DocumentDB documentDb = new DocumentDB();
                 documentInfo = documentDb.GetDocumentInfo(Convert.ToInt32(imageId));
+                // A document is served to a signed-in user of its group who may read it (the admin, its creator or a read
+                // right), as the attachment lists check before they open it; a customer portal user, only the portal group's.
+                if (Session[LorriLia.Utils.Constants.ExtranetSessionName] != null ? documentInfo.GroupId != LorriLia.Utils.SessionSettings.ExtranetOrgId
+                    : documentInfo.GroupId != LorriLia.Utils.SessionSettings.GroupId || !LorriLia.Utils.SessionSettings.IsAdminOrCreator(documentInfo.CreatedByUserId)
+                    && !new LorriLia.DBLayer.Security.SecurityObjectDB().GetAccessInfo(LorriLia.Utils.SessionSettings.GroupId, LorriLia.Utils.SessionSettings.UserId, LorriLia.BusinessLayer.BusinessConstants.ObjectType.Document, documentInfo.DocumentId).AccessRead)
+                    return;
                 string fileNameWithRevision = OCFile.GetFileNameWithRevision(documentInfo.DocumentName, documentInfo.Rev);
                 string fullPathWithRevision = Path.GetDirectoryName(documentInfo.DocumentPath) + "\\" + fileNameWithRevision;
                 //Loads the image and gets the image final size according to its ratio..
