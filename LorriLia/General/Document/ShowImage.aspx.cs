@@ -168,6 +168,12 @@ namespace LorriLia.General.Document{
 
             if (documentInfo != null)
             {
+                // A document is served to a signed-in user of its group who may read it (the admin, its creator or a read
+                // right), as the attachment lists check before they open it; a customer portal user, only the portal group's.
+                if (Session[LorriLia.Utils.Constants.ExtranetSessionName] != null ? documentInfo.GroupId != SessionSettings.ExtranetOrgId
+                    : documentInfo.GroupId != SessionSettings.GroupId || !SessionSettings.IsAdminOrCreator(documentInfo.CreatedByUserId)
+                    && !new LorriLia.DBLayer.Security.SecurityObjectDB().GetAccessInfo(SessionSettings.GroupId, SessionSettings.UserId, LorriLia.BusinessLayer.BusinessConstants.ObjectType.Document, documentInfo.DocumentId).AccessRead)
+                    return;
                 if (configureInfo != null)
                 {
                     documentDb.InsertDocumentHistory(configureInfo.UserId, documentInfo.DocumentId, DocHistoryStatus.DocumentDownloaded);
