@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -44,6 +46,28 @@ namespace LorriLia.Tests.Web
             site.AssertEndsAtTheDatabase("general/devicesync/ConfirmPassword.aspx", "LorriLia.General.DeviceSync.ConfirmPassword.HeaderPart");
             site.AssertEndsAtTheDatabase("General/Document/Viewer/Livedoc.aspx?id=" + BaseConversion.ToBase32String("1"));
             site.AssertEndsAtTheDatabase("General/OCPhotoAttach.aspx?id=1&appid=1");
+        }
+
+        [Fact]
+        public void ImageReaderServesPathsOnlyFromTheUploadFolder()
+        {
+            // An image kept in the upload folder is served by its path; one elsewhere on the disk is not.
+            string name = "photo-" + Guid.NewGuid().ToString("N") + ".png";
+            string inside = Path.Combine(WebFolder.Root, "upload", name), outside = Path.Combine(Path.GetTempPath(), name);
+            Directory.CreateDirectory(Path.GetDirectoryName(inside));
+            try
+            {
+                foreach (string file in new[] { inside, outside })
+                    using (var bitmap = new System.Drawing.Bitmap(4, 4))
+                        bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+                Assert.NotEmpty(site.Get("General/binaryImage.aspx?type=direct&id=" + Uri.EscapeDataString(BaseConversion.ToBase64String(inside)), out _, out _));
+                Assert.Empty(site.Get("General/binaryImage.aspx?type=direct&id=" + Uri.EscapeDataString(BaseConversion.ToBase64String(outside)), out _, out _));
+            }
+            finally
+            {
+                File.Delete(inside);
+                File.Delete(outside);
+            }
         }
 
         [Fact]
