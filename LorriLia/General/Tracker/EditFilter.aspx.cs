@@ -26,6 +26,8 @@ namespace LorriLia.General.Tracker
     public class EditFilter : OCBase
     {
         private const string Any = "0", Is = "1", IsNot = "2", IsOneOf = "3";
+        /// <summary>The session key of the conditions Save built in this session.</summary>
+        private const string BuiltSqlKey = "TrackerEditFilterSql";
 
         protected OCResources ocr;
         protected int projectId;
@@ -310,8 +312,18 @@ namespace LorriLia.General.Tracker
                 return;
             }
             hdnVal = " and " + string.Join(" and ", sql);
+            var built = Session[BuiltSqlKey] as List<string> ?? new List<string>();
+            built.Add(hdnVal);
+            Session[BuiltSqlKey] = built;
             tbVal = string.Join("<br>", display);
             isClose.Value = "1";
+        }
+
+        /// <summary>Whether Save built this condition in this session.</summary>
+        public static bool IsBuilt(System.Web.SessionState.HttpSessionState session, string sql)
+        {
+            var built = session[BuiltSqlKey] as List<string>;
+            return built != null && built.Contains(sql);
         }
 
         override protected void OnInit(EventArgs e)
