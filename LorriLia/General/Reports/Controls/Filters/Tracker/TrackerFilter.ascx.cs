@@ -28,6 +28,8 @@ namespace LorriLia.General.Reports.Controls.Filters.Tracker
         protected Telerik.Web.UI.RadTreeView TrackerTreeView;
 
         private string[] args = null;
+        /// <summary>The condition LoadValues put in the hidden field from the saved values.</summary>
+        private string loadedSql = null;
         private bool isedit = false;
         DataTable dt = null;
 
@@ -116,7 +118,8 @@ namespace LorriLia.General.Reports.Controls.Filters.Tracker
 
             string strDispString = _hdnDisplayString.Value;
 
-            if (!_hdnSqlString.Value.Equals(string.Empty))
+            // Only a condition loaded from the saved values or built by the edit pop-up is taken.
+            if (!_hdnSqlString.Value.Equals(string.Empty) && (_hdnSqlString.Value == loadedSql || LorriLia.General.Tracker.EditFilter.IsBuilt(Session, _hdnSqlString.Value)))
             {
                 if (!_hdnSqlString.Value.StartsWith(" and"))
                     strRet = string.Format(" and {0}:{1}", _hdnSqlString.Value.Replace(',', '*'),
@@ -171,7 +174,7 @@ namespace LorriLia.General.Reports.Controls.Filters.Tracker
 
             if (args != null && args.Length == 2)
             {
-                _hdnSqlString.Value = args[0];
+                _hdnSqlString.Value = loadedSql = args[0];
                 string dispStr = args[1];
 
                 _tbDisplayString.InnerHtml = dispStr.Replace('*', ',');
