@@ -115,7 +115,8 @@ namespace LorriLia.Tracker {
 
             if(e.CommandName == "Search") {
 
-                if(string.IsNullOrEmpty(displaystringfromhidden)) {
+                // Only a condition the edit pop-up built is saved.
+                if(string.IsNullOrEmpty(displaystringfromhidden) || !LorriLia.General.Tracker.EditFilter.IsBuilt(Session, this.hdnSqlString.Value)) {
                     this.notifyMsg.Text = ocr["Error: Filter Condition cannot be empty"];
                     notifyMsg.Visible = true;
                 } else {
