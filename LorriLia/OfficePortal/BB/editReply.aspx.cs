@@ -109,6 +109,9 @@ namespace LorriLia.OfficePortal.BB
 			else 
 			{
 				BbDB forumDB = new BbDB ();
+				// Only the reply's author or an admin may change it, as in the reply list's delete.
+				DataRow[] reply = forumDB.GetReplies(topicID).Tables[0].Select("replyId=" + replyID);
+				if (reply.Length == 0 || !SessionSettings.IsAdminOrCreator(Convert.ToInt32(reply[0]["replyPostedByUserId"]))) return;
 				forumDB.UpdateReply ( replyID, txtReplyDesc.Text);
 
                 Response.Redirect(getTopicUrl());
