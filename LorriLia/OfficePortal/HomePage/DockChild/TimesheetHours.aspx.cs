@@ -24,7 +24,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
                 {
                     dynamic controlInfo = Newtonsoft.Json.JsonConvert.DeserializeObject(ControlInfo);
                     period = controlInfo.Period.ToString();
-                    isAllUsers = Convert.ToBoolean(controlInfo.IsAllUsers);
+                    isAllUsers = Convert.ToBoolean(controlInfo.IsAllUsers) && SessionSettings.IsAdmin;
                 }
 
                 LoadData();
