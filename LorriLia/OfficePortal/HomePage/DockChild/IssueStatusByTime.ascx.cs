@@ -36,7 +36,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
                     // settings the defaults stay: "All Time" for the current user.
                     dynamic json = Newtonsoft.Json.JsonConvert.DeserializeObject(ControlInfo);
                     this.period = json.Period.ToString();
-                    this.isAllUsers = Convert.ToBoolean(json.IsAllUsers);
+                    this.isAllUsers = Convert.ToBoolean(json.IsAllUsers) && SessionSettings.IsAdmin;
                 }
                 LoadData();
             }
