@@ -31,7 +31,7 @@ namespace LorriLia.OfficePortal.HomePage.DockChild
                 {
                     dynamic jsonDe = JsonConvert.DeserializeObject(ControlInfo);
                     period = Convert.ToString(jsonDe.Period.ToString());
-                    isAllUsers = Convert.ToBoolean(Convert.ToBoolean(jsonDe.IsAllUsers));
+                    isAllUsers = Convert.ToBoolean(Convert.ToBoolean(jsonDe.IsAllUsers)) && SessionSettings.IsAdmin;
                 }
                 LoadData();
             }
