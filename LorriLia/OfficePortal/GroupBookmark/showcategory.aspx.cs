@@ -52,11 +52,24 @@ namespace LorriLia.OfficePortal.GroupBookmark
 
 			if ( htmlId > 0 )
 			{
-				string url = Request.Params["bmUrl"].ToString();
+				// The address is the one stored for this bookmark of the group (unspecified or in
+				// one of its categories) made whole as the page's own links make it, not one the request names.
+				string url = null;
 				GroupbookmarkDB gb = new GroupbookmarkDB();
-				gb.UpdateRank( htmlId );
+				System.Collections.Generic.List<int> categoryIds = new System.Collections.Generic.List<int> { -1 };
+				SqlDataReader categories = gb.GetCategories( SessionSettings.GroupId );
+				while ( categories.Read() )
+					categoryIds.Add( Convert.ToInt32( categories["id"] ) );
+				categories.Close();
+				foreach ( int categoryId in categoryIds )
+					foreach ( DataRow row in gb.GetBookmarksByCategory( SessionSettings.GroupId, categoryId ).Tables[0].Select( "htmlId=" + htmlId ) )
+						url = row["url"].ToString();
 
-				Response.Redirect( url );
+				if ( url != null )
+				{
+					gb.UpdateRank( htmlId );
+					Response.Redirect( Utils.OCString.ConvertUrl( url ) );
+				}
 			}
 
 			if ( !IsPostBack )
