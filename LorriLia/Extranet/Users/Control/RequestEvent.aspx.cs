@@ -86,7 +86,7 @@ namespace LorriLia.Extranet.Users.Control
             }
 
             CalendarGroupProfile = new ProfileDB().GetCalendarGroupProfile(GroupId);
-            lblDuration.Text = (Duration < 60) ? string.Format("{0} minutes", Duration) : string.Format("{0} hour(s)", (Duration / 60));
+            lblDuration.Text = (Duration < 60) ? string.Format("{0} minutes", Duration) : string.Format("{0} hour(s)", (Duration / 60.0));
              
              CreateDateTimeDisplay();
              hdnNonWorkingDays.Value = GetNonWorkingDays(CalendarGroupProfile.WorkDays);
