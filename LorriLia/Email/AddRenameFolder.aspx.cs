@@ -28,6 +28,9 @@ namespace Email
             accountId = Convert.ToInt32(Request.QueryString["AccountId"]);
             folderId = Convert.ToInt32(Request.QueryString["FolderId"]);
             folderName = Request.QueryString["Name"];
+            // The account must be one of the session user's own mail accounts.
+            if (!emailDB.GetAllEmailAccounts(SessionSettings.UserId).Exists(a => a.EmailAccountId == accountId))
+                throw new OCException("You don't have permission to access this resource.");
 
             txtboxFolderName.Text = folderName;
 
@@ -48,6 +51,9 @@ namespace Email
                 LorriLia.DBLayer.Desktop.Email.PopMailerDb popMailerDb = new LorriLia.DBLayer.Desktop.Email.PopMailerDb(accountId, SessionSettings.UserId);
                 ocFolders = popMailerDb.GetFolders();
             }
+            // A folder to rename must be one of that account's folders.
+            if (folderMode == (int)LorriLia.Utils.FolderMode.RENAME && !ocFolders.Exists(f => f.FolderId == folderId))
+                throw new OCException("You don't have permission to access this resource.");
             LoadFolderCombo(ocFolders);
             ddlFolders.Items.Insert(0, new RadComboBoxItem("--Select Folder--", "-1"));
 
