@@ -43,6 +43,9 @@ namespace LorriLia.Desktop.Email
 			ocr = new OCResources();
 			edb = new EmailDB();
 			EmailFolderId = Convert.ToInt32(Request.QueryString["id"]);
+			// The folder must be one of the session user's own folders.
+			if (edb.GetEmailFolder(EmailFolderId)?.UserId != SessionSettings.UserId)
+				throw new OCException("You don't have permission to access this resource.");
 		}
 
 		/// <summary>
