@@ -98,7 +98,9 @@ namespace LorriLia.TE.Timesheet.Admin
 				if(!string.IsNullOrEmpty(del))
 				{
 					CommonDB tdb = new CommonDB();
-					tdb.DeleteTeRates(Convert.ToInt32(del));
+					// Only a rate of the session group is deleted.
+					if (tdb.GetTeRates(SessionSettings.GroupId, false).Tables[0].Select("id = " + Convert.ToInt32(del)).Length > 0)
+						tdb.DeleteTeRates(Convert.ToInt32(del));
 				}
 			}
 			ApplicationId=Convert.ToInt32(Request.QueryString["aid"]);
