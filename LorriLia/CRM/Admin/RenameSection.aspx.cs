@@ -106,6 +106,9 @@ namespace LorriLia.CRM.Admin
                         objType = BusinessConstants.ObjectType.COMPANYWRITE;
                         break;
                 }                
+                // IsAllowedWriteAccess is true when a non admin lacks the write right.
+                if (objType != BusinessConstants.ObjectType.Invalid && sodb.IsAllowedWriteAccess((int)objType))
+                    throw new OCException("You don't have permission to access this resource.");
 
                 
                
