@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Web.UI.WebControls;
 using LorriLia.Utils;
 using LorriLia.Component.Web.UI;
@@ -8,6 +9,7 @@ using LorriLia.DBLayer.Account;
 using LorriLia.Tools.Utility;
 using LorriLia.General;
 using LorriLia.DBLayer.Desktop;
+using LorriLia.BusinessLayer.Desktop;
 
 namespace LorriLia.Desktop.Calendar
 {
@@ -23,6 +25,14 @@ namespace LorriLia.Desktop.Calendar
             hypClose.NavigateUrl = "javascript:{self.close();}";
             int eventId = Convert.ToInt32(Request.QueryString["id"]);
             CalendarDB eventDB = new CalendarDB();
+            // Only the event's owner, the attendees of a meeting and the members of the event's group
+            // see the responses; a proxy sees them for the user whose calendar it shows.
+            int userId = Session["1-1-Proxied"] != null ? Convert.ToInt32(Session["1-1-Proxied"]) : SessionSettings.UserId;
+            EventInfo ei = eventDB.GetEvent(eventId, SessionSettings.UserTzInfo, userId, SessionSettings.GetConfigureInfo());
+            if (ei == null || !(userId == ei.CreatedByUserId || userId == ei.EventUserId
+                || ei.MeetingAttendees.Cast<MeetingAttendeeInfo>().Any(m => m.UserId == userId)
+                || new GroupDB().GetGroupList(userId).Exists(g => g.GroupId == ei.EventGroupId)))
+                throw new OCException("You don't have permission to access this resource.");
             DataSet dsEventUsers = eventDB.GetRsvpList(eventId);
             DataView dvUsers = dsEventUsers.Tables[0].DefaultView;
             lblCreator.Text =(string)dsEventUsers.Tables[1].Rows[0]["name"];
