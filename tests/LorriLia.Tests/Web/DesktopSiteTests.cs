@@ -43,6 +43,13 @@ namespace LorriLia.Tests.Web
         }
 
         [Fact]
+        public void RsvpStatusAndFolderAddRenameAskForTheUserBeforeTheData()
+        {
+            AssertSessionOver("Desktop/Calendar/rsvpStatus.aspx?id=1");
+            AssertSessionOver("Desktop/Email/AddRenameFolder.aspx?Mode=2&AccountId=1&FolderId=1");
+        }
+
+        [Fact]
         public void EmailPagesSendStrangersToSessionOver()
         {
             AssertSessionOver("Desktop/Email/search.aspx");
