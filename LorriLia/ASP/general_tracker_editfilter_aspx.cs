@@ -1630,17 +1630,17 @@ namespace ASP {
             // what keep each value a separate string argument.
             @__w.Write(this.hdnSqlId);
             @__w.Write("\", \"");
-            @__w.Write(this.hdnVal.ToString());
+            @__w.Write(System.Web.HttpUtility.JavaScriptStringEncode(this.hdnVal));
             @__w.Write("\", \"");
             @__w.Write(this.tbDSId);
             @__w.Write("\",\r\n\t\t\t\t\t\t\"");
             // tbVal is written here and again two writes later, so the script call receives the
             // same value in two argument positions.
-            @__w.Write(this.tbVal.ToString());
+            @__w.Write(System.Web.HttpUtility.JavaScriptStringEncode(this.tbVal));
             @__w.Write("\", \"");
             @__w.Write(this.hdnDSId);
             @__w.Write("\",\r\n\t\t\t\t\t\t\"");
-            @__w.Write(this.tbVal.ToString());
+            @__w.Write(System.Web.HttpUtility.JavaScriptStringEncode(this.tbVal));
             // This closes the function and script block that were opened inside the resource span.
             // Editing the opening text without editing this literal leaves the browser with
             // unbalanced braces.
