@@ -12,6 +12,7 @@ using LorriLia.BusinessLayer.TE;
 using LorriLia.DBLayer.TE;
 using LorriLia.DBLayer.Framework;
 using LorriLia.DBLayer.Projects;
+using LorriLia.DBLayer.Security;
 using LorriLia.BusinessLayer.TE.Expense;
 using System.Text;
 using LorriLia.Utils;
@@ -86,6 +87,7 @@ namespace LorriLia.Mobile.Expense
             Ttype = (Request.QueryString["Ttype"] == null) ? TEType.Saved : (TEType)System.Convert.ToInt32(Request.QueryString["Ttype"]);
             ExpenseId = (Request.QueryString["eid"] == null) ? -1 : System.Convert.ToInt32(Request.QueryString["eid"]);
             ExpenseDetailId = (Request.QueryString["did"] == null) ? -1 : System.Convert.ToInt32(Request.QueryString["did"]);
+            new SecurityObjectDB().CheckUrlSecurity(LorriLia.BusinessLayer.BusinessConstants.ObjectType.ExpenseReport, SessionSettings.GetConfigureInfo(), ExpenseId, SessionSettings.UserId, false);
             edb = new ExpenseDB();
 
             GroupExpenseTypeInfo groupExpTypeInfo = edb.GetActiveExpenseTypesInfo(SessionSettings.GroupId);
