@@ -225,10 +225,12 @@ namespace LorriLia.Mobile.MetaBase
                 {
                     btnEdit.Visible = false;
                     notes.ReadOnly = true;
+                    tasks.ReadOnly = true;
                 }
                 if (!(securityObject.AccessAppend && access))
                 {
                     notes.ReadOnly = true;
+                    tasks.ReadOnly = true;
                 }
             }
         }
