@@ -32,7 +32,7 @@ namespace LorriLia.Mobile.MetaBase
                 false, false, false, true, LorriLia.Utils.Constants.NotAvailable, SessionSettings.GetConfigureInfo());
 
             rptInner.DataSource = taskInfo;
-            rptInner.DataBind();
+            DataBind();
 
             // The heading count comes from the full result, so it matches the rows bound above.
             litTaskHeading.Text = $"Tasks ({taskInfo.Length})";
