@@ -173,6 +173,10 @@ namespace LorriLia.Mobile.Tasks
 					}
 					else
 					{
+						if (!SessionSettings.IsAllowed(AccessFunction.New) || !taskInfo.AccessWrite)
+						{
+							throw new OCException(ExceptionType.NoPermissionException, ocr["System permission has changed since you opened this screen, please try again"]);
+						}
 						taskInfo.TaskId = id;
                             taskDataSaver.UpdateTask(taskInfo, string.Empty, string.Empty,
 								SessionSettings.GetConfigureInfo(), ref sysStartTime);
