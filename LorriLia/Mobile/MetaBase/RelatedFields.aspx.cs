@@ -100,6 +100,10 @@ namespace LorriLia.Mobile.MetaBase
             if (!SessionSettings.IsAdminOrCreator((int)view[0]["ownerId"]))
             {
                 SecurityObject accessPermission = new MetaDB().GetAccessPermission(entity, Convert.ToInt32(this.pkId), SessionSettings.UserId, SessionSettings.GroupId);
+                if (!accessPermission.AccessRead)
+                {
+                    throw new OCException("You are not authenticated to view this page");
+                }
                 this.ReadOnly = (!accessPermission.AccessAppend || !canWrite);
             }
 
