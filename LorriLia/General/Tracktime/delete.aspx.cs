@@ -86,7 +86,8 @@ namespace LorriLia.General.Tracktime
             switch (e.CommandName)
             {
                 case "Yes":
-                    new TrackTimeDB().DeleteTracktime(tracktimeId);
+                    if (new TrackTimeDB().GetTracktimes(tracktimeId, Constants.NotAvailable, Constants.NotAvailable, Constants.NotAvailable, SessionSettings.GroupId).Count > 0)
+                        new TrackTimeDB().DeleteTracktime(tracktimeId);
                     break;
 
                 default:
