@@ -141,6 +141,8 @@ namespace LorriLia.General.Tracker
 			metaQueryString = new MetaQueryString(Page, SessionSettings.GroupId);
 			btnDelete.SetConfirmAlert("Delete this Issue?");
 			trackerCaseInfo = trackerDb.GetFieldValues(issueId, SessionSettings.IsSessionExists());
+			if (!trackerCaseInfo.IsNoRow && trackerCaseInfo.ProjectId != binderId)
+				throw new OCException(ExceptionType.UNAUTHORIZED_ACCESS, "You are not authenticated to view this page");
 			GetEmailsToSend();
 			LoadAllIssueFields();
 
