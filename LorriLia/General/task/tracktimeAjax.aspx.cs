@@ -19,11 +19,11 @@ namespace LorriLia.General.task
 			var ocr = new OCResources();
 			try
 			{
-				DataTable timerDetails = taskDB.GetCurrentTimerValuesFromDb(objectId, objectTypeId, userId);
+				DataTable timerDetails = taskDB.GetCurrentTimerValuesFromDb(objectId, objectTypeId, config.UserId);
 				int iDifferenceTime = timerDetails.Rows.Count > 0 ? Convert.ToInt32(timerDetails.Rows[0]["difference_time"]) : 0;
 				if (iDifferenceTime == 0)
 				{
-					taskDB.InsClockValue(objectId, objectTypeId, userId, config);
+					taskDB.InsClockValue(objectId, objectTypeId, config.UserId, config);
 				}
 
 				return redirectUrl = ocr.AppPath(string.Format("desktop/task/SpentTime.aspx?objectId={0}&objectTypeId={1}&&from=clockEdit", objectId, objectTypeId));
@@ -40,7 +40,7 @@ namespace LorriLia.General.task
 			var taskDB = new TaskDB();
 			try
 			{
-				if (IsObjectValid(userId, groupId, objectId, objectTypeId))
+				if (userId == SessionSettings.UserId && groupId == SessionSettings.GroupId && IsObjectValid(userId, groupId, objectId, objectTypeId))
 				{
 					taskDB.DeleteClockByObjectDetails(userId, groupId, objectId, objectTypeId);
 				}
