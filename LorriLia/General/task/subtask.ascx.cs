@@ -346,7 +346,7 @@ namespace LorriLia.General.task
 			SubTaskInfo subTaskInfo = taskDB.GetSubtaskBySubtaskId(Convert.ToInt32(elementID));
 			//Set the manual content of the ToolTip, which will be shown when the ToolTip is
 			//displayed
-			if (subTaskInfo != null)
+			if (subTaskInfo != null && taskInfo != null && subTaskInfo.TaskId == taskInfo.TaskId && taskInfo.AccessRead)
 			{
 				e.UpdatePanel.ContentTemplateContainer.Controls.Add(
 				new LiteralControl(Server.HtmlEncode(subTaskInfo.Description)));
