@@ -1,3 +1,5 @@
+using System.Net.Http;
+using System.Text;
 using Xunit;
 
 namespace LorriLia.Tests.Web
@@ -24,6 +26,20 @@ namespace LorriLia.Tests.Web
             // The compiled page builds the task control (with its document attachment) and the
             // record's entity and name spans before OCPage finds no signed-in user.
             site.AssertSessionOver("CRM/newtask.aspx");
+        }
+
+        [Fact]
+        public void ClockResetAsksForTheSessionUserBeforeDeletingTheClock()
+        {
+            // The clock control posts the ids as its page method's JSON; a stranger is sent to
+            // session-over before any clock is deleted.
+            var call = new StringContent("{'userId':'2','groupId':'1','objectId':'5','objectTypeId':'10'}", Encoding.UTF8, "application/json");
+            using (var response = site.Client.PostAsync("general/task/tracktimeAjax.aspx/ResetClockDetails", call).Result)
+            {
+                string body = response.Content.ReadAsStringAsync().Result;
+                Assert.DoesNotMatch("SqlException|Snix_Connect", body);
+                Assert.Contains("sessionover.aspx", body);
+            }
         }
     }
 }
