@@ -108,13 +108,25 @@ namespace LorriLia.OfficePortal.Rss
             try
             {                
                 Uri feedUri = new Uri(o.ToString(), UriKind.Absolute);
-                if (feedUri.Scheme != Uri.UriSchemeHttp && feedUri.Scheme != Uri.UriSchemeHttps)
+                // Only a host that can be reached from outside the network is fetched; redirects are followed
+                // here, each target checked as the first one is.
+                HttpWebResponse wrs = null;
+                for (int redirects = 0; redirects <= 50 && (wrs == null || ((int)wrs.StatusCode / 100 == 3 && !string.IsNullOrEmpty(wrs.Headers["Location"]))); redirects++)
                 {
-                    throw new ArgumentException("Unsupported feed address scheme.");
-                }
+                    if (wrs != null)
+                    {
+                        feedUri = new Uri(feedUri, wrs.Headers["Location"]);
+                        wrs.Close();
+                    }
+                    if (!ASP.externalurltest_aspx.IsPublicHttpUri(feedUri))
+                    {
+                        throw new ArgumentException("Unsupported feed address.");
+                    }
 
-                WebRequest wr = WebRequest.Create(feedUri);
-                WebResponse wrs = wr.GetResponse();
+                    HttpWebRequest wr = (HttpWebRequest)WebRequest.Create(feedUri);
+                    wr.AllowAutoRedirect = false;
+                    wrs = (HttpWebResponse)wr.GetResponse();
+                }
                 
                 StreamReader reader = new StreamReader(wrs.GetResponseStream());
                 String xmlString = reader.ReadToEnd();
