@@ -24,7 +24,13 @@ namespace LorriLia.Desktop.DocMgmt
                 protected bool isShareActive;
                 protected String vDirPath = AppSettings.VDirPath;
                 protected UserControl.Notify notify1;
-                private static ItemInfo sharedItemInfo;
+                // The share and its folder are the session user's, kept in the session: the page method that sets the
+                // password is static, and a static field would hold whichever user's share was loaded last.
+                private static ItemInfo sharedItemInfo
+                {
+                        get { return System.Web.HttpContext.Current.Session["extranetDocShare.SharedItemInfo"] as ItemInfo; }
+                        set { System.Web.HttpContext.Current.Session["extranetDocShare.SharedItemInfo"] = value; }
+                }
                 protected UserControl.ToolTip tooltipSendEmail;
                 protected UserControl.ToolTip tooltipHelp;
                 protected UserControl.ToolTip toolTipPassword;
@@ -33,7 +39,11 @@ namespace LorriLia.Desktop.DocMgmt
                 private const string featureName = "Drop Site";
                 private const string featureItemName = "Dropsite Share";
                 private string password;
-                protected static int shareFolderId = -1;
+                protected static int shareFolderId
+                {
+                        get { return System.Web.HttpContext.Current.Session["extranetDocShare.ShareFolderId"] as int? ?? -1; }
+                        set { System.Web.HttpContext.Current.Session["extranetDocShare.ShareFolderId"] = value; }
+                }
                 protected System.Web.UI.HtmlControls.HtmlForm form1;
                 protected LorriLia.Component.Web.UI.OCScriptManager ScriptManager1;
                 protected LorriLia.Component.Web.UI.OCCheckBox chkShare;
@@ -205,7 +215,7 @@ namespace LorriLia.Desktop.DocMgmt
                         return parentId;
                 }
 
-                [WebMethod]
+                [WebMethod(EnableSession = true)]
                 public static void UpdatePassword(string password)
                 {
                         sharedItemInfo.ItemDetailXml = createXml(featureId, featureName, shareFolderId, password);
