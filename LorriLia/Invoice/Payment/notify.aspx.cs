@@ -67,7 +67,17 @@ namespace LorriLia.Invoice.Payment
 				strPostedString = strPostedString.Replace('^', '&');
 				string strRedirectUrl = BaseConversion.FromBase64UrlSafeString(Request.QueryString["redirectURL"]);
 
-				NotifyExternalUser.SendNotification(strRedirectUrl, strPostedString);
+				try
+				{
+					if (global::ASP.externalurltest_aspx.IsPublicHttpUri(new Uri(strRedirectUrl)))
+					{
+						NotifyExternalUser.SendNotification(strRedirectUrl, strPostedString);
+					}
+				}
+				catch (System.Net.Sockets.SocketException)
+				{
+					// A host that can't be looked up gets no notice, as SendNotification drops a failed post.
+				}
 			}
 			else
 			{
