@@ -1,4 +1,7 @@
 using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace LorriLia.Tests.Web
@@ -20,6 +23,26 @@ namespace LorriLia.Tests.Web
             Assert.Contains("SqlException", body);
             Assert.Contains("LorriLia.DBLayer.Invoice.InvoiceDB.GetInvoiceObject", body);
             Assert.Contains("LorriLia.Invoice.PayByStripe.LoadValues", body);
+        }
+
+        [Fact]
+        public void BluePayReturnPostsItsStringOnlyToAPublicAddress()
+        {
+            // notify.aspx's BluePay return posts its post string to the redirectURL of the query;
+            // one on this machine is not posted to, and the page still shows its result.
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                Task<TcpClient> accepted = listener.AcceptTcpClientAsync();
+                accepted.ContinueWith(t => { using (var client = t.Result) client.GetStream().Write(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 0\r\n\r\n"), 0, 38); }, TaskContinuationOptions.OnlyOnRanToCompletion);
+                string body = site.Get("Invoice/Payment/notify.aspx?isBluePay=yes&poststring=status!1&redirectURL=http://127.0.0.1:" + port + "/notice", out var status, out _);
+                Assert.Equal(HttpStatusCode.OK, status);
+                Assert.Contains("Go back to LorriLia", body);
+                Assert.False(accepted.IsCompleted);
+            }
+            finally { listener.Stop(); }
         }
 
         [Fact]
