@@ -340,7 +340,9 @@ namespace LorriLia.General.Invoice
                     bInfo.InternalCardId = ctrlStripe.SelectedCard;
                 }
 
-                if (bInfo.InternalCardId > 0)
+                // Only a card in the buyer's list for the charging gateway, as LoadCards lists it, is charged.
+                int? cardUserId = Request.QueryString["LoggedInUserId"] != null ? Convert.ToInt32(Request.QueryString["LoggedInUserId"]) : (int?)null;
+                if (bInfo.InternalCardId > 0 && new InvoiceDB().GetSavedCards(InvoiceObject.Account, selectedPayment.ToString(), cardUserId).Tables[0].Select("id = " + bInfo.InternalCardId).Length > 0)
                 {
                     var invDb = new InvoiceDB();
                     var ds = invDb.GetSavedCardById(bInfo.InternalCardId);
