@@ -93,6 +93,7 @@ namespace LorriLia.DBLayer.Desktop.Email
             _login = ocImap.LogonUser;
             _password = ocImap.LogonPassword;
             _accessToken = ocImap.AccessToken;
+            _isSsl = ocImap.Ssl;
             OcImap = ocImap;
             _log = log;
         }
