@@ -56,6 +56,7 @@ namespace LorriLia.Service.Rest.Repository
 
                 if (serviceTypeId == OCServiceType.Timesheet)
                 {
+                    new DBLayer.Security.SecurityObjectDB().CheckUrlSecurity(BusinessLayer.BusinessConstants.ObjectType.IfrmTimesheet, configureInfo, teId, configureInfo.UserId, false);
                     List<BusinessLayer.TE.Timesheet.TimesheetCommentInfo> teComments = new TimesheetDB().GetTimesheetInfoComments(teId, false);
                     int dataCount;
                     pageParameter = GetPageParameter(teComments.Count, queryParameters, out dataCount);
@@ -78,6 +79,7 @@ namespace LorriLia.Service.Rest.Repository
                 }
                 else if (serviceTypeId == OCServiceType.Expense)
                 {
+                    new DBLayer.Security.SecurityObjectDB().CheckUrlSecurity(BusinessLayer.BusinessConstants.ObjectType.Expense, configureInfo, teId, configureInfo.UserId, false);
                     List<BusinessLayer.TE.Expense.ExpenseCommentInfo> teComments = new ExpenseDB().GetExpenseInfoComments(teId);
                     int dataCount;
                     pageParameter = GetPageParameter(teComments.Count, queryParameters, out dataCount);
