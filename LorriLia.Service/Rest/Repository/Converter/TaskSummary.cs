@@ -39,9 +39,9 @@ namespace LorriLia.Service.Rest.Repository.Converter
             else
             {
                 if (!configureInfo.IsAllowed(AccessFunction.Delete))
-                    return true;
+                    return false;
                 else
-                    return !taskInfo.AccessDelete;
+                    return taskInfo.AccessDelete;
             }
 
         }
@@ -52,10 +52,10 @@ namespace LorriLia.Service.Rest.Repository.Converter
                 return false;
             else
             {
-                if (!configureInfo.IsAllowed(AccessFunction.Delete))
-                    return false;
+                if (!configureInfo.IsAllowed(AccessFunction.Write))
+                    return true;
                 else
-                    return taskInfo.AccessWrite;
+                    return !taskInfo.AccessWrite;
             }
         }
 
