@@ -122,6 +122,8 @@ namespace LorriLia.Component.EMail
 					if (filePath.StartsWith("data:image"))
 						continue;
 					filePath = OCConvert.ToDiskPath("General/Template/" + filePath);
+					if (!IsFileWithinFolder(filePath, OCConvert.ToDiskPath("General/Template/")))
+						continue;
 				}
 
 				if (File.Exists(filePath))
@@ -162,9 +164,20 @@ namespace LorriLia.Component.EMail
 			matchStr = HttpUtility.UrlDecode(matchStr);
 			var uploadPath = Constants.GetUploadApplicationPath(groupId.Value, 17, -2);
 			string filePath = matchStr.Substring(matchStr.IndexOf("path=", StringComparison.Ordinal) + 5).Trim('"');
-			filePath = filePath.ReplaceFirst("Photo Albums", OCConvert.ToUploadGroupPath(uploadPath));
+			string albumFolder = OCConvert.ToUploadGroupPath(uploadPath);
+			filePath = filePath.ReplaceFirst("Photo Albums", albumFolder);
 
-			return filePath;
+			return IsFileWithinFolder(filePath, albumFolder) ? filePath : string.Empty;
+		}
+
+		/// <summary>
+		/// Whether the path names an existing file inside the folder. GetFullPath resolves ".."
+		/// segments, so the comparison uses the real target.
+		/// </summary>
+		private static bool IsFileWithinFolder(string path, string folder)
+		{
+			string root = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+			return File.Exists(path) && Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
 		}
 	}
 }
