@@ -1,6 +1,12 @@
+using System;
 using System.Linq;
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using LorriLia.Component.EMail;
+using LorriLia.DBLayer.Desktop.Email;
 using MimeKit;
 using Xunit;
 
@@ -67,6 +73,39 @@ namespace LorriLia.Tests.Component
             Assert.Equal(MailKit.Security.SecureSocketOptions.SslOnConnect, new OcSmtp { Ssl = true, StartTls = true }.SecureSocketOptions);
             Assert.Equal(MailKit.Security.SecureSocketOptions.StartTls, new OcSmtp { StartTls = true }.SecureSocketOptions);
             Assert.Equal(MailKit.Security.SecureSocketOptions.None, new OcSmtp().SecureSocketOptions);
+        }
+
+        [Fact]
+        public async Task AWrappedSslSessionReconnectsOverSsl()
+        {
+            // The server greets in plain text and keeps the first byte the client sends: a TLS
+            // handshake (0x16) for an SSL connection, an IMAP command after the greeting otherwise.
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                Task<int> firstByte = Task.Run(() =>
+                {
+                    using (TcpClient client = listener.AcceptTcpClient())
+                    {
+                        NetworkStream stream = client.GetStream();
+                        stream.ReadTimeout = 20000;
+                        byte[] greeting = Encoding.ASCII.GetBytes("* OK ready\r\n");
+                        stream.Write(greeting, 0, greeting.Length);
+                        return stream.ReadByte();
+                    }
+                });
+                var session = new OCImap("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "u", "p", true, null) { ConnectTimeout = 20000 };
+
+                // The session has not connected (or has dropped), so reading it reconnects.
+                var server = new ImapServer(session);
+                Assert.ThrowsAny<Exception>(() => server.OcImap);
+                Assert.Equal(0x16, await firstByte);
+            }
+            finally
+            {
+                listener.Stop();
+            }
         }
 
         [Fact]
