@@ -97,10 +97,14 @@ namespace LorriLia.Tools.MelvaZa
         private void ResetPassword()
         {
             
-            // The row is matched by the displayed email text, with single quotes doubled inside
-            // the SQL literal. Every row with that email gets the same stored value.
+            // The new password is random, stored as the site's password hash. The row is matched by
+            // the displayed email text, with single quotes doubled inside the SQL literal. Every
+            // row with that email gets the same stored value.
+            byte[] bytes = new byte[8];
+            new System.Security.Cryptography.RNGCryptoServiceProvider().GetBytes(bytes);
+            string password = BitConverter.ToString(bytes).Replace("-", "").ToLowerInvariant();
             DataSet ds = db.ExecuteSql(string.Format(
-                    @"UPDATE users SET password = 'C8MJlXjxTpjQ0VrHox4vpI==' WHERE email_address = '{0}'", cmbUsers.Text.Replace("'", "''")), null);
+                    @"UPDATE users SET password = '{1}' WHERE email_address = '{0}'", cmbUsers.Text.Replace("'", "''"), Db.EncryptPassword(password)), null);
 
             // Failure is read from Constants.IsError, and the returned DataSet is not inspected.
             // On error, Apply and the user list stay disabled.
@@ -112,7 +116,7 @@ namespace LorriLia.Tools.MelvaZa
                 return;
             }
 
-            ((MainForm)this.Parent).ResetForm("Password successfully changed to: qa123");
+            ((MainForm)this.Parent).ResetForm("Password successfully changed to: " + password);
         }
         /// <summary>
         /// Shows the first account the selected user belongs to, followed by every user of that
