@@ -55,7 +55,9 @@ namespace LorriLia.General.DeviceSync
 			    {
 				    var cCode = new OcCookie(Page, "googleCode");
 				    cCode.Delete(Page);
-				    var encodedGoogleParams = String.Format("uId={0}&pw={1}", HttpUtility.UrlEncode(SessionSettings.EmailAddress), HttpUtility.UrlEncode(userInfoSync.RefreshToken));
+				    // The refresh token stays on the server: GoogleGroupSelection reads it from the session.
+				    Session["googleSyncRefreshKey"] = userInfoSync.RefreshToken;
+				    var encodedGoogleParams = String.Format("uId={0}", HttpUtility.UrlEncode(SessionSettings.EmailAddress));
 				    var url = IsComingFromCalendar()
 					  ? string.Format("desktop/calendar/GoogleGroupSelection.aspx?isCal=true&{0}", encodedGoogleParams)
 					  : string.Format("crm/contacts/GoogleGroupSelection.aspx?{0}", encodedGoogleParams);
