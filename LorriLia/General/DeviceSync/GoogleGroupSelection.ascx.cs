@@ -39,7 +39,8 @@ namespace LorriLia.General.DeviceSync
         protected void Page_Init(object sender, EventArgs e)
         {
             uid = Request.QueryString["uid"];
-            pw = Request.QueryString["pw"];
+            // GoogleLogin keeps the stored refresh token in the session, not in the url.
+            pw = (string)Session["googleSyncRefreshKey"];
         }
 
         protected void Page_Load(object sender, EventArgs e)
