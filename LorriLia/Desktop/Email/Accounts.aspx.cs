@@ -370,7 +370,8 @@ namespace LorriLia.Desktop.Email
 
         private bool IsLoginAndPasswordEmpty()
         {
-            return !IsOAuth2Connection && (txtEmailId.Text.Trim().Length == 0 || txtPassword.Text.Trim().Length == 0);
+            // An account being edited keeps its stored password when the box is left empty.
+            return !IsOAuth2Connection && (txtEmailId.Text.Trim().Length == 0 || (IsNew && txtPassword.Text.Trim().Length == 0));
         }
 
         private void SetUIForOAuth2Connection()
@@ -570,7 +571,7 @@ namespace LorriLia.Desktop.Email
                 return;
             }
 
-            txtPassword.Attributes.Add("value", emailAccountInfo.UserPassword);
+            txtPassword.Attributes.Add("value", txtPassword.Text.Trim());
             if (radComboSelect.SelectedValue != "1")
             {
                 if(chkSend.Checked || chkReceive.Checked)
@@ -643,7 +644,6 @@ namespace LorriLia.Desktop.Email
             var emailAccountInfo = emaildb.GetEmailAccount(emailAccountId);
             IsOAuth2Connection = emailAccountInfo.IsOAuth2;
             txtEmailId.Text = emailAccountInfo.UserName;
-            txtPassword.Attributes.Add("value", emailAccountInfo.UserPassword);
             if (emailAccountInfo.IsImapServer)
             {
                 txtImapHost.Text = emailAccountInfo.ServerName;
@@ -966,7 +966,7 @@ namespace LorriLia.Desktop.Email
                 OutserverPortNumber = txtSMTPPort.Text.Trim().SafeInt(0),
                 UserId = SessionSettings.UserId,
                 UserName = IsOAuth2Connection ? lblAuthEmail.Text : txtEmailId.Text.Trim(),
-                UserPassword = txtPassword.Text.Trim(),
+                UserPassword = (!IsNew && txtPassword.Text.Trim().Length == 0) ? emaildb.GetEmailAccount(emailAccountId).UserPassword : txtPassword.Text.Trim(),
                 AccountEmailAddress = txtAccountEmailAddress.Text.Trim(),
                 IsImapServer = isImapServer,
                 IsOAuth2 = IsOAuth2Connection,
