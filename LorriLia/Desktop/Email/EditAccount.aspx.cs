@@ -104,6 +104,8 @@ namespace LorriLia.Desktop.Email
             emailAccountId = Request.GetQueryInt("id", -1);
             hypCancel.NavigateUrl = ocr.AppPath("desktop/email/accountList.aspx");
             btnTestAccount.Text = ocr["Test Account"];
+            // An account being edited keeps its stored password when the box is left empty.
+            valEmailPasswordReq.Enabled = IsNew;
         }
 
         protected void Page_Load(object sender, EventArgs e)
@@ -149,7 +151,6 @@ namespace LorriLia.Desktop.Email
                 txtServerTimeout.Text = account.ServerTimeout.ToString();
             txtServerName.Text = account.ServerName;
             txtEmailUser.Text = account.UserName;
-            txtEmailPassword.Attributes.Add("value", account.UserPassword);
             chkPopSSL.Checked = account.InserverSecurity == "S";
             if (account.PortNumber > 0)
                 txtPortNumber.Text = account.PortNumber.ToString();
@@ -172,11 +173,11 @@ namespace LorriLia.Desktop.Email
             chkOutgoingServerNeedsAuthentication.Checked = account.OutgoingServerNeedsAuthentication;
             chkSameOutgoingServer.Checked = account.OutgoingServerSameAsIncoming;
             txtOutgoingServerUserName.Text = account.OutgoingServerUserName;
-            txtOutgoingServerUserPassword.Attributes.Add("value", account.OutgoingServerUserPassword);
         }
 
         private EmailAccountInfo GetEmailAccountInfoFromUI()
         {
+            EmailAccountInfo stored = IsNew ? null : emaildb.GetEmailAccount(emailAccountId);
             EmailAccountInfo account = new EmailAccountInfo
             {
                 EmailAccountId = emailAccountId,
@@ -185,7 +186,7 @@ namespace LorriLia.Desktop.Email
                 ServerTimeout = Convert.ToInt32(txtServerTimeout.Text.Trim()),
                 ServerName = txtServerName.Text.Trim(),
                 UserName = txtEmailUser.Text.Trim(),
-                UserPassword = txtEmailPassword.Text.Trim(),
+                UserPassword = (stored != null && txtEmailPassword.Text.Trim().Length == 0) ? stored.UserPassword : txtEmailPassword.Text.Trim(),
                 InserverSecurity = chkPopSSL.Checked ? "S" : "N",
                 PortNumber = Convert.ToInt32(txtPortNumber.Text.Trim()),
                 LeaveCopyOnServer = chkLeaveCopyOnServer.Checked,
@@ -201,7 +202,7 @@ namespace LorriLia.Desktop.Email
                 OutgoingServerNeedsAuthentication = chkOutgoingServerNeedsAuthentication.Checked,
                 OutgoingServerSameAsIncoming = chkSameOutgoingServer.Checked,
                 OutgoingServerUserName = txtOutgoingServerUserName.Text.Trim(),
-                OutgoingServerUserPassword = txtOutgoingServerUserPassword.Text.Trim(),
+                OutgoingServerUserPassword = (stored != null && txtOutgoingServerUserPassword.Text.Trim().Length == 0) ? stored.OutgoingServerUserPassword : txtOutgoingServerUserPassword.Text.Trim(),
                 IsImapServer = false
             };
             account.Direction = radReceive.Checked ? BusinessConstants.EmailAccountDirection.InServer
@@ -234,7 +235,7 @@ namespace LorriLia.Desktop.Email
                 return;
 
             EmailAccountInfo account = GetEmailAccountInfoFromUI();
-            txtEmailPassword.Attributes.Add("value", account.UserPassword);
+            txtEmailPassword.Attributes.Add("value", txtEmailPassword.Text.Trim());
             OcMailer mailer = new OcMailer();
             MailMessageInfo message = new MailMessageInfo
             {
