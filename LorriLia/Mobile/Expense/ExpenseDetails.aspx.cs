@@ -87,6 +87,7 @@ namespace LorriLia.Mobile.Expense
             Ttype = ((Request.QueryString["Ttype"] == null) ? 0 : (LorriLia.Mobile.Utils.TEType)Convert.ToInt32(Request.QueryString["Ttype"]));
 
             id = Convert.ToInt32(Request.QueryString["id"]);
+            new LorriLia.DBLayer.Security.SecurityObjectDB().CheckUrlSecurity(LorriLia.BusinessLayer.BusinessConstants.ObjectType.ExpenseReport, SessionSettings.GetConfigureInfo(), id, SessionSettings.UserId, false);
            
             edb = new ExpenseDB();
             expenseInfo = edb.GetExpenseInfo(id, null,true);
