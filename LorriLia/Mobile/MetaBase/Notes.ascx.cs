@@ -81,6 +81,7 @@ namespace LorriLia.Mobile.MetaBase
 
             // The heading counts all rows in the table, not just the ones shown.
             litNoteHeading.Text = $"Notes ({notesDataView.Table.Rows.Count})";
+            hypNew.Visible = IsEditable();
             hypNew.NavigateUrl = _ocr.AppPath($"Mobile/Notes/EditNote.aspx?parentMid={MetaId}&parentpkId={PrimaryKey}&fid={FilterId}&srchid={SearchId}&searchStr={HttpUtility.UrlEncode(SearchString)}&pid={ProjectId}&pName={HttpUtility.UrlEncode(ProjectName)}");
         }
 
