@@ -992,7 +992,7 @@ namespace LorriLia.Desktop.Email
 
 		private void RadGrid1_PageIndexChanged(object sender, GridPageChangedEventArgs e)
 		{
-			LoadValues();
+			LoadValues(e.NewPageIndex);
 		}
 
 		private void RadSearchBox1_PreRender(object sender, EventArgs e)
