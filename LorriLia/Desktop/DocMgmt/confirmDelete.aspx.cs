@@ -412,7 +412,8 @@ namespace LorriLia.Desktop.DocMgmt
                         if (folder.IsSpecial
                             || !folder.HasPrivilege(this.Page, OCModule.Folder, OCAction.DeleteFolder)
                             || folder.IsReadOnly
-                            || folder.IsHidden)
+                            || folder.IsHidden
+                            || folder.ItemCount > 0)
                             continue;
 
                         folders.id = frId;
