@@ -531,6 +531,14 @@ namespace LorriLia.DBLayer.Account
 			return pin;
 		}
 
+		public void UpdatePin(int userId, int pin)
+		{
+			SetSPCommand("UpdUsersPinSP");
+			AddParameter("@userId", userId);
+			AddParameter("@pin", pin.ToString(), 255);
+			ExecuteNonQuery();
+		}
+
 		public int GetPin(int userId)
 		{
 			SetSPCommand("GetUsersPinSP");

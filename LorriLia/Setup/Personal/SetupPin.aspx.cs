@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using LorriLia.DBLayer.Account;
 using LorriLia.Utils;
@@ -55,7 +56,7 @@ namespace LorriLia.Setup.Personal
 
         protected void sCompareLength(object Sender, ServerValidateEventArgs args)
         {
-            args.IsValid = (inpPin.Value.Length >= 4);
+            args.IsValid = (inpPin.Value.Length >= 4 && int.TryParse(inpPin.Value, NumberStyles.None, CultureInfo.InvariantCulture, out _));
         }
 
         public void submitButClick(object source, CommandEventArgs e)
@@ -68,7 +69,7 @@ namespace LorriLia.Setup.Personal
             //// if we get here it's all ok
             notifyMsg.Text = "";
             UserDB usrDB = new UserDB();
-            usrDB.UpdatePin(LorriLia.Utils.SessionSettings.UserId);
+            usrDB.UpdatePin(LorriLia.Utils.SessionSettings.UserId, int.Parse(inpPin.Value));
 
             Response.Redirect(ocr.AppPath("setup/home.aspx"));
         }
