@@ -19,12 +19,12 @@ namespace LorriLia.TE.Expense
         {
             try
             {
+                SetupEventHandlers();
+
                 // Both pickers default to today on first load only, so a postback keeps the range
                 // the user picked.
                 if (!IsPostBack)
                 {
-                    SetupEventHandlers();
-
                     // Opens the From calendar popup on the current month as well as selecting
                     // today.
                     ocdpFromDate.TileView.ViewDate = DateTime.Now;
