@@ -84,11 +84,11 @@ namespace LorriLia.Desktop.Task.Admin
                 if (mandatory)
                 {
                     if (propertyName == OCTaskProperty.RequesterEmail) { hdfRequesterEmail.Value += "," + OCTaskProperty.RequesterEmail + OCTaskProperty.RequesterEmailValidationNull; }
-                    if (propertyName == OCTaskProperty.RequesterDepartment) { hdfRequesterDepartment.Value += "," + OCTaskProperty.RequesterEmail + OCTaskProperty.RequesterEmailValidationNull; }
-                    if (propertyName == OCTaskProperty.RequesterName) { hdfRequesterName.Value += "," + OCTaskProperty.RequesterEmail + OCTaskProperty.RequesterEmailValidationNull; }
-                    if (propertyName == OCTaskProperty.CoapproverEmail) { hdfCoapproverEmail.Value += "," + OCTaskProperty.RequesterEmail + OCTaskProperty.RequesterEmailValidationNull; }
-                    if (propertyName == OCTaskProperty.RequesterCompanyName) { hdfRequesterCompany.Value += "," + OCTaskProperty.RequesterEmail + OCTaskProperty.RequesterEmailValidationNull; }
-                    if (propertyName == OCTaskProperty.ApproverName) { hdfApproverName.Value += "," + OCTaskProperty.RequesterEmail + OCTaskProperty.RequesterEmailValidationNull; }
+                    if (propertyName == OCTaskProperty.RequesterDepartment) { hdfRequesterDepartment.Value += "," + OCTaskProperty.RequesterDepartment + OCTaskProperty.RequesterDepartmentValidationNull; }
+                    if (propertyName == OCTaskProperty.RequesterName) { hdfRequesterName.Value += "," + OCTaskProperty.RequesterName + OCTaskProperty.RequesterNameValidationNull; }
+                    if (propertyName == OCTaskProperty.CoapproverEmail) { hdfCoapproverEmail.Value += "," + OCTaskProperty.CoapproverEmail + OCTaskProperty.CoapproverEmailValidationNull; }
+                    if (propertyName == OCTaskProperty.RequesterCompanyName) { hdfRequesterCompany.Value += "," + OCTaskProperty.RequesterCompanyName + OCTaskProperty.RequesterCompanyNameValidationNull; }
+                    if (propertyName == OCTaskProperty.ApproverName) { hdfApproverName.Value += "," + OCTaskProperty.ApproverName + OCTaskProperty.ApproverNameValidationNull; }
                 }
             }
         }
@@ -167,11 +167,11 @@ namespace LorriLia.Desktop.Task.Admin
                 visible.Checked = true;
 
                 if (propertyName == OCTaskProperty.RequesterEmail) { hdfRequesterEmail.Value += "," + OCTaskProperty.RequesterEmail + OCTaskProperty.RequesterEmailValidationNull; }
-                if (propertyName == OCTaskProperty.RequesterDepartment) { hdfRequesterDepartment.Value += "," + OCTaskProperty.RequesterEmail + OCTaskProperty.RequesterEmailValidationNull; }
-                if (propertyName == OCTaskProperty.RequesterName) { hdfRequesterName.Value += "," + OCTaskProperty.RequesterEmail + OCTaskProperty.RequesterEmailValidationNull; }
-                if (propertyName == OCTaskProperty.CoapproverEmail) { hdfCoapproverEmail.Value += "," + OCTaskProperty.RequesterEmail + OCTaskProperty.RequesterEmailValidationNull; }
-                if (propertyName == OCTaskProperty.RequesterCompanyName) { hdfRequesterCompany.Value += "," + OCTaskProperty.RequesterEmail + OCTaskProperty.RequesterEmailValidationNull; }
-                if (propertyName == OCTaskProperty.ApproverName) { hdfApproverName.Value += "," + OCTaskProperty.RequesterEmail + OCTaskProperty.RequesterEmailValidationNull; }
+                if (propertyName == OCTaskProperty.RequesterDepartment) { hdfRequesterDepartment.Value += "," + OCTaskProperty.RequesterDepartment + OCTaskProperty.RequesterDepartmentValidationNull; }
+                if (propertyName == OCTaskProperty.RequesterName) { hdfRequesterName.Value += "," + OCTaskProperty.RequesterName + OCTaskProperty.RequesterNameValidationNull; }
+                if (propertyName == OCTaskProperty.CoapproverEmail) { hdfCoapproverEmail.Value += "," + OCTaskProperty.CoapproverEmail + OCTaskProperty.CoapproverEmailValidationNull; }
+                if (propertyName == OCTaskProperty.RequesterCompanyName) { hdfRequesterCompany.Value += "," + OCTaskProperty.RequesterCompanyName + OCTaskProperty.RequesterCompanyNameValidationNull; }
+                if (propertyName == OCTaskProperty.ApproverName) { hdfApproverName.Value += "," + OCTaskProperty.ApproverName + OCTaskProperty.ApproverNameValidationNull; }
             }
             else
             {
