@@ -37,7 +37,13 @@ namespace LorriLia.CustomerPortal.Admin
                 Response.Redirect(CPConstants.UNAUTHORIZED_PAGE);
                 return;
             }
-            
+
+            placeHolderComponent.Controls.Add(OfficeComponentManager.LoadUserControl(this.Page, "ComponentSearchCbo", "ComponentSearchCbo1"));
+            ComponentSearchCbo ddlComponent = (ComponentSearchCbo)this.Page.FindControl("ComponentSearchCbo1");
+            ddlComponent.PersistChoice = false;
+            ddlComponent.ProtectedFile = true;
+            ddlComponent.Setup((ComponentSelectionType)WebConfig.ShareFileComponentType);
+
             if (!this.IsPostBack)
             {
                 LoadQuickSendForm();   
@@ -106,11 +112,6 @@ namespace LorriLia.CustomerPortal.Admin
 
             if (Request.QueryString["sendingShareId"] != null)
             {
-                placeHolderComponent.Controls.Add(OfficeComponentManager.LoadUserControl(this.Page, "ComponentSearchCbo", "ComponentSearchCbo1"));
-                ComponentSearchCbo ddlComponent = (ComponentSearchCbo)this.Page.FindControl("ComponentSearchCbo1");
-                ddlComponent.PersistChoice = false;
-                ddlComponent.ProtectedFile = true;
-                ddlComponent.Setup((ComponentSelectionType)WebConfig.ShareFileComponentType);
                 btnDone.Visible = false;
 
              
