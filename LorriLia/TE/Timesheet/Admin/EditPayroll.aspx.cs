@@ -268,7 +268,7 @@ namespace LorriLia.TE.Timesheet.Admin
 						{
                             // A new category goes straight to SetUsers with its id and URL-encoded
                             // name, to assign employees.
-                            Response.Redirect(string.Format("{0}?id={1}&categoryName={2}", ocr.AppPath("TE/Timesheet/Admin/SetUsers.aspx"), categoryId, Server.UrlEncode(pci.PayrollFullName)));
+                            Response.Redirect(string.Format("{0}?id={1}&categoryName={2}", ocr.AppPath("TE/Timesheet/Admin/SetUsers.aspx"), categoryId, Server.UrlEncode(pci.PayrollFullName)), false);
                         }
                     }
                     catch (Exception ex)
@@ -285,9 +285,9 @@ namespace LorriLia.TE.Timesheet.Admin
 
                         // redirect
                         redirectURL = ocr.AppPath("te/timesheet/admin/payroll.aspx");
-                        // Response.Redirect ends the request with a ThreadAbortException, which
-                        // the catch below wraps in an OCException.
-                        Response.Redirect(redirectURL);
+                        // Redirecting without ending the response throws no ThreadAbortException,
+                        // so the catch below wraps only a failed update.
+                        Response.Redirect(redirectURL, false);
                     }
                     catch (Exception ex)
                     {
