@@ -54,7 +54,6 @@ namespace LorriLia.TE.Timesheet
       tdb = new TimesheetDB();
 
       backUrl = Request.RawUrl;
-      WriteClientScript();
       BusyBoxActivate = false;
     }
 
@@ -100,6 +99,7 @@ namespace LorriLia.TE.Timesheet
         grdTimesheets.MasterTableView.SortExpressions.AddSortExpression(sortExpression);
 
       }
+      WriteClientScript();
 
       // "R" is report mode; any other type, including "E", takes the export branch.
       if (ViewState["type"].ToString() == "R")
