@@ -96,16 +96,15 @@ namespace LorriLia.UserControl
                     contentType = "application/vnd.ms-excel";
                     outfile = "report.xls";
                     break;
-                // The HTML4_0 value exports as HTML32 and the HTML3_2 value exports as HTML40.
-                // Both produce "report.htm" as text/html.
+                // Both HTML versions produce "report.htm" as text/html.
                 case (int)ReportExportFormat.HTML4_0:
-                    Exportplaceholder.ExportFormatType = ExportFormatType.HTML32;
+                    Exportplaceholder.ExportFormatType = ExportFormatType.HTML40;
                     Exportplaceholder.FormatOptions = new HTMLFormatOptions();
                     contentType = "text/html";
                     outfile = "report.htm";
                     break;
                 case (int)ReportExportFormat.HTML3_2:
-                    Exportplaceholder.ExportFormatType = ExportFormatType.HTML40;
+                    Exportplaceholder.ExportFormatType = ExportFormatType.HTML32;
                     Exportplaceholder.FormatOptions = new HTMLFormatOptions();
                     contentType = "text/html";
                     outfile = "report.htm";
