@@ -92,6 +92,7 @@ namespace CrystalDecisions.CrystalReports.Engine
     public class SortField
     {
         public SortFieldType SortType { get; set; }
+        public SortDirection SortDirection { get; set; }
         public FieldDefinition Field { get; set; } = new FieldDefinition();
     }
 

@@ -5,6 +5,8 @@ namespace CrystalDecisions.Shared
 
     public enum SortFieldType { RecordSortField, GroupSortField }
 
+    public enum SortDirection { AscendingOrder, DescendingOrder }
+
     public class PdfRtfWordFormatOptions { }
 
     public class ExcelFormatOptions { }
