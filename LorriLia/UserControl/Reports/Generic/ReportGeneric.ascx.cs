@@ -181,12 +181,17 @@ namespace LorriLia.UserControl.Reports.Generic
 
             FFDef["ocFormulaSort" + whichSort.ToString()].Text = Driver.SortByFormula[whichSort - 1];
 
-            // This loop only skips entries and changes nothing on sortFields.
+            // The matching sort field takes the chosen direction; any other value keeps the
+            // template's direction.
             for (int numFields = 0; numFields < sortFields.Count; numFields++)
             {
                 if (sortFields[numFields].SortType != SortFieldType.RecordSortField ||
                     sortFields[numFields].Field.FormulaName.IndexOf("ocFormulaSort" + whichSort.ToString()) == -1)
                     continue;
+                if (testValue == MetaConstants.ReportSortOrder.Ascending)
+                    sortFields[numFields].SortDirection = CrystalDecisions.Shared.SortDirection.AscendingOrder;
+                else if (testValue == MetaConstants.ReportSortOrder.Descending)
+                    sortFields[numFields].SortDirection = CrystalDecisions.Shared.SortDirection.DescendingOrder;
             }
         }
         private void ShowTotals(ref ocreportdefault oRpt)
@@ -233,12 +238,17 @@ namespace LorriLia.UserControl.Reports.Generic
                     break;
             }
 
-            // This loop only skips entries and changes nothing on sortFields.
+            // The matching sort field takes the chosen direction; any other value keeps the
+            // template's direction.
             for (int numFields = 0; numFields < sortFields.Count; numFields++)
             {
                 if (sortFields[numFields].SortType != SortFieldType.GroupSortField ||
                     sortFields[numFields].Field.FormulaName.IndexOf("ocFormulaGroup" + whichGroup.ToString()) == -1)
                     continue;
+                if (testValue == MetaConstants.ReportSortOrder.Ascending)
+                    sortFields[numFields].SortDirection = CrystalDecisions.Shared.SortDirection.AscendingOrder;
+                else if (testValue == MetaConstants.ReportSortOrder.Descending)
+                    sortFields[numFields].SortDirection = CrystalDecisions.Shared.SortDirection.DescendingOrder;
             }
         }
 
