@@ -137,9 +137,12 @@ namespace LorriLia.DBLayer.Service
 		public Utils.OCServiceReturnStatus DeleteDb(DBConstants.ProcessWhichEvent pwe, OCGroupEvents ocge, int userId, bool isAdmin)
 		{
 			edb = new CalendarDB();			
+			// The deletes carry the calling user and the events' group, as the other service
+			// callers of DeleteEvent pass their session.
+			Utils.ConfigureInfo session = new Utils.ConfigureInfo { UserId = userId, GroupId = Utils.Service.PrimaryId(ocge.Sid), IsAdmin = isAdmin };
 			foreach(OCEvent evt in ocge.Events)
 			{
-				edb.DeleteEvent(evt.EventInfo.EventId, pwe, null);
+				edb.DeleteEvent(evt.EventInfo.EventId, pwe, session);
 			}
 			return Utils.OCServiceReturnStatus.OC_SERVICE_COMPLETE;
 		}
