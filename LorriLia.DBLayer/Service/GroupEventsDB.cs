@@ -142,7 +142,8 @@ namespace LorriLia.DBLayer.Service
 			Utils.ConfigureInfo session = new Utils.ConfigureInfo { UserId = userId, GroupId = Utils.Service.PrimaryId(ocge.Sid), IsAdmin = isAdmin };
 			foreach(OCEvent evt in ocge.Events)
 			{
-				edb.DeleteEvent(evt.EventInfo.EventId, pwe, session);
+				if(edb.DeleteEvent(evt.EventInfo.EventId, pwe, session) != 0)
+					return Utils.OCServiceReturnStatus.OC_SERVICE_GENERAL_ERROR;
 			}
 			return Utils.OCServiceReturnStatus.OC_SERVICE_COMPLETE;
 		}
