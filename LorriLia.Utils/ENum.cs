@@ -165,7 +165,7 @@ namespace LorriLia.Utils
 	{
 		Failure = -1,
 		Success = 0,
-		DB_FAIL = Failure, DatabaseOperationSuccessful = Success, DisplaySuccessMessage = 1, ERROR = Failure, FAILED = Failure, FILENOTFOUND = 2, Failed = Failure, ITEM_IS_TEMP = 3, ProcessingError = Failure, SUCCESS = Success, Successful = Success, Unsuccessful = Failure
+		DB_FAIL = Failure, DatabaseOperationSuccessful = Success, DisplaySuccessMessage = Success, ERROR = Failure, FAILED = Failure, FILENOTFOUND = 2, Failed = Failure, ITEM_IS_TEMP = 3, ProcessingError = Failure, SUCCESS = Success, Successful = Success, Unsuccessful = Failure
 	}
 
     public enum LoginAuthenticationMode
