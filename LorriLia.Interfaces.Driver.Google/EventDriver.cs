@@ -678,9 +678,9 @@ namespace LorriLia.Interfaces.Driver.Google
                             var reminder = eventItem.Reminders.Overrides[0];
                             // Minutes are divided by 1440 in integer arithmetic before conversion,
                             // so only whole days remain. For example, 2880 gives 2, and 1500 gives
-                            // 1. Those whole days are added to the start date.
+                            // 1. The reminder falls those whole days before the start date.
                             var days = Convert.ToDouble(reminder.Minutes / 1440);
-                            dr["remindAtDateTime"] = startDateTime.AddDays(days);
+                            dr["remindAtDateTime"] = startDateTime.AddDays(-days);
 
                         }
                         else

@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using Google.Apis.Calendar.v3.Data;
 using LorriLia.Interfaces.Driver.Google;
 using Xunit;
 
@@ -31,6 +35,25 @@ namespace LorriLia.Tests.Drivers
             var driver = new GoogleDriver("id", "secret", "a@example.com", "", "", "http://localhost/", null, "token");
             var e = Assert.ThrowsAny<Exception>(() => driver.GetDataSet(DriverConstants.SVC_TYPE_CONTACT, -1, "sid", "", "", -1));
             Assert.Contains("cannot be supplied", e.Message);
+        }
+
+        [Fact]
+        public void ReadEvent_PutsTheReminderOverrideBeforeTheStart()
+        {
+            var table = new DataTable();
+            foreach (var column in new[] { "sid", "eventName", "eventDescription", "startDateTime", "endDateTime", "isAllDayEvent", "eventLocation",
+                "meetingAttendees", "eventType", "isReminderSelected", "remindAtDateTime", "modifiedByTimestamp", "repeatTextInfo" })
+                table.Columns.Add(column, typeof(object));
+            var row = table.NewRow();
+            var start = new DateTime(2024, 3, 10, 9, 0, 0, DateTimeKind.Utc);
+            var item = new Event
+            {
+                Id = "e1", Summary = "Review", Updated = start,
+                Start = new EventDateTime { DateTime = start }, End = new EventDateTime { DateTime = start.AddHours(1) },
+                Reminders = new Event.RemindersData { Overrides = new List<EventReminder> { new EventReminder { Method = "email", Minutes = 2880 } } }
+            };
+            typeof(EventDriver).GetMethod("FillDataRow", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { row, item });
+            Assert.Equal(start.AddDays(-2), row["remindAtDateTime"]);
         }
     }
 }
