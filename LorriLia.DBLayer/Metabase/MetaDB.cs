@@ -1114,8 +1114,7 @@ namespace LorriLia.DBLayer.Metabase
                     if ( string.IsNullOrEmpty ( matchRole ) )
                     {
                         SetSPDataAdapter ( "DelMetaContactRoleSP" );
-                        AddParameter ( "@orgId", orgId );
-                        AddParameter ( "@name", existingRole.RoleName );
+                        AddParameter ( "@contactRoleId", existingRole.RoleId );
                         ExecuteNonQuery ();
                     }
                 }
