@@ -127,7 +127,8 @@ namespace LorriLia.DBLayer.TE
 				#region insert TimesheetTasks
 				// Tasks are inserted after all accounts and projects, just before the commit, so a
 				// failure here also undoes the account and project changes.
-				new TimesheetDB().InsertTimesheetTasks(currentGroupId, ttmi);
+				if (new TimesheetDB().InsertTimesheetTasks(currentGroupId, ttmi) != 1)
+					throw new Exception("Insert Timesheet Tasks failed");
 				#endregion
 
 				this.Commit();
