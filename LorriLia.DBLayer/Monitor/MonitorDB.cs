@@ -671,7 +671,7 @@ namespace LorriLia.DBLayer.Monitor
 
                     SetSPCommand("UpdMonitorAgentAliasSP");
                     AddParameter("@agentId", agentId);
-                    AddParameter("@alias", EscapeQuote(alias));
+                    AddParameter("@alias", alias);
                     AddParameter("@enabled", enabled);
 
                     try
