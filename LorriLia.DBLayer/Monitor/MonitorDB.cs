@@ -277,11 +277,8 @@ namespace LorriLia.DBLayer.Monitor
 
         public void UpdateMonitorCommand(MonitorCommand monitorCommand)
         {
-            // The quotes are doubled even though the values go in as parameters, so the stored
-            // text carries the doubled quotes unless the procedure undoes them. A null Arg1 or
-            // Arg2 throws here, before the try.
-            string arg1 = EscapeQuote(monitorCommand.Arg1);
-            string arg2 = EscapeQuote(monitorCommand.Arg2);
+            string arg1 = monitorCommand.Arg1;
+            string arg2 = monitorCommand.Arg2;
 
             SetSPCommand("UpdMonitorCommandsSP");
             AddParameter("@commandName", monitorCommand.Name);
@@ -809,8 +806,8 @@ namespace LorriLia.DBLayer.Monitor
         public void InsertMonitorCommand(int groupId, MonitorCommand monitorCommand)
         {
             OCLogger.Debug("*** InsertMonitorCommand(...) ***");
-            string arg1 = EscapeQuote(monitorCommand.Arg1);
-            string arg2 = EscapeQuote(monitorCommand.Arg2);
+            string arg1 = monitorCommand.Arg1;
+            string arg2 = monitorCommand.Arg2;
 
             SetSPCommand("InsMonitorCommandSP");
             AddParameter("@commandName", monitorCommand.Name);
