@@ -516,12 +516,11 @@ namespace LorriLia.DBLayer.Rules
 				foreach(NotificationInfo notify in notifyList)
 					InsertNotificationInfo(notify, ruleId);
 				
+				// The existing time-trigger job is deleted, and a new one is inserted only when the
+				// frequency is not negative, so a rule without a time trigger keeps no job.
+				new BackgroundManagerDB().DeleteBackgroundManagerJob("Time Trigger Rule", ruleId);
 				if (rulesInfo.TimeTriggerFrequency >= 0)
 				{
-					// The existing time-trigger job is deleted before a new one is inserted; when
-					// the frequency is negative, neither step runs and any job already stored for
-					// the rule is left as it is.
-					new BackgroundManagerDB().DeleteBackgroundManagerJob("Time Trigger Rule", ruleId);
 					new BackgroundManagerDB().InsertOrUpdateBackgroundManagerJob(new BackgroundManagerInfo("Time Trigger Rule", ruleId, rulesInfo.GroupID, rulesInfo.UserID, rulesInfo.TimeTriggerFrequency, DateTime.MinValue, 0, string.Empty));
 				}
 				
