@@ -64,6 +64,8 @@ namespace LorriLia.DBLayer.Service
             SqlConnection sqlConnection = new SqlConnection(new LorriLiaDB().ConnectionString);
             sqlConnection.Open();
             SqlTransaction sqlTransaction = sqlConnection.BeginTransaction();
+            edb._ocConnection = sqlConnection;
+            edb._ocTransaction = sqlTransaction;
             int eventId;
             DateTime modifiedTime = DateTime.MinValue;
 
