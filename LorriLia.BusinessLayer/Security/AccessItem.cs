@@ -184,10 +184,7 @@ namespace LorriLia.BusinessLayer.Security
             // their function value.
             if (Constants.ApplicationAccess.IsAllowed(ApplicationType.Tasks))
             {
-                // This entry uses the function value AccessFunction.TimeExpensesCreateTimeSheet, so
-                // SetAccess applies that function's flag here too, if no earlier entry with that
-                // value exists.
-                accessItems.Add(new AccessItem(ApplicationType.Tasks, AccessFunction.TimeExpensesCreateTimeSheet, Constants.GetName(ApplicationType.Tasks), resources["Create and Edit Tasks"]));
+                accessItems.Add(new AccessItem(ApplicationType.Tasks, AccessFunction.CreateEditTasks, Constants.GetName(ApplicationType.Tasks), resources["Create and Edit Tasks"]));
                 accessItems.Add(new AccessItem(ApplicationType.Tasks, AccessFunction.AssignTasks, Constants.GetName(ApplicationType.Tasks), resources["Assign Tasks"]));
                 accessItems.Add(new AccessItem(ApplicationType.Tasks, AccessFunction.TasksShowReports, Constants.GetName(ApplicationType.Tasks), resources["Hide Reports"]));
             }

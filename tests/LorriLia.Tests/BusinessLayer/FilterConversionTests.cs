@@ -1,5 +1,9 @@
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.SessionState;
 using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Security;
@@ -71,6 +75,27 @@ namespace LorriLia.Tests.BusinessLayer
             // Only the first entry of a function gets its flag.
             Assert.False(items[1].IsAllowed);
             Assert.False(items[2].IsAllowed);
+        }
+
+        [Fact]
+        public void Permissions_TasksAndTimeSheetsTakeTheirOwnFlags()
+        {
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                var session = new HttpSessionStateContainer("s", new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false);
+                SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, session);
+                HttpContext.Current.Session[LorriLia.Utils.Constants.LorriLiaSessionName] = new ConfigureInfo { Applications = new[] { (byte)AppType.Tasks, (byte)AppType.Timesheet } };
+                var items = AccessItem.GetAccessItems();
+                var flags = new bool[75];
+                flags[(int)AccessFunction.TimeExpensesCreateTimeSheet] = true;
+
+                AccessItem.SetAccess(ref items, flags);
+
+                Assert.True(items.Single(i => i.Application == AppType.Timesheet && i.Function == AccessFunction.TimeExpensesCreateTimeSheet).IsAllowed);
+                Assert.DoesNotContain(items, i => i.Application == AppType.Tasks && i.IsAllowed);
+            }
+            finally { HttpContext.Current = null; }
         }
     }
 }
