@@ -29,7 +29,7 @@ namespace LorriLia.BusinessLayer.Tracker
         /// </summary>
         private void createFilterAdvancedStringTitleDesc(ref DataTable dt, ref StringBuilder filterSb, ref StringBuilder displaySb, int i)
         {
-            fillFilterBuffer(ref filterSb, " (UPPER(utcases.Title) LIKE '%" + sqlText(dt.Rows[i]["text"].ToString().ToUpper()) + "%')", "  OR (UPPER(utcases.Description) LIKE '%", sqlText(dt.Rows[i]["text"].ToString()), "%') ");
+            fillFilterBuffer(ref filterSb, " (UPPER(utcases.Title) LIKE '%" + sqlText(dt.Rows[i]["text"].ToString().ToUpper()) + "%')", "  OR (UPPER(utcases.Description) LIKE '%", sqlText(dt.Rows[i]["text"].ToString().ToUpper()), "%') ");
             fillDisplayBuffer(ref displaySb, " Cases <b>having</b> " + OCString.ConvertHtml(dt.Rows[i]["text"].ToString()), " <b>in</b> ", OCString.ConvertHtml(dt.Rows[i]["value"].ToString()));
         }
 

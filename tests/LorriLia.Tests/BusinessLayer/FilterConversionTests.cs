@@ -8,6 +8,7 @@ using LorriLia.BusinessLayer;
 using LorriLia.BusinessLayer.Metabase;
 using LorriLia.BusinessLayer.Security;
 using LorriLia.BusinessLayer.Service;
+using LorriLia.BusinessLayer.Tracker;
 using LorriLia.Utils;
 using Xunit;
 using AppType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
@@ -96,6 +97,20 @@ namespace LorriLia.Tests.BusinessLayer
                 Assert.DoesNotContain(items, i => i.Application == AppType.Tasks && i.IsAllowed);
             }
             finally { HttpContext.Current = null; }
+        }
+
+        [Fact]
+        public void TrackerTitleAndDescriptionSearch_UpperCasesTheTextForBoth()
+        {
+            var dt = new DataTable();
+            foreach (var column in new[] { "type", "id", "name", "value", "text", "isVal" }) dt.Columns.Add(column);
+            dt.Rows.Add("Advanced", "1", "2", "Title and Description", "printer", "0");
+            string filter = null, display = null, error = null;
+
+            new TrackerQueryInfo().CreateFilterString(ref dt, ref filter, ref display, ref error);
+
+            Assert.Contains("(UPPER(utcases.Title) LIKE '%PRINTER%')", filter);
+            Assert.Contains("(UPPER(utcases.Description) LIKE '%PRINTER%')", filter);
         }
     }
 }
