@@ -31,7 +31,7 @@ namespace LorriLia.BusinessLayer.Service
         /// stored by reference.
         /// </summary>
         public OCMetaInfo(MetaConstants.MetaEntity entity, MetaInfo metaInfo, MetaListInfo[] metaLists)
-            : base(OCServiceType.OCServiceTask, (int)entity, metaInfo.Id)
+            : base(OCServiceType.OCServiceMetaInformation, (int)entity, metaInfo.Id)
         {
             this._metaInfo = metaInfo;
             this._metaLists = metaLists;

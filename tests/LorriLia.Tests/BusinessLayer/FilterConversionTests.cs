@@ -79,6 +79,22 @@ namespace LorriLia.Tests.BusinessLayer
         }
 
         [Fact]
+        public void MetaInfoRecordTakesTheKeyOfItsLookup()
+        {
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                new OCResources().SerialNumberResource = "LL1234";
+                Assert.Equal(new OCMetaInfo(MetaConstants.MetaEntity.Contact, 7).Sid, new OCMetaInfo(MetaConstants.MetaEntity.Contact, new MetaInfo { Id = 7 }, null).Sid);
+            }
+            finally
+            {
+                new OCResources().SerialNumberResource = null;
+                HttpContext.Current = null;
+            }
+        }
+
+        [Fact]
         public void Permissions_TasksAndTimeSheetsTakeTheirOwnFlags()
         {
             HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(TextWriter.Null));
