@@ -60,18 +60,17 @@ namespace LorriLia.DBLayer
             var showAs = EventShowAs.Free;
             if (!Convert.IsDBNull(dbStatus))
             {
-                // A null or unrecognised status maps to Free. Note that "T" maps to OutOfOffice
-                // and "O" maps to Tentative.
+                // A null or unrecognised status maps to Free.
                 switch ((string) dbStatus)
                 {
                     case "B":
                         showAs = EventShowAs.Busy;
                         break;
                     case "T":
-                        showAs = EventShowAs.OutOfOffice;
+                        showAs = EventShowAs.Tentative;
                         break;
                     case "O":
-                        showAs = EventShowAs.Tentative;
+                        showAs = EventShowAs.OutOfOffice;
                         break;
                 }
             }

@@ -32,8 +32,8 @@ namespace LorriLia.Tests.DBLayer
         public void ConvertShowAsToEnum_MapsTheStoredLetters()
         {
             Assert.Equal(EventShowAs.Busy, DBUtils.ConvertShowAsToEnum("B"));
-            Assert.Equal(EventShowAs.OutOfOffice, DBUtils.ConvertShowAsToEnum("T"));
-            Assert.Equal(EventShowAs.Tentative, DBUtils.ConvertShowAsToEnum("O"));
+            Assert.Equal(EventShowAs.Tentative, DBUtils.ConvertShowAsToEnum("T"));
+            Assert.Equal(EventShowAs.OutOfOffice, DBUtils.ConvertShowAsToEnum("O"));
             Assert.Equal(EventShowAs.Free, DBUtils.ConvertShowAsToEnum("F"));
             Assert.Equal(EventShowAs.Free, DBUtils.ConvertShowAsToEnum(DBNull.Value));
         }
