@@ -637,11 +637,9 @@ namespace LorriLia.DBLayer.Framework
 			return this.SetProfile(userId, groupId, BusinessLayer.Framework.Constants.ApplicationType.PunchClock, tp);
 		}
 
-		public ExpenseUserProfile GetPunchClockUserProfile(int userId, int groupId)
+		public PunchClockUserProfile GetPunchClockUserProfile(int userId, int groupId)
 		{
-			// The punch clock user profile is parsed as an ExpenseUserProfile, as the return type
-			// declares.
-			return ExpenseUserProfile.FromJson(this.GetProfileString(userId, groupId, BusinessLayer.Framework.Constants.ApplicationType.PunchClock));
+			return PunchClockUserProfile.FromJson(this.GetProfileString(userId, groupId, BusinessLayer.Framework.Constants.ApplicationType.PunchClock));
 		}
 
 		public PunchClockGroupProfile GetPunchClockGroupProfile(int groupId)

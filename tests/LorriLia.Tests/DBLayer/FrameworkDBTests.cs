@@ -1,7 +1,11 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Web;
+using LorriLia.BusinessLayer.Framework.Profile;
 using LorriLia.DBLayer.Framework;
 using Xunit;
+using ApplicationType = LorriLia.BusinessLayer.Framework.Constants.ApplicationType;
 
 namespace LorriLia.Tests.DBLayer
 {
@@ -23,6 +27,21 @@ namespace LorriLia.Tests.DBLayer
                 Assert.Equal(new[] { 2, 3 }, menu.Children[0].Children.Select(m => m.Id));
             }
             finally { File.Delete(path); }
+        }
+
+        [Fact]
+        public void PunchClockUserProfileIsReadAsTheTypeItsSetterStores()
+        {
+            var profiles = new ProfileDB();
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                // A profile read or written earlier in the request is taken from the request's cache.
+                HttpContext.Current.Items["OcProfiles"] = new List<ProfileHttpContext> { new ProfileHttpContext { UserId = 3, GroupId = 5, AType = ApplicationType.PunchClock, Profile = "{}" } };
+
+                Assert.IsType<PunchClockUserProfile>(profiles.GetPunchClockUserProfile(3, 5));
+            }
+            finally { HttpContext.Current = null; }
         }
     }
 }
