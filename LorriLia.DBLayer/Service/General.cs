@@ -71,6 +71,7 @@ namespace LorriLia.DBLayer.Service
 				case OCServiceType.Resource:
 				case OCServiceType.ResourceGroup:
 				case OCServiceType.ResourceRoom:
+				case OCServiceType.OC_CALENDAR_GROUP:
 					try 
 					{
 						status=OCServiceReturnStatus.OCSERVICE_OBJECT_NOTFOUND;

@@ -32,6 +32,23 @@ namespace LorriLia.Tests.Service
         }
 
         [Fact]
+        public void GroupEventsSidPassesTheImportCheckForItsOwnGroup()
+        {
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                new OCResources().SerialNumberResource = "LL1234";
+                var groupEvents = new LorriLia.BusinessLayer.Service.OCGroupEvents(12);
+                Assert.Equal(OCServiceReturnStatus.OC_SERVICE_COMPLETE, LorriLia.DBLayer.Service.General.ValidateSid(12, groupEvents, OCServiceType.OC_CALENDAR_GROUP, 12));
+            }
+            finally
+            {
+                new OCResources().SerialNumberResource = null;
+                HttpContext.Current = null;
+            }
+        }
+
+        [Fact]
         public void EventIsLockedForUsersNeitherItsCreatorNorItsUser()
         {
             MethodInfo isLock = typeof(ServiceBase).Assembly.GetType("LorriLia.Service.Web.Event").GetMethod("IsLock", Hidden);
