@@ -21,6 +21,7 @@ namespace LorriLia.DBLayer.Projects
     {
         public ProjectDB(string connectionString)  : base(connectionString) { }
         public ProjectDB() { }
+        public ProjectDB(LorriLiaDB odb) : base(odb) { }
 
         //Get Client List
         public DataSet GetClientList(int groupId)

@@ -45,7 +45,7 @@ namespace LorriLia.DBLayer.TE
 
 			this.InitTransaction(IsolationLevel.ReadUncommitted);
 
-			ProjectDB projDB = new ProjectDB();
+			ProjectDB projDB = new ProjectDB(this);
 			try
 			{
 				#region Insert Accounts and Projects
