@@ -142,5 +142,30 @@ namespace LorriLia.Tests.Web
                 Assert.False(WebFolder.InDomain((DaysRange r) => r.Accepts(action[0], action[1], "1000")));
             }
         }
+
+        /// <summary>The escalation e-mail action's recipient, read from a case by the field the rule names.</summary>
+        public class EscalationRecipient : MarshalByRefObject
+        {
+            public string Address(string field)
+            {
+                var names = new System.Data.DataTable();
+                names.Columns.Add("id", typeof(int));
+                names.Columns.Add("name");
+                names.Columns.Add("type");
+                for (int id = 0; id <= 15; id++) names.Rows.Add(id, id == 15 ? "Reviewer" : "Field " + id, id == 15 ? "USER" : "TEXT");
+                var issue = new LorriLia.BusinessLayer.Tracker.TrackerCaseInfo { AssignedEmailAddress = "assigned@example.com" };
+                issue.SetUdf(0, "reviewer@example.com");
+                var type = Type.GetType("LorriLia.General.Rules.Actions.ActionEscalation.TimeActionEmailFrom, LorriLia", true);
+                return (string)type.GetMethod("GetToEmailAddress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(Activator.CreateInstance(type), new object[] { issue, field, names });
+            }
+        }
+
+        [Fact]
+        public void EscalationEmailGoesToTheUserOfACustomUserField()
+        {
+            Assert.Equal("reviewer@example.com", WebFolder.InDomain((EscalationRecipient r) => r.Address("Reviewer")));
+            Assert.Equal("assigned@example.com", WebFolder.InDomain((EscalationRecipient r) => r.Address("Field 14")));
+        }
     }
 }

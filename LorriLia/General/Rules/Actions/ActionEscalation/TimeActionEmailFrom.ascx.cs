@@ -239,8 +239,8 @@ namespace LorriLia.General.Rules.Actions.ActionEscalation
 
         /// <summary>
         /// Rows are indexed by the numeric value of the field enum, so the table must be ordered so
-        /// that row position equals field id. Custom user fields match none of the three branches,
-        /// so they yield an empty address.
+        /// that row position equals field id. A custom user field is found by its name among the
+        /// ids above CustomSplitters.
         /// </summary>
         private string GetToEmailAddress(TrackerCaseInfo trackerCaseInfo, string emailFieldName, DataTable fieldNames)
         {
@@ -258,6 +258,13 @@ namespace LorriLia.General.Rules.Actions.ActionEscalation
             else if (emailFieldName == (string)fieldNames.Rows[(int)TrackerFieldsNameId.AssignedTo]["name"])
             {
                 retValue = trackerCaseInfo.AssignedEmailAddress;
+            }
+            else
+            {
+                // A custom USER field holds the chosen user's address as its value.
+                DataRow[] userFields = fieldNames.Select("id > " + (int)TrackerFieldsNameId.CustomSplitters + " AND name = '" + emailFieldName.Replace("'", "''") + "'");
+                if (userFields.Length != 0)
+                    retValue = Convert.ToString(trackerCaseInfo.Udfs[(int)userFields[0]["id"] - (int)TrackerFieldsNameId.UdfFieldsStart]);
             }
 
             // Trim means that an address made only of whitespace becomes empty and is skipped by
