@@ -60,9 +60,8 @@ namespace LorriLia.General.Rules.Actions.ContactManager
                 DateTime endTime = startTime.AddMinutes(Convert.ToInt32(args[2]));
 
                 ProfileDB pdb = new ProfileDB();
-                // A UserId of -1 yields a null session, and the next line then throws, so this
-                // action only completes for a real user.
-                ConfigureInfo uinfo = (info.UserId == -1) ? null : pdb.GetLoginSession(info.UserId);
+                // A UserId of -1 (the system user) books the event for the group's first admin.
+                ConfigureInfo uinfo = (info.UserId == -1) ? pdb.GetLoginSession((int)new GroupDB().GetGroupAdmins(info.GroupId)[0], info.GroupId) : pdb.GetLoginSession(info.UserId);
                 int timezoneId = uinfo.UserTzInfo.TimeZoneId;
 
                 EventInfo evinfo = new EventInfo();
