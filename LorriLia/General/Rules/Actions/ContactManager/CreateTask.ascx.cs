@@ -75,17 +75,17 @@ namespace LorriLia.General.Rules.Actions.ContactManager
                 int objectId = Convert.ToInt32(objInfo[1]);
 
                ProfileDB pdb = new ProfileDB();
-                // A UserId of -1 gives a null session, which is passed through to InsertTask.
-                ConfigureInfo uinfo = (info.UserId == -1) ? null : pdb.GetLoginSession(info.UserId);
+                // A UserId of -1 (the system user) files the task under the group's first admin.
+                ConfigureInfo uinfo = (info.UserId == -1) ? pdb.GetLoginSession((int)new GroupDB().GetGroupAdmins(info.GroupId)[0], info.GroupId) : pdb.GetLoginSession(info.UserId);
 
                 TaskInfo tkinfo = new TaskInfo();
                 tkinfo.Subject = args[0];
                 // args[1] is a day offset; for example, "7" makes the task due a week after the
                 // rule fires.
                 tkinfo.DueDate = DateTime.Now.AddDays(Convert.ToInt32(args[1]));
-                tkinfo.TaskOwnerId = info.UserId;
-                tkinfo.CreatedByUserId = info.UserId;
-                tkinfo.ModifiedByUserId = info.UserId;
+                tkinfo.TaskOwnerId = uinfo.UserId;
+                tkinfo.CreatedByUserId = uinfo.UserId;
+                tkinfo.ModifiedByUserId = uinfo.UserId;
                 tkinfo.CreatedByTimestamp = DateTime.Now;
                 tkinfo.ModifiedByTimestamp = DateTime.Now;
                 tkinfo.ParentObjectType = (int)BusinessConstants.GetObjectTypeFromApplicationType(
