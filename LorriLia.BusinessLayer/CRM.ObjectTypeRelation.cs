@@ -210,8 +210,6 @@ namespace LorriLia.BusinessLayer
 
 		private void AddEntry(BusinessConstants.ObjectType child, BusinessConstants.ObjectType parent)
 		{
-			// A kind is never its own child, so the Campaign-under-Campaign entry adds no row.
-			if (child == parent) return;
 			DataRow dr = dt.NewRow();
 			dr["parent"] = (int)parent;
 			dr["child"] = (int)child;

@@ -128,5 +128,13 @@ namespace LorriLia.Tests.BusinessLayer
             Assert.Contains("(UPPER(utcases.Title) LIKE '%PRINTER%')", filter);
             Assert.Contains("(UPPER(utcases.Description) LIKE '%PRINTER%')", filter);
         }
+
+        [Fact]
+        public void ACampaignTakesSubCampaignsAsChildren()
+        {
+            var relation = new ObjectTypeRelation();
+            Assert.Contains(BusinessConstants.ObjectType.Campaign, relation.GetChildren(BusinessConstants.ObjectType.Campaign));
+            Assert.Contains(BusinessConstants.ObjectType.Campaign, relation.GetAllParents(BusinessConstants.ObjectType.Campaign));
+        }
     }
 }
