@@ -52,7 +52,7 @@ namespace LorriLia.BusinessLayer.Extranet
         public string UserName { get; set; }
         public int UserId { get; set; }
         public DateTime CreatedDate { get; set; }   
-        public bool IsPublic { get { return Permissions.Count == 0; } }
+        public bool IsPublic { get { return Permissions.ItemPermission == Utility.ItemPermission.Public; } }
         public int SecondaryId { get; set; }
         public int ViewerShareId { get; set; }
         #endregion 

@@ -49,5 +49,12 @@ namespace LorriLia.Tests.BusinessLayer
             Assert.Equal(DBNull.Value, grid.Rows[0]["0"]);
             Assert.Equal(DBNull.Value, grid.Rows[0]["1"]);
         }
+
+        [Fact]
+        public void AShareForAllPortalUsersIsNotPublic()
+        {
+            Assert.True(new ItemInfo().IsPublic);
+            Assert.False(new ItemInfo { Permissions = new PermissionItemCollection { ItemPermission = ItemPermission.AllExtranetUsers } }.IsPublic);
+        }
     }
 }
