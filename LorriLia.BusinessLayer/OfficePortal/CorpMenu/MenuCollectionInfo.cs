@@ -81,7 +81,7 @@ namespace LorriLia.BusinessLayer.OfficePortal.CorpMenu
             }
         }
         /// <summary>
-        /// Returns null when no items have been added.
+        /// Returns null when no item has that Index, or no items have been added.
         /// </summary>
         public MenuItemInfo GetMenuItem(int index)
         {
@@ -90,9 +90,9 @@ namespace LorriLia.BusinessLayer.OfficePortal.CorpMenu
             {
                 for (int i = 0; i < _menus.Count; i++)
                 {
-                    itemInfo = (MenuItemInfo)_menus[i];
-                    if (itemInfo.Index == index)
+                    if (((MenuItemInfo)_menus[i]).Index == index)
                     {
+                        itemInfo = (MenuItemInfo)_menus[i];
                         break;
                     }
                 }

@@ -4,6 +4,7 @@ using System.Data;
 using LorriLia.BusinessLayer.Extranet;
 using LorriLia.BusinessLayer.Extranet.Utility;
 using LorriLia.BusinessLayer.Monitor;
+using LorriLia.BusinessLayer.OfficePortal.CorpMenu;
 using LorriLia.DBLayer.Monitor;
 using Xunit;
 
@@ -55,6 +56,16 @@ namespace LorriLia.Tests.BusinessLayer
         {
             Assert.True(new ItemInfo().IsPublic);
             Assert.False(new ItemInfo { Permissions = new PermissionItemCollection { ItemPermission = ItemPermission.AllExtranetUsers } }.IsPublic);
+        }
+
+        [Fact]
+        public void CorporateMenuFindsNoItemForAnIndexItLacks()
+        {
+            var list = new MenuCollectionInfo(0);
+            list.add(new MenuItemInfo(1, "Home", "home.aspx", string.Empty, list));
+            list.add(new MenuItemInfo(2, "News", "news.aspx", string.Empty, list));
+            Assert.Equal("News", list.GetMenuItem(2).ScreenName);
+            Assert.Null(list.GetMenuItem(7));
         }
     }
 }
