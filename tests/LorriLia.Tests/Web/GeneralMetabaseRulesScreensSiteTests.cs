@@ -159,6 +159,18 @@ namespace LorriLia.Tests.Web
                 return (string)type.GetMethod("GetToEmailAddress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(Activator.CreateInstance(type), new object[] { issue, field, names });
             }
+
+            public string Reload(string savedField)
+            {
+                var type = Type.GetType("LorriLia.General.Rules.Actions.ActionEscalation.TimeActionEmailFrom, LorriLia", true);
+                object control = Activator.CreateInstance(type);
+                var list = new DropDownList();
+                list.Items.Add("Assigned To");
+                list.Items.Add("Reviewer");
+                type.GetField("ddlEmailToField", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(control, list);
+                type.GetMethod("LoadValues").Invoke(control, new object[] { savedField, "", "", "" });
+                return list.SelectedItem.Text;
+            }
         }
 
         [Fact]
@@ -166,6 +178,13 @@ namespace LorriLia.Tests.Web
         {
             Assert.Equal("reviewer@example.com", WebFolder.InDomain((EscalationRecipient r) => r.Address("Reviewer")));
             Assert.Equal("assigned@example.com", WebFolder.InDomain((EscalationRecipient r) => r.Address("Field 14")));
+        }
+
+        [Fact]
+        public void EscalationEmailRuleOpensAfterItsFieldIsRenamed()
+        {
+            Assert.Equal("Reviewer", WebFolder.InDomain((EscalationRecipient r) => r.Reload("Reviewer")));
+            Assert.Equal("Assigned To", WebFolder.InDomain((EscalationRecipient r) => r.Reload("Approver")));
         }
     }
 }

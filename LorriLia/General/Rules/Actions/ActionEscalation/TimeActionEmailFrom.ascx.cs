@@ -119,9 +119,11 @@ namespace LorriLia.General.Rules.Actions.ActionEscalation
 
         public override void LoadValues(string arg1, string arg2, string arg3, string arg4)
         {
-            // FindByText returns null when the saved name is no longer in the list, and setting
-            // Selected on it then throws.
-            ddlEmailToField.Items.FindByText(arg1).Selected = true;
+            // FindByText returns null when the saved name is no longer in the list; the list then
+            // keeps its first item.
+            ListItem item = ddlEmailToField.Items.FindByText(arg1);
+            if (item != null)
+                item.Selected = true;
         }
 
         public override void SaveValues(out string string1, out string string2, out string string3, out string string4)
