@@ -65,10 +65,8 @@ namespace LorriLia.General.Metabase
 
             emlContacts.MetaEntityId = (int)MetaConstants.MetaEntity.Contact;
             emlContacts.Mqs = Mqs;
-            LoadInitialize();
-            // Set after the grid is bound, so GetIsNewVisisble sees DateTime.Now during that first
-            // bind, and no row counts as new unless another bind follows this line.
             LastVisitedTime = Request.QueryString["lastVisited"] == null ? DateTime.Now : Convert.ToDateTime(Request.QueryString["lastVisited"]);
+            LoadInitialize();
         }
 
         private void Page_PreRender(object sender, EventArgs e)
