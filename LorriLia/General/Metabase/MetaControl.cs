@@ -17,13 +17,15 @@ namespace LorriLia.General.Metabase
     public class MetaControl
     {
         #region Members
-        public static bool ReadRestricted = false;
-        public static bool WriteRestricted = false;
-        public static BusinessLayer.Metabase.MetaConstants.MetaType metaType = default(BusinessLayer.Metabase.MetaConstants.MetaType);
-        public static bool isFixed = true;
+        // Per thread, so concurrent requests keep their own values; an initial value holds only on
+        // the first thread, and the caller sets each before every control (widgets.CreateDataColumn).
+        [ThreadStatic] public static bool ReadRestricted = false;
+        [ThreadStatic] public static bool WriteRestricted = false;
+        [ThreadStatic] public static BusinessLayer.Metabase.MetaConstants.MetaType metaType = default(BusinessLayer.Metabase.MetaConstants.MetaType);
+        [ThreadStatic] public static bool isFixed = true;
         public static string combolabelId = string.Empty;
-        public static string columnName = string.Empty;
-        public static bool isInLineEditRequired = true;
+        [ThreadStatic] public static string columnName = string.Empty;
+        [ThreadStatic] public static bool isInLineEditRequired = true;
         #endregion
 
         #region Functions

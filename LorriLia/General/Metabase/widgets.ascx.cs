@@ -813,7 +813,7 @@ namespace LorriLia.General.Metabase
         }
 
         /// <summary>
-        /// Renders the label cell and value cell for one attribute. It sets shared static state on
+        /// Renders the label cell and value cell for one attribute. It sets per-thread static state on
         /// MetaControl first, because the control factories read it while building.
         /// </summary>
         private void CreateDataColumn(ref HtmlTableRow tableRow,

@@ -173,6 +173,24 @@ namespace LorriLia.Tests.Web
             }
         }
 
+        /// <summary>A detail field built by MetaControl after another request set its restriction for another user.</summary>
+        public class MetaField : System.MarshalByRefObject
+        {
+            public bool ShownToRestrictedUser()
+            {
+                var type = System.Type.GetType("LorriLia.General.Metabase.MetaControl, LorriLia", true);
+                System.Action<bool> restrict = write => { type.GetField("isInLineEditRequired").SetValue(null, true); type.GetField("WriteRestricted").SetValue(null, write); };
+                restrict(true);
+                var other = new System.Threading.Thread(() => restrict(false));
+                other.Start();
+                other.Join();
+                var cell = new System.Web.UI.HtmlControls.HtmlTableCell();
+                new Page().Controls.Add(cell);
+                var args = new object[] { cell, false, true, "field1", 1, false };
+                return ((Control)type.GetMethod("CheckBox").Invoke(null, args)).Visible;
+            }
+        }
+
         [Fact]
         public void EscalationEmailGoesToTheUserOfACustomUserField()
         {
@@ -185,6 +203,12 @@ namespace LorriLia.Tests.Web
         {
             Assert.Equal("Reviewer", WebFolder.InDomain((EscalationRecipient r) => r.Reload("Reviewer")));
             Assert.Equal("Assigned To", WebFolder.InDomain((EscalationRecipient r) => r.Reload("Approver")));
+        }
+
+        [Fact]
+        public void MetaFieldKeepsItsOwnRequestsRestriction()
+        {
+            Assert.False(WebFolder.InDomain((MetaField r) => r.ShownToRestrictedUser()));
         }
     }
 }
