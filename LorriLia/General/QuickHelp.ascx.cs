@@ -1,5 +1,6 @@
 using System;
 using LorriLia.Utils;
+using System.Web;
 using System.Web.UI;
 using static LorriLia.BusinessLayer.Framework.QuickHelpConstants;
 using LorriLia.BusinessLayer.Account;
@@ -22,10 +23,14 @@ namespace LorriLia.General
         protected System.Web.UI.HtmlControls.HtmlGenericControl divHelpContent;
 
         /// <summary>
-        /// Static copy of the last set help id, shared by all requests, because the static
-        /// ToggleQuickHelp has no instance to read.
+        /// The last help id set for this user, kept in the session because the static
+        /// ToggleQuickHelp runs in a later request that has no instance to read.
         /// </summary>
-        private static int qHelpId = Constants.NotAvailable;
+        private static int qHelpId
+        {
+            get { return HttpContext.Current.Session?["QuickHelpId"] as int? ?? Constants.NotAvailable; }
+            set { HttpContext.Current.Session["QuickHelpId"] = value; }
+        }
         
         private System.Web.UI.WebControls.Unit height;
 
@@ -161,7 +166,7 @@ namespace LorriLia.General
         }
 
         /// <summary>
-        /// Sets both the instance id used for rendering and the static id used by ToggleQuickHelp.
+        /// Sets both the instance id used for rendering and the session's id used by ToggleQuickHelp.
         /// </summary>
         public int QuickHelpID
         {
