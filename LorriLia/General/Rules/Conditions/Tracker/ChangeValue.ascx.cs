@@ -87,7 +87,9 @@ namespace LorriLia.General.Rules.Conditions.Tracker
 
 		public override void LoadValues(string arg1, string arg2, string arg3, string arg4)
 		{
-			ddlFieldNames.Items.FindByText(arg1).Selected=true;		
+			ListItem item=ddlFieldNames.Items.FindByText(arg1);
+			if(item!=null)
+				item.Selected=true;
 		}
 		public override void SaveValues(out string string1,out string string2, out string string3,out string string4)
 		{
